@@ -1,0 +1,5 @@
+public enum CompletionState
+{
+	Complete = 0,
+	Truncated = 1,
+}

@@ -1,0 +1,5 @@
+internal enum ContributorKind
+{
+	Phase = 0,
+	Contributor = 1,
+}

@@ -1,0 +1,4 @@
+internal interface IConsumer
+{
+	void Consume(CacheStatistics statistics);
+}

@@ -1,0 +1,4 @@
+internal interface ICountProvider
+{
+	int GetCount();
+}

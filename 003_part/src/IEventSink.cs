@@ -1,0 +1,4 @@
+public interface IEventSink
+{
+	void Publish(UpdateInfo update);
+}

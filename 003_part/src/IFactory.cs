@@ -1,0 +1,4 @@
+internal interface IFactory
+{
+	BatchSourceBase Create(bool enabled);
+}

@@ -1,0 +1,6 @@
+internal interface IFlag
+{
+	bool IsSet();
+
+	void Set(bool value);
+}

@@ -1,0 +1,4 @@
+internal interface IHandlerRegistry
+{
+	void Register(ChannelToggleState state);
+}

@@ -1,0 +1,4 @@
+internal interface IIndexLookup
+{
+	bool TryLookup(int key, out int index);
+}

@@ -1,0 +1,6 @@
+using System;
+
+internal interface IIndexProvider : IDisposable
+{
+	int GetIndex();
+}

@@ -1,0 +1,6 @@
+public interface IIntSink
+{
+	void OnStarted(int value);
+
+	void OnFinished(int value);
+}

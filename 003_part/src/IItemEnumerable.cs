@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal interface IItemEnumerable
+{
+	IEnumerable<SampleRecord> GetItems();
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal interface IItemProvider
+{
+	IReadOnlyList<IIndexProvider> GetItems();
+}

@@ -1,0 +1,8 @@
+using System;
+
+internal interface IMemorySample : IDisposable
+{
+	ulong GetTotal();
+
+	ulong GetAvailable();
+}

@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+internal interface IMemorySampler : IDisposable
+{
+	IEnumerable<IMemorySample> GetSamples();
+}

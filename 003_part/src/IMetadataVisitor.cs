@@ -1,0 +1,4 @@
+internal interface IMetadataVisitor
+{
+	void Visit(MetadataNode node);
+}

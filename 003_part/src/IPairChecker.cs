@@ -1,0 +1,4 @@
+public interface IPairChecker
+{
+	bool Matches(string first, string second);
+}

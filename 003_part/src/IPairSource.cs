@@ -1,0 +1,8 @@
+using System;
+
+internal interface IPairSource : IDisposable
+{
+	int GetFirst();
+
+	int GetSecond();
+}

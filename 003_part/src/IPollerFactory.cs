@@ -1,0 +1,7 @@
+using System;
+using System.Threading;
+
+internal interface IPollerFactory : IDisposable
+{
+	IPairSource Create(CancellationToken cancellationToken);
+}

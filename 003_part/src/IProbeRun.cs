@@ -1,0 +1,9 @@
+using System;
+using System.Threading;
+
+internal interface IProbeRun : IDisposable
+{
+	bool IsCompleted();
+
+	IStringSource Open(CancellationToken cancellationToken);
+}

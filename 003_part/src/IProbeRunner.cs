@@ -1,0 +1,6 @@
+using System.Threading;
+
+internal interface IProbeRunner
+{
+	IProbeRun Start(ProbeRequest request, CancellationToken cancellationToken);
+}

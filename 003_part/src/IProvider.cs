@@ -1,0 +1,4 @@
+public interface IProvider
+{
+	FlaggedName Get();
+}

@@ -1,0 +1,4 @@
+internal interface IRecordFactory
+{
+	RecordEntry Create(RecordInput input, RecordContext context, int index, bool flag);
+}

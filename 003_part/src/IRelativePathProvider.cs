@@ -1,0 +1,4 @@
+internal interface IRelativePathProvider
+{
+	IKeyStore GetRelativePath(string basePath, string targetPath);
+}

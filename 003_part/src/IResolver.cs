@@ -1,0 +1,4 @@
+internal interface IResolver
+{
+	ResolvedEntry Resolve(string key);
+}

@@ -1,0 +1,6 @@
+using System.Threading;
+
+internal interface ISessionFactory
+{
+	ISessionOpener Create(SessionSettings settings, CancellationToken cancellationToken);
+}

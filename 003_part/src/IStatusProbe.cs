@@ -1,0 +1,9 @@
+using System;
+using System.Threading;
+
+internal interface IStatusProbe : IDisposable
+{
+	void Run();
+
+	ICountProvider Run(CancellationToken cancellationToken);
+}

@@ -1,0 +1,6 @@
+using System;
+
+internal interface IStringSource : IDisposable
+{
+	string Read();
+}

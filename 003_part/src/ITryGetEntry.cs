@@ -1,0 +1,4 @@
+internal interface ITryGetEntry
+{
+	bool TryGetEntry(int key, out ProcessStatusRecord entry);
+}

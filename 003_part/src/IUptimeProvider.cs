@@ -1,0 +1,4 @@
+internal interface IUptimeProvider
+{
+	long GetUptime();
+}

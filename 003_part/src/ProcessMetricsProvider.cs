@@ -1,0 +1,9 @@
+/// <summary>
+/// Default item provider used by the public RetryingSyncQueue constructor.
+/// </summary>
+internal sealed class ProcessMetricsProvider : IItemProvider
+{
+    public ProcessMetricsProvider()
+    {
+    }
+}

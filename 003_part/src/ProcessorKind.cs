@@ -1,0 +1,5 @@
+internal enum ProcessorKind
+{
+	Npu = 0,
+	Gpu = 1,
+}

@@ -1,0 +1,6 @@
+using Google.Protobuf.Reflection;
+
+public static class ProtoDescriptors
+{
+	private static FileDescriptor descriptor;
+}

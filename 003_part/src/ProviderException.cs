@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class ProviderException : Exception
+{
+	private readonly string detail;
+}

@@ -1,0 +1,36 @@
+#pragma warning disable 0618, 0612, 1591
+#nullable disable
+
+namespace Google.Protobuf.FSharp.WellKnownTypes {
+
+  /// <summary>
+  /// Static facade for UInt32Value; members forward to Descriptors.WrapperDescriptors, so changes
+  /// to these values belong there.
+  /// </summary>
+  public static class UInt32ValueModule {
+
+    #region Static variables
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    internal static global::Google.Protobuf.FSharp.WellKnownTypes.UInt32Value DefaultValue {
+      get { return global::Descriptors.WrapperDescriptors.uint32ValueDefault; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static global::Google.Protobuf.MessageParser<global::Google.Protobuf.FSharp.WellKnownTypes.UInt32Value> Parser {
+      get { return global::Descriptors.WrapperDescriptors.uint32ValueParser; }
+    }
+
+    /// <summary>
+    /// Field number of the single value field, read from the shared descriptors rather than
+    /// hard-coded.
+    /// </summary>
+    public static int ValueFieldNumber {
+      get { return global::Descriptors.WrapperDescriptors.uint32ValueFieldNumber; }
+    }
+    #endregion
+  }
+
+}
+
+#nullable restore
+#pragma warning restore 0618, 0612, 1591

@@ -1,0 +1,8 @@
+namespace Renvato.Helpers;
+
+/// <summary>
+/// Holds no members.
+/// </summary>
+public static class CpuTopology
+{
+}

@@ -1,0 +1,1542 @@
+using BraveBex;
+using System;
+using System.Collections;
+
+namespace Renvato.Protocol
+{
+    internal static partial class DefaultFactories
+    {
+        /// <summary>
+        /// Compares two contributors field by field and stops at the first mismatch. The text
+        /// fields use ordinal String.Equals, where two nulls are equal and null never equals a
+        /// non-null string. The two optional durations go through the supplied comparer.
+        /// </summary>
+        internal static bool ContributorEquals(PowerTransitionContributor first, PowerTransitionContributor second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.ContributorKindRaw, second.ContributorKindRaw))
+            {
+                if (String.Equals(first.ContributorNameRaw, second.ContributorNameRaw))
+                {
+                    if (String.Equals(first.ContributorPathRaw, second.ContributorPathRaw))
+                    {
+                        if (String.Equals(first.ContributorPublisherRaw, second.ContributorPublisherRaw))
+                        {
+                            if (String.Equals(first.ContributorVersionRaw, second.ContributorVersionRaw))
+                            {
+                                if (String.Equals(first.ContributorDetailRaw, second.ContributorDetailRaw))
+                                {
+                                    // An absent duration (ValueNone) equals only another absent
+                                    // one. ValueNone never equals ValueSome 0, so "not reported"
+                                    // and "zero milliseconds" stay distinct.
+                                    Microsoft.FSharp.Core.FSharpValueOption<long> firstValue = first.RawDurationMs;
+                                    Microsoft.FSharp.Core.FSharpValueOption<long> secondValue = second.RawDurationMs;
+                                    if (firstValue.Equals(secondValue, comparer))
+                                    {
+                                        firstValue = first.RawDegradationMs;
+                                        secondValue = second.RawDegradationMs;
+                                        result = firstValue.Equals(secondValue, comparer);
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Folds every field of a transition into one int. Each step takes the running value, adds
+        /// the field hash and the same constant, and adds (result &lt;&lt; 6) + (result &gt;&gt;
+        /// 2). Because each step feeds into the next, reordering the fields changes every hash that
+        /// is produced. Any stored or compared hash then stops matching, though equality itself is
+        /// unaffected.
+        /// </summary>
+        internal static int GetPowerTransitionHash(IEqualityComparer comparer, PowerTransition transition, Microsoft.FSharp.Core.Unit unit)
+        {
+            int result = 0;
+            // The same constant seeds every step, so it does not tell fields apart. Only the order
+            // of the steps does. With result 0 and a field hash of 5, the first step gives
+            // -1640531527 + 5 + 0 = -1640531522.
+            int isPartialSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<bool> flagOption = transition.IsPartialRaw;
+            // Arithmetic is unchecked int, so sums and the left shift wrap silently instead of
+            // throwing. The right shift is arithmetic, so a negative running value stays negative
+            // after >> 2.
+            result = isPartialSeed + (flagOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int inactiveDurationSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<long> durationOption = transition.InactiveDurationMsRaw;
+            result = inactiveDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int activeDurationSeed = -1640531527;
+            durationOption = transition.ActiveDurationMsRaw;
+            result = activeDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int sleepDurationSeed = -1640531527;
+            durationOption = transition.SleepDurationMsRaw;
+            result = sleepDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int resumeDurationSeed = -1640531527;
+            durationOption = transition.ResumeDurationMsRaw;
+            result = resumeDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int suspendDurationSeed = -1640531527;
+            durationOption = transition.SuspendDurationMsRaw;
+            result = suspendDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int totalDurationSeed = -1640531527;
+            durationOption = transition.TotalDurationMsRaw;
+            result = totalDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            // The collections are hashed through the F# generic hash with the same comparer that
+            // equality uses. That keeps hashing consistent with the element-wise comparison in
+            // PowerTransitionFieldsEqual.
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.WarningsRaw) + ((result << 6) + (result >> 2)));
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.ContributorsRaw) + ((result << 6) + (result >> 2)));
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.PhasesRaw) + ((result << 6) + (result >> 2)));
+            // The rank is hashed by its integral value through the cast, matching the ==
+            // comparison in PowerTransitionFieldsEqual.
+            result = -1640531527 + ((int)transition.DetailRankRaw + ((result << 6) + (result >> 2)));
+            int schemaVersionSeed = -1640531527;
+            string text = transition.SchemaVersionRaw;
+            int schemaVersionHash;
+            // A null string contributes 0 and still advances the mix. A null field and an absent
+            // field therefore hash alike, while an empty string, whose hash is not 0, does not.
+            if (text != null)
+            {
+                // String.GetHashCode is randomized per process on .NET, so this hash is only
+                // meaningful inside one running process. It must not be persisted or sent to
+                // another process.
+                schemaVersionHash = text.GetHashCode();
+            }
+            else
+            {
+                schemaVersionHash = 0;
+            }
+            result = schemaVersionSeed + (schemaVersionHash + ((result << 6) + (result >> 2)));
+            int sessionIdSeed = -1640531527;
+            text = transition.SessionIdRaw;
+            int sessionIdHash;
+            if (text != null)
+            {
+                sessionIdHash = text.GetHashCode();
+            }
+            else
+            {
+                sessionIdHash = 0;
+            }
+            result = sessionIdSeed + (sessionIdHash + ((result << 6) + (result >> 2)));
+            int bootIdSeed = -1640531527;
+            text = transition.BootIdRaw;
+            int bootIdHash;
+            if (text != null)
+            {
+                bootIdHash = text.GetHashCode();
+            }
+            else
+            {
+                bootIdHash = 0;
+            }
+            result = bootIdSeed + (bootIdHash + ((result << 6) + (result >> 2)));
+            int deviceIdSeed = -1640531527;
+            text = transition.DeviceIdRaw;
+            int deviceIdHash;
+            if (text != null)
+            {
+                deviceIdHash = text.GetHashCode();
+            }
+            else
+            {
+                deviceIdHash = 0;
+            }
+            result = deviceIdSeed + (deviceIdHash + ((result << 6) + (result >> 2)));
+            int summarySeed = -1640531527;
+            text = transition.SummaryRaw;
+            int summaryHash;
+            if (text != null)
+            {
+                summaryHash = text.GetHashCode();
+            }
+            else
+            {
+                summaryHash = 0;
+            }
+            result = summarySeed + (summaryHash + ((result << 6) + (result >> 2)));
+            int endedAtSeed = -1640531527;
+            text = transition.EndedAtRaw;
+            int endedAtHash;
+            if (text != null)
+            {
+                endedAtHash = text.GetHashCode();
+            }
+            else
+            {
+                endedAtHash = 0;
+            }
+            result = endedAtSeed + (endedAtHash + ((result << 6) + (result >> 2)));
+            int startedAtSeed = -1640531527;
+            text = transition.StartedAtRaw;
+            int startedAtHash;
+            if (text != null)
+            {
+                startedAtHash = text.GetHashCode();
+            }
+            else
+            {
+                startedAtHash = 0;
+            }
+            result = startedAtSeed + (startedAtHash + ((result << 6) + (result >> 2)));
+            int qualitySeed = -1640531527;
+            text = transition.QualityRaw;
+            int qualityHash;
+            if (text != null)
+            {
+                qualityHash = text.GetHashCode();
+            }
+            else
+            {
+                qualityHash = 0;
+            }
+            result = qualitySeed + (qualityHash + ((result << 6) + (result >> 2)));
+            int displayStateSeed = -1640531527;
+            text = transition.DisplayStateRaw;
+            int displayStateHash;
+            if (text != null)
+            {
+                displayStateHash = text.GetHashCode();
+            }
+            else
+            {
+                displayStateHash = 0;
+            }
+            result = displayStateSeed + (displayStateHash + ((result << 6) + (result >> 2)));
+            int updateContextSeed = -1640531527;
+            text = transition.UpdateContextRaw;
+            int updateContextHash;
+            if (text != null)
+            {
+                updateContextHash = text.GetHashCode();
+            }
+            else
+            {
+                updateContextHash = 0;
+            }
+            result = updateContextSeed + (updateContextHash + ((result << 6) + (result >> 2)));
+            int powerSourceSeed = -1640531527;
+            text = transition.PowerSourceRaw;
+            int powerSourceHash;
+            if (text != null)
+            {
+                powerSourceHash = text.GetHashCode();
+            }
+            else
+            {
+                powerSourceHash = 0;
+            }
+            result = powerSourceSeed + (powerSourceHash + ((result << 6) + (result >> 2)));
+            int wakeSourceSeed = -1640531527;
+            text = transition.WakeSourceRaw;
+            int wakeSourceHash;
+            if (text != null)
+            {
+                wakeSourceHash = text.GetHashCode();
+            }
+            else
+            {
+                wakeSourceHash = 0;
+            }
+            result = wakeSourceSeed + (wakeSourceHash + ((result << 6) + (result >> 2)));
+            int headlineMetricSeed = -1640531527;
+            text = transition.HeadlineMetricRaw;
+            int headlineMetricHash;
+            if (text != null)
+            {
+                headlineMetricHash = text.GetHashCode();
+            }
+            else
+            {
+                headlineMetricHash = 0;
+            }
+            result = headlineMetricSeed + (headlineMetricHash + ((result << 6) + (result >> 2)));
+            int reasonSeed = -1640531527;
+            text = transition.ReasonRaw;
+            int reasonHash;
+            if (text != null)
+            {
+                reasonHash = text.GetHashCode();
+            }
+            else
+            {
+                reasonHash = 0;
+            }
+            result = reasonSeed + (reasonHash + ((result << 6) + (result >> 2)));
+            int triggerSeed = -1640531527;
+            text = transition.TriggerRaw;
+            int triggerHash;
+            if (text != null)
+            {
+                triggerHash = text.GetHashCode();
+            }
+            else
+            {
+                triggerHash = 0;
+            }
+            result = triggerSeed + (triggerHash + ((result << 6) + (result >> 2)));
+            int toStateSeed = -1640531527;
+            text = transition.ToStateRaw;
+            int toStateHash;
+            if (text != null)
+            {
+                toStateHash = text.GetHashCode();
+            }
+            else
+            {
+                toStateHash = 0;
+            }
+            result = toStateSeed + (toStateHash + ((result << 6) + (result >> 2)));
+            int fromStateSeed = -1640531527;
+            text = transition.FromStateRaw;
+            int fromStateHash;
+            if (text != null)
+            {
+                fromStateHash = text.GetHashCode();
+            }
+            else
+            {
+                fromStateHash = 0;
+            }
+            result = fromStateSeed + (fromStateHash + ((result << 6) + (result >> 2)));
+            int actionSeed = -1640531527;
+            text = transition.ActionRaw;
+            int actionHash;
+            if (text != null)
+            {
+                actionHash = text.GetHashCode();
+            }
+            else
+            {
+                actionHash = 0;
+            }
+            result = actionSeed + (actionHash + ((result << 6) + (result >> 2)));
+            int cycleIdentitySeed = -1640531527;
+            text = transition.CycleIdentityRaw;
+            int cycleIdentityHash;
+            if (text != null)
+            {
+                cycleIdentityHash = text.GetHashCode();
+            }
+            else
+            {
+                cycleIdentityHash = 0;
+            }
+            result = cycleIdentitySeed + (cycleIdentityHash + ((result << 6) + (result >> 2)));
+            int sourceIdentitySeed = -1640531527;
+            text = transition.SourceIdentityRaw;
+            int sourceIdentityHash;
+            if (text != null)
+            {
+                sourceIdentityHash = text.GetHashCode();
+            }
+            else
+            {
+                sourceIdentityHash = 0;
+            }
+            result = sourceIdentitySeed + (sourceIdentityHash + ((result << 6) + (result >> 2)));
+            // Unknown fields are mixed in last, so two messages that differ only in unrecognized
+            // wire data still tend to hash apart. IsSamePowerTransition compares them as well.
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.RawUnknownFields) + ((result << 6) + (result >> 2)));
+            return result;
+        }
+
+        /// <summary>
+        /// The last stage of the transition equality chain covers the optional durations and the
+        /// partial flag. It is reached only after IsSamePowerTransition, PowerTransitionTextEqual
+        /// and PowerTransitionFieldsEqual have all matched.
+        /// </summary>
+        internal static bool PowerTransitionValuesEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            Microsoft.FSharp.Core.FSharpValueOption<long> firstValue = first.TotalDurationMsRaw;
+            Microsoft.FSharp.Core.FSharpValueOption<long> secondValue = second.TotalDurationMsRaw;
+            bool result;
+            if (firstValue.Equals(secondValue, comparer))
+            {
+                firstValue = first.SuspendDurationMsRaw;
+                secondValue = second.SuspendDurationMsRaw;
+                if (firstValue.Equals(secondValue, comparer))
+                {
+                    firstValue = first.ResumeDurationMsRaw;
+                    secondValue = second.ResumeDurationMsRaw;
+                    if (firstValue.Equals(secondValue, comparer))
+                    {
+                        firstValue = first.SleepDurationMsRaw;
+                        secondValue = second.SleepDurationMsRaw;
+                        if (firstValue.Equals(secondValue, comparer))
+                        {
+                            firstValue = first.ActiveDurationMsRaw;
+                            secondValue = second.ActiveDurationMsRaw;
+                            if (firstValue.Equals(secondValue, comparer))
+                            {
+                                firstValue = first.InactiveDurationMsRaw;
+                                secondValue = second.InactiveDurationMsRaw;
+                                if (firstValue.Equals(secondValue, comparer))
+                                {
+                                    // The partial flag is optional too. ValueNone is not equal to
+                                    // ValueSome false.
+                                    Microsoft.FSharp.Core.FSharpValueOption<bool> firstFlag = first.IsPartialRaw;
+                                    Microsoft.FSharp.Core.FSharpValueOption<bool> secondFlag = second.IsPartialRaw;
+                                    result = firstFlag.Equals(secondFlag, comparer);
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The middle stage of the chain covers identifiers, schema version, rank and the three
+        /// collections, then hands off to PowerTransitionValuesEqual. The cheap string and rank
+        /// checks come before the collection comparisons, so a mismatch there skips the
+        /// element-wise work.
+        /// </summary>
+        internal static bool PowerTransitionFieldsEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.DeviceIdRaw, second.DeviceIdRaw))
+            {
+                if (String.Equals(first.BootIdRaw, second.BootIdRaw))
+                {
+                    if (String.Equals(first.SessionIdRaw, second.SessionIdRaw))
+                    {
+                        if (String.Equals(first.SchemaVersionRaw, second.SchemaVersionRaw))
+                        {
+                            if (first.DetailRankRaw == second.DetailRankRaw)
+                            {
+                                // Collections are compared through the F# generic equality with
+                                // the given comparer, so element order and count both matter.
+                                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, first.PhasesRaw, second.PhasesRaw))
+                                {
+                                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, first.ContributorsRaw, second.ContributorsRaw))
+                                    {
+                                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, first.WarningsRaw, second.WarningsRaw))
+                                        {
+                                            result = PowerTransitionValuesEqual(first, second, comparer, null);
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// This stage covers the descriptive text and timestamp fields, compared as raw strings.
+        /// Timestamps that mean the same instant but are written differently compare unequal.
+        /// </summary>
+        internal static bool PowerTransitionTextEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.HeadlineMetricRaw, second.HeadlineMetricRaw))
+            {
+                if (String.Equals(first.WakeSourceRaw, second.WakeSourceRaw))
+                {
+                    if (String.Equals(first.PowerSourceRaw, second.PowerSourceRaw))
+                    {
+                        if (String.Equals(first.UpdateContextRaw, second.UpdateContextRaw))
+                        {
+                            if (String.Equals(first.DisplayStateRaw, second.DisplayStateRaw))
+                            {
+                                if (String.Equals(first.QualityRaw, second.QualityRaw))
+                                {
+                                    if (String.Equals(first.StartedAtRaw, second.StartedAtRaw))
+                                    {
+                                        if (String.Equals(first.EndedAtRaw, second.EndedAtRaw))
+                                        {
+                                            if (String.Equals(first.SummaryRaw, second.SummaryRaw))
+                                            {
+                                                result = PowerTransitionFieldsEqual(first, second, comparer, null);
+                                            }
+                                            else
+                                            {
+                                                result = false;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The entry point of the transition equality chain. It returns false when second is null.
+        /// first is dereferenced without a check, so callers must pass a non-null first argument.
+        /// Together the chained stages touch every field that GetPowerTransitionHash mixes in.
+        /// </summary>
+        internal static bool IsSamePowerTransition(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (second != null)
+            {
+                // Unknown fields are compared first, before any known field.
+                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, first.RawUnknownFields, second.RawUnknownFields))
+                {
+                    if (String.Equals(first.SourceIdentityRaw, second.SourceIdentityRaw))
+                    {
+                        if (String.Equals(first.CycleIdentityRaw, second.CycleIdentityRaw))
+                        {
+                            if (String.Equals(first.ActionRaw, second.ActionRaw))
+                            {
+                                if (String.Equals(first.FromStateRaw, second.FromStateRaw))
+                                {
+                                    if (String.Equals(first.ToStateRaw, second.ToStateRaw))
+                                    {
+                                        if (String.Equals(first.TriggerRaw, second.TriggerRaw))
+                                        {
+                                            if (String.Equals(first.ReasonRaw, second.ReasonRaw))
+                                            {
+                                                result = PowerTransitionTextEqual(first, second, comparer, null);
+                                            }
+                                            else
+                                            {
+                                                result = false;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Folds a source status into one int with the same step as GetPowerTransitionHash. The
+        /// order here runs cursors, has-more flag, error text, state, source name, then unknown
+        /// fields. The flag contributes 1 for true and 0 for false.
+        /// </summary>
+        internal static int GetSourceStatusHash(IEqualityComparer comparer, PowerTransitionSourceStatus status, Microsoft.FSharp.Core.Unit unit)
+        {
+            int hash = 0;
+            // The cursor collection goes through the F# generic hash, so its contents are hashed
+            // rather than its reference.
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status.CursorsValue) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((status.HasMoreValue ? 1 : 0) + ((hash << 6) + (hash >> 2)));
+            int errorTextSeed = -1640531527;
+            string text = status.ErrorTextValue;
+            int errorTextHash;
+            if (text != null)
+            {
+                errorTextHash = text.GetHashCode();
+            }
+            else
+            {
+                errorTextHash = 0;
+            }
+            hash = errorTextSeed + (errorTextHash + ((hash << 6) + (hash >> 2)));
+            int stateSeed = -1640531527;
+            text = status.StateValue;
+            int stateHash;
+            if (text != null)
+            {
+                stateHash = text.GetHashCode();
+            }
+            else
+            {
+                stateHash = 0;
+            }
+            hash = stateSeed + (stateHash + ((hash << 6) + (hash >> 2)));
+            int sourceNameSeed = -1640531527;
+            text = status.SourceNameValue;
+            int sourceNameHash;
+            if (text != null)
+            {
+                sourceNameHash = text.GetHashCode();
+            }
+            else
+            {
+                sourceNameHash = 0;
+            }
+            hash = sourceNameSeed + (sourceNameHash + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
+            return hash;
+        }
+
+        /// <summary>
+        /// Folds an operation record into one int, with the same mixing step and per-process string
+        /// hashing as the other hash helpers. Optional numeric fields hash as ValueOption through
+        /// the comparer, so ValueNone and ValueSome 0 usually hash differently.
+        /// </summary>
+        internal static int GetOperationRecordHash(IEqualityComparer comparer, OperationRecord record, Microsoft.FSharp.Core.Unit unit)
+        {
+            int result = 0;
+            int subjectBytesSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<ulong> bytesOption = record.SubjectBytesValue;
+            result = subjectBytesSeed + (bytesOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int creationTimeSeed = -1640531527;
+            // The creation time is an optional string, not a number. Its hash is therefore subject
+            // to the same per-process string hash randomization.
+            Microsoft.FSharp.Core.FSharpValueOption<string> creationTimeOption = record.SubjectCreationTimeFileTimeValue;
+            result = creationTimeSeed + (creationTimeOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int processIdSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<int> processIdOption = record.SubjectProcessIdValue;
+            result = processIdSeed + (processIdOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int captureWindowSeed = -1640531527;
+            // Millisecond values are doubles. Hashing and equality both go through the comparer,
+            // so the two stay consistent with each other for a given comparer.
+            Microsoft.FSharp.Core.FSharpValueOption<double> msOption = record.CaptureWindowMsValue;
+            result = captureWindowSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int subjectCpuSeed = -1640531527;
+            msOption = record.SubjectCpuMsValue;
+            result = subjectCpuSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int subjectWallSeed = -1640531527;
+            msOption = record.SubjectWallMsValue;
+            result = subjectWallSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int diskQuiesceSeed = -1640531527;
+            msOption = record.DiskQuiesceMsValue;
+            result = diskQuiesceSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int cpuQuiesceSeed = -1640531527;
+            msOption = record.CpuQuiesceMsValue;
+            result = cpuQuiesceSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int firstForegroundSeed = -1640531527;
+            msOption = record.FirstForegroundMsValue;
+            result = firstForegroundSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int firstResponseSeed = -1640531527;
+            msOption = record.FirstResponseMsValue;
+            result = firstResponseSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
+            int terminalMilestoneSeed = -1640531527;
+            string text = record.TerminalMilestoneValue;
+            int terminalMilestoneHash;
+            if (text != null)
+            {
+                terminalMilestoneHash = text.GetHashCode();
+            }
+            else
+            {
+                terminalMilestoneHash = 0;
+            }
+            result = terminalMilestoneSeed + (terminalMilestoneHash + ((result << 6) + (result >> 2)));
+            int retentionReasonSeed = -1640531527;
+            text = record.RetentionReasonValue;
+            int retentionReasonHash;
+            if (text != null)
+            {
+                retentionReasonHash = text.GetHashCode();
+            }
+            else
+            {
+                retentionReasonHash = 0;
+            }
+            result = retentionReasonSeed + (retentionReasonHash + ((result << 6) + (result >> 2)));
+            int completenessSeed = -1640531527;
+            text = record.CompletenessValue;
+            int completenessHash;
+            if (text != null)
+            {
+                completenessHash = text.GetHashCode();
+            }
+            else
+            {
+                completenessHash = 0;
+            }
+            result = completenessSeed + (completenessHash + ((result << 6) + (result >> 2)));
+            int outcomeSeed = -1640531527;
+            text = record.OutcomeValue;
+            int outcomeHash;
+            if (text != null)
+            {
+                outcomeHash = text.GetHashCode();
+            }
+            else
+            {
+                outcomeHash = 0;
+            }
+            result = outcomeSeed + (outcomeHash + ((result << 6) + (result >> 2)));
+            // The parser version is hashed as its int cast, matching the == comparison in
+            // IsSameOperationRecord.
+            result = -1640531527 + ((int)record.ParserVersionValue + ((result << 6) + (result >> 2)));
+            int sourceProviderSeed = -1640531527;
+            text = record.SourceProviderValue;
+            int sourceProviderHash;
+            if (text != null)
+            {
+                sourceProviderHash = text.GetHashCode();
+            }
+            else
+            {
+                sourceProviderHash = 0;
+            }
+            result = sourceProviderSeed + (sourceProviderHash + ((result << 6) + (result >> 2)));
+            int milestonesSeed = -1640531527;
+            text = record.MilestonesJsonValue;
+            int milestonesHash;
+            if (text != null)
+            {
+                milestonesHash = text.GetHashCode();
+            }
+            else
+            {
+                milestonesHash = 0;
+            }
+            result = milestonesSeed + (milestonesHash + ((result << 6) + (result >> 2)));
+            // The duration is hashed through the F# generic hash, while IsSameOperationRecord
+            // compares it with ==.
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, record.DurationMsValue) + ((result << 6) + (result >> 2)));
+            int artifactPathSeed = -1640531527;
+            text = record.ArtifactPathValue;
+            int artifactPathHash;
+            if (text != null)
+            {
+                artifactPathHash = text.GetHashCode();
+            }
+            else
+            {
+                artifactPathHash = 0;
+            }
+            result = artifactPathSeed + (artifactPathHash + ((result << 6) + (result >> 2)));
+            int subjectHashSeed = -1640531527;
+            text = record.SubjectHashValue;
+            int subjectHashHash;
+            if (text != null)
+            {
+                subjectHashHash = text.GetHashCode();
+            }
+            else
+            {
+                subjectHashHash = 0;
+            }
+            result = subjectHashSeed + (subjectHashHash + ((result << 6) + (result >> 2)));
+            int subjectPathSeed = -1640531527;
+            text = record.SubjectPathValue;
+            int subjectPathHash;
+            if (text != null)
+            {
+                subjectPathHash = text.GetHashCode();
+            }
+            else
+            {
+                subjectPathHash = 0;
+            }
+            result = subjectPathSeed + (subjectPathHash + ((result << 6) + (result >> 2)));
+            int subjectVersionSeed = -1640531527;
+            text = record.SubjectVersionValue;
+            int subjectVersionHash;
+            if (text != null)
+            {
+                subjectVersionHash = text.GetHashCode();
+            }
+            else
+            {
+                subjectVersionHash = 0;
+            }
+            result = subjectVersionSeed + (subjectVersionHash + ((result << 6) + (result >> 2)));
+            int subjectPublisherSeed = -1640531527;
+            text = record.SubjectPublisherValue;
+            int subjectPublisherHash;
+            if (text != null)
+            {
+                subjectPublisherHash = text.GetHashCode();
+            }
+            else
+            {
+                subjectPublisherHash = 0;
+            }
+            result = subjectPublisherSeed + (subjectPublisherHash + ((result << 6) + (result >> 2)));
+            int subjectNameSeed = -1640531527;
+            text = record.SubjectNameValue;
+            int subjectNameHash;
+            if (text != null)
+            {
+                subjectNameHash = text.GetHashCode();
+            }
+            else
+            {
+                subjectNameHash = 0;
+            }
+            result = subjectNameSeed + (subjectNameHash + ((result << 6) + (result >> 2)));
+            int endedAtSeed = -1640531527;
+            text = record.EndedAtValue;
+            int endedAtHash;
+            if (text != null)
+            {
+                endedAtHash = text.GetHashCode();
+            }
+            else
+            {
+                endedAtHash = 0;
+            }
+            result = endedAtSeed + (endedAtHash + ((result << 6) + (result >> 2)));
+            int startedAtSeed = -1640531527;
+            text = record.StartedAtValue;
+            int startedAtHash;
+            if (text != null)
+            {
+                startedAtHash = text.GetHashCode();
+            }
+            else
+            {
+                startedAtHash = 0;
+            }
+            result = startedAtSeed + (startedAtHash + ((result << 6) + (result >> 2)));
+            int operationNameSeed = -1640531527;
+            text = record.OperationNameValue;
+            int operationNameHash;
+            if (text != null)
+            {
+                operationNameHash = text.GetHashCode();
+            }
+            else
+            {
+                operationNameHash = 0;
+            }
+            result = operationNameSeed + (operationNameHash + ((result << 6) + (result >> 2)));
+            // The operation kind is hashed by its integral value through the cast.
+            result = -1640531527 + ((int)record.OperationKindValue + ((result << 6) + (result >> 2)));
+            int recordIdSeed = -1640531527;
+            text = record.RecordIdValue;
+            int recordIdHash;
+            if (text != null)
+            {
+                recordIdHash = text.GetHashCode();
+            }
+            else
+            {
+                recordIdHash = 0;
+            }
+            result = recordIdSeed + (recordIdHash + ((result << 6) + (result >> 2)));
+            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, record.UnknownFieldsValue) + ((result << 6) + (result >> 2)));
+            return result;
+        }
+
+        /// <summary>
+        /// The last stage of the operation record chain covers the optional metrics, process id,
+        /// creation time and byte count.
+        /// </summary>
+        internal static bool OperationRecordMetricsEqual(OperationRecord first, OperationRecord second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.DiskQuiesceMsValue;
+            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.DiskQuiesceMsValue;
+            bool result;
+            if (firstValue.Equals(secondValue, comparer))
+            {
+                firstValue = first.SubjectWallMsValue;
+                secondValue = second.SubjectWallMsValue;
+                if (firstValue.Equals(secondValue, comparer))
+                {
+                    firstValue = first.SubjectCpuMsValue;
+                    secondValue = second.SubjectCpuMsValue;
+                    if (firstValue.Equals(secondValue, comparer))
+                    {
+                        firstValue = first.CaptureWindowMsValue;
+                        secondValue = second.CaptureWindowMsValue;
+                        if (firstValue.Equals(secondValue, comparer))
+                        {
+                            Microsoft.FSharp.Core.FSharpValueOption<int> firstProcessId = first.SubjectProcessIdValue;
+                            Microsoft.FSharp.Core.FSharpValueOption<int> secondProcessId = second.SubjectProcessIdValue;
+                            if (firstProcessId.Equals(secondProcessId, comparer))
+                            {
+                                Microsoft.FSharp.Core.FSharpValueOption<string> firstCreationTime = first.SubjectCreationTimeFileTimeValue;
+                                Microsoft.FSharp.Core.FSharpValueOption<string> secondCreationTime = second.SubjectCreationTimeFileTimeValue;
+                                if (firstCreationTime.Equals(secondCreationTime, comparer))
+                                {
+                                    Microsoft.FSharp.Core.FSharpValueOption<ulong> firstBytes = first.SubjectBytesValue;
+                                    Microsoft.FSharp.Core.FSharpValueOption<ulong> secondBytes = second.SubjectBytesValue;
+                                    // Byte counts are optional ulongs. An absent count equals only
+                                    // another absent count.
+                                    result = firstBytes.Equals(secondBytes, comparer);
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The middle stage of the operation record chain covers the outcome strings and three
+        /// optional timings, then defers to OperationRecordMetricsEqual.
+        /// </summary>
+        internal static bool OperationRecordTimingEqual(OperationRecord first, OperationRecord second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.OutcomeValue, second.OutcomeValue))
+            {
+                if (String.Equals(first.CompletenessValue, second.CompletenessValue))
+                {
+                    if (String.Equals(first.RetentionReasonValue, second.RetentionReasonValue))
+                    {
+                        if (String.Equals(first.TerminalMilestoneValue, second.TerminalMilestoneValue))
+                        {
+                            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.FirstResponseMsValue;
+                            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.FirstResponseMsValue;
+                            if (firstValue.Equals(secondValue, comparer))
+                            {
+                                firstValue = first.FirstForegroundMsValue;
+                                secondValue = second.FirstForegroundMsValue;
+                                if (firstValue.Equals(secondValue, comparer))
+                                {
+                                    firstValue = first.CpuQuiesceMsValue;
+                                    secondValue = second.CpuQuiesceMsValue;
+                                    if (firstValue.Equals(secondValue, comparer))
+                                    {
+                                        result = OperationRecordMetricsEqual(first, second, comparer, null);
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The entry point of the operation record chain. Neither argument is checked for null.
+        /// Strings compare ordinally, and the duration and parser version compare with ==.
+        /// </summary>
+        internal static bool IsSameOperationRecord(OperationRecord first, OperationRecord second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.SubjectPublisherValue, second.SubjectPublisherValue))
+            {
+                if (String.Equals(first.SubjectVersionValue, second.SubjectVersionValue))
+                {
+                    if (String.Equals(first.SubjectPathValue, second.SubjectPathValue))
+                    {
+                        if (String.Equals(first.SubjectHashValue, second.SubjectHashValue))
+                        {
+                            if (String.Equals(first.ArtifactPathValue, second.ArtifactPathValue))
+                            {
+                                // If the duration is floating point, == treats NaN as unequal to
+                                // itself, so a record holding NaN does not equal itself here.
+                                if (first.DurationMsValue == second.DurationMsValue)
+                                {
+                                    if (String.Equals(first.MilestonesJsonValue, second.MilestonesJsonValue))
+                                    {
+                                        if (String.Equals(first.SourceProviderValue, second.SourceProviderValue))
+                                        {
+                                            if (first.ParserVersionValue == second.ParserVersionValue)
+                                            {
+                                                result = OperationRecordTimingEqual(first, second, comparer, null);
+                                            }
+                                            else
+                                            {
+                                                result = false;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Folds a per-process attribution into one int with the same mixing step as the other hash
+        /// helpers.
+        /// </summary>
+        internal static int GetOperationAttributionHash(IEqualityComparer comparer, OperationAttribution attribution, Microsoft.FSharp.Core.Unit unit)
+        {
+            int hash = 0;
+            int creationTimeSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<string> creationTimeOption = attribution.CreationTimeValue;
+            hash = creationTimeSeed + (creationTimeOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
+            int processIdSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<int> processIdOption = attribution.ProcessIdValue;
+            hash = processIdSeed + (processIdOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
+            int waitSeed = -1640531527;
+            Microsoft.FSharp.Core.FSharpValueOption<double> msOption = attribution.WaitMsValue;
+            hash = waitSeed + (msOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
+            int cpuSeed = -1640531527;
+            msOption = attribution.CpuMsValue;
+            hash = cpuSeed + (msOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
+            int sourceSeed = -1640531527;
+            string text = attribution.SourceValue;
+            int sourceHash;
+            if (text != null)
+            {
+                sourceHash = text.GetHashCode();
+            }
+            else
+            {
+                sourceHash = 0;
+            }
+            hash = sourceSeed + (sourceHash + ((hash << 6) + (hash >> 2)));
+            int reasonSeed = -1640531527;
+            text = attribution.ReasonValue;
+            int reasonHash;
+            if (text != null)
+            {
+                reasonHash = text.GetHashCode();
+            }
+            else
+            {
+                reasonHash = 0;
+            }
+            hash = reasonSeed + (reasonHash + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((int)attribution.RankValue + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((int)attribution.HandleCountValue + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((int)attribution.ThreadCountValue + ((hash << 6) + (hash >> 2)));
+            ulong bytes = attribution.BytesValue;
+            // The 64-bit byte count is folded to 32 bits by XOR-ing its low and high halves. For
+            // example, 0x0000000100000002 gives 2 ^ 1 = 3. Values whose halves XOR to the same
+            // number collide here.
+            hash = -1640531527 + (((int)bytes ^ (int)(bytes >> 32)) + ((hash << 6) + (hash >> 2)));
+            // The share goes through the F# generic hash, while IsSameOperationAttribution
+            // compares it with ==.
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, attribution.ShareValue) + ((hash << 6) + (hash >> 2)));
+            int parentNameSeed = -1640531527;
+            text = attribution.ParentNameValue;
+            int parentNameHash;
+            if (text != null)
+            {
+                parentNameHash = text.GetHashCode();
+            }
+            else
+            {
+                parentNameHash = 0;
+            }
+            hash = parentNameSeed + (parentNameHash + ((hash << 6) + (hash >> 2)));
+            int commandLineSeed = -1640531527;
+            text = attribution.CommandLineValue;
+            int commandLineHash;
+            if (text != null)
+            {
+                commandLineHash = text.GetHashCode();
+            }
+            else
+            {
+                commandLineHash = 0;
+            }
+            hash = commandLineSeed + (commandLineHash + ((hash << 6) + (hash >> 2)));
+            int versionSeed = -1640531527;
+            text = attribution.VersionValue;
+            int versionHash;
+            if (text != null)
+            {
+                versionHash = text.GetHashCode();
+            }
+            else
+            {
+                versionHash = 0;
+            }
+            hash = versionSeed + (versionHash + ((hash << 6) + (hash >> 2)));
+            int productNameSeed = -1640531527;
+            text = attribution.ProductNameValue;
+            int productNameHash;
+            if (text != null)
+            {
+                productNameHash = text.GetHashCode();
+            }
+            else
+            {
+                productNameHash = 0;
+            }
+            hash = productNameSeed + (productNameHash + ((hash << 6) + (hash >> 2)));
+            int publisherSeed = -1640531527;
+            text = attribution.PublisherValue;
+            int publisherHash;
+            if (text != null)
+            {
+                publisherHash = text.GetHashCode();
+            }
+            else
+            {
+                publisherHash = 0;
+            }
+            hash = publisherSeed + (publisherHash + ((hash << 6) + (hash >> 2)));
+            int processPathSeed = -1640531527;
+            text = attribution.ProcessPathValue;
+            int processPathHash;
+            if (text != null)
+            {
+                processPathHash = text.GetHashCode();
+            }
+            else
+            {
+                processPathHash = 0;
+            }
+            hash = processPathSeed + (processPathHash + ((hash << 6) + (hash >> 2)));
+            // The role is hashed by its integral value through the cast.
+            hash = -1640531527 + ((int)attribution.RoleValue + ((hash << 6) + (hash >> 2)));
+            int processNameSeed = -1640531527;
+            text = attribution.ProcessNameValue;
+            int processNameHash;
+            if (text != null)
+            {
+                processNameHash = text.GetHashCode();
+            }
+            else
+            {
+                processNameHash = 0;
+            }
+            hash = processNameSeed + (processNameHash + ((hash << 6) + (hash >> 2)));
+            int operationIdSeed = -1640531527;
+            text = attribution.OperationIdValue;
+            int operationIdHash;
+            if (text != null)
+            {
+                operationIdHash = text.GetHashCode();
+            }
+            else
+            {
+                operationIdHash = 0;
+            }
+            hash = operationIdSeed + (operationIdHash + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, attribution.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
+            return hash;
+        }
+
+        /// <summary>
+        /// The second stage of the attribution chain covers rank, reason, source, the optional
+        /// timings, process id and creation time.
+        /// </summary>
+        internal static bool OperationAttributionMetricsEqual(OperationAttribution first, OperationAttribution second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (first.RankValue == second.RankValue)
+            {
+                if (String.Equals(first.ReasonValue, second.ReasonValue))
+                {
+                    if (String.Equals(first.SourceValue, second.SourceValue))
+                    {
+                        Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.CpuMsValue;
+                        Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.CpuMsValue;
+                        if (firstValue.Equals(secondValue, comparer))
+                        {
+                            firstValue = first.WaitMsValue;
+                            secondValue = second.WaitMsValue;
+                            if (firstValue.Equals(secondValue, comparer))
+                            {
+                                Microsoft.FSharp.Core.FSharpValueOption<int> firstProcessId = first.ProcessIdValue;
+                                Microsoft.FSharp.Core.FSharpValueOption<int> secondProcessId = second.ProcessIdValue;
+                                if (firstProcessId.Equals(secondProcessId, comparer))
+                                {
+                                    Microsoft.FSharp.Core.FSharpValueOption<string> firstCreationTime = first.CreationTimeValue;
+                                    Microsoft.FSharp.Core.FSharpValueOption<string> secondCreationTime = second.CreationTimeValue;
+                                    result = firstCreationTime.Equals(secondCreationTime, comparer);
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The entry point of the attribution chain. It checks the descriptive strings and counters
+        /// first, then defers to OperationAttributionMetricsEqual. Neither argument is checked for
+        /// null.
+        /// </summary>
+        internal static bool IsSameOperationAttribution(OperationAttribution first, OperationAttribution second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (String.Equals(first.PublisherValue, second.PublisherValue))
+            {
+                if (String.Equals(first.ProductNameValue, second.ProductNameValue))
+                {
+                    if (String.Equals(first.VersionValue, second.VersionValue))
+                    {
+                        if (String.Equals(first.CommandLineValue, second.CommandLineValue))
+                        {
+                            if (String.Equals(first.ParentNameValue, second.ParentNameValue))
+                            {
+                                // Share is compared with ==. If it is floating point, NaN never
+                                // equals NaN here.
+                                if (first.ShareValue == second.ShareValue)
+                                {
+                                    if (first.BytesValue == second.BytesValue)
+                                    {
+                                        if (first.ThreadCountValue == second.ThreadCountValue)
+                                        {
+                                            if (first.HandleCountValue == second.HandleCountValue)
+                                            {
+                                                result = OperationAttributionMetricsEqual(first, second, comparer, null);
+                                            }
+                                            else
+                                            {
+                                                result = false;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Compares collector health field by field with == and ordinal strings, without using a
+        /// comparer, and stops at the first mismatch. Both arguments must be non-null.
+        /// </summary>
+        internal static bool IsSameCollectorStatus(BraveBex.CollectorStatus first, BraveBex.CollectorStatus second, Microsoft.FSharp.Core.Unit unit)
+        {
+            bool result;
+            if (first.SuccessCount == second.SuccessCount)
+            {
+                if (first.ConsecutiveFailureCount == second.ConsecutiveFailureCount)
+                {
+                    if (first.ActiveWorkMs == second.ActiveWorkMs)
+                    {
+                        if (first.ScheduleDelayMs == second.ScheduleDelayMs)
+                        {
+                            if (first.SkippedTickCount == second.SkippedTickCount)
+                            {
+                                if (String.Equals(first.LastSuccessTime, second.LastSuccessTime))
+                                {
+                                    if (String.Equals(first.LastErrorText, second.LastErrorText))
+                                    {
+                                        if (first.InitializationMs == second.InitializationMs)
+                                        {
+                                            if (first.RetryCount == second.RetryCount)
+                                            {
+                                                result = String.Equals(first.LastAttemptTime, second.LastAttemptTime);
+                                            }
+                                            else
+                                            {
+                                                result = false;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            result = false;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result = false;
+                                    }
+                                }
+                                else
+                                {
+                                    result = false;
+                                }
+                            }
+                            else
+                            {
+                                result = false;
+                            }
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    else
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,201 @@
+namespace Renvato.Protocol
+{
+    internal static partial class DefaultFactories
+    {
+
+    /// <summary>
+    /// The unit argument is ignored, and every link in the chain passes null for it.
+    /// </summary>
+    internal static bool MonitoringHealthTailEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // This is the last link of the MonitoringHealth chain, and it holds only integer fields, so ==
+    // is exact. The comparison is split across several methods that each hand off to the next. A
+    // field added to the message must go into exactly one link, or it is either ignored or
+    // compared twice.
+    return (left.EtwEventsValue == right.EtwEventsValue) && (left.EtwLostEventsValue == right.EtwLostEventsValue) && (left.EtwBuffersLostValue == right.EtwBuffersLostValue) && (left.SessionRestartsValue == right.SessionRestartsValue) && (left.StoreRowsValue == right.StoreRowsValue) && (left.StoreBytesValue == right.StoreBytesValue) && (left.StoreWriteMillisecondsValue == right.StoreWriteMillisecondsValue) && (left.ReplyBytesValue == right.ReplyBytesValue) && (left.RequestCountValue == right.RequestCountValue) && (left.LastUpdateTicksValue == right.LastUpdateTicksValue);
+    }
+
+    internal static bool MonitoringHealthCounterEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // The repeated counter lists go through F# equality with ER semantics. Elements are compared
+    // in order, so the same counters in another order are unequal, and NaN inside an element stays
+    // equal to NaN.
+    return (left.GcCollectionCountValue == right.GcCollectionCountValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.CollectorCountersValue, right.CollectorCountersValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.ErrorCountersValue, right.ErrorCountersValue)) && (left.GcHeapBytesValue == right.GcHeapBytesValue) && (left.ThreadCountValue == right.ThreadCountValue) && (left.UptimeSecondsValue == right.UptimeSecondsValue) && (left.SampleCountValue == right.SampleCountValue) && (left.ErrorCountValue == right.ErrorCountValue) && (left.WarningCountValue == right.WarningCountValue) && (DefaultFactories.MonitoringHealthTailEquals(left, right, null));
+    }
+
+    internal static bool MonitoringHealthRateEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Durations here are doubles compared with Equals, not ==, so two missing readings stored as
+    // NaN count as equal. With == a NaN never equals itself, and a health record holding a missing
+    // timing would never equal even itself.
+    return (left.MetricsSnapshotMillisecondsValue.Equals(right.MetricsSnapshotMillisecondsValue)) && (left.MetadataEnrichmentMillisecondsValue.Equals(right.MetadataEnrichmentMillisecondsValue)) && (left.EventQueryMillisecondsValue.Equals(right.EventQueryMillisecondsValue)) && (left.CollectionMillisecondsValue.Equals(right.CollectionMillisecondsValue)) && (DefaultFactories.MonitoringHealthCounterEquals(left, right, null));
+    }
+
+    internal static bool MonitoringHealthMetricEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // CPU percent is a double compared with Equals, so NaN equals NaN. The remaining byte, handle
+    // and frame counts are integers compared with ==.
+    return (left.ServiceCpuPercentValue.Equals(right.ServiceCpuPercentValue)) && (left.ServiceWorkingSetBytesValue == right.ServiceWorkingSetBytesValue) && (left.ServicePrivateBytesValue == right.ServicePrivateBytesValue) && (left.ServiceHandleCountValue == right.ServiceHandleCountValue) && (left.IconEntryCountValue == right.IconEntryCountValue) && (left.IconBytesValue == right.IconBytesValue) && (left.ProcessedFramesValue == right.ProcessedFramesValue) && (left.DroppedFramesValue == right.DroppedFramesValue) && (left.EffectiveRetentionSecondsValue == right.EffectiveRetentionSecondsValue) && (DefaultFactories.MonitoringHealthRateEquals(left, right, null));
+    }
+
+    internal static bool MonitoringHealthEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // This is the entry point for MonitoringHealth. It checks the integer counts first, then hands
+    // off to the metric, rate, counter and tail links. Any false short-circuits the rest. Neither
+    // argument is checked for null, so both must be non-null.
+    return (left.ProcessIdentityCountValue == right.ProcessIdentityCountValue) && (left.ProcessInstanceCountValue == right.ProcessInstanceCountValue) && (left.FileAccumulatorCountValue == right.FileAccumulatorCountValue) && (left.OperationCountValue == right.OperationCountValue) && (left.AttributionCountValue == right.AttributionCountValue) && (left.MetadataEntryCountValue == right.MetadataEntryCountValue) && (left.MetadataBytesValue == right.MetadataBytesValue) && (left.EvictionsValue == right.EvictionsValue) && (left.CacheEntryCountValue == right.CacheEntryCountValue) && (DefaultFactories.MonitoringHealthMetricEquals(left, right, null));
+    }
+
+    internal static bool ProcessMetricsQualityEquals(global::BraveBex.ProcessMetricsQuality left, global::BraveBex.ProcessMetricsQuality right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // This is a null check on right only. Left is dereferenced straight away, so callers must
+    // never pass a null left. Unknown fields are compared too, so two qualities that differ only
+    // in fields this build cannot read are unequal.
+    return (right != null) && (object.Equals(left.UnknownFieldsValue, right.UnknownFieldsValue)) && (left.StateValue == right.StateValue) && (left.WarmingUpValue == right.WarmingUpValue) && (left.RetentionSecondsValue == right.RetentionSecondsValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.String>>(left.MissingCollectorsValue, right.MissingCollectorsValue)) && (left.SamplingGapValue == right.SamplingGapValue) && (left.EtwLossValue == right.EtwLossValue) && (left.StoreTruncatedValue == right.StoreTruncatedValue) && (left.MetadataTruncatedValue == right.MetadataTruncatedValue);
+    }
+
+    internal static bool MetricsManagerStatusEquals(global::BraveBex.MetricsManagerStatusReply left, global::BraveBex.MetricsManagerStatusReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Health is a value option. ValueNone equals only ValueNone, and two ValueSome values are
+    // compared field by field through MonitoringHealth equality. Unknown fields count here as
+    // well, so a reply from a newer peer with extra fields never equals a local one.
+    return (right != null) && (object.Equals(left.UnknownFields, right.UnknownFields)) && (left.RunningFlag == right.RunningFlag) && (object.Equals(left.StatusText, right.StatusText)) && (left.UptimeSeconds == right.UptimeSeconds) && (left.CollectionIntervalSeconds == right.CollectionIntervalSeconds) && (left.RetentionSeconds == right.RetentionSeconds) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CollectorStatus>>(left.Collectors, right.Collectors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MonitoringHealth>>(left.Health, right.Health)) && (left.WarmFlag == right.WarmFlag);
+    }
+
+    internal static bool SensorReplyTailEquals(global::BraveBex.SensorReply left, global::BraveBex.SensorReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Temperature, power and utilization are doubles compared with Equals, so a sensor that
+    // reports NaN for a missing value still matches. Fan speed and memory used are compared
+    // exactly with ==.
+    return (left.GpuTemperatureValue.Equals(right.GpuTemperatureValue)) && (left.GpuPowerValue.Equals(right.GpuPowerValue)) && (left.GpuFanSpeedValue == right.GpuFanSpeedValue) && (left.MemoryUsedValue == right.MemoryUsedValue) && (left.GpuUtilizationValue.Equals(right.GpuUtilizationValue));
+    }
+
+    internal static bool SensorReplyEquals2(global::BraveBex.SensorReply left, global::BraveBex.SensorReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // The CPU readings are checked first, then the GPU and memory tail. Every floating reading
+    // uses Equals so that missing values stored as NaN compare equal.
+    return (left.CpuTemperatureValue.Equals(right.CpuTemperatureValue)) && (left.CpuPowerValue.Equals(right.CpuPowerValue)) && (left.CpuUtilizationValue.Equals(right.CpuUtilizationValue)) && (left.CpuClockValue.Equals(right.CpuClockValue)) && (DefaultFactories.SensorReplyTailEquals(left, right, null));
+    }
+
+    internal static bool DeviceReplyEquals(global::BraveBex.DeviceReply left, global::BraveBex.DeviceReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Names and ids are compared as ordered lists, so the same devices in a different order make
+    // the replies unequal. Text fields use object.Equals so that a null matches only null.
+    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.String>>(left.DeviceNames, right.DeviceNames)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.Int32>>(left.DeviceIds, right.DeviceIds)) && (left.DeviceKind == right.DeviceKind) && (object.Equals(left.ManufacturerText, right.ManufacturerText)) && (object.Equals(left.ModelText, right.ModelText)) && (object.Equals(left.VendorText, right.VendorText)) && (object.Equals(left.DriverVersionText, right.DriverVersionText)) && (object.Equals(left.SerialText, right.SerialText)) && (object.Equals(left.LocationText, right.LocationText)) && (object.Equals(left.DescriptionText, right.DescriptionText));
+    }
+
+    internal static bool SystemInfoReplyEquals(global::BraveBex.SystemInfoReply left, global::BraveBex.SystemInfoReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Hardware lists are compared in order. The same processors or memory modules listed in a
+    // different order make the replies unequal, so a producer must keep the enumeration order
+    // stable for repeated snapshots to compare equal.
+    return (right != null) && (object.Equals(left.UnknownFields, right.UnknownFields)) && (object.Equals(left.serialNumberText, right.serialNumberText)) && (object.Equals(left.manufacturerText, right.manufacturerText)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessorInfo>>(left.Processors, right.Processors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.GraphicsInfo>>(left.GraphicsAdapters, right.GraphicsAdapters)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.MemoryModuleInfo>>(left.MemoryModules, right.MemoryModules)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.StorageSmartData>>(left.StorageDevices, right.StorageDevices)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MemoryTimingInfo>>(left.MemoryTiming, right.MemoryTiming)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.SPDModuleInfo>>(left.SpdModules, right.SpdModules));
+    }
+
+    internal static bool MemoryTimingInfoEquals(global::BraveBex.MemoryTimingInfo left, global::BraveBex.MemoryTimingInfo right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // CAS latency and clock frequency are floating values compared with Equals, so NaN matches
+    // NaN. The other timings are integers compared with ==. For example, a CAS of 16 against 16
+    // matches, while 16 against NaN does not.
+    return (left.CasLatencyValue.Equals(right.CasLatencyValue)) && (left.RasToCasDelayValue == right.RasToCasDelayValue) && (left.RasPrechargeValue == right.RasPrechargeValue) && (left.TrasValue == right.TrasValue) && (left.TrcValue == right.TrcValue) && (left.CommandRateValue == right.CommandRateValue) && (left.ClockFrequencyValue.Equals(right.ClockFrequencyValue)) && (left.ChannelCountValue == right.ChannelCountValue);
+    }
+
+    internal static bool MemoryProfileTailEquals(global::BraveBex.MemoryProfile left, global::BraveBex.MemoryProfile right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.RpCycles.Equals(right.RpCycles)) && (left.TrasCycles.Equals(right.TrasCycles)) && (left.TrcCycles.Equals(right.TrcCycles)) && (left.VoltageValue.Equals(right.VoltageValue)) && (left.XmpFlag == right.XmpFlag);
+    }
+
+    internal static bool MemoryProfileEquals2(global::BraveBex.MemoryProfile left, global::BraveBex.MemoryProfile right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // The profile index and type are checked before the cycle counts, which are floating values
+    // compared with Equals for NaN equality. The chain then continues into the tail helper.
+    return (left.ProfileIndex == right.ProfileIndex) && (left.ProfileType == right.ProfileType) && (left.FrequencyMhz.Equals(right.FrequencyMhz)) && (left.CasCycles.Equals(right.CasCycles)) && (left.RcdCycles.Equals(right.RcdCycles)) && (DefaultFactories.MemoryProfileTailEquals(left, right, null));
+    }
+
+    internal static bool StorageSmartDataEquals2(global::BraveBex.StorageSmartData left, global::BraveBex.StorageSmartData right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Temperature uses Equals so that an unreadable drive temperature stored as NaN matches.
+    // Strings go through object.Equals, which treats two nulls as equal and a null against a
+    // string as unequal.
+    return (left.TemperatureValue.Equals(right.TemperatureValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.ModelText, right.ModelText)) && (object.Equals(left.SerialText, right.SerialText)) && (object.Equals(left.FirmwareText, right.FirmwareText)) && (object.Equals(left.InterfaceText, right.InterfaceText)) && (left.PowerOnHoursValue == right.PowerOnHoursValue) && (object.Equals(left.HealthText, right.HealthText)) && (object.Equals(left.DeviceIdText, right.DeviceIdText));
+    }
+
+    internal static bool DeviceSensorsEquals(global::BraveBex.DeviceSensors left, global::BraveBex.DeviceSensors right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Every sensor group is a repeated field compared in order and element by element. The same
+    // readings in a different order make the snapshots unequal. Index, kind and timestamp are
+    // compared first, so mismatched samples fail before any list is walked.
+    return (left.DeviceIndex == right.DeviceIndex) && (left.DeviceKind == right.DeviceKind) && (left.TimestampValue == right.TimestampValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.TemperatureSensor>>(left.Temperatures, right.Temperatures)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerSensor>>(left.Powers, right.Powers)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.UtilizationSensor>>(left.Utilizations, right.Utilizations)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.VoltageSensor>>(left.Voltages, right.Voltages)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.FanSensor>>(left.Fans, right.Fans)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ClockSensor>>(left.Clocks, right.Clocks)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PerfLimiterSensor>>(left.PerfLimiters, right.PerfLimiters));
+    }
+
+    internal static bool TemperatureSensorEquals(global::BraveBex.TemperatureSensor left, global::BraveBex.TemperatureSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // The reading and its min and max are compared with Equals, so a missing bound stored as NaN
+    // still matches. The unit label is compared as a string, and a null label equals only null.
+    return (left.ReadingValue.Equals(right.ReadingValue)) && (left.MinReading.Equals(right.MinReading)) && (left.MaxReading.Equals(right.MaxReading)) && (object.Equals(left.UnitLabel, right.UnitLabel)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool PowerSensorEquals(global::BraveBex.PowerSensor left, global::BraveBex.PowerSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.ReadingValue.Equals(right.ReadingValue)) && (left.MinReading.Equals(right.MinReading)) && (left.MaxReading.Equals(right.MaxReading)) && (object.Equals(left.UnitLabel, right.UnitLabel)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool UtilizationSensorEquals(global::BraveBex.UtilizationSensor left, global::BraveBex.UtilizationSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // This follows the same rule as the other sensor checks: the value and its limits use
+    // NaN-tolerant Equals, the unit uses a null-aware string comparison, and the kind is compared
+    // exactly.
+    return (left.SensorValue.Equals(right.SensorValue)) && (left.SensorMinValue.Equals(right.SensorMinValue)) && (left.SensorMaxValue.Equals(right.SensorMaxValue)) && (object.Equals(left.SensorUnit, right.SensorUnit)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool VoltageSensorEquals(global::BraveBex.VoltageSensor left, global::BraveBex.VoltageSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.ValueReading.Equals(right.ValueReading)) && (left.MinValueLimit.Equals(right.MinValueLimit)) && (left.MaxValueLimit.Equals(right.MaxValueLimit)) && (object.Equals(left.UnitText, right.UnitText)) && (left.KindOfSensor == right.KindOfSensor);
+    }
+
+    internal static bool FanSensorEquals(global::BraveBex.FanSensor left, global::BraveBex.FanSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.CurrentValue.Equals(right.CurrentValue)) && (left.MinLimit.Equals(right.MinLimit)) && (left.MaxLimit.Equals(right.MaxLimit)) && (object.Equals(left.UnitText, right.UnitText)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool ClockSensorEquals(global::BraveBex.ClockSensor left, global::BraveBex.ClockSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.CurrentReading.Equals(right.CurrentReading)) && (left.MinReading.Equals(right.MinReading)) && (left.MaxReading.Equals(right.MaxReading)) && (object.Equals(left.UnitSymbol, right.UnitSymbol)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool PerfLimiterSensorEquals(global::BraveBex.PerfLimiterSensor left, global::BraveBex.PerfLimiterSensor right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    return (left.CurrentValue.Equals(right.CurrentValue)) && (left.LowerLimit.Equals(right.LowerLimit)) && (left.UpperLimit.Equals(right.UpperLimit)) && (object.Equals(left.UnitText, right.UnitText)) && (left.SensorKind == right.SensorKind);
+    }
+
+    internal static bool ProcessMetricsRequestEquals(global::BraveBex.ProcessMetricsRequest left, global::BraveBex.ProcessMetricsRequest right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Epochs are strings compared with object.Equals. The sequence numbers and include flags are
+    // compared exactly, so two requests that differ only in a resume position are different
+    // requests.
+    return (left.WindowSeconds == right.WindowSeconds) && (object.Equals(left.ProcessFilter, right.ProcessFilter)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetadataOptions>>(left.MetadataOptions, right.MetadataOptions)) && (left.IncludeEvents == right.IncludeEvents) && (object.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch)) && (left.ProcessInstanceSequence == right.ProcessInstanceSequence) && (left.IncludeProcessInstances == right.IncludeProcessInstances) && (object.Equals(left.OperationEpoch, right.OperationEpoch)) && (left.OperationSequence == right.OperationSequence) && (left.IncludeOperations == right.IncludeOperations);
+    }
+
+    internal static bool ProcessMetricsReplyCoreEquals(global::BraveBex.ProcessMetricsReply left, global::BraveBex.ProcessMetricsReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // The operation lists are compared in order. Device input delay is a double compared with
+    // Equals so that a missing delay stored as NaN matches. The sample count is compared exactly.
+    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationRecord>>(left.OperationRecordItems, right.OperationRecordItems)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationAttribution>>(left.OperationAttributionItems, right.OperationAttributionItems)) && (object.Equals(left.OperationEpochText, right.OperationEpochText)) && (left.OperationSequenceValue == right.OperationSequenceValue) && (left.OperationResetFlag == right.OperationResetFlag) && (left.OperationGapFlag == right.OperationGapFlag) && (left.DeviceInputDelay.Equals(right.DeviceInputDelay)) && (left.DeviceInputSampleCount == right.DeviceInputSampleCount);
+    }
+
+    internal static bool ProcessMetricsReplyEquals(global::BraveBex.ProcessMetricsReply left, global::BraveBex.ProcessMetricsReply right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Unlike the other reply checks, there is no null check on right before it is dereferenced.
+    // Unknown fields are compared with F# generic equality rather than object.Equals.
+    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left.UnknownFields, right.UnknownFields)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessMetrics>>(left.ProcessItems, right.ProcessItems)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.EventLogs>>(left.EventItems, right.EventItems)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>>(left.QualityValue, right.QualityValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessInstance>>(left.ProcessInstanceItems, right.ProcessInstanceItems)) && (object.Equals(left.ProcessInstanceEpochText, right.ProcessInstanceEpochText)) && (left.ProcessInstanceSequenceValue == right.ProcessInstanceSequenceValue) && (left.ProcessInstanceResetFlag == right.ProcessInstanceResetFlag) && (left.ProcessInstanceGapFlag == right.ProcessInstanceGapFlag) && (DefaultFactories.ProcessMetricsReplyCoreEquals(left, right, null));
+    }
+
+    internal static bool EventLogsEquals(global::BraveBex.EventLogs left, global::BraveBex.EventLogs right, global::Microsoft.FSharp.Core.Unit unit)
+    {
+    // Every text field, including the raw xml and the creation time, goes through object.Equals.
+    // Two events that differ only in one of these strings are therefore unequal, and a null field
+    // equals only null.
+    return (left.eventId == right.eventId) && (object.Equals(left.channelName, right.channelName)) && (object.Equals(left.providerName, right.providerName)) && (object.Equals(left.messageText, right.messageText)) && (left.eventLevel == right.eventLevel) && (object.Equals(left.processName, right.processName)) && (object.Equals(left.processPath, right.processPath)) && (left.processId == right.processId) && (object.Equals(left.xml, right.xml)) && (object.Equals(left.timeCreated, right.timeCreated));
+    }
+    }
+}

@@ -1,0 +1,751 @@
+using Microsoft.FSharp.Core;
+using Renvato;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.DirectoryServices.ActiveDirectory;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using Microsoft.FSharp.Collections;
+using Microsoft.Management.Infrastructure;
+using Microsoft.Win32;
+
+namespace Renvato;
+
+public static partial class WindowsSystemInfo
+{
+  /// <summary>
+  /// Returns the cache levels found, grouped by level and sorted by CacheLevelSelector, or None
+  /// when the size query, the read or the parse fails.
+  /// </summary>
+  internal static FSharpOption<FSharpList<InfoTypes.CacheLevel>> GetCacheLevels()
+  {
+    const int RelationCache = 2;
+    FSharpOption<FSharpList<InfoTypes.CacheLevel>> asRenvatoRingDuffGods;
+    try
+    {
+      uint bufferSize = 0;
+      // The first call passes a zero pointer only to learn the buffer size; its result is ignored,
+      // and a size of zero ends with None.
+      WindowsSystemInfo.dje_zPHJAYMET6G2USBZPLN9YQ_ejd(RelationCache, IntPtr.Zero,
+        ref bufferSize);
+      if (bufferSize == 0U)
+      {
+        asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+      }
+      else
+      {
+        // The buffer is sized by the first call and freed in the finally block even if parsing
+        // throws.
+        IntPtr ptr = Marshal.AllocHGlobal((int)bufferSize);
+        try
+        {
+          // The second call fills the buffer and may update bufferSize, so the walk below is
+          // bounded by the size it returns.
+          if (WindowsSystemInfo.dje_zPHJAYMET6G2USBZPLN9YQ_ejd(RelationCache, ptr,
+                ref bufferSize))
+          {
+            int index = 0;
+            FSharpList<Tuple<int, int>> fsharpList = FSharpList<Tuple<int, int>>.Empty;
+            while (index < (int)bufferSize)
+            {
+              // Each record stores its own length at offset 4. A length of zero or less would stop
+              // the walk from advancing, so it ends the loop instead.
+              int num1 = Marshal.ReadInt32(IntPtr.Add(ptr, index + 4));
+              if (num1 <= 0)
+              {
+                index = (int)bufferSize;
+              }
+              else
+              {
+                // The level comes from the byte at offset 8, the size in bytes from offset 12, and
+                // the type from offset 16 of the same record.
+                int num2 = Marshal.ReadByte(IntPtr.Add(ptr, index + 8));
+                uint uint32 = (uint)Marshal.ReadInt32(IntPtr.Add(ptr, index + 12));
+                int num3 = Marshal.ReadInt32(IntPtr.Add(ptr, index + 16));
+                // Only records with type 0 or 2 are counted. Records of any other type are skipped
+                // but still advanced past.
+                if (num3 == 0 || num3 == 2)
+                {
+                  // Bytes are converted to KB with truncation: 524288 gives 512, and 1000 gives 0.
+                  int num4 = (int)(uint32 / 1024U);
+                  fsharpList = FSharpList<Tuple<int, int>>.Cons(new Tuple<int, int>(num2, num4), fsharpList);
+                }
+
+                // Advance by the record's own length, not by a fixed size, because records can
+                // differ in length.
+                index += num1;
+              }
+            }
+
+            // An empty F# list has a null tail, so this branch means no record qualified and the
+            // result is None rather than an empty list.
+            if (fsharpList.TailOrNull == null)
+              asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+            else
+              asRenvatoRingDuffGods =
+                  FSharpOption<FSharpList<InfoTypes.CacheLevel>>.Some(ListModule.SortBy(
+                    (FSharpFunc<InfoTypes.CacheLevel, int>)WindowsSystemInfo.CacheLevelSelector.Instance,
+                    ListModule.Map(
+                      (FSharpFunc<Tuple<int, FSharpList<Tuple<int, int>>>, InfoTypes.CacheLevel>)
+                      WindowsSystemInfo.CacheLevelBuilder.asvs,
+                      ListModule.GroupBy((FSharpFunc<Tuple<int, int>, int>)WindowsSystemInfo.FirstItemSelector.Instance,
+                        fsharpList))));
+          }
+          else
+            asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+        }
+        finally
+        {
+          Marshal.FreeHGlobal(ptr);
+        }
+      }
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+    }
+
+    return asRenvatoRingDuffGods;
+  }
+
+  /// <summary>
+  /// Returns the figure in aste scaled down by 1024 twice; with aste in bytes, 17179869184 gives
+  /// 16384. The int cast truncates any fraction.
+  /// </summary>
+  internal static unsafe FSharpOption<int> GetTotalMemoryMb()
+  {
+    WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
+    FSharpOption<int> asRenvatoRingDuffGods;
+    try
+    {
+      // dwLength must hold the struct size before the call, which is why the method is unsafe (it
+      // needs sizeof).
+      lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
+      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
+        asRenvatoRingDuffGods =
+            FSharpOption<int>.Some((int)((double)lpBuffer.aste / 1024.0 / 1024.0));
+      else
+        asRenvatoRingDuffGods = (FSharpOption<int>)null;
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<int>)null;
+    }
+
+    return asRenvatoRingDuffGods;
+  }
+
+  /// <summary>
+  /// Returns astd as reported, with no scaling; None if the call fails.
+  /// </summary>
+  public static unsafe FSharpOption<double> GetMemoryLoad()
+  {
+    WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
+    FSharpOption<double> asRenvatoRingDuffGods;
+    try
+    {
+      lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
+      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
+        asRenvatoRingDuffGods =
+            FSharpOption<double>.Some((double)lpBuffer.astd);
+      else
+        asRenvatoRingDuffGods = (FSharpOption<double>)null;
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<double>)null;
+    }
+
+    return asRenvatoRingDuffGods;
+  }
+
+  /// <summary>
+  /// Returns aste, astf, astg and asth unscaled and in that order, so callers must keep to this
+  /// tuple order.
+  /// </summary>
+  public static unsafe FSharpOption<Tuple<double, double, double, double>> GetMemoryDetails()
+  {
+    WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
+    FSharpOption<Tuple<double, double, double, double>> asRenvatoRingDuffGods;
+    try
+    {
+      lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
+      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
+        asRenvatoRingDuffGods =
+            FSharpOption<Tuple<double, double, double, double>>.Some(
+              new Tuple<double, double, double, double>((double)lpBuffer.aste,
+                (double)lpBuffer.astf,
+                (double)lpBuffer.astg, (double)lpBuffer.asth));
+      else
+        asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
+    }
+
+    return asRenvatoRingDuffGods;
+  }
+
+  public static InfoTypes.Architecture Architecture => SystemEnvironment.ProcessArchitecture;
+
+  public static FSharpOption<string> ProductName => SystemEnvironment.RegistryInstallValue;
+
+  public static bool HasProductName() => ProductName != null;
+
+  public static string OsVersion => SystemEnvironment.CommonDataPath;
+
+  public static FSharpOption<Domain> DomainInfo => SystemEnvironment.ComputerDomain;
+
+  /// <summary>
+  /// Values 3, 4, 5 and 7 share one name. Value 6, and anything outside 1 to 7, gives None.
+  /// </summary>
+  public static FSharpOption<string> GetReleaseName(int a)
+  {
+    switch (a)
+    {
+      case 1:
+        return FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292998498));
+      case 2:
+        return FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292998520));
+      case 3:
+      case 4:
+      case 5:
+      case 7:
+        return FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293369492));
+      default:
+        return (FSharpOption<string>)null;
+    }
+  }
+
+  internal static FSharpOption<InfoTypes.ChassisType> GetChassisType()
+  {
+    object asRenvatoRingDuffGods;
+    FSharpOption<InfoTypes.ChassisType> chassisType;
+    try
+    {
+      FSharpOption<CimInstance> fsharpOption =
+        SeqModule.TryHead<CimInstance>(
+          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
+            ResourceDecoder.LookupString(-1292998411))));
+      if (fsharpOption == null)
+      {
+        chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+      }
+      else
+      {
+        // The inner catch covers a missing property, keeping a failed lookup at None.
+        try
+        {
+          asRenvatoRingDuffGods = fsharpOption.Value.CimInstanceProperties[ResourceDecoder.LookupString(-1292998450)].Value;
+          switch (asRenvatoRingDuffGods)
+          {
+            // The property may arrive as either ushort[] or int[]. Only the first element is used,
+            // and an empty array or any other type gives None.
+            case ushort[] _ when ((ushort[])asRenvatoRingDuffGods).Length > 0:
+              chassisType = MotherboardInfo.ChassisFromCode(((ushort[])asRenvatoRingDuffGods)[0]);
+              break;
+            case int[] _ when ((int[])asRenvatoRingDuffGods).Length > 0:
+              chassisType = MotherboardInfo.ChassisFromCode(((int[])asRenvatoRingDuffGods)[0]);
+              break;
+            default:
+              chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+              break;
+          }
+        }
+        catch (Exception ex)
+        {
+          chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+        }
+      }
+    }
+    catch (Exception ex)
+    {
+      chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+    }
+
+    return chassisType;
+  }
+
+  /// <summary>
+  /// The registry value is tried first. The firmware call runs only when the registry gives nothing
+  /// usable.
+  /// </summary>
+  internal static FSharpOption<InfoTypes.BootMode> GetBootMode()
+  {
+    FSharpOption<InfoTypes.BootMode> asRenvatoRingDuffGods;
+    try
+    {
+      RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292998595));
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      {
+        asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+      }
+      else
+      {
+        object value = registryKey.GetValue(ResourceDecoder.LookupString(-1292998652));
+        if (value == null)
+        {
+          asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+        }
+        else
+        {
+          int result;
+          if (int.TryParse(value.ToString(), out result))
+          {
+            switch (result)
+            {
+              case 1:
+                asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
+                break;
+              case 2:
+                asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
+                break;
+              // A parsed registry number other than 1 or 2 still counts as an answer
+              // (UnknownBootMode), so the firmware fallback is skipped.
+              default:
+                asRenvatoRingDuffGods =
+                    FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.UnknownBootMode);
+                break;
+            }
+          }
+          else
+            asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+        }
+      }
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+    }
+
+    FSharpOption<InfoTypes.BootMode> fsharpOption1 = asRenvatoRingDuffGods;
+    // Any Some from the registry path returns here. A None from a missing key, a missing value, an
+    // unparsable value or an exception moves on to the fallback.
+    if (fsharpOption1 != null)
+      return FSharpOption<InfoTypes.BootMode>.Some(fsharpOption1.Value);
+    try
+    {
+      uint firmwareType = 0;
+      if (WindowsSystemInfo.dje_zCRNUG9ZEEV9U8NHZVT9FF_ejd(ref firmwareType))
+      {
+        switch (firmwareType)
+        {
+          // Firmware values 0 and 3 map to UnknownBootMode, while values above 3 give None.
+          case 0:
+          case 3:
+            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.UnknownBootMode);
+            break;
+          case 1:
+            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
+            break;
+          case 2:
+            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
+            break;
+          default:
+            asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+            break;
+        }
+      }
+      else
+        asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+    }
+    catch (Exception ex)
+    {
+      asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+    }
+
+    return asRenvatoRingDuffGods;
+  }
+
+  /// <summary>
+  /// When the key is missing, a boot mode with tag 1 is reported as
+  /// SecureBootUnsupportedLegacyBios. A missing key with any other boot mode gives None.
+  /// </summary>
+  internal static FSharpOption<InfoTypes.SecureBootState> GetSecureBootState(FSharpOption<InfoTypes.BootMode> bootMode)
+  {
+    FSharpOption<InfoTypes.SecureBootState> secureBootState;
+    try
+    {
+      RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292998535));
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      {
+        if (bootMode != null && bootMode.Value.Tag == 1)
+          secureBootState =
+              FSharpOption<InfoTypes.SecureBootState>.Some(
+                InfoTypes.SecureBootState.SecureBootUnsupportedLegacyBios);
+        else
+          secureBootState = (FSharpOption<InfoTypes.SecureBootState>)null;
+      }
+      else
+        secureBootState = WindowsSystemInfo.GetSecureBootState(bootMode, registryKey, (Unit)null);
+    }
+    catch (Exception ex)
+    {
+      secureBootState = (FSharpOption<InfoTypes.SecureBootState>)null;
+    }
+
+    return secureBootState;
+  }
+
+  /// <summary>
+  /// A known boot mode always wins. Only when it is None is the mode inferred: secure boot tags 0
+  /// to 2 imply Uefi, and any other tag implies Legacy.
+  /// </summary>
+  internal static FSharpOption<InfoTypes.BootMode> ResolveBootMode(
+    FSharpOption<InfoTypes.BootMode> bootMode,
+    FSharpOption<InfoTypes.SecureBootState> secureBootState)
+  {
+    if (bootMode == null)
+    {
+      if (secureBootState != null)
+      {
+        switch (secureBootState.Value.Tag)
+        {
+          case 0:
+          case 1:
+          case 2:
+            return FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
+          default:
+            return FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
+        }
+      }
+
+      return (FSharpOption<InfoTypes.BootMode>)null;
+    }
+
+    return bootMode;
+  }
+
+  /// <summary>
+  /// Milliseconds are truncated to whole seconds, so 90500 gives 90. Failure returns 0, not an
+  /// error.
+  /// </summary>
+  public static long GetUptimeSeconds()
+  {
+    try
+    {
+      return (long)(WindowsSystemInfo.GetTickCount64() / 1000UL);
+    }
+    catch (Exception ex)
+    {
+      return 0;
+    }
+  }
+
+  /// <summary>
+  /// Returns true only when the registry does not say disabled and the file exists. A registry
+  /// value of zero always gives false. With no registry answer, a missing file gives None instead
+  /// of false.
+  /// </summary>
+  internal static FSharpOption<bool> GetUefiPresence()
+  {
+    FSharpOption<bool> systemRestoreEnabled;
+    try
+    {
+      RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997711));
+      FSharpOption<bool> registryEnabled;
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      {
+        registryEnabled = (FSharpOption<bool>)null;
+      }
+      else
+      {
+        object value = registryKey.GetValue(ResourceDecoder.LookupString(-1292997646));
+        if (value == null)
+        {
+          registryEnabled = (FSharpOption<bool>)null;
+        }
+        else
+        {
+          int result;
+          // A non-zero value counts as enabled, and an unparsable value counts as no answer.
+          if (int.TryParse(value.ToString(), out result))
+            registryEnabled = FSharpOption<bool>.Some(result != 0);
+          else
+            registryEnabled = (FSharpOption<bool>)null;
+        }
+      }
+
+      bool systemDriveRestoreFileExists;
+      // A failure to check the file counts as "file absent" and does not discard the registry
+      // result.
+      try
+      {
+        string str1 = Environment.GetEnvironmentVariable(ResourceDecoder.LookupString(-1292997659));
+        FSharpOption<string> fsharpOption;
+        if (str1 == null)
+          fsharpOption = (FSharpOption<string>)null;
+        else
+          fsharpOption = FSharpOption<string>.Some(str1);
+
+        FSharpOption<string> systemDrive;
+        string str2;
+        // When the environment variable is unset, a fixed fallback string is used for the drive.
+        if (fsharpOption == null)
+        {
+          str2 = ResourceDecoder.LookupString(-1292997669);
+        }
+        else
+        {
+          systemDrive = fsharpOption;
+          str2 = systemDrive.Value;
+        }
+
+        string path1 = str2;
+        systemDriveRestoreFileExists = File.Exists(Path.Combine(path1 + ResourceDecoder.LookupString(-1293412185), ResourceDecoder.LookupString(-1292997696)));
+      }
+      catch (Exception ex)
+      {
+        systemDriveRestoreFileExists = false;
+      }
+
+      if (registryEnabled == null)
+      {
+        if (systemDriveRestoreFileExists)
+          systemRestoreEnabled = FSharpOption<bool>.Some(true);
+        else
+          systemRestoreEnabled = (FSharpOption<bool>)null;
+      }
+      else
+      {
+        var fsharpOption = registryEnabled;
+        if (fsharpOption.Value)
+        {
+          if (systemDriveRestoreFileExists)
+            systemRestoreEnabled = FSharpOption<bool>.Some(true);
+          else
+            systemRestoreEnabled = FSharpOption<bool>.Some(false);
+        }
+        else
+          systemRestoreEnabled = FSharpOption<bool>.Some(false);
+      }
+    }
+    catch (Exception ex)
+    {
+      systemRestoreEnabled = (FSharpOption<bool>)null;
+    }
+
+    return systemRestoreEnabled;
+  }
+
+  /// <summary>
+  /// The tuple order follows what UintListSearch.lev returns. When there is no instance or an
+  /// exception occurs, all four parts are None, never a partial tuple.
+  /// </summary>
+  internal static Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>
+    GetVirtualizationSupport()
+  {
+    Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>> result;
+    try
+    {
+      FSharpOption<CimInstance> fsharpOption =
+        SeqModule.TryHead<CimInstance>(
+          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1292997833), ResourceDecoder.LookupString(-1293189317),
+            ResourceDecoder.LookupString(-1292997860))));
+      FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
+        fsharpOption1;
+      if (fsharpOption == null)
+      {
+        fsharpOption1 = (FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>)null;
+      }
+      else
+      {
+        var fsharpOption2 = fsharpOption;
+        var cimInstance = fsharpOption2.Value;
+        fsharpOption1 =
+            FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
+              .Some(UintListSearch.lev(
+                        WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997992)),
+                        WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997920)),
+                        WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997950))));
+      }
+
+      FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
+        fsharpOption3 = fsharpOption1;
+      if (fsharpOption3 == null)
+        result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>((FSharpOption<int>)null,
+            (FSharpOption<bool>)null,
+            (FSharpOption<bool>)null,
+            (FSharpOption<bool>)null);
+      else
+        result = fsharpOption3.Value;
+    }
+    catch (Exception ex)
+    {
+      result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>((FSharpOption<int>)null,
+          (FSharpOption<bool>)null,
+          (FSharpOption<bool>)null,
+          (FSharpOption<bool>)null);
+    }
+
+    return result;
+  }
+
+  /// <summary>
+  /// Precedence: the value from the second key wins outright. Otherwise, when the first value
+  /// contains either marker, the marker form is used. Otherwise the generic form is used. An empty
+  /// or whitespace value counts as absent.
+  /// </summary>
+  internal static FSharpOption<string> GetWindowsVersionString()
+  {
+    try
+    {
+      RegistryKey registryKey1 = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997330));
+      FSharpOption<string> fsharpOption1;
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, (RegistryKey)null))
+      {
+        fsharpOption1 = (FSharpOption<string>)null;
+      }
+      else
+      {
+        object obj = registryKey1.GetValue(ResourceDecoder.LookupString(-1292997251));
+        if (obj == null)
+        {
+          fsharpOption1 = (FSharpOption<string>)null;
+        }
+        else
+        {
+          string str = obj.ToString();
+          fsharpOption1 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : (FSharpOption<string>)null;
+        }
+      }
+
+      FSharpOption<string> fsharpOption2;
+      // The same key is reused for a second value, so a missing key makes both values None.
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, (RegistryKey)null))
+      {
+        fsharpOption2 = (FSharpOption<string>)null;
+      }
+      else
+      {
+        object obj = registryKey1.GetValue(ResourceDecoder.LookupString(-1292997267));
+        if (obj == null)
+        {
+          fsharpOption2 = (FSharpOption<string>)null;
+        }
+        else
+        {
+          string str = obj.ToString();
+          fsharpOption2 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : (FSharpOption<string>)null;
+        }
+      }
+
+      FSharpOption<string> fsharpOption3;
+      // This lookup has its own try block so that a failure here leaves the other two values
+      // usable.
+      try
+      {
+        RegistryKey registryKey2 =
+            Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997306));
+        if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey2, (RegistryKey)null))
+        {
+          fsharpOption3 = (FSharpOption<string>)null;
+        }
+        else
+        {
+          object obj = registryKey2.GetValue(ResourceDecoder.LookupString(-1292997479));
+          if (obj == null)
+          {
+            fsharpOption3 = (FSharpOption<string>)null;
+          }
+          else
+          {
+            string str1 = obj.ToString();
+            fsharpOption3 = !string.IsNullOrWhiteSpace(str1) ? FSharpOption<string>.Some(str1) : (FSharpOption<string>)null;
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        fsharpOption3 = (FSharpOption<string>)null;
+      }
+
+      bool flag;
+      if (fsharpOption1 != null)
+      {
+        // The match is upper-cased with the invariant culture, so case in the stored value does
+        // not matter.
+        string str2 = fsharpOption1.Value.ToUpperInvariant();
+        if (!str2.Contains(ResourceDecoder.LookupString(-1292997500)))
+          flag = str2.Contains(ResourceDecoder.LookupString(-1292997389));
+        else
+          flag = true;
+      }
+      else
+        flag = false;
+
+      bool containsIot = flag;
+      if (fsharpOption3 != null)
+        return FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292997378) + fsharpOption3.Value);
+      if (containsIot)
+        return fsharpOption2 != null
+          ? FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292997399) + fsharpOption2.Value)
+          : FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292997500));
+      return fsharpOption2 != null
+        ? FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292997419) + fsharpOption2.Value)
+        : FSharpOption<string>.Some(ResourceDecoder.LookupString(-1292997437));
+    }
+    catch (Exception ex)
+    {
+      return (FSharpOption<string>)null;
+    }
+  }
+
+  /// <summary>
+  /// Uses the value directly when it is already a DateTime. Otherwise its text is parsed with the
+  /// invariant culture and taken as local time when no zone is given. Unparsable text gives None.
+  /// </summary>
+  internal static FSharpOption<DateTime> GetOsInstallDate()
+  {
+    FSharpOption<DateTime> fsharpOption1;
+    try
+    {
+      FSharpOption<CimInstance> fsharpOption2 =
+        SeqModule.TryHead<CimInstance>(
+          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
+            ResourceDecoder.LookupString(-1292997432))));
+      if (fsharpOption2 == null)
+      {
+        fsharpOption1 = (FSharpOption<DateTime>)null;
+      }
+      else
+      {
+        try
+        {
+          object obj = fsharpOption2.Value.CimInstanceProperties[ResourceDecoder.LookupString(-1293259756)].Value;
+          if (obj is DateTime)
+          {
+            fsharpOption1 = FSharpOption<DateTime>.Some((DateTime)obj);
+          }
+          else if (obj == null)
+          {
+            fsharpOption1 = (FSharpOption<DateTime>)null;
+          }
+          else
+          {
+            string s = obj.ToString();
+            DateTime result;
+            if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
+              fsharpOption1 = FSharpOption<DateTime>.Some(result);
+            else
+              fsharpOption1 = (FSharpOption<DateTime>)null;
+          }
+        }
+        catch (Exception ex)
+        {
+          fsharpOption1 = (FSharpOption<DateTime>)null;
+        }
+      }
+    }
+    catch (Exception ex)
+    {
+      fsharpOption1 = (FSharpOption<DateTime>)null;
+    }
+
+    return fsharpOption1;
+  }
+}
