@@ -7,7 +7,7 @@ namespace Renvato.CpuLegacy
     using Microsoft.FSharp.Core;
 
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class Simd
+    public static partial class Simd
     {
         [Serializable]
         internal sealed class SimdMultiplyBenchmark : FSharpFunc<int, double>

@@ -73,6 +73,38 @@ namespace Renvato.CpuLegacy
         static float ComputeSinLog(int x) => 10f * (float)Math.Sin((float)x) + (float)Math.Log(x + 10f);
         static float ComputeCosine(int x) => 15f * (float)(0.5 + Math.Cos(0.25 * x));
 
+        // One worker per requested core (capped like Scalar); each fills two 260-float buffers from
+        // the two curves and runs the SSE or AdvSimd multiply chain, and the rates are summed.
+        // Without either instruction set the score is -1.
+        public static double simd(int ms, ulong mode)
+        {
+            if (!Sse.IsSupported && !System.Runtime.Intrinsics.Arm.AdvSimd.IsSupported) return -1;
+            var cores = (int)Math.Min(mode, (ulong)Environment.ProcessorCount);
+            return Enumerable.Range(0, cores)
+                .AsParallel()
+                .Select(_ =>
+                {
+                    nint first = Marshal.AllocHGlobal(260 * sizeof(float));
+                    nint second = Marshal.AllocHGlobal(260 * sizeof(float));
+                    try
+                    {
+                        for (int i = 0; i < 260; i++)
+                        {
+                            Marshal.WriteInt32(first, i * sizeof(float), BitConverter.SingleToInt32Bits(ComputeSinLog(i)));
+                            Marshal.WriteInt32(second, i * sizeof(float), BitConverter.SingleToInt32Bits(ComputeCosine(i)));
+                        }
+                        return Sse.IsSupported
+                            ? new SseMultiplyBenchmark(first, second).Invoke(ms)
+                            : new SimdMultiplyBenchmark(first, second).Invoke(ms);
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(first);
+                        Marshal.FreeHGlobal(second);
+                    }
+                }).Sum();
+        }
+
         internal sealed class SseMultiplyBenchmark
         {
             public nint FirstPointer;
@@ -128,6 +160,10 @@ public static partial class Program
         current.ProcessorAffinity = new IntPtr(2);
         return original;
     }
+
+    // Drops the colour markup of a "{Colour | text}" message; the helper prints plain text.
+    public static string FormatOutput(string s) =>
+        System.Text.RegularExpressions.Regex.Replace(s, @"\{\w+ \| ([^}]*)\}", "$1");
 
     public static void RestoreAffinity(IntPtr? affinity)
     {
