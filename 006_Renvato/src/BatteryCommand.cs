@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Renvato;
-using Renvato.TestTypes;
+using static Renvato.TestTypes;
 
 [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
 public static class BatteryCommand {

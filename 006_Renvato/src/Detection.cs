@@ -6,9 +6,9 @@ using System.IO;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
-using Renvato.InfoTypes;
+using static Renvato.InfoTypes;
 using Renvato.Virtualization;
-using Renvato.VirtualizationTypes;
+using static Renvato.VirtualizationTypes;
 
 using static Renvato.Virtualization.Fingerprints;
 using static Renvato.Virtualization.Scoring;

@@ -1,4 +1,4 @@
-using Microsoft.FSharpLu.Json.Compact.Strict;
+using static Microsoft.FSharpLu.Json.Compact.Strict;
 using Newtonsoft.Json;
 
 /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using Renvato.AppTestTypes;
-using Renvato.InfoTypes;
-using Renvato.TestTypes;
+using static Renvato.AppTestTypes;
+using static Renvato.InfoTypes;
+using static Renvato.TestTypes;
 
 internal static partial class RecordComparers
 {

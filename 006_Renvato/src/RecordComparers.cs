@@ -6,8 +6,8 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Renvato;
-using Renvato.Database;
-using Renvato.InfoTypes;
+using static Renvato.Database;
+using static Renvato.InfoTypes;
 using Unit = global::Microsoft.FSharp.Core.Unit;
 
 internal static partial class RecordComparers

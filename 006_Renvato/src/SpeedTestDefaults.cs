@@ -1,5 +1,5 @@
 using Microsoft.FSharp.Collections;
-using Renvato.Net.SpeedTest;
+using static Renvato.Net.SpeedTest;
 
 internal static class SpeedTestDefaults
 {

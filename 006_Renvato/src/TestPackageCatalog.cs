@@ -5,7 +5,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Renvato;
-using Renvato.AiTypes;
+using static Renvato.AiTypes;
 
 public static class TestPackageCatalog
 {

@@ -1,5 +1,5 @@
 using System.Diagnostics;
-using Renvato.Net.TraceTest;
+using static Renvato.Net.TraceTest;
 
 static class TracerDefaults
 {

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
-using Renvato.VirtualizationTypes;
+using static Renvato.VirtualizationTypes;
 using Renvato.Windows;
 
 public static class VdiSessionProvider

@@ -59,10 +59,10 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     internal string bestDecodeText;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal global::Microsoft.FSharp.Collections.FSharpList<global::TestTypes.SensorData> sensorReadings;
+    internal global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.TestTypes.SensorData> sensorReadings;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal global::InfoTypes.SystemInfo hostSystem;
+    internal global::Renvato.InfoTypes.SystemInfo hostSystem;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     internal int iterationTotal;
@@ -235,7 +235,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     }
 
     [CompilationMapping(SourceConstructFlags.Field, 16)]
-    public global::Microsoft.FSharp.Collections.FSharpList<global::TestTypes.SensorData> sensorData
+    public global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.TestTypes.SensorData> sensorData
     {
         [global::System.Diagnostics.DebuggerNonUserCode]
         get
@@ -245,7 +245,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     }
 
     [CompilationMapping(SourceConstructFlags.Field, 17)]
-    public global::InfoTypes.SystemInfo system
+    public global::Renvato.InfoTypes.SystemInfo system
     {
         [global::System.Diagnostics.DebuggerNonUserCode]
         get
@@ -274,7 +274,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
         global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | 
         global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, 
         typeof(global::Renvato.AiTest))]
-    public AiTest(global::System.Guid id, global::System.DateTime date, int duration, string checksum, bool isSubmitted, FSharpOption<string> submissionError, string source, FSharpOption<string> tags, string renvatoApp, int renvatoVersion, string cells, int cellsCompleted, int cellsSkipped, int cellsFailed, double bestDecodeTs, string bestDecodeLabel, global::Microsoft.FSharp.Collections.FSharpList<global::TestTypes.SensorData> sensorData, global::InfoTypes.SystemInfo system, int iterationCount)
+    public AiTest(global::System.Guid id, global::System.DateTime date, int duration, string checksum, bool isSubmitted, FSharpOption<string> submissionError, string source, FSharpOption<string> tags, string renvatoApp, int renvatoVersion, string cells, int cellsCompleted, int cellsSkipped, int cellsFailed, double bestDecodeTs, string bestDecodeLabel, global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.TestTypes.SensorData> sensorData, global::Renvato.InfoTypes.SystemInfo system, int iterationCount)
     {
         // The constructor assigns fields as given and performs no validation. Null strings and a
         // null list are accepted and stored as they are.

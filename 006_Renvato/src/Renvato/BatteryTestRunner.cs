@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
-using Renvato.ExternalTests.Runner;
+using static Renvato.ExternalTests.Runner;
 
 namespace Renvato {
     public static partial class BatteryTestRunner {

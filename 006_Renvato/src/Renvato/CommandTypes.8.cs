@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Argu;
-using Argu.ArguAttributes;
+using static Argu.ArguAttributes;
 
 namespace Renvato;
 

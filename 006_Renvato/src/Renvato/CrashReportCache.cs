@@ -13,14 +13,14 @@ namespace Renvato
         /// Frames are written as compact JSON with the shared settings; DeserializeCrashFrames must
         /// use the same settings to read them back.
         /// </summary>
-        internal static string SerializeCrashFrames(global::ApiTypes.CrashFrame[] frames) =>
+        internal static string SerializeCrashFrames(global::Renvato.ApiTypes.CrashFrame[] frames) =>
             JsonConvert.SerializeObject(frames, Formatting.None, Extensions.SerializerSettings);
 
-        internal static global::ApiTypes.CrashFrame[] DeserializeCrashFrames(string json) {
+        internal static global::Renvato.ApiTypes.CrashFrame[] DeserializeCrashFrames(string json) {
             // Null or empty column text gives an empty array instead of a JSON parse error,
             // matching the empty string that ReadString returns for DBNull.
-            if (string.IsNullOrEmpty(json)) return Array.Empty<global::ApiTypes.CrashFrame>();
-            return JsonConvert.DeserializeObject<global::ApiTypes.CrashFrame[]>(json, Extensions.SerializerSettings);
+            if (string.IsNullOrEmpty(json)) return Array.Empty<global::Renvato.ApiTypes.CrashFrame>();
+            return JsonConvert.DeserializeObject<global::Renvato.ApiTypes.CrashFrame[]>(json, Extensions.SerializerSettings);
         }
 
         internal static string SerializeStrings(string[] values) =>
@@ -50,12 +50,12 @@ namespace Renvato
             row[index] is DBNull ? false : ((long)row[index]) != 0L;
 
         /// <summary>Reconstruct a CrashReport from a SQL row in column order.</summary>
-        internal static global::ApiTypes.CrashReport ReadCrashReport(object[] row) {
+        internal static global::Renvato.ApiTypes.CrashReport ReadCrashReport(object[] row) {
             try {
                 // Argument order must match the column order written by BuildReportFields;
                 // inserting or moving a field there shifts every later index here. The list has 38
                 // report columns (0 to 37) plus the save time, which this reader never reads.
-                return new global::ApiTypes.CrashReport(
+                return new global::Renvato.ApiTypes.CrashReport(
                     ReadString(0,  row),
                     ReadString(1,  row),
                     ReadLong(2,  row),
@@ -140,7 +140,7 @@ namespace Renvato
 
         // ── Per-row serialisation helper ──
 
-        internal static FSharpList<Tuple<string, object>> BuildReportFields(string savedAt, global::ApiTypes.CrashReport report) =>
+        internal static FSharpList<Tuple<string, object>> BuildReportFields(string savedAt, global::Renvato.ApiTypes.CrashReport report) =>
             ListModule.OfArray(new[] {
                 new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), report.ttw),
                 new Tuple<string, object>(ResourceDecoder.LookupString(-1293188665), report.ttx),
@@ -187,7 +187,7 @@ namespace Renvato
         /// Every report in the array is saved under the same group name, and all rows go to the
         /// database in one call. An empty array returns before any timestamp is taken.
         /// </summary>
-        public static void SaveReports(global::ApiTypes.CrashReport[] reports) {
+        public static void SaveReports(global::Renvato.ApiTypes.CrashReport[] reports) {
             if (reports.Length == 0) return;
             // UtcNow is formatted with the invariant culture, so the stored text does not depend
             // on the server's locale.
@@ -205,17 +205,17 @@ namespace Renvato
         /// without allocating.
         /// </summary>
         [Serializable]
-        internal sealed class CrashReportRowReader : FSharpFunc<object[], global::ApiTypes.CrashReport> {
+        internal sealed class CrashReportRowReader : FSharpFunc<object[], global::Renvato.ApiTypes.CrashReport> {
             internal static readonly CrashReportRowReader Instance = new CrashReportRowReader();
             internal CrashReportRowReader() { }
-            public override global::ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
+            public override global::Renvato.ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
         }
 
         [Serializable]
-        internal sealed class CrashReportRowMapper : FSharpFunc<object[], global::ApiTypes.CrashReport> {
+        internal sealed class CrashReportRowMapper : FSharpFunc<object[], global::Renvato.ApiTypes.CrashReport> {
             internal static readonly CrashReportRowMapper Instance = new CrashReportRowMapper();
             internal CrashReportRowMapper() { }
-            public override global::ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
+            public override global::Renvato.ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
         }
 
         /// <summary>
@@ -246,10 +246,10 @@ namespace Renvato
         }
 
         [Serializable]
-        internal sealed class CrashReportRowLoader : FSharpFunc<object[], global::ApiTypes.CrashReport> {
+        internal sealed class CrashReportRowLoader : FSharpFunc<object[], global::Renvato.ApiTypes.CrashReport> {
             internal static readonly CrashReportRowLoader Instance = new CrashReportRowLoader();
             internal CrashReportRowLoader() { }
-            public override global::ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
+            public override global::Renvato.ApiTypes.CrashReport Invoke(object[] row) => ReadCrashReport(row);
         }
     }
 }

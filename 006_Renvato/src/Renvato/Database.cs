@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.Data.Sqlite;
-using Microsoft.FSharpLu.Json.Compact.Strict;
+using static Microsoft.FSharpLu.Json.Compact.Strict;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Renvato;

@@ -4,7 +4,7 @@ using ClosedXML.Excel;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
-using Renvato.Net.DnsTest;
+using static Renvato.Net.DnsTest;
 
 namespace Renvato;
 

@@ -11,7 +11,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using Newtonsoft.Json;
-using Renvato.Net.SpeedCFTest;
+using static Renvato.Net.SpeedCFTest;
 using TestTypes;
 
 namespace Renvato

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
-using Renvato.Net.SpeedCFTest;
+using static Renvato.Net.SpeedCFTest;
 
 namespace Renvato
 {

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json.Linq;
-using Renvato.Net.DnsTest;
+using static Renvato.Net.DnsTest;
 
 namespace Renvato
 {

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using Giraffe;
-using Renvato.TestTypes;
+using static Renvato.TestTypes;
 namespace Renvato
 {
   public static partial class ServerCommand

@@ -1,7 +1,7 @@
 namespace Renvato;
 
 using System;
-using HuggingFace;
+using static Renvato.HuggingFace;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;

@@ -9,39 +9,39 @@ namespace Renvato {
   [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
   public sealed class AiModelResolutionDependencies {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal readonly FSharpFunc<string, FSharpAsync<FSharpResult<global::HuggingFace.ResolvedRepository, global::HuggingFace.ResolveError>>> resolveRepository;
+    internal readonly FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.HuggingFace.ResolvedRepository, global::Renvato.HuggingFace.ResolveError>>> resolveRepository;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal readonly FSharpFunc<string, FSharpAsync<FSharpResult<global::Gguf.ProbeResult, string>>> probeModel;
+    internal readonly FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.Gguf.ProbeResult, string>>> probeModel;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal readonly FSharpFunc<Unit, FSharpResult<global::AiTypes.AiManifest, string>> loadManifest;
+    internal readonly FSharpFunc<Unit, FSharpResult<global::Renvato.AiTypes.AiManifest, string>> loadManifest;
 
     /// <summary>
     /// Keeps the fields and properties of this record from being trimmed, so reflection-based
     /// printing and serialization still find them.
     /// </summary>
     [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(global::Renvato.ServerCommand.AiModelResolutionDependencies))]
-    public AiModelResolutionDependencies(FSharpFunc<string, FSharpAsync<FSharpResult<global::HuggingFace.ResolvedRepository, global::HuggingFace.ResolveError>>> resolveAi, FSharpFunc<string, FSharpAsync<FSharpResult<global::Gguf.ProbeResult, string>>> probeGguf, FSharpFunc<Unit, FSharpResult<global::AiTypes.AiManifest, string>> readSharedManifest) {
+    public AiModelResolutionDependencies(FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.HuggingFace.ResolvedRepository, global::Renvato.HuggingFace.ResolveError>>> resolveAi, FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.Gguf.ProbeResult, string>>> probeGguf, FSharpFunc<Unit, FSharpResult<global::Renvato.AiTypes.AiManifest, string>> readSharedManifest) {
       this.resolveRepository = resolveAi;
       this.probeModel = probeGguf;
       this.loadManifest = readSharedManifest;
     }
 
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
-    public FSharpFunc<string, FSharpAsync<FSharpResult<global::HuggingFace.ResolvedRepository, global::HuggingFace.ResolveError>>> ResolveRepository {
+    public FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.HuggingFace.ResolvedRepository, global::Renvato.HuggingFace.ResolveError>>> ResolveRepository {
       [global::System.Diagnostics.DebuggerNonUserCode]
       get { return this.resolveRepository; }
     }
 
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
-    public FSharpFunc<string, FSharpAsync<FSharpResult<global::Gguf.ProbeResult, string>>> ProbeModel {
+    public FSharpFunc<string, FSharpAsync<FSharpResult<global::Renvato.Gguf.ProbeResult, string>>> ProbeModel {
       [global::System.Diagnostics.DebuggerNonUserCode]
       get { return this.probeModel; }
     }
 
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
-    public FSharpFunc<Unit, FSharpResult<global::AiTypes.AiManifest, string>> LoadManifest {
+    public FSharpFunc<Unit, FSharpResult<global::Renvato.AiTypes.AiManifest, string>> LoadManifest {
       [global::System.Diagnostics.DebuggerNonUserCode]
       get { return this.loadManifest; }
     }

@@ -775,14 +775,14 @@ namespace Renvato
         internal sealed partial class ScoredFrameInput : global::System.IEquatable<global::Renvato.VdiTest.ScoredFrameInput>, global::System.Collections.IStructuralEquatable
         {
             [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            internal global::VdiTypes.CapturedFrame frame;
+            internal global::Renvato.VdiTypes.CapturedFrame frame;
 
             [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             internal int number;
 
             [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(global::Renvato.VdiTest.ScoredFrameInput))]
             internal ScoredFrameInput(
-                global::VdiTypes.CapturedFrame frame,
+                global::Renvato.VdiTypes.CapturedFrame frame,
                 int number,
                 global::System.Drawing.Rectangle region)
             {
@@ -792,7 +792,7 @@ namespace Renvato
             }
 
             [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
-            internal global::VdiTypes.CapturedFrame Frame
+            internal global::Renvato.VdiTypes.CapturedFrame Frame
             {
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
@@ -857,8 +857,8 @@ namespace Renvato
                 {
                     if ((object)other != null)
                     {
-                        global::VdiTypes.CapturedFrame thisFrame = this.frame;
-                        global::VdiTypes.CapturedFrame otherFrame = other.frame;
+                        global::Renvato.VdiTypes.CapturedFrame thisFrame = this.frame;
+                        global::Renvato.VdiTypes.CapturedFrame otherFrame = other.frame;
                         // CapturedFrame's structural equality with the comparer decides first.
                         // Number and region are only checked once the frames match.
                         if (thisFrame.Equals(otherFrame, comparer))
@@ -1039,10 +1039,10 @@ namespace Renvato
         [global::System.Serializable]
         internal sealed class CaptureLoopBody : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.Unit>>
         {
-            public global::VdiTypes.VdiTestConfig config;
+            public global::Renvato.VdiTypes.VdiTestConfig config;
             public global::Renvato.Tests.Vdi.FrameMetrics.FrameMetricsAccumulator frameMetricsAcc;
             public global::Renvato.Tests.Vdi.LatencyTracker.LatencyTrackerState latencyState;
-            public FSharpRef<FSharpList<global::VdiTypes.FrameQuality>> qualityScores;
+            public FSharpRef<FSharpList<global::Renvato.VdiTypes.FrameQuality>> qualityScores;
             public global::System.Threading.CancellationTokenSource captureCts;
             public global::System.Diagnostics.Stopwatch captureClock;
             /// <summary>
@@ -1055,10 +1055,10 @@ namespace Renvato
 
             [global::System.Diagnostics.DebuggerNonUserCode]
             internal CaptureLoopBody(
-                global::VdiTypes.VdiTestConfig _config,
+                global::Renvato.VdiTypes.VdiTestConfig _config,
                 global::Renvato.Tests.Vdi.FrameMetrics.FrameMetricsAccumulator _frameMetricsAcc,
                 global::Renvato.Tests.Vdi.LatencyTracker.LatencyTrackerState _latencyState,
-                FSharpRef<FSharpList<global::VdiTypes.FrameQuality>> _qualityScores,
+                FSharpRef<FSharpList<global::Renvato.VdiTypes.FrameQuality>> _qualityScores,
                 global::System.Threading.CancellationTokenSource _captureCts,
                 global::System.Diagnostics.Stopwatch _captureClock,
                 FSharpRef<int> _droppedFrames,

@@ -3,7 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using Microsoft.FSharp.Core;
-using Renvato.Api;
+using static Renvato.Api;
 
 namespace Renvato.Net
 {

@@ -5,7 +5,7 @@ using System.Text;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
-using Renvato.Api;
+using static Renvato.Api;
 
 namespace Renvato.Net
 {

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
-using Renvato.InfoTypes;
+using static Renvato.InfoTypes;
 using BraveBex.Lib;
 
 namespace Renvato.Npu

@@ -1,4 +1,4 @@
-using Renvato.Power;
+using static Renvato.Power;
 using System;
 using System.Collections;
 using System.Collections.Generic;

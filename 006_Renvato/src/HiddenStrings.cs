@@ -1,0 +1,77 @@
+// The program's own strings are hidden behind integer keys; the table that held them is not part
+// of this tree. These accessors decode nothing: each returns a neutral token made from the key
+// alone ("#<key>"). A key that a call site uses as an F# printf format gets the token followed by
+// as many " %O" as that format's type takes arguments (HiddenStrings.formats.txt: key, count).
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+internal static class HiddenText
+{
+    private static readonly Dictionary<int, int> FormatArity = Load();
+
+    private static Dictionary<int, int> Load()
+    {
+        Dictionary<int, int> table = new Dictionary<int, int>();
+        using Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("HiddenStrings.formats.txt");
+        using StreamReader reader = new StreamReader(stream);
+        string line;
+        while ((line = reader.ReadLine()) != null)
+        {
+            string[] parts = line.Split(' ');
+            if (parts.Length == 2) table[int.Parse(parts[0])] = int.Parse(parts[1]);
+        }
+        return table;
+    }
+
+    internal static string Token(int key)
+    {
+        string token = "#" + key.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return FormatArity.TryGetValue(key, out int count) ? token + string.Concat(System.Linq.Enumerable.Repeat(" %O", count)) : token;
+    }
+}
+
+public static class ResourceDecoder
+{
+    public static string LookupString(int key) => HiddenText.Token(key);
+}
+
+public static class StringTable
+{
+    public static string LookupString(int key) => HiddenText.Token(key);
+    public static string Get(int key) => HiddenText.Token(key);
+    public static string Lookup(int key) => HiddenText.Token(key);
+    public static string abb(int key) => HiddenText.Token(key);
+    public static string tv(int key) => HiddenText.Token(key);
+}
+
+public static class TextLookup
+{
+    public static string Get(int key) => HiddenText.Token(key);
+    public static string xn(int key) => HiddenText.Token(key);
+}
+
+public static class StringLookup
+{
+    public static string abe(int key) => HiddenText.Token(key);
+}
+
+namespace j.S
+{
+    public static class A
+    {
+        public static string eqg(int key) => HiddenText.Token(key);
+        public static string eeq(int key) => HiddenText.Token(key);
+    }
+}
+
+namespace Renvato
+{
+    public static partial class ServerCommand
+    {
+        public static class ResourceLookup
+        {
+            public static string LookupString(int key) => HiddenText.Token(key);
+        }
+    }
+}
