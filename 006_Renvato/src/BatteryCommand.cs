@@ -132,7 +132,7 @@ public static class BatteryCommand {
         global::Renvato.InfoTypes.SystemInfo systemInfo = global::Renvato.WindowsSystemInfo.assm(new global::Renvato.SystemInfoCache.GetOptions(true, false, global::Renvato.SystemInfoCache.ClockProbe.Precise));
         string systemLabel;
         // Tags 0 and 2 get their own labels. Every other tag shares the default label.
-        switch (systemInfo.acqu.Tag) {
+        switch (systemInfo.Platform.Tag) {
             case 0:
                 systemLabel = ResourceDecoder.LookupString(-1293199744);
                 break;
@@ -145,7 +145,7 @@ public static class BatteryCommand {
         }
         // A fresh Guid is made per report, so saving the same result twice gives two distinct
         // tests. Sensors are stored as a compact JSON string using the shared serializer settings.
-        global::Renvato.BatteryTest batteryTest = new global::Renvato.BatteryTest(global::System.Guid.NewGuid(), c.aowa, c.SampleCount, stopThreshold, c.CycleCount2, c.aowd, false, null, ResourceDecoder.LookupString(-1293240486), null, systemLabel, 6002, c.aowe, c.Scenarios, c.aowh, c.aowi, c.Retries, JsonConvert.SerializeObject((object)c.Sensors, Formatting.None, global::Renvato.Extensions.SerializerSettings), systemInfo, StopReasonModule.toWire(c.StopCause), c.MaxSamples);
+        global::Renvato.BatteryTest batteryTest = new global::Renvato.BatteryTest(global::System.Guid.NewGuid(), c.Date, c.SampleCount, stopThreshold, c.CycleCount2, c.EndBatteryLevel, false, null, ResourceDecoder.LookupString(-1293240486), null, systemLabel, 6002, c.Metrics, c.Scenarios, c.DesignCapacity, c.FullChargeCapacity, c.Retries, JsonConvert.SerializeObject((object)c.Sensors, Formatting.None, global::Renvato.Extensions.SerializerSettings), systemInfo, StopReasonModule.toWire(c.StopCause), c.MaxSamples);
         // The run is saved locally before any upload is tried, so a failed or skipped submit still
         // leaves a stored record.
         BatteryData.SaveBatteryTest(batteryTest);
@@ -217,8 +217,8 @@ public static class BatteryCommand {
         // The score is aowi as a share of aowh, capped at 100. For example, 45 of 50 gives 90.0,
         // and 60 of 50 is capped at 100.0. When aowh is 0 the score is 100 rather than a division
         // by zero.
-        if (c.aowh > 0) {
-            score = Math.Min(100.0, (double)c.aowi / (double)c.aowh * 100.0);
+        if (c.DesignCapacity > 0) {
+            score = Math.Min(100.0, (double)c.FullChargeCapacity / (double)c.DesignCapacity * 100.0);
         }
         else {
             score = 100.0;
@@ -228,29 +228,29 @@ public static class BatteryCommand {
         var stopReason = DescribeStopReason(c.StopCause, stopThreshold, c.MaxSamples);
         string text2 = ResourceDecoder.LookupString(-1293192837) + ResourceDecoder.LookupString(-1293192876) + elapsedDuration + ResourceDecoder.LookupString(-1293250727) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, string>>(ResourceDecoder.LookupString(-1293192891), new object[] {
             (object)c.CycleCount2,
-            (object)c.aowd,
+            (object)c.EndBatteryLevel,
             (object)stopReason
         }, null));
         string text3 = ResourceDecoder.LookupString(-1293193076) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192963), new object[] {
-            (object)c.aowe.aovm
+            (object)c.Metrics.aovm
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193014), new object[] {
-            (object)c.aowe.aovn
+            (object)c.Metrics.aovn
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193175), new object[] {
-            (object)c.aowe.aovo
+            (object)c.Metrics.aovo
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193204), new object[] {
-            (object)c.aowe.aovp
+            (object)c.Metrics.aovp
         }, null));
         string text4 = ResourceDecoder.LookupString(-1293193135) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293193143), new object[] {
-            (object)c.aowh
+            (object)c.DesignCapacity
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192276), new object[] {
-            (object)c.aowi
+            (object)c.FullChargeCapacity
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192204), new object[] {
             (object)battityScore
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192240), new object[] {
             (object)c.Retries
         }, null));
         // The six scenarios are always listed in this fixed order, one summary line each.
-        var output = text2 + text3 + text4 + ResourceDecoder.LookupString(-1293192241) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192411), c.Scenarios.aovu) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293201563), c.Scenarios.aovv) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192432), c.Scenarios.aovw) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192443), c.Scenarios.aovx) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192322), c.Scenarios.aovy) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192368), c.Scenarios.aovz);
+        var output = text2 + text3 + text4 + ResourceDecoder.LookupString(-1293192241) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192411), c.Scenarios.Idle) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293201563), c.Scenarios.WebBrowsing) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192432), c.Scenarios.VideoPlayback) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192443), c.Scenarios.CpuLoadLight) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192322), c.Scenarios.CpuLoadMedium) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192368), c.Scenarios.CpuLoadHeavy);
         return output;
     }
 }

@@ -66,7 +66,7 @@ namespace Renvato
     /// </summary>
     public static int CountPayloadRecords(IngestPayload payload)
     {
-      return payload.systemMetrics.Length + payload.processMetrics.Length + payload.processInstances.Length + payload.operationRecords.Length + payload.operationAttributions.Length + payload.deviceSensors.Length + payload.agentHealth.Length + payload.eventLogs.Length + payload.changeLogs.Length + payload.installSoftware.Length + payload.installDrivers.Length + payload.patchLedger.Length + payload.cpuMitigationState.Length + payload.cpuMicrocodeHistory.Length + payload.endpointSecurity.Length + payload.configObservation.Length + payload.networkMetrics.Length + payload.webCaptures.Length + payload.networkFilterSnapshot.Length + payload.deviceWarranty.Length + payload.storageHealth.Length + payload.crashReports.Length + payload.powerTransitions.Length + payload.powerTransitionCollectionStatus.Length + payload.powerTransitionAnalysis.Length;
+      return payload.systemSnapshots.Length + payload.processMetrics.Length + payload.processInstances.Length + payload.operationRecords.Length + payload.operationAttributions.Length + payload.deviceSensors.Length + payload.agentHealth.Length + payload.eventLogs.Length + payload.changeLogs.Length + payload.installedSoftware.Length + payload.installedDrivers.Length + payload.patchLedger.Length + payload.cpuMitigationState.Length + payload.cpuMicrocodeHistory.Length + payload.endpointSecurityHistory.Length + payload.configObservations.Length + payload.networkMetrics.Length + payload.webCaptures.Length + payload.networkFilters.Length + payload.warranty.Length + payload.storageHealth.Length + payload.crashReports.Length + payload.powerTransitions.Length + payload.powerTransitionCollectionStatus.Length + payload.powerTransitionAnalysis.Length;
     }
 
     /// <summary>
@@ -87,7 +87,7 @@ namespace Renvato
     public static IngestPayload CreateTrimmedPayload(IngestPayload payload)
     {
       IngestPayload emptyPayload = ApiIngest.CreateEmptyPayload(payload);
-      return new IngestPayload(emptyPayload.metadata, payload.collection, emptyPayload.systemMetrics, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, emptyPayload.changeLogs, emptyPayload.installSoftware, emptyPayload.installDrivers, emptyPayload.patchLedger, emptyPayload.cpuMitigationState, emptyPayload.cpuMicrocodeHistory, emptyPayload.endpointSecurity, emptyPayload.configObservation, payload.networkMetrics, emptyPayload.webCaptures, emptyPayload.networkFilterSnapshot, emptyPayload.deviceWarranty, emptyPayload.storageHealth, emptyPayload.crashReports, emptyPayload.powerTransitions, emptyPayload.powerTransitionCollectionStatus, emptyPayload.powerTransitionAnalysis, emptyPayload.datasetCompletions);
+      return new IngestPayload(emptyPayload.metadata, payload.collection, emptyPayload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, emptyPayload.changeLogs, emptyPayload.installedSoftware, emptyPayload.installedDrivers, emptyPayload.patchLedger, emptyPayload.cpuMitigationState, emptyPayload.cpuMicrocodeHistory, emptyPayload.endpointSecurityHistory, emptyPayload.configObservations, payload.networkMetrics, emptyPayload.webCaptures, emptyPayload.networkFilters, emptyPayload.warranty, emptyPayload.storageHealth, emptyPayload.crashReports, emptyPayload.powerTransitions, emptyPayload.powerTransitionCollectionStatus, emptyPayload.powerTransitionAnalysis, emptyPayload.datasetReceipts);
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ namespace Renvato
         ProcessMetric metric = processMetrics[index];
         strippedMetrics[index] = new ProcessMetric(metric.id, metric.parentId, metric.sessionId, metric.threadId, metric.priorityClass, metric.priority, metric.statusMask, string.Empty, metric.totalHandles, metric.schedulingPolicy, metric.startTime, metric.stopTime, metric.suspendTime, metric.waitSuppDuration, metric.privilegedTransitions, metric.ioR, metric.ioW, metric.ioO, metric.pageFs, metric.pagedPool, metric.pageFileBytes, metric.peakPageFileBytes, metric.perIOR, metric.perIOW, metric.perIOO, metric.perPageFs, metric.perPagedPool, metric.perPageFileBytes, metric.userTimeTicks, metric.kernelTimeTicks, metric.syscall, metric.writeBytes, metric.readBytes, metric.cancelledWriteBytes, metric.userModelPackageName, metric.missingUserModelPackage, metric.imagePath, metric.imageLoadPriority, metric.imageFlags, metric.accessGranted, metric.minWorkingSetBytes, metric.maxWorkingSetBytes, metric.minWorkingSetLowerBound, metric.minWorkingSetUpperBound, metric.maxWorkingSetLowerBound, metric.maxWorkingSetUpperBound, metric.workingSetPurge, metric.inSwapChain, metric.anyUpdateChain, metric.commandLine, metric.userName, metric.integrityLevel, metric.isElevated, metric.isWow64, metric.cpuPercent, metric.sampleTime);
       }
-      return new IngestPayload(payload.metadata, payload.collection, payload.systemMetrics, strippedMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installSoftware, payload.installDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurity, payload.configObservation, payload.networkMetrics, payload.webCaptures, payload.networkFilterSnapshot, payload.deviceWarranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetCompletions);
+      return new IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, strippedMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
 
     /// <summary>
@@ -172,8 +172,8 @@ namespace Renvato
     {
       // Receipts are taken out before splitting, so they never travel with data chunks. They are
       // also never sent when any data chunk failed.
-      DatasetCompletionReceipt[] datasetCompletions = payload.datasetCompletions;
-      IngestPayload payloadWithoutCompletions = new IngestPayload(payload.metadata, payload.collection, payload.systemMetrics, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installSoftware, payload.installDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurity, payload.configObservation, payload.networkMetrics, payload.webCaptures, payload.networkFilterSnapshot, payload.deviceWarranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, Array.Empty<DatasetCompletionReceipt>());
+      DatasetCompletionReceipt[] datasetCompletions = payload.datasetReceipts;
+      IngestPayload payloadWithoutCompletions = new IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, Array.Empty<DatasetCompletionReceipt>());
       // Every chunk is posted, even after an earlier one has failed. Each result's index is the
       // chunk's position in the split.
       PayloadPushResult[] payloadPushResultArray = ArrayModule.MapIndexed<IngestPayload, PayloadPushResult>(new PayloadPusher(post), ApiIngest.SplitPayloadBySize(maxPayloadMegabytes, payloadWithoutCompletions));
@@ -186,7 +186,7 @@ namespace Renvato
         IngestPayload metadataReceipt = ApiIngest.CreateEmptyPayload(payload);
         // The receipt request carries the original metadata and collection with empty data
         // sections, so it records 0 rows.
-        IngestPayload completionPayload = new IngestPayload(metadataReceipt.metadata, metadataReceipt.collection, metadataReceipt.systemMetrics, metadataReceipt.processMetrics, metadataReceipt.processInstances, metadataReceipt.operationRecords, metadataReceipt.operationAttributions, metadataReceipt.deviceSensors, metadataReceipt.agentHealth, metadataReceipt.eventLogs, metadataReceipt.changeLogs, metadataReceipt.installSoftware, metadataReceipt.installDrivers, metadataReceipt.patchLedger, metadataReceipt.cpuMitigationState, metadataReceipt.cpuMicrocodeHistory, metadataReceipt.endpointSecurity, metadataReceipt.configObservation, metadataReceipt.networkMetrics, metadataReceipt.webCaptures, metadataReceipt.networkFilterSnapshot, metadataReceipt.deviceWarranty, metadataReceipt.storageHealth, metadataReceipt.crashReports, metadataReceipt.powerTransitions, metadataReceipt.powerTransitionCollectionStatus, metadataReceipt.powerTransitionAnalysis, datasetCompletions);
+        IngestPayload completionPayload = new IngestPayload(metadataReceipt.metadata, metadataReceipt.collection, metadataReceipt.systemSnapshots, metadataReceipt.processMetrics, metadataReceipt.processInstances, metadataReceipt.operationRecords, metadataReceipt.operationAttributions, metadataReceipt.deviceSensors, metadataReceipt.agentHealth, metadataReceipt.eventLogs, metadataReceipt.changeLogs, metadataReceipt.installedSoftware, metadataReceipt.installedDrivers, metadataReceipt.patchLedger, metadataReceipt.cpuMitigationState, metadataReceipt.cpuMicrocodeHistory, metadataReceipt.endpointSecurityHistory, metadataReceipt.configObservations, metadataReceipt.networkMetrics, metadataReceipt.webCaptures, metadataReceipt.networkFilters, metadataReceipt.warranty, metadataReceipt.storageHealth, metadataReceipt.crashReports, metadataReceipt.powerTransitions, metadataReceipt.powerTransitionCollectionStatus, metadataReceipt.powerTransitionAnalysis, datasetCompletions);
         // The receipt result takes the next index after the last chunk. For example, 3 data chunks
         // give the receipt index 3.
         return ArrayModule.Append<PayloadPushResult>(payloadPushResultArray, new PayloadPushResult[1] {
@@ -280,7 +280,7 @@ namespace Renvato
     /// </summary>
     internal static IngestPayload MergeProcessSections(IngestPayload source, IngestPayload target)
     {
-      return new IngestPayload(target.metadata, target.collection, target.systemMetrics, source.processMetrics, source.processInstances, source.operationRecords, source.operationAttributions, source.deviceSensors, source.agentHealth, source.eventLogs, target.changeLogs, target.installSoftware, target.installDrivers, target.patchLedger, target.cpuMitigationState, target.cpuMicrocodeHistory, target.endpointSecurity, target.configObservation, source.networkMetrics, target.webCaptures, target.networkFilterSnapshot, target.deviceWarranty, target.storageHealth, target.crashReports, target.powerTransitions, target.powerTransitionCollectionStatus, target.powerTransitionAnalysis, target.datasetCompletions);
+      return new IngestPayload(target.metadata, target.collection, target.systemSnapshots, source.processMetrics, source.processInstances, source.operationRecords, source.operationAttributions, source.deviceSensors, source.agentHealth, source.eventLogs, target.changeLogs, target.installedSoftware, target.installedDrivers, target.patchLedger, target.cpuMitigationState, target.cpuMicrocodeHistory, target.endpointSecurityHistory, target.configObservations, source.networkMetrics, target.webCaptures, target.networkFilters, target.warranty, target.storageHealth, target.crashReports, target.powerTransitions, target.powerTransitionCollectionStatus, target.powerTransitionAnalysis, target.datasetReceipts);
     }
 
     /// <summary>
@@ -295,17 +295,17 @@ namespace Renvato
       int emptyPayloadBytes = ApiIngest.GetPayloadByteCount(ApiIngest.CreateEmptyPayload(payload));
       FSharpRef<IngestPayload> current = new FSharpRef<IngestPayload>(ApiIngest.CreateEmptyPayload(payload));
       FSharpRef<int> currentBytes = new FSharpRef<int>(emptyPayloadBytes);
-      ApiIngest.AppendItemsToChunks<SystemSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.systemMetrics, AddSystemSnapshot.Instance);
-      ApiIngest.AppendItemsToChunks<InstalledSoftware>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installSoftware, AddInstalledSoftware.Instance);
-      ApiIngest.AppendItemsToChunks<InstalledDriver>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installDrivers, AddInstalledDriver.Instance);
+      ApiIngest.AppendItemsToChunks<SystemSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.systemSnapshots, AddSystemSnapshot.Instance);
+      ApiIngest.AppendItemsToChunks<InstalledSoftware>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedSoftware, AddInstalledSoftware.Instance);
+      ApiIngest.AppendItemsToChunks<InstalledDriver>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedDrivers, AddInstalledDriver.Instance);
       ApiIngest.AppendItemsToChunks<PatchLedger>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.patchLedger, AddPatchLedger.Instance);
       ApiIngest.AppendItemsToChunks<CpuMitigationState>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.cpuMitigationState, AddCpuMitigationState.Instance);
       ApiIngest.AppendItemsToChunks<CpuMicrocodeHistory>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.cpuMicrocodeHistory, AddCpuMicrocodeHistory.Instance);
-      ApiIngest.AppendItemsToChunks<EndpointSecurityEntry>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.endpointSecurity, AddEndpointSecurityEntry.Instance);
-      ApiIngest.AppendItemsToChunks<ConfigObservation>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.configObservation, AddConfigObservation.Instance);
+      ApiIngest.AppendItemsToChunks<EndpointSecurityEntry>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.endpointSecurityHistory, AddEndpointSecurityEntry.Instance);
+      ApiIngest.AppendItemsToChunks<ConfigObservation>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.configObservations, AddConfigObservation.Instance);
       ApiIngest.AppendItemsToChunks<ChangeLog>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.changeLogs, AddChangeLog.Instance);
-      ApiIngest.AppendItemsToChunks<NetworkFilterSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.networkFilterSnapshot, AddNetworkFilterSnapshot.Instance);
-      ApiIngest.AppendItemsToChunks<DeviceWarranty>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.deviceWarranty, AddDeviceWarranty.Instance);
+      ApiIngest.AppendItemsToChunks<NetworkFilterSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.networkFilters, AddNetworkFilterSnapshot.Instance);
+      ApiIngest.AppendItemsToChunks<DeviceWarranty>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.warranty, AddDeviceWarranty.Instance);
       ApiIngest.AppendItemsToChunks<StorageHealthEntry>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.storageHealth, AddStorageHealthEntry.Instance);
       ApiIngest.AppendItemsToChunks<CrashReport>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.crashReports, AddCrashReport.Instance);
       ApiIngest.AppendItemsToChunks<PowerTransition>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.powerTransitions, AddPowerTransition.Instance);
@@ -597,10 +597,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, SystemSnapshot snapshot)
       {
-        return new IngestPayload(record.metadata, record.collection, ArrayModule.Append<SystemSnapshot>(record.systemMetrics, new SystemSnapshot[1]
+        return new IngestPayload(record.metadata, record.collection, ArrayModule.Append<SystemSnapshot>(record.systemSnapshots, new SystemSnapshot[1]
         {
           snapshot
-        }), record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -616,10 +616,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, InstalledSoftware installedSoftware)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, ArrayModule.Append<InstalledSoftware>(record.installSoftware, new InstalledSoftware[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, ArrayModule.Append<InstalledSoftware>(record.installedSoftware, new InstalledSoftware[1]
         {
           installedSoftware
-        }), record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -635,10 +635,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, InstalledDriver driver)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, ArrayModule.Append<InstalledDriver>(record.installDrivers, new InstalledDriver[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, ArrayModule.Append<InstalledDriver>(record.installedDrivers, new InstalledDriver[1]
         {
           driver
-        }), record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -654,10 +654,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, PatchLedger patchLedger)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, ArrayModule.Append<PatchLedger>(record.patchLedger, new PatchLedger[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, ArrayModule.Append<PatchLedger>(record.patchLedger, new PatchLedger[1]
         {
           patchLedger
-        }), record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -673,10 +673,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, CpuMitigationState cpuMitigationState)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, ArrayModule.Append<CpuMitigationState>(record.cpuMitigationState, new CpuMitigationState[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, ArrayModule.Append<CpuMitigationState>(record.cpuMitigationState, new CpuMitigationState[1]
         {
           cpuMitigationState
-        }), record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -692,10 +692,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, CpuMicrocodeHistory cpuMicrocodeRecord)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, ArrayModule.Append<CpuMicrocodeHistory>(record.cpuMicrocodeHistory, new CpuMicrocodeHistory[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, ArrayModule.Append<CpuMicrocodeHistory>(record.cpuMicrocodeHistory, new CpuMicrocodeHistory[1]
         {
           cpuMicrocodeRecord
-        }), record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -711,10 +711,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, EndpointSecurityEntry endpointSecurityEntry)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, ArrayModule.Append<EndpointSecurityEntry>(record.endpointSecurity, new EndpointSecurityEntry[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, ArrayModule.Append<EndpointSecurityEntry>(record.endpointSecurityHistory, new EndpointSecurityEntry[1]
         {
           endpointSecurityEntry
-        }), record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -730,10 +730,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, ConfigObservation configObservation)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, ArrayModule.Append<ConfigObservation>(record.configObservation, new ConfigObservation[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, ArrayModule.Append<ConfigObservation>(record.configObservations, new ConfigObservation[1]
         {
           configObservation
-        }), record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -749,10 +749,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, ChangeLog changeLog)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, ArrayModule.Append<ChangeLog>(record.changeLogs, new ChangeLog[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, ArrayModule.Append<ChangeLog>(record.changeLogs, new ChangeLog[1]
         {
           changeLog
-        }), record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -768,10 +768,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, NetworkFilterSnapshot networkFilterSnapshot)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, ArrayModule.Append<NetworkFilterSnapshot>(record.networkFilterSnapshot, new NetworkFilterSnapshot[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, ArrayModule.Append<NetworkFilterSnapshot>(record.networkFilters, new NetworkFilterSnapshot[1]
         {
           networkFilterSnapshot
-        }), record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -787,10 +787,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, DeviceWarranty deviceWarranty)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, ArrayModule.Append<DeviceWarranty>(record.deviceWarranty, new DeviceWarranty[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, ArrayModule.Append<DeviceWarranty>(record.warranty, new DeviceWarranty[1]
         {
           deviceWarranty
-        }), record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -806,10 +806,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, StorageHealthEntry storageHealth)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, ArrayModule.Append<StorageHealthEntry>(record.storageHealth, new StorageHealthEntry[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, ArrayModule.Append<StorageHealthEntry>(record.storageHealth, new StorageHealthEntry[1]
         {
           storageHealth
-        }), record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -825,10 +825,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, CrashReport crashReport)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, ArrayModule.Append<CrashReport>(record.crashReports, new CrashReport[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, ArrayModule.Append<CrashReport>(record.crashReports, new CrashReport[1]
         {
           crashReport
-        }), record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -844,10 +844,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, PowerTransition powerTransition)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, ArrayModule.Append<PowerTransition>(record.powerTransitions, new PowerTransition[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, ArrayModule.Append<PowerTransition>(record.powerTransitions, new PowerTransition[1]
         {
           powerTransition
-        }), record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -863,10 +863,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, PowerTransitionCollectionStatus status)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, ArrayModule.Append<PowerTransitionCollectionStatus>(record.powerTransitionCollectionStatus, new PowerTransitionCollectionStatus[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, ArrayModule.Append<PowerTransitionCollectionStatus>(record.powerTransitionCollectionStatus, new PowerTransitionCollectionStatus[1]
         {
           status
-        }), record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
 
@@ -882,9 +882,9 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, PowerTransitionAnalysis analysis)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs,
-          record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, record.webCaptures, record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth,
-          record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, ArrayModule.Append<PowerTransitionAnalysis>(record.powerTransitionAnalysis, new PowerTransitionAnalysis[1]{analysis}), record.datasetCompletions);
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs,
+          record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth,
+          record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, ArrayModule.Append<PowerTransitionAnalysis>(record.powerTransitionAnalysis, new PowerTransitionAnalysis[1]{analysis}), record.datasetReceipts);
       }
     }
 
@@ -900,10 +900,10 @@ namespace Renvato
 
       public override IngestPayload Invoke(IngestPayload record, WebCapture webCapture)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemMetrics, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installSoftware, record.installDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurity, record.configObservation, record.networkMetrics, ArrayModule.Append<WebCapture>(record.webCaptures, new WebCapture[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, ArrayModule.Append<WebCapture>(record.webCaptures, new WebCapture[1]
         {
           webCapture
-        }), record.networkFilterSnapshot, record.deviceWarranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetCompletions);
+        }), record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
       }
     }
   }

@@ -13,7 +13,7 @@ namespace Renvato
             /// F# reflection orders the fields by it. Indices must stay unique and follow
             /// declaration order.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.RecordField, 10)]
+            [CompilationMapping(SourceConstructFlags.Field, 10)]
             public string hostname
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -23,7 +23,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 11)]
+            [CompilationMapping(SourceConstructFlags.Field, 11)]
             public Tags tags
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -33,7 +33,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 12)]
+            [CompilationMapping(SourceConstructFlags.Field, 12)]
             public string cpu_topology
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -47,7 +47,7 @@ namespace Renvato
             /// The CPU counts are stored as double, so fractional or NaN values are representable,
             /// and they are compared and hashed as doubles.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.RecordField, 13)]
+            [CompilationMapping(SourceConstructFlags.Field, 13)]
             public double cpu_cores
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -57,7 +57,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 14)]
+            [CompilationMapping(SourceConstructFlags.Field, 14)]
             public double cpu_threads
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -67,7 +67,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 15)]
+            [CompilationMapping(SourceConstructFlags.Field, 15)]
             public double cpu_processors
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -80,7 +80,7 @@ namespace Renvato
             /// <summary>
             /// This is returned by reference. Whatever Parts holds is shared with every caller.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.RecordField, 16)]
+            [CompilationMapping(SourceConstructFlags.Field, 16)]
             public Parts parts
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -90,7 +90,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 17)]
+            [CompilationMapping(SourceConstructFlags.Field, 17)]
             public VdiInfo vdi
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -867,7 +867,7 @@ namespace Renvato
             /// <summary>
             /// The record field positions start at 0 here and follow constructor parameter order.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.RecordField, 0)]
+            [CompilationMapping(SourceConstructFlags.Field, 0)]
             public string name
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -877,7 +877,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 1)]
+            [CompilationMapping(SourceConstructFlags.Field, 1)]
             public string description
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -887,7 +887,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 2)]
+            [CompilationMapping(SourceConstructFlags.Field, 2)]
             public long speed
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -897,7 +897,7 @@ namespace Renvato
                 }
             }
 
-            [CompilationMapping(SourceConstructFlags.RecordField, 3)]
+            [CompilationMapping(SourceConstructFlags.Field, 3)]
             public bool isPrimary
             {
                 [System.Diagnostics.DebuggerNonUserCode]
@@ -911,7 +911,7 @@ namespace Renvato
             /// May return null when no hardware address was supplied, because an empty option is
             /// null.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.RecordField, 4)]
+            [CompilationMapping(SourceConstructFlags.Field, 4)]
             public FSharpOption<string> macAddress
             {
                 [System.Diagnostics.DebuggerNonUserCode]

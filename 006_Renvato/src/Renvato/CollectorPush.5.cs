@@ -566,7 +566,7 @@ namespace Renvato
                 // change. New items are appended after the existing ones, and every other field is
                 // copied across by position, so the argument order must match the constructor
                 // exactly.
-                return new ApiTypes.IngestPayload(a.txi, a.txj, a.txk, a.txl, a.txm, a.txn, a.txo, a.txp, a.txq, a.txr, a.txs, a.txt, a.txu, a.txv, ArrayModule.Append<ApiTypes.CpuMitigationState>(a.txw, mitigations), ArrayModule.Append<ApiTypes.CpuMicrocodeHistory>(a.txx, microcode), a.txy, a.txz, a.tya, a.tyb, a.tyc, a.tyd, a.tye, a.tyf, a.tyg, a.tyh, a.tyi, a.tyj);
+                return new ApiTypes.IngestPayload(a.metadata, a.collection, a.systemSnapshots, a.processMetrics, a.processInstances, a.operationRecords, a.operationAttributions, a.deviceSensors, a.agentHealth, a.eventLogs, a.changeLogs, a.installedSoftware, a.installedDrivers, a.patchLedger, ArrayModule.Append<ApiTypes.CpuMitigationState>(a.cpuMitigationState, mitigations), ArrayModule.Append<ApiTypes.CpuMicrocodeHistory>(a.cpuMicrocodeHistory, microcode), a.endpointSecurityHistory, a.configObservations, a.networkMetrics, a.webCaptures, a.networkFilters, a.warranty, a.storageHealth, a.crashReports, a.powerTransitions, a.powerTransitionCollectionStatus, a.powerTransitionAnalysis, a.datasetReceipts);
             }
         }
 
@@ -602,7 +602,7 @@ namespace Renvato
                 // Appends to the installed software array only, leaving the order of earlier
                 // entries unchanged. Because fields are passed by position, a shift in the
                 // constructor's order would send data to the wrong field.
-                return new ApiTypes.IngestPayload(b.txi, b.txj, b.txk, b.txl, b.txm, b.txn, b.txo, b.txp, b.txq, b.txr, b.txs, ArrayModule.Append<ApiTypes.InstalledSoftware>(b.txt, a), b.txu, b.txv, b.txw, b.txx, b.txy, b.txz, b.tya, b.tyb, b.tyc, b.tyd, b.tye, b.tyf, b.tyg, b.tyh, b.tyi, b.tyj);
+                return new ApiTypes.IngestPayload(b.metadata, b.collection, b.systemSnapshots, b.processMetrics, b.processInstances, b.operationRecords, b.operationAttributions, b.deviceSensors, b.agentHealth, b.eventLogs, b.changeLogs, ArrayModule.Append<ApiTypes.InstalledSoftware>(b.installedSoftware, a), b.installedDrivers, b.patchLedger, b.cpuMitigationState, b.cpuMicrocodeHistory, b.endpointSecurityHistory, b.configObservations, b.networkMetrics, b.webCaptures, b.networkFilters, b.warranty, b.storageHealth, b.crashReports, b.powerTransitions, b.powerTransitionCollectionStatus, b.powerTransitionAnalysis, b.datasetReceipts);
             }
         }
 
@@ -637,7 +637,7 @@ namespace Renvato
             {
                 // Appends the scanned drivers after any drivers the payload already holds, and all
                 // other fields are copied unchanged.
-                return new ApiTypes.IngestPayload(b.txi, b.txj, b.txk, b.txl, b.txm, b.txn, b.txo, b.txp, b.txq, b.txr, b.txs, b.txt, ArrayModule.Append<ApiTypes.InstalledDriver>(b.txu, a), b.txv, b.txw, b.txx, b.txy, b.txz, b.tya, b.tyb, b.tyc, b.tyd, b.tye, b.tyf, b.tyg, b.tyh, b.tyi, b.tyj);
+                return new ApiTypes.IngestPayload(b.metadata, b.collection, b.systemSnapshots, b.processMetrics, b.processInstances, b.operationRecords, b.operationAttributions, b.deviceSensors, b.agentHealth, b.eventLogs, b.changeLogs, b.installedSoftware, ArrayModule.Append<ApiTypes.InstalledDriver>(b.installedDrivers, a), b.patchLedger, b.cpuMitigationState, b.cpuMicrocodeHistory, b.endpointSecurityHistory, b.configObservations, b.networkMetrics, b.webCaptures, b.networkFilters, b.warranty, b.storageHealth, b.crashReports, b.powerTransitions, b.powerTransitionCollectionStatus, b.powerTransitionAnalysis, b.datasetReceipts);
             }
         }
 
@@ -673,7 +673,7 @@ namespace Renvato
                 // Appends patch entries in the position right after drivers. A mix-up between
                 // these adjacent array slots would compile cleanly whenever the element types line
                 // up, so the positions need care.
-                return new ApiTypes.IngestPayload(b.txi, b.txj, b.txk, b.txl, b.txm, b.txn, b.txo, b.txp, b.txq, b.txr, b.txs, b.txt, b.txu, ArrayModule.Append<ApiTypes.PatchLedger>(b.txv, a), b.txw, b.txx, b.txy, b.txz, b.tya, b.tyb, b.tyc, b.tyd, b.tye, b.tyf, b.tyg, b.tyh, b.tyi, b.tyj);
+                return new ApiTypes.IngestPayload(b.metadata, b.collection, b.systemSnapshots, b.processMetrics, b.processInstances, b.operationRecords, b.operationAttributions, b.deviceSensors, b.agentHealth, b.eventLogs, b.changeLogs, b.installedSoftware, b.installedDrivers, ArrayModule.Append<ApiTypes.PatchLedger>(b.patchLedger, a), b.cpuMitigationState, b.cpuMicrocodeHistory, b.endpointSecurityHistory, b.configObservations, b.networkMetrics, b.webCaptures, b.networkFilters, b.warranty, b.storageHealth, b.crashReports, b.powerTransitions, b.powerTransitionCollectionStatus, b.powerTransitionAnalysis, b.datasetReceipts);
             }
         }
 

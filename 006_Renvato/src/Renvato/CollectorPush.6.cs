@@ -69,10 +69,10 @@ public static partial class CollectorPush
     /// </summary>
     public override ApiTypes.IngestPayload Invoke(ApiTypes.SystemSnapshot[] rows, ApiTypes.IngestPayload payload)
     {
-      ApiTypes.SystemSnapshot[] snapshots = ArrayModule.Append<ApiTypes.SystemSnapshot>(payload.txk, rows);
+      ApiTypes.SystemSnapshot[] snapshots = ArrayModule.Append<ApiTypes.SystemSnapshot>(payload.systemSnapshots, rows);
       // The constructor is positional. The replaced array must sit in the snapshot slot, and
       // moving any argument silently swaps payload fields.
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, snapshots, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, payload.txy, payload.txz, payload.tya, payload.tyb, payload.tyc, payload.tyd, payload.tye, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, snapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 
@@ -111,10 +111,10 @@ public static partial class CollectorPush
     {
       // Existing warranties come first and the new rows follow. With 2 existing and 3 new, the
       // payload holds 5.
-      ApiTypes.DeviceWarranty[] deviceWarranties = ArrayModule.Append<ApiTypes.DeviceWarranty>(payload.tyd, rows);
+      ApiTypes.DeviceWarranty[] deviceWarranties = ArrayModule.Append<ApiTypes.DeviceWarranty>(payload.warranty, rows);
       // Only the warranty slot differs from the incoming payload. The argument order must match
       // the constructor's.
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, payload.txk, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, payload.txy, payload.txz, payload.tya, payload.tyb, payload.tyc, deviceWarranties, payload.tye, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, deviceWarranties, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 
@@ -152,10 +152,10 @@ public static partial class CollectorPush
     public override ApiTypes.IngestPayload Invoke(ApiTypes.EndpointSecurityEntry[] rows, ApiTypes.IngestPayload payload)
     {
       // Prior security entries are kept and the new rows are added after them.
-      ApiTypes.EndpointSecurityEntry[] securityEntries = ArrayModule.Append<ApiTypes.EndpointSecurityEntry>(payload.txy, rows);
+      ApiTypes.EndpointSecurityEntry[] securityEntries = ArrayModule.Append<ApiTypes.EndpointSecurityEntry>(payload.endpointSecurityHistory, rows);
       // Only the security-entry slot is replaced. All other arguments pass through in constructor
       // order.
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, payload.txk, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, securityEntries, payload.txz, payload.tya, payload.tyb, payload.tyc, payload.tyd, payload.tye, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, securityEntries, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 
@@ -209,9 +209,9 @@ public static partial class CollectorPush
 
     public override ApiTypes.IngestPayload Invoke(ApiTypes.StorageHealthEntry[] rows, ApiTypes.IngestPayload payload)
     {
-      ApiTypes.StorageHealthEntry[] storageHealthEntries = ArrayModule.Append<ApiTypes.StorageHealthEntry>(payload.tye, rows);
+      ApiTypes.StorageHealthEntry[] storageHealthEntries = ArrayModule.Append<ApiTypes.StorageHealthEntry>(payload.storageHealth, rows);
       // Only the storage-health slot is replaced. Earlier entries keep their positions.
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, payload.txk, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, payload.txy, payload.txz, payload.tya, payload.tyb, payload.tyc, payload.tyd, storageHealthEntries, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, storageHealthEntries, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 
@@ -284,8 +284,8 @@ public static partial class CollectorPush
     {
       // Appends at merge time from the captured scan, so the rows merged are the same ones that
       // were counted. Existing observations stay ahead of the new ones.
-      ApiTypes.ConfigObservation[] configObservations = ArrayModule.Append<ApiTypes.ConfigObservation>(payload.txz, scan.Observations2);
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, payload.txk, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, payload.txy, configObservations, payload.tya, payload.tyb, payload.tyc, payload.tyd, payload.tye, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      ApiTypes.ConfigObservation[] configObservations = ArrayModule.Append<ApiTypes.ConfigObservation>(payload.configObservations, scan.Observations2);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, configObservations, payload.networkMetrics, payload.webCaptures, payload.networkFilters, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 
@@ -647,9 +647,9 @@ public static partial class CollectorPush
     public override ApiTypes.IngestPayload Invoke(ApiTypes.IngestPayload payload)
     {
       // Appends the captured network-filter snapshots after any the payload already holds.
-      ApiTypes.NetworkFilterSnapshot[] networkFilterSnapshots = ArrayModule.Append<ApiTypes.NetworkFilterSnapshot>(payload.tyc, rows);
+      ApiTypes.NetworkFilterSnapshot[] networkFilterSnapshots = ArrayModule.Append<ApiTypes.NetworkFilterSnapshot>(payload.networkFilters, rows);
       // Only the network-filter slot changes. The argument order must follow the constructor.
-      return new ApiTypes.IngestPayload(payload.txi, payload.txj, payload.txk, payload.txl, payload.txm, payload.txn, payload.txo, payload.txp, payload.txq, payload.txr, payload.txs, payload.txt, payload.txu, payload.txv, payload.txw, payload.txx, payload.txy, payload.txz, payload.tya, payload.tyb, networkFilterSnapshots, payload.tyd, payload.tye, payload.tyf, payload.tyg, payload.tyh, payload.tyi, payload.tyj);
+      return new ApiTypes.IngestPayload(payload.metadata, payload.collection, payload.systemSnapshots, payload.processMetrics, payload.processInstances, payload.operationRecords, payload.operationAttributions, payload.deviceSensors, payload.agentHealth, payload.eventLogs, payload.changeLogs, payload.installedSoftware, payload.installedDrivers, payload.patchLedger, payload.cpuMitigationState, payload.cpuMicrocodeHistory, payload.endpointSecurityHistory, payload.configObservations, payload.networkMetrics, payload.webCaptures, networkFilterSnapshots, payload.warranty, payload.storageHealth, payload.crashReports, payload.powerTransitions, payload.powerTransitionCollectionStatus, payload.powerTransitionAnalysis, payload.datasetReceipts);
     }
   }
 

@@ -298,7 +298,7 @@ namespace Renvato
       internal static readonly SystemInfoArgs _unique_Id = new SystemInfoArgs.IdArg();
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      internal static readonly SystemInfoArgs _unique_No_Headers = new SystemInfoArgs._No_Headers();
+      internal static readonly SystemInfoArgs _unique_No_Headers = new SystemInfoArgs.NoHeadersArg();
 
       [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof (CommandTypes.SystemInfoArgs))]
       [DebuggerNonUserCode]
@@ -356,17 +356,17 @@ namespace Renvato
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool IsNo_Headers {
         [DebuggerNonUserCode]
-        get => this is SystemInfoArgs._No_Headers;
+        get => this is SystemInfoArgs.NoHeadersArg;
       }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public int Tag {
-        // Anything that is neither _No_Headers nor IdArg is treated as Output, so Output gets tag
+        // Anything that is neither NoHeadersArg nor IdArg is treated as Output, so Output gets tag
         // 0 by default. A new case added here would also be read as 0 unless it is tested for
         // explicitly.
         [DebuggerNonUserCode]
-        get => !(this is SystemInfoArgs._No_Headers) ? (!(this is SystemInfoArgs.IdArg) ? 0 : 1) : 2;
+        get => !(this is SystemInfoArgs.NoHeadersArg) ? (!(this is SystemInfoArgs.IdArg) ? 0 : 1) : 2;
       }
 
       [SpecialName]
@@ -384,7 +384,7 @@ namespace Renvato
           return 1;
         SystemInfoArgs systemInfoArgs1 = this;
         int num1;
-        if (!(systemInfoArgs1 is SystemInfoArgs._No_Headers)) {
+        if (!(systemInfoArgs1 is SystemInfoArgs.NoHeadersArg)) {
           num1 = systemInfoArgs1 is SystemInfoArgs.IdArg ? 1 : 0;
         } else {
           num1 = 2;
@@ -392,7 +392,7 @@ namespace Renvato
         int num2 = num1;
         SystemInfoArgs systemInfoArgs2 = obj;
         int num3;
-        if (!(systemInfoArgs2 is SystemInfoArgs._No_Headers)) {
+        if (!(systemInfoArgs2 is SystemInfoArgs.NoHeadersArg)) {
           num3 = systemInfoArgs2 is SystemInfoArgs.IdArg ? 1 : 0;
         } else {
           num3 = 2;
@@ -429,7 +429,7 @@ namespace Renvato
         // Tag's ordering of case checks.
         SystemInfoArgs systemInfoArgs1 = this;
         int num1;
-        if (!(systemInfoArgs1 is SystemInfoArgs._No_Headers)) {
+        if (!(systemInfoArgs1 is SystemInfoArgs.NoHeadersArg)) {
           num1 = systemInfoArgs1 is SystemInfoArgs.IdArg ? 1 : 0;
         } else {
           num1 = 2;
@@ -437,7 +437,7 @@ namespace Renvato
         int num2 = num1;
         SystemInfoArgs systemInfoArgs2 = systemInfoArgs;
         int num3;
-        if (!(systemInfoArgs2 is SystemInfoArgs._No_Headers)) {
+        if (!(systemInfoArgs2 is SystemInfoArgs.NoHeadersArg)) {
           num3 = systemInfoArgs2 is SystemInfoArgs.IdArg ? 1 : 0;
         } else {
           num3 = 2;
@@ -470,7 +470,7 @@ namespace Renvato
         SystemInfoArgs systemInfoArgs = this;
         // Fieldless cases hash to their tag: Id gives 1 and No_Headers gives 2. The Output branch
         // above has already returned.
-        return !(systemInfoArgs is SystemInfoArgs._No_Headers) ? (!(systemInfoArgs is SystemInfoArgs.IdArg) ? 0 : 1) : 2;
+        return !(systemInfoArgs is SystemInfoArgs.NoHeadersArg) ? (!(systemInfoArgs is SystemInfoArgs.IdArg) ? 0 : 1) : 2;
       }
 
       public sealed override int GetHashCode() => this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);

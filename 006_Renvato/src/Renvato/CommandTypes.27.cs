@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Argu;
+using static Argu.ArguAttributes;
 using Microsoft.FSharp.Core;
 
 namespace Renvato;

@@ -187,7 +187,6 @@ namespace Renvato
       /// </summary>
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal readonly int _tag;
-      public int Tag { get { return this._tag; } }
       /// <summary>
       /// Cases without data share one preallocated instance each. For example, every LogSensors
       /// value is this same object with tag 18.

@@ -711,7 +711,7 @@ namespace Renvato
                         // The cheap integer fields are checked first, so a mismatch on them
                         // returns false before the readings or the LimiterReasons list are
                         // compared.
-                        if (aciz == obj.aciz && VendorNumber == obj.VendorNumber)
+                        if (aciz == obj.DeviceId && VendorNumber == obj.VendorNumber)
                         {
                             // These readings are compared with ==, so the result depends on the
                             // operator of their type rather than on comp. Only acje and
@@ -722,7 +722,7 @@ namespace Renvato
                                 {
                                     if (UsageReading == obj.UsageReading)
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, acje, obj.acje))
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, acje, obj.Freq))
                                         {
                                             FSharpList<Tuple<string, double>> value = LimiterReasons;
                                             FSharpList<Tuple<string, double>> value2 = obj.LimiterReasons;
@@ -770,7 +770,7 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        if (aciz == obj.aciz && VendorNumber == obj.VendorNumber)
+                        if (aciz == obj.DeviceId && VendorNumber == obj.VendorNumber)
                         {
                             // After the integer fields match, the remaining fields are compared by
                             // the shared helper.

@@ -27,8 +27,8 @@ namespace Renvato
                 if ((InfoTypes.ServiceStatus) obj != null)
                 {
                     int num1;
-                    bool acof = this.acof;
-                    bool acof1 = serviceStatus.acof;
+                    bool acof = this.Installed;
+                    bool acof1 = serviceStatus.Installed;
                     // For example, acof true and other.acof false gives 1 - 0 = 1, so this
                     // instance sorts after the other one.
                     int num2 = (acof ? 1 : 0) - (acof1 ? 1 : 0);
@@ -38,8 +38,8 @@ namespace Renvato
                     int num3;
                     if (num1 > 0)
                     return num1;
-                    acof = this.acog;
-                    acof1 = serviceStatus.acog;
+                    acof = this.Available;
+                    acof1 = serviceStatus.Available;
                     int num4 = (acof ? 1 : 0) - (acof1 ? 1 : 0);
                     num3 = num4;
                     if (num3 < 0)
@@ -47,8 +47,8 @@ namespace Renvato
                     int num5;
                     if (num3 > 0)
                     return num3;
-                    acof = this.acoh;
-                    acof1 = serviceStatus.acoh;
+                    acof = this.Running;
+                    acof1 = serviceStatus.Running;
                     int num6 = (acof ? 1 : 0) - (acof1 ? 1 : 0);
                     num5 = num6;
                     if (num5 < 0)
@@ -58,15 +58,15 @@ namespace Renvato
                     return num5;
                     // Option comparison puts None before Some. Some values are compared with the
                     // given comparer.
-                    int num8 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acoi, serviceStatus.acoi);
+                    int num8 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, this.Authorized, serviceStatus.Authorized);
                     num7 = num8;
                     if (num7 < 0)
                     return num7;
                     int num9;
                     if (num7 > 0)
                     return num7;
-                    InfoTypes.ServiceSensorState acoj = this.acoj;
-                    InfoTypes.ServiceSensorState obj1 = serviceStatus.acoj;
+                    InfoTypes.ServiceSensorState acoj = this.SensorState;
+                    InfoTypes.ServiceSensorState obj1 = serviceStatus.SensorState;
                     ServiceSensorState serviceSensorState1 = acoj;
                     ServiceSensorState serviceSensorState2 = obj1;
                     // Passes the same comparer down, so a custom comparer also applies inside
@@ -78,11 +78,11 @@ namespace Renvato
                     int num11;
                     if (num9 > 0)
                     return num9;
-                    int num12 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.acok, serviceStatus.acok);
+                    int num12 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.Message, serviceStatus.Message);
                     num11 = num12;
                     if (num11 < 0)
                     return num11;
-                    return num11 > 0 ? num11 : LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.acol, serviceStatus.acol);
+                    return num11 > 0 ? num11 : LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.Version, serviceStatus.Version);
                 }
                 else
                     return 1;
@@ -101,27 +101,27 @@ namespace Renvato
             if (this != null)
             {
                 int num = 0;
-                int hash1 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.acol);
+                int hash1 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Version);
                 // The fields are folded in the reverse of the order Equals tests them, starting
                 // from acol. Each step is num = -1640531527 + (hash + (num << 6) + (num >> 2)), so
                 // the result depends on field order. With num = 0 the first step gives -1640531527
                 // + hash1. Additions and shifts wrap silently, because the project does not enable
                 // checked arithmetic.
                 num = -1640531527 + (hash1 + (num << 6) + (num >> 2));
-                int hash2 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.acok);
+                int hash2 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Message);
                 num = -1640531527 + (hash2 + (num << 6) + (num >> 2));
                 // acoj hashes through the same comparer, but the bool fields below use their own
                 // GetHashCode. A change to how acof, acog or acoh compare for equality must be
                 // matched here.
-                int hashCode1 = this.acoj.GetHashCode(comp);
+                int hashCode1 = this.SensorState.GetHashCode(comp);
                 num = -1640531527 + (hashCode1 + (num << 6) + (num >> 2));
-                int hash3 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acoi);
+                int hash3 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.Authorized);
                 num = -1640531527 + (hash3 + (num << 6) + (num >> 2));
-                int hashCode2 = this.acoh.GetHashCode();
+                int hashCode2 = this.Running.GetHashCode();
                 num = -1640531527 + (hashCode2 + (num << 6) + (num >> 2));
-                int hashCode3 = this.acog.GetHashCode();
+                int hashCode3 = this.Available.GetHashCode();
                 num = -1640531527 + (hashCode3 + (num << 6) + (num >> 2));
-                int hashCode4 = this.acof.GetHashCode();
+                int hashCode4 = this.Installed.GetHashCode();
                 num = -1640531527 + (hashCode4 + (num << 6) + (num >> 2));
                 return num;
             }
@@ -147,21 +147,21 @@ namespace Renvato
             {
                 if (obj != null)
                 {
-                    if (this.acof == obj.acof)
+                    if (this.Installed == obj.Installed)
                     {
-                        if (this.acog == obj.acog)
+                        if (this.Available == obj.Available)
                         {
-                            if (this.acoh == obj.acoh)
+                            if (this.Running == obj.Running)
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acoi, obj.acoi))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.Authorized, obj.Authorized))
                                 {
-                                    InfoTypes.ServiceSensorState acoj = this.acoj;
-                                    InfoTypes.ServiceSensorState obj1 = obj.acoj;
+                                    InfoTypes.ServiceSensorState acoj = this.SensorState;
+                                    InfoTypes.ServiceSensorState obj1 = obj.SensorState;
                                     IEqualityComparer comp1 = comp;
                                     if (acoj.Equals(obj1, comp1))
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.acok, obj.acok))
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.acol, obj.acol);
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.Message, obj.Message))
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.Version, obj.Version);
                                         else
                                         return false;
                                     }
@@ -207,20 +207,20 @@ namespace Renvato
             {
                 if (obj != null)
                 {
-                    if (this.acof == obj.acof)
+                    if (this.Installed == obj.Installed)
                     {
-                        if (this.acog == obj.acog)
+                        if (this.Available == obj.Available)
                         {
-                            if (this.acoh == obj.acoh)
+                            if (this.Running == obj.Running)
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(this.acoi, obj.acoi))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(this.Authorized, obj.Authorized))
                                 {
-                                    InfoTypes.ServiceSensorState acoj = this.acoj;
-                                    InfoTypes.ServiceSensorState obj1 = obj.acoj;
+                                    InfoTypes.ServiceSensorState acoj = this.SensorState;
+                                    InfoTypes.ServiceSensorState obj1 = obj.SensorState;
                                     if (acoj.Equals(obj1))
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.acok, obj.acok))
-                                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.acol, obj.acol);
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.Message, obj.Message))
+                                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.Version, obj.Version);
                                         else
                                         return false;
                                     }

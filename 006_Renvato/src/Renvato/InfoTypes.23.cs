@@ -23,8 +23,8 @@ public static partial class InfoTypes
                 // hash produced.
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.timeZone) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.isRemoteSession) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.acpe) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acpd) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.VmVendor) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.IsVirtualMachine) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (this.gpuDetails.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                 int num2 = -1640531527;
                 // Plain string fields hash to 0 when null, so a null string and an empty-hash
@@ -44,9 +44,9 @@ public static partial class InfoTypes
                     num3 = obj.GetHashCode();
                 }
                 num = num2 + (num3 + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.acpa.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.NetworkAdapters.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                 int num4 = -1640531527;
-                obj = this.acoz;
+                obj = this.MemoryType;
                 int num5;
                 if (obj == null)
                 {
@@ -59,10 +59,10 @@ public static partial class InfoTypes
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                 // Int fields are added directly as their own hash, so for example acoy = 3
                 // contributes 3 before mixing.
-                num = -1640531527 + (this.acoy + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.acox + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.MemoryMb + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.GpuMemory + ((num << 6) + (num >> 2)));
                 int num6 = -1640531527;
-                obj = this.acow;
+                obj = this.Gpu;
                 int num7;
                 if (obj == null)
                 {
@@ -73,14 +73,14 @@ public static partial class InfoTypes
                     num7 = obj.GetHashCode();
                 }
                 num = num6 + (num7 + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.acov) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.acou) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.acot + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.acos) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.acor) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (this.acoq + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Npu) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.CpuTopology) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.CpuProcessorCount + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.CpuThreads) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.CpuCores) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.CpuClock + ((num << 6) + (num >> 2)));
                 int num8 = -1640531527;
-                obj = this.acop;
+                obj = this.Cpu;
                 int num9;
                 if (obj == null)
                 {
@@ -92,7 +92,7 @@ public static partial class InfoTypes
                 }
                 num = num8 + (num9 + ((num << 6) + (num >> 2)));
                 int num10 = -1640531527;
-                obj = this.acoo;
+                obj = this.Os;
                 int num11;
                 if (obj == null)
                 {
@@ -103,10 +103,10 @@ public static partial class InfoTypes
                     num11 = obj.GetHashCode();
                 }
                 num = num10 + (num11 + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>(comp, this.acon) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>(comp, this.Id) + ((num << 6) + (num >> 2)));
                 // The field hashed last is the one Equals checks first; hash order and equality
                 // order are independent, only the set of fields must stay the same in both.
-                num = -1640531527 + (this.acom.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (this.Architecture.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                 return num;
             }
             return 0;
@@ -132,25 +132,25 @@ public static partial class InfoTypes
             {
                 if (obj != null)
                 {
-                    InfoTypes.Architecture architecture = this.acom;
-                    InfoTypes.Architecture architecture2 = obj.acom;
+                    InfoTypes.Architecture architecture = this.Architecture;
+                    InfoTypes.Architecture architecture2 = obj.Architecture;
                     if (!architecture.Equals(architecture2, comp))
                     {
                         return false;
                     }
-                    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>(comp, this.acon, obj.acon))
+                    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>(comp, this.Id, obj.Id))
                     {
                         return false;
                     }
-                    if (!string.Equals(this.acoo, obj.acoo))
+                    if (!string.Equals(this.Os, obj.Os))
                     {
                         return false;
                     }
-                    if (!string.Equals(this.acop, obj.acop))
+                    if (!string.Equals(this.Cpu, obj.Cpu))
                     {
                         return false;
                     }
-                    if (this.acoq != obj.acoq)
+                    if (this.CpuClock != obj.CpuClock)
                     {
                         return false;
                     }
@@ -175,13 +175,13 @@ public static partial class InfoTypes
             {
                 if (obj != null)
                 {
-                    bool flag = this.acom.Equals(obj.acom);
+                    bool flag = this.Architecture.Equals(obj.Architecture);
                     if (flag)
                     {
                         // Uses ER (equivalence-relation) semantics, under which a NaN inside a
                         // nested value equals itself, keeping Equals consistent with GetHashCode
                         // for use as a dictionary key.
-                        bool flag2 = LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<InfoTypes.SystemId>>(this.acon, obj.acon);
+                        bool flag2 = LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<InfoTypes.SystemId>>(this.Id, obj.Id);
                         if (flag2)
                         {
                             return InfoTypes.EqualsSystemInfo(this, obj, null);

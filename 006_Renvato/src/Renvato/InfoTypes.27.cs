@@ -23,7 +23,7 @@ public static partial class InfoTypes
                 {
                     if ((Architecture2.Equals(obj.Architecture2)))
                     {
-                        if ((acqu.Equals(obj.acqu)))
+                        if ((acqu.Equals(obj.Platform)))
                         {
                             if ((FSharpOption<SystemId>.Equals(SystemIdentifier, obj.SystemIdentifier)))
                             {
@@ -35,19 +35,19 @@ public static partial class InfoTypes
                                         {
                                             if ((FSharpOption<ServiceStatus>.Equals(ServiceStatusValue, obj.ServiceStatusValue)))
                                             {
-                                                if ((acra.Equals(obj.acra)))
+                                                if ((acra.Equals(obj.PartStrings)))
                                                 {
-                                                    if ((FSharpOption<FSharpList<GpuPart>>.Equals(acrb, obj.acrb)))
+                                                    if ((FSharpOption<FSharpList<GpuPart>>.Equals(acrb, obj.GpuParts)))
                                                     {
-                                                        if ((FSharpOption<FSharpList<StoragePart>>.Equals(acrc, obj.acrc)))
+                                                        if ((FSharpOption<FSharpList<StoragePart>>.Equals(acrc, obj.StorageParts)))
                                                         {
                                                             // string.Equals is ordinal and case-sensitive, and
                                                             // two null strings compare equal.
-                                                            if (string.Equals(acrd, obj.acrd))
+                                                            if (string.Equals(acrd, obj.Os))
                                                             {
-                                                                if ((FSharpOption<string>.Equals(acre, obj.acre)))
+                                                                if ((FSharpOption<string>.Equals(acre, obj.OsBuild)))
                                                                 {
-                                                                    if (acrf == obj.acrf)
+                                                                    if (acrf == obj.CpuClock)
                                                                     {
                                                                         // Every field test above only exits early on a
                                                                         // mismatch. Full agreement is still confirmed by the

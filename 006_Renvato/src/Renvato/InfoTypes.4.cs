@@ -673,23 +673,23 @@ public static partial class InfoTypes
 	/// </summary>
 	internal static bool SystemInfoEquals(global::Renvato.InfoTypes.SystemInfo self, global::Renvato.InfoTypes.SystemInfo other, global::Microsoft.FSharp.Core.Unit unitVar)
 	{
-		if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.acrg, other.acrg))
+		if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.CpuThreadCount, other.CpuThreadCount))
 		{
-			if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.acrh, other.acrh))
+			if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.CpuCoreCount, other.CpuCoreCount))
 			{
-				if (self.acri == other.acri)
+				if (self.CpuProcessorCount == other.CpuProcessorCount)
 				{
 					if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(self.cpuTopology, other.cpuTopology))
 					{
-						if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FSharpList<global::Renvato.InfoTypes.CacheLevel>>>(self.acrk, other.acrk))
+						if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FSharpList<global::Renvato.InfoTypes.CacheLevel>>>(self.CpuCacheLevels, other.CpuCacheLevels))
 						{
-							if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<global::Renvato.InfoTypes.CpuFeatures>>(self.acrl, other.acrl))
+							if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<global::Renvato.InfoTypes.CpuFeatures>>(self.CpuFeatures, other.CpuFeatures))
 							{
-								if (self.acrm == other.acrm)
+								if (self.MemorySize == other.MemorySize)
 								{
-									if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(self.acrn, other.acrn))
+									if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(self.MemoryType, other.MemoryType))
 									{
-										if (self.acro == other.acro)
+										if (self.MemoryTypeInferred == other.MemoryTypeInferred)
 										{
 											return global::Renvato.InfoTypes.EqualsNetworkFieldsDirect(self, other, null);
 										}
@@ -720,8 +720,8 @@ public static partial class InfoTypes
 	internal static int CompareVkGpuInfoGeneric(global::Renvato.InfoTypes.VkGpuInfo self, global::Renvato.InfoTypes.VkGpuInfo rhs, global::Microsoft.FSharp.Core.Unit unitVar)
 	{
 		_ = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-		long num = self.acst;
-		long num2 = rhs.acst;
+		long num = self.memory;
+		long num2 = rhs.memory;
 		// Computes the sign as (a > b) - (a < b) instead of subtracting. Subtracting two longs and
 		// narrowing the result to an int could overflow or truncate and give the wrong sign.
 		int num3 = ((num > num2) ? 1 : 0) - ((num < num2) ? 1 : 0);
@@ -734,8 +734,8 @@ public static partial class InfoTypes
 			return num3;
 		}
 		_ = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-		int num4 = self.acsu;
-		int num5 = rhs.acsu;
+		int num4 = self.device_type;
+		int num5 = rhs.device_type;
 		int num6 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);
 		if (num6 < 0)
 		{
@@ -758,8 +758,8 @@ public static partial class InfoTypes
 			return num9;
 		}
 		_ = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-		int num10 = self.acsw;
-		int num11 = rhs.acsw;
+		int num10 = self.vendor_id;
+		int num11 = rhs.vendor_id;
 		return ((num10 > num11) ? 1 : 0) - ((num10 < num11) ? 1 : 0);
 	}
 
@@ -769,8 +769,8 @@ public static partial class InfoTypes
 	/// </summary>
 	internal static int CompareVkGpuInfo(global::Renvato.InfoTypes.VkGpuInfo self, global::Renvato.InfoTypes.VkGpuInfo objTemp, global::Microsoft.FSharp.Core.Unit unitVar)
 	{
-		long num = self.acst;
-		long num2 = objTemp.acst;
+		long num = self.memory;
+		long num2 = objTemp.memory;
 		int num3 = ((num > num2) ? 1 : 0) - ((num < num2) ? 1 : 0);
 		if (num3 < 0)
 		{
@@ -780,8 +780,8 @@ public static partial class InfoTypes
 		{
 			return num3;
 		}
-		int num4 = self.acsu;
-		int num5 = objTemp.acsu;
+		int num4 = self.device_type;
+		int num5 = objTemp.device_type;
 		int num6 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);
 		if (num6 < 0)
 		{
@@ -802,8 +802,8 @@ public static partial class InfoTypes
 		{
 			return num9;
 		}
-		int num10 = self.acsw;
-		int num11 = objTemp.acsw;
+		int num10 = self.vendor_id;
+		int num11 = objTemp.vendor_id;
 		return ((num10 > num11) ? 1 : 0) - ((num10 < num11) ? 1 : 0);
 	}
 }

@@ -13,7 +13,7 @@ namespace Renvato {
             { int num;
               // Timestamps compare by DateTime.Compare, which looks only at ticks and ignores
               // Kind, so a UTC value and a local value holding the same ticks count as equal here.
-              num = global::System.DateTime.Compare(this.aowa, obj.aowa);
+              num = global::System.DateTime.Compare(this.Date, obj.Date);
               if (num != 0) {
                 return num;
                  }
@@ -28,12 +28,12 @@ namespace Renvato {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowd, obj.aowd);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.EndBatteryLevel, obj.EndBatteryLevel);
               if (num != 0) {
                 return num;
                  }
                }{ int num;
-              num = this.aowe.CompareTo(obj.aowe, gcomp);
+              num = this.Metrics.CompareTo(obj.Metrics, gcomp);
               if (num != 0) {
                 return num;
                  }
@@ -48,12 +48,12 @@ namespace Renvato {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowh, obj.aowh);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.DesignCapacity, obj.DesignCapacity);
               if (num != 0) {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowi, obj.aowi);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.FullChargeCapacity, obj.FullChargeCapacity);
               if (num != 0) {
                 return num;
                  }
@@ -91,7 +91,7 @@ namespace Renvato {
               // The field order here must match the typed CompareTo above, so that both entry
               // points sort the same way; the only difference is that the caller's comparer is
               // used in place of the generic comparer.
-              num = global::System.DateTime.Compare(this.aowa, objTyped.aowa);
+              num = global::System.DateTime.Compare(this.Date, objTyped.Date);
               if (num != 0) {
                 return num;
                  }
@@ -106,12 +106,12 @@ namespace Renvato {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowd, objTyped.aowd);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.EndBatteryLevel, objTyped.EndBatteryLevel);
               if (num != 0) {
                 return num;
                  }
                }{ int num;
-              num = this.aowe.CompareTo(objTyped.aowe, comp);
+              num = this.Metrics.CompareTo(objTyped.Metrics, comp);
               if (num != 0) {
                 return num;
                  }
@@ -126,12 +126,12 @@ namespace Renvato {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowh, objTyped.aowh);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.DesignCapacity, objTyped.DesignCapacity);
               if (num != 0) {
                 return num;
                  }
                }{ int num;
-              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.aowi, objTyped.aowi);
+              num = global::System.Collections.Generic.Comparer<int>.Default.Compare(this.FullChargeCapacity, objTyped.FullChargeCapacity);
               if (num != 0) {
                 return num;
                  }
@@ -167,17 +167,17 @@ namespace Renvato {
           num = (-1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(comp, this.MaxSamples) + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.StopCause.GetHashCode(comp) + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.Retries + ((num << 6) + (num >> 2)));
-          num = (-1640531527 + this.aowi + ((num << 6) + (num >> 2)));
-          num = (-1640531527 + this.aowh + ((num << 6) + (num >> 2)));
+          num = (-1640531527 + this.FullChargeCapacity + ((num << 6) + (num >> 2)));
+          num = (-1640531527 + this.DesignCapacity + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.Sensors.GetHashCode(comp) + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.Scenarios.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-          num = (-1640531527 + this.aowe.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-          num = (-1640531527 + this.aowd + ((num << 6) + (num >> 2)));
+          num = (-1640531527 + this.Metrics.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+          num = (-1640531527 + this.EndBatteryLevel + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.CycleCount2 + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.SampleCount + ((num << 6) + (num >> 2)));
           // The timestamp hashes through the supplied comparer rather than directly, so a custom
           // comparer can change how dates are treated.
-          num = (-1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comp, this.aowa) + ((num << 6) + (num >> 2)));
+          num = (-1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comp, this.Date) + ((num << 6) + (num >> 2)));
           return num;
         }
         return 0;
@@ -193,7 +193,7 @@ namespace Renvato {
             // The checks short-circuit in declaration order, with the cheap integer comparisons
             // mixed in among the structural ones; the result is true only if all twelve fields
             // match.
-            return global::System.DateTime.Equals(this.aowa, obj.aowa) && this.SampleCount == obj.SampleCount && this.CycleCount2 == obj.CycleCount2 && this.aowd == obj.aowd && this.aowe.Equals(obj.aowe, comp) && this.Scenarios.Equals(obj.Scenarios, comp) && this.Sensors.Equals(obj.Sensors, comp) && this.aowh == obj.aowh && this.aowi == obj.aowi && this.Retries == obj.Retries && this.StopCause.Equals(obj.StopCause, comp) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(comp, this.MaxSamples, obj.MaxSamples);
+            return global::System.DateTime.Equals(this.Date, obj.Date) && this.SampleCount == obj.SampleCount && this.CycleCount2 == obj.CycleCount2 && this.EndBatteryLevel == obj.EndBatteryLevel && this.Metrics.Equals(obj.Metrics, comp) && this.Scenarios.Equals(obj.Scenarios, comp) && this.Sensors.Equals(obj.Sensors, comp) && this.DesignCapacity == obj.DesignCapacity && this.FullChargeCapacity == obj.FullChargeCapacity && this.Retries == obj.Retries && this.StopCause.Equals(obj.StopCause, comp) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(comp, this.MaxSamples, obj.MaxSamples);
           }return false;
         }
         // A null instance is equal only to a null argument.
@@ -215,7 +215,7 @@ namespace Renvato {
             // This overload uses ER (equivalence-relation) equality for Sensors and MaxSamples, so
             // any NaN-like values nested inside count as equal to themselves, and Equals therefore
             // stays reflexive for use as a dictionary key.
-            return global::System.DateTime.Equals(this.aowa, obj.aowa) && this.SampleCount == obj.SampleCount && this.CycleCount2 == obj.CycleCount2 && this.aowd == obj.aowd && this.aowe.Equals(obj.aowe) && this.Scenarios.Equals(obj.Scenarios) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.TestTypes.SensorData>>(this.Sensors, obj.Sensors) && this.aowh == obj.aowh && this.aowi == obj.aowi && this.Retries == obj.Retries && this.StopCause.Equals(obj.StopCause) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(this.MaxSamples, obj.MaxSamples);
+            return global::System.DateTime.Equals(this.Date, obj.Date) && this.SampleCount == obj.SampleCount && this.CycleCount2 == obj.CycleCount2 && this.EndBatteryLevel == obj.EndBatteryLevel && this.Metrics.Equals(obj.Metrics) && this.Scenarios.Equals(obj.Scenarios) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.TestTypes.SensorData>>(this.Sensors, obj.Sensors) && this.DesignCapacity == obj.DesignCapacity && this.FullChargeCapacity == obj.FullChargeCapacity && this.Retries == obj.Retries && this.StopCause.Equals(obj.StopCause) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(this.MaxSamples, obj.MaxSamples);
           }return false;
         }
         return !(obj != null);

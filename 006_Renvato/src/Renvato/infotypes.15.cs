@@ -22,7 +22,7 @@ public static partial class InfoTypes
   {
    [DebuggerNonUserCode]
    get{
-    return this.ackk;
+    return this.revision;
    }
   }
   public override string ToString()
@@ -39,8 +39,8 @@ public static partial class InfoTypes
      // Ordering is by profile kind first, then ackc, then the remaining fields through
      // CompareMemoryProfile. Any nonzero result ends the comparison early.
      IComparer genericComparer = LanguagePrimitives.GenericComparer;
-     MemoryProfileType memoryProfileType = this.ackb;
-     MemoryProfileType other = obj.ackb;
+     MemoryProfileType memoryProfileType = this.ProfileType;
+     MemoryProfileType other = obj.ProfileType;
      // This orders by kind tag, so Jedec < Xmp < Epp < Amp whatever the other fields hold.
      num = memoryProfileType.CompareTo(other, genericComparer);
      if (num < 0)
@@ -57,7 +57,7 @@ public static partial class InfoTypes
       // directly.
       genericComparer = LanguagePrimitives.GenericComparer;
       // A three-way int comparison keeps the result to -1, 0 or 1.
-      num = ((this.ackc < obj.ackc) ? -1 : ((this.ackc > obj.ackc) ? 1 : 0));
+      num = ((this.ProfileIndex < obj.ProfileIndex) ? -1 : ((this.ProfileIndex > obj.ProfileIndex) ? 1 : 0));
       if (num < 0)
       {
        return num;
@@ -105,8 +105,8 @@ public static partial class InfoTypes
    {
     if ((MemoryProfile)obj is not null)
     {
-     MemoryProfileType memoryProfileType = this.ackb;
-     MemoryProfileType other = memoryProfile.ackb;
+     MemoryProfileType memoryProfileType = this.ProfileType;
+     MemoryProfileType other = memoryProfile.ProfileType;
      num = memoryProfileType.CompareTo((object)other, comp);
      if (num < 0)
      {
@@ -118,7 +118,7 @@ public static partial class InfoTypes
      }
      else
      {
-      num = ((this.ackc < memoryProfile.ackc) ? -1 : ((this.ackc > memoryProfile.ackc) ? 1 : 0));
+      num = ((this.ProfileIndex < memoryProfile.ProfileIndex) ? -1 : ((this.ProfileIndex > memoryProfile.ProfileIndex) ? 1 : 0));
       if (num < 0)
       {
        return num;
@@ -157,19 +157,19 @@ public static partial class InfoTypes
     // example, the first step starts from 0 and gives -1640531527 plus the hash of ackk.
     // Reordering these lines changes every hash value, so equal instances must keep hashing the
     // same way.
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.ackk) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.ackj) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.acki) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.ackh) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.ackg) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.ackf) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.acke) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.ackd) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.revision) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.Voltage) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.TRC) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.TRAS) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.TRP) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.TRCD) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.CasLatency) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.Frequency) + ((num << 6) + (num >> 2)));
     // ackc is an int, so it is mixed in as is, with no comparer call.
-    num = -1640531527 + (this.ackc + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (this.ProfileIndex + ((num << 6) + (num >> 2)));
     // The profile kind's hash is its tag (0 to 3), so it adds little spread by itself. The other
     // fields carry most of the distinction.
-    num = -1640531527 + (this.ackb.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (this.ProfileType.GetHashCode(comp) + ((num << 6) + (num >> 2)));
     return num;
    }
    else
@@ -193,8 +193,8 @@ public static partial class InfoTypes
    {
     if (obj is not null)
     {
-     MemoryProfileType memoryProfileType = this.ackb;
-     MemoryProfileType other = obj.ackb;
+     MemoryProfileType memoryProfileType = this.ProfileType;
+     MemoryProfileType other = obj.ProfileType;
      if (memoryProfileType.Equals(other, comp))
      {
       return InfoTypes.EqualsMemoryProfile(this, obj, comp, null);
@@ -238,9 +238,9 @@ public static partial class InfoTypes
    {
     if (obj is not null)
     {
-     if (this.ackb.Equals(obj.ackb))
+     if (this.ProfileType.Equals(obj.ProfileType))
      {
-      if (this.ackc == obj.ackc)
+      if (this.ProfileIndex == obj.ProfileIndex)
       {
        return InfoTypes.EqualsMemoryProfileNanAware(this, obj, null);
       }

@@ -21,7 +21,7 @@ namespace Renvato {
       {
         [DebuggerNonUserCode]
         get => 
-        this.acgs;
+        this.tamperProtected;
       }
       [CompilationMapping(SourceConstructFlags.Field, 2)]
       public FSharpOption<System.DateTime> LastQuickScan
@@ -72,7 +72,7 @@ namespace Renvato {
         if (obj == null)
           return 1;
         // acgr is the first key, so records differing there never reach the remaining comparisons.
-        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, this.acgr, obj.acgr);
+        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, this.RealtimeEnabled, obj.RealtimeEnabled);
         if (result != 0)
           return result;
         return CompareDefenderStatus(this, obj, null);
@@ -96,7 +96,7 @@ namespace Renvato {
           return 1;
         // The first key uses the supplied comparer, to stay consistent with the comparer-free
         // overload above.
-        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acgr, other.acgr);
+        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, this.RealtimeEnabled, other.RealtimeEnabled);
         if (result != 0)
           return result;
         return CompareDefenderStatusWithComparer(comp, this, other, null);
@@ -120,8 +120,8 @@ namespace Renvato {
         hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.activeThreats) + ((hash_1 << 6) + (hash_1 >> 2)));
         hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastFullScan) + ((hash_1 << 6) + (hash_1 >> 2)));
         hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastQuickScan) + ((hash_1 << 6) + (hash_1 >> 2)));
-        hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acgs) + ((hash_1 << 6) + (hash_1 >> 2)));
-        hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acgr) + ((hash_1 << 6) + (hash_1 >> 2)));
+        hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.tamperProtected) + ((hash_1 << 6) + (hash_1 >> 2)));
+        hash_1 = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, this.RealtimeEnabled) + ((hash_1 << 6) + (hash_1 >> 2)));
         return hash_1;
       }
       /// <summary>
@@ -136,7 +136,7 @@ namespace Renvato {
       /// and a null never equals a non-null record.
       /// </summary>
       public bool Equals(DefenderStatus obj, System.Collections.IEqualityComparer comp) => 
-        !(this != null) ? (obj == null) : ((obj != null ? LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acgr, obj.acgr) : false) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.acgs, obj.acgs) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastQuickScan, obj.lastQuickScan) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastFullScan, obj.lastFullScan) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, this.activeThreats, obj.activeThreats) ? LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, this.signatureAgeDays, obj.signatureAgeDays) : false) : false) : false) : false) : false);
+        !(this != null) ? (obj == null) : ((obj != null ? LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.RealtimeEnabled, obj.RealtimeEnabled) : false) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, this.tamperProtected, obj.tamperProtected) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastQuickScan, obj.lastQuickScan) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<System.DateTime>>(comp, this.lastFullScan, obj.lastFullScan) ? (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, this.activeThreats, obj.activeThreats) ? LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, this.signatureAgeDays, obj.signatureAgeDays) : false) : false) : false) : false) : false);
 
       /// <summary>
       /// Any non-DefenderStatus object, including null, gives false instead of throwing.
@@ -149,7 +149,7 @@ namespace Renvato {
       /// comparer-based overload for the same values.
       /// </summary>
       public bool Equals(DefenderStatus obj) => 
-        this == null ? (obj == null) : ((obj != null ? LanguagePrimitives.GenericEqualityER(this.acgr, obj.acgr) : false) ? (LanguagePrimitives.GenericEqualityER(this.acgs, obj.acgs) ? (LanguagePrimitives.GenericEqualityER(this.lastQuickScan, obj.lastQuickScan) ? (LanguagePrimitives.GenericEqualityER(this.lastFullScan, obj.lastFullScan) ? (LanguagePrimitives.GenericEqualityER(this.activeThreats, obj.activeThreats) ? LanguagePrimitives.GenericEqualityER(this.signatureAgeDays, obj.signatureAgeDays) : false) : false) : false) : false) : false);
+        this == null ? (obj == null) : ((obj != null ? LanguagePrimitives.GenericEqualityER(this.RealtimeEnabled, obj.RealtimeEnabled) : false) ? (LanguagePrimitives.GenericEqualityER(this.tamperProtected, obj.tamperProtected) ? (LanguagePrimitives.GenericEqualityER(this.lastQuickScan, obj.lastQuickScan) ? (LanguagePrimitives.GenericEqualityER(this.lastFullScan, obj.lastFullScan) ? (LanguagePrimitives.GenericEqualityER(this.activeThreats, obj.activeThreats) ? LanguagePrimitives.GenericEqualityER(this.signatureAgeDays, obj.signatureAgeDays) : false) : false) : false) : false) : false);
 
       /// <summary>
       /// Sealed, together with GetHashCode, so that no subclass can break the equality and hash

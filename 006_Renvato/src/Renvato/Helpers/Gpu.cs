@@ -31,8 +31,8 @@ public static class Gpu
         if (((fSharpOption = option) != null) && fSharpOption.Value.TailOrNull != null)
         {
             InfoTypes.GpuPart gpuPart = fSharpOption.Value.HeadOrDefault;
-            firstGpuDeviceId.contents = gpuPart.acio;
-            firstGpuVendorId.contents = gpuPart.acip;
+            firstGpuDeviceId.contents = gpuPart.DeviceId;
+            firstGpuVendorId.contents = gpuPart.VendorId;
         }
         else
         {
@@ -69,7 +69,7 @@ public static class Gpu
 
         public override bool Invoke(InfoTypes.GpuSensor sensor)
         {
-            if (sensor.aciz == firstGpuDeviceId.contents)
+            if (sensor.DeviceId == firstGpuDeviceId.contents)
             {
                 return sensor.VendorNumber == firstGpuVendorId.contents;
             }
@@ -89,7 +89,7 @@ public static class Gpu
             // of this method's parameter order.
             return ListModule.TryFindIndex((FSharpFunc<InfoTypes.GpuSensor, bool>)new GpuIdMatcher(fSharpOption2.Value, fSharpOption.Value), gpus);
         }
-        return FSharpOption<int>.Some(FindFirstGpuIndex(StoreData.GetSystemInfo().acrb, gpus));
+        return FSharpOption<int>.Some(FindFirstGpuIndex(StoreData.GetSystemInfo().GpuParts, gpus));
     }
 
     [global::System.Serializable]
@@ -108,7 +108,7 @@ public static class Gpu
 
         public override bool Invoke(InfoTypes.GpuSensor sensor)
         {
-            if (sensor.aciz == DeviceId)
+            if (sensor.DeviceId == DeviceId)
             {
                 return sensor.VendorNumber == VendorId;
             }

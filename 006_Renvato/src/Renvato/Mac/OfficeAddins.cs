@@ -159,8 +159,8 @@ namespace Renvato.Mac
                 ListModule.DistinctBy(
                     FuncConvert.FromFunc<ParsedAddin, Tuple<string, string>>(p =>
                         p.Key != null
-                            ? new Tuple<string, string>(p.Key.Value, p.SoftwareData.attg)
-                            : new Tuple<string, string>(p.SoftwareData.attf, p.SoftwareData.attg)),
+                            ? new Tuple<string, string>(p.Key.Value, p.SoftwareData.Source)
+                            : new Tuple<string, string>(p.SoftwareData.InstallPath, p.SoftwareData.Source)),
                     parsed));
         }
 

@@ -68,10 +68,10 @@ namespace Renvato.Mac
         /// </summary>
         internal static SoftwareUpdate.DiskPatch ToDiskPatch(InfoTypes.PatchLedgerEntry a)
         {
-            string updateId = a.aclz;
-            string categoryString = (InfoTypes.patchCategoryToString(a.acmb));
-            string stateString = (InfoTypes.patchStateToString(a.acmd));
-            FSharpOption<DateTime> installedAt = a.acme;
+            string updateId = a.UpdateId;
+            string categoryString = (InfoTypes.patchCategoryToString(a.Category));
+            string stateString = (InfoTypes.patchStateToString(a.State));
+            FSharpOption<DateTime> installedAt = a.InstalledAt;
             string installedAtString;
             if (installedAt == null)
             {
@@ -1538,7 +1538,7 @@ namespace Renvato.Mac
 
             public override bool Invoke(InfoTypes.PatchLedgerEntry a)
             {
-                InfoTypes.PatchState state = a.acmd;
+                InfoTypes.PatchState state = a.State;
                 return state.Equals(InfoTypes.PatchState.PatchFailed, LanguagePrimitives.GenericEqualityComparer);
             }
         }
@@ -1555,7 +1555,7 @@ namespace Renvato.Mac
 
             public override bool Invoke(InfoTypes.PatchLedgerEntry a)
             {
-                InfoTypes.PatchState state = a.acmd;
+                InfoTypes.PatchState state = a.State;
                 return state.Equals(InfoTypes.PatchState.PatchPending, LanguagePrimitives.GenericEqualityComparer);
             }
         }

@@ -35,17 +35,17 @@ namespace Renvato.Net
         {
             var sb = new StringBuilder();
 
-            string protocols = string.Join(ResourceDecoder.LookupString(-1293189930), result.Configuration.Protocols);
-            string popularMode = result.Configuration.IncludePopular
+            string protocols = string.Join(ResourceDecoder.LookupString(-1293189930), result.config.protocols);
+            string popularMode = result.config.dnssecEnabled
                 ? ResourceDecoder.LookupString(-1293220906)
                 : ResourceDecoder.LookupString(-1293196879);
 
             sb.AppendLine(ResourceDecoder.LookupString(-1293372536));
             sb.AppendLine(Repeat(ResourceDecoder.LookupString(-1293372420), 60));
             sb.AppendLine(ResourceDecoder.LookupString(-1293372443) + protocols);
-            sb.AppendLine(Interpolate<int>(ResourceDecoder.LookupString(-1293372450), result.Configuration.QueryCount));
+            sb.AppendLine(Interpolate<int>(ResourceDecoder.LookupString(-1293372450), result.config.interQueryDelayMs));
             sb.AppendLine(ResourceDecoder.LookupString(-1293372612) + popularMode);
-            sb.AppendLine(Interpolate<long>(ResourceDecoder.LookupString(-1293372655), result.ElapsedMilliseconds));
+            sb.AppendLine(Interpolate<long>(ResourceDecoder.LookupString(-1293372655), result.durationMs));
             sb.AppendLine();
 
             sb.AppendLine(ResourceDecoder.LookupString(-1293372660));
@@ -54,7 +54,7 @@ namespace Renvato.Net
             // The ranking uses only the first configured protocol. When none is configured, a
             // fixed fallback name is looked up instead, and servers with no result under that name
             // rank last.
-            string[] configuredProtocols = result.Configuration.Protocols;
+            string[] configuredProtocols = result.config.protocols;
             string primaryProtocol = configuredProtocols.Length > 0
                 ? configuredProtocols[0]
                 : ResourceDecoder.LookupString(-1293268890);

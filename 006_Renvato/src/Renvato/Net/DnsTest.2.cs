@@ -23,7 +23,7 @@ public static partial class DnsTest {
             try {
                 // Each native struct is copied out of this buffer. If the native call throws, zero
                 // servers are assumed so the runner is still released below.
-                serversProcessed = (int)NativeBench.dns_bench_runner_get_reverse_dns(handle, buffer, (nuint)count);
+                serversProcessed = (int)NativeBench.ReadBuffer(handle, buffer, (nuint)count);
             } catch (Exception) {
                 serversProcessed = 0;
             }
@@ -42,7 +42,7 @@ public static partial class DnsTest {
             // Zeroing the handle after the cancel makes later ReleaseHandle and Dispose calls skip
             // a second cancel and free.
             Marshal.FreeCoTaskMem(buffer);
-            NativeBench.dns_bench_runner_cancel(handle);
+            NativeBench.DestroyBenchmark(handle);
             handle = IntPtr.Zero;
             FreeNativeBuffers();
             return reverseDnsState;
@@ -56,14 +56,14 @@ public static partial class DnsTest {
             // result is waiting. That keeps the 100 ms pause from slowing the draining of a full
             // queue.
             while (NativeBench.dns_bench_runner_is_running(handle)) {
-                nint ptr = NativeBench.dns_bench_runner_next_result(handle);
+                nint ptr = NativeBench.NextResult(handle);
                 if (ptr != IntPtr.Zero) {
                     try {
                         // The struct is copied before the native memory is freed. The finally
                         // block frees the pointer even when marshalling throws.
                         results.Add(Marshal.PtrToStructure<DnsQueryResultNative>(ptr));
                     } finally {
-                        NativeBench.dns_bench_free_string(ptr);
+                        NativeBench.FreeResult(ptr);
                     }
                 } else {
                     Thread.Sleep(100);
@@ -85,12 +85,12 @@ public static partial class DnsTest {
             int lastReportedCount = 0;
 
             while (NativeBench.dns_bench_runner_is_running(handle)) {
-                nint ptr = NativeBench.dns_bench_runner_next_result(handle);
+                nint ptr = NativeBench.NextResult(handle);
                 if (ptr != IntPtr.Zero) {
                     try {
                         results.Add(Marshal.PtrToStructure<DnsQueryResultNative>(ptr));
                     } finally {
-                        NativeBench.dns_bench_free_string(ptr);
+                        NativeBench.FreeResult(ptr);
                     }
                 } else {
                     // Report progress periodically (when we have new results)
@@ -128,7 +128,7 @@ public static partial class DnsTest {
             uint current = 0u;
             uint total = 0u;
             // The native side writes both counters through these references.
-            NativeBench.dns_bench_runner_get_progress(handle, ref current, ref total);
+            NativeBench.GetProgress(handle, ref current, ref total);
             return new Tuple<uint, uint>(current, total);
         }
 
@@ -144,7 +144,7 @@ public static partial class DnsTest {
             // The zero check keeps the cancel and free from running twice. CollectReverseDns
             // leaves the handle zero as well.
             if (handle != IntPtr.Zero) {
-                NativeBench.dns_bench_runner_cancel(handle);
+                NativeBench.DestroyBenchmark(handle);
                 handle = IntPtr.Zero;
                 FreeNativeBuffers();
             }

@@ -19,14 +19,14 @@ public static partial class DnsTest
   {
     /// <summary>
     /// Comparer-driven equality used when the record sits inside another structure; every field
-    /// must match, checked in the order HostName, afbe, ElapsedMilliseconds, ServerAddress,
+    /// must match, checked in the order HostName, QueryType, ElapsedMilliseconds, ServerAddress,
     /// Addresses, Aliases, IsCached.
     /// </summary>
     public bool Equals(DnsLookupDetail obj, IEqualityComparer comp) {
       if (this != null) {
         if (obj != null) {
           if (string.Equals(HostName, obj.HostName)) {
-            if (string.Equals(afbe, obj.afbe)) {
+            if (string.Equals(QueryType, obj.QueryType)) {
               // Plain double equality: a NaN elapsed time makes two otherwise identical lookups
               // unequal under this overload.
               if (ElapsedMilliseconds == obj.ElapsedMilliseconds) {
@@ -72,7 +72,7 @@ public static partial class DnsTest
       if (this != null) {
         if (obj != null) {
           if (string.Equals(HostName, obj.HostName)) {
-            if (string.Equals(afbe, obj.afbe)) {
+            if (string.Equals(QueryType, obj.QueryType)) {
               // Typed equality treats two NaN timings as equal (NaN != NaN is the NaN test), so a
               // record holding NaN still equals itself; the comparer overload uses plain ==, where
               // NaN never matches.

@@ -12,8 +12,8 @@ namespace Renvato.Net
         public partial struct DnsQueryResultNative : IEquatable<DnsQueryResultNative>, IStructuralEquatable, IComparable<DnsQueryResultNative>, IComparable, IStructuralComparable
         {
             /// <summary>
-            /// Orders by the fields in a fixed sequence: afbr, afbs, Protocol, HostNameBytes,
-            /// RawReserved, RawTimestamp, OwnerBytes, afby, Category, Rank, then DescriptionBytes.
+            /// Orders by the fields in a fixed sequence: RawQueryId, AddressBytes, Protocol, HostNameBytes,
+            /// RawReserved, RawTimestamp, OwnerBytes, RawPriority, Category, Rank, then DescriptionBytes.
             /// The first field that differs decides the result. Equals and MatchesWith test the
             /// same fields in the same sequence, and the hash mixes them in reverse. A field added
             /// to one of these must be added to all of them, or equal values could order or hash
@@ -22,10 +22,10 @@ namespace Renvato.Net
             public int CompareTo(DnsQueryResultNative other)
             {
                 byte ownByte, otherByte;
-                var ownIndex = afbr;
-                var otherIndex = other.afbr;
+                var ownIndex = RawQueryId;
+                var otherIndex = other.RawQueryId;
                 // Each step yields exactly -1, 0 or 1 rather than a subtraction, so large unsigned
-                // values cannot overflow into the wrong sign. For example, afbr 0 against
+                // values cannot overflow into the wrong sign. For example, RawQueryId 0 against
                 // 4000000000 gives 0 - 1 = -1.
                 var indexOrder = (ownIndex > otherIndex ? 1 : 0) - (ownIndex < otherIndex ? 1 : 0);
                 if (indexOrder < 0)
@@ -41,7 +41,7 @@ namespace Renvato.Net
                     // The byte arrays go through the F# generic comparer, so they are compared by
                     // content and not by reference.
                     var addressComparer = LanguagePrimitives.GenericComparer;
-                    var addressOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<byte[]>(addressComparer, afbs, other.afbs);
+                    var addressOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<byte[]>(addressComparer, AddressBytes, other.AddressBytes);
                     if (addressOrder < 0)
                     {
                         return addressOrder;
@@ -119,8 +119,8 @@ namespace Renvato.Net
                                         }
                                         else
                                         {
-                                            ownByte = afby;
-                                            otherByte = other.afby;
+                                            ownByte = RawPriority;
+                                            otherByte = other.RawPriority;
                                             var statusOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
                                             if (statusOrder < 0)
                                             {
@@ -200,8 +200,8 @@ namespace Renvato.Net
                 uint ownIndex, otherIndex;
                 ulong ownTimestamp, otherTimestamp;
                 sbyte ownRank, otherRank;
-                ownIndex = afbr;
-                otherIndex = other.afbr;
+                ownIndex = RawQueryId;
+                otherIndex = other.RawQueryId;
                 indexOrder = (ownIndex > otherIndex ? 1 : 0) - (ownIndex < otherIndex ? 1 : 0);
                 if (indexOrder < 0)
                 {
@@ -216,7 +216,7 @@ namespace Renvato.Net
                     // The caller's comparer decides how the address bytes order. A comparer that
                     // is not structural can give a different result from the parameterless
                     // overload.
-                    addressOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<byte[]>(comparer, afbs, other.afbs);
+                    addressOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<byte[]>(comparer, AddressBytes, other.AddressBytes);
                     if (addressOrder < 0)
                     {
                         return addressOrder;
@@ -286,8 +286,8 @@ namespace Renvato.Net
                                         }
                                         else
                                         {
-                                            ownByte = afby;
-                                            otherByte = other.afby;
+                                            ownByte = RawPriority;
+                                            otherByte = other.RawPriority;
                                             statusOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
                                             if (statusOrder < 0)
                                             {
@@ -340,7 +340,7 @@ namespace Renvato.Net
 
             /// <summary>
             /// Folds the fields into one value in the reverse of the comparison sequence, starting
-            /// from DescriptionBytes and ending with afbr. Every step adds the same constant to the
+            /// from DescriptionBytes and ending with RawQueryId. Every step adds the same constant to the
             /// incoming field hash plus (hash &lt;&lt; 6) + (hash &gt;&gt; 2) of the running value.
             /// Arithmetic wraps on overflow, which is harmless for a hash.
             /// </summary>
@@ -357,7 +357,7 @@ namespace Renvato.Net
                 // rank -1 gives -256 ^ -1 = 255.
                 hash = rankSeed + ((rank << 8 ^ rank) + ((hash << 6) + (hash >> 2)));
                 hash = -1640531527 + (Category + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + (afby + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (RawPriority + ((hash << 6) + (hash >> 2)));
                 hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comparer, OwnerBytes) + ((hash << 6) + (hash >> 2)));
                 var timestampSeed = -1640531527;
                 var timestamp = RawTimestamp;
@@ -367,10 +367,10 @@ namespace Renvato.Net
                 hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comparer, RawReserved) + ((hash << 6) + (hash >> 2)));
                 hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comparer, HostNameBytes) + ((hash << 6) + (hash >> 2)));
                 hash = -1640531527 + (Protocol + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comparer, afbs) + ((hash << 6) + (hash >> 2)));
-                // afbr is cast to int, so values above int.MaxValue wrap into negatives here. This
+                hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<byte[]>(comparer, AddressBytes) + ((hash << 6) + (hash >> 2)));
+                // RawQueryId is cast to int, so values above int.MaxValue wrap into negatives here. This
                 // only affects the hash and not equality.
-                hash = -1640531527 + ((int)afbr + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((int)RawQueryId + ((hash << 6) + (hash >> 2)));
                 return hash;
             }
 
@@ -389,9 +389,9 @@ namespace Renvato.Net
             /// </summary>
             public bool MatchesWith(DnsQueryResultNative other, IEqualityComparer comparer)
             {
-                if (afbr == other.afbr)
+                if (RawQueryId == other.RawQueryId)
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<byte[]>(comparer, afbs, other.afbs))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<byte[]>(comparer, AddressBytes, other.AddressBytes))
                     {
                         if (Protocol == other.Protocol)
                         {
@@ -403,7 +403,7 @@ namespace Renvato.Net
                                     {
                                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<byte[]>(comparer, OwnerBytes, other.OwnerBytes))
                                         {
-                                            if (afby == other.afby)
+                                            if (RawPriority == other.RawPriority)
                                             {
                                                 if (Category == other.Category)
                                                 {
@@ -486,11 +486,11 @@ namespace Renvato.Net
             /// </summary>
             public string GetAddressText()
             {
-                if (afbs == null || afbs.Length == 0) return string.Empty;
+                if (AddressBytes == null || AddressBytes.Length == 0) return string.Empty;
                 // Bytes after the first zero are ignored. Two buffers that differ only there give
                 // the same text, but they still compare and hash as different.
-                var nul = Array.FindIndex(afbs, b => b == 0);
-                return Encoding.UTF8.GetString(afbs, 0, nul >= 0 ? nul : afbs.Length);
+                var nul = Array.FindIndex(AddressBytes, b => b == 0);
+                return Encoding.UTF8.GetString(AddressBytes, 0, nul >= 0 ? nul : AddressBytes.Length);
             }
 
             /// <summary>
@@ -552,9 +552,9 @@ namespace Renvato.Net
             /// </summary>
             public bool Equals(DnsQueryResultNative other)
             {
-                if (afbr == other.afbr)
+                if (RawQueryId == other.RawQueryId)
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<byte[]>(afbs, other.afbs))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<byte[]>(AddressBytes, other.AddressBytes))
                     {
                         if (Protocol == other.Protocol)
                         {
@@ -566,7 +566,7 @@ namespace Renvato.Net
                                     {
                                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<byte[]>(OwnerBytes, other.OwnerBytes))
                                         {
-                                            if (afby == other.afby)
+                                            if (RawPriority == other.RawPriority)
                                             {
                                                 if (Category == other.Category)
                                                 {

@@ -162,7 +162,7 @@ namespace Renvato.Net
 
     [Serializable]
     [Struct]
-    [CompilationMapping(SourceConstructFlags.ValueType)]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public struct DnsServerReverseDnsNative : IEquatable<DnsServerReverseDnsNative>, IStructuralEquatable, IComparable<DnsServerReverseDnsNative>, IComparable, IStructuralComparable
     {
       internal uint IndexValue;
@@ -659,8 +659,8 @@ namespace Renvato.Net
 
       public override bool Invoke(DnsQueryResultNative dnsQueryResultNative)
       {
-        // Keeps only results whose afby field is zero.
-        return dnsQueryResultNative.afby == 0;
+        // Keeps only results whose RawPriority field is zero.
+        return dnsQueryResultNative.RawPriority == 0;
       }
     }
 
@@ -892,8 +892,8 @@ namespace Renvato.Net
 
       public override bool Invoke(DnsQueryResultNative dnsQueryResultNative)
       {
-        // afbr is cast to int before comparing with serverIdx.
-        return (int)dnsQueryResultNative.afbr == serverIdx;
+        // RawQueryId is cast to int before comparing with serverIdx.
+        return (int)dnsQueryResultNative.RawQueryId == serverIdx;
       }
     }
 

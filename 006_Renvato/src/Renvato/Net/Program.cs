@@ -74,7 +74,7 @@ public static partial class DnsTest
         ref uint total);
 
       [DllImport("nb.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "n5")]
-      internal static extern bool IsComplete(IntPtr handle);
+      internal static extern bool dns_bench_runner_is_running(IntPtr handle);
 
       [DllImport("nb.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "n6")]
       internal static extern void DestroyBenchmark(IntPtr handle);
@@ -173,7 +173,7 @@ public static partial class DnsTest
     }
 
     /// <summary>
-    /// Orders by RawTimeoutMs, RawRetries, server addresses, RawDnssecEnabled, and then domains.
+    /// Orders by _queriesPerPass, _interQueryDelayMs, server addresses, RawDnssecEnabled, and then domains.
     /// </summary>
     internal static int CompareBenchmarkConfigs(
       DnsTest.DnsBenchmarkConfig first,
@@ -182,17 +182,17 @@ public static partial class DnsTest
     {
       // (a > b) - (a < b) yields -1, 0 or 1 without subtracting the values, so extreme ints cannot
       // overflow the result.
-      int num1 = (first.RawTimeoutMs > second.RawTimeoutMs ? 1 : 0) - (first.RawTimeoutMs < second.RawTimeoutMs ? 1 : 0);
+      int num1 = (first._queriesPerPass > second._queriesPerPass ? 1 : 0) - (first._queriesPerPass < second._queriesPerPass ? 1 : 0);
       if (num1 < 0)
         return num1;
       if (num1 > 0)
         return num1;
-      int num2 = (first.RawRetries > second.RawRetries ? 1 : 0) - (first.RawRetries < second.RawRetries ? 1 : 0);
+      int num2 = (first._interQueryDelayMs > second._interQueryDelayMs ? 1 : 0) - (first._interQueryDelayMs < second._interQueryDelayMs ? 1 : 0);
       if (num2 < 0)
         return num2;
       if (num2 > 0)
         return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, first.RawServerAddresses, second.RawServerAddresses);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, first._protocols, second._protocols);
       if (num3 < 0)
         return num3;
       if (num3 > 0)
@@ -202,7 +202,7 @@ public static partial class DnsTest
         return num4;
       if (num4 > 0)
         return num4;
-      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, first.RawDomains, second.RawDomains);
+      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, first._recordTypes, second._recordTypes);
     }
 
     internal static int CompareBenchmarkConfigsWith(
@@ -211,17 +211,17 @@ public static partial class DnsTest
       DnsTest.DnsBenchmarkConfig second,
       Unit unit)
     {
-      int num1 = (first.RawTimeoutMs > second.RawTimeoutMs ? 1 : 0) - (first.RawTimeoutMs < second.RawTimeoutMs ? 1 : 0);
+      int num1 = (first._queriesPerPass > second._queriesPerPass ? 1 : 0) - (first._queriesPerPass < second._queriesPerPass ? 1 : 0);
       if (num1 < 0)
         return num1;
       if (num1 > 0)
         return num1;
-      int num2 = (first.RawRetries > second.RawRetries ? 1 : 0) - (first.RawRetries < second.RawRetries ? 1 : 0);
+      int num2 = (first._interQueryDelayMs > second._interQueryDelayMs ? 1 : 0) - (first._interQueryDelayMs < second._interQueryDelayMs ? 1 : 0);
       if (num2 < 0)
         return num2;
       if (num2 > 0)
         return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comparer, first.RawServerAddresses, second.RawServerAddresses);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comparer, first._protocols, second._protocols);
       if (num3 < 0)
         return num3;
       if (num3 > 0)
@@ -231,7 +231,7 @@ public static partial class DnsTest
         return num4;
       if (num4 > 0)
         return num4;
-      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comparer, first.RawDomains, second.RawDomains);
+      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comparer, first._recordTypes, second._recordTypes);
     }
 
     /// <summary>
@@ -421,7 +421,7 @@ public static partial class DnsTest
         for (int index = 0; index < results.Length; ++index)
         {
           timings[index] = results[index].RawTimestamp / 1000d;
-          errors[index] = results[index].RawError;
+          errors[index] = results[index].RawPriority;
           categories[index] = results[index].Category;
         }
         return DnsTest.ComputeTimingStats(timings, errors, categories);

@@ -22,8 +22,8 @@ namespace Renvato.Net
                 this.RawAttempts = attempts;
                 this.QueryCount = queryCount;
                 this.RawRecursive = recursive;
-                this.afab = concurrency;
-                this.afac = extraDomains;
+                this.RawTimeout = concurrency;
+                this.RawCustomDomains = extraDomains;
             }
             [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
             public global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.Net.DnsTest.DnsServerInfo> Servers
@@ -76,7 +76,7 @@ namespace Renvato.Net
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
                 {
-                    return this.afab;
+                    return this.RawTimeout;
                 }
             }
             [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 6)]
@@ -85,7 +85,7 @@ namespace Renvato.Net
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
                 {
-                    return this.afac;
+                    return this.RawCustomDomains;
                 }
             }
             public override string ToString()
@@ -183,8 +183,8 @@ namespace Renvato.Net
                     int num = 0;
                     // extraDomains is hashed through the generic comparer, so None and Some of an
                     // empty list hash as different values.
-                    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(comp, this.afac) + ((num << 6) + (num >> 2)));
-                    num = -1640531527 + (this.afab + ((num << 6) + (num >> 2)));
+                    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(comp, this.RawCustomDomains) + ((num << 6) + (num >> 2)));
+                    num = -1640531527 + (this.RawTimeout + ((num << 6) + (num >> 2)));
                     num = -1640531527 + ((this.RawRecursive ? 1 : 0) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (this.QueryCount + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (this.RawAttempts + ((num << 6) + (num >> 2)));
@@ -206,7 +206,7 @@ namespace Renvato.Net
             /// seven fields that GetHashCode folds.
             /// </summary>
             public bool EqualsWithComparer(global::Renvato.Net.DnsTest.DnsBenchConfig obj, global::System.Collections.IEqualityComparer comp) {
-                return this == null ? obj == null : (obj != null && this.RawServers.Equals(obj.RawServers, comp) && this.Domains.Equals(obj.Domains, comp) && (this.RawAttempts == obj.RawAttempts) && (this.QueryCount == obj.QueryCount) && (this.RawRecursive == obj.RawRecursive) && (this.afab == obj.afab) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(comp, this.afac, obj.afac));
+                return this == null ? obj == null : (obj != null && this.RawServers.Equals(obj.RawServers, comp) && this.Domains.Equals(obj.Domains, comp) && (this.RawAttempts == obj.RawAttempts) && (this.QueryCount == obj.QueryCount) && (this.RawRecursive == obj.RawRecursive) && (this.RawTimeout == obj.RawTimeout) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(comp, this.RawCustomDomains, obj.RawCustomDomains));
             }
             /// <summary>
             /// A non-DnsBenchConfig or a null obj gives false rather than throwing.
@@ -220,7 +220,7 @@ namespace Renvato.Net
             public bool Equals(global::Renvato.Net.DnsTest.DnsBenchConfig obj) {
                 // Uses ER (equivalence relation) semantics, so floating NaN values nested in the
                 // fields would compare equal to themselves, unlike the comparer-based overload.
-                return this == null ? obj == null : (obj != null && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.Net.DnsTest.DnsServerInfo>>(this.RawServers, obj.RawServers) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<string>>(this.Domains, obj.Domains) && (this.RawAttempts == obj.RawAttempts) && (this.QueryCount == obj.QueryCount) && (this.RawRecursive == obj.RawRecursive) && (this.afab == obj.afab) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(this.afac, obj.afac));
+                return this == null ? obj == null : (obj != null && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.Net.DnsTest.DnsServerInfo>>(this.RawServers, obj.RawServers) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Collections.FSharpList<string>>(this.Domains, obj.Domains) && (this.RawAttempts == obj.RawAttempts) && (this.QueryCount == obj.QueryCount) && (this.RawRecursive == obj.RawRecursive) && (this.RawTimeout == obj.RawTimeout) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<string>>>(this.RawCustomDomains, obj.RawCustomDomains));
             }
             public override bool Equals(object obj) {
                 var tobj = obj as DnsBenchConfig;
