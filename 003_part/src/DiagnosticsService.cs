@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Diagnostics;
 using System.Globalization;
 using System.Runtime.InteropServices;
@@ -491,7 +497,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         }
         try
         {
-            return Task.FromResult(_sensorProvider.ReadSensors());
+            return Task.FromResult(_sensorProvider.ReadSensorReadings());
         }
         catch (Exception)
         {

@@ -1,4 +1,4 @@
 public interface IEventSink
 {
-	void Publish(UpdateInfo update);
+	void Publish(UpdateInfo update = null);
 }

@@ -1,4 +1,4 @@
-public sealed class Measurement : Google.Protobuf.IMessage<Measurement>,
+public sealed partial class Measurement : Google.Protobuf.IMessage<Measurement>,
   Google.Protobuf.IMessage, System.IEquatable<Measurement>, Google.Protobuf.IDeepCloneable<Measurement>,
   Google.Protobuf.IBufferMessage
 {

@@ -10,5 +10,5 @@ using System.Security.Cryptography.X509Certificates;
 /// <summary>
 /// Declares no members, so it holds no state and offers no calls.
 /// </summary>
-public static class ProcessTracker {
+public static partial class ProcessTracker {
 }
