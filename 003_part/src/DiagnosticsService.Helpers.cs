@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Net.Sockets;
+using Microsoft.AspNetCore.Connections.Features;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -11,22 +13,18 @@ using Grpc.Core;
 
 public sealed partial class DiagnosticsService
 {
-    /// <summary>A call is allowed when its peer process is known and its executable carries a trusted signature.</summary>
+    /// <summary>
+    /// A call is allowed when its caller is an administrator: on the Unix socket, the peer
+    /// credentials (SO_PEERCRED) name user id 0. Callers that cannot be identified are refused.
+    /// </summary>
     private static bool IsCallAllowed(ServerCallContext context)
     {
-        int pid = GetPeerProcessId(context.Peer);
-        if (pid <= 0) return false;
-        try
-        {
-            string path = Process.GetProcessById(pid).MainModule?.FileName;
-            if (path == null) return false;
-            SignatureVerifier.Result signature = SignatureVerifier.Verify(path);
-            return signature.IsSigned() && signature.IsTrusted();
-        }
-        catch (Exception)
-        {
-            return false;
-        }
+        Socket socket = context.GetHttpContext()?.Features.Get<IConnectionSocketFeature>()?.Socket;
+        if (socket == null || socket.AddressFamily != AddressFamily.Unix || !OperatingSystem.IsLinux()) return false;
+        byte[] cred = new byte[12];
+        // struct ucred { pid_t pid; uid_t uid; gid_t gid; }: SOL_SOCKET = 1, SO_PEERCRED = 17.
+        if (socket.GetRawSocketOption(1, 17, cred) != cred.Length) return false;
+        return BitConverter.ToUInt32(cred, 4) == 0u;
     }
 
     private static TextMessage IsCallAllowed(bool isAdmin, Architecture architecture, bool checksPassed, string detail)
