@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class RecordMessage4
 {
     public static Google.Protobuf.MessageParser<RecordMessage4> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[9];
 
     public string Id { get => id_; set => id_ = value; }
     public RequestMetadata Metadata { get => metadata_; set => metadata_ = value; }
@@ -72,7 +72,7 @@ public sealed partial class ProfileMessage
 {
     public static Google.Protobuf.MessageParser<ProfileMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[10];
 
     public string Name { get => name_; set => name_ = value; }
     public string Vendor { get => vendor_; set => vendor_ = value; }
@@ -130,7 +130,7 @@ public sealed partial class FlagMessage2
 {
     public static Google.Protobuf.MessageParser<FlagMessage2> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[11];
 
     public bool Enabled { get => enabled_; set => enabled_ = value; }
     public bool EnableCapture { get => enabled_; set => enabled_ = value; }

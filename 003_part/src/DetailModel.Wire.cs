@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class DetailModel
 {
     public static Google.Protobuf.MessageParser<DetailModel> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[19];
 
     public string Id { get => id_; set => id_ = value; }
     public string Name { get => name_; set => name_ = value; }
@@ -29,7 +29,7 @@ public sealed partial class DetailModel
     public bool HasMaximum => (_hasBits0 & 2) != 0;
     public int Priority { get => priority_; set { _hasBits0 |= 4; priority_ = value; } }
     public bool HasPriority => (_hasBits0 & 4) != 0;
-    public string Comment { get => comment_; set { _hasBits0 |= 8; comment_ = value; } }
+    public string Comment { get => comment_ ?? ""; set { _hasBits0 |= 8; comment_ = value; } }
     public bool HasComment => (_hasBits0 & 8) != 0;
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class Measurement
 {
     public static Google.Protobuf.MessageParser<Measurement> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[12];
 
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
@@ -42,7 +42,7 @@ public sealed partial class SensorSettings
 {
     public static Google.Protobuf.MessageParser<SensorSettings> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[13];
 
     public SensorSettings.Types.SensorCategory Category { get => category_; set => category_ = value; }
     public int Index { get => index_; set => index_ = value; }
@@ -99,7 +99,7 @@ public sealed partial class ItemList
 {
     public static Google.Protobuf.MessageParser<ItemList> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[14];
 
     public Google.Protobuf.Collections.RepeatedField<TextMessage2> Benchmarks => benchmarks_;
     public string QueueStatus { get => queueStatus_; set => queueStatus_ = value; }

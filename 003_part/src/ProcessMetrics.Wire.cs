@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class ProcessMetrics
 {
     public static Google.Protobuf.MessageParser<ProcessMetrics> Parser => parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[21];
 
     public Google.Protobuf.Collections.RepeatedField<GroupSummary> GroupSummaries => groupSummaries;
     public Google.Protobuf.Collections.RepeatedField<StatusReport> StatusReports => statusReports;

@@ -1,6 +1,6 @@
 using Google.Protobuf.Reflection;
 
-public static class ProtoDescriptors
+public static partial class ProtoDescriptors
 {
 	private static FileDescriptor descriptor;
 }

@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class RecordMessage3
 {
     public static Google.Protobuf.MessageParser<RecordMessage3> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[20];
 
     public int MyPlatform { get => _myPlatform; set => _myPlatform = value; }
     public string SubscribeHardware { get => _subscribeHardware; set => _subscribeHardware = value; }

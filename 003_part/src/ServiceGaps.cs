@@ -460,7 +460,7 @@ public sealed partial class EventPayload : Google.Protobuf.IMessage<EventPayload
 {
     private static readonly Google.Protobuf.MessageParser<EventPayload> _parser = new Google.Protobuf.MessageParser<EventPayload>(() => new EventPayload());
     public static Google.Protobuf.MessageParser<EventPayload> Parser => _parser;
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[23];
     private Google.Protobuf.UnknownFieldSet _unknownFields;
     public ProtoMessage Output { get; set; }
     public TaggedEnumMessage DebugMessage { get; set; }
@@ -485,6 +485,9 @@ public sealed partial class EventPayload : Google.Protobuf.IMessage<EventPayload
     }
     public EventPayload Clone() => new EventPayload { Output = Output?.Clone(), DebugMessage = DebugMessage?.Clone(), Completed = Completed?.Clone(), _unknownFields = Google.Protobuf.UnknownFieldSet.Clone(_unknownFields) };
     public bool Equals(EventPayload other) => other != null && Equals(Output, other.Output) && Equals(DebugMessage, other.DebugMessage) && Equals(Completed, other.Completed);
+    public override bool Equals(object other) => Equals(other as EventPayload);
+    public override int GetHashCode() => HashCode.Combine(Output, DebugMessage, Completed);
+    public override string ToString() => Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
         if (Output != null) { output.WriteTag(1, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteMessage(Output); }
@@ -515,7 +518,7 @@ public sealed partial class PowerTransitions : Google.Protobuf.IMessage<PowerTra
     private static readonly Google.Protobuf.FieldCodec<SessionSnapshot> _transitionCodec = Google.Protobuf.FieldCodec.ForMessage(10u, SessionSnapshot.Parser);
     private static readonly Google.Protobuf.FieldCodec<string> _attributionCodec = Google.Protobuf.FieldCodec.ForString(18u);
     public static Google.Protobuf.MessageParser<PowerTransitions> Parser => _parser;
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[24];
     private Google.Protobuf.UnknownFieldSet _unknownFields;
     public Google.Protobuf.Collections.RepeatedField<SessionSnapshot> TransitionLines { get; } = new Google.Protobuf.Collections.RepeatedField<SessionSnapshot>();
     public Google.Protobuf.Collections.RepeatedField<string> AttributionLines { get; } = new Google.Protobuf.Collections.RepeatedField<string>();
@@ -538,6 +541,9 @@ public sealed partial class PowerTransitions : Google.Protobuf.IMessage<PowerTra
     }
     public PowerTransitions Clone() { PowerTransitions c = new PowerTransitions(); c.MergeFrom(this); return c; }
     public bool Equals(PowerTransitions other) => other != null && TransitionLines.Equals(other.TransitionLines) && AttributionLines.Equals(other.AttributionLines) && SummaryText == other.SummaryText;
+    public override bool Equals(object other) => Equals(other as PowerTransitions);
+    public override int GetHashCode() => HashCode.Combine(TransitionLines, AttributionLines, SummaryText);
+    public override string ToString() => Google.Protobuf.JsonFormatter.ToDiagnosticString(this);
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
         TransitionLines.WriteTo(ref output, _transitionCodec);

@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class SessionSnapshot
 {
     public static Google.Protobuf.MessageParser<SessionSnapshot> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[22];
 
     public string Field1 { get => _field1; set => _field1 = value; }
     public string Field2 { get => _field2; set => _field2 = value; }

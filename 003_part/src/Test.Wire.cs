@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class TaggedEnumMessage
 {
     public static Google.Protobuf.MessageParser<TaggedEnumMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[5];
 
     public string imz { get => tag_; set => tag_ = value; }
     public string Message { get => tag_; set => tag_ = value; }
@@ -38,7 +38,7 @@ public sealed partial class BatchMessage2
 {
     public static Google.Protobuf.MessageParser<BatchMessage2> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[6];
 
     public int ind { get => id_; set => id_ = value; }
     public string ine { get => name_; set => name_ = value; }
@@ -81,7 +81,7 @@ public sealed partial class NamedLongMessage
 {
     public static Google.Protobuf.MessageParser<NamedLongMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[7];
 
     public string inl { get => name_; set => name_ = value; }
     public long inm { get => value_; set => value_ = value; }
@@ -112,7 +112,7 @@ public sealed partial class IntPairMessage
 {
     public static Google.Protobuf.MessageParser<IntPairMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[8];
 
     public int inp { get => first_; set => first_ = value; }
     public int DurationSeconds { get => first_; set => first_ = value; }

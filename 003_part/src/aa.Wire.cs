@@ -1,11 +1,11 @@
-// Wire members (properties, InternalWriteTo/InternalMergeFrom) that these protoc-style messages
-// lack; field numbers follow the order of their copy constructors (and their codecs' tags).
-// No reflection data ships with them, so Descriptor is null.
+// Wire members (properties, Descriptor, InternalWriteTo/InternalMergeFrom) that these protoc-style
+// messages lack; field numbers follow the order of their copy constructors (and their codecs' tags).
+// Descriptor indexes ProtoDescriptors.Descriptor (ProtoDescriptors.Data.cs).
 public sealed partial class FlagMessage
 {
     public static Google.Protobuf.MessageParser<FlagMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[0];
 
     public bool ide { get => flag_; set => flag_ = value; }
     public bool Success { get => flag_; set => flag_ = value; }
@@ -34,7 +34,7 @@ public sealed partial class ItemListMessage
 {
     public static Google.Protobuf.MessageParser<ItemListMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[1];
 
     public string idh { get => name_; set => name_ = value; }
     public int idi { get => value1_; set => value1_ = value; }
@@ -74,7 +74,7 @@ public sealed partial class ValueMessage
 {
     public static Google.Protobuf.MessageParser<ValueMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[2];
 
     public string ido { get => name_; set => name_ = value; }
     public int idp { get => value1_; set => value1_ = value; }
@@ -114,7 +114,7 @@ public sealed partial class TextMessage
 {
     public static Google.Protobuf.MessageParser<TextMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[3];
 
     public string idv { get => name_; set => name_ = value; }
     public string Version { get => name_; set => name_ = value; }
@@ -151,7 +151,7 @@ public sealed partial class MeasurementMessage
 {
     public static Google.Protobuf.MessageParser<MeasurementMessage> Parser => _parser;
 
-    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => null;
+    Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[4];
 
     public float iea { get => value1_; set => value1_ = value; }
     public int ieb { get => value2_; set => value2_ = value; }
