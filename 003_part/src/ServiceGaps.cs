@@ -32,11 +32,6 @@ internal sealed record FileEntry(string Name, string Value);
 internal sealed record DependencyRef(string Name, string Version);
 public enum RequestMetadata { None = 0 }
 internal enum ChannelToggleState { Off = 0, On = 1 }
-internal enum UiChoiceMode : uint { All = 1, None = 2 }
-internal enum RevocationCheckMode : uint { None = 0, WholeChain = 1 }
-internal enum UnionChoiceMode : uint { File = 1, Catalog = 2 }
-internal enum StateActionMode : uint { Ignore = 0, Verify = 1, Close = 2 }
-internal enum ProviderFlagsMode : uint { None = 0, SaferFlag = 0x100 }
 public enum MeasurementKind { Unknown = 0 }
 
 /// <summary>Service state on the wire (values of the client's ServiceState).</summary>
@@ -626,45 +621,5 @@ public readonly partial struct LongTriple
     {
         sb.Append("First = ").Append(_first).Append(", Second = ").Append(_second).Append(", Third = ").Append(_third);
         return true;
-    }
-}
-
-/// <summary>Signed drivers from WMI (Win32_PnPSignedDriver), with the members GetInstalledDrivers reads.</summary>
-public sealed class DriverInventory
-{
-    public sealed record DriverRecord(string DeviceName, string DriverProvider, string DriverVersion, string DriverDescription, string InfName, string DeviceClassName,
-        bool IsSigned, string Signer, DateTime? DriverDate, string HardwareId, string DeviceId)
-    {
-        internal int GetDeviceClass() => 0;
-        internal string GetInfName() => InfName;
-        internal SignatureStatus GetSignatureStatus() => IsSigned ? SignatureStatus.Valid : SignatureStatus.NotSigned;
-        internal long? GetFileSize() => null;
-        internal DateTime? GetDriverDate() => DriverDate;
-        internal string GetSigner() => Signer;
-        internal string GetCertificateSubject() => null;
-        internal string GetCertificateIssuer() => null;
-        internal string GetCertificateThumbprint() => null;
-        internal long? GetProblemCode() => null;
-        internal bool GetIsEnabled() => true;
-        internal DateTime? GetCertificateExpiry() => null;
-        internal string GetFilePath() => null;
-        internal string GetHardwareId() => HardwareId;
-        internal bool? GetIsDriverPackageMode() => null;
-        internal string GetSigningState() => IsSigned ? "Signed" : "Unsigned";
-        internal string GetValidationState() => null;
-        internal string GetRawValue() => DeviceId;
-    }
-
-    public static List<DriverRecord> CollectDrivers()
-    {
-        List<DriverRecord> drivers = new List<DriverRecord>();
-        using System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_PnPSignedDriver");
-        foreach (System.Management.ManagementBaseObject o in searcher.Get())
-        {
-            drivers.Add(new DriverRecord(o["DeviceName"] as string, o["DriverProviderName"] as string, o["DriverVersion"] as string, o["Description"] as string,
-                o["InfName"] as string, o["DeviceClass"] as string, o["IsSigned"] as bool? ?? false, o["Signer"] as string,
-                o["DriverDate"] is string d ? System.Management.ManagementDateTimeConverter.ToDateTime(d) : null, o["HardWareID"] as string, o["DeviceID"] as string));
-        }
-        return drivers;
     }
 }
