@@ -80,12 +80,25 @@ public static partial class ProtoDescriptors
             "CzISLlRhZ2dlZEVudW1NZXNzYWdlUgxkZWJ1Z01lc3NhZ2USKgoJY29tcGxldGVkGAMgASgLMgwuRmxhZ01lc3NhZ2VSCWNvbXBs",
             "ZXRlZCKfAQoQUG93ZXJUcmFuc2l0aW9ucxI7ChB0cmFuc2l0aW9uX2xpbmVzGAEgAygLMhAuU2Vzc2lvblNuYXBzaG90Ug90cmFu",
             "c2l0aW9uTGluZXMSKwoRYXR0cmlidXRpb25fbGluZXMYAiADKAlSEGF0dHJpYnV0aW9uTGluZXMSIQoMc3VtbWFyeV90ZXh0GAQg",
-            "ASgJUgtzdW1tYXJ5VGV4dCqRAQoGRGV0YWlsEhIKDkRFVEFJTF9VTktOT1dOEAASEAoMREVUQUlMX1JFQURZEAESFwoTREVUQUlM",
-            "X1VOQVVUSE9SSVpFRBACEh8KG0RFVEFJTF9OT19TVVBQT1JURURfU0VOU09SUxADEhIKDkRFVEFJTF9QQVJUSUFMEAQSEwoPREVU",
-            "QUlMX0RFR1JBREVEEAUqoAEKDk1lc3NhZ2VQYXlsb2FkEhgKFE1FU1NBR0VQQVlMT0FEX0VSUk9SEAASIgoeTUVTU0FHRVBBWUxP",
-            "QURfSU5WQUxJRF9SRVFVRVNUEAISGQoVTUVTU0FHRVBBWUxPQURfRkFJTEVEEAMSHAoYTUVTU0FHRVBBWUxPQURfVElNRURfT1VU",
-            "EAQSFwoTTUVTU0FHRVBBWUxPQURfQlVTWRAFKi4KD01lYXN1cmVtZW50S2luZBIbChdNRUFTVVJFTUVOVEtJTkRfVU5LTk9XThAA",
-            "KisKD1JlcXVlc3RNZXRhZGF0YRIYChRSRVFVRVNUTUVUQURBVEFfTk9ORRAAYgZwcm90bzM="));
+            "ASgJUgtzdW1tYXJ5VGV4dCKcAQoKQ2xpZW50SW5mbxIWCgZmaWVsZDEYASABKAVSBmZpZWxkMRIWCgZmaWVsZDIYAiABKAlSBmZp",
+            "ZWxkMhIWCgZmaWVsZDMYAyABKAlSBmZpZWxkMxIWCgZmaWVsZDQYBCABKAlSBmZpZWxkNBIWCgZmaWVsZDUYBSABKAlSBmZpZWxk",
+            "NRIWCgZmaWVsZDYYBiABKAlSBmZpZWxkNiJ8CgxGbGFnc01lc3NhZ2USFAoFZmxhZzEYASABKAhSBWZsYWcxEhQKBWZsYWcyGAIg",
+            "ASgIUgVmbGFnMhIUCgVmbGFnMxgDIAEoCFIFZmxhZzMSFAoFZmxhZzQYBCABKAhSBWZsYWc0EhQKBWZsYWc1GAUgASgIUgVmbGFn",
+            "NSJ/CghMYWJlbFNldBISCgRuYW1lGAEgASgJUgRuYW1lEhQKBXRpdGxlGAIgASgJUgV0aXRsZRIUCgVncm91cBgDIAEoCVIFZ3Jv",
+            "dXASGwoJaXNfaGlkZGVuGAQgASgIUghpc0hpZGRlbhIWCgZsYWJlbHMYBSADKAlSBmxhYmVscyKwAQoQTWV0cmljRGVmaW5pdGlv",
+            "bhISCgRuYW1lGAEgASgJUgRuYW1lEhQKBXZhbHVlGAIgASgCUgV2YWx1ZRIbCgltaW5fdmFsdWUYAyABKAJSCG1pblZhbHVlEhsK",
+            "CW1heF92YWx1ZRgEIAEoAlIIbWF4VmFsdWUSEgoEdW5pdBgFIAEoCVIEdW5pdBIkCgR0eXBlGAYgASgOMhAuTWVhc3VyZW1lbnRL",
+            "aW5kUgR0eXBlIrMBChNQYXJhbWV0ZXJEZWZpbml0aW9uEhIKBG5hbWUYASABKAlSBG5hbWUSFAoFdmFsdWUYAiABKAJSBXZhbHVl",
+            "EhsKCW1pbl92YWx1ZRgDIAEoAlIIbWluVmFsdWUSGwoJbWF4X3ZhbHVlGAQgASgCUghtYXhWYWx1ZRISCgR1bml0GAUgASgJUgR1",
+            "bml0EiQKBHR5cGUYBiABKA4yEC5NZWFzdXJlbWVudEtpbmRSBHR5cGUirgEKDlNlbnNvclJlYWRpbmcyEhIKBG5hbWUYASABKAlS",
+            "BG5hbWUSFAoFdmFsdWUYAiABKAJSBXZhbHVlEhsKCW1pbl92YWx1ZRgDIAEoAlIIbWluVmFsdWUSGwoJbWF4X3ZhbHVlGAQgASgC",
+            "UghtYXhWYWx1ZRISCgR1bml0GAUgASgJUgR1bml0EiQKBHR5cGUYBiABKA4yEC5NZWFzdXJlbWVudEtpbmRSBHR5cGUqkQEKBkRl",
+            "dGFpbBISCg5ERVRBSUxfVU5LTk9XThAAEhAKDERFVEFJTF9SRUFEWRABEhcKE0RFVEFJTF9VTkFVVEhPUklaRUQQAhIfChtERVRB",
+            "SUxfTk9fU1VQUE9SVEVEX1NFTlNPUlMQAxISCg5ERVRBSUxfUEFSVElBTBAEEhMKD0RFVEFJTF9ERUdSQURFRBAFKqABCg5NZXNz",
+            "YWdlUGF5bG9hZBIYChRNRVNTQUdFUEFZTE9BRF9FUlJPUhAAEiIKHk1FU1NBR0VQQVlMT0FEX0lOVkFMSURfUkVRVUVTVBACEhkK",
+            "FU1FU1NBR0VQQVlMT0FEX0ZBSUxFRBADEhwKGE1FU1NBR0VQQVlMT0FEX1RJTUVEX09VVBAEEhcKE01FU1NBR0VQQVlMT0FEX0JV",
+            "U1kQBSouCg9NZWFzdXJlbWVudEtpbmQSGwoXTUVBU1VSRU1FTlRLSU5EX1VOS05PV04QACorCg9SZXF1ZXN0TWV0YWRhdGESGAoU",
+            "UkVRVUVTVE1FVEFEQVRBX05PTkUQAGIGcHJvdG8z"));
         descriptor = FileDescriptor.FromGeneratedCode(descriptorData, new FileDescriptor[] { BravebexMessagesReflection.Descriptor },
             new GeneratedClrTypeInfo(new[] { typeof(Detail), typeof(MessagePayload), typeof(MeasurementKind), typeof(RequestMetadata) }, null, new GeneratedClrTypeInfo[]
             {
@@ -113,7 +126,13 @@ public static partial class ProtoDescriptors
                 new GeneratedClrTypeInfo(typeof(ProcessMetrics), ProcessMetrics.Parser, new string[] { "GroupSummaries", "StatusReports", "Status", "Records", "Name", "Id", "IsActive", "IsMonitored", "SummaryRows", "Details", "Description", "Total", "IsComplete", "IsPartial", "Score", "Count" }, null, null, null, null),
                 new GeneratedClrTypeInfo(typeof(SessionSnapshot), SessionSnapshot.Parser, new string[] { "Field1", "Field2", "Field3", "Field4", "Field5", "Field6", "Field7", "Field8", "Field9", "Field10", "Field11", "Field12", "Field13", "Field14", "Field15", "Field16", "Field17", "Field18", "Field19", "Field20", "Field21", "Field22", "Field23", "Field24", "Field25", "Field26", "Field27", "Field28", "Entries", "Envelopes", "Labels" }, null, null, null, null),
                 new GeneratedClrTypeInfo(typeof(EventPayload), EventPayload.Parser, new string[] { "Output", "DebugMessage", "Completed" }, null, null, null, null),
-                new GeneratedClrTypeInfo(typeof(PowerTransitions), PowerTransitions.Parser, new string[] { "TransitionLines", "AttributionLines", "SummaryText" }, null, null, null, null)
+                new GeneratedClrTypeInfo(typeof(PowerTransitions), PowerTransitions.Parser, new string[] { "TransitionLines", "AttributionLines", "SummaryText" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(ClientInfo), ClientInfo.Parser, new string[] { "Field1", "Field2", "Field3", "Field4", "Field5", "Field6" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(FlagsMessage), FlagsMessage.Parser, new string[] { "Flag1", "Flag2", "Flag3", "Flag4", "Flag5" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(LabelSet), LabelSet.Parser, new string[] { "Name", "Title", "Group", "IsHidden", "Labels" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(MetricDefinition), MetricDefinition.Parser, new string[] { "Name", "Value", "MinValue", "MaxValue", "Unit", "Type" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(ParameterDefinition), ParameterDefinition.Parser, new string[] { "Name", "Value", "MinValue", "MaxValue", "Unit", "Type" }, null, null, null, null),
+                new GeneratedClrTypeInfo(typeof(SensorReading2), SensorReading2.Parser, new string[] { "Name", "Value", "MinValue", "MaxValue", "Unit", "Type" }, null, null, null, null)
             }));
     }
 }
