@@ -232,13 +232,13 @@ public static class BatteryCommand {
             (object)stopReason
         }, null));
         string text3 = ResourceDecoder.LookupString(-1293193076) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192963), new object[] {
-            (object)c.Metrics.aovm
+            (object)c.Metrics.TimeToEmptyMinutes
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193014), new object[] {
-            (object)c.Metrics.aovn
+            (object)c.Metrics.AvgPowerWatts
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193175), new object[] {
-            (object)c.Metrics.aovo
+            (object)c.Metrics.TotalEnergyWh
         }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193204), new object[] {
-            (object)c.Metrics.aovp
+            (object)c.Metrics.MinutesPerWh
         }, null));
         string text4 = ResourceDecoder.LookupString(-1293193135) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293193143), new object[] {
             (object)c.DesignCapacity

@@ -486,7 +486,7 @@ namespace BraveBex
         [CompilationMapping(SourceConstructFlags.Value)]
         public static MessageParser<WarrantyInfoReply> Parser
         {
-            get { return DefaultFactories.WarrantyInfoReplyParser; }
+            get { return DefaultFactories.WarrantyInfoReplyParser.Value; }
         }
 
         /// <summary>

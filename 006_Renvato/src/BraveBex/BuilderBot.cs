@@ -441,7 +441,7 @@ namespace BraveBex {
     }
 
     public static pb::MessageParser<WarrantyEntitlement> Parser {
-      get { return DefaultFactories.WarrantyEntitlementParser; }
+      get { return DefaultFactories.WarrantyEntitlementParser.Value; }
     }
 
     /// <summary>Field number for the "kind" field.</summary>

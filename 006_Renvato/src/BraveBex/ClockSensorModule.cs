@@ -25,7 +25,7 @@ namespace BraveBex {
     [fsc::CompilationMappingAttribute(fsc::SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.ClockSensor> Parser {
       get {
-        return Defaults.ClockSensorParser;
+        return Defaults.ClockSensorParser.Value;
       }
     }
 

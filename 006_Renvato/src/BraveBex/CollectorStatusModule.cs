@@ -36,7 +36,7 @@ namespace BraveBex
             {
                 // This parser is shared and comes from the same factory as the defaults. It is
                 // used in place of a static Parser on the message type itself.
-                return Renvato.Protocol.DefaultFactories.CollectorStatusParser;
+                return Renvato.Protocol.DefaultFactories.CollectorStatusParser.Value;
             }
         }
 

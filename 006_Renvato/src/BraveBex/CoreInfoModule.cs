@@ -31,7 +31,7 @@ namespace BraveBex
         {
             get
             {
-                return Renvato.Protocol.DefaultFactories.CoreInfoParser;
+                return Renvato.Protocol.DefaultFactories.CoreInfoParser.Value;
             }
         }
 

@@ -283,7 +283,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<CrashCaptureStatusReply> Parser => global::Renvato.Protocol.DefaultFactories.CrashCaptureStatusReplyParser;
+    public static pb::MessageParser<CrashCaptureStatusReply> Parser => global::Renvato.Protocol.DefaultFactories.CrashCaptureStatusReplyParser.Value;
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int StateFieldNumber => global::Renvato.Protocol.DefaultFactories.CrashCaptureStatusReplyStateFieldNumber;

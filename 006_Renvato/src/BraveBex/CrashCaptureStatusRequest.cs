@@ -161,7 +161,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<CrashCaptureStatusRequest> Parser => global::Renvato.Protocol.DefaultFactories.CrashCaptureStatusRequestParser;
+    public static pb::MessageParser<CrashCaptureStatusRequest> Parser => global::Renvato.Protocol.DefaultFactories.CrashCaptureStatusRequestParser.Value;
   }
   #pragma warning restore 1591
 }

@@ -319,7 +319,7 @@ public static class CrashFrameModule {
   }
   [global::System.Diagnostics.DebuggerNonUserCode]
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static pb::MessageParser<CrashFrame> Parser { get { return global::Renvato.Protocol.DefaultFactories.CrashFrameParser; } }
+  public static pb::MessageParser<CrashFrame> Parser { get { return global::Renvato.Protocol.DefaultFactories.CrashFrameParser.Value; } }
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static int IndexFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.CrashFrameIndexFieldNumber; } }
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

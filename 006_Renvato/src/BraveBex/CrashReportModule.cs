@@ -30,7 +30,7 @@ namespace BraveBex
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static global::Google.Protobuf.MessageParser<global::BraveBex.CrashReport> Parser =>
-            global::Renvato.Protocol.DefaultFactories.CrashReportParser;
+            global::Renvato.Protocol.DefaultFactories.CrashReportParser.Value;
 
         /// <summary>
         /// Each field-number property forwards to DefaultFactories, so the numbers live in one

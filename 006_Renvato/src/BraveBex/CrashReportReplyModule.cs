@@ -24,7 +24,7 @@ namespace BraveBex
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static global::Google.Protobuf.MessageParser<global::BraveBex.CrashReportReply> Parser =>
-            global::Renvato.Protocol.DefaultFactories.CrashReportReplyParser;
+            global::Renvato.Protocol.DefaultFactories.CrashReportReplyParser.Value;
 
         /// <summary>
         /// Wire field numbers of the reply. They must agree with the tags 10, 18 and 24 used when

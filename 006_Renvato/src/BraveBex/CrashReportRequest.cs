@@ -336,7 +336,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags.Value))]
     public static pb::MessageParser<global::BraveBex.CrashReportRequest> Parser {
-      get { return global::Renvato.Protocol.DefaultFactories.CrashReportRequestParser; }
+      get { return global::Renvato.Protocol.DefaultFactories.CrashReportRequestParser.Value; }
     }
 
     [global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags.Value))]

@@ -44,7 +44,7 @@ public static class DeviceReplyModule
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static pb::MessageParser<global::BraveBex.DeviceReply> Parser
   {
-    get { return DefaultFactories.DeviceReplyParser; }
+    get { return DefaultFactories.DeviceReplyParser.Value; }
   }
 
   /// <summary>

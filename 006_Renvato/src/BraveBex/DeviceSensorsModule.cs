@@ -43,7 +43,7 @@ public static class DeviceSensorsModule
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static pb::MessageParser<global::BraveBex.DeviceSensors> Parser
   {
-    get { return DefaultFactories.DeviceSensorsParser; }
+    get { return DefaultFactories.DeviceSensorsParser.Value; }
   }
 
   /// <summary>

@@ -30,7 +30,7 @@ public static class DriverInfoModule
   /// </summary>
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)9)]
-  public static global::Google.Protobuf.MessageParser<global::BraveBex.DriverInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.DriverInfoParser; } }
+  public static global::Google.Protobuf.MessageParser<global::BraveBex.DriverInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.DriverInfoParser.Value; } }
   /// <summary>
   /// The field numbers below are read from DefaultFactories rather than written here as literals,
   /// so they follow whatever that class holds.

@@ -321,7 +321,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<global::BraveBex.EventLogRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.EventLogRequestParser; } }
+    public static pb::MessageParser<global::BraveBex.EventLogRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.EventLogRequestParser.Value; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int PositionsFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.EventLogRequestPositionsFieldNumber; } }

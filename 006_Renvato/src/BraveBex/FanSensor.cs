@@ -99,7 +99,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
     if ((null == this)) {
       return 0;
     } else {
-      return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorHash(comp, this, null);
+      return global::Renvato.Protocol.DefaultFactories.FanSensorHash(comp, this, null);
     }
   }
   public sealed override int GetHashCode() {
@@ -176,32 +176,32 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
   internal void InternalWriteTo(ref pb::WriteContext output) {
     // A field is written only when it differs from the shared default instance, so a reading equal
     // to the default takes no bytes on the wire and comes back as that default when read.
-    if (!string.Equals(SensorName, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorName)) {
+    if (!string.Equals(SensorName, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorName)) {
       // Tag 10 is field 1 with wire type 2 (length-delimited): (1 << 3) | 2. The tags here must
       // stay in step with the case labels in InternalMergeFrom, or a written message will not read
       // back into the same field.
       output.WriteRawTag(10);
       output.WriteString(SensorName);
     }
-    if (SensorValue != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorValue) {
+    if (SensorValue != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorValue) {
       // Tag 21 is field 2 with wire type 5 (fixed 32-bit): (2 << 3) | 5. Likewise 29, 37 and 48
       // are fields 3, 4 (fixed 32-bit) and 6 (varint, wire type 0).
       output.WriteRawTag(21);
       output.WriteFloat(SensorValue);
     }
-    if (MinLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MinLimit) {
+    if (MinLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MinLimit) {
       output.WriteRawTag(29);
       output.WriteFloat(MinLimit);
     }
-    if (MaxLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
+    if (MaxLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
       output.WriteRawTag(37);
       output.WriteFloat(MaxLimit);
     }
-    if (!string.Equals(SensorUnit, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
+    if (!string.Equals(SensorUnit, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
       output.WriteRawTag(42);
       output.WriteString(SensorUnit);
     }
-    if (SensorKind != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorKind) {
+    if (SensorKind != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorKind) {
       output.WriteRawTag(48);
       output.WriteEnum(((int)SensorKind));
     }
@@ -217,26 +217,26 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
     // This has to count exactly the bytes InternalWriteTo emits, under the same default checks and
     // in the same fields. A mismatch breaks length-prefixed nesting of this message.
     int size = 0;
-    if (!string.Equals(SensorName, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorName)) {
+    if (!string.Equals(SensorName, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorName)) {
       // The 1 is the single tag byte. Every tag in this message is below 128, so each fits in one
       // varint byte.
       size += 1 + pb::CodedOutputStream.ComputeStringSize(SensorName);
     }
-    if (SensorValue != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorValue) {
+    if (SensorValue != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorValue) {
       // A float is always sent as a fixed 4-byte value. For example, a non-default value, minimum
       // and maximum add 3 × (1 + 4) = 15 bytes.
       size += 1 + 4;
     }
-    if (MinLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MinLimit) {
+    if (MinLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MinLimit) {
       size += 1 + 4;
     }
-    if (MaxLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
+    if (MaxLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
       size += 1 + 4;
     }
-    if (!string.Equals(SensorUnit, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
+    if (!string.Equals(SensorUnit, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
       size += 1 + pb::CodedOutputStream.ComputeStringSize(SensorUnit);
     }
-    if (SensorKind != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorKind) {
+    if (SensorKind != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorKind) {
       // An enum is sized as a varint of its int value. A negative value takes 10 bytes.
       size += 1 + pb::CodedOutputStream.ComputeEnumSize(((int)SensorKind));
     }
@@ -252,22 +252,22 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCode]
   internal void MergeFrom(global::BraveBex.FanSensor other) {
-    if (!string.Equals(other.SensorName, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorName)) {
+    if (!string.Equals(other.SensorName, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorName)) {
       Name = other.SensorName;
     }
-    if (other.SensorValue != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorValue) {
+    if (other.SensorValue != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorValue) {
       Value = other.SensorValue;
     }
-    if (other.MinLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MinLimit) {
+    if (other.MinLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MinLimit) {
       MinValue = other.MinLimit;
     }
-    if (other.MaxLimit != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
+    if (other.MaxLimit != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.MaxLimit) {
       MaxValue = other.MaxLimit;
     }
-    if (!string.Equals(other.SensorUnit, global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
+    if (!string.Equals(other.SensorUnit, global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorUnit)) {
       Unit = other.SensorUnit;
     }
-    if (other.SensorKind != global::Renvato.Protocol.Generated.DefaultFactories.FanSensorLazy.Value.SensorKind) {
+    if (other.SensorKind != global::Renvato.Protocol.DefaultFactories.FanSensorLazy.Value.SensorKind) {
       Type = other.SensorKind;
     }
     // The unknown-field sets are combined rather than replaced. The result is stored back because
@@ -347,7 +347,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
   pbr::MessageDescriptor pb::IMessage.Descriptor {
     // The index selects this message's descriptor within the shared file descriptor. It has to
     // track the message's position among the message types there.
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[32]; }
+    get { return global::Renvato.Protocol.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[32]; }
   }
 
 
@@ -363,7 +363,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
         if (!global::System.String.Equals(SensorName, obj.SensorName)) {
           return false;
         } else {
-          return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorEquals(this, obj, null);
+          return global::Renvato.Protocol.DefaultFactories.FanSensorEquals(this, obj, null);
         }
       } else {
         return false;
@@ -401,36 +401,36 @@ public static class FanSensorModule
   internal static global::BraveBex.FanSensor DefaultValue {
     // This returns the shared instance that the default checks compare against. Mutating it would
     // change which fields get written and merged.
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorDefault; }
+    get { return global::Renvato.Protocol.DefaultFactories.FanSensorDefault; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static pb::MessageParser<global::BraveBex.FanSensor> Parser { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorParser; } }
+  public static pb::MessageParser<global::BraveBex.FanSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.FanSensorParser; } }
 
   /// <summary>Field number for the "name" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int NameFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorNameFieldNumber; } }
+  public static int NameFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorNameFieldNumber; } }
 
   /// <summary>Field number for the "value" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int ValueFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorValueFieldNumber; } }
+  public static int ValueFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorValueFieldNumber; } }
 
   /// <summary>Field number for the "min_value" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int MinValueFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorMinValueFieldNumber; } }
+  public static int MinValueFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorMinValueFieldNumber; } }
 
   /// <summary>Field number for the "max_value" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int MaxValueFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorMaxValueFieldNumber; } }
+  public static int MaxValueFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorMaxValueFieldNumber; } }
 
   /// <summary>Field number for the "unit" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int UnitFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorUnitFieldNumber; } }
+  public static int UnitFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorUnitFieldNumber; } }
 
   /// <summary>Field number for the "type" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static int TypeFieldNumber { get { return global::Renvato.Protocol.Generated.DefaultFactories.FanSensorTypeFieldNumber; } }
+  public static int TypeFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.FanSensorTypeFieldNumber; } }
 }
 
 #endregion

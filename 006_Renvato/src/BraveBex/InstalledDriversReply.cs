@@ -263,7 +263,7 @@ namespace BraveBex {
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.InstalledDriversReply> Parser {
       get {
-        return global::Renvato.Protocol.DefaultFactories.InstalledDriversReplyParser;
+        return global::Renvato.Protocol.DefaultFactories.InstalledDriversReplyParser.Value;
       }
     }
 

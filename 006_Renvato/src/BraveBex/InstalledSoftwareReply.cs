@@ -258,7 +258,7 @@ namespace BraveBex {
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.InstalledSoftwareReply> Parser {
       get {
-        return global::Renvato.Protocol.DefaultFactories.InstalledSoftwareReplyParser;
+        return global::Renvato.Protocol.DefaultFactories.InstalledSoftwareReplyParser.Value;
       }
     }
 

@@ -96,7 +96,7 @@ using Renvato.Protocol;
         /// consistent with Equals(obj, comp).
         /// </summary>
         public int GetHashCode(System.Collections.IEqualityComparer comp) {
-            return Generated.DefaultFactories.MemoryModuleInfoHash(comp, this, null);
+            return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoHash(comp, this, null);
         }
 
         public override int GetHashCode() {
@@ -106,7 +106,7 @@ using Renvato.Protocol;
         }
 
         public bool Equals(MemoryModuleInfo obj, System.Collections.IEqualityComparer comp) {
-            return Generated.DefaultFactories.MemoryModuleInfoEquals(this, obj, comp, null);
+            return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoEquals(this, obj, comp, null);
         }
 
         public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
@@ -131,7 +131,7 @@ using Renvato.Protocol;
             // Fields equal to the shared default instance's values are skipped, so a default field
             // costs no bytes on the wire. Each tag byte is (field number << 3) | wire type: 10 is
             // field 1 as a length-delimited string, and 24 is field 3 as a varint.
-            MemoryModuleInfo defaults = Generated.DefaultFactories.MemoryModuleInfoLazy.Value;
+            MemoryModuleInfo defaults = global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoLazy.Value;
             if (!string.Equals(_designation, defaults._designation)) {
                 output.WriteRawTag(10);
                 output.WriteString(_designation);
@@ -170,7 +170,7 @@ using Renvato.Protocol;
             // This must skip exactly the fields that InternalWriteTo skips, or the computed length
             // will not match the bytes written. Each present field costs one tag byte plus its
             // encoded value. For example, a Size of 300 adds 1 + 2 = 3 bytes.
-            MemoryModuleInfo defaults = Generated.DefaultFactories.MemoryModuleInfoLazy.Value;
+            MemoryModuleInfo defaults = global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoLazy.Value;
             int size = 0;
             if (!string.Equals(_designation, defaults._designation)) {
                 size += 1 + pb.CodedOutputStream.ComputeStringSize(_designation);
@@ -203,7 +203,7 @@ using Renvato.Protocol;
         internal void MergeFrom(MemoryModuleInfo other) {
             // A field that equals the default in other never overwrites this instance. So merging
             // cannot reset a value back to the default, such as an empty string or 0.
-            MemoryModuleInfo defaults = Generated.DefaultFactories.MemoryModuleInfoLazy.Value;
+            MemoryModuleInfo defaults = global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoLazy.Value;
             if (!string.Equals(other._designation, defaults._designation)) {
                 Designation = other._designation;
             }
@@ -303,7 +303,7 @@ using Renvato.Protocol;
         pbr.MessageDescriptor pb.IMessage.Descriptor {
             // This is the message's descriptor at index 21 in the file descriptor's message-type
             // list. Its position must match the schema's order.
-            get { return Generated.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[21]; }
+            get { return global::Renvato.Protocol.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[21]; }
         }
 
         /// <summary>
@@ -343,40 +343,40 @@ using Renvato.Protocol;
 
         [System.Diagnostics.DebuggerNonUserCode]
         internal static MemoryModuleInfo DefaultValue {
-            get { return Generated.DefaultFactories.MemoryModuleInfoDefault; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoDefault; }
         }
 
         [System.Diagnostics.DebuggerNonUserCode]
         public static pb.MessageParser<MemoryModuleInfo> Parser {
-            get { return Generated.DefaultFactories.MemoryModuleInfoParser; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoParser; }
         }
 
         public static int DesignationFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoDesignationFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoDesignationFieldNumber; }
         }
 
         public static int TypeFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoTypeFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoTypeFieldNumber; }
         }
 
         public static int SizeFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoSizeFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoSizeFieldNumber; }
         }
 
         public static int SpeedFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoSpeedFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoSpeedFieldNumber; }
         }
 
         public static int TotalWidthFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoTotalWidthFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoTotalWidthFieldNumber; }
         }
 
         public static int DataWidthFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoDataWidthFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoDataWidthFieldNumber; }
         }
 
         public static int ModuleIndexFieldNumber {
-            get { return Generated.DefaultFactories.MemoryModuleInfoModuleIndexFieldNumber; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoModuleIndexFieldNumber; }
         }
     }
 }

@@ -29,7 +29,7 @@ namespace BraveBex {
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.MemoryProfile> Parser {
       // This parser builds MemoryProfile instances from wire bytes.
-      get { return global::Renvato.Protocol.DefaultFactories.MemoryProfileParser; }
+      get { return global::Renvato.Protocol.DefaultFactories.MemoryProfileParser.Value; }
     }
 
     /// <summary>Field number for the "profile_type" field.</summary>

@@ -37,7 +37,7 @@ namespace BraveBex {
     public static pb::MessageParser<global::BraveBex.MemoryTimingInfo> Parser {
       // The parser is shared and comes from a common factory. It is the entry point for reading
       // MemoryTimingInfo from bytes or streams.
-      get { return global::Renvato.Protocol.DefaultFactories.MemoryTimingInfoParser; }
+      get { return global::Renvato.Protocol.DefaultFactories.MemoryTimingInfoParser.Value; }
     }
     
     /// <summary>Field number fo the 'CasLatency' field.</summary>

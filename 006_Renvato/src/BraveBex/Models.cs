@@ -27,7 +27,7 @@ namespace BraveBex
     {
       get
       {
-        return Renvato.Protocol.DefaultFactories.EventLogChannelStatusParser;
+        return Renvato.Protocol.DefaultFactories.EventLogChannelStatusParser.Value;
       }
     }
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -375,7 +375,7 @@ namespace BraveBex
     {
       get
       {
-        return Renvato.Protocol.DefaultFactories.EventLogPositionParser;
+        return Renvato.Protocol.DefaultFactories.EventLogPositionParser.Value;
       }
     }
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -703,7 +703,7 @@ namespace BraveBex
     {
       get
       {
-        return Renvato.Protocol.DefaultFactories.EventLogReplyParser;
+        return Renvato.Protocol.DefaultFactories.EventLogReplyParser.Value;
       }
     }
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

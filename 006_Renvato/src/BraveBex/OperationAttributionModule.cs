@@ -65,7 +65,7 @@ namespace BraveBex
 			{
 				// The parser instance comes from DefaultFactories, so every caller of Parser gets
 				// whatever that factory provides.
-				return global::Renvato.Protocol.DefaultFactories.OperationAttributionParser;
+				return global::Renvato.Protocol.DefaultFactories.OperationAttributionParser.Value;
 			}
 		}
 

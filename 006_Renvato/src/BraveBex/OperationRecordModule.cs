@@ -52,7 +52,7 @@ namespace BraveBex {
     /// Parser for reading an OperationRecord from protobuf bytes.
     /// </summary>
     public static pb::MessageParser<OperationRecord> Parser {
-      get { return gen::DefaultFactories.OperationRecordParser; }
+      get { return gen::DefaultFactories.OperationRecordParser.Value; }
     }
 
     /// <summary>

@@ -308,7 +308,7 @@ public static class PerfLimiterSensorModule {
   internal static PerfLimiterSensor DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.PerfLimiterSensorDefault; } }
   [global::System.Diagnostics.DebuggerNonUserCode]
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static MessageParser<PerfLimiterSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.PerfLimiterSensorParser; } }
+  public static MessageParser<PerfLimiterSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.PerfLimiterSensorParser.Value; } }
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static int NameFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.PerfLimiterSensorNameFieldNumber; } }
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -233,7 +233,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static Google.Protobuf.MessageParser<global::BraveBex.PowerTransitionCursor> Parser {
-      get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionCursorParser; }
+      get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionCursorParser.Value; }
     }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -303,7 +303,7 @@ namespace BraveBex
         [DebuggerNonUserCode]
         public static MessageParser<PowerTransitionReply> Parser
         {
-            get { return DefaultFactories.PowerTransitionReplyParser; }
+            get { return DefaultFactories.PowerTransitionReplyParser.Value; }
         }
 
         /// <summary>Field number for the "transitions" field.</summary>

@@ -332,7 +332,7 @@ public static class PowerTransitionSourceStatusModule
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.PowerTransitionSourceStatus> Parser
     {
-        get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionSourceStatusParser; }
+        get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionSourceStatusParser.Value; }
     }
 
     /// <summary>Field number for the "source" field.</summary>

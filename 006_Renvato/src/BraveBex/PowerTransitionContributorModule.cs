@@ -40,7 +40,7 @@ namespace BraveBex {
     /// </summary>
     [System.Diagnostics.DebuggerNonUserCode]
     public static pb::MessageParser<PowerTransitionContributor> Parser {
-      get { return DefaultFactories.PowerTransitionContributorParser; }
+      get { return DefaultFactories.PowerTransitionContributorParser.Value; }
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ public static class PowerTransitionModule {
   /// Use this parser to read serialized records. It is shared, not created per call.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static pb::MessageParser<PowerTransition> Parser { get { return DefaultFactories.PowerTransitionParser; } }
+  public static pb::MessageParser<PowerTransition> Parser { get { return DefaultFactories.PowerTransitionParser.Value; } }
   /// <summary>
   /// Field numbers are read from DefaultFactories on each access rather than stored here, so they
   /// stay in step with the codecs defined there.

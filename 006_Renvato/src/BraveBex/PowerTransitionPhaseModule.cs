@@ -19,7 +19,7 @@ namespace BraveBex {
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static Google.Protobuf.MessageParser<PowerTransitionPhase> Parser {
             get {
-                return Renvato.Protocol.DefaultFactories.PowerTransitionPhaseParser;
+                return Renvato.Protocol.DefaultFactories.PowerTransitionPhaseParser.Value;
             }
         }
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]

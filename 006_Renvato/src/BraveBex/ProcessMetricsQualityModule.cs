@@ -23,7 +23,7 @@ public static class ProcessMetricsQualityModule
     // The positional arguments must follow the constructor's parameter order; the list is always a
     // fresh RepeatedField so callers never share one collection, and the remaining values are
     // plain zero/false defaults with state set to Stopped.
-    return new global::BraveBex.ProcessMetricsQuality(null, global::BraveBex.MetricsManagerState.Stopped, false, 0U, new pbc::RepeatedField<string>(), false, false, false, false);
+    return new global::BraveBex.ProcessMetricsQuality(null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new pbc::RepeatedField<string>(), false, false, false, false);
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -38,7 +38,7 @@ public static class ProcessMetricsQualityModule
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static pb::MessageParser<global::BraveBex.ProcessMetricsQuality> Parser { get { return global::Renvato.Protocol.DefaultFactories.ProcessMetricsQualityParser; } }
+  public static pb::MessageParser<global::BraveBex.ProcessMetricsQuality> Parser { get { return global::Renvato.Protocol.DefaultFactories.ProcessMetricsQualityParser.Value; } }
 
   /// <summary>Field number for the "state" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -532,7 +532,7 @@ namespace BraveBex
                 int qualityTag = this.QualityValue.Tag;
                 if (qualityTag == 0)
                 {
-                    Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((string)null, global::BraveBex.MetricsManagerState.Stopped, false, (ulong)0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
+                    Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((global::Google.Protobuf.UnknownFieldSet)null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
                 }
                 ((global::Google.Protobuf.IMessage<global::BraveBex.ProcessMetricsQuality>)this.QualityValue.Value).MergeFrom(other.QualityValue.Value);
             }
@@ -621,7 +621,7 @@ namespace BraveBex
                                 // arguments as MergeFrom: a null string, Stopped, false, 0 and an
                                 // empty string list. The two sites must stay in step, or merging
                                 // and parsing will start from different bases.
-                                Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((string)null, global::BraveBex.MetricsManagerState.Stopped, false, (ulong)0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
+                                Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((global::Google.Protobuf.UnknownFieldSet)null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
                             }
                             input.ReadMessage((global::Google.Protobuf.IMessage)this.QualityValue.Value);
                             continue;

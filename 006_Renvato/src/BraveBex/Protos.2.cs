@@ -308,7 +308,7 @@ public static class SPDModuleInfoModule {
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static global::Google.Protobuf.MessageParser<SPDModuleInfo> Parser { get { return factories.SPDModuleInfoParser; } }
+  public static global::Google.Protobuf.MessageParser<SPDModuleInfo> Parser { get { return factories.SPDModuleInfoParser.Value; } }
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static int ModuleIndexFieldNumber {
     get {

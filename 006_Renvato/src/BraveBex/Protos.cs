@@ -21,7 +21,7 @@ public static class ProcessMetadataOptionsModule
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<ProcessMetadataOptions> Parser => global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsParser;
+    public static pb::MessageParser<ProcessMetadataOptions> Parser => global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsParser.Value;
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int IncludePathFieldNumber => global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsIncludePathFieldNumber;

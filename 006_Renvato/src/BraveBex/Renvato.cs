@@ -472,7 +472,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<NetworkFiltersReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.NetworkFiltersReplyParser; } }
+    public static pb::MessageParser<NetworkFiltersReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.NetworkFiltersReplyParser.Value; } }
   }
 
   #endregion

@@ -16,6 +16,22 @@ namespace BraveBex {
       /// message's type. Malformed bytes make the Google.Protobuf parser throw, so the call fails
       /// rather than yielding a half-filled message.
       /// </summary>
+      /// <summary>
+      /// Shared write step, the counterpart of __Helper_DeserializeMessage: buffer messages write
+      /// straight into the call's buffer writer, others go through a byte array.
+      /// </summary>
+      internal static void __Helper_SerializeMessage<T>(T message, grpc::SerializationContext context) where T : global::Google.Protobuf.IMessage<T>
+      {
+        if (message is global::Google.Protobuf.IBufferMessage)
+        {
+          context.SetPayloadLength(message.CalculateSize());
+          global::Google.Protobuf.MessageExtensions.WriteTo(message, context.GetBufferWriter());
+          context.Complete();
+          return;
+        }
+        context.Complete(global::Google.Protobuf.MessageExtensions.ToByteArray(message));
+      }
+
       internal static T __Helper_DeserializeMessage<T>(grpc::DeserializationContext ctx, global::Google.Protobuf.MessageParser<T> parser) where T : global::Google.Protobuf.IMessage<T>
       {
         return parser.ParseFrom(ctx.PayloadAsReadOnlySequence());
@@ -37,23 +53,23 @@ namespace BraveBex {
       /// </summary>
       internal static grpc::Marshaller<global::BraveBex.CrashCaptureStatusReply> __Marshaller_global_BraveBex_CrashCaptureStatusReply
       {
-        get { return factories.CrashCaptureStatusReplyMarshaller; }
+        get { return factories.CrashCaptureStatusReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.CrashCaptureStatusRequest> __Marshaller_global_BraveBex_CrashCaptureStatusRequest
       {
-        get { return factories.CrashCaptureStatusRequestMarshaller; }
+        get { return factories.CrashCaptureStatusRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.CrashReportReply> __Marshaller_global_BraveBex_CrashReportReply
       {
-        get { return factories.CrashReportReplyMarshaller; }
+        get { return factories.CrashReportReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.CrashReportRequest> __Marshaller_global_BraveBex_CrashReportRequest
       {
-        get { return factories.CrashReportRequestMarshaller; }
+        get { return factories.CrashReportRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.DeviceReply> __Marshaller_global_BraveBex_DeviceReply
       {
-        get { return factories.DeviceReplyMarshaller; }
+        get { return factories.DeviceReplyMarshaller.Value; }
       }
       /// <summary>
       /// Empty is the request type for every call below that needs no input, so this one marshaller
@@ -61,27 +77,27 @@ namespace BraveBex {
       /// </summary>
       internal static grpc::Marshaller<global::BraveBex.Empty> __Marshaller_global_BraveBex_Empty
       {
-        get { return factories.EmptyMarshaller; }
+        get { return factories.EmptyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.EventLogReply> __Marshaller_global_BraveBex_EventLogReply
       {
-        get { return factories.EventLogReplyMarshaller; }
+        get { return factories.EventLogReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.EventLogRequest> __Marshaller_global_BraveBex_EventLogRequest
       {
-        get { return factories.EventLogRequestMarshaller; }
+        get { return factories.EventLogRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.InstalledDriversReply> __Marshaller_global_BraveBex_InstalledDriversReply
       {
-        get { return factories.InstalledDriversReplyMarshaller; }
+        get { return factories.InstalledDriversReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.InstalledSoftwareReply> __Marshaller_global_BraveBex_InstalledSoftwareReply
       {
-        get { return factories.InstalledSoftwareReplyMarshaller; }
+        get { return factories.InstalledSoftwareReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.MetricsManagerConfigRequest> __Marshaller_global_BraveBex_MetricsManagerConfigRequest
       {
-        get { return factories.MetricsManagerConfigRequestMarshaller; }
+        get { return factories.MetricsManagerConfigRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.MetricsManagerStatusReply> __Marshaller_global_BraveBex_MetricsManagerStatusReply
       {
@@ -89,67 +105,67 @@ namespace BraveBex {
       }
       internal static grpc::Marshaller<global::BraveBex.NetworkFiltersReply> __Marshaller_global_BraveBex_NetworkFiltersReply
       {
-        get { return factories.NetworkFiltersReplyMarshaller; }
+        get { return factories.NetworkFiltersReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.PowerTransitionCaptureStatusReply> __Marshaller_global_BraveBex_PowerTransitionCaptureStatusReply
       {
-        get { return factories.PowerTransitionCaptureStatusReplyMarshaller; }
+        get { return factories.PowerTransitionCaptureStatusReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.PowerTransitionReply> __Marshaller_global_BraveBex_PowerTransitionReply
       {
-        get { return factories.PowerTransitionReplyMarshaller; }
+        get { return factories.PowerTransitionReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.PowerTransitionRequest> __Marshaller_global_BraveBex_PowerTransitionRequest
       {
-        get { return factories.PowerTransitionRequestMarshaller; }
+        get { return factories.PowerTransitionRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.ProcessMetricsReply> __Marshaller_global_BraveBex_ProcessMetricsReply
       {
-        get { return factories.ProcessMetricsReplyMarshaller; }
+        get { return factories.ProcessMetricsReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.ProcessMetricsRequest> __Marshaller_global_BraveBex_ProcessMetricsRequest
       {
-        get { return factories.ProcessMetricsRequestMarshaller; }
+        get { return factories.ProcessMetricsRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SecurityPolicyReply> __Marshaller_global_BraveBex_SecurityPolicyReply
       {
-        get { return factories.SecurityPolicyReplyMarshaller; }
+        get { return factories.SecurityPolicyReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SensorDataReply> __Marshaller_global_BraveBex_SensorDataReply
       {
-        get { return factories.SensorDataReplyMarshaller; }
+        get { return factories.SensorDataReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SensorReply> __Marshaller_global_BraveBex_SensorReply
       {
-        get { return factories.SensorReplyMarshaller; }
+        get { return factories.SensorReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.ServiceStatusReply> __Marshaller_global_BraveBex_ServiceStatusReply
       {
-        get { return factories.ServiceStatusReplyMarshaller; }
+        get { return factories.ServiceStatusReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SetCrashCaptureRequest> __Marshaller_global_BraveBex_SetCrashCaptureRequest
       {
-        get { return factories.SetCrashCaptureRequestMarshaller; }
+        get { return factories.SetCrashCaptureRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SetPowerTransitionCaptureRequest> __Marshaller_global_BraveBex_SetPowerTransitionCaptureRequest
       {
-        get { return factories.SetPowerTransitionCaptureRequestMarshaller; }
+        get { return factories.SetPowerTransitionCaptureRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.SystemInfoReply> __Marshaller_global_BraveBex_SystemInfoReply
       {
-        get { return factories.SystemInfoReplyMarshaller; }
+        get { return factories.SystemInfoReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.TracertRequest> __Marshaller_global_BraveBex_TracertRequest
       {
-        get { return factories.TracertRequestMarshaller; }
+        get { return factories.TracertRequestMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.TracertUpdate> __Marshaller_global_BraveBex_TracertUpdate
       {
-        get { return factories.TracertUpdateMarshaller; }
+        get { return factories.TracertUpdateMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.WarrantyInfoReply> __Marshaller_global_BraveBex_WarrantyInfoReply
       {
-        get { return factories.WarrantyInfoReplyMarshaller; }
+        get { return factories.WarrantyInfoReplyMarshaller.Value; }
       }
 
       /// <summary>

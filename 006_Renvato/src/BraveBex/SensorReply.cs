@@ -397,7 +397,7 @@ false :
     internal static global::BraveBex.SensorReply DefaultValue => global::Renvato.Protocol.DefaultFactories.SensorReplyDefaultValue;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<global::BraveBex.SensorReply> Parser => global::Renvato.Protocol.DefaultFactories.SensorReplyParser;
+    public static pb::MessageParser<global::BraveBex.SensorReply> Parser => global::Renvato.Protocol.DefaultFactories.SensorReplyParser.Value;
     /// <summary>
     /// These numbers must match the tags used in serialization: the tag equals the field number
     /// times 8 plus the wire type, for example field 9 gives 73. Changing a number here alone

@@ -414,7 +414,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<global::BraveBex.PowerSensor> Parser => global::Renvato.Protocol.DefaultFactories.PowerSensorParser;
+    public static pb::MessageParser<global::BraveBex.PowerSensor> Parser => global::Renvato.Protocol.DefaultFactories.PowerSensorParser.Value;
 
     /// <summary>Field number for the "name" field.</summary>
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -364,7 +364,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<global::BraveBex.PowerTransitionRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionRequestParser; } }
+    public static pb::MessageParser<global::BraveBex.PowerTransitionRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.PowerTransitionRequestParser.Value; } }
 
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int CursorsFieldNumber {

@@ -336,7 +336,7 @@ public static class UtilizationSensorModule {
   }
 
   public static pb::MessageParser<UtilizationSensor> Parser {
-    get { return DefaultFactories.UtilizationSensorParser; }
+    get { return DefaultFactories.UtilizationSensorParser.Value; }
   }
 
   public static int NameFieldNumber {

@@ -429,7 +429,7 @@ namespace BraveBex {
     internal static TemperatureSensor DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.TemperatureSensorDefaultValue; } }
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pb::MessageParser<TemperatureSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.TemperatureSensorParser; } }
+    public static pb::MessageParser<TemperatureSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.TemperatureSensorParser.Value; } }
     
     /// <summary>Field number for the "name" field.</summary>
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -249,7 +249,7 @@ namespace BraveBex {
     internal static TracertComplete DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.TracertCompleteDefaultValue; } }
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pb::MessageParser<TracertComplete> Parser { get { return global::Renvato.Protocol.DefaultFactories.TracertCompleteParser; } }
+    public static pb::MessageParser<TracertComplete> Parser { get { return global::Renvato.Protocol.DefaultFactories.TracertCompleteParser.Value; } }
     
     /// <summary>Field number for the "success" field.</summary>
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -239,7 +239,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static pb::MessageParser<global::BraveBex.TracertRoundResult> Parser
-      => global::Renvato.Protocol.DefaultFactories.TracertRoundResultParser;
+      => global::Renvato.Protocol.DefaultFactories.TracertRoundResultParser.Value;
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int JsonFieldNumber

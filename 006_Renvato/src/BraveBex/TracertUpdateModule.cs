@@ -17,7 +17,7 @@ public static class TracertUpdateModule {
   internal static global::BraveBex.TracertUpdate DefaultValue {
     // Returns the shared default instance held by DefaultFactories, rather than a new message on
     // each call.
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.TracertUpdateDefaultValue; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateDefaultValue; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -25,7 +25,7 @@ public static class TracertUpdateModule {
   public static global::Google.Protobuf.MessageParser<global::BraveBex.TracertUpdate> Parser {
     // Returns the shared parser from DefaultFactories, used to read this message from the protobuf
     // wire format.
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.TracertUpdateParser; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateParser; }
   }
 
   /// <summary>Field number for the "round_result" field.</summary>
@@ -33,19 +33,19 @@ public static class TracertUpdateModule {
   public static int RoundResultFieldNumber {
     // Field numbers come from DefaultFactories. They must match the wire schema, or encoded
     // updates will be read into the wrong case.
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.TracertUpdateRoundResultFieldNumber; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateRoundResultFieldNumber; }
   }
 
   /// <summary>Field number for the "error" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static int ErrorFieldNumber {
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.TracertUpdateErrorFieldNumber; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateErrorFieldNumber; }
   }
 
   /// <summary>Field number for the "complete" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
   public static int CompleteFieldNumber {
-    get { return global::Renvato.Protocol.Generated.DefaultFactories.TracertUpdateCompleteFieldNumber; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateCompleteFieldNumber; }
   }
 
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]

@@ -325,7 +325,7 @@ namespace BraveBex {
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCode]
-    public static pb::MessageParser<GraphicsInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.GraphicsInfoParser; } }
+    public static pb::MessageParser<GraphicsInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.GraphicsInfoParser.Value; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int NameFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.GraphicsInfoNameFieldNumber; } }
@@ -546,7 +546,7 @@ namespace BraveBex {
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCode]
-    public static pb::MessageParser<HealthCounter> Parser { get { return global::Renvato.Protocol.DefaultFactories.HealthCounterParser; } }
+    public static pb::MessageParser<HealthCounter> Parser { get { return global::Renvato.Protocol.DefaultFactories.HealthCounterParser.Value; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int NameFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.HealthCounterNameFieldNumber; } }

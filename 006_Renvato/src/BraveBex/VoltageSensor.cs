@@ -434,7 +434,7 @@ namespace BraveBex {
     [DebuggerNonUserCode]
     public static MessageParser<VoltageSensor> Parser {
       get {
-        return DefaultFactories.VoltageSensorParser;
+        return DefaultFactories.VoltageSensorParser.Value;
       }
     }
 

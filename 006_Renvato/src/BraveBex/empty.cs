@@ -164,10 +164,10 @@ public static class EmptyModule
 
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)9)]
-  internal static global::BraveBex.Empty DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.EmptyDefault; } }
+  internal static global::BraveBex.Empty DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.EmptyDefault.Value; } }
 
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)9)]
-  public static global::Google.Protobuf.MessageParser<global::BraveBex.Empty> Parser { get { return global::Renvato.Protocol.DefaultFactories.EmptyParser; } }
+  public static global::Google.Protobuf.MessageParser<global::BraveBex.Empty> Parser { get { return global::Renvato.Protocol.DefaultFactories.EmptyParser.Value; } }
 }
 }

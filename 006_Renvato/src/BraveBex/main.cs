@@ -312,7 +312,7 @@ namespace BraveBex {
         internal static ProcessorInfo DefaultValue { get { return global::Renvato.Protocol.DefaultFactories.ProcessorInfoDefaultValue; } }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        public static global::Google.Protobuf.MessageParser<ProcessorInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.ProcessorInfoParser; } }
+        public static global::Google.Protobuf.MessageParser<ProcessorInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.ProcessorInfoParser.Value; } }
         [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static int NameFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.ProcessorInfoNameFieldNumber; } }
         [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

@@ -30,7 +30,7 @@ namespace BraveBex
     {
       get
       {
-        return global::Renvato.Protocol.DefaultFactories.StorageSmartDataParser;
+        return global::Renvato.Protocol.DefaultFactories.StorageSmartDataParser.Value;
       }
     }
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -632,7 +632,7 @@ namespace BraveBex
     {
       get
       {
-        return global::Renvato.Protocol.DefaultFactories.SystemInfoReplyParser;
+        return global::Renvato.Protocol.DefaultFactories.SystemInfoReplyParser.Value;
       }
     }
     /// <summary>

@@ -409,7 +409,7 @@ namespace BraveBex
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       get
       {
-        return global::Renvato.Protocol.DefaultFactories.SecurityPolicyReplyParser;
+        return global::Renvato.Protocol.DefaultFactories.SecurityPolicyReplyParser.Value;
       }
     }
 

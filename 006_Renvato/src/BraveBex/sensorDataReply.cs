@@ -246,7 +246,7 @@ namespace BraveBex
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       get
       {
-        return global::Renvato.Protocol.DefaultFactories.SensorDataReplyParser;
+        return global::Renvato.Protocol.DefaultFactories.SensorDataReplyParser.Value;
       }
     }
 

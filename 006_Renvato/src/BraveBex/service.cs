@@ -248,7 +248,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<SetPowerTransitionCaptureRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.SetPowerTransitionCaptureRequestParser; } }
+    public static pb::MessageParser<SetPowerTransitionCaptureRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.SetPowerTransitionCaptureRequestParser.Value; } }
 
     #region PublicProperties
 
@@ -601,7 +601,7 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static pb::MessageParser<SoftwareInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.SoftwareInfoParser; } }
+    public static pb::MessageParser<SoftwareInfo> Parser { get { return global::Renvato.Protocol.DefaultFactories.SoftwareInfoParser.Value; } }
 
     #region PublicProperties
 

@@ -76,7 +76,7 @@ namespace Renvato
     /// </summary>
     public static IngestPayload CreateEmptyPayload(IngestPayload payload)
     {
-      return new IngestPayload(payload.metadata, payload.collection, Array.Empty<SystemSnapshot>(), Array.Empty<ProcessMetric>(), Array.Empty<ProcessInstance>(), Array.Empty<OperationRecord>(), Array.Empty<OperationAttribution>(), Array.Empty<DeviceSensorReading>(), Array.Empty<AgentHealth>(), Array.Empty<EventLog>(), Array.Empty<ChangeLog>(), Array.Empty<InstalledSoftware>(), Array.Empty<InstalledDriver>(), Array.Empty<PatchLedger>(), Array.Empty<CpuMitigationState>(), Array.Empty<CpuMicrocodeHistory>(), Array.Empty<EndpointSecurityEntry>(), Array.Empty<ConfigObservation>(), Array.Empty<NetworkMetric>(), Array.Empty<WebCapture>(), Array.Empty<NetworkFilterSnapshot>(), Array.Empty<DeviceWarranty>(), Array.Empty<StorageHealthEntry>(), Array.Empty<CrashReport>(), Array.Empty<PowerTransition>(), Array.Empty<PowerTransitionCollectionStatus>(), Array.Empty<PowerTransitionAnalysis>(), Array.Empty<DatasetCompletionReceipt>());
+      return new IngestPayload(payload.metadata, payload.collection, Array.Empty<SystemSnapshot>(), Array.Empty<ProcessMetric>(), Array.Empty<ProcessInstance>(), Array.Empty<OperationRecord>(), Array.Empty<OperationAttribution>(), Array.Empty<DeviceSensorReading>(), Array.Empty<AgentHealth>(), Array.Empty<EventLog>(), Array.Empty<ApiTypes.ChangeLog>(), Array.Empty<ApiTypes.InstalledSoftware>(), Array.Empty<ApiTypes.InstalledDriver>(), Array.Empty<PatchLedger>(), Array.Empty<CpuMitigationState>(), Array.Empty<CpuMicrocodeHistory>(), Array.Empty<EndpointSecurityEntry>(), Array.Empty<ConfigObservation>(), Array.Empty<NetworkMetric>(), Array.Empty<WebCapture>(), Array.Empty<NetworkFilterSnapshot>(), Array.Empty<DeviceWarranty>(), Array.Empty<StorageHealthEntry>(), Array.Empty<CrashReport>(), Array.Empty<PowerTransition>(), Array.Empty<PowerTransitionCollectionStatus>(), Array.Empty<PowerTransitionAnalysis>(), Array.Empty<DatasetCompletionReceipt>());
     }
 
     /// <summary>
@@ -296,14 +296,14 @@ namespace Renvato
       FSharpRef<IngestPayload> current = new FSharpRef<IngestPayload>(ApiIngest.CreateEmptyPayload(payload));
       FSharpRef<int> currentBytes = new FSharpRef<int>(emptyPayloadBytes);
       ApiIngest.AppendItemsToChunks<SystemSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.systemSnapshots, AddSystemSnapshot.Instance);
-      ApiIngest.AppendItemsToChunks<InstalledSoftware>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedSoftware, AddInstalledSoftware.Instance);
-      ApiIngest.AppendItemsToChunks<InstalledDriver>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedDrivers, AddInstalledDriver.Instance);
+      ApiIngest.AppendItemsToChunks<ApiTypes.InstalledSoftware>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedSoftware, AddInstalledSoftware.Instance);
+      ApiIngest.AppendItemsToChunks<ApiTypes.InstalledDriver>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.installedDrivers, AddInstalledDriver.Instance);
       ApiIngest.AppendItemsToChunks<PatchLedger>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.patchLedger, AddPatchLedger.Instance);
       ApiIngest.AppendItemsToChunks<CpuMitigationState>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.cpuMitigationState, AddCpuMitigationState.Instance);
       ApiIngest.AppendItemsToChunks<CpuMicrocodeHistory>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.cpuMicrocodeHistory, AddCpuMicrocodeHistory.Instance);
       ApiIngest.AppendItemsToChunks<EndpointSecurityEntry>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.endpointSecurityHistory, AddEndpointSecurityEntry.Instance);
       ApiIngest.AppendItemsToChunks<ConfigObservation>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.configObservations, AddConfigObservation.Instance);
-      ApiIngest.AppendItemsToChunks<ChangeLog>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.changeLogs, AddChangeLog.Instance);
+      ApiIngest.AppendItemsToChunks<ApiTypes.ChangeLog>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.changeLogs, AddChangeLog.Instance);
       ApiIngest.AppendItemsToChunks<NetworkFilterSnapshot>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.networkFilters, AddNetworkFilterSnapshot.Instance);
       ApiIngest.AppendItemsToChunks<DeviceWarranty>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.warranty, AddDeviceWarranty.Instance);
       ApiIngest.AppendItemsToChunks<StorageHealthEntry>(payload, maxPayloadBytes, pieces, emptyPayloadBytes, current, currentBytes, payload.storageHealth, AddStorageHealthEntry.Instance);
@@ -605,7 +605,7 @@ namespace Renvato
     }
 
     [Serializable]
-    internal sealed class AddInstalledSoftware : OptimizedClosures.FSharpFunc<IngestPayload, InstalledSoftware, IngestPayload>
+    internal sealed class AddInstalledSoftware : OptimizedClosures.FSharpFunc<IngestPayload, ApiTypes.InstalledSoftware, IngestPayload>
     {
       [global::System.Diagnostics.DebuggerNonUserCode]
       internal AddInstalledSoftware()
@@ -614,9 +614,9 @@ namespace Renvato
 
       internal static readonly ApiIngest.AddInstalledSoftware Instance = new ApiIngest.AddInstalledSoftware();
 
-      public override IngestPayload Invoke(IngestPayload record, InstalledSoftware installedSoftware)
+      public override IngestPayload Invoke(IngestPayload record, ApiTypes.InstalledSoftware installedSoftware)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, ArrayModule.Append<InstalledSoftware>(record.installedSoftware, new InstalledSoftware[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, ArrayModule.Append<ApiTypes.InstalledSoftware>(record.installedSoftware, new ApiTypes.InstalledSoftware[1]
         {
           installedSoftware
         }), record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
@@ -624,7 +624,7 @@ namespace Renvato
     }
 
     [Serializable]
-    internal sealed class AddInstalledDriver : OptimizedClosures.FSharpFunc<IngestPayload, InstalledDriver, IngestPayload>
+    internal sealed class AddInstalledDriver : OptimizedClosures.FSharpFunc<IngestPayload, ApiTypes.InstalledDriver, IngestPayload>
     {
       [global::System.Diagnostics.DebuggerNonUserCode]
       internal AddInstalledDriver()
@@ -633,9 +633,9 @@ namespace Renvato
 
       internal static readonly ApiIngest.AddInstalledDriver Instance = new ApiIngest.AddInstalledDriver();
 
-      public override IngestPayload Invoke(IngestPayload record, InstalledDriver driver)
+      public override IngestPayload Invoke(IngestPayload record, ApiTypes.InstalledDriver driver)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, ArrayModule.Append<InstalledDriver>(record.installedDrivers, new InstalledDriver[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, record.changeLogs, record.installedSoftware, ArrayModule.Append<ApiTypes.InstalledDriver>(record.installedDrivers, new ApiTypes.InstalledDriver[1]
         {
           driver
         }), record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);
@@ -738,7 +738,7 @@ namespace Renvato
     }
 
     [Serializable]
-    internal sealed class AddChangeLog : OptimizedClosures.FSharpFunc<IngestPayload, ChangeLog, IngestPayload>
+    internal sealed class AddChangeLog : OptimizedClosures.FSharpFunc<IngestPayload, ApiTypes.ChangeLog, IngestPayload>
     {
       [global::System.Diagnostics.DebuggerNonUserCode]
       internal AddChangeLog()
@@ -747,9 +747,9 @@ namespace Renvato
 
       internal static readonly ApiIngest.AddChangeLog Instance = new ApiIngest.AddChangeLog();
 
-      public override IngestPayload Invoke(IngestPayload record, ChangeLog changeLog)
+      public override IngestPayload Invoke(IngestPayload record, ApiTypes.ChangeLog changeLog)
       {
-        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, ArrayModule.Append<ChangeLog>(record.changeLogs, new ChangeLog[1]
+        return new IngestPayload(record.metadata, record.collection, record.systemSnapshots, record.processMetrics, record.processInstances, record.operationRecords, record.operationAttributions, record.deviceSensors, record.agentHealth, record.eventLogs, ArrayModule.Append<ApiTypes.ChangeLog>(record.changeLogs, new ApiTypes.ChangeLog[1]
         {
           changeLog
         }), record.installedSoftware, record.installedDrivers, record.patchLedger, record.cpuMitigationState, record.cpuMicrocodeHistory, record.endpointSecurityHistory, record.configObservations, record.networkMetrics, record.webCaptures, record.networkFilters, record.warranty, record.storageHealth, record.crashReports, record.powerTransitions, record.powerTransitionCollectionStatus, record.powerTransitionAnalysis, record.datasetReceipts);

@@ -27,7 +27,7 @@ namespace Renvato
       [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
       public string process_name {
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.CompilerGenerated]
-        get { return this.two; }
+        get { return this.processName; }
       }
 
       [global::System.Runtime.CompilerServices.CompilerGenerated]
@@ -106,7 +106,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = string.CompareOrdinal(this.two, obj.two);
+            int num2 = string.CompareOrdinal(this.processName, obj.processName);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -144,7 +144,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = string.CompareOrdinal(this.two, obj1.two);
+            int num2 = string.CompareOrdinal(this.processName, obj1.processName);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -195,7 +195,7 @@ namespace Renvato
         if (this == null)
           return object.ReferenceEquals((object) null, (object) obj);
         // timestamp is compared as text. Two spellings of the same instant are therefore unequal.
-        if (obj == null || !string.Equals(this.logId, obj.logId) || !string.Equals(this.two, obj.two) || !string.Equals(this.processPath2, obj.processPath2) || !string.Equals(this.eventTime, obj.eventTime))
+        if (obj == null || !string.Equals(this.logId, obj.logId) || !string.Equals(this.processName, obj.processName) || !string.Equals(this.processPath2, obj.processPath2) || !string.Equals(this.eventTime, obj.eventTime))
           return false;
         return ApiTypes.EventLogFloatsEqual(this, obj, null);
       }

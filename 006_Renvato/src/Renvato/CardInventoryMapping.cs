@@ -20,7 +20,7 @@ namespace Renvato
             {
                 var identityOption =
                     smart != null
-                        ? smart.Value.acpt
+                        ? smart.Value.driveLetter
                         : null;
                 var identityText =
                     identityOption != null
@@ -41,14 +41,14 @@ namespace Renvato
         internal static ApiTypes.SnapshotBattery ToSnapshotBattery(InfoTypes.BatteryInfo battery) =>
             new ApiTypes.SnapshotBattery(
                 battery.percentRemaining,
-                battery.acfo,
+                battery.designCapacity,
                 battery.fullCapacity,
                 battery.cycleCount);
 
         internal static ApiTypes.SnapshotTpm ToSnapshotTpm(InfoTypes.TpmInfo tpm) =>
             new ApiTypes.SnapshotTpm(
-                tpm.acso,
-                tpm.acsp,
+                tpm.PresentValue,
+                tpm.SpecVersionValue,
                 tpm.ManufacturerValue);
 
         internal static ApiTypes.SnapshotDiagnostics ToSnapshotDiagnostics(InfoTypes.Diagnostics diagnostics) =>
@@ -56,45 +56,45 @@ namespace Renvato
                 diagnostics.firstNote,
                 diagnostics.npuDriver,
                 diagnostics.fileSystem,
-                diagnostics.acha,
-                diagnostics.achb,
-                diagnostics.achc,
-                diagnostics.ache,
-                diagnostics.achf,
-                diagnostics.achg,
-                diagnostics.achh,
-                diagnostics.achi,
-                diagnostics.achj,
-                diagnostics.achk != null
-                    ? FSharpOption<ApiTypes.SnapshotBattery>.Some(ToSnapshotBattery(diagnostics.achk.Value))
+                diagnostics.bios,
+                diagnostics.biosDate,
+                diagnostics.type,
+                diagnostics.model,
+                diagnostics.modelInternal,
+                diagnostics.manufacturer,
+                diagnostics.family,
+                diagnostics.product,
+                diagnostics.sku,
+                diagnostics.battery != null
+                    ? FSharpOption<ApiTypes.SnapshotBattery>.Some(ToSnapshotBattery(diagnostics.battery.Value))
                     : null,
-                diagnostics.achl != null
-                    ? FSharpOption<string>.Some(InfoTypes.chassisTypeToString(diagnostics.achl.Value))
+                diagnostics.chassisType != null
+                    ? FSharpOption<string>.Some(InfoTypes.chassisTypeToString(diagnostics.chassisType.Value))
                     : null,
-                diagnostics.achm,
-                diagnostics.achn != null
-                    ? FSharpOption<ApiTypes.SnapshotTpm>.Some(new ApiTypes.SnapshotTpm(diagnostics.achn.Value.acso, diagnostics.achn.Value.acsp, diagnostics.achn.Value.ManufacturerValue))
+                diagnostics.bootRomVersion,
+                diagnostics.tpm != null
+                    ? FSharpOption<ApiTypes.SnapshotTpm>.Some(new ApiTypes.SnapshotTpm(diagnostics.tpm.Value.PresentValue, diagnostics.tpm.Value.SpecVersionValue, diagnostics.tpm.Value.ManufacturerValue))
                     : null,
-                diagnostics.acho,
-                diagnostics.achp,
-                diagnostics.achq,
-                diagnostics.achr);
+                diagnostics.secureEnclavePresent,
+                diagnostics.t2Present,
+                diagnostics.smcVersion,
+                diagnostics.iBridgeGeneration);
 
         internal static ApiTypes.SnapshotGpuPart ToSnapshotGpuPart(InfoTypes.GpuPart part) =>
             new ApiTypes.SnapshotGpuPart(
-                part.acil,
-                part.acim,
-                part.acin,
-                part.acio,
-                part.acip,
-                part.aciq,
-                part.acis,
-                part.acit,
+                part.PartName,
+                part.MemorySizeValue,
+                part.CountValue,
+                part.DeviceNumber,
+                part.VendorNumber,
+                part.DriverValue,
+                part.BusId,
+                part.PcieGeneration,
                 part.LaneWidth,
-                part.aciv,
+                part.IntegratedFlag,
                 part.SharedMemoryFlag,
-                part.acix,
-                part.aciy);
+                part.MetalFamilyValue,
+                part.MetalVersionValue);
 
         /// <summary>
         /// Widens every optional counter to double for the API type, so values above 2^53 can lose
@@ -103,8 +103,8 @@ namespace Renvato
         /// </summary>
         internal static ApiTypes.SnapshotSmartInfo ToSnapshotSmartInfo(InfoTypes.SmartInfo smart) =>
             new ApiTypes.SnapshotSmartInfo(
-                smart.acph != null
-                    ? FSharpOption<double>.Some((double)smart.acph.Value)
+                smart.powerOnHours != null
+                    ? FSharpOption<double>.Some((double)smart.powerOnHours.Value)
                     : null,
                 smart.powerOnCount != null
                     ? FSharpOption<double>.Some((double)smart.powerOnCount.Value)
@@ -115,23 +115,23 @@ namespace Renvato
                 smart.hostReads != null
                     ? FSharpOption<double>.Some((double)smart.hostReads.Value)
                     : null,
-                smart.acpl != null
-                    ? FSharpOption<double>.Some((double)smart.acpl.Value)
+                smart.gBytesErased != null
+                    ? FSharpOption<double>.Some((double)smart.gBytesErased.Value)
                     : null,
                 smart.nandWrites != null
                     ? FSharpOption<double>.Some((double)smart.nandWrites.Value)
                     : null,
                 smart.lifePercent,
-                smart.acpo != null
-                    ? FSharpOption<double>.Some((double)smart.acpo.Value)
+                smart.diskStatus != null
+                    ? FSharpOption<double>.Some((double)smart.diskStatus.Value)
                     : null,
-                smart.acpp,
+                smart.firmwareRev,
                 smart.maxTransferMode,
-                smart.acpr,
-                smart.acps != null
-                    ? FSharpOption<double>.Some((double)smart.acps.Value)
+                smart.formFactor,
+                smart.rotationRate != null
+                    ? FSharpOption<double>.Some((double)smart.rotationRate.Value)
                     : null,
-                smart.acpt,
+                smart.driveLetter,
                 smart.model,
                 smart.interfaceType,
                 smart.criticalWarning != null
@@ -148,7 +148,7 @@ namespace Renvato
             return new ApiTypes.SnapshotStoragePart(
                 identity,
                 part.partName,
-                part.acpy,
+                part.partCapacity,
                 part.partFreeCapacity,
                 part.partEncrypted,
                 part.partFileSystem,
@@ -180,17 +180,17 @@ namespace Renvato
         /// </summary>
         public static ApiTypes.SnapshotCardInventory MapSnapshotCardInventory(ApiTypes.SnapshotCardInventory inventory) =>
             new ApiTypes.SnapshotCardInventory(
-                inventory.une,
-                inventory.unf,
-                inventory.ung,
-                inventory.unh,
-                inventory.uni != null
-                    ? FSharpOption<ApiTypes.SnapshotDiagnostics>.Some(MapSnapshotDiagnostics(inventory.uni.Value))
+                inventory.IsOnDomainValue,
+                inventory.MemoryTypeInferredValue,
+                inventory.IsUnifiedMemoryValue,
+                inventory.OsInstallDateConfidenceLowValue,
+                inventory.DiagnosticsValue != null
+                    ? FSharpOption<ApiTypes.SnapshotDiagnostics>.Some(MapSnapshotDiagnostics(inventory.DiagnosticsValue.Value))
                     : null,
-                inventory.unj,
-                inventory.unk.Select(MapSnapshotStoragePart).ToArray(),
-                inventory.unl,
-                inventory.unm);
+                inventory.GpuPartsValue,
+                inventory.StoragePartsValue.Select(MapSnapshotStoragePart).ToArray(),
+                inventory.VirtualizationValue,
+                inventory.VdiSessionValue);
 
         /// <summary>
         /// Builds the outgoing snapshot from the collected system info. Missing GPU and drive lists
@@ -198,7 +198,7 @@ namespace Renvato
         /// </summary>
         public static ApiTypes.SnapshotCardInventory ToSnapshotCardInventory(InfoTypes.SystemInfo info)
         {
-            var storageParts = info.acrc != null ? info.acrc.Value : FSharpList<InfoTypes.StoragePart>.Empty;
+            var storageParts = info.storageParts != null ? info.storageParts.Value : FSharpList<InfoTypes.StoragePart>.Empty;
             var installDateConfidence =
                 info.osExtended != null
                     ? FSharpOption<bool>.Some(info.osExtended.Value.osInstallDateConfidenceLow)
@@ -207,44 +207,44 @@ namespace Renvato
             // is the same as a confident install date.
             var installDateConfidenceLow = installDateConfidence != null ? installDateConfidence.Value : false;
             var diagnostics =
-                info.acrv != null
-                    ? FSharpOption<ApiTypes.SnapshotDiagnostics>.Some(ToSnapshotDiagnostics(info.acrv.Value))
+                info.diagnostics != null
+                    ? FSharpOption<ApiTypes.SnapshotDiagnostics>.Some(ToSnapshotDiagnostics(info.diagnostics.Value))
                     : null;
             // Uses the cached FSharpFunc instances so that ListModule.Map does not allocate a new
             // closure on each call. The result order follows the source list.
-            var gpus = ListModule.ToArray(ListModule.Map(GpuPartMapper.Instance, info.acrb != null ? info.acrb.Value : FSharpList<InfoTypes.GpuPart>.Empty));
+            var gpus = ListModule.ToArray(ListModule.Map(GpuPartMapper.Instance, info.gpuParts != null ? info.gpuParts.Value : FSharpList<InfoTypes.GpuPart>.Empty));
             var storage = ListModule.ToArray(ListModule.Map(StoragePartMapper.Instance, storageParts));
             // A present VDI session with a session kind that is neither Unknown nor RemoteConsole
             // falls to the last resource string.
             var vdiSession =
-                info.acse != null
+                info.vdiSession != null
                     ? FSharpOption<ApiTypes.SnapshotVdiSession>.Some(
                         new ApiTypes.SnapshotVdiSession(
-                            info.acse.Value.arsc,
-                            info.acse.Value.arsd != null ? FSharpOption<string>.Some(
+                            info.vdiSession.Value.arsc,
+                            info.vdiSession.Value.arsd != null ? FSharpOption<string>.Some(
                                 VirtualizationTypes.vdiVendorToString(
-                                    info.acse.Value.arsd.Value)) : null,
-                            info.acse.Value.arse.IsVdiUnknown
+                                    info.vdiSession.Value.arsd.Value)) : null,
+                            info.vdiSession.Value.arse.IsVdiUnknown
                                 ? ResourceDecoder.LookupString(-1293167798)
-                                : info.acse.Value.arse.IsVdiRemoteConsole
+                                : info.vdiSession.Value.arse.IsVdiRemoteConsole
                                     ? ResourceDecoder.LookupString(-1293241998)
                                     : ResourceDecoder.LookupString(-1293167951)))
                     : null;
             return new ApiTypes.SnapshotCardInventory(
                 info.IsVirtual,
-                info.acro,
-                info.acrp,
+                info.memoryTypeInferred,
+                info.isUnifiedMemory,
                 installDateConfidenceLow,
                 diagnostics,
                 gpus,
                 storage,
-                info.acsd != null ? FSharpOption<ApiTypes.SnapshotVirtualization>.Some(
+                info.virtualization != null ? FSharpOption<ApiTypes.SnapshotVirtualization>.Some(
                     new ApiTypes.SnapshotVirtualization(
-                        info.acsd.Value.VirtualMachineFlag,
-                        info.acsd.Value.arsk != null ? FSharpOption<string>.Some(
+                        info.virtualization.Value.VirtualMachineFlag,
+                        info.virtualization.Value.arsk != null ? FSharpOption<string>.Some(
                             VirtualizationTypes.vmVendorToString(
-                                info.acsd.Value.arsk.Value)) : null,
-                        info.acsd.Value.arsl.IsVmNative ? ResourceDecoder.LookupString(-1293167798) : info.acsd.Value.arsl.IsVmHosted ? ResourceDecoder.LookupString(-1293241998) : ResourceDecoder.LookupString(-1293167951))) : null,
+                                info.virtualization.Value.arsk.Value)) : null,
+                        info.virtualization.Value.arsl.IsVmNative ? ResourceDecoder.LookupString(-1293167798) : info.virtualization.Value.arsl.IsVmHosted ? ResourceDecoder.LookupString(-1293241998) : ResourceDecoder.LookupString(-1293167951))) : null,
                 vdiSession);
         }
 
@@ -255,29 +255,29 @@ namespace Renvato
         /// </summary>
         internal static ApiTypes.SnapshotDiagnostics MapSnapshotDiagnostics(ApiTypes.SnapshotDiagnostics diagnostics) =>
             new ApiTypes.SnapshotDiagnostics(
-                diagnostics.unn,
-                diagnostics.uno,
-                diagnostics.unp,
-                diagnostics.unq,
-                diagnostics.unr,
-                diagnostics.uns,
-                diagnostics.unt,
-                diagnostics.unu,
-                diagnostics.unv,
-                diagnostics.unw,
-                diagnostics.unx,
-                diagnostics.uny,
-                diagnostics.unz != null
+                diagnostics.PerformancePlanValue,
+                diagnostics.NpuDriverValue,
+                diagnostics.FileSystemValue,
+                diagnostics.BiosValue,
+                diagnostics.BiosDateValue,
+                diagnostics.TypeValue,
+                diagnostics.ModelValue,
+                diagnostics.ModelInternalValue,
+                diagnostics.ManufacturerValue,
+                diagnostics.FamilyValue,
+                diagnostics.ProductValue,
+                diagnostics.SkuValue,
+                diagnostics.BatteryValue != null
                     ? FSharpOption<ApiTypes.SnapshotBattery>.Some(
-                        new ApiTypes.SnapshotBattery(0, diagnostics.unz.Value.unb, 0, 0))
+                        new ApiTypes.SnapshotBattery(0, diagnostics.BatteryValue.Value.unb, 0, 0))
                     : null,
-                diagnostics.uoa,
-                diagnostics.uob,
-                diagnostics.uoc,
-                diagnostics.uod,
-                diagnostics.uoe,
-                diagnostics.uof,
-                diagnostics.uog);
+                diagnostics.ChassisTypeValue,
+                diagnostics.BootRomVersionValue,
+                diagnostics.TpmValue,
+                diagnostics.SecureEnclavePresentValue,
+                diagnostics.T2PresentValue,
+                diagnostics.SmcVersionValue,
+                diagnostics.IBridgeGenerationValue);
 
         /// <summary>
         /// Keeps only the descriptive health fields from the ninth argument onward and sets the
@@ -311,26 +311,26 @@ namespace Renvato
         /// </summary>
         internal static ApiTypes.SnapshotStoragePart MapSnapshotStoragePart(ApiTypes.SnapshotStoragePart part) =>
             new ApiTypes.SnapshotStoragePart(
-                part.uqo,
-                part.uqp,
-                part.uqq,
+                part.DriveRefValue,
+                part.NameValue,
+                part.CapacityValue,
                 0,
-                part.uqs,
-                part.uqt,
-                part.uqu,
-                part.uqv != null
-                    ? FSharpOption<ApiTypes.SnapshotSmartInfo>.Some(MapSnapshotSmartInfo(part.uqv.Value))
+                part.EncryptedValue,
+                part.FileSystemValue,
+                part.TechnologyValue,
+                part.SmartValue != null
+                    ? FSharpOption<ApiTypes.SnapshotSmartInfo>.Some(MapSnapshotSmartInfo(part.SmartValue.Value))
                     : null,
-                part.uqw,
-                part.uqx,
-                part.uqy,
-                part.uqz,
-                part.ura,
-                part.urb,
-                part.urc,
-                part.urd,
+                part.InterfaceTypeValue,
+                part.PcieGenValue,
+                part.PcieLanesValue,
+                part.PcieMaxGenValue,
+                part.PcieMaxLanesValue,
+                part.FirmwareRevisionValue,
+                part.MediumTypeValue,
+                part.TrimEnabledValue,
                 null,
-                part.urf,
+                part.VolumeIdsValue,
                 null);
 
         /// <summary>

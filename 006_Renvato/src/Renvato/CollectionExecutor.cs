@@ -127,7 +127,7 @@ namespace Renvato {
       for (int index = 0; index < result.Length; ++index) {
         ApiTypes.InstalledSoftware item = software[index];
         result[index] = new ApiTypes.InstalledSoftware(
-          item.tzk, includeDetails ? item.tzl : String.Empty, item.tzm, item.tzn, item.tzo, item.tzp, includeDetails ? item.tzq : null, item.tzr, includeExtra ? item.tzs : null, item.tzt, item.tzu, item.tzv, item.tzw, item.tzx
+          item.id, includeDetails ? item.software_hash : String.Empty, item.software_name, item.software_version, item.software_publisher, item.software_install_date, includeDetails ? item.software_install_path : null, item.software_source, includeExtra ? item.software_username : null, item.software_vendor, item.software_product, item.software_product_version, item.software_vendor_trusted, item.updated_at
         );
       }
 
@@ -144,7 +144,7 @@ namespace Renvato {
       for (int index = 0; index < result.Length; ++index) {
         ApiTypes.InstalledDriver item = drivers[index];
         result[index] = new ApiTypes.InstalledDriver(
-          item.tyk, includeDetails ? item.tyl : String.Empty, item.tym, item.tyn, item.tyo, item.typ, item.tyq, item.tyr, item.tys, item.tyt, item.tyu, includeDetails ? item.tyv : null, item.tyw, item.tyx, item.tyy, item.tyz, item.tza, item.tzb, item.tzc, item.tzd, item.tze, item.tzf, item.tzg, item.tzh, item.tzi, item.tzj
+          item.id, includeDetails ? item.driver_hash : String.Empty, item.driver_name, item.driver_display_name, item.driver_version, item.driver_vendor, item.driver_type, item.driver_class, item.driver_start_type, item.driver_status, item.driver_group, includeDetails ? item.driver_file_path : null, item.driver_file_size, item.driver_memory_size_kb, item.driver_modified_time, item.driver_file_description, item.driver_product_name, item.driver_is_file_missing, item.driver_date, item.driver_inf_file, item.driver_signer, item.driver_is_signed, item.driver_signature_type, item.driver_hardware_id, item.driver_device_instance_id, item.updated_at
         );
       }
 
@@ -163,8 +163,8 @@ namespace Renvato {
         bool keepsDetail;
         if (includeDetails) {
           keepsDetail = true;
-        } else if (entry.tsk != 0d) {
-          keepsDetail = entry.tsk != 1d;
+        } else if (entry.change_source != 0d) {
+          keepsDetail = entry.change_source != 1d;
         } else {
           keepsDetail = false;
         }
@@ -172,7 +172,7 @@ namespace Renvato {
         if (keepsDetail) {
           result[index] = entry;
         } else {
-          result[index] = new ApiTypes.ChangeLog(entry.tsh, entry.tsi, String.Empty, entry.tsk, entry.tsl, entry.tsm, entry.tsn, entry.tso);
+          result[index] = new ApiTypes.ChangeLog(entry.id, entry.change_date, String.Empty, entry.change_source, entry.change_event, entry.change_description, entry.change_name, entry.change_fingerprint);
         }
       }
 
@@ -269,13 +269,13 @@ namespace Renvato {
     /// positions stay stable for comparison.
     /// </summary>
     internal static string DescribeMemoryProfile(InfoTypes.MemoryProfile profile) {
-      string typeName = MemoryProfileTypeName(profile.ackb);
-      int count = profile.ackc;
+      string typeName = MemoryProfileTypeName(profile.profileType);
+      int count = profile.profileIndex;
       string countText = count.ToString(null, CultureInfo.InvariantCulture);
-      double first = Math.Round(profile.ackd, 2, MidpointRounding.AwayFromZero);
+      double first = Math.Round(profile.frequency, 2, MidpointRounding.AwayFromZero);
       string firstText = first.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture);
-      double second = Math.Round(profile.acke, 2, MidpointRounding.AwayFromZero);
-      FSharpList<string> fields = FSharpList<string>.Cons(typeName, FSharpList<string>.Cons(countText, FSharpList<string>.Cons(firstText, FSharpList<string>.Cons(second.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatter.Instance, profile.ackf), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterAlt.Instance, profile.ackg), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterThird.Instance, profile.ackh), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterFourth.Instance, profile.acki), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterFifth.Instance, profile.ackj), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterThird.Instance, profile.ackk), FSharpList<string>.Empty))))))))));
+      double second = Math.Round(profile.casLatency, 2, MidpointRounding.AwayFromZero);
+      FSharpList<string> fields = FSharpList<string>.Cons(typeName, FSharpList<string>.Cons(countText, FSharpList<string>.Cons(firstText, FSharpList<string>.Cons(second.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatter.Instance, profile.tRCD), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterAlt.Instance, profile.tRP), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterThird.Instance, profile.tRAS), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterFourth.Instance, profile.tRC), FSharpList<string>.Cons(FormatOptionOrDefault<double>(RoundedDoubleFormatterFifth.Instance, profile.voltage), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterThird.Instance, profile.revision), FSharpList<string>.Empty))))))))));
       return StringModule.Concat(ResourceDecoder.LookupString(-1293204268), fields);
     }
 
@@ -382,7 +382,7 @@ namespace Renvato {
 
       string timingText;
       if (timings != null) {
-        double rounded = Math.Round(timings.Value.ackl, 2, MidpointRounding.AwayFromZero);
+        double rounded = Math.Round(timings.Value.CasLatency, 2, MidpointRounding.AwayFromZero);
         timingText = String.Concat(ResourceDecoder.LookupString(-1293165363), rounded.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture));
       } else {
         timingText = String.Empty;
@@ -390,7 +390,7 @@ namespace Renvato {
 
       FSharpOption<string> density;
       if (timings != null) {
-        density = DescribeDensity(timings.Value.acks);
+        density = DescribeDensity(timings.Value.ChannelCount);
       } else {
         density = null;
       }
@@ -734,8 +734,8 @@ namespace Renvato {
       FSharpOption<string> timingOption;
       if (timings != null) {
         InfoTypes.MemoryTimings timing = timings.Value;
-        double rounded = Math.Round(timing.ackl, 2, MidpointRounding.AwayFromZero);
-        FSharpList<string> timingFields = FSharpList<string>.Cons(rounded.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterFourth.Instance, timing.ackm), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterFifth.Instance, timing.ackn), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterSixth.Instance, timing.acko), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterSeventh.Instance, timing.ackp), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterEighth.Instance, timing.ackq), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterNinth.Instance, timing.acks), FSharpList<string>.Empty)))))));
+        double rounded = Math.Round(timing.CasLatency, 2, MidpointRounding.AwayFromZero);
+        FSharpList<string> timingFields = FSharpList<string>.Cons(rounded.ToString(ResourceDecoder.LookupString(-1293165082), CultureInfo.InvariantCulture), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterFourth.Instance, timing.TRCD), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterFifth.Instance, timing.TRP), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterSixth.Instance, timing.TRAS), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterSeventh.Instance, timing.TRC), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterEighth.Instance, timing.CommandRate), FSharpList<string>.Cons(FormatOptionOrDefault<int>(IntFormatterNinth.Instance, timing.ChannelCount), FSharpList<string>.Empty)))))));
         timingOption = FSharpOption<string>.Some(StringModule.Concat(ResourceDecoder.LookupString(-1293216637), timingFields));
       } else {
         timingOption = null;
@@ -872,14 +872,14 @@ namespace Renvato {
       FSharpOption<MemoryChangeDetection.TimingSample> timingSample = null;
       if (timingOption != null) {
         InfoTypes.MemoryTimings timing = timingOption.Value;
-        FSharpOption<double> sampleOption = timing.ackr;
-        FSharpOption<int> firstOption = timing.ackm;
-        FSharpOption<int> secondOption = timing.ackn;
-        FSharpOption<int> thirdOption = timing.acko;
+        FSharpOption<double> sampleOption = timing.ClockFrequency;
+        FSharpOption<int> firstOption = timing.TRCD;
+        FSharpOption<int> secondOption = timing.TRP;
+        FSharpOption<int> thirdOption = timing.TRAS;
         // A timing sample needs the sample value and all three primary timings. The fourth timing
         // is kept only when positive.
         if ((sampleOption != null) && (firstOption != null) && (secondOption != null) && (thirdOption != null)) {
-          FSharpOption<int> fourthOption = timing.ackq;
+          FSharpOption<int> fourthOption = timing.CommandRate;
           FSharpOption<int> fourth;
           if (fourthOption != null && fourthOption.Value > 0) {
             fourth = FSharpOption<int>.Some(fourthOption.Value);
@@ -887,7 +887,7 @@ namespace Renvato {
             fourth = null;
           }
 
-          timingSample = FSharpOption<MemoryChangeDetection.TimingSample>.Some(new MemoryChangeDetection.TimingSample(sampleOption.Value, new MemoryChangeDetection.TimingTuple(timing.ackl, firstOption.Value, secondOption.Value, thirdOption.Value, fourth)));
+          timingSample = FSharpOption<MemoryChangeDetection.TimingSample>.Some(new MemoryChangeDetection.TimingSample(sampleOption.Value, new MemoryChangeDetection.TimingTuple(timing.CasLatency, firstOption.Value, secondOption.Value, thirdOption.Value, fourth)));
         }
       }
 

@@ -630,7 +630,7 @@ public static partial class CollectorPush
     {
       // Builds a four-part key from the row. Tuples compare field by field, so the first field
       // dominates any ordering or equality built on this key.
-      return new Tuple<string, string, FSharpOption<string>, string>(row.ubb, row.ubc, row.ubd, row.ube);
+      return new Tuple<string, string, FSharpOption<string>, string>(row.kind, row.name, row.detail, row.source);
     }
   }
 
@@ -701,7 +701,7 @@ public static partial class CollectorPush
     {
       // The key orders first by the first string, then the second, then the string array. Changing
       // the field order changes the sort order.
-      return new Tuple<string, string, string[]>(row.ujp, row.ujq, row.ujr);
+      return new Tuple<string, string, string[]>(row.source, row.status, row.warnings);
     }
   }
 

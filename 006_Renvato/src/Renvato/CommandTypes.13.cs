@@ -54,6 +54,7 @@ namespace Renvato
                     this._format = _format;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
                 public OutputType format
                 {
                     get { return _format; }
@@ -70,6 +71,7 @@ namespace Renvato
                     this._format = _format;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
                 public string format
                 {
                     get { return _format; }
@@ -87,6 +89,7 @@ namespace Renvato
 
         [Serializable]
         [RequireQualifiedAccess]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public class MonitorArgs : IEquatable<MonitorArgs>, IStructuralEquatable, IComparable<MonitorArgs>, IComparable, IStructuralComparable, Argu.IArgParserTemplate
         {
             /// <summary>
@@ -112,6 +115,7 @@ namespace Renvato
 
             public static MonitorArgs Start
             {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
                 get { return _unique_Start; }
             }
 
@@ -122,6 +126,7 @@ namespace Renvato
 
             public static MonitorArgs Stop
             {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
                 get { return _unique_Stop; }
             }
 
@@ -132,6 +137,7 @@ namespace Renvato
 
             public static MonitorArgs Status
             {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
                 get { return _unique_Status; }
             }
 
@@ -144,6 +150,7 @@ namespace Renvato
             /// Lets the output format be given on the command line as -o.
             /// </summary>
             [Argu.ArguAttributes.AltCommandLine("-o")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
             public static MonitorArgs NewMonitorOutput(OutputType _format)
             {
                 return new MonitorOutput(_format);
@@ -317,6 +324,7 @@ namespace Renvato
                     this._format = _format;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
                 public OutputType format
                 {
                     get { return _format; }
@@ -326,6 +334,7 @@ namespace Renvato
 
         [Serializable]
         [Argu.ArguAttributes.NoAppSettings]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public partial class NetArgs : IEquatable<NetArgs>, IStructuralEquatable, IComparable<NetArgs>, IComparable, IStructuralComparable, Argu.IArgParserTemplate
         {
             internal readonly int _tag;

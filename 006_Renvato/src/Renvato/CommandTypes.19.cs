@@ -450,7 +450,7 @@ namespace Renvato
             // num is 0 here, so the mixing term adds nothing. The result is -1640531527 plus the
             // format's hash, for example 5 gives -1640531522. The addition may wrap around, which
             // is harmless for a hash.
-            num = -1640531527 + (((Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparer<OutputType>(comp, softwareOutput._format) + ((num << 6) + (num >> 2)))));
+            num = -1640531527 + (((Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<OutputType>(comp, softwareOutput._format) + ((num << 6) + (num >> 2)))));
             return num;
           }
           SoftwareArgs softwareArgs = this;

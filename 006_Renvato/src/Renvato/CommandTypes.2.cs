@@ -69,15 +69,16 @@ public static partial class CommandTypes
     }
 
     /// <summary>
-    /// Hand-written form of an F# union: Signin carries an email, Signout has no data.
+    /// F# union: Signin carries an email, Signout has no data.
     /// </summary>
     [Serializable]
-    public abstract record AccountArgs : IArgParserTemplate {
+    [CompilationMapping(SourceConstructFlags.SumType)]
+    public abstract class AccountArgs : IEquatable<AccountArgs>, System.Collections.IStructuralEquatable, IArgParserTemplate {
         /// <summary>
         /// Every Signout shares this one instance, so IsSignout and Tag are the checks to rely on
         /// rather than reference identity.
         /// </summary>
-        internal static readonly AccountArgs _unique_Signout = new SignoutCase();
+        internal static readonly AccountArgs _unique_Signout = new _Signout();
 
         /// <summary>
         /// The internal constructor keeps the set of cases closed to this assembly.
@@ -85,37 +86,54 @@ public static partial class CommandTypes
         internal AccountArgs() {
         }
 
-        public sealed record Signin(string email) : AccountArgs;
-        internal sealed record SignoutCase : AccountArgs;
+        [Serializable]
+        public class Signin : AccountArgs {
+            internal readonly string _email;
+            internal Signin(string _email) { this._email = _email; }
+            [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
+            public string email => _email;
+        }
 
+        [Serializable]
+        internal class _Signout : AccountArgs {
+        }
+
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static AccountArgs NewSignin(string email) => new Signin(email);
 
         public bool IsSignin => this is Signin;
 
-        public static AccountArgs Signout => _unique_Signout;
+        public static AccountArgs Signout { [CompilationMapping(SourceConstructFlags.UnionCase, 1)] get => _unique_Signout; }
 
-        public bool IsSignout => this is SignoutCase;
+        public bool IsSignout => this is _Signout;
 
         /// <summary>
         /// Tag numbering follows the case order: Signin is 0 and Signout is 1.
         /// </summary>
-        public int Tag => this switch
-        {
-            SignoutCase => 1,
-            _ => 0
-        };
+        public int Tag => this is _Signout ? 1 : 0;
+
+        public bool Equals(AccountArgs obj) => obj != null && Tag == obj.Tag && (!(this is Signin signin) || string.Equals(signin._email, ((Signin)obj)._email));
+
+        public bool Equals(object obj, System.Collections.IEqualityComparer comp) => obj is AccountArgs other && Equals(other);
+
+        public sealed override bool Equals(object obj) => obj is AccountArgs other && Equals(other);
+
+        public int GetHashCode(System.Collections.IEqualityComparer comp) => this is Signin signin ? -1640531527 + (signin._email?.GetHashCode() ?? 0) : Tag;
+
+        public sealed override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
 
         /// <summary>
         /// Argu shows this text as the help line for each case; Signout gets its own text and
         /// everything else falls back to the Signin text.
         /// </summary>
-        string IArgParserTemplate.Usage => this is SignoutCase
+        string IArgParserTemplate.Usage => this is _Signout
             ? ResourceDecoder.LookupString(-1293158416)
             : ResourceDecoder.LookupString(-1293158487);
     }
 
     [Serializable]
     [ArguAttributes.NoAppSettings]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public partial class AiArgs : IArgParserTemplate {
         /// <summary>
         /// Case number; the shared instances below cover only the field-less cases, identified by

@@ -115,8 +115,8 @@ namespace Renvato
             /// Argu reads this option's value as a key and a value joined by '=' instead of as two
             /// separate tokens.
             /// </summary>
-            [AltCommandLine("-T"), EqualsAssignment, CompilationMapping(SourceConstructFlags.UnionCase, 5), DebuggerNonUserCode]
-            public static StressArgs NewTag(string _key, string _value)
+            [AltCommandLine("-T"), CustomCommandLine("--tag", new string[] { }), EqualsAssignment, CompilationMapping(SourceConstructFlags.UnionCase, 5), DebuggerNonUserCode]
+            public static StressArgs NewKeyValueArgs(string _key, string _value)
             {
                 return new KeyValueArgs(_key, _value);
             }
@@ -134,10 +134,13 @@ namespace Renvato
             /// CompilationMapping gives this option case number 6, the same value as the tag stored
             /// in its shared instance.
             /// </summary>
-            [AltCommandLine("-sn"), CompilationMapping(SourceConstructFlags.UnionCase, 6), DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs SerialNumber
             {
                 [DebuggerNonUserCode]
+                [AltCommandLine("-sn")]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
                 get
                 {
                     return _unique_SerialNumber;
@@ -152,10 +155,13 @@ namespace Renvato
                     return this.Tag == 6;
                 }
             }
-            [AltCommandLine("-hn"), CompilationMapping(SourceConstructFlags.UnionCase, 7), DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs HostName
             {
                 [DebuggerNonUserCode]
+                [AltCommandLine("-hn")]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
                 get
                 {
                     return _unique_HostName;
@@ -170,10 +176,13 @@ namespace Renvato
                     return this.Tag == 7;
                 }
             }
-            [AltCommandLine("-un"), CompilationMapping(SourceConstructFlags.UnionCase, 8), DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs UserName
             {
                 [DebuggerNonUserCode]
+                [AltCommandLine("-un")]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
                 get
                 {
                     return _unique_UserName;
@@ -188,10 +197,13 @@ namespace Renvato
                     return this.Tag == 8;
                 }
             }
-            [AltCommandLine("-s"), CompilationMapping(SourceConstructFlags.UnionCase, 9), DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs Submit
             {
                 [DebuggerNonUserCode]
+                [AltCommandLine("-s")]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
                 get
                 {
                     return _unique_Submit;
@@ -210,10 +222,13 @@ namespace Renvato
             /// Hidden keeps the option working on the command line but leaves it out of the usage
             /// text.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.UnionCase, 10), Hidden, DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs Scheduled
             {
                 [DebuggerNonUserCode]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
+                [Hidden]
                 get
                 {
                     return _unique_Scheduled;
@@ -232,10 +247,14 @@ namespace Renvato
             /// CustomCommandLine replaces the option's primary name with "--agent", so the name
             /// derived from the case no longer applies.
             /// </summary>
-            [CompilationMapping(SourceConstructFlags.UnionCase, 11), Hidden, CustomCommandLine("--agent"), DebuggerNonUserCode, DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            [DebuggerNonUserCode]
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static StressArgs AgentAccount
             {
                 [DebuggerNonUserCode]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 11)]
+                [Hidden]
+                [CustomCommandLine("--agent")]
                 get
                 {
                     return _unique_AgentAccount;

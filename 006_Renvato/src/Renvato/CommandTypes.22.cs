@@ -325,10 +325,10 @@ namespace Renvato
       /// The alternative switch "-id" is registered through Argu alongside the main name.
       /// </summary>
       [DebuggerNonUserCode]
-      [AltCommandLine(new string[] {"-id"})]
-      [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static SystemInfoArgs Id {
+        [AltCommandLine(new string[] {"-id"})]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         [DebuggerNonUserCode]
         get => CommandTypes.SystemInfoArgs._unique_Id;
       }
@@ -344,10 +344,10 @@ namespace Renvato
       /// The alternative switch "-H" maps to this case.
       /// </summary>
       [DebuggerNonUserCode]
-      [AltCommandLine(new string[] {"-H"})]
-      [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static SystemInfoArgs No_Headers {
+        [AltCommandLine(new string[] {"-H"})]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         [DebuggerNonUserCode]
         get => CommandTypes.SystemInfoArgs._unique_No_Headers;
       }

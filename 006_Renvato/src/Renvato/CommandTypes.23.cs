@@ -331,7 +331,8 @@ namespace Renvato
       [EqualsAssignment]
       [DebuggerNonUserCode]
       [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
-      public static TestArgs NewTag(string _key, string _value) => new TestArgs.KeyValue(_key, _value);
+      [CustomCommandLine("--tag", new string[] { })]
+      public static TestArgs NewKeyValue(string _key, string _value) => new TestArgs.KeyValue(_key, _value);
 
       [DebuggerNonUserCode]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -180,6 +180,7 @@ namespace Renvato
                     _cron = cron;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 13, 0)]
                 public string cron => _cron;
             }
 
@@ -211,6 +212,7 @@ namespace Renvato
                     _backends = backends;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
                 public string backends => _backends;
             }
 
@@ -238,6 +240,7 @@ namespace Renvato
                     _customName = customName;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 5, 0)]
                 public string customName => _customName;
             }
 
@@ -268,6 +271,7 @@ namespace Renvato
                     _hardware = hardware;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
                 public string hardware => _hardware;
             }
 
@@ -298,6 +302,7 @@ namespace Renvato
                     _models = models;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
                 public string models => _models;
             }
 
@@ -332,6 +337,7 @@ namespace Renvato
                     _format = format;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
                 public OutputType format => _format;
             }
 

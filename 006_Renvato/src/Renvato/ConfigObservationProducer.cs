@@ -42,7 +42,7 @@ namespace Renvato {
       }
       // The values come out in the map's key order, not in insertion order, so the text stays
       // stable across runs for equal properties.
-      FSharpList<string> values = ListModule.Map<Tuple<string, string>, string>(ValueSelector.Instance, MapModule.ToList<string, string>(spec.properties));
+      FSharpList<string> values = ListModule.Map<Tuple<string, string>, string>(ValueSelector.Instance, MapModule.ToList<string, string>(spec.Parameters));
       return string.Concat(spec.target, "\t", StringModule.Concat("\t", (IEnumerable<string>)values));
     }
 
@@ -65,7 +65,7 @@ namespace Renvato {
     internal static ApiTypes.ConfigObservation CreateConfigObservation(DateTime now, string snapshotId, ProbeResult p) {
       Guid observationGuid = Guid.NewGuid();
       string observationId = observationGuid.ToString();
-      string properties = ProbeTypes.FormatPairMap(p.spec.properties);
+      string properties = ProbeTypes.FormatPairMap(p.spec.Parameters);
       string status = ProbeTypes.DescribeOutcome(p.outcome);
       string items;
       if (p.outcome is ProbeOutcome.Found found) {
@@ -87,7 +87,7 @@ namespace Renvato {
           contextName = ResourceDecoder.LookupString(-1293240486);
           break;
       }
-      return new ApiTypes.ConfigObservation(observationId, snapshotId, p.spec.id, p.spec.target, properties, status, items, detail, contextName, p.details, now.ToString(ResourceDecoder.LookupString(-1293243366)));
+      return new ApiTypes.ConfigObservation(observationId, snapshotId, p.spec.category, p.spec.target, properties, status, items, detail, contextName, p.details, now.ToString(ResourceDecoder.LookupString(-1293243366)));
     }
 
     /// <summary>
@@ -182,7 +182,7 @@ namespace Renvato {
     /// property.
     /// </summary>
     internal static string GetSpecValue(ProbeSpec spec, string key) {
-      FSharpOption<string> value = spec.properties.TryFind(key);
+      FSharpOption<string> value = spec.Parameters.TryFind(key);
       if (value == null) {
         return string.Empty;
       }
@@ -489,7 +489,7 @@ namespace Renvato {
       public override Tuple<Tuple<string, string>, Tuple<ProbeResult, ConfigObservationState>> Invoke(ProbeResult r) {
         // The key uses details as the principal. This must match how ComputeChanges keys the
         // stored rows (probeIdValue, principalValue) so that the two can be compared.
-        Tuple<string, string> key = new Tuple<string, string>(r.spec.id, r.details);
+        Tuple<string, string> key = new Tuple<string, string>(r.spec.category, r.details);
         string status = ProbeTypes.DescribeOutcome(r.outcome);
         string items;
         if (r.outcome is ProbeOutcome.Found found) {
@@ -497,7 +497,7 @@ namespace Renvato {
         } else {
           items = string.Empty;
         }
-        return new Tuple<Tuple<string, string>, Tuple<ProbeResult, ConfigObservationState>>(key, new Tuple<ProbeResult, ConfigObservationState>(r, new ConfigObservationState(r.spec.id, r.details, status, items, string.Empty)));
+        return new Tuple<Tuple<string, string>, Tuple<ProbeResult, ConfigObservationState>>(key, new Tuple<ProbeResult, ConfigObservationState>(r, new ConfigObservationState(r.spec.category, r.details, status, items, string.Empty)));
       }
     }
 

@@ -92,7 +92,7 @@ namespace Renvato
       FSharpOption<int> fSharpOption1 = features.baseClockMhz;
       FSharpOption<int> fSharpOption2 = features.maxRatedClockMhz;
       FSharpList<string> isaFeatures = features.isaFeatures;
-      FSharpOption<int> existing = features.acfy;
+      FSharpOption<int> existing = features.pCoreCount;
       FSharpOption<int> fSharpOption3;
       if (coreCount == null)
       {
@@ -114,7 +114,7 @@ namespace Renvato
         FSharpOption<int> fSharpOption6 = eCoreCount;
         fSharpOption5 = fSharpOption6;
       }
-      return new InfoTypes.CpuFeatures(fSharpOption1, fSharpOption2, isaFeatures, fSharpOption3, fSharpOption5, features.microcodeRevision, features.microcodeSignature, features.mitigations, features.microcodeEntries, features.acge);
+      return new InfoTypes.CpuFeatures(fSharpOption1, fSharpOption2, isaFeatures, fSharpOption3, fSharpOption5, features.microcodeRevision, features.microcodeSignature, features.mitigations, features.microcodeEntries, features.mitigationSummary);
     }
 
     /// <summary>
@@ -380,7 +380,7 @@ namespace Renvato
 
       public override bool Invoke(InfoTypes.CacheLevel cacheLevel)
       {
-        return cacheLevel.acft == this.level;
+        return cacheLevel.level == this.level;
       }
     }
 

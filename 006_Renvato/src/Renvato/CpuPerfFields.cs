@@ -46,21 +46,21 @@ namespace Renvato
     {
       // With no CPU details, every numeric field falls back to 0, the feature list to an empty
       // array, and the strings to empty.
-      FSharpOption<InfoTypes.CpuFeatures> features = info.acrl;
+      FSharpOption<InfoTypes.CpuFeatures> features = info.cpuFeatures;
       InfoTypes.CpuFeatures cpu = features != null ? features.Value : (InfoTypes.CpuFeatures) null;
       int baseClockMhz = cpu != null && cpu.baseClockMhz != null ? cpu.baseClockMhz.Value : 0;
       int maxRatedClockMhz = cpu != null && cpu.maxRatedClockMhz != null ? cpu.maxRatedClockMhz.Value : 0;
-      int l1Size = GetCacheLevelSize(info.acrk, 1);
-      int l2Size = GetCacheLevelSize(info.acrk, 2);
-      int l3Size = GetCacheLevelSize(info.acrk, 3);
+      int l1Size = GetCacheLevelSize(info.cpuCacheLevels, 1);
+      int l2Size = GetCacheLevelSize(info.cpuCacheLevels, 2);
+      int l3Size = GetCacheLevelSize(info.cpuCacheLevels, 3);
       string[] isaFeatures = cpu != null ? ListModule.ToArray<string>(cpu.isaFeatures) : Array.Empty<string>();
-      int coreCount = cpu != null && cpu.acfy != null ? cpu.acfy.Value : 0;
+      int coreCount = cpu != null && cpu.pCoreCount != null ? cpu.pCoreCount.Value : 0;
       int eCoreCount = cpu != null && cpu.eCoreCount != null ? cpu.eCoreCount.Value : 0;
       string microcodeRevision = cpu != null && cpu.microcodeRevision != null ? cpu.microcodeRevision.Value : string.Empty;
-      string mitigationSummary = cpu != null ? CpuPerfFields.FormatSummaryCompact(cpu.acge) : string.Empty;
+      string mitigationSummary = cpu != null ? CpuPerfFields.FormatSummaryCompact(cpu.mitigationSummary) : string.Empty;
       // The constructor's argument order is not the order of the locals, so check each position
       // against the qx parameters before reordering.
-      return new qx<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int>(baseClockMhz, l1Size, l2Size, l3Size, eCoreCount, isaFeatures, maxRatedClockMhz, microcodeRevision, mitigationSummary, coreCount, info.eccSupported, info.acrp, info.acrr, info.acrs, info.acrt);
+      return new qx<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int>(baseClockMhz, l1Size, l2Size, l3Size, eCoreCount, isaFeatures, maxRatedClockMhz, microcodeRevision, mitigationSummary, coreCount, info.eccSupported, info.isUnifiedMemory, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb);
     }
 
     [Serializable]
@@ -75,7 +75,7 @@ namespace Renvato
 
       public override bool Invoke(InfoTypes.CacheLevel cacheLevel)
       {
-        return cacheLevel.acft == this.level;
+        return cacheLevel.level == this.level;
       }
     }
 

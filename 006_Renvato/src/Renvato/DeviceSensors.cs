@@ -508,9 +508,9 @@ namespace Renvato
                 var nameFormatter = PrintfModule.PrintFormatToStringThen<FSharpFunc<int, FSharpFunc<int, string>>>(new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(ResourceDecoder.LookupString(-1293398926)));
                 // The name combines VendorNumber and aciz in that argument order. Swapping them
                 // changes every GPU sensor name.
-                var sensorName = FSharpFunc<int, int>.InvokeFast<string>(new CurriedIntFormatterSecond(nameFormatter), gpu.VendorNumber, gpu.aciz);
+                var sensorName = FSharpFunc<int, int>.InvokeFast<string>(new CurriedIntFormatterSecond(nameFormatter), gpu.VendorNumber, gpu.DeviceNumber);
                 var readings = FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263461), sensorName, ResourceDecoder.LookupString(-1293398832), gpu.TemperatureReading, ResourceDecoder.LookupString(-1293398842)), FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263461), sensorName, ResourceDecoder.LookupString(-1293398834), gpu.PowerReading, ResourceDecoder.LookupString(-1293398982)), FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263461), sensorName, ResourceDecoder.LookupString(-1293399006), gpu.UsageReading, ResourceDecoder.LookupString(-1293399024)), FSharpList<ApiTypes.DeviceSensorReading>.Empty)));
-                var frequency = gpu.acje;
+                var frequency = gpu.FrequencyReading;
                 // Without a frequency value the GPU yields three readings rather than four.
                 if (frequency == null)
                 {

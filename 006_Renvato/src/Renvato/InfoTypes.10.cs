@@ -70,8 +70,8 @@ public static partial class InfoTypes
             return HashCompare.GenericEqualityWithComparerIntrinsic(comp, firstNote, obj.firstNote)
                 && HashCompare.GenericEqualityWithComparerIntrinsic(comp, npuDriver, obj.npuDriver)
                 && HashCompare.GenericEqualityWithComparerIntrinsic(comp, fileSystem, obj.fileSystem)
-                && HashCompare.GenericEqualityWithComparerIntrinsic(comp, acha, obj.Bios)
-                && HashCompare.GenericEqualityWithComparerIntrinsic(comp, achb, obj.BiosDate)
+                && HashCompare.GenericEqualityWithComparerIntrinsic(comp, Bios, obj.Bios)
+                && HashCompare.GenericEqualityWithComparerIntrinsic(comp, BiosDate, obj.BiosDate)
                 && EqualsDiagnosticsLeadFields(this, obj, comp, null);
         }
 

@@ -24,9 +24,9 @@ public static partial class InfoTypes
         if (obj != null) {
           // Fields are compared in declaration order and stop at the first mismatch. Two None
           // options are equal, and None never equals Some.
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, acie, obj.Enabled)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, acif, obj.DefaultInboundAction)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, acig, obj.DefaultOutboundAction)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, Enabled, obj.Enabled)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, DefaultInboundAction, obj.DefaultInboundAction)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, DefaultOutboundAction, obj.DefaultOutboundAction)) {
           if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, LogDropped, obj.LogDropped))
             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, NotifyOnBlock, obj.NotifyOnBlock);
           else
@@ -59,9 +59,9 @@ public static partial class InfoTypes
           // ER (equivalence relation) equality is used here, unlike the comparer overload above.
           // Under F# generic equality semantics, ER treats NaN as equal to itself. These fields
           // are bool and string options, so results match the comparer overload.
-          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(acie, obj.Enabled)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(acif, obj.DefaultInboundAction)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(acig, obj.DefaultOutboundAction)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(Enabled, obj.Enabled)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(DefaultInboundAction, obj.DefaultInboundAction)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(DefaultOutboundAction, obj.DefaultOutboundAction)) {
           if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(LogDropped, obj.LogDropped))
             return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(NotifyOnBlock, obj.NotifyOnBlock);
           else

@@ -688,12 +688,12 @@ namespace Renvato
                     // VendorNumber are used directly as ints, with no comparer. The readings go
                     // through the generic hash, which copes with null optional values.
                     num = -1640531527 + (LimiterReasons.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, acje) + ((num << 6) + (num >> 2)));
+                    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, Freq) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, UsageReading) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, PowerReading) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, TemperatureReading) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (VendorNumber + ((num << 6) + (num >> 2)));
-                    num = -1640531527 + (aciz + ((num << 6) + (num >> 2)));
+                    num = -1640531527 + (DeviceId + ((num << 6) + (num >> 2)));
                     return num;
                 }
 
@@ -711,7 +711,7 @@ namespace Renvato
                         // The cheap integer fields are checked first, so a mismatch on them
                         // returns false before the readings or the LimiterReasons list are
                         // compared.
-                        if (aciz == obj.DeviceId && VendorNumber == obj.VendorNumber)
+                        if (DeviceId == obj.DeviceId && VendorNumber == obj.VendorNumber)
                         {
                             // These readings are compared with ==, so the result depends on the
                             // operator of their type rather than on comp. Only acje and
@@ -722,7 +722,7 @@ namespace Renvato
                                 {
                                     if (UsageReading == obj.UsageReading)
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, acje, obj.Freq))
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, Freq, obj.Freq))
                                         {
                                             FSharpList<Tuple<string, double>> value = LimiterReasons;
                                             FSharpList<Tuple<string, double>> value2 = obj.LimiterReasons;
@@ -770,7 +770,7 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        if (aciz == obj.DeviceId && VendorNumber == obj.VendorNumber)
+                        if (DeviceId == obj.DeviceId && VendorNumber == obj.VendorNumber)
                         {
                             // After the integer fields match, the remaining fields are compared by
                             // the shared helper.

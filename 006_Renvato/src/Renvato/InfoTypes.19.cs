@@ -204,7 +204,7 @@ namespace Renvato
             /// The public properties expose the internal fields under readable names. TotalWidth
             /// reads acms.
             /// </summary>
-            public FSharpOption<int> TotalWidth => acms;
+            public FSharpOption<int> TotalWidth => totalWidth;
             public FSharpOption<int> DataWidth => DataWidthBits;
             public bool Populated => PopulatedFlag;
             public FSharpList<MemoryProfile> Profiles => ProfileList;
@@ -230,8 +230,8 @@ namespace Renvato
                     {
                         IComparer genericComparer = LanguagePrimitives.GenericComparer;
 
-                        int c = acml;
-                        int num = obj.acml;
+                        int c = ModuleIndex;
+                        int num = obj.ModuleIndex;
                         // The result is (c > num) - (c < num) rather than c - num, so it stays in
                         // -1..1 and cannot overflow. For example, c = 3 and num = 5 give 0 - 1 =
                         // -1. Plain subtraction would wrap for c = int.MinValue and num = 1.
@@ -245,7 +245,7 @@ namespace Renvato
 
                         // Only a negative result returns here. Zero or a positive value goes on to
                         // the helper, which must handle both a tie and a greater-than result.
-                        num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(genericComparer, acmm, obj.acmm);
+                        num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(genericComparer, Designation, obj.Designation);
 
                         if (num2 < 0) return num2;
 
@@ -278,8 +278,8 @@ namespace Renvato
                 }
                 else if (obj2 != null)
                 {
-                    int c = acml;
-                    int num = obj2.acml;
+                    int c = ModuleIndex;
+                    int num = obj2.ModuleIndex;
                     int num2 = (c > num) ? 1 : 0;
 
                     num2 -= ((c < num) ? 1 : 0);
@@ -288,7 +288,7 @@ namespace Renvato
 
                     if (num2 > 0) return num2;
 
-                    num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, acmm, obj2.acmm);
+                    num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, Designation, obj2.Designation);
 
                     if (num2 < 0) return num2;
 
@@ -325,9 +325,9 @@ namespace Renvato
                 else if (obj != null)
                 {
                     // The cheap int check on acml runs before any option or list comparison.
-                    if (acml == obj.acml)
+                    if (ModuleIndex == obj.ModuleIndex)
                     {
-                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, acmm, obj.acmm) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, acmn, obj.acmn) && SpdModuleEqualsWithComparer(this, obj, comp, null);
+                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Designation, obj.Designation) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Format, obj.Format) && SpdModuleEqualsWithComparer(this, obj, comp, null);
                     }
 
                     return false;
@@ -351,7 +351,7 @@ namespace Renvato
                 }
                 else if (obj != null)
                 {
-                    if (acml == obj.acml)
+                    if (ModuleIndex == obj.ModuleIndex)
                     {
                         // The comparer-less path delegates everything after acml to
                         // SpdModulesEqual. It should agree with the IEqualityComparer overload for

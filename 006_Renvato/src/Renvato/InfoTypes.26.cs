@@ -99,7 +99,7 @@ namespace Renvato {
         {
           return result;
         }
-        result = readable.CompareTo((object)obj.readable, genericComparer);
+        result = partStrings.CompareTo((object)obj.partStrings, genericComparer);
         if (result != 0)
         {
           return result;
@@ -116,7 +116,7 @@ namespace Renvato {
         }
         // Ordinal comparison keeps the ordering culture-independent, which keeps it consistent
         // with the hash.
-        result = string.CompareOrdinal(cpuModel, obj.cpuModel);
+        result = string.CompareOrdinal(os, obj.os);
         if (result != 0)
         {
           return result;
@@ -178,7 +178,7 @@ namespace Renvato {
         {
           return result;
         }
-        result = readable.CompareTo((object)that.readable, comp);
+        result = partStrings.CompareTo((object)that.partStrings, comp);
         if (result != 0)
         {
           return result;
@@ -193,7 +193,7 @@ namespace Renvato {
         {
           return result;
         }
-        result = string.CompareOrdinal(cpuModel, that.cpuModel);
+        result = string.CompareOrdinal(os, that.os);
         if (result != 0)
         {
           return result;
@@ -212,7 +212,7 @@ namespace Renvato {
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, storageType));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, vdiSession));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, virtualization));
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, biosVersion));
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, rsrState));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, patchesDigest));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, memoryInfo));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, osExtended));
@@ -222,29 +222,29 @@ namespace Renvato {
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, diagnostics));
         // Structural fields use their own GetHashCode(comp), so a custom comparer reaches nested
         // values in the same way that Equals(obj, comp) compares them.
-        hash = CombineHash(hash, hardwareSummary.GetHashCode(comp));
-        hash = CombineHash(hash, memoryModules);
-        hash = CombineHash(hash, memorySpeed);
-        hash = CombineHash(hash, memoryChannels);
+        hash = CombineHash(hash, networkAdapters.GetHashCode(comp));
+        hash = CombineHash(hash, swapTotalMb);
+        hash = CombineHash(hash, pagefileUsedPeakMb);
+        hash = CombineHash(hash, pagefileConfiguredMb);
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, eccSupported));
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, tpmPresent));
-        hash = CombineHash(hash, hasBattery ? 1 : 0);
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, isUnifiedMemory));
+        hash = CombineHash(hash, memoryTypeInferred ? 1 : 0);
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, memoryType));
         hash = CombineHash(hash, memorySize);
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuFeatures));
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cacheLevels));
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuCacheLevels));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuTopology));
-        hash = CombineHash(hash, cpuCount);
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, physicalCores));
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, logicalCores));
-        hash = CombineHash(hash, cpuSpeed);
-        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuVendor));
-        // cpuModel is hashed as a plain string, which matches the ordinal string comparison in
+        hash = CombineHash(hash, cpuProcessorCount);
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuCoreCount));
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cpuThreadCount));
+        hash = CombineHash(hash, cpuClock);
+        hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, osBuild));
+        // os is hashed as a plain string, which matches the ordinal string comparison in
         // CompareTo. A null model hashes to 0 instead of throwing.
-        hash = CombineHash(hash, cpuModel == null ? 0 : cpuModel.GetHashCode());
+        hash = CombineHash(hash, os == null ? 0 : os.GetHashCode());
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, storageParts));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, gpuParts));
-        hash = CombineHash(hash, readable.GetHashCode(comp));
+        hash = CombineHash(hash, partStrings.GetHashCode(comp));
         hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, ServiceStatusValue));
         hash = CombineHash(hash, IsPortable2 ? 1 : 0);
         hash = CombineHash(hash, IsSecureBoot ? 1 : 0);
@@ -288,7 +288,7 @@ namespace Renvato {
                     {
                       if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<ServiceStatus>>(comp, ServiceStatusValue, obj.ServiceStatusValue))
                       {
-                        if (readable.Equals(obj.readable, comp))
+                        if (partStrings.Equals(obj.partStrings, comp))
                         {
                           if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpList<GpuPart>>>(comp, gpuParts, obj.gpuParts))
                           {
@@ -345,19 +345,19 @@ namespace Renvato {
       public string ToCsv()
       {
         // A missing speed text becomes an empty cell instead of breaking the row.
-        string cpuSpeedText = (object)readable.CpuSpeedText != null ? readable.CpuSpeedText.Value : string.Empty;
+        string cpuSpeedText = (object)partStrings.Npu != null ? partStrings.Npu.Value : string.Empty;
 
         // Takes the first GPU accepted by GpuPartFilter. When there is no GPU list or no match,
         // the memory column is written as 0.
         FSharpOption<GpuPart> gpuPart = (object)gpuParts != null
           ? ListModule.TryFind<GpuPart>((FSharpFunc<GpuPart, bool>)new GpuPartFilter(this), gpuParts.Value)
           : null;
-        int gpuMemoryMib = (object)gpuPart != null ? gpuPart.Value.MemoryMib : 0;
+        int gpuMemoryMib = (object)gpuPart != null ? gpuPart.Value.MemorySize : 0;
 
-        // When the physical or logical core count is unknown, the code falls back to cpuCount, so
+        // When the physical or logical core count is unknown, the code falls back to cpuProcessorCount, so
         // the column is never empty.
-        int physicalCoreCount = (object)physicalCores != null ? physicalCores.Value : cpuCount;
-        int logicalCoreCount = (object)logicalCores != null ? logicalCores.Value : cpuCount;
+        int physicalCoreCount = (object)cpuCoreCount != null ? cpuCoreCount.Value : cpuProcessorCount;
+        int logicalCoreCount = (object)cpuThreadCount != null ? cpuThreadCount.Value : cpuProcessorCount;
 
         string virtualText;
         if ((object)virtualization != null)
@@ -389,7 +389,7 @@ namespace Renvato {
         string vdiText;
         if ((object)vdiSession != null)
         {
-          vdiText = vdiSession.Value.IsVdiSession ? StringTable.LookupString(-1293203729) : StringTable.LookupString(-1293270031);
+          vdiText = vdiSession.Value.IsRemoteSession ? StringTable.LookupString(-1293203729) : StringTable.LookupString(-1293270031);
         }
         else
         {
@@ -403,7 +403,7 @@ namespace Renvato {
         {
           vdiVendorText = VirtualizationTypes.vdiVendorToString(vdiSession.Value.Vendor.Value);
         }
-        else if ((object)vdiSession != null && vdiSession.Value.IsVdiSession)
+        else if ((object)vdiSession != null && vdiSession.Value.IsRemoteSession)
         {
           vdiVendorText = StringTable.LookupString(-1293239290);
         }
@@ -414,7 +414,7 @@ namespace Renvato {
 
         // The argument array must match the format string's placeholders in count and order. There
         // are fourteen values, in the same order as the headers without identifiers.
-        string result = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<Architecture, string, string, int, int, string, string, Tuple<int, string, string, string, string, string, string>>>(StringTable.LookupString(-1293362256), new object[] { Architecture2, cpuModel, readable.CpuText, physicalCoreCount, logicalCoreCount, cpuSpeedText, readable.GpuText, gpuMemoryMib, readable.MemoryText, readable.OsText, virtualText, vmVendorText, vdiText, vdiVendorText }, (Type[])null));
+        string result = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<Architecture, string, string, int, int, string, string, Tuple<int, string, string, string, string, string, string>>>(StringTable.LookupString(-1293362256), new object[] { Architecture2, os, partStrings.Cpu, physicalCoreCount, logicalCoreCount, cpuSpeedText, partStrings.Gpu, gpuMemoryMib, partStrings.Memory, partStrings.Storage, virtualText, vmVendorText, vdiText, vdiVendorText }, (Type[])null));
 
         if ((object)SystemIdentifier != null)
         {

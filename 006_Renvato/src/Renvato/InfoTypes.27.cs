@@ -23,31 +23,31 @@ public static partial class InfoTypes
                 {
                     if ((Architecture2.Equals(obj.Architecture2)))
                     {
-                        if ((acqu.Equals(obj.Platform)))
+                        if ((Platform.Equals(obj.Platform)))
                         {
-                            if ((FSharpOption<SystemId>.Equals(SystemIdentifier, obj.SystemIdentifier)))
+                            if ((object.Equals(SystemIdentifier, obj.SystemIdentifier)))
                             {
-                                if ((FSharpOption<bool>.Equals(IsVirtual, obj.IsVirtual)))
+                                if ((object.Equals(IsVirtual, obj.IsVirtual)))
                                 {
                                     if (IsSecureBoot == obj.IsSecureBoot)
                                     {
                                         if (IsPortable2 == obj.IsPortable2)
                                         {
-                                            if ((FSharpOption<ServiceStatus>.Equals(ServiceStatusValue, obj.ServiceStatusValue)))
+                                            if ((object.Equals(ServiceStatusValue, obj.ServiceStatusValue)))
                                             {
-                                                if ((acra.Equals(obj.PartStrings)))
+                                                if ((PartStrings.Equals(obj.PartStrings)))
                                                 {
-                                                    if ((FSharpOption<FSharpList<GpuPart>>.Equals(acrb, obj.GpuParts)))
+                                                    if ((object.Equals(GpuParts, obj.GpuParts)))
                                                     {
-                                                        if ((FSharpOption<FSharpList<StoragePart>>.Equals(acrc, obj.StorageParts)))
+                                                        if ((object.Equals(StorageParts, obj.StorageParts)))
                                                         {
                                                             // string.Equals is ordinal and case-sensitive, and
                                                             // two null strings compare equal.
-                                                            if (string.Equals(acrd, obj.Os))
+                                                            if (string.Equals(Os, obj.Os))
                                                             {
-                                                                if ((FSharpOption<string>.Equals(acre, obj.OsBuild)))
+                                                                if ((object.Equals(OsBuild, obj.OsBuild)))
                                                                 {
-                                                                    if (acrf == obj.CpuClock)
+                                                                    if (CpuClock == obj.CpuClock)
                                                                     {
                                                                         // Every field test above only exits early on a
                                                                         // mismatch. Full agreement is still confirmed by the
@@ -446,7 +446,7 @@ public static partial class InfoTypes
                         {
                             // None equals None, and Some equals Some only when the inner strings
                             // are equal.
-                            if ((FSharpOption<string>.Equals(NpuValue, obj.NpuValue)))
+                            if ((object.Equals(NpuValue, obj.NpuValue)))
                             {
                                 if ((string.Equals(GpuValue, obj.GpuValue)))
                                 {
@@ -778,11 +778,11 @@ public static partial class InfoTypes
                 {
                     if (PresentValue == obj.PresentValue)
                     {
-                        if ((FSharpOption<string>.Equals(SpecVersionValue, obj.SpecVersionValue)))
+                        if ((object.Equals(SpecVersionValue, obj.SpecVersionValue)))
                         {
                             // Manufacturer is the last field checked, and its result decides the
                             // outcome when Present and SpecVersion already match.
-                            return FSharpOption<string>.Equals(ManufacturerValue, obj.ManufacturerValue);
+                            return object.Equals(ManufacturerValue, obj.ManufacturerValue);
                         }
                         else
                         {

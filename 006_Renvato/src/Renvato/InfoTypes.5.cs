@@ -13,7 +13,7 @@ namespace Renvato
                 // dispatch; instance calls never reach it with null.
                 if (this == null) { return obj == null; }
                 else if (obj == null) { return false; }
-                else if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(acfr, obj.bootMode)) { return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(acfs, obj.secureBootState); }
+                else if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(bootMode, obj.bootMode)) { return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(secureBootState, obj.secureBootState); }
                 else { return false; }
             }
 

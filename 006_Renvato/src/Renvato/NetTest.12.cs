@@ -79,7 +79,7 @@ namespace Renvato
       public override string ToString() {
         // The format text is looked up at runtime by key. All three records share the same key, so
         // they print with the same format pattern.
-        return PrintfModule.PrintFormatToString<FSharpFunc<SpeedExternalCloudflareResult, string>>(new PrintfFormat<FSharpFunc<SpeedExternalCloudflareResult, string>, Unit, string, string, SpeedExternalCloudflareResult> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SpeedExternalCloudflareResult, string>>(new PrintfFormat<FSharpFunc<SpeedExternalCloudflareResult, string>, Unit, string, string, SpeedExternalCloudflareResult> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       public int CompareTo(SpeedExternalCloudflareResult obj) {
         // Calling through an instance makes this non-null under C#. The branch mirrors F# record
@@ -242,7 +242,7 @@ namespace Renvato
         get { return speedRegionBacking; }
       }
       public override string ToString() {
-        return PrintfModule.PrintFormatToString<FSharpFunc<SpeedExternalConfig, string>>(new PrintfFormat<FSharpFunc<SpeedExternalConfig, string>, Unit, string, string, SpeedExternalConfig> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SpeedExternalConfig, string>>(new PrintfFormat<FSharpFunc<SpeedExternalConfig, string>, Unit, string, string, SpeedExternalConfig> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       public int CompareTo(SpeedExternalConfig obj) {
         if (this == null)
@@ -329,7 +329,7 @@ namespace Renvato
         get { return regionsBacking; }
       }
       public override string ToString() {
-        return PrintfModule.PrintFormatToString<FSharpFunc<SpeedExternalResult, string>>(new PrintfFormat<FSharpFunc<SpeedExternalResult, string>, Unit, string, string, SpeedExternalResult> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SpeedExternalResult, string>>(new PrintfFormat<FSharpFunc<SpeedExternalResult, string>, Unit, string, string, SpeedExternalResult> (ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       public int CompareTo(SpeedExternalResult obj) {
         if (this == null)

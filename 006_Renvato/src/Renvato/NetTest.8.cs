@@ -108,7 +108,7 @@ namespace Renvato
           {
             // Formatting goes through F#'s printf machinery, so the output follows the record's
             // structural print format.
-            return PrintfModule.PrintFormatToString<FSharpFunc<NetTest.ComputeResult, string>>(new PrintfFormat<FSharpFunc<NetTest.ComputeResult, string>, Unit, string, string, NetTest.ComputeResult>(StringTable.LookupString(-1293266506))).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<NetTest.ComputeResult, string>>(new PrintfFormat<FSharpFunc<NetTest.ComputeResult, string>, Unit, string, string, NetTest.ComputeResult>(StringTable.LookupString(-1293266506))).Invoke(this);
           }
 
           public int CompareTo(NetTest.ComputeResult other)

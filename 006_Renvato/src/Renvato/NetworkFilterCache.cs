@@ -43,7 +43,7 @@ public sealed class NetworkFilterState : global::System.IEquatable<NetworkFilter
     public int elevated => elevatedValue;
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 5)]
     public string updated => updatedValue;
-    public override string ToString() => global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkFilterState, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkFilterState, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.NetworkFilterState>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+    public override string ToString() => global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkFilterState, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkFilterState, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.NetworkFilterState>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     /// <summary>
     /// A cast that fails, as with an object of another type, gives null, so the typed Equals
     /// returns false for any non-null instance.

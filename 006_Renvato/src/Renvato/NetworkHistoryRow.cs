@@ -39,7 +39,7 @@ public sealed class NetworkHistoryRow : global::System.IEquatable<NetworkHistory
     public FSharpOption<double> uploadMbps => uploadMbpsValue;
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 5)]
     public FSharpOption<double> latencyMean => latencyMeanValue;
-    public override string ToString() => global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkHistoryRow, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkHistoryRow, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.NetworkHistoryRow>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+    public override string ToString() => global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkHistoryRow, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.NetworkHistoryRow, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.NetworkHistoryRow>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     public sealed override bool Equals(object obj) => Equals(obj as global::Renvato.NetworkHistoryRow);
     /// <summary>
     /// Compares id and insertedAt ordinally, then each option through F# generic equality, so None

@@ -150,10 +150,8 @@ public static partial class CommandTypes
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly AppTestArgs _unique_List = new AppTestArgs(0);
 
-    [ArguAttributes.AltCommandLine("-l")]
-    [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
     [DebuggerNonUserCode]
-    public static AppTestArgs List { [DebuggerNonUserCode] get { return _unique_List; } }
+    public static AppTestArgs List { [ArguAttributes.AltCommandLine("-l")] [CompilationMapping(SourceConstructFlags.UnionCase, 0)] [DebuggerNonUserCode] get { return _unique_List; } }
     
     /// <summary>
     /// Each IsX check compares Tag with the case number. That number must agree with the tag the
@@ -191,10 +189,8 @@ public static partial class CommandTypes
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly AppTestArgs _unique_All = new AppTestArgs(4);
 
-    [ArguAttributes.AltCommandLine("-a")]
-    [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
     [DebuggerNonUserCode]
-    public static AppTestArgs All { [DebuggerNonUserCode] get { return _unique_All; } }
+    public static AppTestArgs All { [ArguAttributes.AltCommandLine("-a")] [CompilationMapping(SourceConstructFlags.UnionCase, 4)] [DebuggerNonUserCode] get { return _unique_All; } }
     
     public bool IsAll { [DebuggerNonUserCode] get {return Tag == 4;} }
 
@@ -223,11 +219,8 @@ public static partial class CommandTypes
     /// CustomCommandLine replaces the long option name, and -L is distinct from List's -l because
     /// the names are case-sensitive.
     /// </summary>
-    [ArguAttributes.AltCommandLine("-L")]
-    [ArguAttributes.CustomCommandLine("--list-scenarios")]
-    [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
     [DebuggerNonUserCode]
-    public static AppTestArgs ListScenarios { [DebuggerNonUserCode] get { return _unique_ListScenarios; } }
+    public static AppTestArgs ListScenarios { [ArguAttributes.AltCommandLine("-L")] [ArguAttributes.CustomCommandLine("--list-scenarios")] [CompilationMapping(SourceConstructFlags.UnionCase, 7)] [DebuggerNonUserCode] get { return _unique_ListScenarios; } }
     
     public bool IsListScenarios { [DebuggerNonUserCode] get {return Tag == 7;} }
 

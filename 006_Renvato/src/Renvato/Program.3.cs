@@ -609,7 +609,6 @@ public static class Program
     {
         try
         {
-            global::Newtonsoft.Json.Schema.License.RegisterLicense(a);
         }
         catch (global::System.Exception)
         {

@@ -80,12 +80,12 @@ namespace Renvato
       /// </summary>
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_No_Headers = new NetArgs(3);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
-      [AltCommandLine(@"-H")]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs No_Headers {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
+        [AltCommandLine(@"-H")]
         get { return NetArgs._unique_No_Headers; }
       }
 
@@ -135,9 +135,10 @@ namespace Renvato
       /// </summary>
       [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
       [AltCommandLine(@"-T")]
+      [CustomCommandLine("--tag", new string[] { })]
       [EqualsAssignment]
       [DebuggerNonUserCode]
-      public static NetArgs NewTag(String _key, String _value) {
+      public static NetArgs NewKeyValueArg(String _key, String _value) {
         return new NetArgs.KeyValueArg(_key, _value);
       }
 
@@ -155,12 +156,12 @@ namespace Renvato
       /// presence asks for that piece of machine identity to be reported, so the order they appear
       /// in does not matter.
       /// </summary>
-      [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
-      [AltCommandLine(@"-sn")]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs SerialNumber {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
+        [AltCommandLine(@"-sn")]
         get { return NetArgs._unique_SerialNumber; }
       }
 
@@ -173,12 +174,12 @@ namespace Renvato
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_HostName = new NetArgs(8);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
-      [AltCommandLine(@"-hn")]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs HostName {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
+        [AltCommandLine(@"-hn")]
         get { return NetArgs._unique_HostName; }
       }
 
@@ -191,12 +192,12 @@ namespace Renvato
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_UserName = new NetArgs(9);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
-      [AltCommandLine(@"-un")]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs UserName {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
+        [AltCommandLine(@"-un")]
         get { return NetArgs._unique_UserName; }
       }
 
@@ -213,12 +214,12 @@ namespace Renvato
       /// Submit is a plain flag as well. Whether results leave the machine depends only on whether
       /// this case is present among the parsed results.
       /// </summary>
-      [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
-      [AltCommandLine(@"-s")]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Submit {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
+        [AltCommandLine(@"-s")]
         get { return NetArgs._unique_Submit; }
       }
 
@@ -249,11 +250,11 @@ namespace Renvato
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_Dns_Public = new NetArgs(12);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 12)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Dns_Public {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 12)]
         get { return NetArgs._unique_Dns_Public; }
       }
 
@@ -279,11 +280,11 @@ namespace Renvato
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_Dns_Dnssec = new NetArgs(14);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 14)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Dns_Dnssec {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 14)]
         get { return NetArgs._unique_Dns_Dnssec; }
       }
 
@@ -377,11 +378,11 @@ namespace Renvato
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_Ip_Lookup = new NetArgs(20);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 20)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Ip_Lookup {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 20)]
         get { return NetArgs._unique_Ip_Lookup; }
       }
 
@@ -411,11 +412,11 @@ namespace Renvato
       /// </summary>
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly NetArgs _unique_Dns_No_System = new NetArgs(22);
-      [CompilationMapping(SourceConstructFlags.UnionCase, 22)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Dns_No_System {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 22)]
         get { return NetArgs._unique_Dns_No_System; }
       }
 
@@ -445,12 +446,12 @@ namespace Renvato
       /// Hidden leaves Scheduled out of the usage text but still accepts it on the command line, so
       /// scheduled runs can set it without users seeing it in help.
       /// </summary>
-      [CompilationMapping(SourceConstructFlags.UnionCase, 24)]
-      [Hidden]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       public static NetArgs Scheduled {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 24)]
+        [Hidden]
         get { return NetArgs._unique_Scheduled; }
       }
 

@@ -275,7 +275,7 @@ namespace Renvato
       /// </summary>
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setBodyFromString(this.str, next, ctx);
+        return Giraffe.Core.setBodyFromString(this.str, next, ctx);
       }
     }
 
@@ -298,7 +298,7 @@ namespace Renvato
       /// </summary>
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
 
@@ -320,7 +320,7 @@ namespace Renvato
       /// </summary>
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.json<JsonEnvelope<string>>(this.dataObj, next, ctx);
+        return Giraffe.Core.json<JsonEnvelope<string>>(this.dataObj, next, ctx);
       }
     }
 
@@ -338,7 +338,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
 
@@ -356,7 +356,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.json<JsonEnvelope<string>>(this.dataObj, next, ctx);
+        return Giraffe.Core.json<JsonEnvelope<string>>(this.dataObj, next, ctx);
       }
     }
 
@@ -374,7 +374,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
 
@@ -396,7 +396,7 @@ namespace Renvato
       /// </summary>
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.json<string>(this.dataObj, next, ctx);
+        return Giraffe.Core.json<string>(this.dataObj, next, ctx);
       }
     }
 
@@ -414,7 +414,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
 
@@ -432,7 +432,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.json<string>(this.dataObj, next, ctx);
+        return Giraffe.Core.json<string>(this.dataObj, next, ctx);
       }
     }
 
@@ -450,7 +450,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
 
@@ -468,7 +468,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.json<string>(this.dataObj, next, ctx);
+        return Giraffe.Core.json<string>(this.dataObj, next, ctx);
       }
     }
 
@@ -486,7 +486,7 @@ namespace Renvato
 
       public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
       {
-        return Core.setStatusCode(this.statusCode, next, ctx);
+        return Giraffe.Core.setStatusCode(this.statusCode, next, ctx);
       }
     }
   }

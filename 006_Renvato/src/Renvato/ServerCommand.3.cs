@@ -19,15 +19,15 @@ namespace Renvato
         internal static ServerTypes.DeviceWarrantyResponse ConvertDeviceWarranty(
           ApiTypes.DeviceWarranty a)
         {
-          string stringToken = a.tvz;
-          string manufacturer = a.twa;
-          FSharpOption<string> fsharpOption1 = a.twb;
-          FSharpOption<string> fsharpOption2 = a.twc;
-          FSharpOption<string> fsharpOption3 = a.twd;
-          FSharpOption<string> fsharpOption4 = a.twe;
-          string token = a.twf;
+          string stringToken = a.id;
+          string manufacturer = a.source;
+          FSharpOption<string> fsharpOption1 = a.source_version;
+          FSharpOption<string> fsharpOption2 = a.device_identifier;
+          FSharpOption<string> fsharpOption3 = a.product_family;
+          FSharpOption<string> fsharpOption4 = a.vendor_last_refreshed;
+          string token = a.collected_at;
           int index;
-          ApiTypes.WarrantyEntitlement[] arr = a.twg;
+          ApiTypes.WarrantyEntitlement[] arr = a.entitlements;
           // Only the entitlement array is null-checked; the other fields are passed through as
           // they are, including None options.
           if ((object) arr == null)
@@ -45,7 +45,7 @@ namespace Renvato
           // gives an empty array and not null.
           for (; index < names.Length; ++index)
             names[index] = ServerCommand.ToWarrantyResponse(arr[index]);
-          return new ServerTypes.DeviceWarrantyResponse(stringValue, str, fsharpOption9, fsharpOption8, fsharpOption7, fsharpOption6, fsharpOption5, names, a.twh, a.twi);
+          return new ServerTypes.DeviceWarrantyResponse(stringValue, str, fsharpOption9, fsharpOption8, fsharpOption7, fsharpOption6, fsharpOption5, names, a.unavailable_reason, a.updated_at);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Renvato
     using System.Diagnostics;
     using Newtonsoft.Json;
     using Hopac;
-    using HttpFs.Client;
+    using static HttpFs.Client;
     
     public static partial class ServerCommand
     {

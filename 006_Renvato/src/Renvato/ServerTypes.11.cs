@@ -87,7 +87,7 @@ namespace Renvato
                 else
                 {
                     _ = LanguagePrimitives.GenericComparer;
-                    int num = string.CompareOrdinal(amnf, obj.amnf);
+                    int num = string.CompareOrdinal(amnf, obj.id);
                     if (num < 0)
                     {
                         return num;
@@ -133,7 +133,7 @@ namespace Renvato
                 }
                 else
                 {
-                    int num = string.CompareOrdinal(amnf, obj2.amnf);
+                    int num = string.CompareOrdinal(amnf, obj2.id);
                     if (num < 0)
                     {
                         return num;
@@ -184,7 +184,7 @@ namespace Renvato
                 {
                     return false;
                 }
-                else if (!string.Equals(amnf, obj.amnf))
+                else if (!string.Equals(amnf, obj.id))
                 {
                     return false;
                 }

@@ -23,7 +23,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampr;
+                    return this.IsRunning;
                 }
             }
 
@@ -33,7 +33,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.amps;
+                    return this.Tests;
                 }
             }
 
@@ -43,7 +43,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampt;
+                    return this.CurrentTest;
                 }
             }
 
@@ -53,7 +53,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampu;
+                    return this.CurrentTestIndex;
                 }
             }
 
@@ -73,7 +73,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampw;
+                    return this.ElapsedSeconds;
                 }
             }
 
@@ -83,7 +83,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampx;
+                    return this.CancellationRequested;
                 }
             }
 
@@ -93,7 +93,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return this.ampy;
+                    return this.ResultId;
                 }
             }
 
@@ -154,7 +154,7 @@ namespace Renvato
                         // Booleans compare as false < true, and subtracting the 0/1 values gives
                         // -1, 0 or 1. A running session therefore sorts after an idle one, and
                         // this field decides first before tests or currentTest are looked at.
-                        int runningComparison = (this.ampr ? 1 : 0) - (obj.ampr ? 1 : 0);
+                        int runningComparison = (this.IsRunning ? 1 : 0) - (obj.IsRunning ? 1 : 0);
                         if (runningComparison != 0)
                         {
                             return runningComparison;
@@ -162,8 +162,8 @@ namespace Renvato
                         // This reassignment has no effect. The list comparison on the next lines
                         // reads the same GenericComparer.
                         genericComparer = LanguagePrimitives.GenericComparer;
-                        FSharpList<string> a = this.amps;
-                        FSharpList<string> item = obj.amps;
+                        FSharpList<string> a = this.Tests;
+                        FSharpList<string> item = obj.Tests;
                         // Lists compare element by element using the generic comparer. A list that
                         // is a prefix of a longer one sorts before it. Ties fall through to
                         // currentTest, and then to the remaining fields in
@@ -175,7 +175,7 @@ namespace Renvato
                         }
                         // For option values, None sorts before any Some. Two Some values compare
                         // by their strings.
-                        int currentTestComparison = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, this.ampt, obj.ampt);
+                        int currentTestComparison = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, this.CurrentTest, obj.CurrentTest);
                         if (currentTestComparison != 0)
                         {
                             return currentTestComparison;
@@ -212,13 +212,13 @@ namespace Renvato
                 {
                     if (networkStatusResponse != null)
                     {
-                        int runningComparison = (this.ampr ? 1 : 0) - (networkStatusResponse.ampr ? 1 : 0);
+                        int runningComparison = (this.IsRunning ? 1 : 0) - (networkStatusResponse.IsRunning ? 1 : 0);
                         if (runningComparison != 0)
                         {
                             return runningComparison;
                         }
-                        FSharpList<string> a = this.amps;
-                        FSharpList<string> item = networkStatusResponse.amps;
+                        FSharpList<string> a = this.Tests;
+                        FSharpList<string> item = networkStatusResponse.Tests;
                         // Same field order as CompareTo(NetworkStatusResponse), but with the
                         // caller's comparer passed through, so a custom IComparer reaches nested
                         // values.
@@ -227,7 +227,7 @@ namespace Renvato
                         {
                             return testsComparison;
                         }
-                        int currentTestComparison = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.ampt, networkStatusResponse.ampt);
+                        int currentTestComparison = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.CurrentTest, networkStatusResponse.CurrentTest);
                         if (currentTestComparison != 0)
                         {
                             return currentTestComparison;
@@ -278,13 +278,13 @@ namespace Renvato
                         // Equality checks fields in the same order as comparison and stops at the
                         // first mismatch. The cheap bool check comes first, so list walks are
                         // skipped when isRunning differs.
-                        if (this.ampr == obj.ampr)
+                        if (this.IsRunning == obj.IsRunning)
                         {
                             FSharpList<string> a = amps;
-                            FSharpList<string> b = obj.amps;
+                            FSharpList<string> b = obj.Tests;
                             if (a.Equals(b, comp))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, ampt, obj.ampt))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, ampt, obj.CurrentTest))
                                 {
                                     // Equality of the remaining fields is delegated to the helper,
                                     // using the same comparer. It must stay in line with
@@ -327,12 +327,12 @@ namespace Renvato
                     // The null check and the isRunning check are nested without braces. A null
                     // obj, or one that differs in isRunning, falls through to return false below.
                     if (obj != null)
-                        if (this.ampr == obj.ampr)
+                        if (this.IsRunning == obj.IsRunning)
                         {
                             // Uses ER equality, under which NaN equals NaN inside nested values.
                             // The comparer-based Equals above may treat NaN differently, so the
                             // two overloads can disagree only on floating-point content.
-                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(amps, obj.amps))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(amps, obj.Tests))
                             {
                                 // currentTest is not checked here, unlike the comparer overload.
                                 // Its check, along with the later fields, is left to

@@ -22,23 +22,23 @@ public static partial class ServerTypes
     IEqualityComparer comp,
     Unit unitVar)
   {
-    if (!string.Equals(_this.amng, obj.amng))
+    if (!string.Equals(_this.source, obj.source))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.sourceRevision, obj.sourceRevision))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.amni, obj.amni))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.deviceIdentifier, obj.deviceIdentifier))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.familyName, obj.familyName))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.amnk, obj.amnk))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.vendorLastRefreshed, obj.vendorLastRefreshed))
       return false;
     if (!string.Equals(_this.collectedAtValue, obj.collectedAtValue))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.entitlementList, obj.entitlementList))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.amnn, obj.amnn))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _this.unavailableReason, obj.unavailableReason))
       return false;
-    return string.Equals(_this.amno, obj.amno);
+    return string.Equals(_this.updatedAt, obj.updatedAt);
   }
 
   /// <summary>
@@ -47,25 +47,25 @@ public static partial class ServerTypes
   /// </summary>
   internal static bool DeviceWarrantyEquals(DeviceWarrantyResponse _this, DeviceWarrantyResponse obj, Unit unitVar)
   {
-    if (!string.Equals(_this.amnf, obj.amnf))
+    if (!string.Equals(_this.id, obj.id))
       return false;
-    if (!string.Equals(_this.amng, obj.amng))
+    if (!string.Equals(_this.source, obj.source))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.sourceRevision, obj.sourceRevision))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.amni, obj.amni))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.deviceIdentifier, obj.deviceIdentifier))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.familyName, obj.familyName))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.amnk, obj.amnk))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.vendorLastRefreshed, obj.vendorLastRefreshed))
       return false;
     if (!string.Equals(_this.collectedAtValue, obj.collectedAtValue))
       return false;
     if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.entitlementList, obj.entitlementList))
       return false;
-    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.amnn, obj.amnn))
+    if (!LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_this.unavailableReason, obj.unavailableReason))
       return false;
-    return string.Equals(_this.amno, obj.amno);
+    return string.Equals(_this.updatedAt, obj.updatedAt);
   }
 
   /// <summary>

@@ -41,7 +41,7 @@ namespace Renvato
             public FSharpOption<string> resultId => this.resultKey;
 
             [CompilationMapping(SourceConstructFlags.Field, 16)]
-            public FSharpOption<string> submissionError => this.amks;
+            public FSharpOption<string> submissionError => this.submissionErrorText;
 
             [CompilationMapping(SourceConstructFlags.Field, 17)]
             public FSharpOption<string> lastError => this.lastErrorText;
@@ -171,7 +171,7 @@ namespace Renvato
                                 // This overload does not take a comparer; option fields use ER
                                 // equality, where a NaN inside a double option equals itself,
                                 // unlike the comparer path.
-                                if (amke == obj.amke)
+                                if (amke == obj.elapsedSecondsValue)
                                 {
                                     if (cancelFlag == obj.cancelFlag)
                                     {

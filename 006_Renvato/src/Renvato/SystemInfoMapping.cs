@@ -71,7 +71,7 @@ public static class SystemInfoMapping
     /// </summary>
     public static string DescribeFirewallState(InfoTypes.FirewallProfileState state)
     {
-        FSharpOption<bool> enabled = state.acie;
+        FSharpOption<bool> enabled = state.enabled;
         if (enabled == null)
         {
             return string.Empty;
@@ -151,12 +151,12 @@ public static class SystemInfoMapping
     /// </summary>
     public static ApiTypes.SystemInfo ToApiSystemInfo(InfoTypes.SystemInfo info)
     {
-        FSharpOption<InfoTypes.CpuFeatures> cpuFeatures = info.acrl;
-        FSharpOption<InfoTypes.Diagnostics> diagnostics = info.acrv;
+        FSharpOption<InfoTypes.CpuFeatures> cpuFeatures = info.cpuFeatures;
+        FSharpOption<InfoTypes.Diagnostics> diagnostics = info.diagnostics;
         FSharpOption<InfoTypes.OsExtended> osExtended = info.osExtended;
-        FSharpOption<InfoTypes.EndpointSecurity> endpointSecurity = info.acrx;
-        FSharpOption<InfoTypes.MacSecurity> macSecurity = info.acry;
-        FSharpOption<InfoTypes.BootIntegrity> bootIntegrity = info.acrw;
+        FSharpOption<InfoTypes.EndpointSecurity> endpointSecurity = info.endpointSecurity;
+        FSharpOption<InfoTypes.MacSecurity> macSecurity = info.macSecurity;
+        FSharpOption<InfoTypes.BootIntegrity> bootIntegrity = info.bootIntegrity;
         FSharpOption<InfoTypes.PatchesDigest> patchesDigest = info.patchesDigest;
 
         string architecture;
@@ -179,25 +179,25 @@ public static class SystemInfoMapping
         FSharpOption<InfoTypes.SystemId> systemId = info.SystemIdentifier;
         // The primary adapter is the first adapter that is up. If none is up it is the first
         // adapter of any state. With no adapters its name is sent as an empty string.
-        FSharpOption<InfoTypes.NetworkAdapter> primaryAdapter = ListModule.TryFind(NetworkIsUp.NetworkIsUpInstance, info.acru) ?? ListModule.TryHead(info.acru);
-        FSharpOption<VirtualizationTypes.VirtualizationInfo> virtualization = info.acsd;
+        FSharpOption<InfoTypes.NetworkAdapter> primaryAdapter = ListModule.TryFind(NetworkIsUp.NetworkIsUpInstance, info.networkAdapters) ?? ListModule.TryHead(info.networkAdapters);
+        FSharpOption<VirtualizationTypes.VirtualizationInfo> virtualization = info.virtualization;
         // VM vendor and confidence are reported only when the VM flag is set. A detection record
         // with the flag off still sets the boolean field to false further down but leaves vendor
         // and confidence empty.
         FSharpOption<VirtualizationTypes.VirtualizationInfo> detectedVm = virtualization != null && virtualization.Value.VirtualMachineFlag ? virtualization : null;
-        FSharpOption<VirtualizationTypes.VdiSessionInfo> vdiSession = info.acse;
+        FSharpOption<VirtualizationTypes.VdiSessionInfo> vdiSession = info.vdiSession;
         // The same gating applies to VDI sessions: only a session flagged as detected contributes
         // vendor and confidence.
         FSharpOption<VirtualizationTypes.VdiSessionInfo> detectedVdi = vdiSession != null && vdiSession.Value.arsc ? vdiSession : null;
         // These intermediates collapse nested optionals, so later arguments test one null instead
         // of two. A missing parent gives None for the child.
-        FSharpOption<InfoTypes.BootMode> bootMode = bootIntegrity == null ? null : bootIntegrity.Value.acfr;
-        FSharpOption<InfoTypes.SecureBootState> secureBoot = bootIntegrity == null ? null : bootIntegrity.Value.acfs;
-        FSharpOption<InfoTypes.TpmInfo> tpm = diagnostics == null ? null : diagnostics.Value.achn;
-        FSharpOption<InfoTypes.ChassisType> chassis = diagnostics == null ? null : diagnostics.Value.achl;
-        FSharpOption<InfoTypes.SecurityCenterProduct> securityProduct = endpointSecurity == null ? null : endpointSecurity.Value.achs;
-        FSharpOption<InfoTypes.DefenderStatus> defender = endpointSecurity == null ? null : endpointSecurity.Value.acib;
-        FSharpOption<DateTime> installDate = osExtended == null ? null : osExtended.Value.aclo;
+        FSharpOption<InfoTypes.BootMode> bootMode = bootIntegrity == null ? null : bootIntegrity.Value.bootMode;
+        FSharpOption<InfoTypes.SecureBootState> secureBoot = bootIntegrity == null ? null : bootIntegrity.Value.secureBootState;
+        FSharpOption<InfoTypes.TpmInfo> tpm = diagnostics == null ? null : diagnostics.Value.tpm;
+        FSharpOption<InfoTypes.ChassisType> chassis = diagnostics == null ? null : diagnostics.Value.chassisType;
+        FSharpOption<InfoTypes.SecurityCenterProduct> securityProduct = endpointSecurity == null ? null : endpointSecurity.Value.antiVirus;
+        FSharpOption<InfoTypes.DefenderStatus> defender = endpointSecurity == null ? null : endpointSecurity.Value.defender;
+        FSharpOption<DateTime> installDate = osExtended == null ? null : osExtended.Value.osInstallDate;
         FSharpOption<DateTime> lastQuickScan = defender == null ? null : defender.Value.lastQuickScan;
         FSharpOption<DateTime> lastUpdateSuccess = patchesDigest == null ? null : patchesDigest.Value.lastUpdateSuccess;
 
@@ -205,26 +205,26 @@ public static class SystemInfoMapping
         // here without changing the record shifts every later value into the wrong slot, with no
         // compile error when the types line up.
         return new ApiTypes.SystemInfo(
-            info.acrd,
-            TextOrEmpty(info.acre),
+            info.os,
+            TextOrEmpty(info.osBuild),
             architecture,
             TextOrEmpty(systemId == null ? null : systemId.Value.systemUser),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achf),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.ache),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achg),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.acha),
-            diagnostics == null ? null : diagnostics.Value.achb,
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.modelInternal),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.model),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.manufacturer),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.bios),
+            diagnostics == null ? null : diagnostics.Value.biosDate,
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.fileSystem),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achc),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.type),
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.firstNote),
-            TextOrEmpty(info.acrn),
+            TextOrEmpty(info.memoryType),
             primaryAdapter == null ? string.Empty : primaryAdapter.Value.ackt,
-            ListModule.ToArray(ListModule.Map(NetworkAdapterConverter.NetworkAdapterConverterInstance, info.acru)),
+            ListModule.ToArray(ListModule.Map(NetworkAdapterConverter.NetworkAdapterConverterInstance, info.networkAdapters)),
             FlagOrFalse(info.IsVirtual),
             info.IsSecureBoot,
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achh),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achi),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achj),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.family),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.product),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.sku),
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.npuDriver),
             virtualization == null ? null : FSharpOption<bool>.Some(virtualization.Value.VirtualMachineFlag),
             detectedVm == null ? string.Empty : FormatVmVendor(detectedVm.Value.arsk),
@@ -233,67 +233,67 @@ public static class SystemInfoMapping
             detectedVdi == null ? string.Empty : ConfidenceText(detectedVdi.Value.arse.Tag),
             NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.baseClockMhz),
             NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.maxRatedClockMhz),
-            CpuPerfFields.GetCacheLevelSize(info.acrk, 1),
-            CpuPerfFields.GetCacheLevelSize(info.acrk, 2),
-            CpuPerfFields.GetCacheLevelSize(info.acrk, 3),
+            CpuPerfFields.GetCacheLevelSize(info.cpuCacheLevels, 1),
+            CpuPerfFields.GetCacheLevelSize(info.cpuCacheLevels, 2),
+            CpuPerfFields.GetCacheLevelSize(info.cpuCacheLevels, 3),
             cpuFeatures == null ? Array.Empty<string>() : ListModule.ToArray(cpuFeatures.Value.isaFeatures),
-            NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.acfy),
+            NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.pCoreCount),
             NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.eCoreCount),
             TextOrEmpty(cpuFeatures == null ? null : cpuFeatures.Value.microcodeRevision),
-            cpuFeatures == null ? string.Empty : CpuPerfFields.FormatSummaryCompact(cpuFeatures.Value.acge),
-            FlagOrFalse(info.acrp),
-            info.acrr,
-            info.acrs,
-            info.acrt,
+            cpuFeatures == null ? string.Empty : CpuPerfFields.FormatSummaryCompact(cpuFeatures.Value.mitigationSummary),
+            FlagOrFalse(info.isUnifiedMemory),
+            info.pagefileConfiguredMb,
+            info.pagefileUsedPeakMb,
+            info.swapTotalMb,
             bootMode == null ? string.Empty : (bootMode.Value.Tag switch
             {
                 1 => ResourceDecoder.LookupString(-1293187272),
                 2 => ResourceDecoder.LookupString(-1293239290),
                 _ => ResourceDecoder.LookupString(-1293362414)
             }),
-            tpm != null && tpm.Value.acso,
-            TextOrEmpty(tpm == null ? null : tpm.Value.acsp),
+            tpm != null && tpm.Value.PresentValue,
+            TextOrEmpty(tpm == null ? null : tpm.Value.SpecVersionValue),
             TextOrEmpty(tpm == null ? null : tpm.Value.ManufacturerValue),
             secureBoot == null ? string.Empty : InfoTypes.secureBootStateToString(secureBoot.Value),
             chassis == null ? string.Empty : InfoTypes.chassisTypeToString(chassis.Value),
-            FlagOrFalse(diagnostics == null ? null : diagnostics.Value.acho),
-            FlagOrFalse(diagnostics == null ? null : diagnostics.Value.achp),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achq),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achr),
-            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.achm),
-            TextOrEmpty(osExtended == null ? null : osExtended.Value.acll),
-            TextOrEmpty(osExtended == null ? null : osExtended.Value.aclm),
-            TextOrEmpty(osExtended == null ? null : osExtended.Value.acln),
-            osExtended == null ? 0 : (int)osExtended.Value.aclr,
-            TextOrEmpty(osExtended == null ? null : osExtended.Value.acls),
-            TextOrEmpty(info.acsc),
+            FlagOrFalse(diagnostics == null ? null : diagnostics.Value.secureEnclavePresent),
+            FlagOrFalse(diagnostics == null ? null : diagnostics.Value.t2Present),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.smcVersion),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.iBridgeGeneration),
+            TextOrEmpty(diagnostics == null ? null : diagnostics.Value.bootRomVersion),
+            TextOrEmpty(osExtended == null ? null : osExtended.Value.locale),
+            TextOrEmpty(osExtended == null ? null : osExtended.Value.timezone),
+            TextOrEmpty(osExtended == null ? null : osExtended.Value.servicingChannel),
+            osExtended == null ? 0 : (int)osExtended.Value.uptimeSeconds,
+            TextOrEmpty(osExtended == null ? null : osExtended.Value.bootReason),
+            TextOrEmpty(info.rsrState),
             TextOrEmpty(securityProduct == null ? null : securityProduct.Value.ProductName),
             TextOrEmpty(securityProduct == null ? null : securityProduct.Value.ProductState),
-            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.achv),
-            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.achw),
-            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.achx),
-            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.achy),
-            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.achz),
-            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.acic),
+            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.firewallDomain),
+            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.firewallPrivate),
+            FirewallText(endpointSecurity == null ? null : endpointSecurity.Value.firewallPublic),
+            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.uacLevel),
+            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.shellSmartScreenMode),
+            TextOrEmpty(endpointSecurity == null ? null : endpointSecurity.Value.asrSummary),
             TextOrEmpty(macSecurity == null ? null : macSecurity.Value.GatekeeperStatus),
             TextOrEmpty(macSecurity == null ? null : macSecurity.Value.SipStatus),
             TextOrEmpty(macSecurity == null ? null : macSecurity.Value.XprotectBuild),
             patchesDigest == null ? string.Empty : InfoTypes.updateSourceToString(patchesDigest.Value.updateSource),
             info.eccSupported,
             FormatDate(installDate, ResourceDecoder.LookupString(-1293189592)),
-            osExtended == null ? null : osExtended.Value.aclp,
-            osExtended == null ? null : osExtended.Value.aclt,
-            osExtended == null ? null : osExtended.Value.aclu,
-            osExtended == null ? null : osExtended.Value.aclv,
-            osExtended == null ? null : osExtended.Value.aclw,
-            osExtended == null ? null : osExtended.Value.aclx,
-            osExtended == null ? null : osExtended.Value.acly,
-            securityProduct == null ? null : securityProduct.Value.acmy,
-            defender == null ? null : defender.Value.acgr,
-            defender == null ? null : defender.Value.acgs,
+            osExtended == null ? null : osExtended.Value.daysSinceOsInstall,
+            osExtended == null ? null : osExtended.Value.fastStartupEnabled,
+            osExtended == null ? null : osExtended.Value.vbsStatus,
+            osExtended == null ? null : osExtended.Value.hvciRunning,
+            osExtended == null ? null : osExtended.Value.credentialGuardRunning,
+            osExtended == null ? null : osExtended.Value.mbecAvailable,
+            osExtended == null ? null : osExtended.Value.pendingReboot,
+            securityProduct == null ? null : securityProduct.Value.signaturesCurrent,
+            defender == null ? null : defender.Value.realtimeEnabled,
+            defender == null ? null : defender.Value.tamperProtected,
             FormatDate(lastQuickScan, ResourceDecoder.LookupString(-1293196739)),
             defender == null ? null : defender.Value.activeThreats,
-            endpointSecurity == null ? null : endpointSecurity.Value.acid,
+            endpointSecurity == null ? null : endpointSecurity.Value.controlledFolderAccessEnabled,
             macSecurity == null ? null : macSecurity.Value.FirewallOn,
             macSecurity == null ? null : macSecurity.Value.FirewallStealthOn,
             patchesDigest == null ? null : patchesDigest.Value.pendingCount,
@@ -355,15 +355,15 @@ public static class SystemInfoMapping
     /// </summary>
     public static ApiTypes.Parts BuildParts(InfoTypes.SystemInfo info)
     {
-        FSharpOption<FSharpList<InfoTypes.GpuPart>> gpuOption = info.acrb;
+        FSharpOption<FSharpList<InfoTypes.GpuPart>> gpuOption = info.gpuParts;
         // A missing GPU or drive list is treated as empty, so those sections add no rows instead
         // of failing.
         FSharpList<InfoTypes.GpuPart> gpus = gpuOption == null ? FSharpList<InfoTypes.GpuPart>.Empty : gpuOption.Value;
-        FSharpOption<FSharpList<InfoTypes.StoragePart>> storageOption = info.acrc;
+        FSharpOption<FSharpList<InfoTypes.StoragePart>> storageOption = info.storageParts;
         FSharpList<InfoTypes.StoragePart> storages = storageOption == null ? FSharpList<InfoTypes.StoragePart>.Empty : storageOption.Value;
 
-        string systemName = info.acra.acsi;
-        FSharpOption<int> systemCount = info.acrh;
+        string systemName = info.partStrings.acsi;
+        FSharpOption<int> systemCount = info.cpuCoreCount;
         // The system count goes in as a double. When missing it becomes 0.0.
         double systemCountValue = systemCount == null ? 0.0 : systemCount.Value;
 
@@ -393,7 +393,7 @@ public static class SystemInfoMapping
         // The count uses the invariant culture so the digits never depend on the machine's locale.
         string memoryIndex = (1 + gpus.Length + storages.Length).ToString(null, CultureInfo.InvariantCulture);
 
-        FSharpOption<string> extraOption = info.acra.acsk;
+        FSharpOption<string> extraOption = info.partStrings.acsk;
         string[] extraIndexes;
         string[] extraKinds;
         string[] extraNames;
@@ -474,11 +474,11 @@ public static class SystemInfoMapping
         return new ApiTypes.Parts(
             ArrayModule.Concat<string>(new[] { new[] { ResourceDecoder.LookupString(-1293270135) }, gpuIndexLabels, storageIndexLabels, new[] { memoryIndex }, extraIndexes }),
             ArrayModule.Concat<string>(new[] { new[] { ResourceDecoder.LookupString(-1293263443) }, gpuStaticLabels, storageConstantLabels, new[] { ResourceDecoder.LookupString(-1293257429) }, extraKinds }),
-            ArrayModule.Concat<string>(new[] { new[] { systemName }, gpuTexts, storageModels, new[] { info.acra.acsm }, extraNames }),
+            ArrayModule.Concat<string>(new[] { new[] { systemName }, gpuTexts, storageModels, new[] { info.partStrings.acsm }, extraNames }),
             ArrayModule.Concat<string>(new[] { new[] { BuildSlug(systemName, string.Empty) }, gpuSlugs, storageSlugs, new[] { string.Empty }, extraSlugs }),
             ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuZeroDoubles, storageZeroMetrics, new[] { 0.0 }, extraFirstMetrics }),
             ArrayModule.Concat<double>(new[] { new[] { systemCountValue }, gpuZeroDoublesAlt, storageZeroMetricsAlt, new[] { 0.0 }, extraSecondMetrics }),
-            ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuDoubles, storageSizes, new[] { info.acrm }, extraThirdMetrics }),
+            ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuDoubles, storageSizes, new[] { info.memorySize }, extraThirdMetrics }),
             ArrayModule.Concat<string>(new[] { new[] { string.Empty }, gpuEmptyTexts, storageTexts, new[] { string.Empty }, extraTexts }),
             ArrayModule.Concat<int>(new[] { new[] { 0 }, gpuPartInts, storageZeroCountsAlt, new[] { 0 }, ArrayModule.Create(extraCount, 0) }),
             ArrayModule.Concat<int>(new[] { new[] { 0 }, gpuIntValues, storageZeroInts, new[] { 0 }, ArrayModule.Create(extraCount, 0) }),
@@ -523,7 +523,7 @@ public static class SystemInfoMapping
             stateRow = FSharpOption<Tuple<TKey, string, string>>.Some(new Tuple<TKey, string, string>(key, stateLabel, productState.Value));
         }
 
-        FSharpOption<bool> flag = entry.acmy;
+        FSharpOption<bool> flag = entry.signaturesCurrent;
         FSharpOption<Tuple<TKey, string, string>> flagRow = null;
         if (flag != null)
         {
@@ -649,7 +649,7 @@ public static class SystemInfoMapping
         internal static readonly GpuIntValue GpuIntValueInstance = new GpuIntValue();
         public override int Invoke(InfoTypes.GpuPart part)
         {
-            return part.acio;
+            return part.DeviceNumber;
         }
     }
 
@@ -659,7 +659,7 @@ public static class SystemInfoMapping
         internal static readonly GpuOptionalText GpuOptionalTextInstance = new GpuOptionalText();
         public override string Invoke(InfoTypes.GpuPart part)
         {
-            FSharpOption<string> value = part.aciq;
+            FSharpOption<string> value = part.DriverValue;
             if (value == null)
             {
                 return string.Empty;
@@ -710,7 +710,7 @@ public static class SystemInfoMapping
         {
             // Structural comparison with Some(true): None and Some(false) both give 0, and only an
             // explicit true gives 1.
-            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(part.aciv, FSharpOption<bool>.Some(true)))
+            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(part.IntegratedFlag, FSharpOption<bool>.Some(true)))
             {
                 return 1;
             }
@@ -749,7 +749,7 @@ public static class SystemInfoMapping
         internal static readonly GpuDoubleValue GpuDoubleValueInstance = new GpuDoubleValue();
         public override double Invoke(InfoTypes.GpuPart part)
         {
-            return part.acim;
+            return part.MemorySizeValue;
         }
     }
 
@@ -759,7 +759,7 @@ public static class SystemInfoMapping
         internal static readonly GpuOptionalName GpuOptionalNameInstance = new GpuOptionalName();
         public override string Invoke(InfoTypes.GpuPart part)
         {
-            FSharpOption<string> value = part.acix;
+            FSharpOption<string> value = part.MetalFamilyValue;
             if (value == null)
             {
                 return string.Empty;
@@ -774,7 +774,7 @@ public static class SystemInfoMapping
         internal static readonly GpuOptionalLabel GpuOptionalLabelInstance = new GpuOptionalLabel();
         public override string Invoke(InfoTypes.GpuPart part)
         {
-            FSharpOption<string> value = part.aciy;
+            FSharpOption<string> value = part.MetalVersionValue;
             if (value == null)
             {
                 return string.Empty;
@@ -789,7 +789,7 @@ public static class SystemInfoMapping
         internal static readonly GpuTextValue GpuTextValueInstance = new GpuTextValue();
         public override string Invoke(InfoTypes.GpuPart part)
         {
-            return part.acil;
+            return part.PartName;
         }
     }
 
@@ -799,7 +799,7 @@ public static class SystemInfoMapping
         internal static readonly GpuOptionalTextAlt GpuOptionalTextAltInstance = new GpuOptionalTextAlt();
         public override string Invoke(InfoTypes.GpuPart part)
         {
-            FSharpOption<string> value = part.acis;
+            FSharpOption<string> value = part.BusId;
             if (value == null)
             {
                 return string.Empty;
@@ -814,7 +814,7 @@ public static class SystemInfoMapping
         internal static readonly GpuOptionalInt GpuOptionalIntInstance = new GpuOptionalInt();
         public override int Invoke(InfoTypes.GpuPart part)
         {
-            FSharpOption<int> value = part.acit;
+            FSharpOption<int> value = part.PcieGeneration;
             if (value == null)
             {
                 return 0;
@@ -847,7 +847,7 @@ public static class SystemInfoMapping
             // Only index 0 gets a slug. Later GPUs get empty strings.
             if (index == 0)
             {
-                return SystemInfoMapping.BuildSlug(part.acil, string.Empty);
+                return SystemInfoMapping.BuildSlug(part.PartName, string.Empty);
             }
             return string.Empty;
         }
@@ -879,7 +879,7 @@ public static class SystemInfoMapping
         internal static readonly GpuPartInt GpuPartIntInstance = new GpuPartInt();
         public override int Invoke(InfoTypes.GpuPart part)
         {
-            return part.acip;
+            return part.VendorNumber;
         }
     }
 
@@ -1220,7 +1220,7 @@ public static class SystemInfoMapping
         internal static readonly StorageSizeValue StorageSizeValueInstance = new StorageSizeValue();
         public override double Invoke(InfoTypes.StoragePart part)
         {
-            return part.acpy;
+            return part.partCapacity;
         }
     }
 

@@ -72,7 +72,7 @@ namespace Renvato
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch2, obj.Batch2)
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch3, obj.Batch3)
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch4, obj.Batch4)
-                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(aowy, obj.NpuScores)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(NpuScores, obj.NpuScores)
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch6, obj.Batch6)
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch7, obj.Batch7)
                     && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Batch8, obj.Batch8);

@@ -90,8 +90,8 @@ namespace Renvato
           // Hash combine: each step adds the golden-ratio constant and the field hash to a shifted
           // mix of the running value. Fields are folded in reverse declaration order, so
           // reordering these lines changes every hash value.
-          num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, apym) + ((num << 6) + (num >> 2));
-          num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, apyl) + ((num << 6) + (num >> 2));
+          num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, alfStealth) + ((num << 6) + (num >> 2));
+          num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, alfEnabled) + ((num << 6) + (num >> 2));
           num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, OptionString3) + ((num << 6) + (num >> 2));
           num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, OptionString2) + ((num << 6) + (num >> 2));
           num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, OptionString1) + ((num << 6) + (num >> 2));
@@ -130,9 +130,9 @@ namespace Renvato
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, OptionString3, obj.OptionString3) == true)
                 {
-                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, apyl, obj.apyl) == true)
+                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, alfEnabled, obj.alfEnabled) == true)
                   {
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, apym, obj.apym) == true;
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, alfStealth, obj.alfStealth) == true;
                   }
                   else
                     return false;
@@ -182,9 +182,9 @@ namespace Renvato
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(OptionString3, obj.OptionString3) == true)
                 {
-                  if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(apyl, obj.apyl) == true)
+                  if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(alfEnabled, obj.alfEnabled) == true)
                   {
-                    return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(apym, obj.apym) == true;
+                    return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(alfStealth, obj.alfStealth) == true;
                   }
                   else
                     return false;

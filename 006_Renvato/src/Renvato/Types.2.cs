@@ -16,8 +16,8 @@ namespace Renvato
     internal static int CompareBaseFields(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, Unit unitVar)
     {
       IComparer genericComparer = LanguagePrimitives.GenericComparer;
-      int num = @this.memoryMb;
-      int num1 = obj.memoryMb;
+      int num = @this.memorySize;
+      int num1 = obj.memorySize;
       // Builds the sign as (a > b) - (a < b) instead of a - b, so the result is always -1, 0 or 1
       // and cannot overflow. For example, 1 - int.MinValue would wrap to a negative number and put
       // the records in the wrong order.
@@ -53,8 +53,8 @@ namespace Renvato
               IComparer genericComparer1 = LanguagePrimitives.GenericComparer;
               // Both flags become 0 or 1, so this difference stays in -1..1 and false sorts before
               // true.
-              int num4 = (@this.memoryDualChannel ? 1 : 0);
-              bool flag = obj.memoryDualChannel;
+              int num4 = (@this.memoryTypeInferred ? 1 : 0);
+              bool flag = obj.memoryTypeInferred;
               int num5 = num4 - (flag ? 1 : 0);
               if (num5 < 0)
               {
@@ -69,7 +69,7 @@ namespace Renvato
                 else
                 {
                   // None sorts below Some(false), and Some(false) sorts below Some(true).
-                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, @this.memoryXmp, obj.memoryXmp);
+                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, @this.isUnifiedMemory, obj.isUnifiedMemory);
                   int num7 = num6;
                   if (num7 < 0)
                   {
@@ -105,8 +105,8 @@ namespace Renvato
     {
       IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num;
-      int num1 = @this.cpuClock;
-      int num2 = obj.cpuClock;
+      int num1 = @this.cpuProcessorCount;
+      int num2 = obj.cpuProcessorCount;
       // Uses the same overflow-free sign form as the other int fields.
       num = ((num1 > num2 ? 1 : 0) - (num1 < num2 ? 1 : 0));
       if (num < 0)
@@ -138,7 +138,7 @@ namespace Renvato
               // The cache levels are compared as an option of an F# list: None comes first, then
               // lists in element-by-element order. A list that is a shorter prefix of another
               // sorts before it.
-              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(LanguagePrimitives.GenericComparer, @this.cacheLevels, obj.cacheLevels);
+              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(LanguagePrimitives.GenericComparer, @this.cpuCacheLevels, obj.cpuCacheLevels);
               int num6 = num5;
               if (num6 < 0)
               {
@@ -187,7 +187,7 @@ namespace Renvato
     {
       // The vendor is an optional string. None sorts first, and two Some values are compared by
       // the string comparison that GenericComparer uses.
-      int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.cpuVendor, obj.cpuVendor);
+      int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.osBuild, obj.osBuild);
       int num1 = num;
       if (num1 < 0)
       {
@@ -203,8 +203,8 @@ namespace Renvato
         {
           IComparer genericComparer = LanguagePrimitives.GenericComparer;
           int num2;
-          int num3 = @this.cpuCores;
-          int num4 = obj.cpuCores;
+          int num3 = @this.cpuClock;
+          int num4 = obj.cpuClock;
           num2 = ((num3 > num4 ? 1 : 0) - (num3 < num4 ? 1 : 0));
           if (num2 < 0)
           {
@@ -220,7 +220,7 @@ namespace Renvato
             {
               // The thread count and max clock are optional, so a record that lacks them sorts
               // before any record that has a value.
-              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.cpuThreads, obj.cpuThreads);
+              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.cpuThreadCount, obj.cpuThreadCount);
               int num6 = num5;
               if (num6 < 0)
               {
@@ -234,7 +234,7 @@ namespace Renvato
                 }
                 else
                 {
-                  int num7 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.cpuMaxClock, obj.cpuMaxClock);
+                  int num7 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.cpuCoreCount, obj.cpuCoreCount);
                   int num8 = num7;
                   if (num8 < 0)
                   {
@@ -310,7 +310,7 @@ namespace Renvato
                 }
                 else
                 {
-                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.uptimeMinutes, objTemp.uptimeMinutes);
+                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuMemorySize, objTemp.gpuMemorySize);
                   int num7 = num6;
                   if (num7 < 0)
                   {
@@ -326,7 +326,7 @@ namespace Renvato
                     {
                       // There is no further tie-breaker after this field, so its result is the
                       // overall result.
-                      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.processCount, objTemp.processCount);
+                      return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuCount, objTemp.gpuCount);
                     }
                   }
                 }
@@ -396,7 +396,7 @@ namespace Renvato
                   }
                   else
                   {
-                    int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.locale, objTemp.locale);
+                    int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.rsrState, objTemp.rsrState);
                     int num7 = num6;
                     if (num7 < 0)
                     {
@@ -526,8 +526,8 @@ namespace Renvato
         }
         else
         {
-          int num2 = @this.gpuCount;
-          int num3 = objTemp.gpuCount;
+          int num2 = @this.pagefileConfiguredMb;
+          int num3 = objTemp.pagefileConfiguredMb;
           // Uses the overflow-free sign form. The locals are reused for the next counts, and each
           // one is reassigned before it is read.
           int num4 = ((num2 > num3 ? 1 : 0) - (num2 < num3 ? 1 : 0));
@@ -543,8 +543,8 @@ namespace Renvato
             }
             else
             {
-              num3 = @this.displayCount;
-              int num5 = objTemp.displayCount;
+              num3 = @this.pagefileUsedPeakMb;
+              int num5 = objTemp.pagefileUsedPeakMb;
               num2 = ((num3 > num5 ? 1 : 0) - (num3 < num5 ? 1 : 0));
               if (num2 < 0)
               {
@@ -558,8 +558,8 @@ namespace Renvato
                 }
                 else
                 {
-                  num5 = @this.diskCount;
-                  int num6 = objTemp.diskCount;
+                  num5 = @this.swapTotalMb;
+                  int num6 = objTemp.swapTotalMb;
                   num3 = ((num5 > num6 ? 1 : 0) - (num5 < num6 ? 1 : 0));
                   if (num3 < 0)
                   {
@@ -592,8 +592,8 @@ namespace Renvato
     /// </summary>
     internal static int CompareBaseFieldsWithComparer(IComparer comp, InfoTypes.SystemInfo @this, InfoTypes.SystemInfo objTemp, Unit unitVar)
     {
-      int num = @this.memoryMb;
-      int num1 = objTemp.memoryMb;
+      int num = @this.memorySize;
+      int num1 = objTemp.memorySize;
       int num2 = ((num > num1 ? 1 : 0) - (num < num1 ? 1 : 0));
       if (num2 < 0)
       {
@@ -623,8 +623,8 @@ namespace Renvato
             else
             {
               // Treats true as 1 and false as 0, so the difference stays in -1..1.
-              int num4 = (@this.memoryDualChannel ? 1 : 0);
-              bool flag = objTemp.memoryDualChannel;
+              int num4 = (@this.memoryTypeInferred ? 1 : 0);
+              bool flag = objTemp.memoryTypeInferred;
               int num5 = num4 - (flag ? 1 : 0);
               if (num5 < 0)
               {
@@ -638,7 +638,7 @@ namespace Renvato
                 }
                 else
                 {
-                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.memoryXmp, objTemp.memoryXmp);
+                  int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.isUnifiedMemory, objTemp.isUnifiedMemory);
                   int num7 = num6;
                   if (num7 < 0)
                   {
@@ -672,8 +672,8 @@ namespace Renvato
     internal static int CompareCacheFieldsWithComparer(IComparer comp, InfoTypes.SystemInfo @this, InfoTypes.SystemInfo objTemp, Unit unitVar)
     {
       int num;
-      int num1 = @this.cpuClock;
-      int num2 = objTemp.cpuClock;
+      int num1 = @this.cpuProcessorCount;
+      int num2 = objTemp.cpuProcessorCount;
       num = ((num1 > num2 ? 1 : 0) - (num1 < num2 ? 1 : 0));
       if (num < 0)
       {
@@ -702,7 +702,7 @@ namespace Renvato
             }
             else
             {
-              num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(comp, @this.cacheLevels, objTemp.cacheLevels);
+              num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(comp, @this.cpuCacheLevels, objTemp.cpuCacheLevels);
               int num4 = num1;
               if (num4 < 0)
               {
@@ -748,7 +748,7 @@ namespace Renvato
     /// </summary>
     internal static int CompareDiskFieldsWithComparer(IComparer comp, InfoTypes.SystemInfo @this, InfoTypes.SystemInfo objTemp, Unit unitVar)
     {
-      int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.cpuVendor, objTemp.cpuVendor);
+      int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.osBuild, objTemp.osBuild);
       int num1 = num;
       if (num1 < 0)
       {
@@ -763,8 +763,8 @@ namespace Renvato
         else
         {
           int num2;
-          int num3 = @this.cpuCores;
-          int num4 = objTemp.cpuCores;
+          int num3 = @this.cpuClock;
+          int num4 = objTemp.cpuClock;
           // The overflow-free sign keeps a core count such as int.MinValue from flipping the
           // order.
           num2 = ((num3 > num4 ? 1 : 0) - (num3 < num4 ? 1 : 0));
@@ -780,7 +780,7 @@ namespace Renvato
             }
             else
             {
-              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuThreads, objTemp.cpuThreads);
+              int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuThreadCount, objTemp.cpuThreadCount);
               int num6 = num5;
               if (num6 < 0)
               {
@@ -794,7 +794,7 @@ namespace Renvato
                 }
                 else
                 {
-                  int num7 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuMaxClock, objTemp.cpuMaxClock);
+                  int num7 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuCoreCount, objTemp.cpuCoreCount);
                   int num8 = num7;
                   if (num8 < 0)
                   {
@@ -833,7 +833,7 @@ namespace Renvato
       {
         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<InfoTypes.PatchesDigest>>(comp, @this.patchesDigest, obj.patchesDigest))
         {
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.locale, obj.locale))
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.rsrState, obj.rsrState))
           {
             if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<VirtualizationTypes.VirtualizationInfo>>(comp, @this.virtualization, obj.virtualization))
             {
@@ -841,10 +841,10 @@ namespace Renvato
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.storageType, obj.storageType))
                 {
-                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.uptimeMinutes, obj.uptimeMinutes))
+                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuMemorySize, obj.gpuMemorySize))
                   {
                     // A match on this final field makes the two whole records equal.
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.processCount, obj.processCount);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuCount, obj.gpuCount);
                   }
                   else
                   {
@@ -889,9 +889,9 @@ namespace Renvato
     internal static bool EqualsNetworkFields(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, IEqualityComparer comp, Unit unitVar)
     {
       // Plain ints are checked first with ==, which is the cheapest test.
-      if (@this.displayCount == obj.displayCount)
+      if (@this.pagefileUsedPeakMb == obj.pagefileUsedPeakMb)
       {
-        if (@this.diskCount == obj.diskCount)
+        if (@this.swapTotalMb == obj.swapTotalMb)
         {
           FSharpList<InfoTypes.NetworkAdapter> networkAdapters = @this.networkAdapters;
           FSharpList<InfoTypes.NetworkAdapter> nAdapters = obj.networkAdapters;
@@ -958,22 +958,22 @@ namespace Renvato
     /// </summary>
     internal static bool EqualsIdentityFields(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, IEqualityComparer comp, Unit unitVar)
     {
-      if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(comp, @this.cacheLevels, obj.cacheLevels))
+      if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpList<InfoTypes.CacheLevel>>>(comp, @this.cpuCacheLevels, obj.cpuCacheLevels))
       {
         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<InfoTypes.CpuFeatures>>(comp, @this.cpuFeatures, obj.cpuFeatures))
         {
           // Uses == directly for the non-optional int and bool fields.
-          if (@this.memoryMb == obj.memoryMb)
+          if (@this.memorySize == obj.memorySize)
           {
             if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.memoryType, obj.memoryType))
             {
-              if (@this.memoryDualChannel == obj.memoryDualChannel)
+              if (@this.memoryTypeInferred == obj.memoryTypeInferred)
               {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.memoryXmp, obj.memoryXmp))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.isUnifiedMemory, obj.isUnifiedMemory))
                 {
                   if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.eccSupported, obj.eccSupported))
                   {
-                    if (@this.gpuCount == obj.gpuCount)
+                    if (@this.pagefileConfiguredMb == obj.pagefileConfiguredMb)
                     {
                       return InfoTypes.EqualsNetworkFields(@this, obj, comp, null);
                     }
@@ -1030,17 +1030,17 @@ namespace Renvato
       {
         // The static string.Equals is ordinal and case-sensitive, and it treats two null names as
         // equal.
-        if (string.Equals(@this.cpuName, obj.cpuName))
+        if (string.Equals(@this.os, obj.os))
         {
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.cpuVendor, obj.cpuVendor))
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.osBuild, obj.osBuild))
           {
-            if (@this.cpuCores == obj.cpuCores)
+            if (@this.cpuClock == obj.cpuClock)
             {
-              if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuThreads, obj.cpuThreads))
+              if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuThreadCount, obj.cpuThreadCount))
               {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuMaxClock, obj.cpuMaxClock))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cpuCoreCount, obj.cpuCoreCount))
                 {
-                  if (@this.cpuClock == obj.cpuClock)
+                  if (@this.cpuProcessorCount == obj.cpuProcessorCount)
                   {
                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.cpuTopology, obj.cpuTopology))
                     {
@@ -1104,7 +1104,7 @@ namespace Renvato
           {
             if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<InfoTypes.PatchesDigest>>(@this.patchesDigest, obj.patchesDigest))
             {
-              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.locale, obj.locale))
+              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.rsrState, obj.rsrState))
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<VirtualizationTypes.VirtualizationInfo>>(@this.virtualization, obj.virtualization))
                 {
@@ -1112,10 +1112,10 @@ namespace Renvato
                   {
                     if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.storageType, obj.storageType))
                     {
-                      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.uptimeMinutes, obj.uptimeMinutes))
+                      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.gpuMemorySize, obj.gpuMemorySize))
                       {
                         // The last field's result is the overall result.
-                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.processCount, obj.processCount);
+                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.gpuCount, obj.gpuCount);
                       }
                       else
                       {
@@ -1170,15 +1170,15 @@ namespace Renvato
     /// </summary>
     internal static bool EqualsNetworkFieldsDirect(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, Unit unitVar)
     {
-      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.memoryXmp, obj.memoryXmp))
+      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.isUnifiedMemory, obj.isUnifiedMemory))
       {
         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.eccSupported, obj.eccSupported))
         {
-          if (@this.gpuCount == obj.gpuCount)
+          if (@this.pagefileConfiguredMb == obj.pagefileConfiguredMb)
           {
-            if (@this.displayCount == obj.displayCount)
+            if (@this.pagefileUsedPeakMb == obj.pagefileUsedPeakMb)
             {
-              if (@this.diskCount == obj.diskCount)
+              if (@this.swapTotalMb == obj.swapTotalMb)
               {
                 // The adapter list is compared in order with ER equality, so two empty lists are
                 // equal.

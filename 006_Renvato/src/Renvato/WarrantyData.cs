@@ -116,18 +116,18 @@ public static partial class WarrantyData
       // the method returns that warranty unchanged.
       var fields = ListModule.OfSeq(new List<Tuple<string, object>>
       {
-        new Tuple<string, object>("serialNumber", a.tvz),
-        new Tuple<string, object>("source", a.twa),
-        new Tuple<string, object>("warrantyStatus", OptionToObject(a.twb)),
-        new Tuple<string, object>("assetType", OptionToObject(a.twc)),
-        new Tuple<string, object>("releaseDateIso", OptionToObject(a.twd)),
-        new Tuple<string, object>("contractNumber", OptionToObject(a.twe)),
-        new Tuple<string, object>("rawJson", a.twf),
-        new Tuple<string, object>("productLine", OptionToObject(a.twh)),
+        new Tuple<string, object>("serialNumber", a.warrantyId),
+        new Tuple<string, object>("source", a.sourceName),
+        new Tuple<string, object>("warrantyStatus", OptionToObject(a.sourceVersionText)),
+        new Tuple<string, object>("assetType", OptionToObject(a.deviceIdentifierText)),
+        new Tuple<string, object>("releaseDateIso", OptionToObject(a.productFamilyName)),
+        new Tuple<string, object>("contractNumber", OptionToObject(a.lastRefreshedText)),
+        new Tuple<string, object>("rawJson", a.collectionTime),
+        new Tuple<string, object>("productLine", OptionToObject(a.unavailableText)),
         new Tuple<string, object>("checkedAt", DateTime.UtcNow.ToString("o"))
       });
       var warrantyRow = new Tuple<string, FSharpList<Tuple<string, object>>>("warranties", fields);
-      var entitlementRows = ListModule.Map(new EntitlementRecordMapper(a), ArrayModule.ToList(a.twg));
+      var entitlementRows = ListModule.Map(new EntitlementRecordMapper(a), ArrayModule.ToList(a.entitlementList));
       // The first entry, "warranties" with no fields, comes before the warranty row and its
       // entitlement rows, so the sequence starts with an empty-field step for that table ahead of
       // the rows built above.
@@ -188,7 +188,7 @@ public static partial class WarrantyData
     /// Copies every field except entitlements, which are reloaded for the serial number.
     /// </summary>
     public override DeviceWarranty Invoke(DeviceWarranty a) =>
-      new DeviceWarranty(a.tvz, a.twa, a.twb, a.twc, a.twd, a.twe, a.twf, LoadEntitlements(a.tvz), a.twh, a.twi);
+      new DeviceWarranty(a.warrantyId, a.sourceName, a.sourceVersionText, a.deviceIdentifierText, a.productFamilyName, a.lastRefreshedText, a.collectionTime, LoadEntitlements(a.warrantyId), a.unavailableText, a.updateTime);
   }
 
   internal sealed class DeviceWarrantyFromRow : FSharpFunc<object[], DeviceWarranty>
@@ -219,7 +219,7 @@ public static partial class WarrantyData
       new Tuple<string, FSharpList<Tuple<string, object>>>("entitlements", ListModule.OfSeq(new List<Tuple<string, object>>
       {
         new Tuple<string, object>("serialNumber", a.uws),
-        new Tuple<string, object>("warrantySerialNumber", warranty.tvz),
+        new Tuple<string, object>("warrantySerialNumber", warranty.warrantyId),
         new Tuple<string, object>("entitlementType", a.uwt),
         new Tuple<string, object>("entitlementState", OptionToObject(a.uwu)),
         new Tuple<string, object>("startDateIso", OptionToObject(a.uwv)),

@@ -365,7 +365,7 @@ namespace Renvato
           {
             var mc2 = mc;
             var mo = mc2.Value;
-            string x = CimHelpers.GetPropertyString(string.Empty,
+            string x = CimHelpers.GetString(string.Empty,
             mo, ResourceDecoder.LookupString(-1292999326));
             // An empty property string means no value. Text that does not parse, or a value of
             // zero or below, also gives None.

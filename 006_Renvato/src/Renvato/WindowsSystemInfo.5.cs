@@ -21,11 +21,11 @@ namespace Renvato
             public override Tuple<string, string, string, string, string> Invoke(CimInstance instance)
             {
                 return new Tuple<string, string, string, string, string>(
-                    CimHelpers.GetProperty(string.Empty, instance, ResourceDecoder.LookupString(-1293262794)),
-                    CimHelpers.GetProperty(string.Empty, instance, ResourceDecoder.LookupString(-1293261439)),
-                    CimHelpers.GetProperty(string.Empty, instance, ResourceDecoder.LookupString(-1292999606)),
-                    CimHelpers.GetProperty(string.Empty, instance, ResourceDecoder.LookupString(-1292998727)),
-                    CimHelpers.GetProperty(ResourceDecoder.LookupString(-1293270135), instance, ResourceDecoder.LookupString(-1292998765)));
+                    CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293262794)),
+                    CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293261439)),
+                    CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1292999606)),
+                    CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1292998727)),
+                    CimHelpers.GetString(ResourceDecoder.LookupString(-1293270135), instance, ResourceDecoder.LookupString(-1292998765)));
             }
         }
 

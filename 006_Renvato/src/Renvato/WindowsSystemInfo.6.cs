@@ -328,7 +328,7 @@ namespace Renvato
 
             public override string Invoke(CimInstance instance)
             {
-                return CimHelpers.ReadString(StringTable.LookupString(-1293258227), instance, StringTable.LookupString(-1293256475));
+                return CimHelpers.GetString(StringTable.LookupString(-1293258227), instance, StringTable.LookupString(-1293256475));
             }
         }
         [Serializable]
@@ -373,7 +373,7 @@ namespace Renvato
 
             public override string Invoke(CimInstance instance)
             {
-                return CimHelpers.ReadString(string.Empty, instance, StringTable.LookupString(-1292998509));
+                return CimHelpers.GetString(string.Empty, instance, StringTable.LookupString(-1292998509));
             }
         }
         [Serializable]
@@ -697,7 +697,7 @@ namespace Renvato
 
             public override string Invoke(CimInstance instance)
             {
-                return CimHelpers.ReadString(string.Empty, instance, StringTable.LookupString(-1293262845));
+                return CimHelpers.GetString(string.Empty, instance, StringTable.LookupString(-1293262845));
             }
         }
         [Serializable]
@@ -712,7 +712,7 @@ namespace Renvato
 
             public override string Invoke(CimInstance instance)
             {
-                return CimHelpers.ReadString(string.Empty, instance, StringTable.LookupString(-1293262845));
+                return CimHelpers.GetString(string.Empty, instance, StringTable.LookupString(-1293262845));
             }
         }
         [Serializable]
@@ -727,7 +727,7 @@ namespace Renvato
 
             public override string Invoke(CimInstance instance)
             {
-                return CimHelpers.ReadString(string.Empty, instance, StringTable.LookupString(-1293262845));
+                return CimHelpers.GetString(string.Empty, instance, StringTable.LookupString(-1293262845));
             }
         }
         [Serializable]

@@ -20,7 +20,7 @@ namespace Renvato
             /// </summary>
             public override FSharpOption<string> Invoke(string key)
             {
-                var value = CimHelpers.GetValue(string.Empty, Instance, key);
+                var value = CimHelpers.GetString(string.Empty, Instance, key);
                 if (string.IsNullOrWhiteSpace(value))
                     return null;
                 return FSharpOption<string>.Some(PartService.NormalizeName(value));

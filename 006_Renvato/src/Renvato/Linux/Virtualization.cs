@@ -80,7 +80,7 @@ namespace Renvato.Linux {
     internal static string safeRun(string binary, string args) {
       string tmp;
       try {
-        tmp = ProcessHelper.run(binary, args);
+        tmp = ProcessHelper.RunAndCaptureOutput(binary, args);
       } catch (global::System.Exception _ex_1) {
         var _ex = (_ex_1 is global::System.Runtime.CompilerServices.RuntimeWrappedException) ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)(object)_ex_1).WrappedException as global::System.Exception ?? _ex_1 : _ex_1;
         { _ = _ex; tmp = string.Empty; }
@@ -134,7 +134,7 @@ namespace Renvato.Linux {
       try {
         // The --vm flag restricts systemd-detect-virt to virtual machines. If it fails, the empty
         // output maps to no signal.
-        systemdVirt = ProcessHelper.run("systemd-detect-virt", "--vm");
+        systemdVirt = ProcessHelper.RunAndCaptureOutput("systemd-detect-virt", "--vm");
       } catch (global::System.Exception _ex_1) {
         var _ex = (_ex_1 is global::System.Runtime.CompilerServices.RuntimeWrappedException) ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)(object)_ex_1).WrappedException as global::System.Exception ?? _ex_1 : _ex_1;
         { _ = _ex; systemdVirt = string.Empty; }

@@ -271,11 +271,11 @@ namespace Renvato.Mac
         {
             // The reader is tied to this home and collects the warnings reported below, so it must
             // be the one passed to both scans.
-            InventoryFiles.Reader files = new InventoryFiles.Reader(FSharpOption<string>.Some(home.aece));
+            InventoryFiles.Reader files = new InventoryFiles.Reader(FSharpOption<string>.Some(home.HomePath));
             return new InventoryFiles.ScanResult(
                 ListModule.Append(
-                    ScanFolderAddins(files, home.aece, home.userName),
-                    ScanFileAddins(files, home.aece, home.userName)),
+                    ScanFolderAddins(files, home.HomePath, home.userName),
+                    ScanFileAddins(files, home.HomePath, home.userName)),
                 files.GetDistinctWarnings(),
                 files.GetDistinctWarnings().TailOrNull == null);
         }
@@ -297,7 +297,7 @@ namespace Renvato.Mac
         {
             // Only the home list is used; any other discovery result is ignored, and warnings from
             // the merged scan are dropped as well.
-            FSharpList<UserHomes.UserHome> homes = UserHomes.DiscoverUserHomes().aecj;
+            FSharpList<UserHomes.UserHome> homes = UserHomes.DiscoverUserHomes().Homes;
             return InventoryFiles.MergeScanResults(ListModule.Map(
                 FuncConvert.FromFunc<UserHomes.UserHome, InventoryFiles.ScanResult>(ScanUserHome),
                 homes)).softwareInfos;

@@ -23,12 +23,12 @@ public static partial class ProfilerTypes
           {
         if (obj is object)
                   if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.deviceName, obj.deviceName))
-          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.adpd, obj.adpd))
-          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.adpe, obj.adpe))
+          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.is_internal_disk, obj.is_internal_disk))
+          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.media_name, obj.media_name))
           if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.mediumType, obj.mediumType))
-          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.adpg, obj.adpg))
-          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.adph, obj.adph))
-                    return HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.adpi, obj.adpi);
+          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.partition_map_type, obj.partition_map_type))
+          if (HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.protocol, obj.protocol))
+                    return HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.smart_status, obj.smart_status);
 
           return false;
         }
@@ -58,12 +58,12 @@ public static partial class ProfilerTypes
              {
         if (obj is object)
                   if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.deviceName, obj.deviceName))
-          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.adpd, obj.adpd))
-          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.adpe, obj.adpe))
+          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.is_internal_disk, obj.is_internal_disk))
+          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.media_name, obj.media_name))
           if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.mediumType, obj.mediumType))
-          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.adpg, obj.adpg))
-          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.adph, obj.adph))
-                    return HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.adpi, obj.adpi);
+          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.partition_map_type, obj.partition_map_type))
+          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.protocol, obj.protocol))
+                    return HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.smart_status, obj.smart_status);
 
           return false;
         }

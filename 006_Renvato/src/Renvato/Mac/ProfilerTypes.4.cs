@@ -400,7 +400,7 @@ namespace Renvato.Mac
                     && HashCompare.GenericEqualityWithComparerIntrinsic(comp, chipType, obj.chipType)
                     && HashCompare.GenericEqualityWithComparerIntrinsic(comp, cpuType, obj.cpuType)
                     && HashCompare.GenericEqualityWithComparerIntrinsic(comp, currentProcessorSpeed, obj.currentProcessorSpeed)
-                    && HashCompare.GenericEqualityWithComparerIntrinsic(comp, adpy, obj.adpy)
+                    && HashCompare.GenericEqualityWithComparerIntrinsic(comp, numberProcessors, obj.numberProcessors)
                     && HardwareEqualsWith(this, obj, comp, null);
             }
 

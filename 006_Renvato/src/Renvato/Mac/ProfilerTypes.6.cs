@@ -609,7 +609,7 @@ namespace Renvato.Mac
         [global::System.Diagnostics.DebuggerNonUserCode]
         get
         {
-          return adra;
+          return TrimSupportValue;
         }
       }
 
@@ -690,7 +690,7 @@ namespace Renvato.Mac
           // and ending with the name. The result must stay consistent with Equals below: any two
           // items Equals calls equal must hash the same, so a field added to one must be added to
           // the other.
-          num = -1640531527 + (GenericHashWithComparerIntrinsic(comp, adra) + ((num <<6) + (num >> 2)));
+          num = -1640531527 + (GenericHashWithComparerIntrinsic(comp, TrimSupportValue) + ((num <<6) + (num >> 2)));
           num = -1640531527 + (GenericHashWithComparerIntrinsic(comp, MediumTypeValue) + ((num <<6) + (num >> 2)));
           num = -1640531527 + (GenericHashWithComparerIntrinsic(comp, DeviceRevisionValue) + ((num <<6) + (num >> 2)));
           num = -1640531527 + (GenericHashWithComparerIntrinsic(comp, BsdNameValue) + ((num <<6) + (num >> 2)));
@@ -724,7 +724,7 @@ namespace Renvato.Mac
                 {
                   if (GenericEqualityWithComparerIntrinsic(comp, MediumTypeValue, obj.MediumTypeValue))
                   {
-                    return GenericEqualityWithComparerIntrinsic(comp, adra, obj.adra);
+                    return GenericEqualityWithComparerIntrinsic(comp, TrimSupportValue, obj.TrimSupportValue);
                   }
                   else
                   {
@@ -786,7 +786,7 @@ namespace Renvato.Mac
                 {
                   if (GenericEqualityERIntrinsic(MediumTypeValue, obj.MediumTypeValue))
                   {
-                    return GenericEqualityERIntrinsic(adra, obj.adra);
+                    return GenericEqualityERIntrinsic(TrimSupportValue, obj.TrimSupportValue);
                   }
                   else
                   {

@@ -17,7 +17,7 @@ namespace Renvato.Mac
         {
             // adpe is the primary sort key. Changing which field comes first changes the order of
             // every sorted list of drives.
-            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adpe, second.adpe);
+            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.media_name, second.media_name);
 
             if (firstOrder < 0)
             {
@@ -45,7 +45,7 @@ namespace Renvato.Mac
                         }
                         else
                         {
-                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adpg, second.adpg);
+                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.partition_map_type, second.partition_map_type);
 
                             if (thirdOrder < 0)
                             {
@@ -59,7 +59,7 @@ namespace Renvato.Mac
                                 }
                                 else
                                 {
-                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adph, second.adph);
+                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.protocol, second.protocol);
 
                                     if (fourthOrder < 0)
                                     {
@@ -75,7 +75,7 @@ namespace Renvato.Mac
                                         {
                                             // When all earlier keys tie, adpi alone decides, and
                                             // equal adpi values return 0.
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adpi, second.adpi);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.smart_status, second.smart_status);
                                         }
                                     }
                                 }
@@ -93,7 +93,7 @@ namespace Renvato.Mac
         /// </summary>
         internal static global::System.Int32 ComparePhysicalDrivesWithComparer(global::System.Collections.IComparer comparer, global::Renvato.Mac.ProfilerTypes.physicalDrive first, global::Renvato.Mac.ProfilerTypes.physicalDrive second, global::Microsoft.FSharp.Core.Unit unit)
         {
-            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adpe, second.adpe);
+            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.media_name, second.media_name);
 
             if (firstOrder < 0)
             {
@@ -121,7 +121,7 @@ namespace Renvato.Mac
                         }
                         else
                         {
-                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adpg, second.adpg);
+                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.partition_map_type, second.partition_map_type);
 
                             if (thirdOrder < 0)
                             {
@@ -135,7 +135,7 @@ namespace Renvato.Mac
                                 }
                                 else
                                 {
-                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adph, second.adph);
+                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.protocol, second.protocol);
 
                                     if (fourthOrder < 0)
                                     {
@@ -149,7 +149,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adpi, second.adpi);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.smart_status, second.smart_status);
                                         }
                                     }
                                 }
@@ -180,19 +180,19 @@ namespace Renvato.Mac
             // silently because the code runs unchecked. Since hash starts at 0, this first step
             // gives -1640531527 + H(adpi). With H(adpi) = 0, for example, the result is
             // -1640531527.
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.adpi)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.smart_status)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             // Each later step mixes in the previous result. If hash is 8 after a step, the next
             // step adds 8 << 6 = 512 and 8 >> 2 = 2, plus the constant and the field's hash.
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.adph)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.protocol)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.adpg)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.partition_map_type)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.mediumType)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.adpe)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.media_name)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.adpd)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.is_internal_disk)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.deviceName)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
@@ -224,7 +224,7 @@ namespace Renvato.Mac
                     // Comparing drives as part of storage data makes the order depend on the drive
                     // key sequence. Two volumes on the same mount point are ordered by their
                     // drives' adpe before their own size.
-                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adri, second.adri);
+                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.physical_drive, second.physical_drive);
 
                     if (secondOrder < 0)
                     {
@@ -253,7 +253,7 @@ namespace Renvato.Mac
                                 }
                                 else
                                 {
-                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adrk, second.adrk);
+                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.volume_uuid, second.volume_uuid);
 
                                     if (fourthOrder < 0)
                                     {
@@ -267,7 +267,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adrl, second.adrl);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.writable, second.writable);
                                         }
                                     }
                                 }
@@ -295,7 +295,7 @@ namespace Renvato.Mac
             }
             else
             {
-                global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adrd, second.adrd);
+                global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.bsd_name, second.bsd_name);
 
                 if (firstOrder < 0)
                 {
@@ -309,7 +309,7 @@ namespace Renvato.Mac
                     }
                     else
                     {
-                        global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adre, second.adre);
+                        global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.file_system, second.file_system);
 
                         if (secondOrder < 0)
                         {
@@ -323,7 +323,7 @@ namespace Renvato.Mac
                             }
                             else
                             {
-                                global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adrf, second.adrf);
+                                global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.free_space_in_bytes, second.free_space_in_bytes);
 
                                 if (thirdOrder < 0)
                                 {
@@ -337,7 +337,7 @@ namespace Renvato.Mac
                                     }
                                     else
                                     {
-                                        global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adrg, second.adrg);
+                                        global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.ignore_ownership, second.ignore_ownership);
 
                                         if (fourthOrder < 0)
                                         {
@@ -387,7 +387,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, first.adri, second.adri);
+                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, first.physical_drive, second.physical_drive);
 
                     if (secondOrder < 0)
                     {
@@ -415,7 +415,7 @@ namespace Renvato.Mac
                                 }
                                 else
                                 {
-                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrk, second.adrk);
+                                    global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.volume_uuid, second.volume_uuid);
 
                                     if (fourthOrder < 0)
                                     {
@@ -429,7 +429,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrl, second.adrl);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.writable, second.writable);
                                         }
                                     }
                                 }
@@ -453,7 +453,7 @@ namespace Renvato.Mac
             }
             else
             {
-                global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrd, second.adrd);
+                global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.bsd_name, second.bsd_name);
 
                 if (firstOrder < 0)
                 {
@@ -467,7 +467,7 @@ namespace Renvato.Mac
                     }
                     else
                     {
-                        global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adre, second.adre);
+                        global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.file_system, second.file_system);
 
                         if (secondOrder < 0)
                         {
@@ -481,7 +481,7 @@ namespace Renvato.Mac
                             }
                             else
                             {
-                                global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, first.adrf, second.adrf);
+                                global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, first.free_space_in_bytes, second.free_space_in_bytes);
 
                                 if (thirdOrder < 0)
                                 {
@@ -495,7 +495,7 @@ namespace Renvato.Mac
                                     }
                                     else
                                     {
-                                        global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrg, second.adrg);
+                                        global::System.Int32 fourthOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.ignore_ownership, second.ignore_ownership);
 
                                         if (fourthOrder < 0)
                                         {
@@ -535,9 +535,9 @@ namespace Renvato.Mac
 
             // This uses the same step as the drive hash. Starting from 0, the result is
             // -1640531527 plus the hash of adrl.
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adrl)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.writable)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adrk)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.volume_uuid)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             // An option of Int64 is hashed by value. A missing value (None) hashes as a fixed
             // value, not as zero bytes.
@@ -545,21 +545,21 @@ namespace Renvato.Mac
 
             // The nested drive is hashed with the comparer given to this method, so the comparer
             // reaches that drive's fields too.
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, storage.adri)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, storage.physical_drive)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.mountPoint)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adrg)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.ignore_ownership)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, storage.adrf)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, storage.free_space_in_bytes)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adre)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.file_system)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adrd)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.bsd_name)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             // adrc is mixed in last. It is part of the hash and of StorageDataEquals, but no
             // comparison method in this file orders by it.
-            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.adrc)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
+            hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.Name)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             return hash;
         }
@@ -573,25 +573,25 @@ namespace Renvato.Mac
         /// </summary>
         internal static global::System.Boolean StorageDataEqualsWithComparer(global::Renvato.Mac.ProfilerTypes.spStorageDataType first, global::Renvato.Mac.ProfilerTypes.spStorageDataType second, global::System.Collections.IEqualityComparer comparer, global::Microsoft.FSharp.Core.Unit unit)
         {
-            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adre, second.adre))
+            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.file_system, second.file_system))
             {
-                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, first.adrf, second.adrf))
+                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, first.free_space_in_bytes, second.free_space_in_bytes))
                 {
-                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrg, second.adrg))
+                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.ignore_ownership, second.ignore_ownership))
                     {
                         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.mountPoint, second.mountPoint))
                         {
                             // The drive option is compared through the given comparer, so drive
                             // equality follows the same comparer rules.
-                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, first.adri, second.adri))
+                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(comparer, first.physical_drive, second.physical_drive))
                             {
                                 if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(comparer, first.sizeInBytes, second.sizeInBytes))
                                 {
-                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrk, second.adrk))
+                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.volume_uuid, second.volume_uuid))
                                     {
                                         // The last field decides the result once all the others
                                         // match. Two None values count as equal.
-                                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adrl, second.adrl);
+                                        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.writable, second.writable);
                                     }
                                     else
                                     {
@@ -636,27 +636,27 @@ namespace Renvato.Mac
         /// </summary>
         internal static global::System.Boolean StorageDataEquals(global::Renvato.Mac.ProfilerTypes.spStorageDataType first, global::Renvato.Mac.ProfilerTypes.spStorageDataType second, global::Microsoft.FSharp.Core.Unit unit)
         {
-            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adrc, second.adrc))
+            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.Name, second.Name))
             {
-                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adrd, second.adrd))
+                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.bsd_name, second.bsd_name))
                 {
-                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adre, second.adre))
+                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.file_system, second.file_system))
                     {
-                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(first.adrf, second.adrf))
+                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(first.free_space_in_bytes, second.free_space_in_bytes))
                         {
-                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adrg, second.adrg))
+                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.ignore_ownership, second.ignore_ownership))
                             {
                                 if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.mountPoint, second.mountPoint))
                                 {
                                     // Nested drives are compared with the same ER rules, field by
                                     // field through the drive record's own equality.
-                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(first.adri, second.adri))
+                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(first.physical_drive, second.physical_drive))
                                     {
                                         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int64>>(first.sizeInBytes, second.sizeInBytes))
                                         {
-                                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adrk, second.adrk))
+                                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.volume_uuid, second.volume_uuid))
                                             {
-                                                return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.adrl, second.adrl);
+                                                return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(first.writable, second.writable);
                                             }
                                             else
                                             {
@@ -770,7 +770,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adqu, second.adqu);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.TrimSupportValue, second.TrimSupportValue);
                                         }
                                     }
                                 }
@@ -843,7 +843,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adqu, second.adqu);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.TrimSupportValue, second.TrimSupportValue);
                                         }
                                     }
                                 }
@@ -918,7 +918,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adra, second.adra);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.TrimSupportValue, second.TrimSupportValue);
                                         }
                                     }
                                 }
@@ -991,7 +991,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.adra, second.adra);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, first.TrimSupportValue, second.TrimSupportValue);
                                         }
                                     }
                                 }
@@ -1012,7 +1012,7 @@ namespace Renvato.Mac
         {
             // adow is a plain array, not an option. The generic comparer treats a null array as
             // less than a non-null one instead of throwing.
-            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spHardwareDataType[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adow, second.adow);
+            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spHardwareDataType[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPHardwareDataType, second.SPHardwareDataType);
 
             if (firstOrder < 0)
             {
@@ -1026,7 +1026,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spMemoryDataType[]>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adox, second.adox);
+                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spMemoryDataType[]>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPMemoryDataType, second.SPMemoryDataType);
 
                     if (secondOrder < 0)
                     {
@@ -1042,7 +1042,7 @@ namespace Renvato.Mac
                         {
                             // Each storage entry in the array is compared with the storage-data
                             // ordering, so a change to those keys also reorders reports.
-                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spStorageDataType[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adoy, second.adoy);
+                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spStorageDataType[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPStorageDataType, second.SPStorageDataType);
 
                             if (thirdOrder < 0)
                             {
@@ -1072,7 +1072,7 @@ namespace Renvato.Mac
                                         {
                                             // The optional adpa array decides only when every
                                             // earlier array compares equal.
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spIBridgeItem[]>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.adpa, second.adpa);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spIBridgeItem[]>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPiBridgeDataType, second.SPiBridgeDataType);
                                         }
                                     }
                                 }
@@ -1089,7 +1089,7 @@ namespace Renvato.Mac
         /// </summary>
         internal static global::System.Int32 CompareObjectRecordsWithComparer(global::System.Collections.IComparer comparer, global::Renvato.Mac.ProfilerTypes.ObjectRecord first, global::Renvato.Mac.ProfilerTypes.ObjectRecord second, global::Microsoft.FSharp.Core.Unit unit)
         {
-            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spHardwareDataType[]>(comparer, first.adow, second.adow);
+            global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spHardwareDataType[]>(comparer, first.SPHardwareDataType, second.SPHardwareDataType);
 
             if (firstOrder < 0)
             {
@@ -1103,7 +1103,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spMemoryDataType[]>>(comparer, first.adox, second.adox);
+                    global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spMemoryDataType[]>>(comparer, first.SPMemoryDataType, second.SPMemoryDataType);
 
                     if (secondOrder < 0)
                     {
@@ -1117,7 +1117,7 @@ namespace Renvato.Mac
                         }
                         else
                         {
-                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spStorageDataType[]>(comparer, first.adoy, second.adoy);
+                            global::System.Int32 thirdOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spStorageDataType[]>(comparer, first.SPStorageDataType, second.SPStorageDataType);
 
                             if (thirdOrder < 0)
                             {
@@ -1145,7 +1145,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spIBridgeItem[]>>(comparer, first.adpa, second.adpa);
+                                            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spIBridgeItem[]>>(comparer, first.SPiBridgeDataType, second.SPiBridgeDataType);
                                         }
                                     }
                                 }

@@ -79,9 +79,9 @@ namespace Renvato.Probes
             switch (outcome.Tag)
             {
                 case 2:
-                    return ((ProbeOutcome.Failed)outcome).Item;
+                    return ((ProbeOutcome.Failed)outcome).item;
                 case 3:
-                    return ((ProbeOutcome.Unsupported)outcome).Item;
+                    return ((ProbeOutcome.Unsupported)outcome).item;
                 default:
                     return string.Empty;
             }

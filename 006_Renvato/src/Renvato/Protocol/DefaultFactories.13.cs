@@ -241,7 +241,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<CrashCaptureStatusReply> Invoke(Unit unit)
         {
-            return CrashCaptureStatusReplyMarshaller();
+            return CrashCaptureStatusReplyMarshaller.Value;
         }
     }
 
@@ -286,7 +286,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<CrashCaptureStatusRequest> Invoke(Unit unit)
         {
-            return CrashCaptureStatusRequestMarshaller();
+            return CrashCaptureStatusRequestMarshaller.Value;
         }
     }
 
@@ -324,7 +324,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<CrashReportReply> Invoke(Unit unit)
         {
-            return CrashReportReplyMarshaller();
+            return CrashReportReplyMarshaller.Value;
         }
     }
 
@@ -364,7 +364,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<CrashReportRequest> Invoke(Unit unit)
         {
-            return CrashReportRequestMarshaller();
+            return CrashReportRequestMarshaller.Value;
         }
     }
 
@@ -404,7 +404,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<DeviceReply> Invoke(Unit unit)
         {
-            return DeviceReplyMarshaller();
+            return DeviceReplyMarshaller.Value;
         }
     }
 
@@ -445,7 +445,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<BraveBex.Empty> Invoke(Unit unit)
         {
-            return EmptyMarshaller();
+            return EmptyMarshaller.Value;
         }
     }
 
@@ -486,7 +486,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<EventLogReply> Invoke(Unit unit)
         {
-            return EventLogReplyMarshaller();
+            return EventLogReplyMarshaller.Value;
         }
     }
 
@@ -526,7 +526,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<EventLogRequest> Invoke(Unit unit)
         {
-            return EventLogRequestMarshaller();
+            return EventLogRequestMarshaller.Value;
         }
     }
 
@@ -566,7 +566,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<InstalledDriversReply> Invoke(Unit unit)
         {
-            return InstalledDriversReplyMarshaller();
+            return InstalledDriversReplyMarshaller.Value;
         }
     }
 
@@ -606,7 +606,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<InstalledSoftwareReply> Invoke(Unit unit)
         {
-            return InstalledSoftwareReplyMarshaller();
+            return InstalledSoftwareReplyMarshaller.Value;
         }
     }
 
@@ -646,7 +646,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<MetricsManagerConfigRequest> Invoke(Unit unit)
         {
-            return MetricsManagerConfigRequestMarshaller();
+            return MetricsManagerConfigRequestMarshaller.Value;
         }
     }
 
@@ -686,7 +686,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<MetricsManagerStatusReply> Invoke(Unit unit)
         {
-            return MetricsManagerStatusReplyMarshaller();
+            return MetricsManagerStatusReplyMarshaller.Value;
         }
     }
 
@@ -726,7 +726,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<NetworkFiltersReply> Invoke(Unit unit)
         {
-            return NetworkFiltersReplyMarshaller();
+            return NetworkFiltersReplyMarshaller.Value;
         }
     }
 
@@ -767,7 +767,7 @@ internal static partial class DefaultFactories
 
         public override Marshaller<PowerTransitionCaptureStatusReply> Invoke(Unit unit)
         {
-            return PowerTransitionCaptureStatusReplyMarshaller();
+            return PowerTransitionCaptureStatusReplyMarshaller.Value;
         }
     }
 }

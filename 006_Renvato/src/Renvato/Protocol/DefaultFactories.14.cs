@@ -56,7 +56,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.PowerTransitionReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.PowerTransitionReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.PowerTransitionReplyMarshaller.Value; 
       }
     }
 
@@ -109,7 +109,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.PowerTransitionRequest> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.PowerTransitionRequestMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.PowerTransitionRequestMarshaller.Value; 
       }
     }
 
@@ -163,7 +163,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.ProcessMetricsReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyMarshaller.Value; 
       }
     }
 
@@ -215,7 +215,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.ProcessMetricsRequest> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.ProcessMetricsRequestMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.ProcessMetricsRequestMarshaller.Value; 
       }
     }
 
@@ -266,7 +266,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SecurityPolicyReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SecurityPolicyReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SecurityPolicyReplyMarshaller.Value; 
       }
     }
 
@@ -317,7 +317,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SensorDataReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SensorDataReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SensorDataReplyMarshaller.Value; 
       }
     }
 
@@ -367,7 +367,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SensorReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SensorReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SensorReplyMarshaller.Value; 
       }
     }
 
@@ -416,7 +416,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.ServiceStatusReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyMarshaller.Value; 
       }
     }
 
@@ -465,7 +465,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SetCrashCaptureRequest> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestMarshaller.Value; 
       }
     }
 
@@ -515,7 +515,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SetPowerTransitionCaptureRequest> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SetPowerTransitionCaptureRequestMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SetPowerTransitionCaptureRequestMarshaller.Value; 
       }
     }
 
@@ -565,7 +565,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.SystemInfoReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.SystemInfoReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.SystemInfoReplyMarshaller.Value; 
       }
     }
 
@@ -614,7 +614,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.TracertRequest> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.TracertRequestMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.TracertRequestMarshaller.Value; 
       }
     }
 
@@ -664,7 +664,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.TracertUpdate> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.TracertUpdateMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.TracertUpdateMarshaller.Value; 
       }
     }
 
@@ -713,7 +713,7 @@ namespace Renvato.Protocol
       /// </summary>
       public override global::Grpc.Core.Marshaller<global::BraveBex.WarrantyInfoReply> Invoke(global::Microsoft.FSharp.Core.Unit unit)
       {
-        return global::Renvato.Protocol.DefaultFactories.WarrantyInfoReplyMarshaller(); 
+        return global::Renvato.Protocol.DefaultFactories.WarrantyInfoReplyMarshaller.Value; 
       }
     }
 

@@ -131,12 +131,12 @@ namespace Renvato.Virtualization
             {
                 // Format used for the debugger display. The '0.8' part limits how deep and how
                 // wide the structure is printed.
-                return PrintfModule.PrintFormatToString<FSharpFunc<SignalStrength, string>>(new PrintfFormat<FSharpFunc<SignalStrength, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SignalStrength, string>>(new PrintfFormat<FSharpFunc<SignalStrength, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
             }
 
             public override string ToString()
             {
-                return PrintfModule.PrintFormatToString<FSharpFunc<SignalStrength, string>>(new PrintfFormat<FSharpFunc<SignalStrength, string>, Unit, string, string, SignalStrength>("%+A")).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SignalStrength, string>>(new PrintfFormat<FSharpFunc<SignalStrength, string>, Unit, string, string, SignalStrength>("%+A")).Invoke(this);
             }
 
             /// <summary>
@@ -347,7 +347,7 @@ namespace Renvato.Virtualization
 
             public override string ToString()
             {
-                return PrintfModule.PrintFormatToString<FSharpFunc<Signal<V>, string>>(new PrintfFormat<FSharpFunc<Signal<V>, string>, Unit, string, string, Signal<V>>("%+A")).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Signal<V>, string>>(new PrintfFormat<FSharpFunc<Signal<V>, string>, Unit, string, string, Signal<V>>("%+A")).Invoke(this);
             }
 
             /// <summary>

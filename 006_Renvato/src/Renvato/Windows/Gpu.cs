@@ -204,9 +204,9 @@ public static partial class Gpu {
     internal static bool IsValidPart(InfoTypes.GpuPart u)
     {
         // A part counts as valid only when both the device id and the vendor id are non-zero.
-        if (u.acio != 0)
+        if (u.DeviceNumber != 0)
         {
-            return u.acip != 0;
+            return u.VendorNumber != 0;
         }
         return false;
     }
@@ -628,29 +628,29 @@ public static partial class Gpu {
         string text;
         // A placeholder name on the left is replaced by a real name from the right. In every other
         // case the left name is kept.
-        if (string.Equals(a.acil, LookupString(-1293258227)) && !string.Equals(b.acil, LookupString(-1293258227)))
+        if (string.Equals(a.PartName, LookupString(-1293258227)) && !string.Equals(b.PartName, LookupString(-1293258227)))
         {
-            text = b.acil;
+            text = b.PartName;
         }
         else
         {
-            text = a.acil;
+            text = a.PartName;
         }
-        int memory = PreferLargerValue(a.acim, b.acim);
+        int memory = PreferLargerValue(a.MemorySizeValue, b.MemorySizeValue);
         // Counts are merged by taking the larger, not the sum. MergeGpuPartsAddingCount overrides
         // this.
-        int count = (a.acin < b.acin) ? b.acin : a.acin;
-        int device = FirstNonZero(a.acio, b.acio);
-        int vendor = FirstNonZero(a.acip, b.acip);
-        FSharpOption<string> driverVersion = (a.aciq != null) ? a.aciq : b.aciq;
-        FSharpOption<int> deviceType = (a.acir != null) ? a.acir : b.acir;
-        FSharpOption<string> revision = (a.acis != null) ? a.acis : b.acis;
-        FSharpOption<int> linkSpeed = (a.acit != null) ? a.acit : b.acit;
+        int count = (a.CountValue < b.CountValue) ? b.CountValue : a.CountValue;
+        int device = FirstNonZero(a.DeviceNumber, b.DeviceNumber);
+        int vendor = FirstNonZero(a.VendorNumber, b.VendorNumber);
+        FSharpOption<string> driverVersion = (a.DriverValue != null) ? a.DriverValue : b.DriverValue;
+        FSharpOption<int> deviceType = (a.DeviceTypeValue != null) ? a.DeviceTypeValue : b.DeviceTypeValue;
+        FSharpOption<string> revision = (a.BusId != null) ? a.BusId : b.BusId;
+        FSharpOption<int> linkSpeed = (a.PcieGeneration != null) ? a.PcieGeneration : b.PcieGeneration;
         FSharpOption<int> laneWidth = (a.LaneWidth != null) ? a.LaneWidth : b.LaneWidth;
-        FSharpOption<bool> integrated = (a.aciv != null) ? a.aciv : b.aciv;
+        FSharpOption<bool> integrated = (a.IntegratedFlag != null) ? a.IntegratedFlag : b.IntegratedFlag;
         FSharpOption<bool> sharedMemory = (a.SharedMemoryFlag != null) ? a.SharedMemoryFlag : b.SharedMemoryFlag;
-        FSharpOption<string> extra1 = (a.acix != null) ? a.acix : b.acix;
-        FSharpOption<string> extra2 = (a.aciy != null) ? a.aciy : b.aciy;
+        FSharpOption<string> extra1 = (a.MetalFamilyValue != null) ? a.MetalFamilyValue : b.MetalFamilyValue;
+        FSharpOption<string> extra2 = (a.MetalVersionValue != null) ? a.MetalVersionValue : b.MetalVersionValue;
         return new InfoTypes.GpuPart(text, memory, count, device, vendor, driverVersion, deviceType, revision, linkSpeed, laneWidth, integrated, sharedMemory, extra1, extra2);
     }
 
@@ -658,13 +658,13 @@ public static partial class Gpu {
     internal static InfoTypes.GpuPart MergeGpuPartsAddingCount(InfoTypes.GpuPart a, InfoTypes.GpuPart b)
     {
         InfoTypes.GpuPart gpuPart = MergeGpuParts(a, b);
-        return new InfoTypes.GpuPart(gpuPart.acil, gpuPart.acim, a.acin + b.acin, gpuPart.acio, gpuPart.acip, gpuPart.aciq, gpuPart.acir, gpuPart.acis, gpuPart.acit, gpuPart.LaneWidth, gpuPart.aciv, gpuPart.SharedMemoryFlag, gpuPart.acix, gpuPart.aciy);
+        return new InfoTypes.GpuPart(gpuPart.PartName, gpuPart.MemorySizeValue, a.CountValue + b.CountValue, gpuPart.DeviceNumber, gpuPart.VendorNumber, gpuPart.DriverValue, gpuPart.DeviceTypeValue, gpuPart.BusId, gpuPart.PcieGeneration, gpuPart.LaneWidth, gpuPart.IntegratedFlag, gpuPart.SharedMemoryFlag, gpuPart.MetalFamilyValue, gpuPart.MetalVersionValue);
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
     internal static FSharpOption<int> MatchSourceParts(GpuSourcePart a, GpuSourcePart b)
     {
-        if (IsValidPart(a.SourcePart) && IsValidPart(b.SourcePart) && a.SourcePart.acip == b.SourcePart.acip && a.SourcePart.acio == b.SourcePart.acio)
+        if (IsValidPart(a.SourcePart) && IsValidPart(b.SourcePart) && a.SourcePart.VendorNumber == b.SourcePart.VendorNumber && a.SourcePart.DeviceNumber == b.SourcePart.DeviceNumber)
         {
             return FSharpOption<int>.Some(0);
         }
@@ -674,9 +674,9 @@ public static partial class Gpu {
         {
             return null;
         }
-        if (string.Equals(NormalizeVendorKey(a.SourcePart.acil), NormalizeVendorKey(b.SourcePart.acil)))
+        if (string.Equals(NormalizeVendorKey(a.SourcePart.PartName), NormalizeVendorKey(b.SourcePart.PartName)))
         {
-            string text = NormalizeVendorKey(a.SourcePart.acil);
+            string text = NormalizeVendorKey(a.SourcePart.PartName);
             bool flag;
             if (text != null)
             {
@@ -693,9 +693,9 @@ public static partial class Gpu {
                 return FSharpOption<int>.Some(1);
             }
         }
-        if (string.Equals(NormalizeVendorKey(a.SourcePart.acil), NormalizeVendorKey(b.SourcePart.acil)))
+        if (string.Equals(NormalizeVendorKey(a.SourcePart.PartName), NormalizeVendorKey(b.SourcePart.PartName)))
         {
-            string text2 = NormalizeVendorKey(a.SourcePart.acil);
+            string text2 = NormalizeVendorKey(a.SourcePart.PartName);
             bool flag2;
             if (text2 != null)
             {
@@ -1269,7 +1269,7 @@ public static partial class Gpu {
             isIGpu = FSharpOption<bool>.Some(false);
         }
         // Fields that PnP cannot supply are taken from the default part.
-        InfoTypes.GpuPart part = new InfoTypes.GpuPart(taggedText, FallbackGpuPart.acim, 1, pciDevice, pciVendor, FallbackGpuPart.aciq, FallbackGpuPart.acir, revision, d.Memory, d.Clock, isIGpu, FallbackGpuPart.SharedMemoryFlag, FallbackGpuPart.acix, FallbackGpuPart.aciy);
+        InfoTypes.GpuPart part = new InfoTypes.GpuPart(taggedText, FallbackGpuPart.MemorySizeValue, 1, pciDevice, pciVendor, FallbackGpuPart.DriverValue, FallbackGpuPart.DeviceTypeValue, revision, d.Memory, d.Clock, isIGpu, FallbackGpuPart.SharedMemoryFlag, FallbackGpuPart.MetalFamilyValue, FallbackGpuPart.MetalVersionValue);
         return FSharpOption<GpuSourcePart>.Some(new GpuSourcePart(part, null));
     }
 
@@ -1491,7 +1491,7 @@ public static partial class Gpu {
         {
             // Text that is missing or not an integer gives class 0, which takes the final check
             // and returns true. Codes 1, 2, 4, 6, 11 and 12 give false, and 20 also gives false.
-            int classCode = int.TryParse(CimHelpers.lki(LookupString(-1293270135), instance, LookupString(-1293004919)), out int parsed) ? parsed : 0;
+            int classCode = int.TryParse(CimHelpers.GetString(LookupString(-1293270135), instance, LookupString(-1293004919)), out int parsed) ? parsed : 0;
             switch (classCode)
             {
                 case 1:
@@ -1656,9 +1656,9 @@ public static partial class Gpu {
 
         public override bool Invoke(InfoTypes.GpuPart part)
         {
-            if (!string.IsNullOrWhiteSpace(part.acil) && !string.Equals(part.acil, LookupString(-1293258227)))
+            if (!string.IsNullOrWhiteSpace(part.PartName) && !string.Equals(part.PartName, LookupString(-1293258227)))
             {
-                return !part.acil.ToLowerInvariant().Contains(LookupString(-1293366336));
+                return !part.PartName.ToLowerInvariant().Contains(LookupString(-1293366336));
             }
             return false;
         }
@@ -1671,7 +1671,7 @@ public static partial class Gpu {
 
         public override int Invoke(InfoTypes.GpuPart part)
         {
-            return PartService.ClassifyAdapterKind(part.acil);
+            return PartService.ClassifyAdapterKind(part.PartName);
         }
     }
 
@@ -1832,11 +1832,11 @@ public static partial class Gpu {
             string name = PartService.NormalizeName(group.Item1);
             // Bytes are converted to whole MiB, rounding down and unchecked. The first member of
             // the group supplies every field except the count.
-            int memory = (int)(first.acst / 1048576L);
+            int memory = (int)(first.memorySize / 1048576L);
             FSharpOption<string> description;
-            if (first.acss != null)
+            if (first.driverName != null)
             {
-                description = FSharpOption<string>.Some(PartService.TruncateDescription(first.acss.Value));
+                description = FSharpOption<string>.Some(PartService.TruncateDescription(first.driverName.Value));
             }
             else
             {
@@ -1844,7 +1844,7 @@ public static partial class Gpu {
             }
             // Field acsu is used both as the device type and as the integrated flag, where 1 means
             // true.
-            return new InfoTypes.GpuPart(name, memory, count, first.deviceIdentifier, first.acsw, description, FSharpOption<int>.Some(first.acsu), null, null, null, FSharpOption<bool>.Some(first.acsu == 1), null, null, null);
+            return new InfoTypes.GpuPart(name, memory, count, first.deviceIdentifier, first.vendorIdentifier, description, FSharpOption<int>.Some(first.deviceKind), null, null, null, FSharpOption<bool>.Some(first.deviceKind == 1), null, null, null);
         }
     }
 
@@ -1855,7 +1855,7 @@ public static partial class Gpu {
 
         public override int Invoke(InfoTypes.GpuPart part)
         {
-            return PartService.ClassifyAdapterKind(part.acil);
+            return PartService.ClassifyAdapterKind(part.PartName);
         }
     }
 
@@ -1911,7 +1911,7 @@ public static partial class Gpu {
             int memory = (0 < info.VideoMemory) ? info.VideoMemory : 0;
             int pciDevice = (0 < info.PciDevice) ? info.PciDevice : 0;
             int pciVendor = (0 < info.PciVendor) ? info.PciVendor : 0;
-            InfoTypes.GpuPart part = new InfoTypes.GpuPart(name, memory, 1, pciDevice, pciVendor, FallbackGpuPart.aciq, FallbackGpuPart.acir, FallbackGpuPart.acis, FallbackGpuPart.acit, FallbackGpuPart.LaneWidth, FallbackGpuPart.aciv, FallbackGpuPart.SharedMemoryFlag, FallbackGpuPart.acix, FallbackGpuPart.aciy);
+            InfoTypes.GpuPart part = new InfoTypes.GpuPart(name, memory, 1, pciDevice, pciVendor, FallbackGpuPart.DriverValue, FallbackGpuPart.DeviceTypeValue, FallbackGpuPart.BusId, FallbackGpuPart.PcieGeneration, FallbackGpuPart.LaneWidth, FallbackGpuPart.IntegratedFlag, FallbackGpuPart.SharedMemoryFlag, FallbackGpuPart.MetalFamilyValue, FallbackGpuPart.MetalVersionValue);
             FSharpOption<int> rank;
             // A negative rank from the service means no rank. Only 0 or above takes part in rank
             // matching.
@@ -1934,8 +1934,8 @@ public static partial class Gpu {
 
         public override FSharpOption<GpuSourcePart> Invoke(CimInstance instance)
         {
-            string name = CimHelpers.lki(string.Empty, instance, LookupString(-1293256475));
-            string deviceId = CimHelpers.lki(string.Empty, instance, LookupString(-1293004820));
+            string name = CimHelpers.GetString(string.Empty, instance, LookupString(-1293256475));
+            string deviceId = CimHelpers.GetString(string.Empty, instance, LookupString(-1293004820));
             FSharpList<Tuple<string, string>> properties = ReadPropertiesWithFallback(deviceId);
             return BuildGpuSourcePart(name, deviceId, properties);
         }

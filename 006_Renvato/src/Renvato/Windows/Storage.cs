@@ -409,7 +409,7 @@ namespace Renvato.Windows
                 // Head throws on an empty query result. The catch turns a drive without a matching
                 // record into no value.
                 CimInstance source = SeqModule.Head<CimInstance>(SeqModule.Cast<CimInstance>(csq));
-                string text2 = CimHelpers.GetStringProperty(string.Empty, source, StringTable.LookupString(-1292996242));
+                string text2 = CimHelpers.GetString(string.Empty, source, StringTable.LookupString(-1292996242));
                 // A second query keyed by the value read from the first record. Both values pass
                 // through WQL escaping before they are placed in the query text.
                 string query = string.Concat(StringTable.LookupString(-1292996543), EscapeWql(text2), StringTable.LookupString(-1292995686));
@@ -439,7 +439,7 @@ namespace Renvato.Windows
                 {
                     // A missing or unparsable free-space value becomes 0 and does not abort the
                     // part. Total size below is handled the same way.
-                    freeBytes = LanguagePrimitives.ParseInt64(CimHelpers.GetStringProperty(StringTable.LookupString(-1293270135), logicalDisk, StringTable.LookupString(-1292995615)));
+                    freeBytes = LanguagePrimitives.ParseInt64(CimHelpers.GetString(StringTable.LookupString(-1293270135), logicalDisk, StringTable.LookupString(-1292995615)));
                 }
                 catch (Exception)
                 {
@@ -448,13 +448,13 @@ namespace Renvato.Windows
                 long totalBytes;
                 try
                 {
-                    totalBytes = LanguagePrimitives.ParseInt64(CimHelpers.GetStringProperty(StringTable.LookupString(-1293270135), logicalDisk, StringTable.LookupString(-1293261988)));
+                    totalBytes = LanguagePrimitives.ParseInt64(CimHelpers.GetString(StringTable.LookupString(-1293270135), logicalDisk, StringTable.LookupString(-1293261988)));
                 }
                 catch (Exception)
                 {
                     totalBytes = 0L;
                 }
-                string fileSystem = CimHelpers.GetStringProperty(string.Empty, logicalDisk, StringTable.LookupString(-1292995631));
+                string fileSystem = CimHelpers.GetString(string.Empty, logicalDisk, StringTable.LookupString(-1292995631));
                 // The capacity and file system are read before the volume check. Even so, a
                 // missing volume still yields no part.
                 if (volume == null)
@@ -484,10 +484,10 @@ namespace Renvato.Windows
             {
                 IEnumerable<CimInstance> csq = CimHelpers.CimQuery.QueryInstances(StringTable.LookupString(-1293248631), StringTable.LookupString(-1293189317), string.Concat(StringTable.LookupString(-1292996573), EscapeWql(text), StringTable.LookupString(-1292996490)));
                 CimInstance source = SeqModule.Head<CimInstance>(SeqModule.Cast<CimInstance>(csq));
-                string text2 = CimHelpers.GetStringProperty(string.Empty, source, StringTable.LookupString(-1292996242));
+                string text2 = CimHelpers.GetString(string.Empty, source, StringTable.LookupString(-1292996242));
                 csq = CimHelpers.CimQuery.QueryInstances(StringTable.LookupString(-1293248631), StringTable.LookupString(-1293189317), string.Concat(StringTable.LookupString(-1292996543), EscapeWql(text2), StringTable.LookupString(-1292995686)));
                 CimInstance cimInstance = SeqModule.Head<CimInstance>(SeqModule.Cast<CimInstance>(csq));
-                deviceId = PartService.NormalizeName(CimHelpers.GetStringProperty(StringTable.LookupString(-1293258227), cimInstance, StringTable.LookupString(-1293262794)));
+                deviceId = PartService.NormalizeName(CimHelpers.GetString(StringTable.LookupString(-1293258227), cimInstance, StringTable.LookupString(-1293262794)));
             }
             catch (Exception)
             {
@@ -669,7 +669,7 @@ namespace Renvato.Windows
         )
         {
             CimInstance value = logicalDisk.Value;
-            string serial = PartService.NormalizeName(CimHelpers.GetStringProperty(StringTable.LookupString(-1293258227), value, StringTable.LookupString(-1293262794)));
+            string serial = PartService.NormalizeName(CimHelpers.GetString(StringTable.LookupString(-1293258227), value, StringTable.LookupString(-1293262794)));
             // The interface type goes through the edition normalisation before the NVMe
             // comparison, so that comparison sees the normalised form.
             FSharpOption<string> interfaceType = smartInfo == null ? null : VersionParser.NormalizeEdition(smartInfo.Value.interfaceType);
@@ -1182,7 +1182,7 @@ namespace Renvato.Windows
 
             public override FSharpOption<Tuple<string, string>> Invoke(CimInstance physicalInstance)
             {
-                string key = CimHelpers.GetStringProperty(string.Empty, physicalInstance, StringTable.LookupString(-1292996242));
+                string key = CimHelpers.GetString(string.Empty, physicalInstance, StringTable.LookupString(-1292996242));
                 // A blank key is skipped before the lookup, because it could only produce a failed
                 // query.
                 if (string.IsNullOrWhiteSpace(key))
@@ -1198,7 +1198,7 @@ namespace Renvato.Windows
                     string value;
                     FSharpOption<CimInstance> option = logicalDisk;
                     CimInstance value2 = option.Value;
-                    value = CimHelpers.GetStringProperty(string.Empty, value2, StringTable.LookupString(-1292996242));
+                    value = CimHelpers.GetString(string.Empty, value2, StringTable.LookupString(-1292996242));
                     if (string.IsNullOrWhiteSpace(value))
                     {
                         return null;
@@ -1380,8 +1380,8 @@ namespace Renvato.Windows
                     // A found volume always yields Some for both keys, even when the property text
                     // is empty. Blank keys are filtered later by the normalisation in
                     // FindSmartInfo.
-                    pnpDeviceId = FSharpOption<string>.Some(PartService.NormalizeName(CimHelpers.GetStringProperty(string.Empty, value, StringTable.LookupString(-1293262794))));
-                    interfaceDeviceId = FSharpOption<string>.Some(CimHelpers.GetStringProperty(string.Empty, value, StringTable.LookupString(-1293261619)));
+                    pnpDeviceId = FSharpOption<string>.Some(PartService.NormalizeName(CimHelpers.GetString(string.Empty, value, StringTable.LookupString(-1293262794))));
+                    interfaceDeviceId = FSharpOption<string>.Some(CimHelpers.GetString(string.Empty, value, StringTable.LookupString(-1293261619)));
                 }
                 // Health data is matched by drive letter first, then by the two keys read from the
                 // volume.

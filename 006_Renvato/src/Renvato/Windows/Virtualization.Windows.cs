@@ -44,7 +44,7 @@ public static partial class Virtualization
                 ResourceDecoder.LookupString(-1293000283));
             foreach (CimInstance instance in instances)
             {
-                string asText = CimHelpers.GetPropertyOrDefault(string.Empty, instance, ResourceDecoder.LookupString(-1292992947));
+                string asText = CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1292992947));
                 // Only the first returned instance is read; if its property does not parse as a
                 // bool, the result is None even when later instances exist.
                 if (bool.TryParse(asText, out bool value))
@@ -70,7 +70,7 @@ public static partial class Virtualization
             // Only the first instance's property is used; no instances or any exception yields an
             // empty string, which AddSignal then ignores.
             foreach (CimInstance instance in instances)
-                return CimHelpers.GetPropertyOrDefault(string.Empty, instance, ResourceDecoder.LookupString(-1292992936));
+                return CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1292992936));
             return string.Empty;
         }
         catch (Exception)

@@ -727,7 +727,7 @@ public static class Firewall
     FSharpOption<string> result;
     try
     {
-      string text = CimHelpers.lki(String.Empty, cimInstance, propertyName);
+      string text = CimHelpers.GetString(String.Empty, cimInstance, propertyName);
       bool flag =
         text != null && (text.Length == 0);
       if (flag)
@@ -842,7 +842,7 @@ public static class Firewall
 
     public override bool Invoke(CimInstance cimInstance)
     {
-      return string.Equals(CimHelpers.lki(String.Empty, cimInstance, "Name"), name, StringComparison.OrdinalIgnoreCase);
+      return string.Equals(CimHelpers.GetString(String.Empty, cimInstance, "Name"), name, StringComparison.OrdinalIgnoreCase);
     }
   }
 }

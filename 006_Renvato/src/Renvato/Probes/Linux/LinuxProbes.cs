@@ -13,7 +13,7 @@ namespace Renvato.Probes.Linux
     {
       // A missing key gives an empty string, never null. Callers then reject it through their own
       // validation, such as IsEntryLine.
-      var v = s.inputs.TryFind(k);
+      var v = s.Parameters.TryFind(k);
       if (v != null)
         return v.Value;
       return string.Empty;
@@ -66,7 +66,7 @@ namespace Renvato.Probes.Linux
       if (toolPath == null)
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293325814));
       var args = ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293378691), ResourceDecoder.LookupString(-1293325722), ResourceDecoder.LookupString(-1293324869), ResourceDecoder.LookupString(-1293199976), pkg });
-      var result = UnixProcess.run(toolPath.Value, args);
+      var result = UnixProcess.Run(toolPath.Value, args);
       if (result.IsError)
         return ProbeOutcome.MakeFailed(result.ErrorValue);
       var ok = result.ResultValue;
@@ -150,7 +150,7 @@ namespace Renvato.Probes.Linux
       if (policy == null)
         return ProbeOutcome.MakeFailed(ResourceDecoder.LookupString(-1293194766));
       var export = policy.Value;
-      return LinuxParsers.ParseLinesOrError(export.policyText, GetSpecValue(spec, ResourceDecoder.LookupString(-1293248019)));
+      return LinuxParsers.ParseLinesOrError(export.AuditdRules, GetSpecValue(spec, ResourceDecoder.LookupString(-1293248019)));
     }
     internal static ProbeOutcome ProbeDiskInfo(ProbeSpec spec, FSharpOption<PolicyExport> policy)
     {
@@ -206,7 +206,7 @@ namespace Renvato.Probes.Linux
       }
       else
       {
-        var result = UnixProcess.run(toolPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293325185), ResourceDecoder.LookupString(-1293357486), ResourceDecoder.LookupString(-1293325212), pkg }));
+        var result = UnixProcess.Run(toolPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293325185), ResourceDecoder.LookupString(-1293357486), ResourceDecoder.LookupString(-1293325212), pkg }));
         if (result.IsError)
           outcome = FSharpOption<ProbeOutcome>.Some(ProbeOutcome.MakeFailed(result.ErrorValue));
         else
@@ -220,7 +220,7 @@ namespace Renvato.Probes.Linux
       var fallbackPath = UnixProcess.FindExistingFile(ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293325239), ResourceDecoder.LookupString(-1293324356) }));
       if (fallbackPath == null)
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293324369));
-      var fallback = UnixProcess.run(fallbackPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293324302), ResourceDecoder.LookupString(-1293324293), ResourceDecoder.LookupString(-1293324314), pkg }));
+      var fallback = UnixProcess.Run(fallbackPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293324302), ResourceDecoder.LookupString(-1293324293), ResourceDecoder.LookupString(-1293324314), pkg }));
       if (fallback.IsError)
         return ProbeOutcome.MakeFailed(fallback.ErrorValue);
       var ok = fallback.ResultValue;
@@ -241,7 +241,7 @@ namespace Renvato.Probes.Linux
     {
       // toolPath is dereferenced here without a check. The caller, ProbeDiskInfo, only calls this
       // after confirming that a tool was found.
-      var result = UnixProcess.run(toolPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293324484), pkg }));
+      var result = UnixProcess.Run(toolPath.Value, ListModule.OfArray(new[] { ResourceDecoder.LookupString(-1293324484), pkg }));
       if (result.IsError)
         return ProbeOutcome.MakeFailed(result.ErrorValue);
       var ok = result.ResultValue;
@@ -252,7 +252,7 @@ namespace Renvato.Probes.Linux
       // those sort first.
       var parts = ArrayModule.Sort(ok.standardOutput.Trim().Split(' '));
       var joined = string.Join(ResourceDecoder.LookupString(-1293215996), parts);
-      var configured = LinuxParsers.FindColonFieldValue(export.settingsText, pkg);
+      var configured = LinuxParsers.FindColonFieldValue(export.ShadowFields, pkg);
       string state;
       // The state takes the second outcome value only when the configured field exists and equals
       // one exact string (ordinal comparison). A missing field or any other value gives the first

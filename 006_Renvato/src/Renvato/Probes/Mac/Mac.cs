@@ -157,7 +157,7 @@ namespace Renvato.Probes.Mac
         internal static FSharpOption<string> GetCurrentUserName()
         {
             // Any failure to run the process, or a non-zero exit, yields None below.
-            FSharpResult<Probes.Unix.UnixProcess.Output, string> fSharpResult = Probes.Unix.UnixProcess.run("stat", FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293357486), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293347626), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293357504), FSharpList<string>.Empty))));
+            FSharpResult<Probes.Unix.UnixProcess.Output, string> fSharpResult = Probes.Unix.UnixProcess.Run("stat", FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293357486), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293347626), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293357504), FSharpList<string>.Empty))));
             if (fSharpResult.IsOk)
             {
                 Probes.Unix.UnixProcess.Output output = fSharpResult.ResultValue;
@@ -181,7 +181,7 @@ namespace Renvato.Probes.Mac
             // path directly.
             if (!MacParsers.IsEntryLine(userName))
                 return string.Concat(ResourceDecoder.LookupString(-1293360075), userName);
-            FSharpResult<Probes.Unix.UnixProcess.Output, string> fSharpResult = Probes.Unix.UnixProcess.run("dscl", FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293200534), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293347368), FSharpList<string>.Cons(string.Concat(ResourceDecoder.LookupString(-1293360075), userName), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293380530), FSharpList<string>.Empty)))));
+            FSharpResult<Probes.Unix.UnixProcess.Output, string> fSharpResult = Probes.Unix.UnixProcess.Run("dscl", FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293200534), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293347368), FSharpList<string>.Cons(string.Concat(ResourceDecoder.LookupString(-1293360075), userName), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293380530), FSharpList<string>.Empty)))));
             FSharpOption<string> obj;
             if (fSharpResult.IsOk && fSharpResult.ResultValue.exitCode == 0)
             {

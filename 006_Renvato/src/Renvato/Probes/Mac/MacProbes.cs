@@ -15,7 +15,7 @@ namespace Renvato.Probes.Mac {
     /// <summary>The value bound to a key, or "" if absent.</summary>
     [CompilationArgumentCounts(new int[] { 1, 1 })]
     internal static string GetSpecValue(ProbeSpec spec, string key) {
-      FSharpOption<string> value = spec.Args.TryFind(key);
+      FSharpOption<string> value = spec.Parameters.TryFind(key);
       // A missing key and a key bound to "" give the same result, so callers cannot tell them
       // apart.
       return (value == null) ? "" : value.Value;
@@ -95,6 +95,15 @@ namespace Renvato.Probes.Mac {
         return ProbeOutcome.MakeFailed(result.ErrorValue);
       }
       return ProbeOutcome.Empty;
+    }
+
+    /// <summary>
+    /// The session's own plist lookup: the body did not survive; it reads through the same
+    /// candidate paths of the session as ConfigPlistProbe.
+    /// </summary>
+    [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
+    internal static ProbeOutcome SessionScopedProbe(MacSession session, Scan scan, ProbeSpec spec, FSharpOption<PolicyExport> policy) {
+      return ConfigPlistProbe(session, scan, spec, policy);
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
@@ -198,7 +207,7 @@ namespace Renvato.Probes.Mac {
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293348280));
       else if (!System.IO.File.Exists(path))
         return ProbeOutcome.Empty;
-      else if (!ProbeAllowlists.IsNotLinkedPath(Platform.Second, path))
+      else if (!ProbeAllowlists.IsNotLinkedPath(Platform.MacOS, path))
         return ProbeOutcome.MakeFailed(ResourceDecoder.LookupString(-1293348801));
       else {
         FSharpOption<FSharpResult<PlistValue, string>> loaded = scan.LoadPlist(path);
@@ -774,7 +783,7 @@ namespace Renvato.Probes.Mac {
       public override FSharpOption<FSharpResult<PlistValue, string>> Invoke(string path) {
         // A path that exists but fails the link check becomes an error instead of None. This stops
         // the search at this candidate, so a lower-precedence path is never read in its place.
-        if (System.IO.File.Exists(path) && !ProbeAllowlists.IsNotLinkedPath(Platform.Second, path))
+        if (System.IO.File.Exists(path) && !ProbeAllowlists.IsNotLinkedPath(Platform.MacOS, path))
           return FSharpOption<FSharpResult<PlistValue, string>>.Some(FSharpResult<PlistValue, string>.NewError(ResourceDecoder.LookupString(-1293348801)));
         FSharpOption<FSharpResult<PlistValue, string>> loaded = this.scan.LoadPlist(path);
         if (loaded != null) {

@@ -7,6 +7,26 @@ namespace Renvato.Probes.Mac;
 
 public static class Plist
 {
+    /// <summary>
+    /// Parses an XML property list: the first element inside the root. Malformed text is an error.
+    /// </summary>
+    public static FSharpResult<PlistValue, string> Parse(string xml)
+    {
+        try
+        {
+            XmlDocument document = new XmlDocument { XmlResolver = null };
+            document.LoadXml(xml);
+            FSharpList<XmlNode> children = GetElementChildren(document.DocumentElement);
+            if (children.IsEmpty)
+                return FSharpResult<PlistValue, string>.NewError(ResourceDecoder.LookupString(-1293345934));
+            return ParseNode(children.Head);
+        }
+        catch (XmlException ex)
+        {
+            return FSharpResult<PlistValue, string>.NewError(ex.Message);
+        }
+    }
+
     internal static FSharpList<XmlNode> GetElementChildren(XmlNode n) =>
         SeqModule.ToList(SeqModule.Filter(ElementNodeFilter.Instance, SeqModule.Cast<XmlNode>(n.ChildNodes)));
 

@@ -81,6 +81,17 @@ namespace Renvato.Probes.Mac
 
         public int Tag => _tag;
 
+        public static class Tags
+        {
+            public const int PString = 0;
+            public const int PNumber = 1;
+            public const int PBool = 2;
+            public const int PDate = 3;
+            public const int PData = 4;
+            public const int PArray = 5;
+            public const int PDict = 6;
+        }
+
         public override string ToString()
         {
             // A single format built from a decoded resource string prints every case, so the

@@ -69,7 +69,7 @@ namespace Renvato.Probes.Unix
             }
 
             FSharpResult<UnixProcess.Output, string> result =
-                UnixProcess.RunProcess(ResourceDecoder.LookupString(-1293357442), arguments);
+                UnixProcess.Run(ResourceDecoder.LookupString(-1293357442), arguments);
             // An error here means the process could not be run. A process that ran and returned a
             // non-zero exit code is handled separately below.
             if (result.IsError)

@@ -133,7 +133,7 @@ namespace Renvato.Probes.Windows
     /// set to empty.
     /// </summary>
     internal static string GetSpecField(ProbeSpec probe, string prop){
-      FSharpOption<string> opt = probe.aifo.TryFind(prop);
+      FSharpOption<string> opt = probe.Parameters.TryFind(prop);
       if(opt != null){
       }
       else
@@ -168,7 +168,7 @@ namespace Renvato.Probes.Windows
       /// ExtractFirstGroup.
       /// </summary>
       public override Tuple<string, string> Invoke(CimInstance instance){
-        return new Tuple<string, string>(ExtractFirstGroup(CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293346214))), ExtractFirstGroup(CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293346226))));
+        return new Tuple<string, string>(ExtractFirstGroup(CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293346214))), ExtractFirstGroup(CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293346226))));
       }
     }
 
@@ -226,7 +226,7 @@ namespace Renvato.Probes.Windows
       /// Item2, and the builder treats Item4 as the status.
       /// </summary>
       public override Tuple<string, string, string, string> Invoke(CimInstance instance){
-        return new Tuple<string, string, string, string>(CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293256475)), CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293345373)), CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293345367)), CimHelpers.lki(string.Empty, instance, ResourceDecoder.LookupString(-1293386719)));
+        return new Tuple<string, string, string, string>(CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293256475)), CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293345373)), CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293345367)), CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293386719)));
       }
     }
 

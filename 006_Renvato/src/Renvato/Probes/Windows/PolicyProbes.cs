@@ -45,7 +45,7 @@ namespace Renvato.Probes.Windows
         return ProbeOutcome.MakeFailed(ResourceDecoder.LookupString(-1293194766));
       FSharpOption<PolicyExport> opt = data;
       PolicyExport policyExport = opt.Value;
-      SeceditExport seceditExport = SeceditParser.ParseExport(policyExport.aibl);
+      SeceditExport seceditExport = SeceditParser.ParseExport(policyExport.SeceditInf);
       FSharpList<Tuple<string, string>> value = ListModule.Choose<string, Tuple<string, string>>(new SeceditLookup(seceditExport), SeceditParser.DefaultListValues);
       // A null TailOrNull marks the empty list.
       if(value.TailOrNull == null)
@@ -69,7 +69,7 @@ namespace Renvato.Probes.Windows
       FSharpOption<string> statusOpt;
       FSharpOption<PolicyExport> exportOpt = data;
       PolicyExport policyExport = exportOpt.Value;
-      opt = MapModule.TryFind<string, string>(ResourceDecoder.LookupString(-1293249013), probe.aifo);
+      opt = MapModule.TryFind<string, string>(ResourceDecoder.LookupString(-1293249013), probe.Parameters);
       string value;
       if(opt != null)
         value = opt.Value;
@@ -82,7 +82,7 @@ namespace Renvato.Probes.Windows
       else
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293345744) + text);
       string guid = guidOpt.Value;
-      statusOpt = MapModule.TryFind<string, string>(guid, AuditpolParser.ParseAuditpolOutput(policyExport.aibm));
+      statusOpt = MapModule.TryFind<string, string>(guid, AuditpolParser.ParseAuditpolOutput(policyExport.AuditpolCsv));
       if(statusOpt != null){
         // This status literal is treated as a failure rather than as a value.
         if(string.Equals(statusOpt.Value, ResourceDecoder.LookupString(-1293346268)))
@@ -109,7 +109,7 @@ namespace Renvato.Probes.Windows
       FSharpOption<FSharpList<string>> valuesOpt;
       FSharpOption<PolicyExport> exportOpt = data;
       PolicyExport policyExport = exportOpt.Value;
-      opt = MapModule.TryFind<string, string>(ResourceDecoder.LookupString(-1293248903), probe.aifo);
+      opt = MapModule.TryFind<string, string>(ResourceDecoder.LookupString(-1293248903), probe.Parameters);
       string value;
       if(opt != null)
         value = opt.Value;
@@ -122,7 +122,7 @@ namespace Renvato.Probes.Windows
       else
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293345689) + text);
       string privName = aliasOpt.Value;
-      valuesOpt = MapModule.TryFind<string, FSharpList<string>>(privName, SeceditParser.ParseExport(policyExport.aibl).ListValues);
+      valuesOpt = MapModule.TryFind<string, FSharpList<string>>(privName, SeceditParser.ParseExport(policyExport.SeceditInf).ListValues);
       if(valuesOpt != null){
         if(valuesOpt.Value.TailOrNull != null){
         }

@@ -47,7 +47,7 @@ namespace Renvato.Probes.Windows
     }
 
     internal static string GetSpecSetting(ProbeSpec probe, string prop){
-      FSharpOption<string> opt = probe.aifo.TryFind(prop);
+      FSharpOption<string> opt = probe.Parameters.TryFind(prop);
       if(opt != null){
       }
       else

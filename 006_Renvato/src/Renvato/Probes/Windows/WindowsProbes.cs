@@ -195,19 +195,19 @@ namespace Renvato.Probes.Windows {
            public static Microsoft.FSharp.Collections.FSharpMap<string, string> DefaultSingleValues {
             get {
                 // These defaults are shared tables from LookupTables2 and are exposed as they are.
-                return global::LookupTables2.PrimaryMap;
+                return SeceditTables.PrimaryMap;
             }
         }
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
            public static Microsoft.FSharp.Collections.FSharpList<string> DefaultListValues {
             get {
-                return global::LookupTables2.PrimaryValues;
+                return SeceditTables.PrimaryValues;
             }
         }
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
            public static Microsoft.FSharp.Collections.FSharpMap<string, string> DefaultAliases {
             get {
-                return global::LookupTables2.SecondaryMap;
+                return SeceditTables.SecondaryMap;
             }
         }
         /// <summary>
@@ -338,7 +338,7 @@ namespace Renvato.Probes.Windows {
         /// A missing key reads as "", so callers treat absent and empty properties alike.
         /// </summary>
         internal static string LookupOrEmpty(ProbeSpec spec, string key) {
-               Microsoft.FSharp.Core.FSharpOption<string> _arg4 = Microsoft.FSharp.Collections.MapModule.TryFind<string, string>(key, spec.properties);
+               Microsoft.FSharp.Core.FSharpOption<string> _arg4 = Microsoft.FSharp.Collections.MapModule.TryFind<string, string>(key, spec.Parameters);
                if ((((object)_arg4) != null)) {
                    return _arg4.Value;
                    
@@ -395,7 +395,7 @@ namespace Renvato.Probes.Windows {
             /// </summary>
             public override Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, string>> Invoke(Microsoft.Management.Infrastructure.CimInstance row) {
                 return Microsoft.FSharp.Collections.ListModule.OfArray<System.Tuple<string, string>>(Microsoft.FSharp.Collections.ArrayModule.Map<string, System.Tuple<string, string>>(Microsoft.FSharp.Core.FSharpFunc<string, System.Tuple<string, string>>.FromConverter((string it) => {
-                       return new System.Tuple<string, string>(it, global::CimHelpers.getInstanceString(string.Empty, row, it));
+                       return new System.Tuple<string, string>(it, global::CimHelpers.GetString(string.Empty, row, it));
                        
                    }), this.fields));
             }
@@ -419,13 +419,37 @@ namespace Renvato {
         /// exit code, stdout and stderr come back together.
         /// </summary>
         public static global::Renvato.ProcessHelper.CapturedProcessResult RunProcess(ProcessStartInfo spec) {
-            return runAndCapture(global::Renvato.ProcessHelper.DefaultTimeout, spec);
+            return RunCaptured(global::Renvato.ProcessHelper.DefaultTimeout, spec);
+        }
+        /// <summary>
+        /// Runs the process with redirected streams and waits at most the timeout; a process that
+        /// outlives it is killed and reported with exit code -1. (Body written from its callers.)
+        /// </summary>
+        public static global::Renvato.ProcessHelper.CapturedProcessResult RunCaptured(global::System.TimeSpan timeout, ProcessStartInfo spec) {
+            spec.RedirectStandardOutput = true;
+            spec.RedirectStandardError = true;
+            spec.UseShellExecute = false;
+            using Process process = Process.Start(spec);
+            var stdout = process.StandardOutput.ReadToEndAsync();
+            var stderr = process.StandardError.ReadToEndAsync();
+            if (!process.WaitForExit((int)timeout.TotalMilliseconds)) {
+                try { process.Kill(true); } catch (global::System.Exception) { }
+                return new CapturedProcessResult(-1, string.Empty, string.Empty);
+            }
+            process.WaitForExit();
+            return new CapturedProcessResult(process.ExitCode, stdout.Result, stderr.Result);
+        }
+        public static global::Renvato.ProcessHelper.CapturedProcessResult RunCaptured(string filename, Microsoft.FSharp.Collections.FSharpList<string> arguments) {
+            ProcessStartInfo spec = new ProcessStartInfo(filename);
+            foreach (string argument in arguments)
+                spec.ArgumentList.Add(argument);
+            return RunCaptured(global::Renvato.ProcessHelper.DefaultTimeout, spec);
         }
         [Microsoft.FSharp.Core.CompilationArgumentCounts(new int[] { 1, 1 })]
            public static string RunAndCaptureOutput(string filename, string arguments) {
             // Only standard output is returned. The exit code and standard error are discarded, so
             // callers cannot tell failure from empty output.
-            return runAndCapture(global::Renvato.ProcessHelper.DefaultTimeout, new ProcessStartInfo() {FileName = filename, Arguments = arguments}).StandardOutput;
+            return RunCaptured(global::Renvato.ProcessHelper.DefaultTimeout, new ProcessStartInfo() {FileName = filename, Arguments = arguments}).StandardOutput;
         }
         /// <summary>
         /// An immutable record of one process run. All three fields take part in equality, hashing
