@@ -1,5 +1,5 @@
 // Lambda bodies the decompiler dropped from the closure classes (DelegateCache, ClockHolder);
-// each follows from the delegate type and its one use.
+// each follows from the delegate type and its one use; and PerfCounterWriter.Read.
 using System;
 using System.Collections.Generic;
 
@@ -26,4 +26,10 @@ internal static partial class GpuAdapterRegistry
 		/// <summary>Milliseconds since the system started (RefreshInterval is 30 000 of them).</summary>
 		internal long ReadTicks() => Environment.TickCount64;
 	}
+}
+
+internal sealed partial class PerfCounterWriter
+{
+	/// <summary>The counter's next calculated value (IMeasurement.Read, the member this class lacks).</summary>
+	public double Read() => counter.NextValue();
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-internal sealed class PerfCounterWriter : IMeasurement, IDisposable
+internal sealed partial class PerfCounterWriter : IMeasurement, IDisposable
 {
     private readonly PerformanceCounter counter;
 
