@@ -7,20 +7,20 @@ public sealed partial class RecordMessage4
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[9];
 
-    public string Id { get => id_; set => id_ = value; }
-    public RequestMetadata Metadata { get => metadata_; set => metadata_ = value; }
-    public bool Success { get => success_; set => success_ = value; }
-    public long StartTime { get => startTime_; set => startTime_ = value; }
-    public long EndTime { get => endTime_; set => endTime_ = value; }
-    public long Duration { get => duration_; set => duration_ = value; }
-    public long Value { get => value_; set => value_ = value; }
-    public long Minimum { get => minimum_; set => minimum_ = value; }
-    public long Maximum { get => maximum_; set => maximum_ = value; }
-    public string Unit { get => unit_; set => unit_ = value; }
-    public string Message { get => message_; set => message_ = value; }
-    public long Count { get => count_; set => count_ = value; }
-    public long Total { get => total_; set => total_ = value; }
-    public string Details { get => details_; set => details_ = value; }
+    public string Id { get => id_; set => this.id_ = value; }
+    public RequestMetadata Metadata { get => metadata_; set => this.metadata_ = value; }
+    public bool Success { get => success_; set => this.success_ = value; }
+    public long StartTime { get => startTime_; set => this.startTime_ = value; }
+    public long EndTime { get => endTime_; set => this.endTime_ = value; }
+    public long Duration { get => duration_; set => this.duration_ = value; }
+    public long Value { get => value_; set => this.value_ = value; }
+    public long Minimum { get => minimum_; set => this.minimum_ = value; }
+    public long Maximum { get => maximum_; set => this.maximum_ = value; }
+    public string Unit { get => unit_; set => this.unit_ = value; }
+    public string Message { get => message_; set => this.message_ = value; }
+    public long Count { get => count_; set => this.count_ = value; }
+    public long Total { get => total_; set => this.total_ = value; }
+    public string Details { get => details_; set => this.details_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -74,17 +74,17 @@ public sealed partial class ProfileMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[10];
 
-    public string Name { get => name_; set => name_ = value; }
-    public string Vendor { get => vendor_; set => vendor_ = value; }
-    public string Model { get => model_; set => model_ = value; }
-    public string Version { get => version_; set => version_ = value; }
-    public string Architecture { get => architecture_; set => architecture_ = value; }
-    public string Driver { get => driver_; set => driver_ = value; }
-    public string Serial { get => serial_; set => serial_ = value; }
-    public int Count { get => count_; set => count_ = value; }
-    public string Platform { get => platform_; set => platform_ = value; }
-    public string Build { get => build_; set => build_ = value; }
-    public string Description { get => description_; set => description_ = value; }
+    public string Name { get => name_; set => this.name_ = value; }
+    public string Vendor { get => vendor_; set => this.vendor_ = value; }
+    public string Model { get => model_; set => this.model_ = value; }
+    public string Version { get => version_; set => this.version_ = value; }
+    public string Architecture { get => architecture_; set => this.architecture_ = value; }
+    public string Driver { get => driver_; set => this.driver_ = value; }
+    public string Serial { get => serial_; set => this.serial_ = value; }
+    public int Count { get => count_; set => this.count_ = value; }
+    public string Platform { get => platform_; set => this.platform_ = value; }
+    public string Build { get => build_; set => this.build_ = value; }
+    public string Description { get => description_; set => this.description_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -132,8 +132,8 @@ public sealed partial class FlagMessage2
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[11];
 
-    public bool Enabled { get => enabled_; set => enabled_ = value; }
-    public bool EnableCapture { get => enabled_; set => enabled_ = value; }
+    public bool Enabled { get => enabled_; set => this.enabled_ = value; }
+    public bool EnableCapture { get => enabled_; set => this.enabled_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

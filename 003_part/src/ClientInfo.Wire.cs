@@ -7,12 +7,12 @@ public sealed partial class ClientInfo
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[25];
 
-    public int Field1 { get => _field1; set => _field1 = value; }
-    public string Field2 { get => _field2; set => _field2 = value; }
-    public string Field3 { get => _field3; set => _field3 = value; }
-    public string Field4 { get => _field4; set => _field4 = value; }
-    public string Field5 { get => _field5; set => _field5 = value; }
-    public string Field6 { get => _field6; set => _field6 = value; }
+    public int Field1 { get => _field1; set => this._field1 = value; }
+    public string Field2 { get => _field2; set => this._field2 = value; }
+    public string Field3 { get => _field3; set => this._field3 = value; }
+    public string Field4 { get => _field4; set => this._field4 = value; }
+    public string Field5 { get => _field5; set => this._field5 = value; }
+    public string Field6 { get => _field6; set => this._field6 = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,24 +7,24 @@ public sealed partial class DetailModel
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[19];
 
-    public string Id { get => id_; set => id_ = value; }
-    public string Name { get => name_; set => name_ = value; }
-    public uint Index { get => index_; set => index_ = value; }
-    public string Category { get => category_; set => category_ = value; }
-    public string Vendor { get => vendor_; set => vendor_ = value; }
-    public string Model { get => model_; set => model_ = value; }
-    public string Version { get => version_; set => version_ = value; }
-    public string Serial { get => serial_; set => serial_ = value; }
-    public string Location { get => location_; set => location_ = value; }
-    public double Value { get => value_; set => value_ = value; }
-    public ulong Size { get => size_; set => size_ = value; }
-    public uint Count { get => count_; set => count_ = value; }
-    public uint Flags { get => flags_; set => flags_ = value; }
-    public uint Status { get => status_; set => status_ = value; }
+    public string Id { get => id_; set => this.id_ = value; }
+    public string Name { get => name_; set => this.name_ = value; }
+    public uint Index { get => index_; set => this.index_ = value; }
+    public string Category { get => category_; set => this.category_ = value; }
+    public string Vendor { get => vendor_; set => this.vendor_ = value; }
+    public string Model { get => model_; set => this.model_ = value; }
+    public string Version { get => version_; set => this.version_ = value; }
+    public string Serial { get => serial_; set => this.serial_ = value; }
+    public string Location { get => location_; set => this.location_ = value; }
+    public double Value { get => value_; set => this.value_ = value; }
+    public ulong Size { get => size_; set => this.size_ = value; }
+    public uint Count { get => count_; set => this.count_ = value; }
+    public uint Flags { get => flags_; set => this.flags_ = value; }
+    public uint Status { get => status_; set => this.status_ = value; }
     public double Minimum { get => minimum_; set { _hasBits0 |= 1; minimum_ = value; } }
     public bool HasMinimum => (_hasBits0 & 1) != 0;
-    public string Unit { get => unit_; set => unit_ = value; }
-    public string Description { get => description_; set => description_ = value; }
+    public string Unit { get => unit_; set => this.unit_ = value; }
+    public string Description { get => description_; set => this.description_ = value; }
     public double Maximum { get => maximum_; set { _hasBits0 |= 2; maximum_ = value; } }
     public bool HasMaximum => (_hasBits0 & 2) != 0;
     public int Priority { get => priority_; set { _hasBits0 |= 4; priority_ = value; } }

@@ -7,11 +7,11 @@ public sealed partial class FlagsMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[26];
 
-    public bool Flag1 { get => flag1_; set => flag1_ = value; }
-    public bool Flag2 { get => flag2_; set => flag2_ = value; }
-    public bool Flag3 { get => flag3_; set => flag3_ = value; }
-    public bool Flag4 { get => flag4_; set => flag4_ = value; }
-    public bool Flag5 { get => flag5_; set => flag5_ = value; }
+    public bool Flag1 { get => flag1_; set => this.flag1_ = value; }
+    public bool Flag2 { get => flag2_; set => this.flag2_ = value; }
+    public bool Flag3 { get => flag3_; set => this.flag3_ = value; }
+    public bool Flag4 { get => flag4_; set => this.flag4_ = value; }
+    public bool Flag5 { get => flag5_; set => this.flag5_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,10 +7,10 @@ public sealed partial class LabelSet
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[27];
 
-    public string Name { get => name_; set => name_ = value; }
-    public string Title { get => title_; set => title_ = value; }
-    public string Group { get => group_; set => group_ = value; }
-    public bool IsHidden { get => isHidden_; set => isHidden_ = value; }
+    public string Name { get => name_; set => this.name_ = value; }
+    public string Title { get => title_; set => this.title_ = value; }
+    public string Group { get => group_; set => this.group_ = value; }
+    public bool IsHidden { get => isHidden_; set => this.isHidden_ = value; }
     public Google.Protobuf.Collections.RepeatedField<string> Labels => labels_;
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -44,16 +44,16 @@ public sealed partial class SensorSettings
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[13];
 
-    public SensorSettings.Types.SensorCategory Category { get => category_; set => category_ = value; }
-    public int Index { get => index_; set => index_ = value; }
-    public float Scale { get => scale_; set => scale_ = value; }
-    public float Offset { get => offset_; set => offset_ = value; }
-    public float Minimum { get => minimum_; set => minimum_ = value; }
-    public float Maximum { get => maximum_; set => maximum_ = value; }
-    public float LowerLimit { get => lowerLimit_; set => lowerLimit_ = value; }
-    public float UpperLimit { get => upperLimit_; set => upperLimit_ = value; }
-    public float Weight { get => weight_; set => weight_ = value; }
-    public int Interval { get => interval_; set => interval_ = value; }
+    public SensorSettings.Types.SensorCategory Category { get => category_; set => this.category_ = value; }
+    public int Index { get => index_; set => this.index_ = value; }
+    public float Scale { get => scale_; set => this.scale_ = value; }
+    public float Offset { get => offset_; set => this.offset_ = value; }
+    public float Minimum { get => minimum_; set => this.minimum_ = value; }
+    public float Maximum { get => maximum_; set => this.maximum_ = value; }
+    public float LowerLimit { get => lowerLimit_; set => this.lowerLimit_ = value; }
+    public float UpperLimit { get => upperLimit_; set => this.upperLimit_ = value; }
+    public float Weight { get => weight_; set => this.weight_ = value; }
+    public int Interval { get => interval_; set => this.interval_ = value; }
     public static Google.Protobuf.MessageParser<SensorSettings> ivw => _parser;
     public static partial class Types { public enum SensorCategory { Unknown = 0 } }
 
@@ -102,8 +102,8 @@ public sealed partial class ItemList
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[14];
 
     public Google.Protobuf.Collections.RepeatedField<TextMessage2> Benchmarks => benchmarks_;
-    public string QueueStatus { get => queueStatus_; set => queueStatus_ = value; }
-    public string ErrorMessage { get => queueStatus_; set => queueStatus_ = value; }
+    public string QueueStatus { get => queueStatus_; set => this.queueStatus_ = value; }
+    public string ErrorMessage { get => queueStatus_; set => this.queueStatus_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -9,20 +9,20 @@ public sealed partial class ProcessMetrics
 
     public Google.Protobuf.Collections.RepeatedField<GroupSummary> GroupSummaries => groupSummaries;
     public Google.Protobuf.Collections.RepeatedField<StatusReport> StatusReports => statusReports;
-    public ProcessStatusMessage Status { get => status; set => status = value; }
+    public ProcessStatusMessage Status { get => status; set => this.status = value; }
     public Google.Protobuf.Collections.RepeatedField<RecordMessage3> Records => records;
-    public string Name { get => name; set => name = value; }
-    public ulong Id { get => id; set => id = value; }
-    public bool IsActive { get => isActive; set => isActive = value; }
-    public bool IsMonitored { get => isMonitored; set => isMonitored = value; }
+    public string Name { get => name; set => this.name = value; }
+    public ulong Id { get => id; set => this.id = value; }
+    public bool IsActive { get => isActive; set => this.isActive = value; }
+    public bool IsMonitored { get => isMonitored; set => this.isMonitored = value; }
     public Google.Protobuf.Collections.RepeatedField<SummaryRow> SummaryRows => summaryRows;
     public Google.Protobuf.Collections.RepeatedField<DetailModel> Details => details;
-    public string Description { get => description; set => description = value; }
-    public ulong Total { get => total; set => total = value; }
-    public bool IsComplete { get => isComplete; set => isComplete = value; }
-    public bool IsPartial { get => isPartial; set => isPartial = value; }
-    public float Score { get => score; set => score = value; }
-    public uint Count { get => count; set => count = value; }
+    public string Description { get => description; set => this.description = value; }
+    public ulong Total { get => total; set => this.total = value; }
+    public bool IsComplete { get => isComplete; set => this.isComplete = value; }
+    public bool IsPartial { get => isPartial; set => this.isPartial = value; }
+    public float Score { get => score; set => this.score = value; }
+    public uint Count { get => count; set => this.count = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,13 +7,13 @@ public sealed partial class RecordMessage3
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[20];
 
-    public int MyPlatform { get => _myPlatform; set => _myPlatform = value; }
-    public string SubscribeHardware { get => _subscribeHardware; set => _subscribeHardware = value; }
-    public string RequestMetadata { get => _requestMetadata; set => _requestMetadata = value; }
-    public string RequestMetadataFilter { get => _requestMetadataFilter; set => _requestMetadataFilter = value; }
-    public int RequestMetadataContinuousIntervalMs { get => _requestMetadataContinuousIntervalMs; set => _requestMetadataContinuousIntervalMs = value; }
-    public string SubscribeNotifications { get => _subscribeNotifications; set => _subscribeNotifications = value; }
-    public string SubscribeEvents { get => _subscribeEvents; set => _subscribeEvents = value; }
+    public int MyPlatform { get => _myPlatform; set => this._myPlatform = value; }
+    public string SubscribeHardware { get => _subscribeHardware; set => this._subscribeHardware = value; }
+    public string RequestMetadata { get => _requestMetadata; set => this._requestMetadata = value; }
+    public string RequestMetadataFilter { get => _requestMetadataFilter; set => this._requestMetadataFilter = value; }
+    public int RequestMetadataContinuousIntervalMs { get => _requestMetadataContinuousIntervalMs; set => this._requestMetadataContinuousIntervalMs = value; }
+    public string SubscribeNotifications { get => _subscribeNotifications; set => this._subscribeNotifications = value; }
+    public string SubscribeEvents { get => _subscribeEvents; set => this._subscribeEvents = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,17 +7,17 @@ public sealed partial class SessionSnapshot
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[22];
 
-    public string Field1 { get => _field1; set => _field1 = value; }
-    public string Field2 { get => _field2; set => _field2 = value; }
+    public string Field1 { get => _field1; set => this._field1 = value; }
+    public string Field2 { get => _field2; set => this._field2 = value; }
     public long Field3 { get => _field3; set { _hasBits0 |= 1; _field3 = value; } }
     public bool HasField3 => (_hasBits0 & 1) != 0;
     public long Field4 { get => _field4; set { _hasBits0 |= 2; _field4 = value; } }
     public bool HasField4 => (_hasBits0 & 2) != 0;
-    public string Field5 { get => _field5; set => _field5 = value; }
-    public string Field6 { get => _field6; set => _field6 = value; }
-    public string Field7 { get => _field7; set => _field7 = value; }
-    public string Field8 { get => _field8; set => _field8 = value; }
-    public string Field9 { get => _field9; set => _field9 = value; }
+    public string Field5 { get => _field5; set => this._field5 = value; }
+    public string Field6 { get => _field6; set => this._field6 = value; }
+    public string Field7 { get => _field7; set => this._field7 = value; }
+    public string Field8 { get => _field8; set => this._field8 = value; }
+    public string Field9 { get => _field9; set => this._field9 = value; }
     public long Field10 { get => _field10; set { _hasBits0 |= 4; _field10 = value; } }
     public bool HasField10 => (_hasBits0 & 4) != 0;
     public long Field11 { get => _field11; set { _hasBits0 |= 8; _field11 = value; } }
@@ -26,22 +26,22 @@ public sealed partial class SessionSnapshot
     public bool HasField12 => (_hasBits0 & 16) != 0;
     public long Field13 { get => _field13; set { _hasBits0 |= 32; _field13 = value; } }
     public bool HasField13 => (_hasBits0 & 32) != 0;
-    public string Field14 { get => _field14; set => _field14 = value; }
-    public string Field15 { get => _field15; set => _field15 = value; }
-    public string Field16 { get => _field16; set => _field16 = value; }
-    public string Field17 { get => _field17; set => _field17 = value; }
+    public string Field14 { get => _field14; set => this._field14 = value; }
+    public string Field15 { get => _field15; set => this._field15 = value; }
+    public string Field16 { get => _field16; set => this._field16 = value; }
+    public string Field17 { get => _field17; set => this._field17 = value; }
     public bool Field18 { get => _field18; set { _hasBits0 |= 64; _field18 = value; } }
     public bool HasField18 => (_hasBits0 & 64) != 0;
-    public string Field19 { get => _field19; set => _field19 = value; }
-    public string Field20 { get => _field20; set => _field20 = value; }
-    public string Field21 { get => _field21; set => _field21 = value; }
-    public string Field22 { get => _field22; set => _field22 = value; }
-    public string Field23 { get => _field23; set => _field23 = value; }
-    public string Field24 { get => _field24; set => _field24 = value; }
-    public string Field25 { get => _field25; set => _field25 = value; }
-    public string Field26 { get => _field26; set => _field26 = value; }
-    public string Field27 { get => _field27; set => _field27 = value; }
-    public int Field28 { get => _field28; set => _field28 = value; }
+    public string Field19 { get => _field19; set => this._field19 = value; }
+    public string Field20 { get => _field20; set => this._field20 = value; }
+    public string Field21 { get => _field21; set => this._field21 = value; }
+    public string Field22 { get => _field22; set => this._field22 = value; }
+    public string Field23 { get => _field23; set => this._field23 = value; }
+    public string Field24 { get => _field24; set => this._field24 = value; }
+    public string Field25 { get => _field25; set => this._field25 = value; }
+    public string Field26 { get => _field26; set => this._field26 = value; }
+    public string Field27 { get => _field27; set => this._field27 = value; }
+    public int Field28 { get => _field28; set => this._field28 = value; }
     public Google.Protobuf.Collections.RepeatedField<EntryMessage> Entries => _entries;
     public Google.Protobuf.Collections.RepeatedField<EnvelopeMessage> Envelopes => _envelopes;
     public Google.Protobuf.Collections.RepeatedField<string> Labels => _labels;

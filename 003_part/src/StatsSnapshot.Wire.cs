@@ -8,10 +8,10 @@ public sealed partial class StatsSnapshot
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[15];
 
     public Google.Protobuf.Collections.RepeatedField<NameValueMessage> Values => values_;
-    public long Timestamp { get => timestamp_; set => timestamp_ = value; }
-    public int SampleCount { get => sampleCount_; set => sampleCount_ = value; }
-    public int ErrorCount { get => errorCount_; set => errorCount_ = value; }
-    public bool Complete { get => complete_; set => complete_ = value; }
+    public long Timestamp { get => timestamp_; set => this.timestamp_ = value; }
+    public int SampleCount { get => sampleCount_; set => this.sampleCount_ = value; }
+    public int ErrorCount { get => errorCount_; set => this.errorCount_ = value; }
+    public bool Complete { get => complete_; set => this.complete_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,10 +7,10 @@ public sealed partial class TaggedEnumMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[5];
 
-    public string imz { get => tag_; set => tag_ = value; }
-    public string Message { get => tag_; set => tag_ = value; }
-    public MessagePayload ina { get => kind_; set => kind_ = value; }
-    public MessagePayload Category { get => kind_; set => kind_ = value; }
+    public string imz { get => tag_; set => this.tag_ = value; }
+    public string Message { get => tag_; set => this.tag_ = value; }
+    public MessagePayload ina { get => kind_; set => this.kind_ = value; }
+    public MessagePayload Category { get => kind_; set => this.kind_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -40,11 +40,11 @@ public sealed partial class BatchMessage2
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[6];
 
-    public int ind { get => id_; set => id_ = value; }
-    public string ine { get => name_; set => name_ = value; }
-    public string inf { get => description_; set => description_ = value; }
-    public string ing { get => category_; set => category_ = value; }
-    public int inh { get => level_; set => level_ = value; }
+    public int ind { get => id_; set => this.id_ = value; }
+    public string ine { get => name_; set => this.name_ = value; }
+    public string inf { get => description_; set => this.description_ = value; }
+    public string ing { get => category_; set => this.category_ = value; }
+    public int inh { get => level_; set => this.level_ = value; }
     public Google.Protobuf.Collections.RepeatedField<SensorSettings> ini => settings_;
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
@@ -83,8 +83,8 @@ public sealed partial class NamedLongMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[7];
 
-    public string inl { get => name_; set => name_ = value; }
-    public long inm { get => value_; set => value_ = value; }
+    public string inl { get => name_; set => this.name_ = value; }
+    public long inm { get => value_; set => this.value_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -114,10 +114,10 @@ public sealed partial class IntPairMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[8];
 
-    public int inp { get => first_; set => first_ = value; }
-    public int DurationSeconds { get => first_; set => first_ = value; }
-    public int inq { get => second_; set => second_ = value; }
-    public int IntervalSeconds { get => second_; set => second_ = value; }
+    public int inp { get => first_; set => this.first_ = value; }
+    public int DurationSeconds { get => first_; set => this.first_ = value; }
+    public int inq { get => second_; set => this.second_ = value; }
+    public int IntervalSeconds { get => second_; set => this.second_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {

@@ -7,8 +7,8 @@ public sealed partial class FlagMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[0];
 
-    public bool ide { get => flag_; set => flag_ = value; }
-    public bool Success { get => flag_; set => flag_ = value; }
+    public bool ide { get => flag_; set => this.flag_ = value; }
+    public bool Success { get => flag_; set => this.flag_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -36,11 +36,11 @@ public sealed partial class ItemListMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[1];
 
-    public string idh { get => name_; set => name_ = value; }
-    public int idi { get => value1_; set => value1_ = value; }
-    public int idj { get => value2_; set => value2_ = value; }
+    public string idh { get => name_; set => this.name_ = value; }
+    public int idi { get => value1_; set => this.value1_ = value; }
+    public int idj { get => value2_; set => this.value2_ = value; }
     public Google.Protobuf.Collections.RepeatedField<ListItem> idk => items_;
-    public int idl { get => value3_; set => value3_ = value; }
+    public int idl { get => value3_; set => this.value3_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -76,11 +76,11 @@ public sealed partial class ValueMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[2];
 
-    public string ido { get => name_; set => name_ = value; }
-    public int idp { get => value1_; set => value1_ = value; }
-    public int idq { get => value2_; set => value2_ = value; }
-    public int idr { get => value3_; set => value3_ = value; }
-    public int ids { get => value4_; set => value4_ = value; }
+    public string ido { get => name_; set => this.name_ = value; }
+    public int idp { get => value1_; set => this.value1_ = value; }
+    public int idq { get => value2_; set => this.value2_ = value; }
+    public int idr { get => value3_; set => this.value3_ = value; }
+    public int ids { get => value4_; set => this.value4_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -116,12 +116,12 @@ public sealed partial class TextMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[3];
 
-    public string idv { get => name_; set => name_ = value; }
-    public string Version { get => name_; set => name_ = value; }
-    public Detail idw { get => detail_; set => detail_ = value; }
-    public Detail Status { get => detail_; set => detail_ = value; }
-    public string idx { get => text_; set => text_ = value; }
-    public string StatusDetail { get => text_; set => text_ = value; }
+    public string idv { get => name_; set => this.name_ = value; }
+    public string Version { get => name_; set => this.name_ = value; }
+    public Detail idw { get => detail_; set => this.detail_ = value; }
+    public Detail Status { get => detail_; set => this.detail_ = value; }
+    public string idx { get => text_; set => this.text_ = value; }
+    public string StatusDetail { get => text_; set => this.text_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
@@ -153,14 +153,14 @@ public sealed partial class MeasurementMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[4];
 
-    public float iea { get => value1_; set => value1_ = value; }
-    public int ieb { get => value2_; set => value2_ = value; }
-    public int iec { get => value3_; set => value3_ = value; }
-    public int ied { get => value4_; set => value4_ = value; }
-    public int iee { get => value5_; set => value5_ = value; }
-    public int ief { get => value6_; set => value6_ = value; }
-    public float ieg { get => value7_; set => value7_ = value; }
-    public int ieh { get => value8_; set => value8_ = value; }
+    public float iea { get => value1_; set => this.value1_ = value; }
+    public int ieb { get => value2_; set => this.value2_ = value; }
+    public int iec { get => value3_; set => this.value3_ = value; }
+    public int ied { get => value4_; set => this.value4_ = value; }
+    public int iee { get => value5_; set => this.value5_ = value; }
+    public int ief { get => value6_; set => this.value6_ = value; }
+    public float ieg { get => value7_; set => this.value7_ = value; }
+    public int ieh { get => value8_; set => this.value8_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
