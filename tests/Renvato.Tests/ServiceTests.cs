@@ -89,6 +89,24 @@ public sealed class ServiceTests : IClassFixture<BraveBexServiceFixture>
     }
 
     [Fact]
+    public async Task CrashReportsThatCannotBeReadAreAnsweredBusy()
+    {
+        bravebex::CrashReports reply = await Unary("GetCrashReports", new bravebex::BatchMessage(), bravebex::BatchMessage.Parser, bravebex::CrashReports.Parser);
+        // A failed read is answered like contention; a caller that is not an administrator gets an empty reply.
+        Assert.Equal(IsRoot, reply.Busy);
+        Assert.Empty(reply.Reports);
+    }
+
+    [Fact]
+    public async Task PowerTransitionsReaderFailureReachesTheCallerAsAnRpcError()
+    {
+        Task<bravebex::PowerTransitions> call = Unary("GetPowerTransitions", new bravebex::StatsSnapshot(), bravebex::StatsSnapshot.Parser, bravebex::PowerTransitions.Parser);
+        if (!IsRoot) { Assert.Empty((await call).TransitionLines); return; }
+        RpcException error = await Assert.ThrowsAsync<RpcException>(() => call);
+        Assert.Equal(StatusCode.Unknown, error.StatusCode);
+    }
+
+    [Fact]
     public async Task TracertWithoutUsableTargetsIsAnInvalidRequest()
     {
         bravebex::NameListMessage request = new bravebex::NameListMessage();
