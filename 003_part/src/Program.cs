@@ -32,6 +32,8 @@ public static class Program
         builder.WebHost.ConfigureKestrel(k => k.ListenUnixSocket(socketPath, o => o.Protocols = HttpProtocols.Http2));
         builder.Services.AddGrpc();
         builder.Services.AddSingleton<ProcessController>();
+        // One service instance for all calls, so its one-at-a-time slots (traceroute, crash reports) hold across calls.
+        builder.Services.AddSingleton<DiagnosticsService>();
         WebApplication app = builder.Build();
         app.MapGrpcService<DiagnosticsService>();
         return app;
