@@ -28,8 +28,8 @@ public sealed class Buffer { }
 internal sealed class ProcessStatusRecord { }
 internal sealed class UpdateManifest { }
 internal sealed class TickCounter { }
-internal sealed record FileEntry(string Name, string Value);
-internal sealed record DependencyRef(string Name, string Version);
+internal sealed class FileEntry { }
+internal sealed class DependencyRef { }
 public enum RequestMetadata { None = 0 }
 internal enum ChannelToggleState { Off = 0, On = 1 }
 public enum MeasurementKind { Unknown = 0 }
