@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-public static class DesiredStateSerializer
+public static partial class DesiredStateSerializer
 {
     internal static string SerializeDesiredState(string state)
     {

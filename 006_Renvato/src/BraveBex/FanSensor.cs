@@ -406,7 +406,7 @@ public static class FanSensorModule
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-  public static pb::MessageParser<global::BraveBex.FanSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.FanSensorParser; } }
+  public static pb::MessageParser<global::BraveBex.FanSensor> Parser { get { return global::Renvato.Protocol.DefaultFactories.FanSensorParser.Value; } }
 
   /// <summary>Field number for the "name" field.</summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]

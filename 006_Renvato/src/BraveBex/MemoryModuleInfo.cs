@@ -348,7 +348,7 @@ using Renvato.Protocol;
 
         [System.Diagnostics.DebuggerNonUserCode]
         public static pb.MessageParser<MemoryModuleInfo> Parser {
-            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoParser; }
+            get { return global::Renvato.Protocol.DefaultFactories.MemoryModuleInfoParser.Value; }
         }
 
         public static int DesignationFieldNumber {

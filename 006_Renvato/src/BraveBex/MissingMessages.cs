@@ -395,7 +395,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public pb::UnknownFieldSet unknownFieldsValue;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public int eventKindValue;
+    public global::BraveBex.EventLogsModule.Types.EventType eventKindValue;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public string sourceNameValue;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -415,7 +415,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public string eventKeyValue;
 
-    public EventLogs(pb::UnknownFieldSet _UnknownFields, int eventKind, string sourceName, string providerName, string channelName, int eventLevel, string processName, string processPath, int eventId, string xml, string eventKey) {
+    public EventLogs(pb::UnknownFieldSet _UnknownFields, global::BraveBex.EventLogsModule.Types.EventType eventKind, string sourceName, string providerName, string channelName, int eventLevel, string processName, string processPath, int eventId, string xml, string eventKey) {
       unknownFieldsValue = _UnknownFields;
       eventKindValue = eventKind;
       sourceNameValue = sourceName;
@@ -432,7 +432,7 @@ namespace BraveBex {
     [fsc::CompilationMapping(fsc::SourceConstructFlags.Field, 0)]
     public pb::UnknownFieldSet unknownFields { get { return unknownFieldsValue; } set { unknownFieldsValue = value; } }
     [fsc::CompilationMapping(fsc::SourceConstructFlags.Field, 1)]
-    public int eventKind { get { return eventKindValue; } set { eventKindValue = value; } }
+    public global::BraveBex.EventLogsModule.Types.EventType eventKind { get { return eventKindValue; } set { eventKindValue = value; } }
     [fsc::CompilationMapping(fsc::SourceConstructFlags.Field, 2)]
     public string sourceName { get { return sourceNameValue; } set { sourceNameValue = value; } }
     [fsc::CompilationMapping(fsc::SourceConstructFlags.Field, 3)]
@@ -472,7 +472,7 @@ namespace BraveBex {
       num = -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, channelNameValue) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, providerNameValue) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, sourceNameValue) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<int>(comp, eventKindValue) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::BraveBex.EventLogsModule.Types.EventType>(comp, eventKindValue) + ((num << 6) + (num >> 2)));
       return -1640531527 + (fsc::LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<pb::UnknownFieldSet>(comp, unknownFieldsValue) + ((num << 6) + (num >> 2)));
     }
     public sealed override int GetHashCode() { return GetHashCode(fsc::LanguagePrimitives.GenericEqualityComparer); }
@@ -481,7 +481,7 @@ namespace BraveBex {
         return false;
       }
       return fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<pb::UnknownFieldSet>(comp, unknownFieldsValue, obj.unknownFieldsValue)
-          && fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comp, eventKindValue, obj.eventKindValue)
+          && fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::BraveBex.EventLogsModule.Types.EventType>(comp, eventKindValue, obj.eventKindValue)
           && fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, sourceNameValue, obj.sourceNameValue)
           && fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, providerNameValue, obj.providerNameValue)
           && fsc::LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, channelNameValue, obj.channelNameValue)
@@ -501,7 +501,7 @@ namespace BraveBex {
       // Fields at their default value are not written; tag = (field number << 3) | wire type.
       if (eventKindValue != 0) {
         output.WriteRawTag(8);
-        output.WriteInt32(eventKindValue);
+        output.WriteEnum((int)eventKindValue);
       }
       if (sourceNameValue.Length != 0) {
         output.WriteRawTag(18);
@@ -546,7 +546,7 @@ namespace BraveBex {
     public int CalculateSize() {
       int size = 0;
       if (eventKindValue != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeInt32Size(eventKindValue);
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int)eventKindValue);
       }
       if (sourceNameValue.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(sourceNameValue);
@@ -625,7 +625,7 @@ namespace BraveBex {
             unknownFieldsValue = pb::UnknownFieldSet.MergeFieldFrom(unknownFieldsValue, ref input);
             break;
           case 8:
-            eventKindValue = input.ReadInt32();
+            eventKindValue = (global::BraveBex.EventLogsModule.Types.EventType)input.ReadEnum();
             break;
           case 18:
             sourceNameValue = input.ReadString();
@@ -663,9 +663,18 @@ namespace BraveBex {
   [fsc::CompilationMapping(fsc::SourceConstructFlags.Module)]
   public static class EventLogsModule {
     public static EventLogs empty() {
-      return new EventLogs(null, 0, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, 0, string.Empty, string.Empty);
+      return new EventLogs(null, (global::BraveBex.EventLogsModule.Types.EventType)0, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, 0, string.Empty, string.Empty);
     }
     public static pb::MessageParser<EventLogs> Parser { get { return global::Renvato.Protocol.DefaultFactories.EventLogsParser.Value; } }
+    public static class Types {
+      // Kind of a recorded event; the counters read 1 as a crash, 2 as a hang and 3 as a limit.
+      public enum EventType {
+        Unspecified = 0,
+        Crash = 1,
+        Hang = 2,
+        Limit = 3,
+      }
+    }
   }
 
   [global::System.Serializable]
@@ -1691,6 +1700,13 @@ namespace BraveBex {
       return new ProcessInstance(null, 0, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty);
     }
     public static pb::MessageParser<ProcessInstance> Parser { get { return global::Renvato.Protocol.DefaultFactories.ProcessInstanceParser.Value; } }
+  }
+
+  [fsc::CompilationMapping(fsc::SourceConstructFlags.Module)]
+  public static class MonitoringHealthModule {
+    public static MonitoringHealth empty() {
+      return new global::BraveBex.MonitoringHealth(null, default(long), default(long), default(int), default(int), default(int), default(int), default(int), default(int), default(long), default(long), default(long), default(double), default(long), default(long), default(long), default(int), default(long), default(long), default(long), default(int), default(double), default(double), default(double), default(double), default(long), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long));
+    }
   }
 
 }

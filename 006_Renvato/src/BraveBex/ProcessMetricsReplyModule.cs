@@ -41,7 +41,7 @@ namespace BraveBex {
     public static pb::MessageParser<ProcessMetricsReply> Parser {
       // Each access returns the factory's current parser; a caller holding an earlier reference
       // keeps that one.
-      get { return global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyParser; }
+      get { return global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyParser.Value; }
     }
 
     /// <summary>

@@ -101,7 +101,7 @@ namespace BraveBex {
       }
       internal static grpc::Marshaller<global::BraveBex.MetricsManagerStatusReply> __Marshaller_global_BraveBex_MetricsManagerStatusReply
       {
-        get { return factories.MetricsManagerStatusReplyMarshaller; }
+        get { return factories.MetricsManagerStatusReplyMarshaller.Value; }
       }
       internal static grpc::Marshaller<global::BraveBex.NetworkFiltersReply> __Marshaller_global_BraveBex_NetworkFiltersReply
       {

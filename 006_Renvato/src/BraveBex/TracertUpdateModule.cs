@@ -25,7 +25,7 @@ public static class TracertUpdateModule {
   public static global::Google.Protobuf.MessageParser<global::BraveBex.TracertUpdate> Parser {
     // Returns the shared parser from DefaultFactories, used to read this message from the protobuf
     // wire format.
-    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateParser; }
+    get { return global::Renvato.Protocol.DefaultFactories.TracertUpdateParser.Value; }
   }
 
   /// <summary>Field number for the "round_result" field.</summary>

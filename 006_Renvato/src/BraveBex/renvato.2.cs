@@ -23,7 +23,7 @@ namespace BraveBex {
     }
 
     internal static ProcessMetrics DefaultValue => DefaultFactories.ProcessMetricsDefaultValue;
-    public static pb::MessageParser<ProcessMetrics> Parser => DefaultFactories.ProcessMetricsParser;
+    public static pb::MessageParser<ProcessMetrics> Parser => DefaultFactories.ProcessMetricsParser.Value;
     public static int ProcessIdsFieldNumber => DefaultFactories.ProcessMetricsProcessIdsFieldNumber;
     public static int ProcessNameFieldNumber => DefaultFactories.ProcessMetricsProcessNameFieldNumber;
     public static int ProcessPathFieldNumber => DefaultFactories.ProcessMetricsProcessPathFieldNumber;
@@ -67,7 +67,7 @@ namespace BraveBex {
 
   #region Messages
   [global::System.Serializable]
-  public sealed partial class ProcessMetricsQuality : scg::IEquatable<ProcessMetricsQuality>
+  public sealed partial class ProcessMetricsQuality : global::System.IEquatable<ProcessMetricsQuality>
       , sc::IStructuralEquatable
       , pb::IMessage
       , pb::IMessage<ProcessMetricsQuality>

@@ -9,7 +9,7 @@ using System.Diagnostics;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using TestTypes;
+using static Renvato.TestTypes;
 
 namespace Renvato
 {

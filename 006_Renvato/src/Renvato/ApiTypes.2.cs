@@ -709,7 +709,7 @@ namespace Renvato
         return tempResult4;
       }
       _ = LanguagePrimitives.GenericComparer;
-      int tempResult5 = string.CompareOrdinal(@this.editionValue, obj.editionValue);
+      int tempResult5 = string.CompareOrdinal(@this.familyValue, obj.familyValue);
       if (tempResult5 < 0) {
         return tempResult5;
       }

@@ -10,48 +10,6 @@ namespace Renvato
     {
         public sealed partial class NetworkMetric
         {
-            internal bool isTimeout;
-            internal bool isFailed;
-            /// <summary>
-            /// An absent value is None, which F# represents as null, so test with IsSome or IsNone
-            /// before reading Value.
-            /// </summary>
-            internal FSharpOption<string> tabId;
-            internal FSharpOption<string> requestId;
-            internal bool isBackgroundRequest;
-            internal string detectionMethod;
-            internal FSharpOption<string> pageLoadId;
-            internal double sampleCount;
-            internal double errorCount;
-            internal FSharpOption<string> collectedAt;
-            /// <summary>
-            /// This field is what the browser property returns, despite its name.
-            /// </summary>
-            internal string Category;
-            internal double policyRevision;
-            internal FSharpOption<double> lcpMs;
-            internal FSharpOption<double> fcpMs;
-            internal FSharpOption<double> inpMs;
-            /// <summary>
-            /// This field is what the cls property returns, despite its name.
-            /// </summary>
-            internal FSharpOption<double> P95Latency;
-            internal double longTaskCount;
-            internal double longTaskTotalMs;
-            internal double slowResourceCount;
-            internal double foregroundMs;
-            internal string initiatorType;
-            internal bool isThirdParty;
-            /// <summary>
-            /// This field is what the seq property returns, despite its name.
-            /// </summary>
-            internal double Confidence;
-            internal string sourceIp;
-            internal GeoLocation sourceIpGeo;
-            internal string destHost;
-            internal double destPort;
-            internal string destIp;
-            internal GeoLocation destIpGeo;
 
             /// <summary>
             /// Properties are read-only, so only code in this assembly can set the internal fields.

@@ -156,7 +156,7 @@ public static partial class ApiTypes {
       ((num << 6) + (num >> 2));
     num = -1640531527 + ((@this.productValue != null) ? @this.productValue.GetHashCode() : (0)) +
       ((num << 6) + (num >> 2));
-    num = -1640531527 + ((@this.manufacturerValue != null) ? @this.manufacturerValue.GetHashCode() : (0)) +
+    num = -1640531527 + ((@this.familyValue != null) ? @this.familyValue.GetHashCode() : (0)) +
       ((num << 6) + (num >> 2));
     num = -1640531527 + ((@this.isInstalledValue ? 1 : 0) + ((num << 6) + (num >> 2)));
     num = -1640531527 + ((@this.isOnDomainValue ? 1 : 0) + ((num << 6) + (num >> 2)));

@@ -377,6 +377,10 @@ namespace Renvato
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)=>(obj is Tags objTyped)
         ?(Equals(objTyped, comp))
         :false;
+      public bool Equals(Tags obj)=>(obj != null)
+        && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::System.String[]>(this.KeyList, obj.KeyList)
+        && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::System.String[]>(this.ValueList, obj.ValueList);
+      public sealed override bool Equals(object obj)=>(obj is Tags objTyped) && Equals(objTyped);
     }
   }
 }

@@ -10,7 +10,7 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
 namespace Renvato
 {
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class ApiTypes
+    public static partial class ApiTypes
     {
         /// <summary>
         /// Immutable record: both values are set once in the constructor and exposed only through

@@ -41,7 +41,7 @@ public static partial class ApiTypes
                         {
                             if (string.Equals(@this.FormFactor, obj.FormFactor))
                             {
-                                if (string.Equals(@this.HealthStatus, obj.HealthStatus))
+                                if (string.Equals(@this.MaxTransferMode, obj.MaxTransferMode))
                                 {
                                     // Generic ER equality treats two NaN values inside these
                                     // fields as equal, matching the capacity rule above.

@@ -1863,8 +1863,9 @@ namespace Renvato
         }
 
         // SnapshotDiagnostics: every field in declaration order (the callers have already settled the leading ones).
-        internal static int CompareDiagnosticsSecondGroup(SnapshotDiagnostics a, SnapshotDiagnostics b, SnapshotDiagnostics x2, Unit unitVar)
+        internal static int CompareDiagnosticsSecondGroup(SnapshotDiagnostics a, SnapshotDiagnostics b, int num, Unit unitVar)
         {
+            if (num != 0) return num;
             int r;
             r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.PerformancePlanValue, b.PerformancePlanValue);
             if (r != 0) return r;
@@ -2898,6 +2899,217 @@ namespace Renvato
                 && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.lastUpdateSuccessAtValue, b.lastUpdateSuccessAtValue);
         }
 
+        // ProcessMetric: every field in declaration order (the callers have already settled the leading ones).
+        internal static int CompareWithComparerSegmentOne(System.Collections.IComparer comp, ProcessMetric a, ProcessMetric b, Unit unitVar)
+        {
+            int r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.Id, b.Id);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.Timestamp, b.Timestamp);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessIds, b.ProcessIds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessName, b.ProcessName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessPath, b.ProcessPath);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessPublisher, b.ProcessPublisher);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessVersion, b.ProcessVersion);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessIcon, b.ProcessIcon);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessArchitecture, b.ProcessArchitecture);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ParentProcessId, b.ParentProcessId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ParentProcessName, b.ParentProcessName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuAdapter, b.GpuAdapter);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuAdapterKind, b.GpuAdapterKind);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.HostedService, b.HostedService);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ProcessorCount, b.ProcessorCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.WindowSeconds, b.WindowSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CoverageSeconds, b.CoverageSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CpuMeasuredSeconds, b.CpuMeasuredSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CpuCoreSeconds, b.CpuCoreSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.MemoryByteSeconds, b.MemoryByteSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.MemoryPeakBytes, b.MemoryPeakBytes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuPercentSeconds, b.GpuPercentSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuMemoryByteSeconds, b.GpuMemoryByteSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.HandleSeconds, b.HandleSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ThreadSeconds, b.ThreadSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.DiskReadBytes, b.DiskReadBytes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.DiskWriteBytes, b.DiskWriteBytes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.NetworkSentBytes, b.NetworkSentBytes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.NetworkReceivedBytes, b.NetworkReceivedBytes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.HangCount, b.HangCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CrashCount, b.CrashCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.LimitCount, b.LimitCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.StartTime, b.StartTime);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.IsForeground, b.IsForeground);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.ForegroundDurationSeconds, b.ForegroundDurationSeconds);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CpuSampleQuality, b.CpuSampleQuality);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.UncollectedMetrics, b.UncollectedMetrics);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.FrametimeSumMs, b.FrametimeSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CpuFrametimeSumMs, b.CpuFrametimeSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuFrametimeSumMs, b.GpuFrametimeSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.CpuWaitSumMs, b.CpuWaitSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuWaitSumMs, b.GpuWaitSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuBusySumMs, b.GpuBusySumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.GpuLatencySumMs, b.GpuLatencySumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.DisplayLatencySumMs, b.DisplayLatencySumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.AnimationErrorSumMs, b.AnimationErrorSumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.InputLatencySumMs, b.InputLatencySumMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.FrameCount, b.FrameCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.UserInputDelayMs, b.UserInputDelayMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.DeviceUserInputDelayMs, b.DeviceUserInputDelayMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.IdleGapCount, b.IdleGapCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.FrametimeMaxMs, b.FrametimeMaxMs);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.Hitch50Count, b.Hitch50Count);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.Hitch100Count, b.Hitch100Count);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.InputFrameCount, b.InputFrameCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.InputLatencyMaxMs, b.InputLatencyMaxMs);
+            if (r != 0) return r;
+            return 0;
+        }
+
+        // StorageHealthEntry: every field in declaration order (the callers have already settled the leading ones).
+        internal static bool IsStorageHealthEqual(StorageHealthEntry a, StorageHealthEntry b, Unit unitVar)
+        {
+            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.Id, b.Id)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.DriveRef, b.DriveRef)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.DriveName, b.DriveName)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.Model, b.Model)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.CapacityMb, b.CapacityMb)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.Technology, b.Technology)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.InterfaceType, b.InterfaceType)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.FirmwareRev, b.FirmwareRev)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.MediaType, b.MediaType)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.FormFactor, b.FormFactor)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.MaxTransferMode, b.MaxTransferMode)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.RotationRate, b.RotationRate)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.TrimEnabled, b.TrimEnabled)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.DiskStatus, b.DiskStatus)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.CriticalWarning, b.CriticalWarning)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.LifePercent, b.LifePercent)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.PowerOnHours, b.PowerOnHours)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.PowerOnCount, b.PowerOnCount)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.HostWritesMb, b.HostWritesMb)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.HostReadsMb, b.HostReadsMb)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.GbytesErased, b.GbytesErased)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.NandWrites, b.NandWrites)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.UpdatedAt, b.UpdatedAt);
+        }
+
+        // SnapshotGpuPart: every field in declaration order (the callers have already settled the leading ones).
+        internal static int CompareGpuPart(SnapshotGpuPart a, SnapshotGpuPart b, Unit unitVar)
+        {
+            int r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partName, b.partName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partMemorySize, b.partMemorySize);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partCount, b.partCount);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partDeviceId, b.partDeviceId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partVendorId, b.partVendorId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partDriver, b.partDriver);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partPciBusId, b.partPciBusId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partPcieGen, b.partPcieGen);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partPcieLanes, b.partPcieLanes);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partIsIntegrated, b.partIsIntegrated);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partIsUnifiedMemory, b.partIsUnifiedMemory);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partMetalFamily, b.partMetalFamily);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.partMetalVersion, b.partMetalVersion);
+            if (r != 0) return r;
+            return 0;
+        }
+
+        // PowerTransitionAnalysis: every field in declaration order (the callers have already settled the leading ones).
+        internal static int ComparePowerTransitionAnalysis(PowerTransitionAnalysis a, PowerTransitionAnalysis b, Unit unitVar)
+        {
+            int r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.analysisId, b.analysisId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.analysisDate, b.analysisDate);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.analysisVersionNumber, b.analysisVersionNumber);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.cohortName, b.cohortName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.latestEligibleIdentifier, b.latestEligibleIdentifier);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.eligibleSampleCountValue, b.eligibleSampleCountValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.typicalBandValue, b.typicalBandValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.hasStepRegression, b.hasStepRegression);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.gradualRegressionValue, b.gradualRegressionValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.modeSummaries, b.modeSummaries);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.pointVerdicts, b.pointVerdicts);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.evidenceDocument, b.evidenceDocument);
+            if (r != 0) return r;
+            return 0;
+        }
+
         // AgentHealth: every field in declaration order (the callers have already settled the leading ones).
         internal static int CompareHealthHeader(AgentHealth a, AgentHealth b, Unit unitVar)
         {
@@ -3289,6 +3501,75 @@ namespace Renvato
                 && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.qualityValue, b.qualityValue)
                 && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.completenessValue, b.completenessValue)
                 && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.retentionReasonValue, b.retentionReasonValue);
+        }
+
+        // PowerTransition: every field in declaration order (the callers have already settled the leading ones).
+        internal static int ComparePowerTransitions(PowerTransition a, PowerTransition b, Unit unitVar)
+        {
+            int r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionId, b.transitionId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.revisionNumber, b.revisionNumber);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.recordDate, b.recordDate);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.optionalCycleId, b.optionalCycleId);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.actionName, b.actionName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceState, b.sourceState);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.targetState, b.targetState);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionMode, b.transitionMode);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionReason, b.transitionReason);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceDurationValue, b.sourceDurationValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.timeToUsableValue, b.timeToUsableValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.settleDurationValue, b.settleDurationValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.inactiveDurationValue, b.inactiveDurationValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.headlineMetricName, b.headlineMetricName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.wakeSourceName, b.wakeSourceName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.powerSourceName, b.powerSourceName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.updateContextName, b.updateContextName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.cleanTransitionFlag, b.cleanTransitionFlag);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.osBuildName, b.osBuildName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.qualityLevel, b.qualityLevel);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.completenessLevel, b.completenessLevel);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourcePlatformName, b.sourcePlatformName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceProviderName, b.sourceProviderName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceChannelName, b.sourceChannelName);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceEventIdentifier, b.sourceEventIdentifier);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceRecordIdentifier, b.sourceRecordIdentifier);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.sourceActivityIdentifier, b.sourceActivityIdentifier);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.parserVersionNumber, b.parserVersionNumber);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionPhases, b.transitionPhases);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionContributors, b.transitionContributors);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, a.transitionWarnings, b.transitionWarnings);
+            if (r != 0) return r;
+            return 0;
         }
     }
 }

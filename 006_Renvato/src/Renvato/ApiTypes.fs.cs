@@ -237,7 +237,7 @@ namespace Renvato
             // bool.CompareTo puts false before true.
             int num2 = @this.isOnDomainValue.CompareTo(objTemp.isOnDomainValue); if (num2 != 0) { return num2; }
             int num3 = @this.isInstalledValue.CompareTo(objTemp.isInstalledValue); if (num3 != 0) { return num3; }
-            int num4 = string.CompareOrdinal(@this.editionValue, objTemp.editionValue); if (num4 < 0) { return num4; } if (num4 > 0) { return num4; }
+            int num4 = string.CompareOrdinal(@this.familyValue, objTemp.familyValue); if (num4 < 0) { return num4; } if (num4 > 0) { return num4; }
             return ApiTypes.CompareOrdinalGroupsAndOptions(comp, @this, objTemp, null);
         }
         /// <summary>

@@ -220,13 +220,13 @@ namespace Renvato
                 info.vdiSession != null
                     ? FSharpOption<ApiTypes.SnapshotVdiSession>.Some(
                         new ApiTypes.SnapshotVdiSession(
-                            info.vdiSession.Value.arsc,
-                            info.vdiSession.Value.arsd != null ? FSharpOption<string>.Some(
+                            info.vdiSession.Value.RemoteSessionFlag,
+                            info.vdiSession.Value.VendorValue != null ? FSharpOption<string>.Some(
                                 VirtualizationTypes.vdiVendorToString(
-                                    info.vdiSession.Value.arsd.Value)) : null,
-                            info.vdiSession.Value.arse.IsVdiUnknown
+                                    info.vdiSession.Value.VendorValue.Value)) : null,
+                            info.vdiSession.Value.ConfidenceValue.IsHigh
                                 ? ResourceDecoder.LookupString(-1293167798)
-                                : info.vdiSession.Value.arse.IsVdiRemoteConsole
+                                : info.vdiSession.Value.ConfidenceValue.IsMedium
                                     ? ResourceDecoder.LookupString(-1293241998)
                                     : ResourceDecoder.LookupString(-1293167951)))
                     : null;
@@ -241,10 +241,10 @@ namespace Renvato
                 info.virtualization != null ? FSharpOption<ApiTypes.SnapshotVirtualization>.Some(
                     new ApiTypes.SnapshotVirtualization(
                         info.virtualization.Value.VirtualMachineFlag,
-                        info.virtualization.Value.arsk != null ? FSharpOption<string>.Some(
+                        info.virtualization.Value.VendorValue != null ? FSharpOption<string>.Some(
                             VirtualizationTypes.vmVendorToString(
-                                info.virtualization.Value.arsk.Value)) : null,
-                        info.virtualization.Value.arsl.IsVmNative ? ResourceDecoder.LookupString(-1293167798) : info.virtualization.Value.arsl.IsVmHosted ? ResourceDecoder.LookupString(-1293241998) : ResourceDecoder.LookupString(-1293167951))) : null,
+                                info.virtualization.Value.VendorValue.Value)) : null,
+                        info.virtualization.Value.ConfidenceValue.IsHigh ? ResourceDecoder.LookupString(-1293167798) : info.virtualization.Value.ConfidenceValue.IsMedium ? ResourceDecoder.LookupString(-1293241998) : ResourceDecoder.LookupString(-1293167951))) : null,
                 vdiSession);
         }
 

@@ -139,7 +139,7 @@ public static class ClockFrequencyWindows
             nint currentDistPtr = Marshal.AllocHGlobal(64 * 1024);
 
             var cts = new CancellationTokenSource();
-            var dummy = PartService.runDummyLoad(cts.Token);
+            var dummy = PartService.CreateCpuStressAsync(cts.Token);
             FSharpAsync.Start(dummy, null);
             // Gives the load time to raise the clock before the first snapshot; the second follows
             // 50 ms later, and the hit deltas cover that window.

@@ -13,7 +13,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato;
 
-public static class CognitoHelper
+public static partial class CognitoHelper
 {
     /// <summary>
     /// Only a licence whose type is exactly "Concurrent", compared with ordinal case-sensitive
@@ -186,7 +186,7 @@ public static class CognitoHelper
             }
         }
 
-        public override string ToString() => PrintfModule.PrintFormatToString(new PrintfFormat<FSharpFunc<CognitoHelper.License, string>, Unit, string, string, CognitoHelper.License>("%+A")).Invoke(this);
+        public override string ToString() => ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<CognitoHelper.License, string>, Unit, string, string, CognitoHelper.License>("%+A")).Invoke(this);
 
         public int CompareTo(CognitoHelper.License obj)
         {
@@ -467,12 +467,12 @@ public static class CognitoHelper
         [DebuggerNonUserCode]
         internal object __DebugDisplay()
         {
-            return PrintfModule.PrintFormatToString(new PrintfFormat<FSharpFunc<PoolType, string>, Unit, string, string, string>("%+A"))!.Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<PoolType, string>, Unit, string, string, string>("%+A"))!.Invoke(this);
         }
 
         public override string ToString()
         {
-            return PrintfModule.PrintFormatToString(new PrintfFormat<FSharpFunc<PoolType, string>, Unit, string, string, PoolType>("%+A"))!.Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<PoolType, string>, Unit, string, string, PoolType>("%+A"))!.Invoke(this);
         }
 
         public int CompareTo(PoolType obj)

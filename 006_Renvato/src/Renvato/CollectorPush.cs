@@ -204,7 +204,7 @@ namespace Renvato
         serialNumber = null;
       }
       InfoTypes.SystemId systemId = new InfoTypes.SystemId(machineId, hostName, domainName, serialNumber);
-      return new InfoTypes.SystemInfo(info.Architecture2, info.osVersion, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.cpuName, info.cpuVendor, info.cpuCores, info.cpuThreads, info.cpuClock, info.memoryTotal, info.memoryModules, info.memorySpeed, info.gpus, info.cpuTopology, info.cpuCaches, info.cpuFeatures, info.motherboard, info.bios, info.displays, info.storage, info.eccSupported, info.memoryType, info.networkAdapters, info.audioDevices, info.batteries, info.powerPlan, info.osName, info.osBuild, info.osInstallDate, info.osExtended, info.locale, info.patchesDigest, info.lastBootTime, info.timeZone, info.uptime, info.storageType, info.drivers, info.collectedAt);
+      return new InfoTypes.SystemInfo(info.Architecture2, info.osVersion, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.cpuName, info.cpuVendor, info.cpuThreadCount, info.cpuCoreCount, info.cpuClock, info.memoryTotal, info.memoryModules, info.memorySpeed, info.gpus, info.cpuTopology, info.cpuCaches, info.cpuFeatures, info.motherboard, info.bios, info.displays, info.storage, info.eccSupported, info.memoryType, info.networkAdapters, info.audioDevices, info.batteries, info.powerPlan, info.osName, info.osBuild, info.osInstallDate, info.osExtended, info.locale, info.patchesDigest, info.lastBootTime, info.timeZone, info.uptime, info.storageType, info.drivers, info.collectedAt);
     }
 
     /// <summary>
@@ -218,7 +218,7 @@ namespace Renvato
       string hostName;
       if (config.privacyOptions.tertiaryFlag)
       {
-        hostName = metadata.hostName;
+        hostName = metadata.serial;
       }
       else
       {
@@ -227,7 +227,7 @@ namespace Renvato
       string domainName;
       if (config.privacyOptions.tertiaryFlag)
       {
-        domainName = metadata.domainName;
+        domainName = metadata.uuid;
       }
       else
       {
@@ -236,7 +236,7 @@ namespace Renvato
       string machineId;
       if (config.privacyOptions.secondaryFlag)
       {
-        machineId = metadata.machineId;
+        machineId = metadata.hostname;
       }
       else
       {
@@ -246,13 +246,13 @@ namespace Renvato
       string serialNumber;
       if (config.privacyOptions.quaternaryFlag)
       {
-        serialNumber = metadata.system.serialNumber;
+        serialNumber = metadata.system.user;
       }
       else
       {
         serialNumber = string.Empty;
       }
-      return new ApiTypes.Metadata(metadata.collectedAt, metadata.agentVersion, metadata.osName, metadata.osVersion, metadata.platform, metadata.locale, metadata.uptimeSeconds, new ApiTypes.SystemInfo(system.manufacturer, system.model, system.family, serialNumber, system.biosVendor, system.biosVersion, system.biosDate, system.boardManufacturer, system.boardProduct, system.cpuName, system.cpuVendor, system.cpuFamily, system.cpuModel, system.cpuStepping, system.cpuCores, system.cpuThreads, system.cpuBaseClock, system.cpuMaxClock, system.cpuL2Cache, system.cpuL3Cache, system.cpuSocket, system.cpuMicrocode, system.memoryTotal, system.memoryModules, system.memorySpeed, system.memoryType, system.memoryChannels, system.gpuName, system.gpuVendor, system.gpuMemory, system.gpuDriverVersion, system.gpuDriverDate, system.gpuCount, system.displayCount, system.displayResolution, system.displayRefreshRate, system.storageModel, system.storageCapacity, system.storageType, system.storageInterface, system.storageCount, system.systemDriveFree, system.osName, system.osVersion, system.osBuild, system.osEdition, system.osArchitecture, system.osInstallDate, system.osLanguage, system.timeZone, system.lastBootTime, system.powerPlan, system.isLaptop, system.batteryPresent, system.batteryCapacity, system.isVirtualMachine, system.hypervisor, system.secureBoot, system.tpmVersion, system.diskEncryption, system.vbsEnabled, system.hvciEnabled, system.networkAdapters, system.networkSpeed, system.wifiAdapter, system.bluetoothPresent, system.audioDevices, system.antivirus, system.firewall, system.dotNetVersion, system.directXVersion, system.openClVersion, system.vulkanVersion, system.pageFileSize, system.hibernationEnabled, system.fastStartup, system.domainJoined, system.cloudJoined, system.managedDevice, system.updateChannel, system.lastUpdateDate, system.pendingReboot, system.uptimeHours, system.processCount, system.serviceCount, system.driverCount, system.softwareCount, system.collectorVersion, system.flags), hostName, domainName, machineId, tags, metadata.timeZone, metadata.region, metadata.channel, metadata.installId, metadata.edition, metadata.buildNumber);
+      return new ApiTypes.Metadata(metadata.version, metadata.source, metadata.osName, metadata.osVersion, metadata.gpu, metadata.storage, metadata.score, new ApiTypes.SystemInfo(system.os, system.os_build, system.arch, serialNumber, system.model_internal, system.model, system.manufacturer, system.bios, system.bios_date, system.file_system, system.type, system.performance_plan, system.memory_type, system.network_adapter, system.network_adapters, system.is_on_domain, system.is_installed, system.family, system.product, system.sku, system.npu_driver, system.is_virtual_machine, system.vm_vendor, system.vm_confidence, system.vdi_vendor, system.vdi_confidence, system.cpu_base_clock_mhz, system.cpu_max_rated_clock_mhz, system.cpu_cache_l1_kb, system.cpu_cache_l2_kb, system.cpu_cache_l3_kb, system.cpu_isa_features, system.cpu_p_core_count, system.cpu_e_core_count, system.cpu_microcode_revision, system.cpu_mitigation_summary, system.is_unified_memory, system.pagefile_configured_mb, system.pagefile_used_peak_mb, system.swap_total_mb, system.boot_mode, system.tpm_present, system.tpm_spec_version, system.tpm_manufacturer, system.secure_boot_state, system.chassis_type, system.secure_enclave_present, system.t2_present, system.smc_version, system.ibridge_generation, system.boot_rom_version, system.locale, system.timezone, system.servicing_channel, system.uptime_seconds, system.boot_reason, system.rsr_state, system.security_av_name, system.security_av_state, system.firewall_domain, system.firewall_private, system.firewall_public, system.uac_level, system.smartscreen_mode, system.asr_summary, system.gatekeeper, system.sip, system.xprotect_version, system.update_source, system.ecc_supported, system.os_install_date, system.days_since_os_install, system.fast_startup_enabled, system.vbs_status, system.hvci_running, system.credential_guard_running, system.mbec_available, system.pending_reboot, system.security_av_signatures_current, system.defender_realtime, system.defender_tamper, system.defender_last_scan, system.defender_active_threats, system.cfa_enabled, system.alf_enabled, system.alf_stealth, system.patches_pending_count, system.patches_failed_count, system.last_update_success_at), hostName, domainName, machineId, tags, metadata.cpu_topology, metadata.cpu_cores, metadata.cpu_threads, metadata.cpu_processors, metadata.parts, metadata.vdi);
     }
 
     /// <summary>

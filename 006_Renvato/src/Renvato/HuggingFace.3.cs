@@ -222,7 +222,7 @@ namespace Renvato
             /// </summary>
             internal string Url;
             internal string revision2;
-            internal string commitHash;
+            internal string label;
             internal double score;
             internal string source;
             internal FSharpList<ResolvedFile> files;
@@ -242,7 +242,7 @@ namespace Renvato
             {
                 Url = repositoryId;
                 revision2 = revision;
-                this.commitHash = commitHash;
+                label = commitHash;
                 this.score = score;
                 this.source = source;
                 this.files = files;
@@ -256,7 +256,7 @@ namespace Renvato
             [CompilationMapping(SourceConstructFlags.Field, 1)]
             public string Revision => revision2;
             [CompilationMapping(SourceConstructFlags.Field, 2)]
-            public string CommitHash => commitHash;
+            public string CommitHash => label;
             [CompilationMapping(SourceConstructFlags.Field, 3)]
             public double Score => score;
             [CompilationMapping(SourceConstructFlags.Field, 4)]

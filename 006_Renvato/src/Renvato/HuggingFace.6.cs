@@ -427,7 +427,7 @@ public static partial class HuggingFace
       string b = Operators.DefaultArg<string>(parsed.RevisionValue, ResourceDecoder.LookupString(-1293406657));
       string c = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string>>(ResourceDecoder.LookupString(-1293406678), new object[2]
       {
-        parsed.RepositoryId,
+        parsed.RepoId,
         Uri.EscapeDataString(b)
       }, null));
       // The request is bound to the token source created for this resolve, so cancelling it or

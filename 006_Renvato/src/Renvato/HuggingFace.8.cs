@@ -328,7 +328,7 @@ namespace Renvato
                 // A link is followed only when GetMatchingUrl accepts it for this base URL and
                 // revision. A rejected link records a failure and leaves next holding its previous
                 // value rather than None.
-                FSharpOption<string> nextUrl = GetMatchingUrl(parsed.baseUrl, revision, link.Value);
+                FSharpOption<string> nextUrl = GetMatchingUrl(parsed.RepoId, revision, link.Value);
                 if (nextUrl != null)
                 {
                     var inner = nextUrl.Value;

@@ -102,7 +102,7 @@ public static partial class HuggingFace
       FSharpList<ResolvedFile> l = ListModule.DistinctBy<ResolvedFile, string>(FileNameKeySelector.Instance, ListModule.Collect<ResolvedChoice, ResolvedFile>(ChoiceFilesSelector.Instance, e));
       // The revision is lowered with the invariant culture, so "Main" and "main" produce the same
       // repository value. The full choice list is kept alongside the deduplicated files.
-      var c_1 = FSharpResult<ResolvedRepository, ResolveError>.NewOk(new ResolvedRepository(parsed.repo, revision.ToLowerInvariant(), license, parsed.hasOwnerSegment, l, e));
+      var c_1 = FSharpResult<ResolvedRepository, ResolveError>.NewOk(new ResolvedRepository(parsed.RepoId, revision.ToLowerInvariant(), license, parsed.Host, l, e));
       return AsyncPrimitives.MakeAsync(new SuccessResultAsync(c_1));
     }
   }

@@ -57,7 +57,7 @@ namespace Renvato {
             /// The same looked-up format string is used by all three records' ToString; changing
             /// that resource changes how each of them prints.
             /// </summary>
-            public override string ToString() => PrintfModule.PrintFormatToString<FSharpFunc<MacOsInstallHistoryEntry, string>>(new PrintfFormat<FSharpFunc<MacOsInstallHistoryEntry, string>, Unit, string, string, MacOsInstallHistoryEntry>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+            public override string ToString() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<MacOsInstallHistoryEntry, string>>(new PrintfFormat<FSharpFunc<MacOsInstallHistoryEntry, string>, Unit, string, string, MacOsInstallHistoryEntry>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             public int CompareTo(MacOsInstallHistoryEntry obj) {
                 if ((object)this == null) return ((object)obj == null) ? 0 : -1;
                 if ((object)obj == null) return 1;
@@ -156,7 +156,7 @@ namespace Renvato {
             public FSharpOption<bool> AlfEnabled => FirewallOn;
             [DebuggerNonUserCode]
             public FSharpOption<bool> AlfStealth => FirewallStealthOn;
-            public override string ToString() => PrintfModule.PrintFormatToString<FSharpFunc<MacSecurity, string>>(new PrintfFormat<FSharpFunc<MacSecurity, string>, Unit, string, string, MacSecurity>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+            public override string ToString() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<MacSecurity, string>>(new PrintfFormat<FSharpFunc<MacSecurity, string>, Unit, string, string, MacSecurity>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             /// <summary>
             /// The field-by-field ordering is delegated to CompareMacSecurity; only the null
             /// handling is done here, with null placed before any instance.
@@ -218,7 +218,7 @@ namespace Renvato {
             public FSharpOption<DateTime> LastSearchSuccessAt => LastSuccess;
             [DebuggerNonUserCode]
             public DateTime CollectedAt => Collected;
-            public override string ToString() => PrintfModule.PrintFormatToString<FSharpFunc<MacUpdateSnapshot, string>>(new PrintfFormat<FSharpFunc<MacUpdateSnapshot, string>, Unit, string, string, MacUpdateSnapshot>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+            public override string ToString() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<MacUpdateSnapshot, string>>(new PrintfFormat<FSharpFunc<MacUpdateSnapshot, string>, Unit, string, string, MacUpdateSnapshot>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
         }
     }
 }

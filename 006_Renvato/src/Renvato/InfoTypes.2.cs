@@ -19,14 +19,14 @@ namespace Renvato
         // Each nested test runs only when all earlier fields matched. Adding a field means adding
         // one more level here and in GpuPartEquality, so the two methods keep the same field
         // order.
-        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.MemorySize, obj.MemorySize)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.DriverVersion, obj.DriverVersion)) {
-            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.ClockSpeed, obj.ClockSpeed)) {
+        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.DeviceType, obj.DeviceType)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.PciBusId, obj.PciBusId)) {
+            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.PcieGen, obj.PcieGen)) {
               if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.LaneWidth, obj.LaneWidth)) {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.IsIntegrated, obj.IsIntegrated)) {
                   if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.SharedMemoryFlag, obj.SharedMemoryFlag)) {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.DeviceId, obj.DeviceId)) {
-                      return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.BusId, obj.BusId);
+                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.MetalFamily, obj.MetalFamily)) {
+                      return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.MetalVersion, obj.MetalVersion);
                     } else {
                       return false;}
                   } else {
@@ -53,15 +53,15 @@ namespace Renvato
         if (@this.Name == obj.Name) {
           // The ER intrinsic uses equivalence-relation semantics. Every field here is an option of
           // int, string or bool, so no floating-point value reaches these checks.
-          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.Vendor, obj.Vendor)) {
-            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.MemorySize, obj.MemorySize)) {
-              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.DriverVersion, obj.DriverVersion)) {
-                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.ClockSpeed, obj.ClockSpeed)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.Driver, obj.Driver)) {
+            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.DeviceType, obj.DeviceType)) {
+              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.PciBusId, obj.PciBusId)) {
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.PcieGen, obj.PcieGen)) {
                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.LaneWidth, obj.LaneWidth)) {
                     if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.IsIntegrated, obj.IsIntegrated)) {
                       if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.SharedMemoryFlag, obj.SharedMemoryFlag)) {
-                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.DeviceId, obj.DeviceId)) {
-                          return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.BusId, obj.BusId);
+                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.MetalFamily, obj.MetalFamily)) {
+                          return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.MetalVersion, obj.MetalVersion);
                         } else {
                           return false;}
                       } else {
@@ -96,7 +96,7 @@ namespace Renvato
           return num;} else {
           if (num > 0) {
             return num;} else {
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.serialNumber, obj.serialNumber);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.DriveLetter, obj.DriveLetter);
             if (num2 < 0) {
               return num2;} else {
               if (num2 > 0) {
@@ -135,12 +135,12 @@ namespace Renvato
         // never returns from the shown call path.
         if (n > 0) {
           return n;} else {
-          int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.temperature, obj.temperature);
+          int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.DiskStatus, obj.DiskStatus);
           if (num < 0) {
             return num;} else {
             if (num > 0) {
               return num;} else {
-              int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.firmware, obj.firmware);
+              int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.FirmwareRev, obj.FirmwareRev);
               if (num2 < 0) {
                 return num2;} else {
                 if (num2 > 0) {
@@ -150,7 +150,7 @@ namespace Renvato
                     return num3;} else {
                     if (num3 > 0) {
                       return num3;} else {
-                      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.currentTransferMode, obj.currentTransferMode);
+                      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.FormFactor, obj.FormFactor);
                       if (num4 < 0) {
                         return num4;} else {
                         if (num4 > 0) {
@@ -187,7 +187,7 @@ namespace Renvato
               return num2;} else {
               if (num2 > 0) {
                 return num2;} else {
-                int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<long>>(LanguagePrimitives.GenericComparer, @this.nandReads, obj.nandReads);
+                int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<long>>(LanguagePrimitives.GenericComparer, @this.GBytesErased, obj.GBytesErased);
                 if (num3 < 0) {
                   return num3;} else {
                   if (num3 > 0) {
@@ -230,7 +230,7 @@ namespace Renvato
           return num;} else {
           if (num > 0) {
             return num;} else {
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.serialNumber, objTemp.serialNumber);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.DriveLetter, objTemp.DriveLetter);
             if (num2 < 0) {
               return num2;} else {
               if (num2 > 0) {
@@ -264,12 +264,12 @@ namespace Renvato
       internal static int SmartInfoCompareWithComparerAndSeed(IComparer comp, InfoTypes.SmartInfo @this, InfoTypes.SmartInfo objTemp, int n, Unit unitVar) {
         if (n > 0) {
           return n;} else {
-          int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.temperature, objTemp.temperature);
+          int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.DiskStatus, objTemp.DiskStatus);
           if (num < 0) {
             return num;} else {
             if (num > 0) {
               return num;} else {
-              int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.firmware, objTemp.firmware);
+              int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FirmwareRev, objTemp.FirmwareRev);
               if (num2 < 0) {
                 return num2;} else {
                 if (num2 > 0) {
@@ -279,7 +279,7 @@ namespace Renvato
                     return num3;} else {
                     if (num3 > 0) {
                       return num3;} else {
-                      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currentTransferMode, objTemp.currentTransferMode);
+                      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FormFactor, objTemp.FormFactor);
                       if (num4 < 0) {
                         return num4;} else {
                         if (num4 > 0) {
@@ -313,7 +313,7 @@ namespace Renvato
               return num2;} else {
               if (num2 > 0) {
                 return num2;} else {
-                int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<long>>(comp, @this.nandReads, objTemp.nandReads);
+                int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<long>>(comp, @this.GBytesErased, objTemp.GBytesErased);
                 if (num3 < 0) {
                   return num3;} else {
                   if (num3 > 0) {
@@ -361,15 +361,15 @@ namespace Renvato
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.criticalWarning) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.interfaceType) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.model) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.serialNumber) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.DriveLetter) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.rotationRate) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currentTransferMode) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FormFactor) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.maxTransferMode) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.firmware) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.temperature) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FirmwareRev) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.DiskStatus) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, @this.lifePercent) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.nandWrites) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.nandReads) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.GBytesErased) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.hostReads) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.hostWrites) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comp, @this.powerOnCount) + ((num << 6) + (num >> 2)));
@@ -384,11 +384,11 @@ namespace Renvato
       /// false at the first field that differs.
       /// </summary>
       internal static bool SmartInfoStringFieldsEquality(InfoTypes.SmartInfo @this, InfoTypes.SmartInfo obj, IEqualityComparer comp, Unit unitVar) {
-        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.firmware, obj.firmware)) {
+        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FirmwareRev, obj.FirmwareRev)) {
           if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.maxTransferMode, obj.maxTransferMode)) {
-            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currentTransferMode, obj.currentTransferMode)) {
+            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FormFactor, obj.FormFactor)) {
               if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.rotationRate, obj.rotationRate)) {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.serialNumber, obj.serialNumber)) {
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.DriveLetter, obj.DriveLetter)) {
                   if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.model, obj.model)) {
                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.interfaceType, obj.interfaceType)) {
                       return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.criticalWarning, obj.criticalWarning);
@@ -418,11 +418,11 @@ namespace Renvato
           if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.powerOnCount, obj.powerOnCount)) {
             if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.hostWrites, obj.hostWrites)) {
               if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.hostReads, obj.hostReads)) {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.nandReads, obj.nandReads)) {
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.GBytesErased, obj.GBytesErased)) {
                   if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<long>>(comp, @this.nandWrites, obj.nandWrites)) {
                     // lifePercent is an option of double. How NaN values compare is left to comp.
                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<double>>(comp, @this.lifePercent, obj.lifePercent)) {
-                      if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.temperature, obj.temperature)) {
+                      if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.DiskStatus, obj.DiskStatus)) {
                         // Reached only when all eight numeric fields are equal under comp.
                         return SmartInfoStringFieldsEquality(@this, obj, comp, null);
                       } else {
@@ -452,12 +452,12 @@ namespace Renvato
         // With equivalence-relation semantics, the option wrappers of two NaN lifePercent values
         // compare equal, so a record stays equal to itself.
         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<double>>(@this.lifePercent, obj.lifePercent)) {
-          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.temperature, obj.temperature)) {
-            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.firmware, obj.firmware)) {
+          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.DiskStatus, obj.DiskStatus)) {
+            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.FirmwareRev, obj.FirmwareRev)) {
               if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.maxTransferMode, obj.maxTransferMode)) {
-                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.currentTransferMode, obj.currentTransferMode)) {
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.FormFactor, obj.FormFactor)) {
                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.rotationRate, obj.rotationRate)) {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.serialNumber, obj.serialNumber)) {
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.DriveLetter, obj.DriveLetter)) {
                       if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.model, obj.model)) {
                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.interfaceType, obj.interfaceType)) {
                           return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.criticalWarning, obj.criticalWarning);

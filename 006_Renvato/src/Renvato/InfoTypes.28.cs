@@ -819,7 +819,7 @@ namespace Renvato
             /// </summary>
             public override bool Invoke(GpuPart g)
             {
-                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<bool>>(g.UnifiedMemoryFlag, FSharpOption<bool>.Some(true)))
+                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<bool>>(g.IsIntegrated, FSharpOption<bool>.Some(true)))
                 {
                     return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<bool>>(g.SharedMemoryFlag, FSharpOption<bool>.Some(true));
                 }
@@ -853,11 +853,16 @@ namespace Renvato
         {
             public SystemInfo @this;
 
+            internal GpuPartFilter(SystemInfo @this)
+            {
+                this.@this = @this;
+            }
+
             public override bool Invoke(GpuPart g)
             {
-                // Uses an ordinal, case-sensitive match. If both names are null they are treated
-                // as equal, so a part with no name matches a primary GPU with no name.
-                return string.Equals(g.deviceName, @this.primaryGpu.deviceName);
+                // Picks the part named as the readable GPU text. Uses an ordinal, case-sensitive
+                // match; if both names are null they are treated as equal.
+                return string.Equals(g.Name, @this.PartStrings.Gpu);
             }
         }
     }

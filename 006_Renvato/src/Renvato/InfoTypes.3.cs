@@ -17,7 +17,7 @@ public static partial class InfoTypes
     {
         // GenericComparisonWithComparerIntrinsic handles None (null) on either side, so an absent
         // value never throws here.
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.enabled, objTemp.enabled);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.tamperProtected, objTemp.tamperProtected);
         if (num != 0)
         {
             return num;
@@ -55,12 +55,12 @@ public static partial class InfoTypes
 
     internal static int CompareEndpointSecurityWithComparer(IComparer comp, EndpointSecurity @this, EndpointSecurity objTemp, Unit unitVar)
     {
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.bitLockerStatus, objTemp.bitLockerStatus);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.ShellSmartScreenMode, objTemp.ShellSmartScreenMode);
         if (num != 0)
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.tpmStatus, objTemp.tpmStatus);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.EdgeSmartScreenMode, objTemp.EdgeSmartScreenMode);
         if (num2 != 0)
         {
             return num2;
@@ -70,12 +70,12 @@ public static partial class InfoTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.smartScreenStatus, objTemp.smartScreenStatus);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.AsrSummary, objTemp.AsrSummary);
         if (num4 != 0)
         {
             return num4;
         }
-        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.autoUpdateEnabled, objTemp.autoUpdateEnabled);
+        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.ControlledFolderAccessEnabled, objTemp.ControlledFolderAccessEnabled);
     }
 
     /// <summary>
@@ -89,22 +89,22 @@ public static partial class InfoTypes
         {
             return priorResult;
         }
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.domainFirewall, objTemp.domainFirewall);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallDomain, objTemp.FirewallDomain);
         if (num != 0)
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.privateFirewall, objTemp.privateFirewall);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPrivate, objTemp.FirewallPrivate);
         if (num2 != 0)
         {
             return num2;
         }
-        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.publicFirewall, objTemp.publicFirewall);
+        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPublic, objTemp.FirewallPublic);
         if (num3 != 0)
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.uacStatus, objTemp.uacStatus);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.UacLevel, objTemp.UacLevel);
         if (num4 != 0)
         {
             return num4;
@@ -128,18 +128,18 @@ public static partial class InfoTypes
         static int Combine(int hash, int value) => -1640531527 + (value + ((hash << 6) + (hash >> 2)));
 
         int num = 0;
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.autoUpdateEnabled));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.smartScreenStatus));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.ControlledFolderAccessEnabled));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.AsrSummary));
         num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<DefenderStatus>>(comp, @this.defender));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.tpmStatus));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.bitLockerStatus));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.uacStatus));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.publicFirewall));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.privateFirewall));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.domainFirewall));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.EdgeSmartScreenMode));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.ShellSmartScreenMode));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.UacLevel));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPublic));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPrivate));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallDomain));
         num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<SecurityCenterProduct>>(comp, @this.firewallProduct));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<SecurityCenterProduct>>(comp, @this.antispywareProduct));
-        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<SecurityCenterProduct>>(comp, @this.antivirusProduct));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<SecurityCenterProduct>>(comp, @this.AntiSpyware));
+        num = Combine(num, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<SecurityCenterProduct>>(comp, @this.AntiVirus));
         return num;
     }
 
@@ -149,14 +149,14 @@ public static partial class InfoTypes
     /// </summary>
     internal static bool EqualEndpointSecurityWithComparer(EndpointSecurity @this, EndpointSecurity obj, IEqualityComparer comp, Unit unitVar)
     {
-        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.privateFirewall, obj.privateFirewall)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.publicFirewall, obj.publicFirewall)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.uacStatus, obj.uacStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.bitLockerStatus, obj.bitLockerStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.tpmStatus, obj.tpmStatus)
+        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPrivate, obj.FirewallPrivate)
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FirewallProfileState>>(comp, @this.FirewallPublic, obj.FirewallPublic)
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.UacLevel, obj.UacLevel)
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.ShellSmartScreenMode, obj.ShellSmartScreenMode)
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.EdgeSmartScreenMode, obj.EdgeSmartScreenMode)
             && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<DefenderStatus>>(comp, @this.defender, obj.defender)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.smartScreenStatus, obj.smartScreenStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.autoUpdateEnabled, obj.autoUpdateEnabled);
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.AsrSummary, obj.AsrSummary)
+            && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, @this.ControlledFolderAccessEnabled, obj.ControlledFolderAccessEnabled);
     }
 
     /// <summary>
@@ -166,15 +166,15 @@ public static partial class InfoTypes
     internal static bool EqualEndpointSecurity(EndpointSecurity @this, EndpointSecurity obj, Unit unitVar)
     {
         return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<SecurityCenterProduct>>(@this.firewallProduct, obj.firewallProduct)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.domainFirewall, obj.domainFirewall)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.privateFirewall, obj.privateFirewall)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.publicFirewall, obj.publicFirewall)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.uacStatus, obj.uacStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.bitLockerStatus, obj.bitLockerStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.tpmStatus, obj.tpmStatus)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.FirewallDomain, obj.FirewallDomain)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.FirewallPrivate, obj.FirewallPrivate)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<FirewallProfileState>>(@this.FirewallPublic, obj.FirewallPublic)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.UacLevel, obj.UacLevel)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.ShellSmartScreenMode, obj.ShellSmartScreenMode)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.EdgeSmartScreenMode, obj.EdgeSmartScreenMode)
             && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<DefenderStatus>>(@this.defender, obj.defender)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.smartScreenStatus, obj.smartScreenStatus)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.autoUpdateEnabled, obj.autoUpdateEnabled);
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.AsrSummary, obj.AsrSummary)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(@this.ControlledFolderAccessEnabled, obj.ControlledFolderAccessEnabled);
     }
 
     internal static int CompareMacSecurity(MacSecurity @this, MacSecurity obj, Unit unitVar)
@@ -235,12 +235,12 @@ public static partial class InfoTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuCount, obj.gpuCount);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuMemorySize, obj.gpuMemorySize);
         if (num4 != 0)
         {
             return num4;
         }
-        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.monitorCount, obj.monitorCount);
+        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.gpuCount, obj.gpuCount);
     }
 
     /// <summary>
@@ -270,7 +270,7 @@ public static partial class InfoTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.osVersion, obj.osVersion);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.RsrState, obj.RsrState);
         if (num4 != 0)
         {
             return num4;
@@ -333,17 +333,17 @@ public static partial class InfoTypes
         {
             return num;
         }
-        int num2 = @this.cpuCores.CompareTo(obj.cpuCores);
+        int num2 = @this.PagefileConfiguredMb.CompareTo(obj.PagefileConfiguredMb);
         if (num2 != 0)
         {
             return num2;
         }
-        int num3 = @this.cpuThreads.CompareTo(obj.cpuThreads);
+        int num3 = @this.PagefileUsedPeakMb.CompareTo(obj.PagefileUsedPeakMb);
         if (num3 != 0)
         {
             return num3;
         }
-        int num4 = @this.totalMemoryMb.CompareTo(obj.totalMemoryMb);
+        int num4 = @this.SwapTotalMb.CompareTo(obj.SwapTotalMb);
         if (num4 != 0)
         {
             return num4;

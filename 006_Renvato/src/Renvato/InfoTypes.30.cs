@@ -60,5 +60,6 @@ namespace Renvato
     internal static bool SensorsLeadingDoublesEqual<T>(T @this, T obj, Unit unitVar) where T : class => RecordOps.EqualER(@this, obj);
     internal static bool EqualsSystemInfo<T>(T @this, T obj, Unit unitVar) where T : class => RecordOps.EqualER(@this, obj);
     internal static bool StoragePartsStructurallyEqual<T>(T @this, T obj, Unit unitVar) where T : class => RecordOps.EqualER(@this, obj);
+    internal static int CompareSystemInfo(SystemInfoReadable @this, SystemInfoReadable obj, Unit unitVar) => RecordOps.Compare(LanguagePrimitives.GenericComparer, @this, obj);
   }
 }

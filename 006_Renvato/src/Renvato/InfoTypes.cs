@@ -421,7 +421,7 @@ namespace Renvato
         {
             return result;
         }
-        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, @this.OptionalReading, obj.OptionalReading);
+        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, @this.Freq, obj.Freq);
         if (result != 0)
         {
             return result;
@@ -439,7 +439,7 @@ namespace Renvato
     /// </summary>
     internal static int CompareGpuSensorsExtended(GpuSensor @this, GpuSensor obj, Unit unitVar)
     {
-        int result = CompareInts(@this.DeviceIndex, obj.DeviceIndex);
+        int result = CompareInts(@this.DeviceId, obj.DeviceId);
         if (result != 0)
         {
             return result;
@@ -469,7 +469,7 @@ namespace Renvato
         {
             return result;
         }
-        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, @this.OptionalReading, objTemp.OptionalReading);
+        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, @this.Freq, objTemp.Freq);
         if (result != 0)
         {
             return result;
@@ -484,7 +484,7 @@ namespace Renvato
     /// </summary>
     internal static int CompareGpuSensorsExtendedWith(IComparer comp, GpuSensor @this, GpuSensor objTemp, Unit unitVar)
     {
-        int result = CompareInts(@this.DeviceIndex, objTemp.DeviceIndex);
+        int result = CompareInts(@this.DeviceId, objTemp.DeviceId);
         if (result != 0)
         {
             return result;
@@ -512,7 +512,7 @@ namespace Renvato
         return FloatsEqual(@this.TemperatureReading, obj.TemperatureReading)
             && FloatsEqual(@this.PowerReading, obj.PowerReading)
             && FloatsEqual(@this.UsageReading, obj.UsageReading)
-            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<double>>(@this.OptionalReading, obj.OptionalReading)
+            && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<double>>(@this.Freq, obj.Freq)
             && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<Tuple<string, double>>>(@this.LimiterReasons, obj.LimiterReasons);
     }
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Linq;
 using System.Runtime.Serialization;
 using Argu;
-using CommandTypes;
+using static Renvato.CommandTypes;
 using Microsoft.FSharp.Core;
 using BraveBex;
 using static Renvato.Sensors;

@@ -23,7 +23,7 @@ public static partial class NetTest
     internal static ServiceFailureFallback FallBack
     {
       [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.UnionCase, 0)] get =>
-        NetTest.ServiceFailureFallback.agid;
+        NetTest.ServiceFailureFallback.uniqueFallBackToElevatedSubprocess;
     }
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -266,7 +266,7 @@ namespace Renvato
         {
             // TailOrNull is null only on the empty F# list, so a non-null tail means the sample
             // list holds at least one entry.
-            return !((object) result.coldPhase.samples.TailOrNull == null);
+            return !((object) result.coldPhase.sampleTimingsValue.TailOrNull == null);
         }
         return false;
       }

@@ -9,7 +9,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
-using TestTypes;
+using static Renvato.TestTypes;
 using Unit = Microsoft.FSharp.Core.Unit;
 
 namespace Renvato

@@ -12,7 +12,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using Newtonsoft.Json;
 using static Renvato.Net.SpeedCFTest;
-using TestTypes;
+using static Renvato.TestTypes;
 
 namespace Renvato
 {

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
-using TestTypes;
+using static Renvato.TestTypes;
 using static Renvato.Net.SpeedTest;
 using DnsServerInfo = Renvato.Net.DnsTest.DnsServerInfo;
 using ThroughputInfo = ThroughputRecord<long, long, double,

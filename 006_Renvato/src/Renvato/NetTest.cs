@@ -8,7 +8,7 @@ using System.Threading;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
-using TestTypes;
+using static Renvato.TestTypes;
 
 namespace Renvato
 {

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 namespace Renvato
 {
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-  public static class NetTestCommand
+  public static partial class NetTestCommand
   {
     public static string EmptyOutput(Result result)
     {

@@ -14,10 +14,10 @@ using static Microsoft.FSharp.Core.StringModule;
 namespace Renvato
 {
 // Module: PartService
-[global::Microsoft.FSharp.Core.CompilationMapping(new global::Microsoft.FSharp.Core.SourceConstructFlags[] { global::Microsoft.FSharp.Core.SourceConstructFlags.Module })]
+[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
 public static partial class PartService
 {
-    [global::Microsoft.FSharp.Core.CompilationMapping(new global::Microsoft.FSharp.Core.SourceConstructFlags[] { global::Microsoft.FSharp.Core.SourceConstructFlags.Value })]
+    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static FSharpFunc<int, string> SizeFormatter
     {
         get
@@ -26,7 +26,7 @@ public static partial class PartService
         }
     }
 
-    [global::Microsoft.FSharp.Core.CompilationMapping(new global::Microsoft.FSharp.Core.SourceConstructFlags[] { global::Microsoft.FSharp.Core.SourceConstructFlags.Value })]
+    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     internal static int DefaultCount
     {
         get
@@ -35,7 +35,7 @@ public static partial class PartService
         }
     }
 
-    [global::Microsoft.FSharp.Core.CompilationMapping(new global::Microsoft.FSharp.Core.SourceConstructFlags[] { global::Microsoft.FSharp.Core.SourceConstructFlags.Value })]
+    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     internal static global::System.Random SharedRandom
     {
         get

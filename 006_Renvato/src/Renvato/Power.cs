@@ -16,7 +16,7 @@ namespace Renvato
     /// Reports the machine's power source and battery charge on Windows, Linux and macOS. Every
     /// public read turns failures into null or Unknown instead of throwing.
     /// </summary>
-    public static class Power
+    public static partial class Power
     {
         // ── Power source discrimination union ────────────────────────────────
         [Serializable]
@@ -90,6 +90,13 @@ namespace Renvato
             {
                 [DebuggerNonUserCode]
                 get { return Tag == 2; }
+            }
+
+            public static class Tags
+            {
+                public const int ADAPTER = 0;
+                public const int BATTERY = 1;
+                public const int UNSPEC = 2;
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

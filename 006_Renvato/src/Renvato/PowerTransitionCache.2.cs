@@ -26,8 +26,8 @@ public static partial class PowerTransitionCache
         { if (global::System.String.Equals(left.kind, right.kind))
           { if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare
                   .GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer,
-                     left.remark,
-                     right.remark))
+                     left.target,
+                     right.target))
             { if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare
                     .GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer,
                        left.label,
@@ -75,7 +75,7 @@ public static partial class PowerTransitionCache
                             >(left.contributors, right.contributors))
                 { if (global::Microsoft.FSharp.Core.LanguagePrimitives
                           .HashCompare
-                          .GenericEqualityERIntrinsic<string[]>(left.evidence, right.evidence))
+                          .GenericEqualityERIntrinsic<string[]>(left.keywords, right.keywords))
                   { if (global::Microsoft.FSharp.Core.LanguagePrimitives
                           .HashCompare
                           .GenericEqualityERIntrinsic<FSharpOption<uint>>(left.limit,
@@ -190,8 +190,8 @@ public static partial class PowerTransitionCache
               { if (global::System.String.Equals(left.description, right.description))
                 { if (global::System.String.Equals(left.kind, right.kind))
                   { if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare
-                          .GenericEqualityERIntrinsic<FSharpOption<string>>(left.remark,
-                             right.remark))
+                          .GenericEqualityERIntrinsic<FSharpOption<string>>(left.target,
+                             right.target))
                     { return PowerTransitionCache.EqualsTimingFields(left, right, null); }
                     return false; }
                   return false; }

@@ -964,5 +964,8 @@ public static partial class PowerTransitionCache
         internal StringFunction()
         {
         }
+
+        // The closure boxes its string (F# box), the body the decompile lost.
+        public override object Invoke(string value) => value;
     }
 }

@@ -7,7 +7,7 @@ namespace Renvato
   public static partial class PowerTransitionCache
   {
     /// <summary>
-    /// Head of the fixed-comparer chain: description and kind compare ordinally, then subtitle,
+    /// Head of the fixed-comparer chain: description and kind compare ordinally, then target,
     /// label and minimum as options. Any non-zero step ends the comparison.
     /// </summary>
     internal static int CompareHeadFields(PowerTransitionRecord left, PowerTransitionRecord right, Unit unit)
@@ -37,7 +37,7 @@ namespace Renvato
           // This chain uses LanguagePrimitives.GenericComparer rather than a caller-supplied
           // comparer. F# generic comparison places None (null) before any Some, and compares Some
           // values by their contents.
-          int subtitleOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, left.subtitle, right.subtitle);
+          int subtitleOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, left.target, right.target);
           if (subtitleOrder < 0)
           {
             return subtitleOrder;
@@ -130,7 +130,7 @@ namespace Renvato
       {
         // Record order, in this chain: StateName, StateIndex, signature, timestamp, then the tail
         // fields (source, startTime, endTime, category), then the head fields (description, kind,
-        // subtitle, label, minimum), and last ComparePowerTransitionsFromRank. Ordinal comparison
+        // target, label, minimum), and last ComparePowerTransitionsFromRank. Ordinal comparison
         // keeps the order culture-independent and consistent with string.Equals in the equality
         // checks.
         int stateNameOrder = string.CompareOrdinal(left.StateName, right.StateName);
@@ -512,7 +512,7 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Returns a positive previous at once. Otherwise it orders by description, kind, subtitle and
+    /// Returns a positive previous at once. Otherwise it orders by description, kind, target and
     /// label, then the timing fields.
     /// </summary>
     internal static int CompareNameFields(IComparer comparer, PowerTransitionRecord left, PowerTransitionRecord right, int previous, Unit unit)
@@ -545,7 +545,7 @@ namespace Renvato
           }
           else
           {
-            int subtitleOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.subtitle, right.subtitle);
+            int subtitleOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.target, right.target);
             if (subtitleOrder < 0)
             {
               return subtitleOrder;
@@ -669,7 +669,7 @@ namespace Renvato
       hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comparer, record.maximum) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<long>>(comparer, record.minimum) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, record.label) + ((hash << 6) + (hash >> 2)));
-      hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, record.subtitle) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, record.target) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((record.kind != null ? record.kind.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((record.description != null ? record.description.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((record.category != null ? record.category.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));

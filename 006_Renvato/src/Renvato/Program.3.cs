@@ -10,7 +10,7 @@ using Sentry;
 namespace Renvato;
 
 [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-public static class Program
+public static partial class Program
 {
     [global::System.Serializable]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
@@ -834,7 +834,7 @@ public static class Program
                     e = NetTestCommand.agqm(net.Item);
                     break;
                 case CommandTypes.CliArguments.Stress stress:
-                    e = StressCommand.ExecuteStress(stress.Item);
+                    e = StressCommand.run(stress.Item);
                     break;
                 case CommandTypes.CliArguments.Battery battery:
                     e = BatteryCommand.RunBatteryCommand(battery.Item);

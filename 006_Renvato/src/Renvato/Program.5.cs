@@ -96,5 +96,9 @@ public class RenvatoDbContext : DbContext
         var DbPath = $"{dataFolder}results.db";
 
         options.UseSqlite($"Data Source={DbPath}");
+        // The migrations carry their own target models (Core/Migrations/TargetModels.cs); the
+        // record types here are not compared against them when Database.init migrates.
+        options.ReplaceService<Microsoft.EntityFrameworkCore.Migrations.IMigrationsSqlGenerator, QuotedColumnTypeSqlGenerator>();
+        options.ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.PendingModelChangesWarning));
     }
 }

@@ -19,7 +19,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return ammy;
+                    return errorValue;
                 }
             }
 
@@ -121,13 +121,13 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        if (ammm == obj.ammm)
+                        if (isRunningValue == obj.isRunningValue)
                         {
-                            if (ammn == obj.ammn)
+                            if (currentBatteryLevelValue == obj.currentBatteryLevelValue)
                             {
-                                if (ammo == obj.ammo)
+                                if (elapsedSecondsValue == obj.elapsedSecondsValue)
                                 {
-                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<string>>(comp, ammp, obj.ammp))
+                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<string>>(comp, currentScenarioValue, obj.currentScenarioValue))
                                     {
                                         return global::Renvato.ServerTypes.BatteryStatusEqualsWithComparer(this, obj, comp, null);
                                     }
@@ -165,11 +165,11 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        if (ammm == obj.ammm)
+                        if (isRunningValue == obj.isRunningValue)
                         {
-                            if (ammn == obj.ammn)
+                            if (currentBatteryLevelValue == obj.currentBatteryLevelValue)
                             {
-                                if (ammo == obj.ammo)
+                                if (elapsedSecondsValue == obj.elapsedSecondsValue)
                                 {
                                     return global::Renvato.ServerTypes.BatteryStatusEquals(this, obj, null);
                                 }

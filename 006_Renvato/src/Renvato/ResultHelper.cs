@@ -5,7 +5,7 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TestTypes;
+using static Renvato.TestTypes;
 
 namespace Renvato;
 

@@ -139,8 +139,8 @@ namespace Renvato
             {
                 // Both the host check and the URL parse run on every call. The parse result is
                 // only used on the hosted branch, and on the local-path branch it is ignored.
-                bool isHostedRepository = HasMatchingHost(request.amie);
-                FSharpResult<HuggingFace.ParsedModelUrl, string> parsedUrl = HuggingFace.ParseModelUrl(request.amie);
+                bool isHostedRepository = HasMatchingHost(request.Url);
+                FSharpResult<HuggingFace.ParsedModelUrl, string> parsedUrl = HuggingFace.ParseModelUrl(request.Url);
                 // A hosted URL skips the local path-format, runtime and probe checks below. Its
                 // result comes entirely from the repository resolution continuation.
                 if (isHostedRepository)
@@ -153,7 +153,7 @@ namespace Renvato
                         return AsyncPrimitives.MakeAsync<AddModelResult>(new AiModelSuccessReturn(parseError));
                     }
 
-                    FSharpAsync<FSharpResult<HuggingFace.ResolvedRepository, HuggingFace.ResolveError>> resolution = deps.aloa.Invoke(request.amie);
+                    FSharpAsync<FSharpResult<HuggingFace.ResolvedRepository, HuggingFace.ResolveError>> resolution = deps.aloa.Invoke(request.Url);
                     var resolveContinuation = new RepositoryResolveContinuation(deps, request);
                     return AsyncPrimitives.MakeAsync<AddModelResult>(new ArtifactResultBind(resolution, resolveContinuation));
                 }
@@ -161,7 +161,7 @@ namespace Renvato
                 // Non-hosted input is treated as a local path. The path format is checked before
                 // the runtime comparison, so a malformed path reports the path error even if the
                 // runtime is also wrong.
-                FSharpResult<Unit, string> pathCheck = AiModelData.ValidatePathFormat(request.amie);
+                FSharpResult<Unit, string> pathCheck = AiModelData.ValidatePathFormat(request.Url);
                 if (pathCheck.IsError)
                 {
                     var pathError = AddModelResult.NewError(new AiModelHandlerError(400, pathCheck.ErrorValue, null));
@@ -170,7 +170,7 @@ namespace Renvato
 
                 // Only one runtime value is accepted for local files. Any other value, including
                 // null, is rejected with a 400 before the file is probed.
-                if (!string.Equals(request.amif, ResourceDecoder.LookupString(-1293406130)))
+                if (!string.Equals(request.SelectionKey, ResourceDecoder.LookupString(-1293406130)))
                 {
                     var runtimeError = AddModelResult.NewError(new AiModelHandlerError(400, ResourceDecoder.LookupString(-1293297446), null));
                     return AsyncPrimitives.MakeAsync<AddModelResult>(new AiModelResultReturn(runtimeError));
@@ -178,7 +178,7 @@ namespace Renvato
 
                 // The probe is the only step here that reads the file. Every earlier rejection
                 // returns without touching it.
-                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probe = deps.alob.Invoke(request.amie);
+                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probe = deps.alob.Invoke(request.Url);
                 var probeBinder = new ProbeResultBinder(deps, request);
                 return AsyncPrimitives.MakeAsync<AddModelResult>(new ProbeBindContinuation(probe, probeBinder));
             }
@@ -274,7 +274,7 @@ namespace Renvato
                 var artifact = new AiTypes.AiModelArtifact(
                     ResourceDecoder.LookupString(-1293244695),
                     probe.info.abey,
-                    request.amie,
+                    request.Url,
                     null,
                     totalBytes,
                     (int)Math.Ceiling(totalBytes / 1048576.0 * 1.25),

@@ -61,7 +61,7 @@ namespace Renvato
       string[] array = new string[xs.Length];
       for (int i = 0; i < array.Length; i = i + 1)
       {
-        array[i] = xs[i].amsg;
+        array[i] = xs[i].idValue;
       }
       return array;
     }

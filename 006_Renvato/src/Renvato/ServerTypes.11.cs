@@ -41,7 +41,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return amnn;
+                    return unavailableReasonValue;
                 }
             }
 
@@ -51,7 +51,7 @@ namespace Renvato
                 [DebuggerNonUserCode]
                 get
                 {
-                    return amno;
+                    return updatedAtValue;
                 }
             }
 
@@ -87,7 +87,7 @@ namespace Renvato
                 else
                 {
                     _ = LanguagePrimitives.GenericComparer;
-                    int num = string.CompareOrdinal(amnf, obj.id);
+                    int num = string.CompareOrdinal(idValue, obj.id);
                     if (num < 0)
                     {
                         return num;
@@ -133,7 +133,7 @@ namespace Renvato
                 }
                 else
                 {
-                    int num = string.CompareOrdinal(amnf, obj2.id);
+                    int num = string.CompareOrdinal(idValue, obj2.id);
                     if (num < 0)
                     {
                         return num;
@@ -184,7 +184,7 @@ namespace Renvato
                 {
                     return false;
                 }
-                else if (!string.Equals(amnf, obj.id))
+                else if (!string.Equals(idValue, obj.id))
                 {
                     return false;
                 }

@@ -92,9 +92,9 @@ namespace Renvato {
                       // generic array path used for the fields below.
                       if (this.systemInfo2.Equals(obj.systemInfo2))
                       {
-                          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string[]>(this.amns, obj.amns))
+                          if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string[]>(this.applicationTestsValue, obj.applicationTestsValue))
                           {
-                              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<AppTestSuiteInfo[]>(this.amnt, obj.amnt))
+                              if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<AppTestSuiteInfo[]>(this.applicationTestsInfoValue, obj.applicationTestsInfoValue))
                               {
                                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Result[]>(this.results, obj.results))
                                   {

@@ -14,7 +14,7 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
     public sealed partial class NetworkIntermediateTracert : IEquatable<NetworkIntermediateTracert>, IStructuralEquatable, IComparable<NetworkIntermediateTracert>, IComparable, IStructuralComparable
     {
       public override string ToString() {
-        return PrintfModule.PrintFormatToString<FSharpFunc<ServerTypes.NetworkIntermediateTracert, string>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<ServerTypes.NetworkIntermediateTracert, string>, Unit, string, string, ServerTypes.NetworkIntermediateTracert>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ServerTypes.NetworkIntermediateTracert, string>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<ServerTypes.NetworkIntermediateTracert, string>, Unit, string, string, ServerTypes.NetworkIntermediateTracert>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
 
       /// <summary>
@@ -370,7 +370,7 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       }
 
       public override string ToString() {
-        return PrintfModule.PrintFormatToString<FSharpFunc<ServerTypes.NetworkRequest, string>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<ServerTypes.NetworkRequest, string>, Unit, string, string, ServerTypes.NetworkRequest>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ServerTypes.NetworkRequest, string>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<ServerTypes.NetworkRequest, string>, Unit, string, string, ServerTypes.NetworkRequest>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
 
       /// <summary>

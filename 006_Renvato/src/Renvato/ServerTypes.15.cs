@@ -280,11 +280,11 @@ namespace Renvato
                         // skipped when isRunning differs.
                         if (this.IsRunning == obj.IsRunning)
                         {
-                            FSharpList<string> a = amps;
+                            FSharpList<string> a = Tests;
                             FSharpList<string> b = obj.Tests;
                             if (a.Equals(b, comp))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, ampt, obj.CurrentTest))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, CurrentTest, obj.CurrentTest))
                                 {
                                     // Equality of the remaining fields is delegated to the helper,
                                     // using the same comparer. It must stay in line with
@@ -332,7 +332,7 @@ namespace Renvato
                             // Uses ER equality, under which NaN equals NaN inside nested values.
                             // The comparer-based Equals above may treat NaN differently, so the
                             // two overloads can disagree only on floating-point content.
-                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(amps, obj.Tests))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(Tests, obj.Tests))
                             {
                                 // currentTest is not checked here, unlike the comparer overload.
                                 // Its check, along with the later fields, is left to

@@ -25,10 +25,10 @@ namespace Renvato
         {
           if (obj != null)
           {
-            // Source and amqu use ordinal string equality. Two null strings count as equal.
+            // Source and Status use ordinal string equality. Two null strings count as equal.
             if (string.Equals(this.Source, obj.Source))
             {
-              if (string.Equals(this.amqu, obj.amqu))
+              if (string.Equals(this.Status, obj.Status))
               {
                 // ErrorDetail is optional: None equals None, and Some values compare by their
                 // string content.

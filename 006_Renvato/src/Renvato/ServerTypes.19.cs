@@ -20,12 +20,12 @@ namespace Renvato
                 }
                 // The flag is compared first as a cheap check before the option fields are walked.
                 return enabledFlag == obj.enabledFlag
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amsk, obj.amsk)
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amsl, obj.amsl)
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amsm, obj.amsm)
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amsn, obj.amsn)
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amso, obj.amso)
-                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, amsp, obj.amsp)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, shouldCompareValue, obj.shouldCompareValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, pathValue, obj.pathValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, gpuIdValue, obj.gpuIdValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, threadsValue, obj.threadsValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, customNameValue, obj.customNameValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, sourceIdValue, obj.sourceIdValue)
                     && EqualsRequestsWithComparer(this, obj, comp, null);
             }
 
@@ -45,10 +45,10 @@ namespace Renvato
                 // Equality under F# ER semantics, in which NaN equals NaN, so this can differ from
                 // the comparer-based overload for floating-point fields.
                 return enabledFlag == obj.enabledFlag
-                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(amsk, obj.amsk)
-                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(amsl, obj.amsl)
-                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(amsm, obj.amsm)
-                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(amsn, obj.amsn)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(shouldCompareValue, obj.shouldCompareValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(pathValue, obj.pathValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(gpuIdValue, obj.gpuIdValue)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(threadsValue, obj.threadsValue)
                     && EqualsRequests(this, obj, null);
             }
 

@@ -44,7 +44,7 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.resultDetail, objTemp.resultDetail);
+    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.submissionErrorText, objTemp.submissionErrorText);
     if (num4 < 0)
     {
       return num4;
@@ -192,7 +192,7 @@ public static partial class ServerTypes
     {
       return num2;
     }
-    int num3 = ((@this.phaseIndex > objTemp.phaseIndex) ? 1 : 0) - ((@this.phaseIndex < objTemp.phaseIndex) ? 1 : 0);
+    int num3 = ((@this.elapsedSecondsValue > objTemp.elapsedSecondsValue) ? 1 : 0) - ((@this.elapsedSecondsValue < objTemp.elapsedSecondsValue) ? 1 : 0);
     if (num3 < 0)
     {
       return num3;
@@ -224,7 +224,7 @@ public static partial class ServerTypes
   {
     int num = 0;
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.lastErrorText) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.resultDetail) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.submissionErrorText) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.resultKey) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.etaValue) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, @this.bytesPerSecondValue) + ((num << 6) + (num >> 2)));
@@ -238,7 +238,7 @@ public static partial class ServerTypes
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.cellIndexValue) + ((num << 6) + (num >> 2)));
     num = (-1640531527 + (@this.activeJobs + ((num << 6) + (num >> 2))));
     num = -1640531527 + ((@this.cancelFlag ? 1 : 0) + ((num << 6) + (num >> 2)));
-    num = (-1640531527 + (@this.phaseIndex + ((num << 6) + (num >> 2))));
+    num = (-1640531527 + (@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
     // This is the same combine step, split out so a null phase text hashes as 0 instead of
     // throwing.
     int num2 = -1640531527;
@@ -275,7 +275,7 @@ public static partial class ServerTypes
             {
               if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.resultKey, obj.resultKey))
               {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.resultDetail, obj.resultDetail))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.submissionErrorText, obj.submissionErrorText))
                 {
                   return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.lastErrorText, obj.lastErrorText);
                 }
@@ -300,7 +300,7 @@ public static partial class ServerTypes
   /// </summary>
   internal static bool StatusEqualsCore(AiStatusResponse @this, AiStatusResponse obj, IEqualityComparer comp, Unit unitVar)
   {
-    if (@this.phaseIndex == obj.phaseIndex)
+    if (@this.elapsedSecondsValue == obj.elapsedSecondsValue)
     {
       if (@this.cancelFlag == obj.cancelFlag)
       {
@@ -358,7 +358,7 @@ public static partial class ServerTypes
                 {
                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.resultKey, obj.resultKey))
                   {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.resultDetail, obj.resultDetail))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.submissionErrorText, obj.submissionErrorText))
                     {
                       return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.lastErrorText, obj.lastErrorText);
                     }
@@ -416,7 +416,7 @@ public static partial class ServerTypes
     }
     // Arrays are compared element by element. When one array is a prefix of the other, the shorter
     // one sorts first.
-    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, @this.targetBackends, obj.targetBackends);
+    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, @this.targetAlternateBackends, obj.targetAlternateBackends);
     if (num4 < 0)
     {
       return num4;
@@ -465,7 +465,7 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comp, @this.targetBackends, objTemp.targetBackends);
+    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comp, @this.targetAlternateBackends, objTemp.targetAlternateBackends);
     if (num4 < 0)
     {
       return num4;
@@ -487,7 +487,7 @@ public static partial class ServerTypes
   {
     int num = 0;
     num = -1640531527 + ((@this.targetRuntimeAvailable ? 1 : 0) + ((num << 6) + (num >> 2)));
-    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string[]>(comp, @this.targetBackends) + ((num << 6) + (num >> 2)));
+    num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string[]>(comp, @this.targetAlternateBackends) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.targetPrimaryBackend) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.targetMemoryMb) + ((num << 6) + (num >> 2)));
     int num2 = -1640531527;
@@ -550,7 +550,7 @@ public static partial class ServerTypes
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.targetPrimaryBackend, obj.targetPrimaryBackend))
                 {
-                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, @this.targetBackends, obj.targetBackends))
+                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, @this.targetAlternateBackends, obj.targetAlternateBackends))
                   {
                     return @this.targetRuntimeAvailable == obj.targetRuntimeAvailable;
                   }
@@ -600,7 +600,7 @@ public static partial class ServerTypes
     {
       return num2;
     }
-    int num3 = ((@this.Revision > obj.Revision) ? 1 : 0) - ((@this.Revision < obj.Revision) ? 1 : 0);
+    int num3 = ((@this.RequiredMemoryMb > obj.RequiredMemoryMb) ? 1 : 0) - ((@this.RequiredMemoryMb < obj.RequiredMemoryMb) ? 1 : 0);
     if (num3 < 0)
     {
       return num3;
@@ -609,8 +609,8 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    bool flag = @this.Required;
-    bool flag2 = obj.Required;
+    bool flag = @this.IsDownloaded;
+    bool flag2 = obj.IsDownloaded;
     return (flag ? 1 : 0) - (flag2 ? 1 : 0);
   }
 
@@ -647,7 +647,7 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    int num4 = ((@this.Revision > objTemp.Revision) ? 1 : 0) - ((@this.Revision < objTemp.Revision) ? 1 : 0);
+    int num4 = ((@this.RequiredMemoryMb > objTemp.RequiredMemoryMb) ? 1 : 0) - ((@this.RequiredMemoryMb < objTemp.RequiredMemoryMb) ? 1 : 0);
     if (num4 < 0)
     {
       return num4;
@@ -656,8 +656,8 @@ public static partial class ServerTypes
     {
       return num4;
     }
-    bool flag = @this.Required;
-    bool flag2 = objTemp.Required;
+    bool flag = @this.IsDownloaded;
+    bool flag2 = objTemp.IsDownloaded;
     return (flag ? 1 : 0) - (flag2 ? 1 : 0);
   }
 
@@ -667,7 +667,7 @@ public static partial class ServerTypes
   /// </summary>
   internal static int CompareBackendAvailability(AiModelBackendAvailability @this, AiModelBackendAvailability obj, Unit unitVar)
   {
-    int num = string.CompareOrdinal(@this.Backend, obj.Backend);
+    int num = string.CompareOrdinal(@this.StateName, obj.StateName);
     if (num < 0)
     {
       return num;
@@ -676,7 +676,7 @@ public static partial class ServerTypes
     {
       return num;
     }
-    int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.RuntimeVersion, obj.RuntimeVersion);
+    int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.FormatOption, obj.FormatOption);
     if (num2 < 0)
     {
       return num2;
@@ -685,7 +685,7 @@ public static partial class ServerTypes
     {
       return num2;
     }
-    int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.UnavailableReason, obj.UnavailableReason);
+    int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.QuantOption, obj.QuantOption);
     if (num3 < 0)
     {
       return num3;
@@ -694,7 +694,7 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.DeviceCount, obj.DeviceCount);
+    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.RequiredMemory, obj.RequiredMemory);
     if (num4 < 0)
     {
       return num4;
@@ -703,7 +703,7 @@ public static partial class ServerTypes
     {
       return num4;
     }
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.MinMemoryMb, obj.MinMemoryMb);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.AvailableMemory, obj.AvailableMemory);
   }
 
   /// <summary>
@@ -712,7 +712,7 @@ public static partial class ServerTypes
   /// </summary>
   internal static int CompareBackendAvailabilityWithComparer(IComparer comp, AiModelBackendAvailability @this, AiModelBackendAvailability objTemp, Unit unitVar)
   {
-    int num = string.CompareOrdinal(@this.Backend, objTemp.Backend);
+    int num = string.CompareOrdinal(@this.StateName, objTemp.StateName);
     if (num < 0)
     {
       return num;
@@ -721,7 +721,7 @@ public static partial class ServerTypes
     {
       return num;
     }
-    int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.RuntimeVersion, objTemp.RuntimeVersion);
+    int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.FormatOption, objTemp.FormatOption);
     if (num2 < 0)
     {
       return num2;
@@ -730,7 +730,7 @@ public static partial class ServerTypes
     {
       return num2;
     }
-    int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.UnavailableReason, objTemp.UnavailableReason);
+    int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.QuantOption, objTemp.QuantOption);
     if (num3 < 0)
     {
       return num3;
@@ -739,7 +739,7 @@ public static partial class ServerTypes
     {
       return num3;
     }
-    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.DeviceCount, objTemp.DeviceCount);
+    int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.RequiredMemory, objTemp.RequiredMemory);
     if (num4 < 0)
     {
       return num4;
@@ -748,6 +748,6 @@ public static partial class ServerTypes
     {
       return num4;
     }
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.MinMemoryMb, objTemp.MinMemoryMb);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.AvailableMemory, objTemp.AvailableMemory);
   }
 }

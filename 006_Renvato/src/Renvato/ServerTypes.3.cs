@@ -73,7 +73,7 @@ public static partial class ServerTypes
         // The multiplier -1640531527 is 0x9E3779B9 as a signed int; each step adds it, the field
         // hash, and (num << 6) + (num >> 2) of the running value, then truncates to int so
         // overflow wraps instead of throwing.
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.errorMessageValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.errorValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
@@ -115,7 +115,7 @@ public static partial class ServerTypes
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.resultIdValue, obj.resultIdValue))
                                     {
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.errorMessageValue, obj.errorMessageValue);
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.errorValue, obj.errorValue);
                                     }
                                     return false;
                                 }
@@ -158,7 +158,7 @@ public static partial class ServerTypes
                                     {
                                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.resultIdValue, obj.resultIdValue))
                                         {
-                                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.errorMessageValue, obj.errorMessageValue);
+                                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.errorValue, obj.errorValue);
                                         }
                                         return false;
                                     }
@@ -194,7 +194,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.errorMessageValue, obj.errorMessageValue);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.executionModeValue, obj.executionModeValue);
         if (num2 < 0)
         {
             return num2;
@@ -212,7 +212,7 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.completedComponentsValue, obj.completedComponentsValue);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.currentComponentIndexValue, obj.currentComponentIndexValue);
         if (num4 < 0)
         {
             return num4;
@@ -221,7 +221,7 @@ public static partial class ServerTypes
         {
             return num4;
         }
-        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.currentComponentValue, obj.currentComponentValue);
+        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.currentComponentDeviceValue, obj.currentComponentDeviceValue);
     }
 
     /// <summary>
@@ -294,7 +294,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.testTypeValue, obj.testTypeValue);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.deviceValue, obj.deviceValue);
         if (num2 < 0)
         {
             return num2;
@@ -304,8 +304,8 @@ public static partial class ServerTypes
             return num2;
         }
         _ = LanguagePrimitives.GenericComparer;
-        int duration = @this.durationSecondsValue;
-        int duration2 = obj.durationSecondsValue;
+        int duration = @this.durationValue;
+        int duration2 = obj.durationValue;
         int num3 = ((duration > duration2) ? 1 : 0) - ((duration < duration2) ? 1 : 0);
         if (num3 < 0)
         {
@@ -342,7 +342,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.errorMessageValue, objTemp.errorMessageValue);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.executionModeValue, objTemp.executionModeValue);
         if (num2 < 0)
         {
             return num2;
@@ -360,7 +360,7 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.completedComponentsValue, objTemp.completedComponentsValue);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.currentComponentIndexValue, objTemp.currentComponentIndexValue);
         if (num4 < 0)
         {
             return num4;
@@ -369,7 +369,7 @@ public static partial class ServerTypes
         {
             return num4;
         }
-        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.currentComponentValue, objTemp.currentComponentValue);
+        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.currentComponentDeviceValue, objTemp.currentComponentDeviceValue);
     }
 
     internal static int CompareStressStatusMiddleWithComparer(IComparer comp, StressStatusResponse @this, StressStatusResponse objTemp, Unit unitVar)
@@ -434,7 +434,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.testTypeValue, objTemp.testTypeValue);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.deviceValue, objTemp.deviceValue);
         if (num2 < 0)
         {
             return num2;
@@ -443,8 +443,8 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        int duration = @this.durationSecondsValue;
-        int duration2 = objTemp.durationSecondsValue;
+        int duration = @this.durationValue;
+        int duration2 = objTemp.durationValue;
         int num3 = ((duration > duration2) ? 1 : 0) - ((duration < duration2) ? 1 : 0);
         if (num3 < 0)
         {
@@ -473,18 +473,18 @@ public static partial class ServerTypes
     internal static int GetStressStatusHash(IEqualityComparer comp, StressStatusResponse @this, Unit unitVar)
     {
         int num = 0;
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.completedComponentsValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentDeviceValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentIndexValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.totalComponentsValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.errorMessageValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.executionModeValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
         num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.gpuIdValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.durationSecondsValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.testTypeValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(@this.durationValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.deviceValue) + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
         return num;
     }
@@ -505,13 +505,13 @@ public static partial class ServerTypes
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.submissionErrorValue, obj.submissionErrorValue))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.errorMessageValue, obj.errorMessageValue))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.executionModeValue, obj.executionModeValue))
                             {
                                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.totalComponentsValue, obj.totalComponentsValue))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.completedComponentsValue, obj.completedComponentsValue))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.currentComponentIndexValue, obj.currentComponentIndexValue))
                                     {
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.currentComponentValue, obj.currentComponentValue);
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.currentComponentDeviceValue, obj.currentComponentDeviceValue);
                                     }
                                     return false;
                                 }
@@ -548,13 +548,13 @@ public static partial class ServerTypes
                         {
                             if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.submissionErrorValue, obj.submissionErrorValue))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.errorMessageValue, obj.errorMessageValue))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.executionModeValue, obj.executionModeValue))
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.totalComponentsValue, obj.totalComponentsValue))
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.completedComponentsValue, obj.completedComponentsValue))
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.currentComponentIndexValue, obj.currentComponentIndexValue))
                                         {
-                                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.currentComponentValue, obj.currentComponentValue);
+                                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.currentComponentDeviceValue, obj.currentComponentDeviceValue);
                                         }
                                         return false;
                                     }

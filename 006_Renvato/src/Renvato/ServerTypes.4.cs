@@ -22,15 +22,15 @@ namespace Renvato
       num = -1640531527 + (((@this.Continuous ? 1 : 0) + ((num << 6) + (num >> 2))));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<NetworkIntermediateResults>>(comp, @this.IntermediateResults) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.SubmissionError) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.SubmissionId) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (((@this.Submitted ? 1 : 0) + ((num << 6) + (num >> 2))));
-      num = -1640531527 + (@this.ProgressPercent + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.ResultId) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (((@this.CancellationRequested ? 1 : 0) + ((num << 6) + (num >> 2))));
+      num = -1640531527 + (@this.ElapsedSeconds + ((num << 6) + (num >> 2)));
       num = -1640531527 + (@this.TotalTests + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (@this.CompletedTests + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (@this.CurrentTestIndex + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.CurrentTest) + ((num << 6) + (num >> 2)));
       // Phase hashes through its own comparer-aware GetHashCode so that a custom comparer reaches
       // its nested values too.
-      num = -1640531527 + (@this.Phase.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (@this.Tests.GetHashCode(comp) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (((@this.IsRunning ? 1 : 0) + ((num << 6) + (num >> 2))));
       return num;
     }
@@ -44,15 +44,15 @@ namespace Renvato
     internal static bool NetworkStatusEqualsWithComparer(NetworkStatusResponse @this, NetworkStatusResponse obj, IEqualityComparer comp, Unit unitVar)
     {
       // The nesting is a chain of short-circuits; any mismatch drops through to the final false.
-      if (@this.CompletedTests == obj.CompletedTests)
+      if (@this.CurrentTestIndex == obj.CurrentTestIndex)
       {
         if (@this.TotalTests == obj.TotalTests)
         {
-          if (@this.ProgressPercent == obj.ProgressPercent)
+          if (@this.ElapsedSeconds == obj.ElapsedSeconds)
           {
-            if (@this.Submitted == obj.Submitted)
+            if (@this.CancellationRequested == obj.CancellationRequested)
             {
-              if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.SubmissionId, obj.SubmissionId))
+              if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.ResultId, obj.ResultId))
               {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.SubmissionError, obj.SubmissionError))
                 {
@@ -81,15 +81,15 @@ namespace Renvato
     {
       if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.CurrentTest, obj.CurrentTest))
       {
-        if (@this.CompletedTests == obj.CompletedTests)
+        if (@this.CurrentTestIndex == obj.CurrentTestIndex)
         {
           if (@this.TotalTests == obj.TotalTests)
           {
-            if (@this.ProgressPercent == obj.ProgressPercent)
+            if (@this.ElapsedSeconds == obj.ElapsedSeconds)
             {
-              if (@this.Submitted == obj.Submitted)
+              if (@this.CancellationRequested == obj.CancellationRequested)
               {
-                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.SubmissionId, obj.SubmissionId))
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.ResultId, obj.ResultId))
                 {
                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.SubmissionError, obj.SubmissionError))
                   {
@@ -126,10 +126,10 @@ namespace Renvato
       int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(LanguagePrimitives.GenericComparer, @this.durationInDays, obj.durationInDays);
       if (num2 < 0) return num2;
       if (num2 > 0) return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<decimal>>(LanguagePrimitives.GenericComparer, @this.priceAmount, obj.priceAmount);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<decimal>>(LanguagePrimitives.GenericComparer, @this.costAmount, obj.costAmount);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
-      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.statusText, obj.statusText);
+      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.currencyCode, obj.currencyCode);
       // The nested conditional returns statusText's result when it is nonzero, and otherwise falls
       // through to rawAttributes.
       return num4 < 0 ? num4 : num4 > 0 ? num4 : LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.rawAttributes, obj.rawAttributes);
@@ -171,10 +171,10 @@ namespace Renvato
       int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, @this.durationInDays, objTemp.durationInDays);
       if (num2 < 0) return num2;
       if (num2 > 0) return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.priceAmount, objTemp.priceAmount);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.costAmount, objTemp.costAmount);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
-      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.statusText, objTemp.statusText);
+      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currencyCode, objTemp.currencyCode);
       return num4 < 0 ? num4 : num4 > 0 ? num4 : LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.rawAttributes, objTemp.rawAttributes);
     }
 
@@ -206,15 +206,15 @@ namespace Renvato
     {
       int num = 0;
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.rawAttributes) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.statusText) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.priceAmount) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currencyCode) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.costAmount) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, @this.durationInDays) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.endDateText) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.startDateText) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.serviceLevelName) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.skuCode) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.providerName) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.description) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.displayName) + ((num << 6) + (num >> 2)));
       // entitlementKind and entitlementId are hashed with their own GetHashCode rather than the
       // comparer; null maps to 0. They are not checked by either equality method shown, so equal
       // records hash alike only when these fields also match.
@@ -249,9 +249,9 @@ namespace Renvato
             {
               if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, @this.durationInDays, obj.durationInDays))
               {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.priceAmount, obj.priceAmount))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<decimal>>(comp, @this.costAmount, obj.costAmount))
                 {
-                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.statusText, obj.statusText))
+                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.currencyCode, obj.currencyCode))
                   {
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, @this.rawAttributes, obj.rawAttributes);
                   }
@@ -273,7 +273,7 @@ namespace Renvato
       WarrantyEntitlementResponse obj,
       Unit unitVar)
     {
-      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.description, obj.description))
+      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.displayName, obj.displayName))
       {
         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.providerName, obj.providerName))
         {
@@ -287,9 +287,9 @@ namespace Renvato
                 {
                   if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(@this.durationInDays, obj.durationInDays))
                   {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<decimal>>(@this.priceAmount, obj.priceAmount))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<decimal>>(@this.costAmount, obj.costAmount))
                     {
-                      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.statusText, obj.statusText))
+                      if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.currencyCode, obj.currencyCode))
                       {
                         return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(@this.rawAttributes, obj.rawAttributes);
                       }
@@ -310,7 +310,7 @@ namespace Renvato
     /// </summary>
     internal static int CompareDeviceWarranty(DeviceWarrantyResponse @this, DeviceWarrantyResponse obj, Unit unitVar)
     {
-      int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.regionCode, obj.regionCode);
+      int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.vendorLastRefreshedValue, obj.vendorLastRefreshedValue);
       if (num1 < 0) return num1;
       if (num1 > 0) return num1;
       // collectedAtValue is compared by ordinal character codes, so it is culture-independent and
@@ -323,10 +323,10 @@ namespace Renvato
       int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<WarrantyEntitlementResponse[]>(LanguagePrimitives.GenericComparer, @this.entitlementList, obj.entitlementList);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
-      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.statusMessage, obj.statusMessage);
+      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.unavailableReasonValue, obj.unavailableReasonValue);
       if (num4 < 0) return num4;
       if (num4 > 0) return num4;
-      return string.CompareOrdinal(@this.requestId, obj.requestId);
+      return string.CompareOrdinal(@this.updatedAtValue, obj.updatedAtValue);
     }
 
     /// <summary>
@@ -336,13 +336,13 @@ namespace Renvato
     internal static int CompareDeviceWarrantyFrom(DeviceWarrantyResponse @this, DeviceWarrantyResponse obj, int n, Unit unitVar)
     {
       if (n > 0) return n;
-      int num1 = string.CompareOrdinal(@this.manufacturerName, obj.manufacturerName);
+      int num1 = string.CompareOrdinal(@this.sourceValue, obj.sourceValue);
       if (num1 < 0) return num1;
       if (num1 > 0) return num1;
       int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.sourceRevision, obj.sourceRevision);
       if (num2 < 0) return num2;
       if (num2 > 0) return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.modelName, obj.modelName);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.deviceIdentifierValue, obj.deviceIdentifierValue);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
       int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, @this.familyName, obj.familyName);
@@ -355,7 +355,7 @@ namespace Renvato
     /// </summary>
     internal static int CompareDeviceWarrantyWithComparer(IComparer comp, DeviceWarrantyResponse @this, DeviceWarrantyResponse objTemp, Unit unitVar)
     {
-      int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.regionCode, objTemp.regionCode);
+      int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.vendorLastRefreshedValue, objTemp.vendorLastRefreshedValue);
       if (num1 < 0) return num1;
       if (num1 > 0) return num1;
       int num2 = string.CompareOrdinal(@this.collectedAtValue, objTemp.collectedAtValue);
@@ -364,10 +364,10 @@ namespace Renvato
       int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<WarrantyEntitlementResponse[]>(comp, @this.entitlementList, objTemp.entitlementList);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
-      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.statusMessage, objTemp.statusMessage);
+      int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.unavailableReasonValue, objTemp.unavailableReasonValue);
       if (num4 < 0) return num4;
       // A zero statusMessage result falls through to the ordinal requestId comparison.
-      return num4 > 0 ? num4 : string.CompareOrdinal(@this.requestId, objTemp.requestId);
+      return num4 > 0 ? num4 : string.CompareOrdinal(@this.updatedAtValue, objTemp.updatedAtValue);
     }
 
     /// <summary>
@@ -377,13 +377,13 @@ namespace Renvato
     internal static int CompareDeviceWarrantyWithComparerFrom(IComparer comp, DeviceWarrantyResponse @this, DeviceWarrantyResponse objTemp, int n, Unit unitVar)
     {
       if (n > 0) return n;
-      int num1 = string.CompareOrdinal(@this.manufacturerName, objTemp.manufacturerName);
+      int num1 = string.CompareOrdinal(@this.sourceValue, objTemp.sourceValue);
       if (num1 < 0) return num1;
       if (num1 > 0) return num1;
       int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.sourceRevision, objTemp.sourceRevision);
       if (num2 < 0) return num2;
       if (num2 > 0) return num2;
-      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.modelName, objTemp.modelName);
+      int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.deviceIdentifierValue, objTemp.deviceIdentifierValue);
       if (num3 < 0) return num3;
       if (num3 > 0) return num3;
       int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, @this.familyName, objTemp.familyName);
@@ -398,10 +398,10 @@ namespace Renvato
     {
       int num = 0;
       int num2 = -1640531527;
-      var requestId = @this.requestId;
+      var requestId = @this.updatedAtValue;
       int num3 = requestId != null ? requestId.GetHashCode() : 0;
       num = num2 + (num3 + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.statusMessage) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.unavailableReasonValue) + ((num << 6) + (num >> 2)));
       // The array hash goes through the comparer, so it reflects the entitlement contents rather
       // than the array reference.
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<WarrantyEntitlementResponse[]>(comp, @this.entitlementList) + ((num << 6) + (num >> 2)));
@@ -409,16 +409,16 @@ namespace Renvato
       var collectedAtValue = @this.collectedAtValue;
       int num5 = collectedAtValue != null ? collectedAtValue.GetHashCode() : 0;
       num = num4 + (num5 + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.regionCode) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.vendorLastRefreshedValue) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.familyName) + ((num << 6) + (num >> 2)));
-      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.modelName) + ((num << 6) + (num >> 2)));
+      num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.deviceIdentifierValue) + ((num << 6) + (num >> 2)));
       num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, @this.sourceRevision) + ((num << 6) + (num >> 2)));
       int num6 = -1640531527;
-      var manufacturerName = @this.manufacturerName;
+      var manufacturerName = @this.sourceValue;
       int num7 = manufacturerName != null ? manufacturerName.GetHashCode() : 0;
       num = num6 + (num7 + ((num << 6) + (num >> 2)));
       int num8 = -1640531527;
-      var serialNumber = @this.serialNumber;
+      var serialNumber = @this.idValue;
       int num9 = serialNumber != null ? serialNumber.GetHashCode() : 0;
       // The final combine is returned directly instead of being stored back into num.
       return num8 + (num9 + ((num << 6) + (num >> 2)));

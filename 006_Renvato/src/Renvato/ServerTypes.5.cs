@@ -81,7 +81,7 @@ public static partial class ServerTypes
     // Fields are compared in a fixed priority: amly, then wifiEnabledValue, amma, ammb and ammc.
     // The first field that differs decides the result, so reordering these steps changes the sort
     // order.
-    if ((result = _this.amly.CompareTo(obj.amly)) < 0)
+    if ((result = _this.isOnBatteryValue.CompareTo(obj.isOnBatteryValue)) < 0)
       return result;
     if (result > 0)
       return result;
@@ -99,22 +99,22 @@ public static partial class ServerTypes
     int num5;
     // Option values are compared structurally. None sorts before any Some, and two Some values
     // compare by their ints.
-    if ((num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, _this.amma, obj.amma)) < 0)
+    if ((num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, _this.brightnessPercentValue, obj.brightnessPercentValue)) < 0)
       return num5;
     if (num5 > 0)
       return num5;
-    bool flag2 = _this.ammb;
+    bool flag2 = _this.hasBatteryValue;
     int num6;
     int num7 = num6 = flag2 ? 1 : 0;
-    int num8 = obj.ammb ? 1 : 0;
+    int num8 = obj.hasBatteryValue ? 1 : 0;
     int num9;
     if ((num9 = num7 - num8) < 0)
       return num9;
     if (num9 > 0)
       return num9;
     _ = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-    bool flag3 = _this.ammc;
-    bool flag4 = obj.ammc;
+    bool flag3 = _this.hasBatteryTelemetryValue;
+    bool flag4 = obj.hasBatteryTelemetryValue;
     int num10;
     int num11 = num10 = flag3 ? 1 : 0;
     int num12 = flag4 ? 1 : 0;
@@ -128,7 +128,7 @@ public static partial class ServerTypes
   internal static int CompareBatteryPrerequisitesWithComparer(IComparer comp, BatteryPrerequisites _this, BatteryPrerequisites objTemp, Unit unitVar)
   {
     int result;
-    if ((result = _this.amly.CompareTo(objTemp.amly)) < 0)
+    if ((result = _this.isOnBatteryValue.CompareTo(objTemp.isOnBatteryValue)) < 0)
       return result;
     if (result > 0)
       return result;
@@ -143,21 +143,21 @@ public static partial class ServerTypes
     if (num4 > 0)
       return num4;
     int num5;
-    if ((num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, _this.amma, objTemp.amma)) < 0)
+    if ((num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, _this.brightnessPercentValue, objTemp.brightnessPercentValue)) < 0)
       return num5;
     if (num5 > 0)
       return num5;
-    bool flag2 = _this.ammb;
+    bool flag2 = _this.hasBatteryValue;
     int num6;
     int num7 = num6 = flag2 ? 1 : 0;
-    int num8 = objTemp.ammb ? 1 : 0;
+    int num8 = objTemp.hasBatteryValue ? 1 : 0;
     int num9;
     if ((num9 = num7 - num8) < 0)
       return num9;
     if (num9 > 0)
       return num9;
-    bool flag3 = _this.ammc;
-    bool flag4 = objTemp.ammc;
+    bool flag3 = _this.hasBatteryTelemetryValue;
+    bool flag4 = objTemp.hasBatteryTelemetryValue;
     int num10;
     int num11 = num10 = flag3 ? 1 : 0;
     int num12 = flag4 ? 1 : 0;

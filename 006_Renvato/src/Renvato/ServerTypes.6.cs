@@ -28,8 +28,8 @@ namespace Renvato
           // Each field is folded in as num = -1640531527 + (fieldHash + (num << 6) + (num >> 2)),
           // so the result depends on field order. Reordering these steps changes every hash value,
           // though equal records still hash alike. amil is folded in first and Filename last.
-          num = -1640531527 + ((amil ? 1 : 0) + ((num << 6) + (num >> 2)));
-          num = -1640531527 + (amik + ((num << 6) + (num >> 2)));
+          num = -1640531527 + ((IsDownloaded ? 1 : 0) + ((num << 6) + (num >> 2)));
+          num = -1640531527 + (RequiredMemoryMb + ((num << 6) + (num >> 2)));
           long num2 = SizeBytes;
           // The 64-bit SizeBytes is folded to 32 bits by XOR of its low and high halves. For
           // example, 0x0000000100000002 gives 1 ^ 2 = 3, so sizes that differ only by swapped
@@ -90,9 +90,9 @@ namespace Renvato
               {
                 if (SizeBytes == obj.SizeBytes)
                 {
-                  if (amik == obj.amik)
+                  if (RequiredMemoryMb == obj.RequiredMemoryMb)
                   {
-                    return amil == obj.amil;
+                    return IsDownloaded == obj.IsDownloaded;
                   }
 
                   return false;
@@ -134,9 +134,9 @@ namespace Renvato
               {
                 if (SizeBytes == obj.SizeBytes)
                 {
-                  if (amik == obj.amik)
+                  if (RequiredMemoryMb == obj.RequiredMemoryMb)
                   {
-                    return amil == obj.amil;
+                    return IsDownloaded == obj.IsDownloaded;
                   }
 
                   return false;

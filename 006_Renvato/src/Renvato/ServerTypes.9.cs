@@ -25,9 +25,9 @@ namespace Renvato
                         // string as unequal, with ordinal, case-sensitive matching.
                         if (string.Equals(this.categoryId, obj.categoryId))
                         {
-                            if (string.Equals(this.amld, obj.amld))
+                            if (string.Equals(this.categoryDisplayName, obj.categoryDisplayName))
                             {
-                                if (string.Equals(this.amle, obj.amle))
+                                if (string.Equals(this.categoryIcon, obj.categoryIcon))
                                 {
                                     if (string.Equals(this.categoryDescription, obj.categoryDescription))
                                     {

@@ -171,7 +171,7 @@ namespace Renvato
                                 // This overload does not take a comparer; option fields use ER
                                 // equality, where a NaN inside a double option equals itself,
                                 // unlike the comparer path.
-                                if (amke == obj.elapsedSecondsValue)
+                                if (elapsedSecondsValue == obj.elapsedSecondsValue)
                                 {
                                     if (cancelFlag == obj.cancelFlag)
                                     {

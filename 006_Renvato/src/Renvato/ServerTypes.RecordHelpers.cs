@@ -708,6 +708,39 @@ namespace Renvato
                 && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.groupLabel, b.groupLabel);
         }
 
+        // BatteryStatusResponse: every field in declaration order (the callers have already settled the leading ones).
+        internal static int CompareBatteryStatusSecondaryWith(System.Collections.IComparer comp, BatteryStatusResponse a, BatteryStatusResponse b, Unit unitVar)
+        {
+            int r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.isRunningValue, b.isRunningValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.currentBatteryLevelValue, b.currentBatteryLevelValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.elapsedSecondsValue, b.elapsedSecondsValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.currentScenarioValue, b.currentScenarioValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.currentCycleValue, b.currentCycleValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.stopThresholdValue, b.stopThresholdValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.maxDurationMinutesValue, b.maxDurationMinutesValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.startBatteryLevelValue, b.startBatteryLevelValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.cancellationRequestedValue, b.cancellationRequestedValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.submissionErrorValue, b.submissionErrorValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.resultValue, b.resultValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.resultIdValue, b.resultIdValue);
+            if (r != 0) return r;
+            r = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, a.errorValue, b.errorValue);
+            if (r != 0) return r;
+            return 0;
+        }
+
         // AiModelChoice: every field in declaration order (the callers have already settled the leading ones).
         internal static int CompareModelChoice(AiModelChoice a, AiModelChoice b, Unit unitVar)
         {

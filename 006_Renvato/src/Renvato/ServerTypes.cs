@@ -79,8 +79,8 @@ namespace Renvato
     /// </summary>
     internal static int CompareBatteryRequest(ServerTypes.BatteryRequest self, ServerTypes.BatteryRequest other, Unit unit)
     {
-      int left = self.targetValue;
-      int right = other.targetValue;
+      int left = self.stopThresholdValue;
+      int right = other.stopThresholdValue;
       // Builds -1, 0 or 1 from two tests instead of subtracting. Subtraction can overflow, for
       // example int.MinValue - 1, and would then give the wrong sign.
       int targetOrder = ((left > right) ? 1 : 0) - ((left < right) ? 1 : 0);
@@ -94,7 +94,7 @@ namespace Renvato
       }
       else
       {
-        int limitOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(GenericComparer, self.limitValue, other.limitValue);
+        int limitOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(GenericComparer, self.maxDurationMinutesValue, other.maxDurationMinutesValue);
         if (limitOrder < 0)
         {
           return limitOrder;
@@ -119,7 +119,7 @@ namespace Renvato
           }
           else
           {
-            int tagMapOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(GenericComparer, self.tagMapValue, other.tagMapValue);
+            int tagMapOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(GenericComparer, self.tagsValue, other.tagsValue);
             if (tagMapOrder < 0)
             {
               return tagMapOrder;
@@ -202,8 +202,8 @@ namespace Renvato
     /// </summary>
     internal static int CompareBatteryRequestWith(IComparer comp, ServerTypes.BatteryRequest self, ServerTypes.BatteryRequest other, Unit unit)
     {
-      int left = self.targetValue;
-      int right = other.targetValue;
+      int left = self.stopThresholdValue;
+      int right = other.stopThresholdValue;
       int targetOrder = ((left > right) ? 1 : 0) - ((left < right) ? 1 : 0);
       if (targetOrder < 0)
       {
@@ -215,7 +215,7 @@ namespace Renvato
       }
       else
       {
-        int limitOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, self.limitValue, other.limitValue);
+        int limitOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, self.maxDurationMinutesValue, other.maxDurationMinutesValue);
         if (limitOrder < 0)
         {
           return limitOrder;
@@ -239,7 +239,7 @@ namespace Renvato
           }
           else
           {
-            int tagMapOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagMapValue, other.tagMapValue);
+            int tagMapOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagsValue, other.tagsValue);
             if (tagMapOrder < 0)
             {
               return tagMapOrder;
@@ -275,12 +275,12 @@ namespace Renvato
       hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, self.tagHostnameValue) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, self.tagSerialValue) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, self.customNameValue) + ((hash << 6) + (hash >> 2)));
-      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagMapValue) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagsValue) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((self.shouldSubmitValue ? 1 : 0) + ((hash << 6) + (hash >> 2)));
-      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, self.limitValue) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, self.maxDurationMinutesValue) + ((hash << 6) + (hash >> 2)));
       // targetValue is a plain int, so it is added as it is instead of going through comp, as are
       // the bool fields, which count as 1 or 0.
-      return -1640531527 + (self.targetValue + ((hash << 6) + (hash >> 2)));
+      return -1640531527 + (self.stopThresholdValue + ((hash << 6) + (hash >> 2)));
     }
 
     /// <summary>
@@ -290,13 +290,13 @@ namespace Renvato
     /// </summary>
     internal static bool EqualsBatteryRequestWith(ServerTypes.BatteryRequest self, ServerTypes.BatteryRequest other, IEqualityComparer comp, Unit unit)
     {
-      if (self.targetValue == other.targetValue)
+      if (self.stopThresholdValue == other.stopThresholdValue)
       {
-        if (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, self.limitValue, other.limitValue))
+        if (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, self.maxDurationMinutesValue, other.maxDurationMinutesValue))
         {
           if (self.shouldSubmitValue == other.shouldSubmitValue)
           {
-            if (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagMapValue, other.tagMapValue))
+            if (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(comp, self.tagsValue, other.tagsValue))
             {
               if (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, self.customNameValue, other.customNameValue))
               {
@@ -357,13 +357,13 @@ namespace Renvato
     {
       if (other != null)
       {
-        if (self.targetValue == other.targetValue)
+        if (self.stopThresholdValue == other.stopThresholdValue)
         {
-          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.limitValue, other.limitValue))
+          if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(self.maxDurationMinutesValue, other.maxDurationMinutesValue))
           {
             if (self.shouldSubmitValue == other.shouldSubmitValue)
             {
-              if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<FSharpMap<string, string>>>(self.tagMapValue, other.tagMapValue))
+              if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<FSharpMap<string, string>>>(self.tagsValue, other.tagsValue))
               {
                 if (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(self.customNameValue, other.customNameValue))
                 {
@@ -654,7 +654,7 @@ namespace Renvato
           }
           else
           {
-            int detailOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(GenericComparer, self.detailText, other.detailText);
+            int detailOrder = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(GenericComparer, self.submissionErrorText, other.submissionErrorText);
             if (detailOrder < 0)
             {
               return detailOrder;
@@ -847,8 +847,8 @@ namespace Renvato
         }
         else
         {
-          left = self.progressValue;
-          int right = other.progressValue;
+          left = self.elapsedSecondsValue;
+          int right = other.elapsedSecondsValue;
           progressOrder = ((left > right) ? 1 : 0) - ((left < right) ? 1 : 0);
           if (progressOrder < 0)
           {

@@ -5,7 +5,7 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
 namespace Renvato;
-public static class SimdCpuTest
+public static partial class SimdCpuTest
 {
   [Serializable]
   internal sealed class SseMultiplyBenchmark : FSharpFunc<int, double>

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato;
 
-public static class SimdCpuTest
+public static partial class SimdCpuTest
 {
     /// <summary>
     /// Runs 128-bit SSE multiplies for the given number of milliseconds and returns float

@@ -1,7 +1,7 @@
 using System;
-using InfoTypes;
+using static Renvato.InfoTypes;
 using Newtonsoft.Json;
-using TestTypes;
+using static Renvato.TestTypes;
 
 namespace Renvato
 {

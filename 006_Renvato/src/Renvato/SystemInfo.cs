@@ -58,7 +58,7 @@ public static partial class SystemInfo
             GetVmVendorName(systemInfo.virtualization.Value);
 
         var isVdiSession = systemInfo.vdiSession is null ? null :
-            FSharpOption<bool>.Some(systemInfo.vdiSession.Value.isVdiSession);
+            FSharpOption<bool>.Some(systemInfo.vdiSession.Value.RemoteSessionFlag);
 
         var vdiVendorName = systemInfo.vdiSession is null ? null :
             GetVdiVendorName(systemInfo.vdiSession.Value);
@@ -194,9 +194,9 @@ public static partial class SystemInfo
     {
         if (!virtualization.VirtualMachineFlag) return null;
 
-        return FSharpOption<string>.Some(virtualization.vmVendor is null
+        return FSharpOption<string>.Some(virtualization.VendorValue is null
             ? ResourceDecoder.LookupString(-1293239290)
-            : VirtualizationTypes.vmVendorToString(virtualization.vmVendor.Value));
+            : VirtualizationTypes.vmVendorToString(virtualization.VendorValue.Value));
     }
 
     /// <summary>
@@ -205,11 +205,11 @@ public static partial class SystemInfo
     /// </summary>
     internal static FSharpOption<string> GetVdiVendorName(VirtualizationTypes.VdiSessionInfo vdiSession)
     {
-        if (!vdiSession.isVdiSession) return null;
+        if (!vdiSession.RemoteSessionFlag) return null;
 
-        return FSharpOption<string>.Some(vdiSession.vdiVendor is null
+        return FSharpOption<string>.Some(vdiSession.VendorValue is null
             ? ResourceDecoder.LookupString(-1293239290)
-            : VirtualizationTypes.vdiVendorToString(vdiSession.vdiVendor.Value));
+            : VirtualizationTypes.vdiVendorToString(vdiSession.VendorValue.Value));
     }
 
     internal static partial class LogonUserResolver

@@ -188,7 +188,7 @@ public static class SystemInfoMapping
         FSharpOption<VirtualizationTypes.VdiSessionInfo> vdiSession = info.vdiSession;
         // The same gating applies to VDI sessions: only a session flagged as detected contributes
         // vendor and confidence.
-        FSharpOption<VirtualizationTypes.VdiSessionInfo> detectedVdi = vdiSession != null && vdiSession.Value.arsc ? vdiSession : null;
+        FSharpOption<VirtualizationTypes.VdiSessionInfo> detectedVdi = vdiSession != null && vdiSession.Value.RemoteSessionFlag ? vdiSession : null;
         // These intermediates collapse nested optionals, so later arguments test one null instead
         // of two. A missing parent gives None for the child.
         FSharpOption<InfoTypes.BootMode> bootMode = bootIntegrity == null ? null : bootIntegrity.Value.bootMode;
@@ -227,10 +227,10 @@ public static class SystemInfoMapping
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.sku),
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.npuDriver),
             virtualization == null ? null : FSharpOption<bool>.Some(virtualization.Value.VirtualMachineFlag),
-            detectedVm == null ? string.Empty : FormatVmVendor(detectedVm.Value.arsk),
-            detectedVm == null ? string.Empty : ConfidenceText(detectedVm.Value.arsl.Tag),
-            detectedVdi == null ? string.Empty : FormatVdiVendor(detectedVdi.Value.arsd),
-            detectedVdi == null ? string.Empty : ConfidenceText(detectedVdi.Value.arse.Tag),
+            detectedVm == null ? string.Empty : FormatVmVendor(detectedVm.Value.VendorValue),
+            detectedVm == null ? string.Empty : ConfidenceText(detectedVm.Value.ConfidenceValue.Tag),
+            detectedVdi == null ? string.Empty : FormatVdiVendor(detectedVdi.Value.VendorValue),
+            detectedVdi == null ? string.Empty : ConfidenceText(detectedVdi.Value.ConfidenceValue.Tag),
             NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.baseClockMhz),
             NumberOrZero(cpuFeatures == null ? null : cpuFeatures.Value.maxRatedClockMhz),
             CpuPerfFields.GetCacheLevelSize(info.cpuCacheLevels, 1),

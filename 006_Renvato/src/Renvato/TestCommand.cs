@@ -426,7 +426,7 @@ namespace Renvato
       // The test runs during dispatch, and the result is then read back from the store.
       State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(queueTests, source, storagePath, threads, gpuId, customName, submit, submit, additionalHeaders, null, iterations, null)));
 
-      var testResult = State.store.GetState().test.result;
+      var testResult = State.store.GetState().Test.result;
       if (testResult == null)
         throw new Exception(StringTable.LookupString(-1293315015));
 

@@ -703,8 +703,8 @@ public static partial class TestRunner
             // The hold is released before TestStart is dispatched, so the next iteration can begin
             // a new run.
             onDone.Invoke(null);
-            State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(nextQueue, source, state.StoragePath, state.ShortMode,
-                state.LargeMode, state.CpuUnits, state.Transmit, state.Private, state.Limits, state.Options,
+            State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(nextQueue, source, state.StoragePath, state.Threads,
+                state.GpuId, state.CustomName, state.Transmit, state.Private, state.Limits, state.Options,
                 FSharpOption<int>.Some(iterations), FSharpOption<int>.Some(newIteration))));
             return;
         }

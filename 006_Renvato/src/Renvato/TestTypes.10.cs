@@ -107,6 +107,18 @@ namespace Renvato
       }
 
       internal static readonly StringToSeriesParser Instance = new StringToSeriesParser();
+
+      /// <summary>
+      /// Reads one run's extras, the JSON object BuildReport writes: the band series and, when
+      /// present, the transition size.
+      /// </summary>
+      public override global::System.Tuple<FSharpList<double>, FSharpOption<int>> Invoke(string extras)
+      {
+        JObject json = JObject.Parse(extras);
+        FSharpList<double> band = ListModule.OfSeq(global::System.Linq.Enumerable.Select(json["dram_band_mbps"], t => (double)t));
+        JToken size = json["measured_at_transition_size_mib"];
+        return new global::System.Tuple<FSharpList<double>, FSharpOption<int>>(band, size == null ? null : FSharpOption<int>.Some((int)size));
+      }
     }
 
     [Serializable]
@@ -118,6 +130,12 @@ namespace Renvato
       }
 
       internal static readonly StringToTupleList Instance = new StringToTupleList();
+
+      /// <summary>Reads a JSON array of [int, double, int] triples.</summary>
+      public override FSharpList<global::System.Tuple<int, double, int>> Invoke(string text)
+      {
+        return ListModule.OfSeq(global::System.Linq.Enumerable.Select(JArray.Parse(text), t => new global::System.Tuple<int, double, int>((int)t[0], (double)t[1], (int)t[2])));
+      }
     }
 
     [Serializable]

@@ -65,7 +65,7 @@ namespace Renvato
                 // The format text is looked up by a numeric key. The same key is used by all three
                 // records in this file, so changing the text there changes the output of all of
                 // them.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryScenarioMetrics, string>>(new PrintfFormat<FSharpFunc<BatteryScenarioMetrics, string>, Unit, string, string, BatteryScenarioMetrics>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryScenarioMetrics, string>>(new PrintfFormat<FSharpFunc<BatteryScenarioMetrics, string>, Microsoft.FSharp.Core.Unit, string, string, BatteryScenarioMetrics>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
             /// <summary>
             /// Returns a negative number, zero or a positive number. A null argument sorts before
@@ -272,7 +272,7 @@ namespace Renvato
             public override string ToString()
             {
                 // Uses the same format key as the scenario metrics record.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryScenarioResults, string>>(new PrintfFormat<FSharpFunc<BatteryScenarioResults, string>, Unit, string, string, BatteryScenarioResults>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryScenarioResults, string>>(new PrintfFormat<FSharpFunc<BatteryScenarioResults, string>, Microsoft.FSharp.Core.Unit, string, string, BatteryScenarioResults>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
             /// <summary>
             /// Orders records lexicographically by scenario, from idle through heavy load. A
@@ -675,7 +675,7 @@ namespace Renvato
             public override string ToString()
             {
                 // Uses the same format key as the two scenario records.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryTestResult, string>>(new PrintfFormat<FSharpFunc<BatteryTestResult, string>, Unit, string, string, BatteryTestResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BatteryTestResult, string>>(new PrintfFormat<FSharpFunc<BatteryTestResult, string>, Microsoft.FSharp.Core.Unit, string, string, BatteryTestResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
         }
     }

@@ -158,7 +158,7 @@ namespace Renvato
             {
                 // Formats the whole record with a format string looked up at runtime.
                 return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<IteratedSubResult, string>>(
-                    new PrintfFormat<FSharpFunc<IteratedSubResult, string>, Unit, string, string, IteratedSubResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                    new PrintfFormat<FSharpFunc<IteratedSubResult, string>, Microsoft.FSharp.Core.Unit, string, string, IteratedSubResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
 
             public int CompareTo(IteratedSubResult obj)
@@ -348,7 +348,7 @@ namespace Renvato
                 // Formats the whole record with the same runtime-looked-up format string used for
                 // IteratedSubResult.
                 return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SensorData, string>>(
-                    new PrintfFormat<FSharpFunc<SensorData, string>, Unit, string, string, SensorData>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                    new PrintfFormat<FSharpFunc<SensorData, string>, Microsoft.FSharp.Core.Unit, string, string, SensorData>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
 
             public int CompareTo(SensorData obj)

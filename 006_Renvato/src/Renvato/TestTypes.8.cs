@@ -387,11 +387,11 @@ namespace Renvato
             [DebuggerNonUserCode]
             internal object __DebugDisplay()
             {
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StopReason, string>>(new PrintfFormat<FSharpFunc<TestTypes.StopReason, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StopReason, string>>(new PrintfFormat<FSharpFunc<TestTypes.StopReason, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
             }
             public override string ToString()
             {
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StopReason, string>>(new PrintfFormat<FSharpFunc<TestTypes.StopReason, string>, Unit, string, string, TestTypes.StopReason>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StopReason, string>>(new PrintfFormat<FSharpFunc<TestTypes.StopReason, string>, Microsoft.FSharp.Core.Unit, string, string, TestTypes.StopReason>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
             /// <summary>
             /// Ordering is by tag first, so Threshold &lt; MaxDuration &lt; AcReconnected &lt;
@@ -723,6 +723,15 @@ namespace Renvato
             {
                 writer.WriteValue(TestTypes.StopReasonModule.toWire(value));
             }
+
+            public override TestTypes.StopReason ReadJson(JsonReader reader, Type objectType, TestTypes.StopReason existingValue, bool hasExistingValue, JsonSerializer serializer)
+            {
+                string s = reader.Value as string;
+                FSharpOption<TestTypes.StopReason> reason = TestTypes.StopReasonModule.fromWire(s);
+                if (reason == null)
+                    throw new JsonSerializationException("unknown stop reason: " + s);
+                return reason.Value;
+            }
         }
 
         [Serializable]
@@ -837,11 +846,11 @@ namespace Renvato
             [DebuggerNonUserCode]
             internal object __DebugDisplay()
             {
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StressGroup, string>>(new PrintfFormat<FSharpFunc<TestTypes.StressGroup, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StressGroup, string>>(new PrintfFormat<FSharpFunc<TestTypes.StressGroup, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
             }
             public override string ToString()
             {
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StressGroup, string>>(new PrintfFormat<FSharpFunc<TestTypes.StressGroup, string>, Unit, string, string, TestTypes.StressGroup>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TestTypes.StressGroup, string>>(new PrintfFormat<FSharpFunc<TestTypes.StressGroup, string>, Microsoft.FSharp.Core.Unit, string, string, TestTypes.StressGroup>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
         }
     }

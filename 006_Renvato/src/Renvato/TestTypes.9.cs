@@ -260,6 +260,14 @@ namespace Renvato {
         }
         writer.WriteValue(text);
       }
+
+      public override TteConfidence ReadJson(JsonReader reader, Type objectType, TteConfidence existingValue, bool hasExistingValue, JsonSerializer serializer) {
+        string s = reader.Value as string;
+        FSharpOption<TteConfidence> confidence = TteConfidenceModule.fromWire(s);
+        if (confidence == null)
+          throw new JsonSerializationException("unknown confidence: " + s);
+        return confidence.Value;
+      }
     }
 
     [CompilationMapping(SourceConstructFlags.Module)]

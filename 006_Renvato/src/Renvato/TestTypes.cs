@@ -80,8 +80,8 @@ namespace Renvato {
     }
 
     /// <summary>
-    /// An empty list gives None and a single entry is returned unchanged, so CombineExtras only
-    /// ever sees two or more entries.
+    /// An empty list gives None and a single entry is returned unchanged, so BuildReport only
+    /// ever sees two or more entries; extras it cannot read give the last raw entry.
     /// </summary>
     public static FSharpOption<string> mergeExtra(string key, FSharpList<string> extras) {
       FSharpList<string> strs = extras;
@@ -92,7 +92,7 @@ namespace Renvato {
         string headOrDefault = strs.HeadOrDefault;
         return FSharpOption<string>.Some(headOrDefault);
       }
-      return TestTypes.CombineExtras(key, strs, null);
+      return TestTypes.BuildReport(strs, null);
     }
 
     public static TestTypes.SubResult iteratedToSubResult(TestTypes.IteratedSubResult iterated) {
@@ -145,14 +145,14 @@ namespace Renvato {
     }
 
     /// <summary>
-    /// Required scores start one-element lists. The optional ram, npu and app test scores start
+    /// Required scores start one-element lists. The optional single-thread cpu, npu and app test scores start
     /// empty when absent, so their averages count only the runs that reported them.
     /// </summary>
     public static TestTypes.IteratedGroupResults groupResultsToIterated(TestTypes.GroupResults groupResults) {
       FSharpList<int> item = FSharpList<int>.Cons(groupResults.scoreValue, FSharpList<int>.Empty);
       FSharpList<int> item1 = FSharpList<int>.Cons(groupResults.cpuScoreValue, FSharpList<int>.Empty);
       FSharpOption<FSharpList<int>> pow;
-      FSharpOption<int> n = groupResults.ramScoreValue;
+      FSharpOption<int> n = groupResults.cpuScoreStValue;
       if (n != null) {
         FSharpOption<int> ns = n;
         int value = ns.Value;
@@ -178,8 +178,8 @@ namespace Renvato {
       FSharpOption<FSharpList<int>> os1 = pow1;
       empty = FSharpList<int>.Empty;
       FSharpList<int> strs1 = os1 == null ? empty : os1.Value;
-      FSharpList<int> item3 = FSharpList<int>.Cons(groupResults.diskScoreValue, FSharpList<int>.Empty);
-      FSharpList<int> item4 = FSharpList<int>.Cons(groupResults.networkScoreValue, FSharpList<int>.Empty);
+      FSharpList<int> item3 = FSharpList<int>.Cons(groupResults.memoryScoreValue, FSharpList<int>.Empty);
+      FSharpList<int> item4 = FSharpList<int>.Cons(groupResults.storageScoreValue, FSharpList<int>.Empty);
       FSharpOption<int> ns2 = groupResults.appTestScoreValue;
       FSharpOption<FSharpList<int>> pow2;
       if (ns2 != null) {
@@ -262,7 +262,7 @@ namespace Renvato {
       FSharpList<int> scores = Operators.op_Append<int>(iterated.Batch1, FSharpList<int>.Cons(groupResults.scoreValue, FSharpList<int>.Empty));
       FSharpList<int> cpuScores = Operators.op_Append<int>(iterated.Batch2, FSharpList<int>.Cons(groupResults.cpuScoreValue, FSharpList<int>.Empty));
       FSharpList<int> ramScores;
-      FSharpOption<int> ns = groupResults.ramScoreValue;
+      FSharpOption<int> ns = groupResults.cpuScoreStValue;
       if (ns != null) {
         int value = ns.Value;
         ramScores = Operators.op_Append<int>(iterated.Batch3, FSharpList<int>.Cons(value, FSharpList<int>.Empty));
@@ -280,8 +280,8 @@ namespace Renvato {
       else {
         npuScores = iterated.Batch5;
       }
-      FSharpList<int> diskScores = Operators.op_Append<int>(iterated.Batch6, FSharpList<int>.Cons(groupResults.diskScoreValue, FSharpList<int>.Empty));
-      FSharpList<int> networkScores = Operators.op_Append<int>(iterated.Batch7, FSharpList<int>.Cons(groupResults.networkScoreValue, FSharpList<int>.Empty));
+      FSharpList<int> diskScores = Operators.op_Append<int>(iterated.Batch6, FSharpList<int>.Cons(groupResults.memoryScoreValue, FSharpList<int>.Empty));
+      FSharpList<int> networkScores = Operators.op_Append<int>(iterated.Batch7, FSharpList<int>.Cons(groupResults.storageScoreValue, FSharpList<int>.Empty));
       FSharpList<int> appTestScores;
       FSharpOption<int> ns2 = groupResults.appTestScoreValue;
       if (ns2 != null) {

@@ -41,7 +41,7 @@ namespace Renvato
             {
                 // The format string comes from the resource lookup and is applied to this record
                 // through F# printf.
-                return PrintfModule.PrintFormatToString<FSharpFunc<StorageSmart, string>>(new PrintfFormat<FSharpFunc<StorageSmart, string>, Unit, string, string, StorageSmart>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<StorageSmart, string>>(new PrintfFormat<FSharpFunc<StorageSmart, string>, Unit, string, string, StorageSmart>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
             public int CompareTo(StorageSmart obj)
             {
@@ -313,7 +313,7 @@ namespace Renvato
             public override string ToString()
             {
                 // Uses the same resource format lookup as StorageSmart for its text rendering.
-                return PrintfModule.PrintFormatToString<FSharpFunc<SystemOverviewPayloadV1, string>>(new PrintfFormat<FSharpFunc<SystemOverviewPayloadV1, string>, Unit, string, string, SystemOverviewPayloadV1>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<SystemOverviewPayloadV1, string>>(new PrintfFormat<FSharpFunc<SystemOverviewPayloadV1, string>, Unit, string, string, SystemOverviewPayloadV1>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
             public int CompareTo(SystemOverviewPayloadV1 obj)
             {

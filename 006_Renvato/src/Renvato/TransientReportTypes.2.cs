@@ -92,7 +92,7 @@ namespace Renvato
     internal static int CompareAdapterOptions(GraphicsAdapter left, GraphicsAdapter right, Microsoft.FSharp.Core.Unit unit){
       // F# generic comparison sorts None before any Some. An adapter with no architecture
       // therefore sorts ahead of one that reports it.
-      int num1 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.architectureValue, right.architectureValue);
+      int num1 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.metalVersion, right.metalVersion);
       if (num1 < 0)
         {
         return num1;
@@ -202,7 +202,7 @@ namespace Renvato
           return num2;
           }
         }
-      num3 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.vendorValue, right.vendorValue);
+      num3 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.metalFamily, right.metalFamily);
       if (num3 < 0)
         {
         return num3;
@@ -224,7 +224,7 @@ namespace Renvato
     /// will disagree.
     /// </summary>
     internal static int CompareAdapterOptionsWith(System.Collections.IComparer comparer, GraphicsAdapter left, GraphicsAdapter right, Microsoft.FSharp.Core.Unit unit){
-      int num1 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.architectureValue, right.architectureValue);
+      int num1 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.metalVersion, right.metalVersion);
       if (num1 < 0)
         {
         return num1;
@@ -329,7 +329,7 @@ namespace Renvato
           return num2;
           }
         }
-      num3 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.vendorValue, right.vendorValue);
+      num3 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.metalFamily, right.metalFamily);
       if (num3 < 0)
         {
         return num3;
@@ -360,8 +360,8 @@ namespace Renvato
       num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, adapter.pcieGenValue) + ((num << 6) + (num >> 2))));
       num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comparer, adapter.isUnifiedMemoryValue) + ((num << 6) + (num >> 2))));
       num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comparer, adapter.isIntegratedValue) + ((num << 6) + (num >> 2))));
-      num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, adapter.architectureValue) + ((num << 6) + (num >> 2))));
-      num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, adapter.vendorValue) + ((num << 6) + (num >> 2))));
+      num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, adapter.metalVersionValue) + ((num << 6) + (num >> 2))));
+      num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, adapter.metalFamilyValue) + ((num << 6) + (num >> 2))));
       num = (-1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, adapter.driverValue) + ((num << 6) + (num >> 2))));
       // The memory size is added as its raw int value, with no hash call.
       num = (-1640531527 + (adapter.memorySizeValue + ((num << 6) + (num >> 2))));
@@ -396,9 +396,9 @@ namespace Renvato
           // not equal to itself here.
           if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer, left.driverValue, right.driverValue))
             {
-              if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer, left.vendorValue, right.vendorValue))
+              if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer, left.metalFamily, right.metalFamily))
                 {
-                  if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer, left.architectureValue, right.architectureValue))
+                  if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comparer, left.metalVersion, right.metalVersion))
                     {
                       if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comparer, left.isIntegratedValue, right.isIntegratedValue))
                         {
@@ -463,9 +463,9 @@ namespace Renvato
             // overload above.
             if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(left.driverValue, right.driverValue))
               {
-                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(left.vendorValue, right.vendorValue))
+                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(left.metalFamily, right.metalFamily))
                   {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(left.architectureValue, right.architectureValue))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(left.metalVersion, right.metalVersion))
                       {
                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(left.isIntegratedValue, right.isIntegratedValue))
                           {

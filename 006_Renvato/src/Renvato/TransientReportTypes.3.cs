@@ -826,7 +826,7 @@ namespace Renvato {
                 if (thirdAfter) {
                   result = thirdOrder;
                 } else {
-                  int flagOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, left.OptionFlag1, right.OptionFlag1);
+                  int flagOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, left.alfEnabled, right.alfEnabled);
                   bool flagBefore = flagOrder < 0;
                   if (flagBefore) {
                     result = flagOrder;
@@ -835,7 +835,7 @@ namespace Renvato {
                     if (flagAfter) {
                       result = flagOrder;
                     } else {
-                      result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, left.OptionFlag2, right.OptionFlag2);
+                      result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, left.alfStealth, right.alfStealth);
                     }
                   }
                 }

@@ -13,6 +13,9 @@ namespace Renvato
     public static partial class TransientReportTypes { 
     public sealed partial class CpuCacheLevel : IEquatable<CpuCacheLevel>, IStructuralEquatable, IComparable<CpuCacheLevel>, IComparable, IStructuralComparable
     {
+        internal int levelNumber;
+        internal int sizeInKb;
+
         /// <summary>
         /// Immutable record for one cache level. Equality, ordering and hashing use only level and
         /// sizeKb.

@@ -149,7 +149,7 @@ public static partial class TransientReportTypes
     /// before any Some.
     /// </summary>
     internal static int CompareMemoryModules(MemoryModule x, MemoryModule y, Unit unitVar) {
-        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.SpeedField, y.SpeedField);
+        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.maxFrequency, y.maxFrequency);
         if (num < 0) {
             return num;
         }
@@ -193,14 +193,14 @@ public static partial class TransientReportTypes
         // Manufacturer, serial number, part number and capacity are compared first. Only when all
         // four tie does the comparison fall through to the speed and width chain in
         // CompareMemoryModules.
-        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.ManufacturerField, y.ManufacturerField);
+        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.format, y.format);
         if (num < 0) {
             return num;
         }
         if (num > 0) {
             return num;
         }
-        var num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.SerialNumberField, y.SerialNumberField);
+        var num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.manufacturer, y.manufacturer);
         if (num2 < 0) {
             return num2;
         }
@@ -214,7 +214,7 @@ public static partial class TransientReportTypes
         if (num3 > 0) {
             return num3;
         }
-        var num4 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.CapacityField, y.CapacityField);
+        var num4 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, x.configuredSpeed, y.configuredSpeed);
         if (num4 < 0) {
             return num4;
         }
@@ -230,7 +230,7 @@ public static partial class TransientReportTypes
     /// every nested comparison, including the profile arrays.
     /// </summary>
     internal static int CompareMemoryModulesWith(IComparer comp, MemoryModule x, MemoryModule y, Unit unitVar) {
-        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, x.SpeedField, y.SpeedField);
+        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, x.maxFrequency, y.maxFrequency);
         if (num < 0) {
             return num;
         }
@@ -268,14 +268,14 @@ public static partial class TransientReportTypes
         if (yorder > 0) {
             return yorder;
         }
-        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, x.ManufacturerField, y.ManufacturerField);
+        var num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, x.format, y.format);
         if (num < 0) {
             return num;
         }
         if (num > 0) {
             return num;
         }
-        var num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, x.SerialNumberField, y.SerialNumberField);
+        var num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, x.manufacturer, y.manufacturer);
         if (num2 < 0) {
             return num2;
         }
@@ -289,7 +289,7 @@ public static partial class TransientReportTypes
         if (num3 > 0) {
             return num3;
         }
-        var num4 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, x.CapacityField, y.CapacityField);
+        var num4 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comp, x.configuredSpeed, y.configuredSpeed);
         if (num4 < 0) {
             return num4;
         }
@@ -309,14 +309,14 @@ public static partial class TransientReportTypes
         num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, record.EccField) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.TotalWidthField) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.DataWidthField) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.SpeedField) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.CapacityField) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.MaxFrequencyField) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, record.ConfiguredSpeedField) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.PartNumberField) + ((num << 6) + (num >> 2)));
-        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.SerialNumberField) + ((num << 6) + (num >> 2)));
         num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.ManufacturerField) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.FormatField) + ((num << 6) + (num >> 2)));
         // LocatorField is part of the hash but not of EqualMemoryModulesWith. Modules equal under
         // that method can hash differently when their locators differ.
-        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.LocatorField) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, record.DesignationField) + ((num << 6) + (num >> 2)));
         return num;
     }
     /// <summary>
@@ -324,10 +324,10 @@ public static partial class TransientReportTypes
     /// with EqualMemoryModules, which also checks the locator.
     /// </summary>
     internal static bool EqualMemoryModulesWith(MemoryModule x, MemoryModule y, IEqualityComparer comp, Unit unitVar) {
-        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, x.SerialNumberField, y.SerialNumberField)) {
+        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, x.manufacturer, y.manufacturer)) {
             if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, x.PartNumberField, y.PartNumberField)) {
-                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.CapacityField, y.CapacityField)) {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.SpeedField, y.SpeedField)) {
+                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.configuredSpeed, y.configuredSpeed)) {
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.maxFrequency, y.maxFrequency)) {
                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.DataWidthField, y.DataWidthField)) {
                             if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, x.TotalWidthField, y.TotalWidthField)) {
                                 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, x.EccField, y.EccField)) {
@@ -359,12 +359,12 @@ public static partial class TransientReportTypes
     /// with HashMemoryModule.
     /// </summary>
     internal static bool EqualMemoryModules(MemoryModule x, MemoryModule y, Unit unitVar) {
-        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.LocatorField, y.LocatorField)) {
-            if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.ManufacturerField, y.ManufacturerField)) {
-                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.SerialNumberField, y.SerialNumberField)) {
+        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.designation, y.designation)) {
+            if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.format, y.format)) {
+                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.manufacturer, y.manufacturer)) {
                     if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(x.PartNumberField, y.PartNumberField)) {
-                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.CapacityField, y.CapacityField)) {
-                            if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.SpeedField, y.SpeedField)) {
+                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.configuredSpeed, y.configuredSpeed)) {
+                            if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.maxFrequency, y.maxFrequency)) {
                                 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.DataWidthField, y.DataWidthField)) {
                                     if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(x.TotalWidthField, y.TotalWidthField)) {
                                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(x.EccField, y.EccField)) {

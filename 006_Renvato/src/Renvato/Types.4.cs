@@ -50,6 +50,15 @@ namespace Renvato.Tests.Vdi.Platform
     /// Implementations decide how the key press reaches the target. This type only fixes the
     /// contract.
     /// </summary>
+    /// <summary>
+    /// Windows virtual-key codes sent by InputSimulator; only the key the VDI latency test
+    /// presses is listed.
+    /// </summary>
+    public enum VirtualKey : ushort
+    {
+        VK_F13 = 0x7C,
+    }
+
     [Serializable]
     [AbstractClass]
     [CompilationMapping(SourceConstructFlags.SumType)]

@@ -74,4 +74,16 @@ namespace Renvato
       return num;
     }
   }
+
+  /// <summary>
+  /// The comparison helpers of EventEntry (Types.cs): the whole entry, field by field.
+  /// </summary>
+  internal static class LogComparers
+  {
+    internal static int CompareEntries<T>(T @this, T obj, Unit unitVar) => RecordOps.Compare(LanguagePrimitives.GenericComparer, @this, obj);
+    internal static int CompareEntriesUsing<T>(IComparer comp, T @this, T obj, Unit unitVar) => RecordOps.Compare(comp, @this, obj);
+    internal static int GetEntryHashCode<T>(IEqualityComparer comp, T @this, Unit unitVar) => RecordOps.Hash(comp, @this);
+    internal static bool EntriesEqualUsing<T>(T @this, T obj, IEqualityComparer comp, Unit unitVar) => RecordOps.Equal(comp, @this, obj);
+    internal static bool EntriesEqual<T>(T @this, T obj, Unit unitVar) => RecordOps.EqualER(@this, obj);
+  }
 }

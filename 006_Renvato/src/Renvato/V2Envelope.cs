@@ -730,14 +730,14 @@ namespace Renvato
         internal static object BuildIterationGroups(Result result, int repeats, Unit unused)
         {
             var groups = result.GroupResultsValue;
-            var batch1 = FSharpList<int>.Cons(groups.Batch1, FSharpList<int>.Empty);
-            var batch2 = FSharpList<int>.Cons(groups.Batch2, FSharpList<int>.Empty);
-            var batch3 = groups.Batch3 != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.Batch3.Value, FSharpList<int>.Empty)) : null;
-            var batch4 = FSharpList<int>.Cons(groups.Batch4, FSharpList<int>.Empty);
-            var batch5 = groups.Batch5 != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.Batch5.Value, FSharpList<int>.Empty)) : null;
-            var batch6 = FSharpList<int>.Cons(groups.Batch6, FSharpList<int>.Empty);
-            var batch7 = FSharpList<int>.Cons(groups.Batch7, FSharpList<int>.Empty);
-            var batch8 = groups.Batch8 != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.Batch8.Value, FSharpList<int>.Empty)) : null;
+            var batch1 = FSharpList<int>.Cons(groups.scoreValue, FSharpList<int>.Empty);
+            var batch2 = FSharpList<int>.Cons(groups.cpuScoreValue, FSharpList<int>.Empty);
+            var batch3 = groups.cpuScoreStValue != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.cpuScoreStValue.Value, FSharpList<int>.Empty)) : null;
+            var batch4 = FSharpList<int>.Cons(groups.gpuScoreValue, FSharpList<int>.Empty);
+            var batch5 = groups.npuScoreValue != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.npuScoreValue.Value, FSharpList<int>.Empty)) : null;
+            var batch6 = FSharpList<int>.Cons(groups.memoryScoreValue, FSharpList<int>.Empty);
+            var batch7 = FSharpList<int>.Cons(groups.storageScoreValue, FSharpList<int>.Empty);
+            var batch8 = groups.appTestScoreValue != null ? FSharpOption<FSharpList<int>>.Some(FSharpList<int>.Cons(groups.appTestScoreValue.Value, FSharpList<int>.Empty)) : null;
             return new GroupSetData(batch8, batch2, batch3, batch4, repeats, batch6, batch5, batch1, batch7);
         }
 

@@ -61,7 +61,7 @@ public static partial class ValidateCommand
             this.options = options;
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 0)]
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
         public ValidateCommand.ValidationMode Mode
         {
             [DebuggerNonUserCode]
@@ -71,7 +71,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 1)]
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
         public string Suite
         {
             [DebuggerNonUserCode]
@@ -81,7 +81,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 2)]
+        [CompilationMapping(SourceConstructFlags.Field, 2)]
         public string Scenario
         {
             [DebuggerNonUserCode]
@@ -91,7 +91,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 3)]
+        [CompilationMapping(SourceConstructFlags.Field, 3)]
         public ValidateCommand.BaselinePolicy Policy
         {
             [DebuggerNonUserCode]
@@ -101,7 +101,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 4)]
+        [CompilationMapping(SourceConstructFlags.Field, 4)]
         public ValidateCommand.BaselineMatrix Matrix
         {
             [DebuggerNonUserCode]
@@ -111,7 +111,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 5)]
+        [CompilationMapping(SourceConstructFlags.Field, 5)]
         public ValidateCommand.PostBaselinePolicy PostPolicy
         {
             [DebuggerNonUserCode]
@@ -121,7 +121,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 6)]
+        [CompilationMapping(SourceConstructFlags.Field, 6)]
         public ValidateCommand.LocalHistoryRequirement LocalHistory
         {
             [DebuggerNonUserCode]
@@ -131,7 +131,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 7)]
+        [CompilationMapping(SourceConstructFlags.Field, 7)]
         public ValidateCommand.RuntimeCorrelation Correlation
         {
             [DebuggerNonUserCode]
@@ -141,7 +141,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 8)]
+        [CompilationMapping(SourceConstructFlags.Field, 8)]
         public bool Strict
         {
             [DebuggerNonUserCode]
@@ -151,7 +151,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 9)]
+        [CompilationMapping(SourceConstructFlags.Field, 9)]
         public FSharpMap<string, string> Options
         {
             [DebuggerNonUserCode]
@@ -433,7 +433,7 @@ public static partial class ValidateCommand
             this.tags = tags;
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 0)]
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
         public string Workload
         {
             [DebuggerNonUserCode]
@@ -447,7 +447,7 @@ public static partial class ValidateCommand
         /// This property exposes the label field, and Values below exposes tags; those field names
         /// are what hashing, equality and comparison all use.
         /// </summary>
-        [CompilationMapping(SourceConstructFlags.RecordField, 1)]
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
         public string Metric
         {
             [DebuggerNonUserCode]
@@ -457,7 +457,7 @@ public static partial class ValidateCommand
             }
         }
 
-        [CompilationMapping(SourceConstructFlags.RecordField, 2)]
+        [CompilationMapping(SourceConstructFlags.Field, 2)]
         public FSharpList<string> Values
         {
             [DebuggerNonUserCode]

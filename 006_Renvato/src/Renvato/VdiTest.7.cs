@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato
 {
-    public static class VdiTest
+    public static partial class VdiTest
     {
         /// <summary>
         /// The two-step shape lets one name-bound callback be reused for several per-camera

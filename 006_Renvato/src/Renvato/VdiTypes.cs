@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using Emgu.CV;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using TestTypes;
+using SensorData = Renvato.TestTypes.SensorData;
 
 namespace Renvato;
 

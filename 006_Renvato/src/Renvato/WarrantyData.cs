@@ -6,7 +6,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato;
 
-using static ApiTypes;
+using static Renvato.ApiTypes;
 
 public static partial class WarrantyData
 {

@@ -5,7 +5,7 @@ namespace Core.Migrations
 {
     [DbContext(typeof(Renvato.RenvatoDbContext))]
     [Migration("20230110035220_AddGroupResults")]
-    public sealed class AddGroupResults : Migration
+    public sealed partial class AddGroupResults : Migration
     {
         /// <summary>
         /// The old column's values are dropped, not moved; both new non-nullable columns start as

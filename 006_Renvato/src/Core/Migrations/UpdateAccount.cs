@@ -5,7 +5,7 @@ namespace Core.Migrations
 {
     [DbContext(typeof(Renvato.RenvatoDbContext))]
     [Migration("20221030202038_UpdateAccount")]
-    public sealed class UpdateAccount : Migration
+    public sealed partial class UpdateAccount : Migration
     {
         /// <summary>
         /// Dropping the column discards its stored values; Down restores only the column, not the

@@ -5,7 +5,7 @@ namespace Core.Migrations
 {
     [DbContext(typeof(Renvato.RenvatoDbContext))]
     [Migration("20221030223425_UpdateJwt")]
-    public sealed class UpdateJwt : Migration
+    public sealed partial class UpdateJwt : Migration
     {
         /// <summary>
         /// Existing rows receive an empty string in both new non-nullable columns, since no value

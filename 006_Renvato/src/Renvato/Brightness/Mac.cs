@@ -61,7 +61,7 @@ public static partial class Mac
     {
         // Under the sandbox this returns None at once and never reaches the private framework;
         // Service then falls back to Mac.getBrightness.
-        if (Sandbox.IsSandboxed())
+        if (Sandbox.IsSandboxed)
             return null;
 
         return readBuiltInDisplayBrightness(null);

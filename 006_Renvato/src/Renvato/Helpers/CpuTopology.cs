@@ -174,7 +174,7 @@ public static partial class CpuTopology
 
         public override FSharpOption<int> Invoke(BraveBex.ProcessorInfo processor)
         {
-            return CpuTopology.abny(processor);
+            return CpuTopology.GetThreadCount(processor);
         }
     }
 
@@ -184,11 +184,19 @@ public static partial class CpuTopology
         Google.Protobuf.Collections.RepeatedField<BraveBex.CoreInfo> repeatedField;
         // A null processor or a null core list both yield an empty sequence, so callers can count
         // or iterate without null checks.
-        if (processorInfo == null || (repeatedField = processorInfo.atrq) == null)
+        if (processorInfo == null || (repeatedField = processorInfo.CoreInfo) == null)
         {
             return SeqModule.Empty<BraveBex.CoreInfo>();
         }
         return repeatedField;
+    }
+
+    /// <summary>
+    /// The reported thread count when positive, else None.
+    /// </summary>
+    internal static FSharpOption<int> GetThreadCount(BraveBex.ProcessorInfo processor)
+    {
+        return processor == null ? null : CpuTopology.ToPositiveOption(processor.Threads);
     }
 
     internal static FSharpOption<int> GetCoreCount(BraveBex.ProcessorInfo processor)
@@ -200,7 +208,7 @@ public static partial class CpuTopology
         }
         // A positive reported count wins; otherwise the cores are counted. If that count is also
         // zero, the result is None, not Some 0.
-        return ((processorInfo.atro > 0) ? FSharpOption<int>.Some(processorInfo.atro) : CpuTopology.ToPositiveOption(SeqModule.Length<BraveBex.CoreInfo>(CpuTopology.GetCores(processorInfo))));
+        return ((processorInfo.Cores > 0) ? FSharpOption<int>.Some(processorInfo.Cores) : CpuTopology.ToPositiveOption(SeqModule.Length<BraveBex.CoreInfo>(CpuTopology.GetCores(processorInfo))));
     }
 
     /// <summary>

@@ -1,5 +1,5 @@
 using FSharp.Json;
-using InfoTypes;
+using static Renvato.InfoTypes;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using System;

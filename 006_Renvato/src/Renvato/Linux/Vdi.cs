@@ -109,18 +109,18 @@ namespace Renvato.Linux {
     public static VirtualizationTypes.VdiSessionInfo collectVdi() {
       var signals = new List<Signal<VirtualizationTypes.VdiVendor>>();
       if (!string.Equals(envVar("XRDP_SESSION"), string.Empty)) {
-        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("xrdp_session", "true", SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.Xrdp)));
+        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("xrdp_session", "true", SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.Xrdp)));
       }
       var x2goClient = envVar("X2GOCLIENT");
       var x2goSession = envVar("X2GO_SESSION_ID");
       // Either X2Go variable is enough on its own. The reported value prefers the client variable
       // when both are set.
       if (!string.Equals(x2goClient, string.Empty) || !string.Equals(x2goSession, string.Empty)) {
-        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("x2go_session", !string.Equals(x2goClient, string.Empty) ? x2goClient : x2goSession, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.X2Go)));
+        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("x2go_session", !string.Equals(x2goClient, string.Empty) ? x2goClient : x2goSession, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.X2Go)));
       }
       var ncLogin = envVar("NXLOGIN");
       if (!string.Equals(ncLogin, string.Empty)) {
-        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("nomachine_login", ncLogin, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.NoMachine)));
+        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("nomachine_login", ncLogin, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.NoMachine)));
       }
       var user = safeUserName();
       if (!string.Equals(user, string.Empty)) {
@@ -130,7 +130,7 @@ namespace Renvato.Linux {
         // A failing directory probe is ignored so that one unreadable path cannot abort detection.
         try {
           if (Directory.Exists(uid)) {
-            signals.Add(new Signal<VirtualizationTypes.VdiVendor>("x2go_run_dir", uid, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.X2Go)));
+            signals.Add(new Signal<VirtualizationTypes.VdiVendor>("x2go_run_dir", uid, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.X2Go)));
           }
         } catch (global::System.Exception _ex_1) {
           var _ex = (_ex_1 is global::System.Runtime.CompilerServices.RuntimeWrappedException) ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)(object)_ex_1).WrappedException as global::System.Exception ?? _ex_1 : _ex_1;
@@ -157,7 +157,7 @@ namespace Renvato.Linux {
           }
           {
             var v = mv.Value;
-            signals.Add(new Signal<VirtualizationTypes.VdiVendor>(PrintfModule.PrintFormatToStringThen<FSharpFunc<string,string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string,string>, Microsoft.FSharp.Core.Unit, string, string, string>("process_name:%s")).Invoke(p.ProcessName.ToLowerInvariant()), p.ProcessName, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VdiVendor>.Some(v)));
+            signals.Add(new Signal<VirtualizationTypes.VdiVendor>(PrintfModule.PrintFormatToStringThen<FSharpFunc<string,string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string,string>, Microsoft.FSharp.Core.Unit, string, string, string>("process_name:%s")).Invoke(p.ProcessName.ToLowerInvariant()), p.ProcessName, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VdiVendor>.Some(v)));
             continue;
           }
         } catch (global::System.Exception _ex_1) {
@@ -168,16 +168,16 @@ namespace Renvato.Linux {
       var sshConn = envVar("SSH_CONNECTION");
       FSharpOption<string> sshClient = null;
       if (!string.Equals(sshConn, string.Empty)) {
-        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("ssh_connection", sshConn, SignalStrength.Corroborator, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.UnknownRemote)));
+        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("ssh_connection", sshConn, SignalStrength.Weak, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.UnknownRemote)));
         // The client address is parsed only when SSH_CONNECTION is set, so sshClient stays None
         // otherwise.
         sshClient = parseSshClientAddress(sshConn);
       }
       var display = envVar("DISPLAY");
       if (displayLooksRemote(display)) {
-        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("display", display, SignalStrength.Corroborator, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.UnknownRemote)));
+        signals.Add(new Signal<VirtualizationTypes.VdiVendor>("display", display, SignalStrength.Weak, FSharpOption<VirtualizationTypes.VdiVendor>.Some(VirtualizationTypes.VdiVendor.UnknownRemote)));
       }
-      return Renvato.Virtualization.Scoring.scoreVdi(SeqModule.ToList<Signal<VirtualizationTypes.VdiVendor>>(signals), null, sshClient, null);
+      return Renvato.Virtualization.Scoring.ScoreVdiSession(SeqModule.ToList<Signal<VirtualizationTypes.VdiVendor>>(signals), null, sshClient, null);
     }
   }
 }

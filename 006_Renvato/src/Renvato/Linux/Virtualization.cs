@@ -117,13 +117,13 @@ namespace Renvato.Linux {
       }
       var trimmed = cleaned;
       if (!string.Equals(trimmed, string.Empty)) {
-        var mv = Renvato.Virtualization.Fingerprints.tryMatch(field, trimmed);
+        var mv = Renvato.Virtualization.Fingerprints.FindVendorByField(field, trimmed);
         if (mv == null) {
           return;
         }
         {
           var vendor = mv.Value.Item1;
-          signals.Add(new Signal<VirtualizationTypes.VmVendor>(source, trimmed, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
+          signals.Add(new Signal<VirtualizationTypes.VmVendor>(source, trimmed, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
         }
       }
       return;
@@ -147,7 +147,7 @@ namespace Renvato.Linux {
             var vendor = vmFromSystemd.Value;
             // This is the only source besides /sys/hypervisor/type that is marked Authoritative.
             // The recorded value is trimmed to match what was parsed.
-            signals.Add(new Signal<VirtualizationTypes.VmVendor>("systemd-detect-virt", systemdVirt.Trim(), SignalStrength.Authoritative, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
+            signals.Add(new Signal<VirtualizationTypes.VmVendor>("systemd-detect-virt", systemdVirt.Trim(), SignalStrength.Strong, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
           }
         }
       }
@@ -165,13 +165,13 @@ namespace Renvato.Linux {
       var sys = safeRead("/sys/class/dmi/id/sys_vendor").Trim();
       var prod = safeRead("/sys/class/dmi/id/product_name").Trim();
       {
-        var composite = Renvato.Virtualization.Fingerprints.tryMatchComposite(sys, prod);
+        var composite = Renvato.Virtualization.Fingerprints.DetectVendor(sys, prod);
         if (composite == null) {
         } else {
           {
             var vendor = composite.Value.Item1;
             var field = composite.Value.Item2;
-            signals.Add(new Signal<VirtualizationTypes.VmVendor>("composite", field, SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
+            signals.Add(new Signal<VirtualizationTypes.VmVendor>("composite", field, SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
           }
         }
       }
@@ -179,7 +179,7 @@ namespace Renvato.Linux {
       if (cpuinfoHasHypervisorFlag(cpuinfo)) {
         // The CPU flag shows that some hypervisor is present without naming it, so the signal
         // carries no vendor.
-        signals.Add(new Signal<VirtualizationTypes.VmVendor>("hypervisor_flag", "hypervisor", SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VmVendor>.None));
+        signals.Add(new Signal<VirtualizationTypes.VmVendor>("hypervisor_flag", "hypervisor", SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VmVendor>.None));
       }
       // Device-tree compatible exists mainly on non-x86 systems. It is only parsed when non-empty,
       // because any non-empty value yields a vendor.
@@ -189,7 +189,7 @@ namespace Renvato.Linux {
         if (mv != null) {
           {
             var vendor = mv.Value;
-            signals.Add(new Signal<VirtualizationTypes.VmVendor>("device_tree.compatible", dtCompat.Trim(), SignalStrength.Fingerprint, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
+            signals.Add(new Signal<VirtualizationTypes.VmVendor>("device_tree.compatible", dtCompat.Trim(), SignalStrength.Moderate, FSharpOption<VirtualizationTypes.VmVendor>.Some(vendor)));
           }
         }
       }
@@ -204,9 +204,9 @@ namespace Renvato.Linux {
           typeVendor = VirtualizationTypes.VmVendor.UnknownVm;
         }
         var vmFromSys = typeVendor;
-        signals.Add(new Signal<VirtualizationTypes.VmVendor>("sys_hypervisor.type", xsd, SignalStrength.Authoritative, FSharpOption<VirtualizationTypes.VmVendor>.Some(vmFromSys)));
+        signals.Add(new Signal<VirtualizationTypes.VmVendor>("sys_hypervisor.type", xsd, SignalStrength.Strong, FSharpOption<VirtualizationTypes.VmVendor>.Some(vmFromSys)));
       }
-      return Renvato.Virtualization.Scoring.scoreVm(SeqModule.ToList<Signal<VirtualizationTypes.VmVendor>>(signals));
+      return Renvato.Virtualization.Scoring.ScoreSignals(SeqModule.ToList<Signal<VirtualizationTypes.VmVendor>>(signals));
     }
     /// <summary>
     /// Maps exact systemd-detect-virt identifiers, compared after trimming and lowercasing, to

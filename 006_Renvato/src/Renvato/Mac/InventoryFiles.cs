@@ -23,6 +23,24 @@ public static partial class InventoryFiles
     {
         internal FSharpOption<string> homeDirectory;
         internal List<string> warnings;
+
+        /// A reader confined to [homeDirectory] (None: no boundary check).
+        public Reader(FSharpOption<string> homeDirectory) {
+            this.homeDirectory = homeDirectory;
+            warnings = new List<string>();
+        }
+
+        /// Runs [probe] on [path] after the home-boundary check; a path outside the home or a
+        /// failing probe gives [def] (with a warning, except for a missing file).
+        private T Probe<T>(string path, T def, FSharpFunc<Unit, T> probe) =>
+            RunOrDefault(def, FuncConvert.FromFunc<Unit, T>(_ => { ValidateHomeRelativePath(path); return probe.Invoke(null); }));
+
+        public FSharpOption<string> TryReadText(string path) => Probe<FSharpOption<string>>(path, null, new FileTextReader(path));
+        public bool DirectoryExists(string path) => Probe(path, false, new DirectoryPredicate(path));
+        public bool FileExists(string path) => Probe(path, false, new NotDirectoryPredicate(path));
+        public string[] GetDirectories(string path) => Probe(path, new string[0], new SubdirectoryLister(this, path));
+        public string[] GetFiles(string path) => Probe(path, new string[0], new FileLister(this, path));
+        public string[] GetJsonFiles(string path) => Probe(path, new string[0], new PatternFileLister(this, path));
         /// Warnings accumulated during the scan (unreadable files, unexpected symlinks).
         public FSharpList<string> GetDistinctWarnings() {
                 List<string> warnings = this.warnings;
@@ -188,6 +206,19 @@ public static partial class InventoryFiles
         internal FileFilter(Reader owner) {
             Owner = owner;
         }
+
+        /// <summary>
+        /// Symlinked files are dropped from the listing, each with a warning, as
+        /// SkipReparsePointFilter does for directories.
+        /// </summary>
+        public override bool Invoke(string file) {
+            FileAttributes attributes = File.GetAttributes(file);
+            if (attributes.HasFlag(FileAttributes.ReparsePoint)) {
+                Owner.warnings.Add("file is a symlink, skipped");
+                return false;
+            }
+            return true;
+        }
     }
 
     [Serializable]
@@ -226,6 +257,19 @@ public static partial class InventoryFiles
         [DebuggerNonUserCode]
         internal PatternFileFilter(Reader owner) {
             Owner = owner;
+        }
+
+        /// <summary>
+        /// Symlinked files are dropped from the listing, each with a warning, as
+        /// SkipReparsePointFilter does for directories.
+        /// </summary>
+        public override bool Invoke(string file) {
+            FileAttributes attributes = File.GetAttributes(file);
+            if (attributes.HasFlag(FileAttributes.ReparsePoint)) {
+                Owner.warnings.Add("file is a symlink, skipped");
+                return false;
+            }
+            return true;
         }
     }
 

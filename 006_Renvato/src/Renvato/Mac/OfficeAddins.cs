@@ -54,7 +54,7 @@ namespace Renvato.Mac
         /// </summary>
         internal static FSharpOption<ParsedAddin> ParseAddinFile(InventoryFiles.Reader files, string path, string userName)
         {
-            FSharpOption<string> content = files.adld(path);
+            FSharpOption<string> content = files.TryReadText(path);
             // A null option is None, meaning the reader couldn't read the file.
             if (content == null)
             {
@@ -88,7 +88,7 @@ namespace Renvato.Mac
         {
             // A missing folder is normal for homes without add-ins and yields an empty list
             // without a warning from this code.
-            if (!files.adle(folder))
+            if (!files.DirectoryExists(folder))
             {
                 return FSharpList<ParsedAddin>.Empty;
             }
@@ -113,7 +113,7 @@ namespace Renvato.Mac
                                 return null;
                             }
                         }),
-                        files.adli(folder)));
+                        files.GetJsonFiles(folder)));
                 }
                 catch (Exception)
                 {
@@ -137,7 +137,7 @@ namespace Renvato.Mac
                             return FSharpList<ParsedAddin>.Empty;
                         }
                     }),
-                    ArrayModule.ToList(files.adlg(folder))));
+                    ArrayModule.ToList(files.GetDirectories(folder))));
             }
             catch (Exception)
             {
@@ -188,7 +188,7 @@ namespace Renvato.Mac
                 FuncConvert.FromFunc<string, FSharpList<SoftwareInfo>>(name =>
                 {
                     string folder = Path.Combine(homeDir, name);
-                    if (!files.adle(folder))
+                    if (!files.DirectoryExists(folder))
                     {
                         return FSharpList<SoftwareInfo>.Empty;
                     }
@@ -199,7 +199,7 @@ namespace Renvato.Mac
                         // subfolders are not searched.
                         return ArrayModule.ToList(ArrayModule.Choose(
                             FuncConvert.FromFunc<string, FSharpOption<SoftwareInfo>>(file => ToFileSoftwareInfo(file, userName)),
-                            files.adlh(folder)));
+                            files.GetFiles(folder)));
                     }
                     catch (Exception)
                     {

@@ -154,28 +154,28 @@ public static partial class ProfilerTypes
     /// The profiler's JSON key uses hyphens, which cannot appear in a property name, so the key is
     /// mapped explicitly. The same applies to the PCIe and PCI bus fields below.
     /// </summary>
-    [JsonFieldAttribute("spdisplays_device-id")]
+    [JsonField("spdisplays_device-id")]
     public FSharpOption<string> spdisplays_device_id
     {
       [DebuggerNonUserCode]
       get => this.spdisplaysDeviceId;
     }
 
-    [JsonFieldAttribute("spdisplays_pcie-link-speed")]
+    [JsonField("spdisplays_pcie-link-speed")]
     public FSharpOption<string> spdisplays_pcie_link_speed
     {
       [DebuggerNonUserCode]
       get => this.spdisplaysPcieLinkSpeed;
     }
 
-    [JsonFieldAttribute("spdisplays_pcie-link-width")]
+    [JsonField("spdisplays_pcie-link-width")]
     public FSharpOption<string> spdisplays_pcie_link_width
     {
       [DebuggerNonUserCode]
       get => this.spdisplaysPcieLinkWidth;
     }
 
-    [JsonFieldAttribute("spdisplays_pci-bus")]
+    [JsonField("spdisplays_pci-bus")]
     public FSharpOption<string> spdisplays_pci_bus
     {
       [DebuggerNonUserCode]
@@ -433,7 +433,7 @@ public static partial class ProfilerTypes
     /// The profiler reports the processor count as a JSON number, and the transform turns it into
     /// text so it fits this option-of-string field.
     /// </summary>
-    [JsonFieldAttribute(Transform = typeof(ProfilerTypes.IntTransform))]
+    [JsonField(Transform = typeof(ProfilerTypes.IntTransform))]
     public FSharpOption<string> number_processors
     {
       [DebuggerNonUserCode]

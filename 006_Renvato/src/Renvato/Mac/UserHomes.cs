@@ -74,6 +74,23 @@ namespace Renvato.Mac
             return value;
         }
 
+        /// <summary>
+        /// Reads every local user record (name, UID, home folder) from Directory Services with
+        /// dscl and parses its plist output.
+        /// </summary>
+        internal static FSharpList<UserHome> LoadDirectoryRecords()
+        {
+            var startInfo = new System.Diagnostics.ProcessStartInfo("/usr/bin/dscl", "-plist . -readall /Users RecordName UniqueID NFSHomeDirectory")
+            {
+                RedirectStandardOutput = true,
+                UseShellExecute = false,
+            };
+            using var process = System.Diagnostics.Process.Start(startInfo);
+            string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return ParseUserHomes(output);
+        }
+
         internal static bool ContainsValue(string value, IEnumerable<string> candidates)
         {
             return candidates.Any(candidate => string.Equals(value, candidate));
@@ -399,6 +416,24 @@ namespace Renvato.Mac
             {
                 this.probeDirectory = probeDirectory;
                 this.warnings = warnings;
+            }
+
+            /// <summary>
+            /// Keeps a home only when its folder can be listed; an unreadable one is dropped with
+            /// a warning.
+            /// </summary>
+            public override bool Invoke(UserHome home)
+            {
+                try
+                {
+                    probeDirectory.Invoke(home.HomePath);
+                    return true;
+                }
+                catch (Exception exn)
+                {
+                    warnings.Add("Home folder " + home.HomePath + " could not be read (" + exn.GetType().Name + "); skipping it.");
+                    return false;
+                }
             }
         }
     }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using VirtualizationTypes;
+using static Renvato.VirtualizationTypes;
 using static Renvato.Virtualization.Scoring;
 
 namespace Renvato.Mac

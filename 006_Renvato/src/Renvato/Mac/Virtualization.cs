@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Renvato.Virtualization;
-using InfoTypes;
-using VirtualizationTypes;
+using static Renvato.InfoTypes;
+using static Renvato.VirtualizationTypes;
 using static Renvato.Virtualization.Scoring;
 
 namespace Renvato.Mac

@@ -1446,6 +1446,11 @@ namespace Renvato.Net
 
             internal FSharpEvent<RoundInfo> roundEvent;
 
+            /// <summary>
+            /// Highest round number seen per target index, kept as rounds are reported.
+            /// </summary>
+            internal System.Collections.Concurrent.ConcurrentDictionary<int, uint> completedRoundsByTarget = new System.Collections.Concurrent.ConcurrentDictionary<int, uint>();
+
             public bool IsRunning()
             {
                 // A disposed tracer or a zero handle reports not running without calling into the
@@ -1502,7 +1507,7 @@ namespace Renvato.Net
                     // Records the highest round number seen per target; a late or repeated lower
                     // round never lowers the stored count, so IsRunning can treat a target as
                     // finished once its count reaches expectedRounds.
-                    completedRoundsByTarget.AddOrUpdate(info.TargetIndexValue, info.RoundNumberValue, (key, previous) => previous < info.RoundNumberValue ? info.RoundNumberValue : previous);
+                    completedRoundsByTarget.AddOrUpdate((int)info.TargetIndexValue, info.RoundNumberValue, (key, previous) => previous < info.RoundNumberValue ? info.RoundNumberValue : previous);
                     // Handlers run synchronously on the calling thread before the round is
                     // returned, and an exception from a handler propagates out of TryReadRound
                     // after the native result is freed.

@@ -98,8 +98,8 @@ namespace Renvato.Protocol
             {
                 // These checks run in sequence, and the first mismatch returns false. The order
                 // affects only how much work is done, not the result.
-                tmp11 = a.atny;
-                tmp12 = b.atny;
+                tmp11 = a.DisplayLatencySumMs;
+                tmp12 = b.DisplayLatencySumMs;
                 bool tmp14 = tmp11.Equals(tmp12);
                 if (tmp14 == true)
                 {
@@ -108,8 +108,8 @@ namespace Renvato.Protocol
                     bool tmp15 = tmp11.Equals(tmp12);
                     if (tmp15 == true)
                     {
-                        tmp11 = a.atoa;
-                        tmp12 = b.atoa;
+                        tmp11 = a.InputLatencySumMs;
+                        tmp12 = b.InputLatencySumMs;
                         bool tmp16 = tmp11.Equals(tmp12);
                         if (tmp16 == true)
                         {
@@ -148,8 +148,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PresentMetricsExtentEqual(BraveBex.PresentMetrics a, BraveBex.PresentMetrics b, Unit _unitVar1)
         {
-            double tmp8 = a.atnt;
-            double tmp9 = b.atnt;
+            double tmp8 = a.GpuFrametimeSumMs;
+            double tmp9 = b.GpuFrametimeSumMs;
             // double.Equals also treats 0.0 and -0.0 as equal, the same as ==. Only the NaN case
             // differs from a plain == comparison.
             bool tmp10 = tmp8.Equals(tmp9);
@@ -208,8 +208,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PresentMetricsFrameEqual(BraveBex.PresentMetrics a, BraveBex.PresentMetrics b, Unit _unitVar1)
         {
-            uint tmp3 = a.atno;
-            uint tmp4 = b.atno;
+            long tmp3 = a.Hitch100Count;
+            long tmp4 = b.Hitch100Count;
             // The uint counters are compared with ==, because integers have no NaN case.
             bool tmp5 = tmp3 == tmp4;
             if (tmp5 == true)
@@ -226,13 +226,13 @@ namespace Renvato.Protocol
                     bool tmp9 = tmp7.Equals(tmp8);
                     if (tmp9 == true)
                     {
-                        double tmp10 = a.atnr;
-                        double tmp11 = b.atnr;
+                        double tmp10 = a.FrametimeSumMs;
+                        double tmp11 = b.FrametimeSumMs;
                         bool tmp12 = tmp10.Equals(tmp11);
                         if (tmp12 == true)
                         {
-                            tmp10 = a.atns;
-                            tmp11 = b.atns;
+                            tmp10 = a.CpuFrametimeSumMs;
+                            tmp11 = b.CpuFrametimeSumMs;
                             bool tmp13 = tmp10.Equals(tmp11);
                             if (tmp13 == true)
                             {
@@ -276,18 +276,18 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool ProcessMetricsCounterEqual(BraveBex.ProcessMetrics a, BraveBex.ProcessMetrics b, Unit _unitVar1)
         {
-            double tmp11 = a.atps;
-            double tmp12 = b.atps;
+            double tmp11 = a.ThreadSeconds;
+            double tmp12 = b.ThreadSeconds;
             // NaN on both sides counts as equal here, the same as for the other double fields.
             bool tmp13 = tmp11.Equals(tmp12);
             if (tmp13 == true)
             {
                 // These fields are compared with ==. That is exact value equality for integer
                 // types, and no tolerance is applied.
-                bool tmp14 = a.atpt == b.atpt;
+                bool tmp14 = a.DiskReadBytes == b.DiskReadBytes;
                 if (tmp14 == true)
                 {
-                    bool tmp15 = a.atpu == b.atpu;
+                    bool tmp15 = a.DiskWriteBytes == b.DiskWriteBytes;
                     if (tmp15 == true)
                     {
                         bool tmp16 = a.NetworkSentBytesValue == b.NetworkSentBytesValue;
@@ -299,8 +299,8 @@ namespace Renvato.Protocol
                                 bool tmp18 = a.MemoryPeakBytesValue == b.MemoryPeakBytesValue;
                                 if (tmp18 == true)
                                 {
-                                    var tmp19 = a.atpy;
-                                    var tmp20 = b.atpy;
+                                    var tmp19 = a.UncollectedMetrics;
+                                    var tmp20 = b.UncollectedMetrics;
                                     // The F# ER generic equality delegates to the RepeatedField's
                                     // own Equals. That comparison is element by element and
                                     // depends on order, so the same strings in a different order
@@ -378,13 +378,13 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool ProcessMetricsTimingEqual(BraveBex.ProcessMetrics a, BraveBex.ProcessMetrics b, Unit _unitVar1)
         {
-            double tmp8 = a.atpo;
-            double tmp9 = b.atpo;
+            double tmp8 = a.MemoryByteSeconds;
+            double tmp9 = b.MemoryByteSeconds;
             bool tmp10 = tmp8.Equals(tmp9);
             if (tmp10 == true)
             {
-                tmp8 = a.atpp;
-                tmp9 = b.atpp;
+                tmp8 = a.GpuPercentSeconds;
+                tmp9 = b.GpuPercentSeconds;
                 bool tmp11 = tmp8.Equals(tmp9);
                 if (tmp11 == true)
                 {
@@ -393,8 +393,8 @@ namespace Renvato.Protocol
                     bool tmp12 = tmp8.Equals(tmp9);
                     if (tmp12 == true)
                     {
-                        tmp8 = a.atpr;
-                        tmp9 = b.atpr;
+                        tmp8 = a.HandleSeconds;
+                        tmp9 = b.HandleSeconds;
                         bool tmp13 = tmp8.Equals(tmp9);
                         if (tmp13 == true)
                         {
@@ -433,23 +433,23 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool ProcessMetricsLoadEqual(BraveBex.ProcessMetrics a, BraveBex.ProcessMetrics b, Unit _unitVar1)
         {
-            double tmp5 = a.atpk;
-            double tmp6 = b.atpk;
+            double tmp5 = a.WindowSeconds;
+            double tmp6 = b.WindowSeconds;
             bool tmp7 = tmp5.Equals(tmp6);
             if (tmp7 == true)
             {
-                tmp5 = a.atpl;
-                tmp6 = b.atpl;
+                tmp5 = a.CoverageSeconds;
+                tmp6 = b.CoverageSeconds;
                 bool tmp8 = tmp5.Equals(tmp6);
                 if (tmp8 == true)
                 {
-                    tmp5 = a.atpm;
-                    tmp6 = b.atpm;
+                    tmp5 = a.CpuMeasuredSeconds;
+                    tmp6 = b.CpuMeasuredSeconds;
                     bool tmp9 = tmp5.Equals(tmp6);
                     if (tmp9 == true)
                     {
-                        tmp5 = a.atpn;
-                        tmp6 = b.atpn;
+                        tmp5 = a.CpuCoreSeconds;
+                        tmp6 = b.CpuCoreSeconds;
                         bool tmp10 = tmp5.Equals(tmp6);
                         if (tmp10 == true)
                         {
@@ -487,37 +487,37 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool ProcessMetricsNameEqual(BraveBex.ProcessMetrics a, BraveBex.ProcessMetrics b, Unit _unitVar1)
         {
-            string tmp13 = a.atpe;
-            string tmp14 = b.atpe;
+            string tmp13 = a.ParentProcessName;
+            string tmp14 = b.ParentProcessName;
             // Comparison is ordinal, so values that differ only in case count as different
             // records.
             bool tmp15 = string.Equals(tmp13, tmp14);
             if (tmp15 == true)
             {
-                double tmp16 = a.ForegroundDurationValue;
-                double tmp17 = b.ForegroundDurationValue;
+                double tmp16 = a.ForegroundDurationSeconds;
+                double tmp17 = b.ForegroundDurationSeconds;
                 bool tmp18 = tmp16.Equals(tmp17);
                 if (tmp18 == true)
                 {
-                    tmp13 = a.atpg;
-                    tmp14 = b.atpg;
+                    tmp13 = a.GpuAdapter;
+                    tmp14 = b.GpuAdapter;
                     bool tmp19 = string.Equals(tmp13, tmp14);
                     if (tmp19 == true)
                     {
-                        tmp13 = a.atph;
-                        tmp14 = b.atph;
+                        tmp13 = a.GpuEngine;
+                        tmp14 = b.GpuEngine;
                         bool tmp20 = string.Equals(tmp13, tmp14);
                         if (tmp20 == true)
                         {
-                            tmp13 = a.atpi;
-                            tmp14 = b.atpi;
+                            tmp13 = a.CpuSampleQuality;
+                            tmp14 = b.CpuSampleQuality;
                             bool tmp21 = string.Equals(tmp13, tmp14);
                             if (tmp21 == true)
                             {
                                 // float.Equals means a NaN input delay on both sides still counts
                                 // as a match.
-                                float tmp22 = a.UserInputDelayValue;
-                                float tmp23 = b.UserInputDelayValue;
+                                float tmp22 = a.UserInputDelayMs;
+                                float tmp23 = b.UserInputDelayMs;
                                 bool tmp24 = tmp22.Equals(tmp23);
                                 if (tmp24 == true)
                                 {
@@ -567,34 +567,34 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool ProcessMetricsEqual(BraveBex.ProcessMetrics a, BraveBex.ProcessMetrics b, Unit _unitVar1)
         {
-            string tmp8 = a.atov;
-            string tmp9 = b.atov;
+            string tmp8 = a.ProcessIcon;
+            string tmp9 = b.ProcessIcon;
             bool tmp10 = string.Equals(tmp8, tmp9);
             if (tmp10 == true)
             {
-                tmp8 = a.atow;
-                tmp9 = b.atow;
+                tmp8 = a.ProcessArchitecture;
+                tmp9 = b.ProcessArchitecture;
                 bool tmp11 = string.Equals(tmp8, tmp9);
                 if (tmp11 == true)
                 {
-                    bool tmp12 = a.atox;
-                    bool tmp13 = b.atox;
+                    long tmp12 = a.HangCount;
+                    long tmp13 = b.HangCount;
                     // The bool fields are compared with ==. Both false and true have to agree.
                     bool tmp14 = tmp12 == tmp13;
                     if (tmp14 == true)
                     {
-                        tmp12 = a.atoy;
-                        tmp13 = b.atoy;
+                        tmp12 = a.CrashCount;
+                        tmp13 = b.CrashCount;
                         bool tmp15 = tmp12 == tmp13;
                         if (tmp15 == true)
                         {
-                            tmp12 = a.atoz;
-                            tmp13 = b.atoz;
+                            tmp12 = a.LimitCount;
+                            tmp13 = b.LimitCount;
                             bool tmp16 = tmp12 == tmp13;
                             if (tmp16 == true)
                             {
-                                string tmp17 = a.atpa;
-                                string tmp18 = b.atpa;
+                                string tmp17 = a.StartTime;
+                                string tmp18 = b.StartTime;
                                 bool tmp19 = string.Equals(tmp17, tmp18);
                                 if (tmp19 == true)
                                 {
@@ -608,14 +608,14 @@ namespace Renvato.Protocol
                                     bool tmp22 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<BraveBex.PresentMetrics>>(tmp20, tmp21);
                                     if (tmp22 == true)
                                     {
-                                        bool tmp23 = a.atpc;
-                                        bool tmp24 = b.atpc;
+                                        bool tmp23 = a.IsForeground;
+                                        bool tmp24 = b.IsForeground;
                                         bool tmp25 = tmp23 == tmp24;
                                         if (tmp25 == true)
                                         {
-                                            tmp23 = a.atpd;
-                                            tmp24 = b.atpd;
-                                            bool tmp26 = tmp23 == tmp24;
+                                            uint tmp23u = a.ParentProcessId;
+                                            uint tmp24u = b.ParentProcessId;
+                                            bool tmp26 = tmp23u == tmp24u;
                                             if (tmp26 == true)
                                             {
                                                 // Every field in this stage has matched, so the
@@ -683,14 +683,14 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool DriverInfoVersionEqual(BraveBex.DriverInfo a, BraveBex.DriverInfo b, Unit _unitVar1)
         {
-            var tmp13 = a.atbn;
-            var tmp14 = b.atbn;
+            var tmp13 = a.MemorySizeKB;
+            var tmp14 = b.MemorySizeKB;
             // The declared type of this field is not written out here. The == comparison uses
             // whatever equality that type defines for ==.
             bool tmp15 = tmp13 == tmp14;
             if (tmp15 == true)
             {
-                bool tmp16 = a.atbo == b.atbo;
+                bool tmp16 = a.IsFileMissing == b.IsFileMissing;
                 if (tmp16 == true)
                 {
                     string tmp17 = a.RawDriverDate;
@@ -705,21 +705,21 @@ namespace Renvato.Protocol
                         bool tmp20 = string.Equals(tmp17, tmp18);
                         if (tmp20 == true)
                         {
-                            tmp17 = a.atbr;
-                            tmp18 = b.atbr;
+                            tmp17 = a.DriverSigner;
+                            tmp18 = b.DriverSigner;
                             bool tmp21 = string.Equals(tmp17, tmp18);
                             if (tmp21 == true)
                             {
-                                bool tmp22 = a.atbs == b.atbs;
+                                bool tmp22 = a.DriverIsSigned == b.DriverIsSigned;
                                 if (tmp22 == true)
                                 {
-                                    tmp17 = a.atbt;
-                                    tmp18 = b.atbt;
+                                    tmp17 = a.DriverHardwareId;
+                                    tmp18 = b.DriverHardwareId;
                                     bool tmp23 = string.Equals(tmp17, tmp18);
                                     if (tmp23 == true)
                                     {
-                                        tmp17 = a.atbu;
-                                        tmp18 = b.atbu;
+                                        tmp17 = a.DriverDeviceInstanceId;
+                                        tmp18 = b.DriverDeviceInstanceId;
                                         bool tmp24 = string.Equals(tmp17, tmp18);
                                         if (tmp24 == true)
                                         {
@@ -795,33 +795,33 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool DriverInfoEqual(BraveBex.DriverInfo a, BraveBex.DriverInfo b, Unit _unitVar1)
         {
-            bool tmp6 = a.atbe;
-            bool tmp7 = b.atbe;
+            long tmp6 = a.ServiceType;
+            long tmp7 = b.ServiceType;
             bool tmp8 = tmp6 == tmp7;
             if (tmp8 == true)
             {
-                string tmp9 = a.atbf;
-                string tmp10 = b.atbf;
+                string tmp9 = a.Group;
+                string tmp10 = b.Group;
                 bool tmp11 = string.Equals(tmp9, tmp10);
                 if (tmp11 == true)
                 {
-                    tmp6 = a.atbg;
-                    tmp7 = b.atbg;
+                    tmp6 = a.Status;
+                    tmp7 = b.Status;
                     bool tmp12 = tmp6 == tmp7;
                     if (tmp12 == true)
                     {
-                        tmp6 = a.atbh;
-                        tmp7 = b.atbh;
+                        tmp6 = a.FileSize;
+                        tmp7 = b.FileSize;
                         bool tmp13 = tmp6 == tmp7;
                         if (tmp13 == true)
                         {
-                            tmp9 = a.atbi;
-                            tmp10 = b.atbi;
+                            tmp9 = a.ModifiedTime;
+                            tmp10 = b.ModifiedTime;
                             bool tmp14 = string.Equals(tmp9, tmp10);
                             if (tmp14 == true)
                             {
-                                tmp9 = a.atbj;
-                                tmp10 = b.atbj;
+                                tmp9 = a.FileVersion;
+                                tmp10 = b.FileVersion;
                                 bool tmp15 = string.Equals(tmp9, tmp10);
                                 if (tmp15 == true)
                                 {
@@ -832,13 +832,13 @@ namespace Renvato.Protocol
                                     bool tmp16 = string.Equals(tmp9, tmp10);
                                     if (tmp16 == true)
                                     {
-                                        tmp9 = a.atbl;
-                                        tmp10 = b.atbl;
+                                        tmp9 = a.CompanyName;
+                                        tmp10 = b.CompanyName;
                                         bool tmp17 = string.Equals(tmp9, tmp10);
                                         if (tmp17 == true)
                                         {
-                                            tmp9 = a.atbm;
-                                            tmp10 = b.atbm;
+                                            tmp9 = a.ProductName;
+                                            tmp10 = b.ProductName;
                                             bool tmp18 = string.Equals(tmp9, tmp10);
                                             if (tmp18 == true)
                                             {
@@ -910,16 +910,16 @@ namespace Renvato.Protocol
             // A null b makes the whole comparison false.
             if (b != null)
             {
-                var tmp5 = a.atwd;
-                var tmp6 = b.atwd;
+                var tmp5 = a.UnknownFieldsStorage;
+                var tmp6 = b.UnknownFieldsStorage;
                 // The unknown-field sets must also be equal. Two replies with the same known
                 // fields still differ if one of them carries extra wire data that this schema does
                 // not describe.
                 bool tmp7 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.UnknownFieldSet>(tmp5, tmp6);
                 if (tmp7 == true)
                 {
-                    string tmp8 = a.atwe;
-                    string tmp9 = b.atwe;
+                    string tmp8 = a.Source;
+                    string tmp9 = b.Source;
                     bool tmp10 = string.Equals(tmp8, tmp9);
                     if (tmp10 == true)
                     {
@@ -928,18 +928,18 @@ namespace Renvato.Protocol
                         bool tmp11 = string.Equals(tmp8, tmp9);
                         if (tmp11 == true)
                         {
-                            tmp8 = a.atwg;
-                            tmp9 = b.atwg;
+                            tmp8 = a.DeviceIdentifier;
+                            tmp9 = b.DeviceIdentifier;
                             bool tmp12 = string.Equals(tmp8, tmp9);
                             if (tmp12 == true)
                             {
-                                tmp8 = a.atwh;
-                                tmp9 = b.atwh;
+                                tmp8 = a.ProductFamily;
+                                tmp9 = b.ProductFamily;
                                 bool tmp13 = string.Equals(tmp8, tmp9);
                                 if (tmp13 == true)
                                 {
-                                    tmp8 = a.atwi;
-                                    tmp9 = b.atwi;
+                                    tmp8 = a.VendorLastRefreshed;
+                                    tmp9 = b.VendorLastRefreshed;
                                     bool tmp14 = string.Equals(tmp8, tmp9);
                                     if (tmp14 == true)
                                     {
@@ -950,8 +950,8 @@ namespace Renvato.Protocol
                                         bool tmp15 = string.Equals(tmp8, tmp9);
                                         if (tmp15 == true)
                                         {
-                                            var tmp16 = a.atwk;
-                                            var tmp17 = b.atwk;
+                                            var tmp16 = a.Entitlements;
+                                            var tmp17 = b.Entitlements;
                                             // Entitlements are compared element by element and in
                                             // order, through RepeatedField equality. A reordered
                                             // list of otherwise identical entitlements does not
@@ -959,8 +959,8 @@ namespace Renvato.Protocol
                                             bool tmp18 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.WarrantyEntitlement>>(tmp16, tmp17);
                                             if (tmp18 == true)
                                             {
-                                                tmp8 = a.atwl;
-                                                tmp9 = b.atwl;
+                                                tmp8 = a.UnavailableReason;
+                                                tmp9 = b.UnavailableReason;
                                                 return string.Equals(tmp8, tmp9);
                                             }
                                             else
@@ -1051,8 +1051,8 @@ namespace Renvato.Protocol
                             bool tmp12 = string.Equals(tmp6, tmp7);
                             if (tmp12 == true)
                             {
-                                tmp6 = a.atvy;
-                                tmp7 = b.atvy;
+                                tmp6 = a.EndDate;
+                                tmp7 = b.EndDate;
                                 bool tmp13 = string.Equals(tmp6, tmp7);
                                 if (tmp13 == true)
                                 {
@@ -1063,8 +1063,8 @@ namespace Renvato.Protocol
                                     bool tmp16 = tmp14 == tmp15;
                                     if (tmp16 == true)
                                     {
-                                        tmp6 = a.atwa;
-                                        tmp7 = b.atwa;
+                                        tmp6 = a.Cost;
+                                        tmp7 = b.Cost;
                                         bool tmp17 = string.Equals(tmp6, tmp7);
                                         if (tmp17 == true)
                                         {
@@ -1261,8 +1261,8 @@ namespace Renvato.Protocol
             bool tmp13 = string.Equals(tmp11, tmp12);
             if (tmp13 == true)
             {
-                tmp11 = a.asyy;
-                tmp12 = b.asyy;
+                tmp11 = a.BlameClass;
+                tmp12 = b.BlameClass;
                 bool tmp14 = string.Equals(tmp11, tmp12);
                 if (tmp14 == true)
                 {
@@ -1297,8 +1297,8 @@ namespace Renvato.Protocol
                                     bool tmp23 = string.Equals(tmp11, tmp12);
                                     if (tmp23 == true)
                                     {
-                                        long tmp25 = a.asze;
-                                        long tmp26 = b.asze;
+                                        long tmp25 = a.DumpSize;
+                                        long tmp26 = b.DumpSize;
                                         bool tmp24 = tmp25 == tmp26;
                                         if (tmp24 == true)
                                         {
@@ -1372,13 +1372,13 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool CrashReportHeaderEqual(BraveBex.CrashReport a, BraveBex.CrashReport b, Unit _unitVar1)
         {
-            string tmp10 = a.asyo;
-            string tmp11 = b.asyo;
+            string tmp10 = a.ExceptionCode;
+            string tmp11 = b.ExceptionCode;
             bool tmp12 = string.Equals(tmp10, tmp11);
             if (tmp12 == true)
             {
-                tmp10 = a.asyp;
-                tmp11 = b.asyp;
+                tmp10 = a.FaultOffset;
+                tmp11 = b.FaultOffset;
                 bool tmp13 = string.Equals(tmp10, tmp11);
                 if (tmp13 == true)
                 {
@@ -1389,20 +1389,20 @@ namespace Renvato.Protocol
                     bool tmp14 = string.Equals(tmp10, tmp11);
                     if (tmp14 == true)
                     {
-                        var tmp15 = a.asyr;
-                        var tmp16 = b.asyr;
+                        var tmp15 = a.BugcheckParams;
+                        var tmp16 = b.BugcheckParams;
                         // The repeated strings are compared element by element, in order. Null and
                         // an empty list are not assumed to be equal.
                         bool tmp17 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(tmp15, tmp16);
                         if (tmp17 == true)
                         {
-                            tmp10 = a.asys;
-                            tmp11 = b.asys;
+                            tmp10 = a.WerReportId;
+                            tmp11 = b.WerReportId;
                             bool tmp18 = string.Equals(tmp10, tmp11);
                             if (tmp18 == true)
                             {
-                                tmp10 = a.asyt;
-                                tmp11 = b.asyt;
+                                tmp10 = a.BlamedModuleName;
+                                tmp11 = b.BlamedModuleName;
                                 bool tmp19 = string.Equals(tmp10, tmp11);
                                 if (tmp19 == true)
                                 {
@@ -1492,13 +1492,13 @@ namespace Renvato.Protocol
             bool tmp13 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.UnknownFieldSet>(tmp11, tmp12);
             if (tmp13 == true)
             {
-                string tmp14 = a.asyg;
-                string tmp15 = b.asyg;
+                string tmp14 = a.Kind;
+                string tmp15 = b.Kind;
                 bool tmp16 = string.Equals(tmp14, tmp15);
                 if (tmp16 == true)
                 {
-                    long tmp17 = a.asyh;
-                    long tmp18 = b.asyh;
+                    long tmp17 = a.EventTimestamp;
+                    long tmp18 = b.EventTimestamp;
                     bool tmp19 = tmp17 == tmp18;
                     if (tmp19 == true)
                     {
@@ -1512,24 +1512,24 @@ namespace Renvato.Protocol
                             bool tmp21 = string.Equals(tmp14, tmp15);
                             if (tmp21 == true)
                             {
-                                ulong tmp22 = a.asyk;
-                                ulong tmp23 = b.asyk;
+                                ulong tmp22 = a.RecordId;
+                                ulong tmp23 = b.RecordId;
                                 // This unsigned field is compared exactly with ==.
                                 bool tmp24 = tmp22 == tmp23;
                                 if (tmp24 == true)
                                 {
-                                    tmp14 = a.asyl;
-                                    tmp15 = b.asyl;
+                                    tmp14 = a.ProcessName;
+                                    tmp15 = b.ProcessName;
                                     bool tmp25 = string.Equals(tmp14, tmp15);
                                     if (tmp25 == true)
                                     {
-                                        tmp14 = a.asym;
-                                        tmp15 = b.asym;
+                                        tmp14 = a.ProcessPath;
+                                        tmp15 = b.ProcessPath;
                                         bool tmp26 = string.Equals(tmp14, tmp15);
                                         if (tmp26 == true)
                                         {
-                                            tmp14 = a.asyn;
-                                            tmp15 = b.asyn;
+                                            tmp14 = a.ProcessVersion;
+                                            tmp15 = b.ProcessVersion;
                                             bool tmp27 = string.Equals(tmp14, tmp15);
                                             if (tmp27 == true)
                                             {
@@ -1598,8 +1598,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PowerTransitionContributorEqual(BraveBex.PowerTransitionContributor a, BraveBex.PowerTransitionContributor b, Unit _unitVar1)
         {
-            string tmp6 = a.atly;
-            string tmp7 = b.atly;
+            string tmp6 = a.RawCanonicalId;
+            string tmp7 = b.RawCanonicalId;
             bool tmp8 = string.Equals(tmp6, tmp7);
             if (tmp8 == true)
             {
@@ -1608,38 +1608,38 @@ namespace Renvato.Protocol
                 bool tmp9 = string.Equals(tmp6, tmp7);
                 if (tmp9 == true)
                 {
-                    tmp6 = a.atma;
-                    tmp7 = b.atma;
+                    tmp6 = a.RawVersion;
+                    tmp7 = b.RawVersion;
                     bool tmp10 = string.Equals(tmp6, tmp7);
                     if (tmp10 == true)
                     {
-                        tmp6 = a.atmb;
-                        tmp7 = b.atmb;
+                        tmp6 = a.RawPublisher;
+                        tmp7 = b.RawPublisher;
                         bool tmp11 = string.Equals(tmp6, tmp7);
                         if (tmp11 == true)
                         {
-                            tmp6 = a.atmc;
-                            tmp7 = b.atmc;
+                            tmp6 = a.RawLocalPath;
+                            tmp7 = b.RawLocalPath;
                             bool tmp12 = string.Equals(tmp6, tmp7);
                             if (tmp12 == true)
                             {
-                                tmp6 = a.atmd;
-                                tmp7 = b.atmd;
+                                tmp6 = a.RawPhaseKey;
+                                tmp7 = b.RawPhaseKey;
                                 bool tmp13 = string.Equals(tmp6, tmp7);
                                 if (tmp13 == true)
                                 {
-                                    tmp6 = a.atme;
-                                    tmp7 = b.atme;
+                                    tmp6 = a.RawEvidenceId;
+                                    tmp7 = b.RawEvidenceId;
                                     bool tmp14 = string.Equals(tmp6, tmp7);
                                     if (tmp14 == true)
                                     {
-                                        tmp6 = a.atmf;
-                                        tmp7 = b.atmf;
-                                        bool tmp15 = string.Equals(tmp6, tmp7);
+                                        var tmp6d = a.RawQuality;
+                                        var tmp7d = b.RawQuality;
+                                        bool tmp15 = tmp6d.Equals(tmp7d);
                                         if (tmp15 == true)
                                         {
-                                            Microsoft.FSharp.Core.FSharpValueOption<long> tmp16 = a.atmg;
-                                            Microsoft.FSharp.Core.FSharpValueOption<long> tmp17 = b.atmg;
+                                            Microsoft.FSharp.Core.FSharpValueOption<long> tmp16 = a.RawDurationMs;
+                                            Microsoft.FSharp.Core.FSharpValueOption<long> tmp17 = b.RawDurationMs;
                                             // For a ValueOption of long, ValueNone equals only
                                             // ValueNone. Two ValueSome values must hold the same
                                             // number. For example, ValueSome 0 is not equal to
@@ -1714,8 +1714,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PowerTransitionPhasesEqual(BraveBex.PowerTransition a, BraveBex.PowerTransition b, Unit _unitVar1)
         {
-            var tmp7 = a.atli;
-            var tmp8 = b.atli;
+            var tmp7 = a.Phases;
+            var tmp8 = b.Phases;
             // The phases are compared in order, using PowerTransitionPhase's own Equals for each
             // element.
             bool tmp9 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.PowerTransitionPhase>>(tmp7, tmp8);
@@ -1728,35 +1728,35 @@ namespace Renvato.Protocol
                 bool tmp12 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.PowerTransitionContributor>>(tmp10, tmp11);
                 if (tmp12 == true)
                 {
-                    var tmp13 = a.atlk;
-                    var tmp14 = b.atlk;
+                    var tmp13 = a.Warnings;
+                    var tmp14 = b.Warnings;
                     bool tmp15 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(tmp13, tmp14);
                     if (tmp15 == true)
                     {
-                        Microsoft.FSharp.Core.FSharpValueOption<long> tmp16 = a.atll;
-                        Microsoft.FSharp.Core.FSharpValueOption<long> tmp17 = b.atll;
+                        Microsoft.FSharp.Core.FSharpValueOption<long> tmp16 = a.StartedAtUnixMs;
+                        Microsoft.FSharp.Core.FSharpValueOption<long> tmp17 = b.StartedAtUnixMs;
                         // Each optional duration must agree on presence as well as value. A
                         // missing measurement never equals a measured zero.
                         bool tmp18 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                         if (tmp18 == true)
                         {
-                            tmp16 = a.atlm;
-                            tmp17 = b.atlm;
+                            tmp16 = a.EndedAtUnixMs;
+                            tmp17 = b.EndedAtUnixMs;
                             bool tmp19 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                             if (tmp19 == true)
                             {
-                                tmp16 = a.atln;
-                                tmp17 = b.atln;
+                                tmp16 = a.SourceDurationMs;
+                                tmp17 = b.SourceDurationMs;
                                 bool tmp20 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                                 if (tmp20 == true)
                                 {
-                                    tmp16 = a.atlo;
-                                    tmp17 = b.atlo;
+                                    tmp16 = a.TimeToUsableMs;
+                                    tmp17 = b.TimeToUsableMs;
                                     bool tmp21 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                                     if (tmp21 == true)
                                     {
-                                        tmp16 = a.atlp;
-                                        tmp17 = b.atlp;
+                                        tmp16 = a.SettleDurationMs;
+                                        tmp17 = b.SettleDurationMs;
                                         bool tmp22 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                                         if (tmp22 == true)
                                         {
@@ -1765,8 +1765,8 @@ namespace Renvato.Protocol
                                             bool tmp23 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<long>>(tmp16, tmp17);
                                             if (tmp23 == true)
                                             {
-                                                Microsoft.FSharp.Core.FSharpValueOption<bool> tmp24 = a.atlr;
-                                                Microsoft.FSharp.Core.FSharpValueOption<bool> tmp25 = b.atlr;
+                                                Microsoft.FSharp.Core.FSharpValueOption<bool> tmp24 = a.CleanTransition;
+                                                Microsoft.FSharp.Core.FSharpValueOption<bool> tmp25 = b.CleanTransition;
                                                 // The optional bool has three states: ValueNone,
                                                 // ValueSome false and ValueSome true. Each one
                                                 // equals only itself.
@@ -1838,38 +1838,38 @@ namespace Renvato.Protocol
             bool tmp12 = string.Equals(tmp10, tmp11);
             if (tmp12 == true)
             {
-                tmp10 = a.atla;
-                tmp11 = b.atla;
+                tmp10 = a.Completeness;
+                tmp11 = b.Completeness;
                 bool tmp13 = string.Equals(tmp10, tmp11);
                 if (tmp13 == true)
                 {
-                    tmp10 = a.atlb;
-                    tmp11 = b.atlb;
+                    tmp10 = a.SourcePlatform;
+                    tmp11 = b.SourcePlatform;
                     bool tmp14 = string.Equals(tmp10, tmp11);
                     if (tmp14 == true)
                     {
-                        tmp10 = a.atlc;
-                        tmp11 = b.atlc;
+                        tmp10 = a.SourceProvider;
+                        tmp11 = b.SourceProvider;
                         bool tmp15 = string.Equals(tmp10, tmp11);
                         if (tmp15 == true)
                         {
-                            tmp10 = a.atld;
-                            tmp11 = b.atld;
+                            tmp10 = a.SourceChannel;
+                            tmp11 = b.SourceChannel;
                             bool tmp16 = string.Equals(tmp10, tmp11);
                             if (tmp16 == true)
                             {
-                                tmp10 = a.atle;
-                                tmp11 = b.atle;
+                                tmp10 = a.SourceEventId;
+                                tmp11 = b.SourceEventId;
                                 bool tmp17 = string.Equals(tmp10, tmp11);
                                 if (tmp17 == true)
                                 {
-                                    tmp10 = a.atlf;
-                                    tmp11 = b.atlf;
+                                    tmp10 = a.SourceRecordId;
+                                    tmp11 = b.SourceRecordId;
                                     bool tmp18 = string.Equals(tmp10, tmp11);
                                     if (tmp18 == true)
                                     {
-                                        tmp10 = a.atlg;
-                                        tmp11 = b.atlg;
+                                        tmp10 = a.SourceActivityId;
+                                        tmp11 = b.SourceActivityId;
                                         bool tmp19 = string.Equals(tmp10, tmp11);
                                         if (tmp19 == true)
                                         {
@@ -1955,8 +1955,8 @@ namespace Renvato.Protocol
                 bool tmp13 = string.Equals(tmp10, tmp11);
                 if (tmp13 == true)
                 {
-                    tmp10 = a.atks;
-                    tmp11 = b.atks;
+                    tmp10 = a.Mode;
+                    tmp11 = b.Mode;
                     bool tmp14 = string.Equals(tmp10, tmp11);
                     if (tmp14 == true)
                     {
@@ -1985,8 +1985,8 @@ namespace Renvato.Protocol
                                         bool tmp19 = string.Equals(tmp10, tmp11);
                                         if (tmp19 == true)
                                         {
-                                            tmp10 = a.atky;
-                                            tmp11 = b.atky;
+                                            tmp10 = a.OsBuild;
+                                            tmp11 = b.OsBuild;
                                             bool tmp20 = string.Equals(tmp10, tmp11);
                                             if (tmp20 == true)
                                             {
@@ -2053,8 +2053,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationRecordTimingEqual(BraveBex.OperationRecord a, BraveBex.OperationRecord b, Unit _unitVar1)
         {
-            var tmp9 = a.atjo;
-            var tmp10 = b.atjo;
+            var tmp9 = a.ModulesLoadedMs;
+            var tmp10 = b.ModulesLoadedMs;
             // ER equality on a ValueOption of double treats ValueSome NaN as equal to ValueSome
             // NaN, which matches the NaN rule used for the plain doubles. ValueNone still never
             // equals ValueSome NaN.
@@ -2071,13 +2071,13 @@ namespace Renvato.Protocol
                     bool tmp13 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<double>>(tmp9, tmp10);
                     if (tmp13 == true)
                     {
-                        tmp9 = a.atjr;
-                        tmp10 = b.atjr;
+                        tmp9 = a.FirstPresentMs;
+                        tmp10 = b.FirstPresentMs;
                         bool tmp14 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<double>>(tmp9, tmp10);
                         if (tmp14 == true)
                         {
-                            tmp9 = a.atjs;
-                            tmp10 = b.atjs;
+                            tmp9 = a.ProcessExitMs;
+                            tmp10 = b.ProcessExitMs;
                             bool tmp15 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<double>>(tmp9, tmp10);
                             if (tmp15 == true)
                             {
@@ -2171,8 +2171,8 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationRecordDetailsEqual(BraveBex.OperationRecord a, BraveBex.OperationRecord b, Unit _unitVar1)
         {
-            double tmp10 = a.atjg;
-            double tmp11 = b.atjg;
+            double tmp10 = a.DurationMs;
+            double tmp11 = b.DurationMs;
             // NaN on both sides counts as a match for this double.
             bool tmp12 = tmp10.Equals(tmp11);
             if (tmp12 == true)
@@ -2196,8 +2196,8 @@ namespace Renvato.Protocol
                         bool tmp19 = tmp17 == tmp18;
                         if (tmp19 == true)
                         {
-                            tmp13 = a.atjk;
-                            tmp14 = b.atjk;
+                            tmp13 = a.Quality;
+                            tmp14 = b.Quality;
                             bool tmp20 = string.Equals(tmp13, tmp14);
                             if (tmp20 == true)
                             {
@@ -2273,23 +2273,23 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationRecordEqual(BraveBex.OperationRecord a, BraveBex.OperationRecord b, Unit _unitVar1)
         {
-            string tmp10 = a.atix;
-            string tmp11 = b.atix;
+            string tmp10 = a.OccurredAt;
+            string tmp11 = b.OccurredAt;
             bool tmp12 = string.Equals(tmp10, tmp11);
             if (tmp12 == true)
             {
-                tmp10 = a.atiy;
-                tmp11 = b.atiy;
+                tmp10 = a.AnchorType;
+                tmp11 = b.AnchorType;
                 bool tmp13 = string.Equals(tmp10, tmp11);
                 if (tmp13 == true)
                 {
-                    tmp10 = a.atiz;
-                    tmp11 = b.atiz;
+                    tmp10 = a.SubjectKind;
+                    tmp11 = b.SubjectKind;
                     bool tmp14 = string.Equals(tmp10, tmp11);
                     if (tmp14 == true)
                     {
-                        tmp10 = a.atja;
-                        tmp11 = b.atja;
+                        tmp10 = a.SubjectName;
+                        tmp11 = b.SubjectName;
                         bool tmp15 = string.Equals(tmp10, tmp11);
                         if (tmp15 == true)
                         {
@@ -2303,13 +2303,13 @@ namespace Renvato.Protocol
                                 bool tmp17 = string.Equals(tmp10, tmp11);
                                 if (tmp17 == true)
                                 {
-                                    tmp10 = a.atjd;
-                                    tmp11 = b.atjd;
+                                    tmp10 = a.SubjectPath;
+                                    tmp11 = b.SubjectPath;
                                     bool tmp18 = string.Equals(tmp10, tmp11);
                                     if (tmp18 == true)
                                     {
-                                        tmp10 = a.atje;
-                                        tmp11 = b.atje;
+                                        tmp10 = a.ArtifactExt;
+                                        tmp11 = b.ArtifactExt;
                                         bool tmp19 = string.Equals(tmp10, tmp11);
                                         if (tmp19 == true)
                                         {
@@ -2381,58 +2381,58 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationAttributionCounterEqual(BraveBex.OperationAttribution a, BraveBex.OperationAttribution b, Unit _unitVar1)
         {
-            bool tmp7 = a.atik;
-            bool tmp8 = b.atik;
+            ulong tmp7 = a.IoBytesValue;
+            ulong tmp8 = b.IoBytesValue;
             bool tmp9 = tmp7 == tmp8;
             if (tmp9 == true)
             {
-                ulong tmp10 = a.atil;
-                ulong tmp11 = b.atil;
+                ulong tmp10 = a.NetEventCountValue;
+                ulong tmp11 = b.NetEventCountValue;
                 bool tmp12 = tmp10 == tmp11;
                 if (tmp12 == true)
                 {
-                    int tmp13 = a.atim;
-                    int tmp14 = b.atim;
+                    uint tmp13 = a.SpawnCountValue;
+                    uint tmp14 = b.SpawnCountValue;
                     bool tmp15 = tmp13 == tmp14;
                     if (tmp15 == true)
                     {
-                        var tmp16 = a.atin;
-                        var tmp17 = b.atin;
+                        var tmp16 = a.ArtifactTouchCountValue;
+                        var tmp17 = b.ArtifactTouchCountValue;
                         // The declared type of this field is not written out here. The ==
                         // comparison follows whatever equality that type defines.
                         bool tmp18 = tmp16 == tmp17;
                         if (tmp18 == true)
                         {
-                            string tmp19 = a.atio;
-                            string tmp20 = b.atio;
+                            string tmp19 = a.PhaseKeyValue;
+                            string tmp20 = b.PhaseKeyValue;
                             bool tmp21 = string.Equals(tmp19, tmp20);
                             if (tmp21 == true)
                             {
-                                tmp19 = a.atip;
-                                tmp20 = b.atip;
+                                tmp19 = a.QualityValue;
+                                tmp20 = b.QualityValue;
                                 bool tmp22 = string.Equals(tmp19, tmp20);
                                 if (tmp22 == true)
                                 {
-                                    Microsoft.FSharp.Core.FSharpValueOption<double> tmp23 = a.atiq;
-                                    Microsoft.FSharp.Core.FSharpValueOption<double> tmp24 = b.atiq;
+                                    Microsoft.FSharp.Core.FSharpValueOption<double> tmp23 = a.AttributedWaitMsValue;
+                                    Microsoft.FSharp.Core.FSharpValueOption<double> tmp24 = b.AttributedWaitMsValue;
                                     // ER equality on these optional doubles treats a present NaN
                                     // as equal to a present NaN, while presence must still match
                                     // on both sides.
                                     bool tmp25 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<double>>(tmp23, tmp24);
                                     if (tmp25 == true)
                                     {
-                                        tmp23 = a.atir;
-                                        tmp24 = b.atir;
+                                        tmp23 = a.AttributedWaitWithinDurationMsValue;
+                                        tmp24 = b.AttributedWaitWithinDurationMsValue;
                                         bool tmp26 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<double>>(tmp23, tmp24);
                                         if (tmp26 == true)
                                         {
-                                            Microsoft.FSharp.Core.FSharpValueOption<int> tmp27 = a.atis;
-                                            Microsoft.FSharp.Core.FSharpValueOption<int> tmp28 = b.atis;
+                                            Microsoft.FSharp.Core.FSharpValueOption<int> tmp27 = a.AttributedProcessIdValue;
+                                            Microsoft.FSharp.Core.FSharpValueOption<int> tmp28 = b.AttributedProcessIdValue;
                                             bool tmp29 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<int>>(tmp27, tmp28);
                                             if (tmp29 == true)
                                             {
-                                                Microsoft.FSharp.Core.FSharpValueOption<string> tmp30 = a.atit;
-                                                Microsoft.FSharp.Core.FSharpValueOption<string> tmp31 = b.atit;
+                                                Microsoft.FSharp.Core.FSharpValueOption<string> tmp30 = a.AttributedCreationTimeFileTimeValue;
+                                                Microsoft.FSharp.Core.FSharpValueOption<string> tmp31 = b.AttributedCreationTimeFileTimeValue;
                                                 // The optional string is the last field compared.
                                                 // ValueSome null and ValueNone are distinct states.
                                                 return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Core.FSharpValueOption<string>>(tmp30, tmp31);
@@ -2498,43 +2498,43 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationAttributionEqual(BraveBex.OperationAttribution a, BraveBex.OperationAttribution b, Unit _unitVar1)
         {
-            bool tmp8 = a.atic;
-            bool tmp9 = b.atic;
+            uint tmp8 = a.RecordRevisionValue;
+            uint tmp9 = b.RecordRevisionValue;
             bool tmp10 = tmp8 == tmp9;
             if (tmp10 == true)
             {
-                string tmp11 = a.atid;
-                string tmp12 = b.atid;
+                string tmp11 = a.OccurredAtValue;
+                string tmp12 = b.OccurredAtValue;
                 bool tmp13 = string.Equals(tmp11, tmp12);
                 if (tmp13 == true)
                 {
-                    tmp11 = a.atie;
-                    tmp12 = b.atie;
+                    tmp11 = a.AnchorTypeValue;
+                    tmp12 = b.AnchorTypeValue;
                     bool tmp14 = string.Equals(tmp11, tmp12);
                     if (tmp14 == true)
                     {
-                        tmp11 = a.atif;
-                        tmp12 = b.atif;
+                        tmp11 = a.AttributedKindValue;
+                        tmp12 = b.AttributedKindValue;
                         bool tmp15 = string.Equals(tmp11, tmp12);
                         if (tmp15 == true)
                         {
-                            tmp11 = a.atig;
-                            tmp12 = b.atig;
+                            tmp11 = a.AttributedNameValue;
+                            tmp12 = b.AttributedNameValue;
                             bool tmp16 = string.Equals(tmp11, tmp12);
                             if (tmp16 == true)
                             {
-                                tmp11 = a.atih;
-                                tmp12 = b.atih;
+                                tmp11 = a.AttributedPublisherValue;
+                                tmp12 = b.AttributedPublisherValue;
                                 bool tmp17 = string.Equals(tmp11, tmp12);
                                 if (tmp17 == true)
                                 {
-                                    tmp11 = a.atii;
-                                    tmp12 = b.atii;
+                                    tmp11 = a.EvidenceClassValue;
+                                    tmp12 = b.EvidenceClassValue;
                                     bool tmp18 = string.Equals(tmp11, tmp12);
                                     if (tmp18 == true)
                                     {
-                                        double tmp19 = a.atij;
-                                        double tmp20 = b.atij;
+                                        double tmp19 = a.CpuMsValue;
+                                        double tmp20 = b.CpuMsValue;
                                         // double.Equals keeps NaN values equal, so two
                                         // attributions that both lack a computable value still
                                         // compare as the same.

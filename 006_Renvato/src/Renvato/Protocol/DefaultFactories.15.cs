@@ -188,7 +188,7 @@ namespace Renvato.Protocol {
         // Services[0] picks the service by position in the file descriptor, not by name. This only
         // holds while the service is the first one declared in that proto file. Declaring another
         // service ahead of it would silently hand out the wrong descriptor.
-        return global::BraveBex.RenvatoReflection.Descriptor.Services[0];
+        return global::BraveBex.RenvatoReflection.Descriptor().Services[0];
       }
     }
 

@@ -115,14 +115,14 @@ namespace Renvato.Protocol
         /// As a FieldCodec, this writes a DeviceSensors element when an instance is present. An
         /// empty repeated field writes no elements at all.
         /// </summary>
-        internal static Lazy<FieldCodec<DeviceSensors>> DeviceSensorsFieldCodec => mhv;
+        internal static Lazy<FieldCodec<global::BraveBex.DeviceSensors>> DeviceSensorsFieldCodec => mhv;
 
         /// <summary>
         /// DeviceSensors has ten field numbers. Seven typed sensor codecs follow it, one for each
         /// repeated sensor list.
         /// </summary>
-        internal static Lazy<DeviceSensors> DeviceSensorsLazy => mhw;
-        internal static Lazy<MessageParser<DeviceSensors>> DeviceSensorsParser => mhx;
+        internal static Lazy<global::BraveBex.DeviceSensors> DeviceSensorsLazy => mhw;
+        internal static Lazy<MessageParser<global::BraveBex.DeviceSensors>> DeviceSensorsParser => mhx;
         internal static Lazy<int> DeviceSensorsFieldNumber1 => mhy;
         internal static Lazy<int> DeviceSensorsFieldNumber2 => mhz;
         internal static Lazy<int> DeviceSensorsFieldNumber3 => mia;

@@ -212,7 +212,7 @@ namespace Renvato.Protocol
             hash = Mix(hash, HashString(status.CollectorName));
             // Unknown fields are hashed through the supplied comparer. Two messages that differ
             // only in fields this build does not know will therefore usually hash differently.
-            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::UnknownFieldSet>(comparer, status.UnknownFields));
+            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::UnknownFieldSet>(comparer, status.UnknownFieldsValue));
             return hash;
         }
 
@@ -249,54 +249,54 @@ namespace Renvato.Protocol
             static int HashInt64(long value) => (int)value ^ (int)(value >> 32);
 
             int hash = 0;
-            hash = Mix(hash, HashInt64(health.Field43Value));
-            hash = Mix(hash, HashInt64(health.Field42Value));
-            hash = Mix(hash, HashInt64(health.Field41Value));
-            hash = Mix(hash, HashInt64(health.Field40Value));
-            hash = Mix(hash, HashInt64(health.Field39Value));
-            hash = Mix(hash, HashInt64(health.Field38Value));
-            hash = Mix(hash, HashInt64(health.Field37Value));
-            hash = Mix(hash, HashInt64(health.Field36Value));
-            hash = Mix(hash, HashInt64(health.Field35Value));
-            hash = Mix(hash, HashInt64(health.Field34Value));
-            hash = Mix(hash, HashInt64(health.Field33Value));
-            hash = Mix(hash, HashInt64(health.Field32Value));
-            hash = Mix(hash, HashInt64(health.Field31Value));
-            hash = Mix(hash, HashInt64(health.Field30Value));
-            hash = Mix(hash, HashInt64(health.Field29Value));
-            hash = Mix(hash, HashInt64(health.Field28Value));
+            hash = Mix(hash, HashInt64(health.FilterDriverRows));
+            hash = Mix(hash, HashInt64(health.FilterCaptureWaitsDelivered));
+            hash = Mix(hash, HashInt64(health.FilterCaptureFileioEvents));
+            hash = Mix(hash, HashInt64(health.FilterCallbacksUnattributed));
+            hash = Mix(hash, HashInt64(health.FilterCaptureEventsLost));
+            hash = Mix(hash, HashInt64(health.FilterCaptureMilliseconds));
+            hash = Mix(hash, HashInt64(health.FilterCapturesSuppressed));
+            hash = Mix(hash, HashInt64(health.FilterCaptureStarts));
+            hash = Mix(hash, HashInt64(health.FilterCaptureFailures));
+            hash = Mix(hash, HashInt64(health.FilterCallbacksDropped));
+            hash = Mix(hash, HashInt64(health.FilterCallbacks));
+            hash = Mix(hash, HashInt64(health.OperationEventsDropped));
+            hash = Mix(hash, HashInt64(health.OperationWindowsSkipped));
+            hash = Mix(hash, HashInt64(health.OperationWindowsOpened));
+            hash = Mix(hash, HashInt64(health.OperationRecords));
+            hash = Mix(hash, HashInt64(health.DiscardedIdentities));
             // Repeated counter lists and doubles go through the comparer-aware generic hash. Under
             // F# generic hashing a double is hashed by value, and the list is hashed element by
             // element.
-            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, health.HealthCounters2Value));
-            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, health.HealthCounters1Value));
+            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, health.EtwEventsLostByType));
+            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, health.EtwEventsByType));
             hash = Mix(hash, HashInt64(health.GcCollectionCountValue));
-            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.Field24Value));
+            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.SerializationMilliseconds));
             hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.EventQueryMillisecondsValue));
             hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.MetadataEnrichmentMillisecondsValue));
             hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.MetricsSnapshotMillisecondsValue));
             // Fields that are already ints are mixed in directly, without the 64-bit fold.
             hash = Mix(hash, health.EffectiveRetentionSecondsValue);
             hash = Mix(hash, HashInt64(health.DroppedFramesValue));
-            hash = Mix(hash, HashInt64(health.Field18Value));
-            hash = Mix(hash, HashInt64(health.Field17Value));
+            hash = Mix(hash, HashInt64(health.DiscardedBytes));
+            hash = Mix(hash, HashInt64(health.DiscardedEvents));
             hash = Mix(hash, health.IconEntryCountValue);
             hash = Mix(hash, HashInt64(health.ServiceHandleCountValue));
-            hash = Mix(hash, HashInt64(health.Field14Value));
-            hash = Mix(hash, HashInt64(health.Field13Value));
+            hash = Mix(hash, HashInt64(health.ServiceManagedHeapBytes));
+            hash = Mix(hash, HashInt64(health.ServiceWorkingSetBytes));
             hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, health.ServiceCpuPercentValue));
-            hash = Mix(hash, HashInt64(health.Field11Value));
+            hash = Mix(hash, HashInt64(health.CollectionGaps));
             hash = Mix(hash, HashInt64(health.EvictionsValue));
             hash = Mix(hash, HashInt64(health.MetadataBytesValue));
             hash = Mix(hash, health.MetadataEntryCountValue);
-            hash = Mix(hash, health.Field07Value);
-            hash = Mix(hash, health.Field06Value);
+            hash = Mix(hash, health.GpuInstanceCount);
+            hash = Mix(hash, health.NetworkAccumulatorCount);
             hash = Mix(hash, health.FileAccumulatorCountValue);
-            hash = Mix(hash, health.Field04Value);
+            hash = Mix(hash, health.SampleFrameCount);
             hash = Mix(hash, health.ProcessIdentityCountValue);
             hash = Mix(hash, HashInt64(health.EtwEventsLostValue));
             hash = Mix(hash, HashInt64(health.EtwEventsValue));
-            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::UnknownFieldSet>(comparer, health.UnknownFields));
+            hash = Mix(hash, HashCompare.GenericHashWithComparerIntrinsic<pb::UnknownFieldSet>(comparer, health.UnknownFieldsValue));
             return hash;
         }
 

@@ -9,10 +9,10 @@ namespace Renvato.Protocol {
             // Only plain `!=` on each value is used here, with no comparer. That suits fields that
             // are primitives; if a field here becomes a collection or a message, switch to the
             // comparer-based call.
-            if (left.IconBytesValue != right.IconBytesValue) {
+            if (left.DiscardedEvents != right.DiscardedEvents) {
                 return false;
             }
-            else if (left.FrameCountValue != right.FrameCountValue) {
+            else if (left.SampleFrameCount != right.SampleFrameCount) {
                 return false;
             }
             else if (left.DroppedFramesValue != right.DroppedFramesValue) {
@@ -30,7 +30,7 @@ namespace Renvato.Protocol {
             else if (left.EventQueryMillisecondsValue != right.EventQueryMillisecondsValue) {
                 return false;
             }
-            else if (left.SampleMillisecondsValue != right.SampleMillisecondsValue) {
+            else if (left.SerializationMilliseconds != right.SerializationMilliseconds) {
                 return false;
             }
             else if (left.GcCollectionCountValue != right.GcCollectionCountValue) {
@@ -57,16 +57,16 @@ namespace Renvato.Protocol {
             else if (left.EvictionsValue != right.EvictionsValue) {
                 return false;
             }
-            else if (left.ServiceWorkingSetValue != right.ServiceWorkingSetValue) {
+            else if (left.ServiceWorkingSetBytes != right.ServiceWorkingSetBytes) {
                 return false;
             }
             else if (left.ServiceCpuPercentValue != right.ServiceCpuPercentValue) {
                 return false;
             }
-            else if (left.ServicePrivateBytesValue != right.ServicePrivateBytesValue) {
+            else if (left.ServiceWorkingSetBytes != right.ServiceWorkingSetBytes) {
                 return false;
             }
-            else if (left.ServiceThreadCountValue != right.ServiceThreadCountValue) {
+            else if (left.ServiceManagedHeapBytes != right.ServiceManagedHeapBytes) {
                 return false;
             }
             else if (left.ServiceHandleCountValue != right.ServiceHandleCountValue) {
@@ -103,16 +103,16 @@ namespace Renvato.Protocol {
             else if (left.ProcessIdentityCountValue != right.ProcessIdentityCountValue) {
                 return false;
             }
-            else if (left.ProcessAccumulatorCountValue != right.ProcessAccumulatorCountValue) {
+            else if (left.SampleFrameCount != right.SampleFrameCount) {
                 return false;
             }
             else if (left.FileAccumulatorCountValue != right.FileAccumulatorCountValue) {
                 return false;
             }
-            else if (left.StoreEntryCountValue != right.StoreEntryCountValue) {
+            else if (left.NetworkAccumulatorCount != right.NetworkAccumulatorCount) {
                 return false;
             }
-            else if (left.StoreBytesValue != right.StoreBytesValue) {
+            else if (left.GpuInstanceCount != right.GpuInstanceCount) {
                 return false;
             }
             else {
@@ -319,7 +319,7 @@ namespace Renvato.Protocol {
                 num11 = ((object)s_4).GetHashCode();
             }
             num = num10 + (num11 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.unknownFields) + ((num << 6) + (num >> 2)));
             return num;
         }
         /// <summary>
@@ -330,17 +330,17 @@ namespace Renvato.Protocol {
             int num = 0;
             // The double is hashed through the F# comparer rather than double.GetHashCode, so NaN
             // and signed zero handling follows that comparer.
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.MemoryTemperatureValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuFreq) + ((num << 6) + (num >> 2)));
             // An int RPM value enters the mix unchanged. For example, 1200 adds 1200 before the
             // constant is applied.
-            num = -1640531527 + ((value.GpuFanRpmValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + ((value.CpuFanRpmValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.GpuClockValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((value.BatteryFullCapacity + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.BatteryDesignCapacity + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.GpuUsage) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.GpuPowerValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.GpuTemperatureValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuClockValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.GpuTemp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuUsage) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuPowerValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuTemperatureValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, value.CpuTemp) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
             return num;
         }
@@ -349,32 +349,32 @@ namespace Renvato.Protocol {
         /// `==`.
         /// </summary>
         internal static bool SensorReplyEquals(BraveBex.SensorReply left, BraveBex.SensorReply right, Microsoft.FSharp.Core.Unit unitVar) {
-            if (left.CpuTemperatureValue != right.CpuTemperatureValue) {
+            if (left.CpuTemp != right.CpuTemp) {
                 return false;
             }
             else if (left.CpuPowerValue != right.CpuPowerValue) {
                 return false;
             }
-            else if (left.CpuClockValue != right.CpuClockValue) {
+            else if (left.CpuUsage != right.CpuUsage) {
                 return false;
             }
-            else if (left.GpuTemperatureValue != right.GpuTemperatureValue) {
+            else if (left.GpuTemp != right.GpuTemp) {
                 return false;
             }
             else if (left.GpuPowerValue != right.GpuPowerValue) {
                 return false;
             }
-            else if (left.GpuClockValue != right.GpuClockValue) {
+            else if (left.GpuUsage != right.GpuUsage) {
                 return false;
             }
-            else if (left.CpuFanRpmValue != right.CpuFanRpmValue) {
+            else if (left.BatteryDesignCapacity != right.BatteryDesignCapacity) {
                 return false;
             }
-            else if (left.GpuFanRpmValue != right.GpuFanRpmValue) {
+            else if (left.BatteryFullCapacity != right.BatteryFullCapacity) {
                 return false;
             }
             else {
-                return left.MemoryTemperatureValue == right.MemoryTemperatureValue;
+                return left.CpuFreq == right.CpuFreq;
             }
         }
         /// <summary>
@@ -384,7 +384,7 @@ namespace Renvato.Protocol {
         internal static int DeviceReplyHash(System.Collections.IEqualityComparer comp, BraveBex.DeviceReply value, Microsoft.FSharp.Core.Unit unitVar) {
             int num = 0;
             int num2 = -1640531527;
-            string s = value.LocationText;
+            string s = value.BiosDate;
             int num3;
             if (s == null) {
                 num3 = 0;
@@ -394,7 +394,7 @@ namespace Renvato.Protocol {
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
-            string s_1 = value.ClassText;
+            string s_1 = value.BiosVersion;
             int num5;
             if (s_1 == null) {
                 num5 = 0;
@@ -404,7 +404,7 @@ namespace Renvato.Protocol {
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
             int num6 = -1640531527;
-            string s_2 = value.DriverDateText;
+            string s_2 = value.Model;
             int num7;
             if (s_2 == null) {
                 num7 = 0;
@@ -414,7 +414,7 @@ namespace Renvato.Protocol {
             }
             num = num6 + (num7 + ((num << 6) + (num >> 2)));
             int num8 = -1640531527;
-            string s_3 = value.DriverVersionText;
+            string s_3 = value.Vendor;
             int num9;
             if (s_3 == null) {
                 num9 = 0;
@@ -424,7 +424,7 @@ namespace Renvato.Protocol {
             }
             num = num8 + (num9 + ((num << 6) + (num >> 2)));
             int num10 = -1640531527;
-            string s_4 = value.ManufacturerText;
+            string s_4 = value.Type;
             int num11;
             if (s_4 == null) {
                 num11 = 0;
@@ -434,7 +434,7 @@ namespace Renvato.Protocol {
             }
             num = num10 + (num11 + ((num << 6) + (num >> 2)));
             int num12 = -1640531527;
-            string s_5 = value.NameText;
+            string s_5 = value.Bus;
             int num13;
             if (s_5 == null) {
                 num13 = 0;
@@ -444,7 +444,7 @@ namespace Renvato.Protocol {
             }
             num = num12 + (num13 + ((num << 6) + (num >> 2)));
             int num14 = -1640531527;
-            string s_6 = value.DeviceIdText;
+            string s_6 = value.MemoryType;
             int num15;
             if (s_6 == null) {
                 num15 = 0;
@@ -453,15 +453,15 @@ namespace Renvato.Protocol {
                 num15 = ((object)s_6).GetHashCode();
             }
             num = num14 + (num15 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((value.ProblemCodeValue + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.MemorySize + ((num << 6) + (num >> 2))));
             // The int lists are hashed element by element. For example, [1, 2] and [2, 1] usually
             // produce different hashes.
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.StatusCodesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(comp, value.PathsValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.ClassesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.CodesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(comp, value.NamesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.GpuMemory) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(comp, value.GpuNames) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.CpuThreads) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, value.CpuCores) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<string>>(comp, value.CpuNames) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value._unknownFields) + ((num << 6) + (num >> 2)));
             return num;
         }
         /// <summary>
@@ -503,18 +503,18 @@ namespace Renvato.Protocol {
         /// </summary>
         internal static int SystemInfoReplyHash(System.Collections.IEqualityComparer comp, BraveBex.SystemInfoReply value, Microsoft.FSharp.Core.Unit unitVar) {
             int num = 0;
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.SPDModuleInfo>>(comp, value.SpdModulesValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.SPDModuleInfo>>(comp, value.SpdModules) + ((num << 6) + (num >> 2)));
             int num2 = -1640531527;
             // The value option is copied out before hashing, the same pattern used for HealthValue
             // in the status reply.
-            Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption = value.MemoryTimingValue;
+            Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption = value.memoryTimingsValue;
             num = num2 + (fSharpValueOption.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.StorageSmartData>>(comp, value.StorageValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryModuleInfo>>(comp, value.MemoryModulesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.GraphicsInfo>>(comp, value.GraphicsValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.ProcessorInfo>>(comp, value.ProcessorsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.StorageSmartData>>(comp, value.storageList) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryModuleInfo>>(comp, value.MemoryModules) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.GraphicsInfo>>(comp, value.graphicsList) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.ProcessorInfo>>(comp, value.Processors) + ((num << 6) + (num >> 2)));
             int num3 = -1640531527;
-            string s = value.ModelText;
+            string s = value.smbiosUuidText;
             int num4;
             if (s == null) {
                 num4 = 0;
@@ -533,7 +533,7 @@ namespace Renvato.Protocol {
                 num6 = ((object)s_1).GetHashCode();
             }
             num = num5 + (num6 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.unknownFieldSet) + ((num << 6) + (num >> 2)));
             return num;
         }
         /// <summary>
@@ -544,31 +544,31 @@ namespace Renvato.Protocol {
             if (!string.Equals(left.serialNumberText, right.serialNumberText)) {
                 return false;
             }
-            else if (!string.Equals(left.ModelText, right.ModelText)) {
+            else if (!string.Equals(left.smbiosUuidText, right.smbiosUuidText)) {
                 return false;
             }
-            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.ProcessorInfo>>(comp, left.ProcessorsValue, right.ProcessorsValue)) {
+            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.ProcessorInfo>>(comp, left.Processors, right.Processors)) {
                 return false;
             }
-            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.GraphicsInfo>>(comp, left.GraphicsValue, right.GraphicsValue)) {
+            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.GraphicsInfo>>(comp, left.graphicsList, right.graphicsList)) {
                 return false;
             }
-            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryModuleInfo>>(comp, left.MemoryModulesValue, right.MemoryModulesValue)) {
+            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryModuleInfo>>(comp, left.MemoryModules, right.MemoryModules)) {
                 return false;
             }
-            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.StorageSmartData>>(comp, left.StorageValue, right.StorageValue)) {
+            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.StorageSmartData>>(comp, left.storageList, right.storageList)) {
                 return false;
             }
             else {
-                Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption = left.MemoryTimingValue;
-                Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption_1 = right.MemoryTimingValue;
+                Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption = left.memoryTimingsValue;
+                Microsoft.FSharp.Core.FSharpValueOption<BraveBex.MemoryTimingInfo> fSharpValueOption_1 = right.memoryTimingsValue;
                 if (!fSharpValueOption.Equals((object)fSharpValueOption_1, comp)) {
                     return false;
                 }
                 else {
                     // SPD modules are compared last and decide the result once everything else has
                     // matched.
-                    return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.SPDModuleInfo>>(comp, left.SpdModulesValue, right.SpdModulesValue);
+                    return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.SPDModuleInfo>>(comp, left.SpdModules, right.SpdModules);
                 }
             }
         }
@@ -578,13 +578,13 @@ namespace Renvato.Protocol {
         /// </summary>
         internal static int MemoryModuleInfoHash(System.Collections.IEqualityComparer comp, BraveBex.MemoryModuleInfo value, Microsoft.FSharp.Core.Unit unitVar) {
             int num = 0;
-            num = -1640531527 + ((value.FormFactorValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + ((value.TypeValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + ((value.SlotValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + ((value.SpeedValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + ((value.CapacityValue + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.ModuleIndex + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.DataWidth + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.TotalWidth + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.Speed + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.Size + ((num << 6) + (num >> 2))));
             int num2 = -1640531527;
-            string s = value.PartNumberText;
+            string s = value.Type;
             int num3;
             if (s == null) {
                 num3 = 0;
@@ -594,7 +594,7 @@ namespace Renvato.Protocol {
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
-            string s_1 = value.ManufacturerText;
+            string s_1 = value.Designation;
             int num5;
             if (s_1 == null) {
                 num5 = 0;
@@ -603,7 +603,7 @@ namespace Renvato.Protocol {
                 num5 = ((object)s_1).GetHashCode();
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value._unknownFields) + ((num << 6) + (num >> 2)));
             return num;
         }
         /// <summary>
@@ -614,29 +614,29 @@ namespace Renvato.Protocol {
             if (right == null) {
                 return false;
             }
-            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, left.UnknownFieldsValue, right.UnknownFieldsValue)) {
+            else if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, left._unknownFields, right._unknownFields)) {
                 return false;
             }
-            else if (!string.Equals(left.ManufacturerText, right.ManufacturerText)) {
+            else if (!string.Equals(left.Designation, right.Designation)) {
                 return false;
             }
-            else if (!string.Equals(left.PartNumberText, right.PartNumberText)) {
+            else if (!string.Equals(left.Type, right.Type)) {
                 return false;
             }
-            else if (left.CapacityValue != right.CapacityValue) {
+            else if (left.Size != right.Size) {
                 return false;
             }
-            else if (left.SpeedValue != right.SpeedValue) {
+            else if (left.Speed != right.Speed) {
                 return false;
             }
-            else if (left.SlotValue != right.SlotValue) {
+            else if (left.TotalWidth != right.TotalWidth) {
                 return false;
             }
-            else if (left.TypeValue != right.TypeValue) {
+            else if (left.DataWidth != right.DataWidth) {
                 return false;
             }
             else {
-                return left.FormFactorValue == right.FormFactorValue;
+                return left.ModuleIndex == right.ModuleIndex;
             }
         }
         /// <summary>
@@ -695,15 +695,15 @@ namespace Renvato.Protocol {
         /// </summary>
         internal static int MemoryProfileHash(System.Collections.IEqualityComparer comp, BraveBex.MemoryProfile value, Microsoft.FSharp.Core.Unit unitVar) {
             int num = 0;
-            num = -1640531527 + ((value.CommandRateValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.TrfcCycles) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((value.Revision + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.Voltage) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.TrcCycles) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.TrasCycles) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.TrpCycles) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.TrcdCycles) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.CasLatencyCycles) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comp, value.VoltageValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((value.SpeedValue + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((value.ProfileIndex + ((num << 6) + (num >> 2))));
             num = -1640531527 + (((int)value.ProfileTypeValue + ((num << 6) + (num >> 2))));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
             return num;
@@ -713,7 +713,7 @@ namespace Renvato.Protocol {
         /// returns false.
         /// </summary>
         internal static bool MemoryProfileEquals(BraveBex.MemoryProfile left, BraveBex.MemoryProfile right, Microsoft.FSharp.Core.Unit unitVar) {
-            if (left.SpeedValue != right.SpeedValue) {
+            if (left.TRC != right.TRC) {
                 return false;
             }
             else if (left.VoltageValue != right.VoltageValue) {
@@ -750,10 +750,10 @@ namespace Renvato.Protocol {
             int num = 0;
             // The profile list is folded first. Empty and non-empty lists hash differently even
             // when every other field matches.
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryProfile>>(comp, value.ProfilesValue) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((value.SizeValue + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryProfile>>(comp, value.Profiles) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((value.MaxFrequency + ((num << 6) + (num >> 2))));
             int num2 = -1640531527;
-            string s = value.SerialNumberText;
+            string s = value.PartNumber;
             int num3;
             if (s == null) {
                 num3 = 0;
@@ -763,7 +763,7 @@ namespace Renvato.Protocol {
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
-            string s_1 = value.PartNumberText;
+            string s_1 = value.Manufacturer;
             int num5;
             if (s_1 == null) {
                 num5 = 0;
@@ -773,7 +773,7 @@ namespace Renvato.Protocol {
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
             int num6 = -1640531527;
-            string s_2 = value.ManufacturerText;
+            string s_2 = value.Format;
             int num7;
             if (s_2 == null) {
                 num7 = 0;
@@ -782,8 +782,8 @@ namespace Renvato.Protocol {
                 num7 = ((object)s_2).GetHashCode();
             }
             num = num6 + (num7 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((value.SlotValue + ((num << 6) + (num >> 2))));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.UnknownFieldsValue) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((value.ModuleIndex + ((num << 6) + (num >> 2))));
+            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.unknownFields_) + ((num << 6) + (num >> 2)));
             return num;
         }
     }

@@ -17,31 +17,31 @@ namespace Renvato.Protocol
 		internal static int StorageSmartDataHash(IEqualityComparer comparer, StorageSmartData value, Unit unit)
 		{
 			int hash = 0;
-			hash = -1640531527 + ((value.DisplayNameText == null ? 0 : value.DisplayNameText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.DeviceIdText == null ? 0 : value.DeviceIdText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.InterfaceTypeValue == null ? 0 : value.InterfaceTypeValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.ModelValue == null ? 0 : value.ModelValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			// A 64-bit field is folded to 32 bits by XOR-ing its low and high halves. For example,
 			// 0x0000_0001_0000_0002 becomes 1 ^ 2 = 3. So values that differ only by swapping
 			// halves collide, which is allowed for a hash.
-			hash = -1640531527 + (((int)value.CapacityValue ^ (int)(value.CapacityValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.InterfaceText == null ? 0 : value.InterfaceText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.FirmwareText == null ? 0 : value.FirmwareText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.SerialNumberText == null ? 0 : value.SerialNumberText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.ModelText == null ? 0 : value.ModelText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.NominalMediaRotationRateValue ^ (int)(value.NominalMediaRotationRateValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.DeviceNominalFormFactorValue == null ? 0 : value.DeviceNominalFormFactorValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.MaxTransferModeValue == null ? 0 : value.MaxTransferModeValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.FirmwareRevValue == null ? 0 : value.FirmwareRevValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.ModelValue == null ? 0 : value.ModelValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.DiskStatusValue ^ (int)(value.DiskStatusValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			// Floats go through the F# generic hash with the comparer rather than
 			// float.GetHashCode(), so the hash follows the same float rules the comparer uses
 			// elsewhere.
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.TemperatureValue) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (((int)value.DataUnitsWrittenValue ^ (int)(value.DataUnitsWrittenValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (((int)value.DataUnitsReadValue ^ (int)(value.DataUnitsReadValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (((int)value.MediaErrorCountValue ^ (int)(value.MediaErrorCountValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (((int)value.UnsafeShutdownCountValue ^ (int)(value.UnsafeShutdownCountValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (((int)value.PowerCycleCountValue ^ (int)(value.PowerCycleCountValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.LifeValue) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.NandWritesValue ^ (int)(value.NandWritesValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.GBytesErasedValue ^ (int)(value.GBytesErasedValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.HostReadsValue ^ (int)(value.HostReadsValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.HostWritesValue ^ (int)(value.HostWritesValue >> 32)) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (((int)value.PowerOnCountValue ^ (int)(value.PowerOnCountValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.DetectedPowerOnHoursValue ^ (int)(value.DetectedPowerOnHoursValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			// UnknownFields is hashed, but StorageSmartDataEquals never compares it. Two values
 			// that compare equal can therefore get different hashes if their unknown fields
 			// differ.
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
@@ -56,7 +56,7 @@ namespace Renvato.Protocol
 			// The cheap numeric checks come first so the && chain can stop before any string
 			// comparison. String.Equals treats two nulls as equal and null versus any string as
 			// unequal.
-			return left.TemperatureValue == right.TemperatureValue && left.DiskStatusValue == right.DiskStatusValue && global::System.String.Equals(left.ModelText, right.ModelText) && global::System.String.Equals(left.SerialNumberText, right.SerialNumberText) && global::System.String.Equals(left.FirmwareText, right.FirmwareText) && global::System.String.Equals(left.InterfaceText, right.InterfaceText) && left.CapacityValue == right.CapacityValue && global::System.String.Equals(left.DeviceIdText, right.DeviceIdText) && global::System.String.Equals(left.DisplayNameText, right.DisplayNameText);
+			return left.LifeValue == right.LifeValue && left.DiskStatusValue == right.DiskStatusValue && global::System.String.Equals(left.ModelValue, right.ModelValue) && global::System.String.Equals(left.FirmwareRevValue, right.FirmwareRevValue) && global::System.String.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue) && global::System.String.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue) && left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue && global::System.String.Equals(left.ModelValue, right.ModelValue) && global::System.String.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue);
 		}
 
 		/// <summary>
@@ -64,22 +64,22 @@ namespace Renvato.Protocol
 		/// unknown fields. Each RepeatedField is hashed through the comparer, so the result depends
 		/// on the element order inside each list.
 		/// </summary>
-		internal static int DeviceSensorsHash(IEqualityComparer comparer, DeviceSensors value, Unit unit)
+		internal static int DeviceSensorsHash(IEqualityComparer comparer, global::BraveBex.DeviceSensors value, Unit unit)
 		{
 			int hash = 0;
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PerfLimiterSensor>>(comparer, value.PerfLimiterSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ClockSensor>>(comparer, value.ClockSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<FanSensor>>(comparer, value.FanSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<VoltageSensor>>(comparer, value.VoltageSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<UtilizationSensor>>(comparer, value.UtilizationSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PowerSensor>>(comparer, value.PowerSensors) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<TemperatureSensor>>(comparer, value.TemperatureSensors) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PerfLimiterSensor>>(comparer, value.PerfLimiters) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ClockSensor>>(comparer, value.Clocks) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<FanSensor>>(comparer, value.Fans) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<VoltageSensor>>(comparer, value.Voltage) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<UtilizationSensor>>(comparer, value.Utilization) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PowerSensor>>(comparer, value.Power) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<TemperatureSensor>>(comparer, value.Temperatures) + ((hash << 6) + (hash >> 2)));
 			// DeviceSlot, DeviceIndex and DeviceKind are added directly as ints, with no widening
 			// fold.
-			hash = -1640531527 + (value.DeviceSlot + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (value.DeviceIndex + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (value.DeviceKind + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (value.DeviceId + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (value.VendorId + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (value.DeviceClass + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.unknownFields) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
@@ -89,9 +89,9 @@ namespace Renvato.Protocol
 		/// differ. Lists compare element by element through the comparer, so the same sensors in a
 		/// different order are unequal.
 		/// </summary>
-		internal static bool DeviceSensorsEquals(DeviceSensors left, DeviceSensors right, IEqualityComparer comparer, Unit unit)
+		internal static bool DeviceSensorsEquals(global::BraveBex.DeviceSensors left, global::BraveBex.DeviceSensors right, IEqualityComparer comparer, Unit unit)
 		{
-			return left.DeviceIndex == right.DeviceIndex && left.DeviceSlot == right.DeviceSlot && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<TemperatureSensor>>(comparer, left.TemperatureSensors, right.TemperatureSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PowerSensor>>(comparer, left.PowerSensors, right.PowerSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<UtilizationSensor>>(comparer, left.UtilizationSensors, right.UtilizationSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<VoltageSensor>>(comparer, left.VoltageSensors, right.VoltageSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<FanSensor>>(comparer, left.FanSensors, right.FanSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ClockSensor>>(comparer, left.ClockSensors, right.ClockSensors) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PerfLimiterSensor>>(comparer, left.PerfLimiterSensors, right.PerfLimiterSensors);
+			return left.VendorId == right.VendorId && left.DeviceId == right.DeviceId && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<TemperatureSensor>>(comparer, left.Temperatures, right.Temperatures) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PowerSensor>>(comparer, left.Power, right.Power) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<UtilizationSensor>>(comparer, left.Utilization, right.Utilization) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<VoltageSensor>>(comparer, left.Voltage, right.Voltage) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<FanSensor>>(comparer, left.Fans, right.Fans) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ClockSensor>>(comparer, left.Clocks, right.Clocks) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<PerfLimiterSensor>>(comparer, left.PerfLimiters, right.PerfLimiters);
 		}
 
 		/// <summary>
@@ -104,15 +104,15 @@ namespace Renvato.Protocol
 			int hash = 0;
 			// SensorKind is cast to int, so the enum's underlying number is what gets hashed, not
 			// its name.
-			hash = -1640531527 + ((int)value.SensorKind + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((int)value.Type + ((hash << 6) + (hash >> 2)));
 			// A null string contributes 0, the same as any string whose GetHashCode happens to be
 			// 0. String hash codes are randomized per process in .NET, so these values must not be
 			// stored or sent between processes.
-			hash = -1640531527 + ((value.UnitLabel == null ? 0 : value.UnitLabel.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxReading) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinReading) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.ReadingValue) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Unit == null ? 0 : value.Unit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxValue) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinValue) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.Value) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Name == null ? 0 : value.Name.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			// The unknown-field set for this type is exposed as UnknownFieldData, and it is hashed
 			// through the comparer in the same way as in the other message types.
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFieldData) + ((hash << 6) + (hash >> 2)));
@@ -136,12 +136,12 @@ namespace Renvato.Protocol
 		{
 			int hash = 0;
 			hash = -1640531527 + ((int)value.SensorKind + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.SensorUnit == null ? 0 : value.SensorUnit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Unit == null ? 0 : value.Unit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.SensorMaxValue) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.SensorMinValue) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.SensorValue) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Name == null ? 0 : value.Name.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.unknownFields_) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
@@ -149,7 +149,7 @@ namespace Renvato.Protocol
 		{
 			int hash = 0;
 			hash = -1640531527 + ((int)value.KindOfSensor + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.UnitValue == null ? 0 : value.UnitValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Unit == null ? 0 : value.Unit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxValueLimit) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinValueLimit) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.ValueReading) + ((hash << 6) + (hash >> 2)));
@@ -162,10 +162,10 @@ namespace Renvato.Protocol
 		{
 			int hash = 0;
 			hash = -1640531527 + ((int)value.SensorKind + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.UnitName == null ? 0 : value.UnitName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Unit == null ? 0 : value.Unit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxLimit) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinLimit) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.CurrentValue) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.Value) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFieldStore) + ((hash << 6) + (hash >> 2)));
 			return hash;
@@ -180,18 +180,18 @@ namespace Renvato.Protocol
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinReading) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.ReadingValue) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value._UnknownFields) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
 		internal static int PerfLimiterSensorHash(IEqualityComparer comparer, PerfLimiterSensor value, Unit unit)
 		{
 			int hash = 0;
-			hash = -1640531527 + ((int)value.SensorKind + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.UnitName == null ? 0 : value.UnitName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((int)value.Type + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.Unit == null ? 0 : value.Unit.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.UpperLimit) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.LowerLimit) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.CurrentValue) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.Value) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownData) + ((hash << 6) + (hash >> 2)));
 			return hash;
@@ -210,16 +210,16 @@ namespace Renvato.Protocol
 			hash = -1640531527 + ((value.IncludeProcessInstances ? 1 : 0) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.ProcessInstanceSequence ^ (int)(value.ProcessInstanceSequence >> 32)) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.ProcessInstanceEpoch == null ? 0 : value.ProcessInstanceEpoch.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((int)value.RequestMode + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((int)value.EventInclusion + ((hash << 6) + (hash >> 2)));
 			// The value option is copied to a local because GetHashCode(comparer) is an instance
 			// call on a struct. Here it hashes the contained options through the comparer, or uses
 			// a fixed value for ValueNone.
 			FSharpValueOption<ProcessMetadataOptions> metadataOptions = value.MetadataOptions;
 			hash = -1640531527 + (metadataOptions.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.ProcessNameText == null ? 0 : value.ProcessNameText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.SinceTimestamp == null ? 0 : value.SinceTimestamp.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			// ProcessIdValue is added directly as an int.
-			hash = -1640531527 + (value.ProcessIdValue + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (value.TimeWindowSeconds + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.Unknown) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
@@ -231,7 +231,7 @@ namespace Renvato.Protocol
 		internal static bool ProcessMetricsRequestEquals(ProcessMetricsRequest left, ProcessMetricsRequest right, IEqualityComparer comparer, Unit unit)
 		{
 			FSharpValueOption<ProcessMetadataOptions> leftOptions = left.MetadataOptions;
-			return global::System.String.Equals(left.ProcessNameText, right.ProcessNameText) && leftOptions.Equals((object)right.MetadataOptions, comparer) && left.RequestMode == right.RequestMode && global::System.String.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch) && left.ProcessInstanceSequence == right.ProcessInstanceSequence && left.IncludeProcessInstances == right.IncludeProcessInstances && global::System.String.Equals(left.OperationEpoch, right.OperationEpoch) && left.OperationSequence == right.OperationSequence && left.IncludeOperations == right.IncludeOperations;
+			return global::System.String.Equals(left.MetadataOptions, right.MetadataOptions) && leftOptions.Equals((object)right.MetadataOptions, comparer) && left.EventInclusion == right.EventInclusion && global::System.String.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch) && left.ProcessInstanceSequence == right.ProcessInstanceSequence && left.IncludeProcessInstances == right.IncludeProcessInstances && global::System.String.Equals(left.OperationEpoch, right.OperationEpoch) && left.OperationSequence == right.OperationSequence && left.IncludeOperations == right.IncludeOperations;
 		}
 
 		/// <summary>
@@ -242,7 +242,7 @@ namespace Renvato.Protocol
 		internal static int ProcessMetricsReplyHash(IEqualityComparer comparer, ProcessMetricsReply value, Unit unit)
 		{
 			int hash = 0;
-			hash = -1640531527 + ((int)value.StatusKind + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((int)value.ProcessorCountValue + ((hash << 6) + (hash >> 2)));
 			// DeviceInputDelay is hashed through the comparer here, but
 			// ProcessMetricsReplyCoreEquals compares it with float ==. Under that comparison a NaN
 			// delay never matches, not even another NaN delay.
@@ -257,13 +257,13 @@ namespace Renvato.Protocol
 			hash = -1640531527 + ((value.ProcessInstanceResetFlag ? 1 : 0) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.ProcessInstanceSequenceValue ^ (int)(value.ProcessInstanceSequenceValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.ProcessInstanceEpochText == null ? 0 : value.ProcessInstanceEpochText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ProcessInstance>>(comparer, value.ProcessInstanceItems) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessInstance>>(comparer, value.ProcessInstanceItems) + ((hash << 6) + (hash >> 2)));
 			// Copied to a local for the same struct instance call as MetadataOptions in the
 			// request hash.
 			FSharpValueOption<ProcessMetricsQuality> quality = value.QualityValue;
 			hash = -1640531527 + (quality.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<EventLogs>>(comparer, value.EventItems) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ProcessMetrics>>(comparer, value.ProcessItems) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.EventLogs>>(comparer, value.EventItems) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessMetrics>>(comparer, value.ProcessItems) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFields) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
@@ -277,7 +277,7 @@ namespace Renvato.Protocol
 		{
 			// Both operation lists are compared before the scalar fields, so a length or element
 			// mismatch in them decides the result before the flags are checked.
-			return left.ProcessInstanceGapFlag == right.ProcessInstanceGapFlag && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<OperationRecord>>(comparer, left.OperationRecordItems, right.OperationRecordItems) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<OperationAttribution>>(comparer, left.OperationAttributionItems, right.OperationAttributionItems) && global::System.String.Equals(left.OperationEpochText, right.OperationEpochText) && left.OperationSequenceValue == right.OperationSequenceValue && left.OperationResetFlag == right.OperationResetFlag && left.OperationGapFlag == right.OperationGapFlag && left.DeviceInputDelay == right.DeviceInputDelay && left.StatusKind == right.StatusKind;
+			return left.ProcessInstanceGapFlag == right.ProcessInstanceGapFlag && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<OperationRecord>>(comparer, left.OperationRecordItems, right.OperationRecordItems) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<OperationAttribution>>(comparer, left.OperationAttributionItems, right.OperationAttributionItems) && global::System.String.Equals(left.OperationEpochText, right.OperationEpochText) && left.OperationSequenceValue == right.OperationSequenceValue && left.OperationResetFlag == right.OperationResetFlag && left.OperationGapFlag == right.OperationGapFlag && left.DeviceInputDelay == right.DeviceInputDelay && left.ProcessorCountValue == right.ProcessorCountValue;
 		}
 
 		/// <summary>
@@ -289,7 +289,7 @@ namespace Renvato.Protocol
 		internal static bool ProcessMetricsReplyEquals(ProcessMetricsReply left, ProcessMetricsReply right, IEqualityComparer comparer, Unit unit)
 		{
 			FSharpValueOption<ProcessMetricsQuality> leftQuality = left.QualityValue;
-			return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, left.UnknownFields, right.UnknownFields) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ProcessMetrics>>(comparer, left.ProcessItems, right.ProcessItems) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<EventLogs>>(comparer, left.EventItems, right.EventItems) && leftQuality.Equals((object)right.QualityValue, comparer) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<ProcessInstance>>(comparer, left.ProcessInstanceItems, right.ProcessInstanceItems) && global::System.String.Equals(left.ProcessInstanceEpochText, right.ProcessInstanceEpochText) && left.ProcessInstanceSequenceValue == right.ProcessInstanceSequenceValue && left.ProcessInstanceResetFlag == right.ProcessInstanceResetFlag && ProcessMetricsReplyCoreEquals(left, right, comparer, null);
+			return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, left.UnknownFields, right.UnknownFields) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessMetrics>>(comparer, left.ProcessItems, right.ProcessItems) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.EventLogs>>(comparer, left.EventItems, right.EventItems) && leftQuality.Equals((object)right.QualityValue, comparer) && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessInstance>>(comparer, left.ProcessInstanceItems, right.ProcessInstanceItems) && global::System.String.Equals(left.ProcessInstanceEpochText, right.ProcessInstanceEpochText) && left.ProcessInstanceSequenceValue == right.ProcessInstanceSequenceValue && left.ProcessInstanceResetFlag == right.ProcessInstanceResetFlag && ProcessMetricsReplyCoreEquals(left, right, comparer, null);
 		}
 	}
 }

@@ -14,17 +14,17 @@ namespace Renvato.Protocol
         internal static bool ContributorEquals(PowerTransitionContributor first, PowerTransitionContributor second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
             bool result;
-            if (String.Equals(first.ContributorKindRaw, second.ContributorKindRaw))
+            if (String.Equals(first.RawVersion, second.RawVersion))
             {
-                if (String.Equals(first.ContributorNameRaw, second.ContributorNameRaw))
+                if (String.Equals(first.RawPublisher, second.RawPublisher))
                 {
-                    if (String.Equals(first.ContributorPathRaw, second.ContributorPathRaw))
+                    if (String.Equals(first.RawLocalPath, second.RawLocalPath))
                     {
-                        if (String.Equals(first.ContributorPublisherRaw, second.ContributorPublisherRaw))
+                        if (String.Equals(first.RawPhaseKey, second.RawPhaseKey))
                         {
-                            if (String.Equals(first.ContributorVersionRaw, second.ContributorVersionRaw))
+                            if (String.Equals(first.RawEvidenceId, second.RawEvidenceId))
                             {
-                                if (String.Equals(first.ContributorDetailRaw, second.ContributorDetailRaw))
+                                if (String.Equals(first.RawQuality, second.RawQuality))
                                 {
                                     // An absent duration (ValueNone) equals only another absent
                                     // one. ValueNone never equals ValueSome 0, so "not reported"
@@ -186,7 +186,7 @@ namespace Renvato.Protocol
             }
             result = summarySeed + (summaryHash + ((result << 6) + (result >> 2)));
             int endedAtSeed = -1640531527;
-            text = transition.EndedAtRaw;
+            text = transition.EndedAtUnixMs.ToString();
             int endedAtHash;
             if (text != null)
             {
@@ -198,7 +198,7 @@ namespace Renvato.Protocol
             }
             result = endedAtSeed + (endedAtHash + ((result << 6) + (result >> 2)));
             int startedAtSeed = -1640531527;
-            text = transition.StartedAtRaw;
+            text = transition.StartedAtUnixMs.ToString();
             int startedAtHash;
             if (text != null)
             {
@@ -378,25 +378,25 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PowerTransitionValuesEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
-            Microsoft.FSharp.Core.FSharpValueOption<long> firstValue = first.TotalDurationMsRaw;
-            Microsoft.FSharp.Core.FSharpValueOption<long> secondValue = second.TotalDurationMsRaw;
+            Microsoft.FSharp.Core.FSharpValueOption<long> firstValue = first.StartedAtUnixMs;
+            Microsoft.FSharp.Core.FSharpValueOption<long> secondValue = second.StartedAtUnixMs;
             bool result;
             if (firstValue.Equals(secondValue, comparer))
             {
-                firstValue = first.SuspendDurationMsRaw;
-                secondValue = second.SuspendDurationMsRaw;
+                firstValue = first.EndedAtUnixMs;
+                secondValue = second.EndedAtUnixMs;
                 if (firstValue.Equals(secondValue, comparer))
                 {
-                    firstValue = first.ResumeDurationMsRaw;
-                    secondValue = second.ResumeDurationMsRaw;
+                    firstValue = first.SourceDurationMs;
+                    secondValue = second.SourceDurationMs;
                     if (firstValue.Equals(secondValue, comparer))
                     {
-                        firstValue = first.SleepDurationMsRaw;
-                        secondValue = second.SleepDurationMsRaw;
+                        firstValue = first.TimeToUsableMs;
+                        secondValue = second.TimeToUsableMs;
                         if (firstValue.Equals(secondValue, comparer))
                         {
-                            firstValue = first.ActiveDurationMsRaw;
-                            secondValue = second.ActiveDurationMsRaw;
+                            firstValue = first.SettleDurationMs;
+                            secondValue = second.SettleDurationMs;
                             if (firstValue.Equals(secondValue, comparer))
                             {
                                 firstValue = first.InactiveDurationMsRaw;
@@ -405,8 +405,8 @@ namespace Renvato.Protocol
                                 {
                                     // The partial flag is optional too. ValueNone is not equal to
                                     // ValueSome false.
-                                    Microsoft.FSharp.Core.FSharpValueOption<bool> firstFlag = first.IsPartialRaw;
-                                    Microsoft.FSharp.Core.FSharpValueOption<bool> secondFlag = second.IsPartialRaw;
+                                    Microsoft.FSharp.Core.FSharpValueOption<bool> firstFlag = first.CleanTransition;
+                                    Microsoft.FSharp.Core.FSharpValueOption<bool> secondFlag = second.CleanTransition;
                                     result = firstFlag.Equals(secondFlag, comparer);
                                 }
                                 else
@@ -450,13 +450,13 @@ namespace Renvato.Protocol
         internal static bool PowerTransitionFieldsEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
             bool result;
-            if (String.Equals(first.DeviceIdRaw, second.DeviceIdRaw))
+            if (String.Equals(first.SourceChannel, second.SourceChannel))
             {
-                if (String.Equals(first.BootIdRaw, second.BootIdRaw))
+                if (String.Equals(first.SourceEventId, second.SourceEventId))
                 {
-                    if (String.Equals(first.SessionIdRaw, second.SessionIdRaw))
+                    if (String.Equals(first.SourceRecordId, second.SourceRecordId))
                     {
-                        if (String.Equals(first.SchemaVersionRaw, second.SchemaVersionRaw))
+                        if (String.Equals(first.SourceActivityId, second.SourceActivityId))
                         {
                             if (first.DetailRankRaw == second.DetailRankRaw)
                             {
@@ -531,9 +531,9 @@ namespace Renvato.Protocol
                             {
                                 if (String.Equals(first.QualityRaw, second.QualityRaw))
                                 {
-                                    if (String.Equals(first.StartedAtRaw, second.StartedAtRaw))
+                                    if (String.Equals(first.StartedAtUnixMs, second.StartedAtUnixMs))
                                     {
-                                        if (String.Equals(first.EndedAtRaw, second.EndedAtRaw))
+                                        if (String.Equals(first.EndedAtUnixMs, second.EndedAtUnixMs))
                                         {
                                             if (String.Equals(first.SummaryRaw, second.SummaryRaw))
                                             {
@@ -609,7 +609,7 @@ namespace Renvato.Protocol
                                 {
                                     if (String.Equals(first.ToStateRaw, second.ToStateRaw))
                                     {
-                                        if (String.Equals(first.TriggerRaw, second.TriggerRaw))
+                                        if (String.Equals(first.Mode, second.Mode))
                                         {
                                             if (String.Equals(first.ReasonRaw, second.ReasonRaw))
                                             {
@@ -672,10 +672,10 @@ namespace Renvato.Protocol
             int hash = 0;
             // The cursor collection goes through the F# generic hash, so its contents are hashed
             // rather than its reference.
-            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status.CursorsValue) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status._repeated_Warnings) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + ((status.HasMoreValue ? 1 : 0) + ((hash << 6) + (hash >> 2)));
             int errorTextSeed = -1640531527;
-            string text = status.ErrorTextValue;
+            string text = status.NextCursor;
             int errorTextHash;
             if (text != null)
             {
@@ -687,7 +687,7 @@ namespace Renvato.Protocol
             }
             hash = errorTextSeed + (errorTextHash + ((hash << 6) + (hash >> 2)));
             int stateSeed = -1640531527;
-            text = status.StateValue;
+            text = status.Status;
             int stateHash;
             if (text != null)
             {
@@ -699,7 +699,7 @@ namespace Renvato.Protocol
             }
             hash = stateSeed + (stateHash + ((hash << 6) + (hash >> 2)));
             int sourceNameSeed = -1640531527;
-            text = status.SourceNameValue;
+            text = status.Source;
             int sourceNameHash;
             if (text != null)
             {
@@ -710,7 +710,7 @@ namespace Renvato.Protocol
                 sourceNameHash = 0;
             }
             hash = sourceNameSeed + (sourceNameHash + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, status._unknownFields) + ((hash << 6) + (hash >> 2)));
             return hash;
         }
 
@@ -742,10 +742,10 @@ namespace Renvato.Protocol
             msOption = record.SubjectCpuMsValue;
             result = subjectCpuSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
             int subjectWallSeed = -1640531527;
-            msOption = record.SubjectWallMsValue;
+            msOption = record.ProcessExitMs;
             result = subjectWallSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
             int diskQuiesceSeed = -1640531527;
-            msOption = record.DiskQuiesceMsValue;
+            msOption = record.FirstPresentMs;
             result = diskQuiesceSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
             int cpuQuiesceSeed = -1640531527;
             msOption = record.CpuQuiesceMsValue;
@@ -754,7 +754,7 @@ namespace Renvato.Protocol
             msOption = record.FirstForegroundMsValue;
             result = firstForegroundSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
             int firstResponseSeed = -1640531527;
-            msOption = record.FirstResponseMsValue;
+            msOption = record.ModulesLoadedMs;
             result = firstResponseSeed + (msOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
             int terminalMilestoneSeed = -1640531527;
             string text = record.TerminalMilestoneValue;
@@ -793,7 +793,7 @@ namespace Renvato.Protocol
             }
             result = completenessSeed + (completenessHash + ((result << 6) + (result >> 2)));
             int outcomeSeed = -1640531527;
-            text = record.OutcomeValue;
+            text = record.Quality;
             int outcomeHash;
             if (text != null)
             {
@@ -847,7 +847,7 @@ namespace Renvato.Protocol
             }
             result = artifactPathSeed + (artifactPathHash + ((result << 6) + (result >> 2)));
             int subjectHashSeed = -1640531527;
-            text = record.SubjectHashValue;
+            text = record.ArtifactExt;
             int subjectHashHash;
             if (text != null)
             {
@@ -907,7 +907,7 @@ namespace Renvato.Protocol
             }
             result = subjectNameSeed + (subjectNameHash + ((result << 6) + (result >> 2)));
             int endedAtSeed = -1640531527;
-            text = record.EndedAtValue;
+            text = record.SubjectKind;
             int endedAtHash;
             if (text != null)
             {
@@ -919,7 +919,7 @@ namespace Renvato.Protocol
             }
             result = endedAtSeed + (endedAtHash + ((result << 6) + (result >> 2)));
             int startedAtSeed = -1640531527;
-            text = record.StartedAtValue;
+            text = record.AnchorType;
             int startedAtHash;
             if (text != null)
             {
@@ -931,7 +931,7 @@ namespace Renvato.Protocol
             }
             result = startedAtSeed + (startedAtHash + ((result << 6) + (result >> 2)));
             int operationNameSeed = -1640531527;
-            text = record.OperationNameValue;
+            text = record.OccurredAt;
             int operationNameHash;
             if (text != null)
             {
@@ -943,9 +943,9 @@ namespace Renvato.Protocol
             }
             result = operationNameSeed + (operationNameHash + ((result << 6) + (result >> 2)));
             // The operation kind is hashed by its integral value through the cast.
-            result = -1640531527 + ((int)record.OperationKindValue + ((result << 6) + (result >> 2)));
+            result = -1640531527 + ((int)record.RecordRevision + ((result << 6) + (result >> 2)));
             int recordIdSeed = -1640531527;
-            text = record.RecordIdValue;
+            text = record.Id;
             int recordIdHash;
             if (text != null)
             {
@@ -966,13 +966,13 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool OperationRecordMetricsEqual(OperationRecord first, OperationRecord second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
-            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.DiskQuiesceMsValue;
-            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.DiskQuiesceMsValue;
+            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.FirstPresentMs;
+            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.FirstPresentMs;
             bool result;
             if (firstValue.Equals(secondValue, comparer))
             {
-                firstValue = first.SubjectWallMsValue;
-                secondValue = second.SubjectWallMsValue;
+                firstValue = first.ProcessExitMs;
+                secondValue = second.ProcessExitMs;
                 if (firstValue.Equals(secondValue, comparer))
                 {
                     firstValue = first.SubjectCpuMsValue;
@@ -1036,7 +1036,7 @@ namespace Renvato.Protocol
         internal static bool OperationRecordTimingEqual(OperationRecord first, OperationRecord second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
             bool result;
-            if (String.Equals(first.OutcomeValue, second.OutcomeValue))
+            if (String.Equals(first.Quality, second.Quality))
             {
                 if (String.Equals(first.CompletenessValue, second.CompletenessValue))
                 {
@@ -1044,8 +1044,8 @@ namespace Renvato.Protocol
                     {
                         if (String.Equals(first.TerminalMilestoneValue, second.TerminalMilestoneValue))
                         {
-                            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.FirstResponseMsValue;
-                            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.FirstResponseMsValue;
+                            Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.ModulesLoadedMs;
+                            Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.ModulesLoadedMs;
                             if (firstValue.Equals(secondValue, comparer))
                             {
                                 firstValue = first.FirstForegroundMsValue;
@@ -1108,7 +1108,7 @@ namespace Renvato.Protocol
                 {
                     if (String.Equals(first.SubjectPathValue, second.SubjectPathValue))
                     {
-                        if (String.Equals(first.SubjectHashValue, second.SubjectHashValue))
+                        if (String.Equals(first.ArtifactExt, second.ArtifactExt))
                         {
                             if (String.Equals(first.ArtifactPathValue, second.ArtifactPathValue))
                             {
@@ -1217,7 +1217,7 @@ namespace Renvato.Protocol
             hash = -1640531527 + ((int)attribution.RankValue + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + ((int)attribution.HandleCountValue + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + ((int)attribution.ThreadCountValue + ((hash << 6) + (hash >> 2)));
-            ulong bytes = attribution.BytesValue;
+            ulong bytes = attribution.IoBytes;
             // The 64-bit byte count is folded to 32 bits by XOR-ing its low and high halves. For
             // example, 0x0000000100000002 gives 2 ^ 1 = 3. Values whose halves XOR to the same
             // number collide here.
@@ -1274,7 +1274,7 @@ namespace Renvato.Protocol
             }
             hash = productNameSeed + (productNameHash + ((hash << 6) + (hash >> 2)));
             int publisherSeed = -1640531527;
-            text = attribution.PublisherValue;
+            text = attribution.AttributedPublisher;
             int publisherHash;
             if (text != null)
             {
@@ -1334,26 +1334,26 @@ namespace Renvato.Protocol
         internal static bool OperationAttributionMetricsEqual(OperationAttribution first, OperationAttribution second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
             bool result;
-            if (first.RankValue == second.RankValue)
+            if (first.AttributedNameValue == second.AttributedNameValue)
             {
-                if (String.Equals(first.ReasonValue, second.ReasonValue))
+                if (String.Equals(first.AttributedPublisherValue, second.AttributedPublisherValue))
                 {
-                    if (String.Equals(first.SourceValue, second.SourceValue))
+                    if (String.Equals(first.EvidenceClassValue, second.EvidenceClassValue))
                     {
-                        Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.CpuMsValue;
-                        Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.CpuMsValue;
+                        Microsoft.FSharp.Core.FSharpValueOption<double> firstValue = first.AttributedWaitMsValue;
+                        Microsoft.FSharp.Core.FSharpValueOption<double> secondValue = second.AttributedWaitMsValue;
                         if (firstValue.Equals(secondValue, comparer))
                         {
-                            firstValue = first.WaitMsValue;
-                            secondValue = second.WaitMsValue;
+                            firstValue = first.AttributedWaitWithinDurationMsValue;
+                            secondValue = second.AttributedWaitWithinDurationMsValue;
                             if (firstValue.Equals(secondValue, comparer))
                             {
-                                Microsoft.FSharp.Core.FSharpValueOption<int> firstProcessId = first.ProcessIdValue;
-                                Microsoft.FSharp.Core.FSharpValueOption<int> secondProcessId = second.ProcessIdValue;
+                                Microsoft.FSharp.Core.FSharpValueOption<int> firstProcessId = first.AttributedProcessIdValue;
+                                Microsoft.FSharp.Core.FSharpValueOption<int> secondProcessId = second.AttributedProcessIdValue;
                                 if (firstProcessId.Equals(secondProcessId, comparer))
                                 {
-                                    Microsoft.FSharp.Core.FSharpValueOption<string> firstCreationTime = first.CreationTimeValue;
-                                    Microsoft.FSharp.Core.FSharpValueOption<string> secondCreationTime = second.CreationTimeValue;
+                                    Microsoft.FSharp.Core.FSharpValueOption<string> firstCreationTime = first.AttributedCreationTimeFileTimeValue;
+                                    Microsoft.FSharp.Core.FSharpValueOption<string> secondCreationTime = second.AttributedCreationTimeFileTimeValue;
                                     result = firstCreationTime.Equals(secondCreationTime, comparer);
                                 }
                                 else
@@ -1396,25 +1396,25 @@ namespace Renvato.Protocol
         internal static bool IsSameOperationAttribution(OperationAttribution first, OperationAttribution second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
             bool result;
-            if (String.Equals(first.PublisherValue, second.PublisherValue))
+            if (String.Equals(first.AttributedPublisher, second.AttributedPublisher))
             {
-                if (String.Equals(first.ProductNameValue, second.ProductNameValue))
+                if (String.Equals(first.AttributedKind, second.AttributedKind))
                 {
-                    if (String.Equals(first.VersionValue, second.VersionValue))
+                    if (String.Equals(first.AttributedName, second.AttributedName))
                     {
-                        if (String.Equals(first.CommandLineValue, second.CommandLineValue))
+                        if (String.Equals(first.AttributedPublisher, second.AttributedPublisher))
                         {
-                            if (String.Equals(first.ParentNameValue, second.ParentNameValue))
+                            if (String.Equals(first.EvidenceClass, second.EvidenceClass))
                             {
                                 // Share is compared with ==. If it is floating point, NaN never
                                 // equals NaN here.
-                                if (first.ShareValue == second.ShareValue)
+                                if (first.CpuMs == second.CpuMs)
                                 {
-                                    if (first.BytesValue == second.BytesValue)
+                                    if (first.IoBytes == second.IoBytes)
                                     {
-                                        if (first.ThreadCountValue == second.ThreadCountValue)
+                                        if (first.NetEventCount == second.NetEventCount)
                                         {
-                                            if (first.HandleCountValue == second.HandleCountValue)
+                                            if (first.SpawnCount == second.SpawnCount)
                                             {
                                                 result = OperationAttributionMetricsEqual(first, second, comparer, null);
                                             }

@@ -12,7 +12,7 @@ namespace Renvato.Protocol
     // is exact. The comparison is split across several methods that each hand off to the next. A
     // field added to the message must go into exactly one link, or it is either ignored or
     // compared twice.
-    return (left.EtwEventsValue == right.EtwEventsValue) && (left.EtwLostEventsValue == right.EtwLostEventsValue) && (left.EtwBuffersLostValue == right.EtwBuffersLostValue) && (left.SessionRestartsValue == right.SessionRestartsValue) && (left.StoreRowsValue == right.StoreRowsValue) && (left.StoreBytesValue == right.StoreBytesValue) && (left.StoreWriteMillisecondsValue == right.StoreWriteMillisecondsValue) && (left.ReplyBytesValue == right.ReplyBytesValue) && (left.RequestCountValue == right.RequestCountValue) && (left.LastUpdateTicksValue == right.LastUpdateTicksValue);
+    return (left.EtwEventsValue == right.EtwEventsValue) && (left.EtwEventsLost == right.EtwEventsLost) && (left.ProcessIdentityCount == right.ProcessIdentityCount) && (left.SampleFrameCount == right.SampleFrameCount) && (left.FileAccumulatorCount == right.FileAccumulatorCount) && (left.NetworkAccumulatorCount == right.NetworkAccumulatorCount) && (left.GpuInstanceCount == right.GpuInstanceCount) && (left.MetadataEntryCount == right.MetadataEntryCount) && (left.MetadataBytes == right.MetadataBytes) && (left.Evictions == right.Evictions);
     }
 
     internal static bool MonitoringHealthCounterEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
@@ -20,7 +20,7 @@ namespace Renvato.Protocol
     // The repeated counter lists go through F# equality with ER semantics. Elements are compared
     // in order, so the same counters in another order are unequal, and NaN inside an element stays
     // equal to NaN.
-    return (left.GcCollectionCountValue == right.GcCollectionCountValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.CollectorCountersValue, right.CollectorCountersValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.ErrorCountersValue, right.ErrorCountersValue)) && (left.GcHeapBytesValue == right.GcHeapBytesValue) && (left.ThreadCountValue == right.ThreadCountValue) && (left.UptimeSecondsValue == right.UptimeSecondsValue) && (left.SampleCountValue == right.SampleCountValue) && (left.ErrorCountValue == right.ErrorCountValue) && (left.WarningCountValue == right.WarningCountValue) && (DefaultFactories.MonitoringHealthTailEquals(left, right, null));
+    return (left.GcCollectionCountValue == right.GcCollectionCountValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.EtwEventsByType, right.EtwEventsByType)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.HealthCounter>>(left.EtwEventsLostByType, right.EtwEventsLostByType)) && (left.DiscardedIdentities == right.DiscardedIdentities) && (left.OperationRecords == right.OperationRecords) && (left.OperationWindowsOpened == right.OperationWindowsOpened) && (left.OperationWindowsSkipped == right.OperationWindowsSkipped) && (left.OperationEventsDropped == right.OperationEventsDropped) && (left.FilterCallbacks == right.FilterCallbacks) && (DefaultFactories.MonitoringHealthTailEquals(left, right, null));
     }
 
     internal static bool MonitoringHealthRateEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
@@ -28,14 +28,14 @@ namespace Renvato.Protocol
     // Durations here are doubles compared with Equals, not ==, so two missing readings stored as
     // NaN count as equal. With == a NaN never equals itself, and a health record holding a missing
     // timing would never equal even itself.
-    return (left.MetricsSnapshotMillisecondsValue.Equals(right.MetricsSnapshotMillisecondsValue)) && (left.MetadataEnrichmentMillisecondsValue.Equals(right.MetadataEnrichmentMillisecondsValue)) && (left.EventQueryMillisecondsValue.Equals(right.EventQueryMillisecondsValue)) && (left.CollectionMillisecondsValue.Equals(right.CollectionMillisecondsValue)) && (DefaultFactories.MonitoringHealthCounterEquals(left, right, null));
+    return (left.MetricsSnapshotMillisecondsValue.Equals(right.MetricsSnapshotMillisecondsValue)) && (left.MetadataEnrichmentMillisecondsValue.Equals(right.MetadataEnrichmentMillisecondsValue)) && (left.EventQueryMillisecondsValue.Equals(right.EventQueryMillisecondsValue)) && (left.SerializationMilliseconds.Equals(right.SerializationMilliseconds)) && (DefaultFactories.MonitoringHealthCounterEquals(left, right, null));
     }
 
     internal static bool MonitoringHealthMetricEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
     {
     // CPU percent is a double compared with Equals, so NaN equals NaN. The remaining byte, handle
     // and frame counts are integers compared with ==.
-    return (left.ServiceCpuPercentValue.Equals(right.ServiceCpuPercentValue)) && (left.ServiceWorkingSetBytesValue == right.ServiceWorkingSetBytesValue) && (left.ServicePrivateBytesValue == right.ServicePrivateBytesValue) && (left.ServiceHandleCountValue == right.ServiceHandleCountValue) && (left.IconEntryCountValue == right.IconEntryCountValue) && (left.IconBytesValue == right.IconBytesValue) && (left.ProcessedFramesValue == right.ProcessedFramesValue) && (left.DroppedFramesValue == right.DroppedFramesValue) && (left.EffectiveRetentionSecondsValue == right.EffectiveRetentionSecondsValue) && (DefaultFactories.MonitoringHealthRateEquals(left, right, null));
+    return (left.ServiceCpuPercentValue.Equals(right.ServiceCpuPercentValue)) && (left.ServiceWorkingSetBytesValue == right.ServiceWorkingSetBytesValue) && (left.ServiceManagedHeapBytes == right.ServiceManagedHeapBytes) && (left.ServiceHandleCountValue == right.ServiceHandleCountValue) && (left.IconEntryCountValue == right.IconEntryCountValue) && (left.DiscardedEvents == right.DiscardedEvents) && (left.DiscardedBytes == right.DiscardedBytes) && (left.DroppedFramesValue == right.DroppedFramesValue) && (left.EffectiveRetentionSecondsValue == right.EffectiveRetentionSecondsValue) && (DefaultFactories.MonitoringHealthRateEquals(left, right, null));
     }
 
     internal static bool MonitoringHealthEquals(global::BraveBex.MonitoringHealth left, global::BraveBex.MonitoringHealth right, global::Microsoft.FSharp.Core.Unit unit)
@@ -43,7 +43,7 @@ namespace Renvato.Protocol
     // This is the entry point for MonitoringHealth. It checks the integer counts first, then hands
     // off to the metric, rate, counter and tail links. Any false short-circuits the rest. Neither
     // argument is checked for null, so both must be non-null.
-    return (left.ProcessIdentityCountValue == right.ProcessIdentityCountValue) && (left.ProcessInstanceCountValue == right.ProcessInstanceCountValue) && (left.FileAccumulatorCountValue == right.FileAccumulatorCountValue) && (left.OperationCountValue == right.OperationCountValue) && (left.AttributionCountValue == right.AttributionCountValue) && (left.MetadataEntryCountValue == right.MetadataEntryCountValue) && (left.MetadataBytesValue == right.MetadataBytesValue) && (left.EvictionsValue == right.EvictionsValue) && (left.CacheEntryCountValue == right.CacheEntryCountValue) && (DefaultFactories.MonitoringHealthMetricEquals(left, right, null));
+    return (left.ProcessIdentityCountValue == right.ProcessIdentityCountValue) && (left.SampleFrameCount == right.SampleFrameCount) && (left.FileAccumulatorCountValue == right.FileAccumulatorCountValue) && (left.NetworkAccumulatorCount == right.NetworkAccumulatorCount) && (left.GpuInstanceCount == right.GpuInstanceCount) && (left.MetadataEntryCountValue == right.MetadataEntryCountValue) && (left.MetadataBytesValue == right.MetadataBytesValue) && (left.EvictionsValue == right.EvictionsValue) && (left.CollectionGaps == right.CollectionGaps) && (DefaultFactories.MonitoringHealthMetricEquals(left, right, null));
     }
 
     internal static bool ProcessMetricsQualityEquals(global::BraveBex.ProcessMetricsQuality left, global::BraveBex.ProcessMetricsQuality right, global::Microsoft.FSharp.Core.Unit unit)
@@ -59,7 +59,7 @@ namespace Renvato.Protocol
     // Health is a value option. ValueNone equals only ValueNone, and two ValueSome values are
     // compared field by field through MonitoringHealth equality. Unknown fields count here as
     // well, so a reply from a newer peer with extra fields never equals a local one.
-    return (right != null) && (object.Equals(left.UnknownFields, right.UnknownFields)) && (left.RunningFlag == right.RunningFlag) && (object.Equals(left.StatusText, right.StatusText)) && (left.UptimeSeconds == right.UptimeSeconds) && (left.CollectionIntervalSeconds == right.CollectionIntervalSeconds) && (left.RetentionSeconds == right.RetentionSeconds) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CollectorStatus>>(left.Collectors, right.Collectors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MonitoringHealth>>(left.Health, right.Health)) && (left.WarmFlag == right.WarmFlag);
+    return (right != null) && (object.Equals(left.UnknownFieldsValue, right.UnknownFieldsValue)) && (left.RunningFlag == right.RunningFlag) && (object.Equals(left.StatusText, right.StatusText)) && (left.State == right.State) && (left.CollectionIntervalSeconds == right.CollectionIntervalSeconds) && (left.RetentionSeconds == right.RetentionSeconds) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CollectorStatus>>(left.Collectors, right.Collectors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MonitoringHealth>>(left.Health, right.Health)) && (left.WarmFlag == right.WarmFlag);
     }
 
     internal static bool SensorReplyTailEquals(global::BraveBex.SensorReply left, global::BraveBex.SensorReply right, global::Microsoft.FSharp.Core.Unit unit)
@@ -67,14 +67,14 @@ namespace Renvato.Protocol
     // Temperature, power and utilization are doubles compared with Equals, so a sensor that
     // reports NaN for a missing value still matches. Fan speed and memory used are compared
     // exactly with ==.
-    return (left.GpuTemperatureValue.Equals(right.GpuTemperatureValue)) && (left.GpuPowerValue.Equals(right.GpuPowerValue)) && (left.GpuFanSpeedValue == right.GpuFanSpeedValue) && (left.MemoryUsedValue == right.MemoryUsedValue) && (left.GpuUtilizationValue.Equals(right.GpuUtilizationValue));
+    return (left.GpuTemp.Equals(right.GpuTemp)) && (left.GpuPowerValue.Equals(right.GpuPowerValue)) && (left.GpuUsage == right.GpuUsage) && (left.BatteryDesignCapacity == right.BatteryDesignCapacity) && (left.BatteryFullCapacity.Equals(right.BatteryFullCapacity));
     }
 
     internal static bool SensorReplyEquals2(global::BraveBex.SensorReply left, global::BraveBex.SensorReply right, global::Microsoft.FSharp.Core.Unit unit)
     {
     // The CPU readings are checked first, then the GPU and memory tail. Every floating reading
     // uses Equals so that missing values stored as NaN compare equal.
-    return (left.CpuTemperatureValue.Equals(right.CpuTemperatureValue)) && (left.CpuPowerValue.Equals(right.CpuPowerValue)) && (left.CpuUtilizationValue.Equals(right.CpuUtilizationValue)) && (left.CpuClockValue.Equals(right.CpuClockValue)) && (DefaultFactories.SensorReplyTailEquals(left, right, null));
+    return (left.CpuTemp.Equals(right.CpuTemp)) && (left.CpuPowerValue.Equals(right.CpuPowerValue)) && (left.CpuUsage.Equals(right.CpuUsage)) && (left.GpuTemp.Equals(right.GpuTemp)) && (DefaultFactories.SensorReplyTailEquals(left, right, null));
     }
 
     internal static bool DeviceReplyEquals(global::BraveBex.DeviceReply left, global::BraveBex.DeviceReply right, global::Microsoft.FSharp.Core.Unit unit)
@@ -89,7 +89,7 @@ namespace Renvato.Protocol
     // Hardware lists are compared in order. The same processors or memory modules listed in a
     // different order make the replies unequal, so a producer must keep the enumeration order
     // stable for repeated snapshots to compare equal.
-    return (right != null) && (object.Equals(left.UnknownFields, right.UnknownFields)) && (object.Equals(left.serialNumberText, right.serialNumberText)) && (object.Equals(left.manufacturerText, right.manufacturerText)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessorInfo>>(left.Processors, right.Processors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.GraphicsInfo>>(left.GraphicsAdapters, right.GraphicsAdapters)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.MemoryModuleInfo>>(left.MemoryModules, right.MemoryModules)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.StorageSmartData>>(left.StorageDevices, right.StorageDevices)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MemoryTimingInfo>>(left.MemoryTiming, right.MemoryTiming)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.SPDModuleInfo>>(left.SpdModules, right.SpdModules));
+    return (right != null) && (object.Equals(left.unknownFieldSet, right.unknownFieldSet)) && (object.Equals(left.serialNumberText, right.serialNumberText)) && (object.Equals(left.smbiosUuidText, right.smbiosUuidText)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessorInfo>>(left.Processors, right.Processors)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.GraphicsInfo>>(left.graphicsList, right.graphicsList)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.MemoryModuleInfo>>(left.MemoryModules, right.MemoryModules)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.StorageSmartData>>(left.storageList, right.storageList)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.MemoryTimingInfo>>(left.memoryTimingsValue, right.memoryTimingsValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.SPDModuleInfo>>(left.SpdModules, right.SpdModules));
     }
 
     internal static bool MemoryTimingInfoEquals(global::BraveBex.MemoryTimingInfo left, global::BraveBex.MemoryTimingInfo right, global::Microsoft.FSharp.Core.Unit unit)
@@ -102,14 +102,14 @@ namespace Renvato.Protocol
 
     internal static bool MemoryProfileTailEquals(global::BraveBex.MemoryProfile left, global::BraveBex.MemoryProfile right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    return (left.RpCycles.Equals(right.RpCycles)) && (left.TrasCycles.Equals(right.TrasCycles)) && (left.TrcCycles.Equals(right.TrcCycles)) && (left.VoltageValue.Equals(right.VoltageValue)) && (left.XmpFlag == right.XmpFlag);
+    return (left.TRP.Equals(right.TRP)) && (left.TrasCycles.Equals(right.TrasCycles)) && (left.TrcCycles.Equals(right.TrcCycles)) && (left.VoltageValue.Equals(right.VoltageValue)) && (left.Revision == right.Revision);
     }
 
     internal static bool MemoryProfileEquals2(global::BraveBex.MemoryProfile left, global::BraveBex.MemoryProfile right, global::Microsoft.FSharp.Core.Unit unit)
     {
     // The profile index and type are checked before the cycle counts, which are floating values
     // compared with Equals for NaN equality. The chain then continues into the tail helper.
-    return (left.ProfileIndex == right.ProfileIndex) && (left.ProfileType == right.ProfileType) && (left.FrequencyMhz.Equals(right.FrequencyMhz)) && (left.CasCycles.Equals(right.CasCycles)) && (left.RcdCycles.Equals(right.RcdCycles)) && (DefaultFactories.MemoryProfileTailEquals(left, right, null));
+    return (left.ProfileIndex == right.ProfileIndex) && (left.ProfileType == right.ProfileType) && (left.Frequency.Equals(right.Frequency)) && (left.CasCycles.Equals(right.CasCycles)) && (left.RcdCycles.Equals(right.RcdCycles)) && (DefaultFactories.MemoryProfileTailEquals(left, right, null));
     }
 
     internal static bool StorageSmartDataEquals2(global::BraveBex.StorageSmartData left, global::BraveBex.StorageSmartData right, global::Microsoft.FSharp.Core.Unit unit)
@@ -117,7 +117,7 @@ namespace Renvato.Protocol
     // Temperature uses Equals so that an unreadable drive temperature stored as NaN matches.
     // Strings go through object.Equals, which treats two nulls as equal and a null against a
     // string as unequal.
-    return (left.TemperatureValue.Equals(right.TemperatureValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.ModelText, right.ModelText)) && (object.Equals(left.SerialText, right.SerialText)) && (object.Equals(left.FirmwareText, right.FirmwareText)) && (object.Equals(left.InterfaceText, right.InterfaceText)) && (left.PowerOnHoursValue == right.PowerOnHoursValue) && (object.Equals(left.HealthText, right.HealthText)) && (object.Equals(left.DeviceIdText, right.DeviceIdText));
+    return (left.LifeValue.Equals(right.LifeValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.FirmwareRevValue, right.FirmwareRevValue)) && (object.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue)) && (object.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue)) && (left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue));
     }
 
     internal static bool DeviceSensorsEquals(global::BraveBex.DeviceSensors left, global::BraveBex.DeviceSensors right, global::Microsoft.FSharp.Core.Unit unit)
@@ -125,14 +125,14 @@ namespace Renvato.Protocol
     // Every sensor group is a repeated field compared in order and element by element. The same
     // readings in a different order make the snapshots unequal. Index, kind and timestamp are
     // compared first, so mismatched samples fail before any list is walked.
-    return (left.DeviceIndex == right.DeviceIndex) && (left.DeviceKind == right.DeviceKind) && (left.TimestampValue == right.TimestampValue) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.TemperatureSensor>>(left.Temperatures, right.Temperatures)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerSensor>>(left.Powers, right.Powers)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.UtilizationSensor>>(left.Utilizations, right.Utilizations)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.VoltageSensor>>(left.Voltages, right.Voltages)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.FanSensor>>(left.Fans, right.Fans)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ClockSensor>>(left.Clocks, right.Clocks)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PerfLimiterSensor>>(left.PerfLimiters, right.PerfLimiters));
+    return (left.DeviceClass == right.DeviceClass) && (left.VendorId == right.VendorId) && (left.DeviceId == right.DeviceId) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.TemperatureSensor>>(left.Temperatures, right.Temperatures)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerSensor>>(left.Power, right.Power)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.UtilizationSensor>>(left.Utilization, right.Utilization)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.VoltageSensor>>(left.Voltage, right.Voltage)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.FanSensor>>(left.Fans, right.Fans)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ClockSensor>>(left.Clocks, right.Clocks)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PerfLimiterSensor>>(left.PerfLimiters, right.PerfLimiters));
     }
 
     internal static bool TemperatureSensorEquals(global::BraveBex.TemperatureSensor left, global::BraveBex.TemperatureSensor right, global::Microsoft.FSharp.Core.Unit unit)
     {
     // The reading and its min and max are compared with Equals, so a missing bound stored as NaN
     // still matches. The unit label is compared as a string, and a null label equals only null.
-    return (left.ReadingValue.Equals(right.ReadingValue)) && (left.MinReading.Equals(right.MinReading)) && (left.MaxReading.Equals(right.MaxReading)) && (object.Equals(left.UnitLabel, right.UnitLabel)) && (left.SensorKind == right.SensorKind);
+    return (left.Value.Equals(right.Value)) && (left.MinValue.Equals(right.MinValue)) && (left.MaxValue.Equals(right.MaxValue)) && (object.Equals(left.Unit, right.Unit)) && (left.Type == right.Type);
     }
 
     internal static bool PowerSensorEquals(global::BraveBex.PowerSensor left, global::BraveBex.PowerSensor right, global::Microsoft.FSharp.Core.Unit unit)
@@ -145,7 +145,7 @@ namespace Renvato.Protocol
     // This follows the same rule as the other sensor checks: the value and its limits use
     // NaN-tolerant Equals, the unit uses a null-aware string comparison, and the kind is compared
     // exactly.
-    return (left.SensorValue.Equals(right.SensorValue)) && (left.SensorMinValue.Equals(right.SensorMinValue)) && (left.SensorMaxValue.Equals(right.SensorMaxValue)) && (object.Equals(left.SensorUnit, right.SensorUnit)) && (left.SensorKind == right.SensorKind);
+    return (left.SensorValue.Equals(right.SensorValue)) && (left.SensorMinValue.Equals(right.SensorMinValue)) && (left.SensorMaxValue.Equals(right.SensorMaxValue)) && (object.Equals(left.Unit, right.Unit)) && (left.SensorKind == right.SensorKind);
     }
 
     internal static bool VoltageSensorEquals(global::BraveBex.VoltageSensor left, global::BraveBex.VoltageSensor right, global::Microsoft.FSharp.Core.Unit unit)
@@ -155,7 +155,7 @@ namespace Renvato.Protocol
 
     internal static bool FanSensorEquals(global::BraveBex.FanSensor left, global::BraveBex.FanSensor right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    return (left.CurrentValue.Equals(right.CurrentValue)) && (left.MinLimit.Equals(right.MinLimit)) && (left.MaxLimit.Equals(right.MaxLimit)) && (object.Equals(left.UnitText, right.UnitText)) && (left.SensorKind == right.SensorKind);
+    return (left.Value.Equals(right.Value)) && (left.MinLimit.Equals(right.MinLimit)) && (left.MaxLimit.Equals(right.MaxLimit)) && (object.Equals(left.Unit, right.Unit)) && (left.SensorKind == right.SensorKind);
     }
 
     internal static bool ClockSensorEquals(global::BraveBex.ClockSensor left, global::BraveBex.ClockSensor right, global::Microsoft.FSharp.Core.Unit unit)
@@ -173,14 +173,14 @@ namespace Renvato.Protocol
     // Epochs are strings compared with object.Equals. The sequence numbers and include flags are
     // compared exactly, so two requests that differ only in a resume position are different
     // requests.
-    return (left.WindowSeconds == right.WindowSeconds) && (object.Equals(left.ProcessFilter, right.ProcessFilter)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetadataOptions>>(left.MetadataOptions, right.MetadataOptions)) && (left.IncludeEvents == right.IncludeEvents) && (object.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch)) && (left.ProcessInstanceSequence == right.ProcessInstanceSequence) && (left.IncludeProcessInstances == right.IncludeProcessInstances) && (object.Equals(left.OperationEpoch, right.OperationEpoch)) && (left.OperationSequence == right.OperationSequence) && (left.IncludeOperations == right.IncludeOperations);
+    return (left.TimeWindowSeconds == right.TimeWindowSeconds) && (object.Equals(left.SinceTimestamp, right.SinceTimestamp)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetadataOptions>>(left.MetadataOptions, right.MetadataOptions)) && (left.EventInclusion == right.EventInclusion) && (object.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch)) && (left.ProcessInstanceSequence == right.ProcessInstanceSequence) && (left.IncludeProcessInstances == right.IncludeProcessInstances) && (object.Equals(left.OperationEpoch, right.OperationEpoch)) && (left.OperationSequence == right.OperationSequence) && (left.IncludeOperations == right.IncludeOperations);
     }
 
     internal static bool ProcessMetricsReplyCoreEquals(global::BraveBex.ProcessMetricsReply left, global::BraveBex.ProcessMetricsReply right, global::Microsoft.FSharp.Core.Unit unit)
     {
     // The operation lists are compared in order. Device input delay is a double compared with
     // Equals so that a missing delay stored as NaN matches. The sample count is compared exactly.
-    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationRecord>>(left.OperationRecordItems, right.OperationRecordItems)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationAttribution>>(left.OperationAttributionItems, right.OperationAttributionItems)) && (object.Equals(left.OperationEpochText, right.OperationEpochText)) && (left.OperationSequenceValue == right.OperationSequenceValue) && (left.OperationResetFlag == right.OperationResetFlag) && (left.OperationGapFlag == right.OperationGapFlag) && (left.DeviceInputDelay.Equals(right.DeviceInputDelay)) && (left.DeviceInputSampleCount == right.DeviceInputSampleCount);
+    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationRecord>>(left.OperationRecordItems, right.OperationRecordItems)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationAttribution>>(left.OperationAttributionItems, right.OperationAttributionItems)) && (object.Equals(left.OperationEpochText, right.OperationEpochText)) && (left.OperationSequenceValue == right.OperationSequenceValue) && (left.OperationResetFlag == right.OperationResetFlag) && (left.OperationGapFlag == right.OperationGapFlag) && (left.DeviceInputDelay.Equals(right.DeviceInputDelay)) && (left.ProcessorCountValue == right.ProcessorCountValue);
     }
 
     internal static bool ProcessMetricsReplyEquals(global::BraveBex.ProcessMetricsReply left, global::BraveBex.ProcessMetricsReply right, global::Microsoft.FSharp.Core.Unit unit)

@@ -31,11 +31,14 @@ namespace Renvato.Protocol
         internal static FieldCodec<global::BraveBex.EventLogPosition> CrashReportRequestRepeatedPositionsCodec => EventLogPositionCodec2.Value;
         internal static FieldCodec<global::BraveBex.EventLogPosition> EventLogRequestRepeatedPositionsCodec => EventLogPositionCodec.Value;
         internal static FieldCodec<global::BraveBex.EventLogs> EventLogReplyRepeatedEventsCodec => EventLogsCodec.Value;
+        internal static FieldCodec<global::BraveBex.EventLogs> ProcessMetricsReplyRepeatedEventsCodec => EventLogsCodec2.Value;
         internal static FieldCodec<global::BraveBex.FanSensor> DeviceSensorsRepeatedFansCodec => FanSensorFieldCodec.Value;
         internal static FieldCodec<global::BraveBex.GraphicsInfo> SystemInfoReplyRepeatedGraphicsCodec => GraphicsInfoListCodec.Value;
         internal static FieldCodec<global::BraveBex.MemoryModuleInfo> SystemInfoReplyRepeatedMemoryModulesCodec => MemoryModuleInfoListCodec.Value;
         internal static FieldCodec<global::BraveBex.MemoryProfile> SPDModuleInfoRepeatedProfilesCodec => MemoryProfileFieldCodec.Value;
         internal static FieldCodec<global::BraveBex.NetworkFilterEntry> NetworkFiltersReplyRepeatedEntriesCodec => NetworkFilterEntryListCodec.Value;
+        internal static FieldCodec<global::BraveBex.OperationAttribution> ProcessMetricsReplyRepeatedOperationAttributionsCodec => OperationAttributionCodec.Value;
+        internal static FieldCodec<global::BraveBex.OperationRecord> ProcessMetricsReplyRepeatedOperationRecordsCodec => OperationRecordCodec.Value;
         internal static FieldCodec<global::BraveBex.PerfLimiterSensor> DeviceSensorsRepeatedPerfLimitersCodec => PerfLimiterSensorFieldCodec.Value;
         internal static FieldCodec<global::BraveBex.PowerSensor> DeviceSensorsRepeatedPowerCodec => PowerSensorFieldCodec.Value;
         internal static FieldCodec<global::BraveBex.PowerTransition> PowerTransitionReplyTransitionsCodec => PowerTransitionCodec.Value;
@@ -43,6 +46,8 @@ namespace Renvato.Protocol
         internal static FieldCodec<global::BraveBex.PowerTransitionCursor> PowerTransitionRequestRepeatedCursorsCodec => PowerTransitionCursorCodec.Value;
         internal static FieldCodec<global::BraveBex.PowerTransitionPhase> PowerTransitionRepeatedPhasesCodec => PowerTransitionPhaseCodec.Value;
         internal static FieldCodec<global::BraveBex.PowerTransitionSourceStatus> PowerTransitionReplySourcesCodec => PowerTransitionSourceStatusCodec.Value;
+        internal static FieldCodec<global::BraveBex.ProcessInstance> ProcessMetricsReplyRepeatedProcessInstancesCodec => ProcessInstanceCodec.Value;
+        internal static FieldCodec<global::BraveBex.ProcessMetrics> ProcessMetricsReplyRepeatedProcessesCodec => ProcessMetricsCodec.Value;
         internal static FieldCodec<global::BraveBex.ProcessorInfo> SystemInfoReplyRepeatedProcessorsCodec => ProcessorInfoListCodec.Value;
         internal static FieldCodec<global::BraveBex.SPDModuleInfo> SystemInfoReplyRepeatedSpdModulesCodec => SpdModuleInfoListCodec.Value;
         internal static FieldCodec<global::BraveBex.SoftwareInfo> RepeatedInstalledSoftwareCodec => SoftwareInfoCodec.Value;
@@ -55,12 +60,12 @@ namespace Renvato.Protocol
         internal static FieldCodec<string> PowerTransitionRepeatedWarningsCodec => StringCodec2.Value;
         internal static FieldCodec<string> PowerTransitionSourceStatusWarningsCodec => TextCodec.Value;
         internal static FieldCodec<string> ProcessMetricsQualityRepeatedMissingCollectorsCodec => ProcessMetricsNamesCodec.Value;
-        internal static Lazy<FieldCodec<global::BraveBex.ClockSensor>> min { get; } = new Lazy<FieldCodec<global::BraveBex.ClockSensor>>(() => FieldCodec.ForMessage<global::BraveBex.ClockSensor>(74u, mke.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.ClockSensor>> min { get; } = new Lazy<FieldCodec<global::BraveBex.ClockSensor>>(() => FieldCodec.ForMessage<global::BraveBex.ClockSensor>(74u, ClockSensorParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.CollectorStatus>> collectorStatusCodec { get; } = new Lazy<FieldCodec<global::BraveBex.CollectorStatus>>(() => FieldCodec.ForMessage<global::BraveBex.CollectorStatus>(50u, CollectorStatusParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.CoreInfo>> coreInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.CoreInfo>>(() => FieldCodec.ForMessage<global::BraveBex.CoreInfo>(34u, CoreInfoParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.CrashFrame>> CrashFrameCodec { get; } = new Lazy<FieldCodec<global::BraveBex.CrashFrame>>(() => FieldCodec.ForMessage<global::BraveBex.CrashFrame>(170u, CrashFrameParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.CrashReport>> CrashReportCodec { get; } = new Lazy<FieldCodec<global::BraveBex.CrashReport>>(() => FieldCodec.ForMessage<global::BraveBex.CrashReport>(10u, CrashReportParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.DeviceSensors>> mhv { get; } = new Lazy<FieldCodec<global::BraveBex.DeviceSensors>>(() => FieldCodec.ForMessage<global::BraveBex.DeviceSensors>(10u, mhx.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.DeviceSensors>> mhv { get; } = new Lazy<FieldCodec<global::BraveBex.DeviceSensors>>(() => FieldCodec.ForMessage<global::BraveBex.DeviceSensors>(10u, DeviceSensorsParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.DriverInfo>> driverInfoCodec { get; } = new Lazy<FieldCodec<global::BraveBex.DriverInfo>>(() => FieldCodec.ForMessage<global::BraveBex.DriverInfo>(10u, DriverInfoParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.EventLogChannelStatus>> EventLogChannelStatusCodec2 { get; } = new Lazy<FieldCodec<global::BraveBex.EventLogChannelStatus>>(() => FieldCodec.ForMessage<global::BraveBex.EventLogChannelStatus>(18u, EventLogChannelStatusParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.EventLogChannelStatus>> eventLogChannelStatusCodec { get; } = new Lazy<FieldCodec<global::BraveBex.EventLogChannelStatus>>(() => FieldCodec.ForMessage<global::BraveBex.EventLogChannelStatus>(18u, EventLogChannelStatusParser.Value), true);
@@ -68,17 +73,17 @@ namespace Renvato.Protocol
         internal static Lazy<FieldCodec<global::BraveBex.EventLogPosition>> eventLogPositionCodec { get; } = new Lazy<FieldCodec<global::BraveBex.EventLogPosition>>(() => FieldCodec.ForMessage<global::BraveBex.EventLogPosition>(10u, EventLogPositionParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.EventLogs>> eventLogsCodec { get; } = new Lazy<FieldCodec<global::BraveBex.EventLogs>>(() => FieldCodec.ForMessage<global::BraveBex.EventLogs>(10u, EventLogsParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.EventLogs>> eventLogsCodec2 { get; } = new Lazy<FieldCodec<global::BraveBex.EventLogs>>(() => FieldCodec.ForMessage<global::BraveBex.EventLogs>(18u, EventLogsParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.FanSensor>> mim { get; } = new Lazy<FieldCodec<global::BraveBex.FanSensor>>(() => FieldCodec.ForMessage<global::BraveBex.FanSensor>(66u, mjw.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.FanSensor>> mim { get; } = new Lazy<FieldCodec<global::BraveBex.FanSensor>>(() => FieldCodec.ForMessage<global::BraveBex.FanSensor>(66u, FanSensorParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.GraphicsInfo>> graphicsInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.GraphicsInfo>>(() => FieldCodec.ForMessage<global::BraveBex.GraphicsInfo>(34u, GraphicsInfoParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.HealthCounter>> healthCounterCodec { get; } = new Lazy<FieldCodec<global::BraveBex.HealthCounter>>(() => FieldCodec.ForMessage<global::BraveBex.HealthCounter>(210u, HealthCounterParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.HealthCounter>> healthCounterListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.HealthCounter>>(() => FieldCodec.ForMessage<global::BraveBex.HealthCounter>(218u, HealthCounterParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.MemoryModuleInfo>> memoryModuleInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.MemoryModuleInfo>>(() => FieldCodec.ForMessage<global::BraveBex.MemoryModuleInfo>(42u, mfo.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.MemoryProfile>> mha { get; } = new Lazy<FieldCodec<global::BraveBex.MemoryProfile>>(() => FieldCodec.ForMessage<global::BraveBex.MemoryProfile>(50u, mgh.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.MemoryModuleInfo>> memoryModuleInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.MemoryModuleInfo>>(() => FieldCodec.ForMessage<global::BraveBex.MemoryModuleInfo>(42u, MemoryModuleInfoParser.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.MemoryProfile>> mha { get; } = new Lazy<FieldCodec<global::BraveBex.MemoryProfile>>(() => FieldCodec.ForMessage<global::BraveBex.MemoryProfile>(50u, MemoryProfileParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.NetworkFilterEntry>> networkFilterEntryListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.NetworkFilterEntry>>(() => FieldCodec.ForMessage<global::BraveBex.NetworkFilterEntry>(10u, NetworkFilterEntryParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.OperationAttribution>> operationAttributionCodec { get; } = new Lazy<FieldCodec<global::BraveBex.OperationAttribution>>(() => FieldCodec.ForMessage<global::BraveBex.OperationAttribution>(82u, OperationAttributionParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.OperationRecord>> operationRecordCodec { get; } = new Lazy<FieldCodec<global::BraveBex.OperationRecord>>(() => FieldCodec.ForMessage<global::BraveBex.OperationRecord>(74u, OperationRecordParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.PerfLimiterSensor>> mio { get; } = new Lazy<FieldCodec<global::BraveBex.PerfLimiterSensor>>(() => FieldCodec.ForMessage<global::BraveBex.PerfLimiterSensor>(82u, mkm.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.PowerSensor>> mij { get; } = new Lazy<FieldCodec<global::BraveBex.PowerSensor>>(() => FieldCodec.ForMessage<global::BraveBex.PowerSensor>(42u, miy.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.PerfLimiterSensor>> mio { get; } = new Lazy<FieldCodec<global::BraveBex.PerfLimiterSensor>>(() => FieldCodec.ForMessage<global::BraveBex.PerfLimiterSensor>(82u, PerfLimiterSensorParser.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.PowerSensor>> mij { get; } = new Lazy<FieldCodec<global::BraveBex.PowerSensor>>(() => FieldCodec.ForMessage<global::BraveBex.PowerSensor>(42u, PowerSensorParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.PowerTransition>> PowerTransitionCodec { get; } = new Lazy<FieldCodec<global::BraveBex.PowerTransition>>(() => FieldCodec.ForMessage<global::BraveBex.PowerTransition>(10u, PowerTransitionParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.PowerTransitionContributor>> PowerTransitionContributorCodec { get; } = new Lazy<FieldCodec<global::BraveBex.PowerTransitionContributor>>(() => FieldCodec.ForMessage<global::BraveBex.PowerTransitionContributor>(242u, PowerTransitionContributorParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.PowerTransitionCursor>> PowerTransitionCursorCodec { get; } = new Lazy<FieldCodec<global::BraveBex.PowerTransitionCursor>>(() => FieldCodec.ForMessage<global::BraveBex.PowerTransitionCursor>(10u, PowerTransitionCursorParser.Value), true);
@@ -87,12 +92,12 @@ namespace Renvato.Protocol
         internal static Lazy<FieldCodec<global::BraveBex.ProcessInstance>> processInstanceCodec { get; } = new Lazy<FieldCodec<global::BraveBex.ProcessInstance>>(() => FieldCodec.ForMessage<global::BraveBex.ProcessInstance>(34u, ProcessInstanceParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.ProcessMetrics>> processMetricsCodec { get; } = new Lazy<FieldCodec<global::BraveBex.ProcessMetrics>>(() => FieldCodec.ForMessage<global::BraveBex.ProcessMetrics>(10u, ProcessMetricsParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.ProcessorInfo>> processorInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.ProcessorInfo>>(() => FieldCodec.ForMessage<global::BraveBex.ProcessorInfo>(26u, ProcessorInfoParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.SPDModuleInfo>> spdModuleInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.SPDModuleInfo>>(() => FieldCodec.ForMessage<global::BraveBex.SPDModuleInfo>(66u, mgt.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.SPDModuleInfo>> spdModuleInfoListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.SPDModuleInfo>>(() => FieldCodec.ForMessage<global::BraveBex.SPDModuleInfo>(66u, SPDModuleInfoParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.SoftwareInfo>> softwareInfoCodec { get; } = new Lazy<FieldCodec<global::BraveBex.SoftwareInfo>>(() => FieldCodec.ForMessage<global::BraveBex.SoftwareInfo>(10u, SoftwareInfoParser.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.StorageSmartData>> storageSmartDataListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.StorageSmartData>>(() => FieldCodec.ForMessage<global::BraveBex.StorageSmartData>(50u, mhc.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.TemperatureSensor>> mii { get; } = new Lazy<FieldCodec<global::BraveBex.TemperatureSensor>>(() => FieldCodec.ForMessage<global::BraveBex.TemperatureSensor>(34u, miq.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.UtilizationSensor>> mik { get; } = new Lazy<FieldCodec<global::BraveBex.UtilizationSensor>>(() => FieldCodec.ForMessage<global::BraveBex.UtilizationSensor>(50u, mjg.Value), true);
-        internal static Lazy<FieldCodec<global::BraveBex.VoltageSensor>> mil { get; } = new Lazy<FieldCodec<global::BraveBex.VoltageSensor>>(() => FieldCodec.ForMessage<global::BraveBex.VoltageSensor>(58u, mjo.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.StorageSmartData>> storageSmartDataListCodec { get; } = new Lazy<FieldCodec<global::BraveBex.StorageSmartData>>(() => FieldCodec.ForMessage<global::BraveBex.StorageSmartData>(50u, StorageSmartDataParser.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.TemperatureSensor>> mii { get; } = new Lazy<FieldCodec<global::BraveBex.TemperatureSensor>>(() => FieldCodec.ForMessage<global::BraveBex.TemperatureSensor>(34u, TemperatureSensorParser.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.UtilizationSensor>> mik { get; } = new Lazy<FieldCodec<global::BraveBex.UtilizationSensor>>(() => FieldCodec.ForMessage<global::BraveBex.UtilizationSensor>(50u, UtilizationSensorParser.Value), true);
+        internal static Lazy<FieldCodec<global::BraveBex.VoltageSensor>> mil { get; } = new Lazy<FieldCodec<global::BraveBex.VoltageSensor>>(() => FieldCodec.ForMessage<global::BraveBex.VoltageSensor>(58u, VoltageSensorParser.Value), true);
         internal static Lazy<FieldCodec<global::BraveBex.WarrantyEntitlement>> WarrantyEntitlementCodec { get; } = new Lazy<FieldCodec<global::BraveBex.WarrantyEntitlement>>(() => FieldCodec.ForMessage<global::BraveBex.WarrantyEntitlement>(50u, WarrantyEntitlementParser.Value), true);
         internal static Lazy<FieldCodec<int>> deviceFlagsCodec { get; } = new Lazy<FieldCodec<int>>(() => FieldCodec.ForInt32(26u), true);
         internal static Lazy<FieldCodec<int>> deviceIdsCodec { get; } = new Lazy<FieldCodec<int>>(() => FieldCodec.ForInt32(18u), true);
@@ -134,7 +139,7 @@ namespace Renvato.Protocol
         internal static Lazy<MessageParser<global::BraveBex.MemoryTimingInfo>> mfx { get; } = new Lazy<MessageParser<global::BraveBex.MemoryTimingInfo>>(() => new MessageParser<global::BraveBex.MemoryTimingInfo>(() => global::BraveBex.MemoryTimingInfoModule.empty()), true);
         internal static Lazy<MessageParser<global::BraveBex.MetricsManagerConfigRequest>> metricsManagerConfigRequestParser { get; } = new Lazy<MessageParser<global::BraveBex.MetricsManagerConfigRequest>>(() => new MessageParser<global::BraveBex.MetricsManagerConfigRequest>(() => new global::BraveBex.MetricsManagerConfigRequest(null, default(int), default(int))), true);
         internal static Lazy<MessageParser<global::BraveBex.MetricsManagerStatusReply>> metricsManagerStatusReplyParser { get; } = new Lazy<MessageParser<global::BraveBex.MetricsManagerStatusReply>>(() => new MessageParser<global::BraveBex.MetricsManagerStatusReply>(() => global::BraveBex.MetricsManagerStatusReplyModule.empty()), true);
-        internal static Lazy<MessageParser<global::BraveBex.MonitoringHealth>> monitoringHealthParser { get; } = new Lazy<MessageParser<global::BraveBex.MonitoringHealth>>(() => new MessageParser<global::BraveBex.MonitoringHealth>(() => new global::BraveBex.MonitoringHealth(null, default(long), default(long), default(int), default(int), default(int), default(int), default(int), default(int), default(long), default(long), default(long), default(double), default(long), default(long), default(long), default(int), default(long), default(long), default(long), default(int), default(double), default(double), default(double), default(double), default(long), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long))), true);
+        internal static Lazy<MessageParser<global::BraveBex.MonitoringHealth>> monitoringHealthParser { get; } = new Lazy<MessageParser<global::BraveBex.MonitoringHealth>>(() => new MessageParser<global::BraveBex.MonitoringHealth>(() => global::BraveBex.MonitoringHealthModule.empty()), true);
         internal static Lazy<MessageParser<global::BraveBex.NetworkFilterEntry>> networkFilterEntryParser { get; } = new Lazy<MessageParser<global::BraveBex.NetworkFilterEntry>>(() => new MessageParser<global::BraveBex.NetworkFilterEntry>(() => global::BraveBex.NetworkFilterEntryModule.empty()), true);
         internal static Lazy<MessageParser<global::BraveBex.NetworkFiltersReply>> networkFiltersReplyParser { get; } = new Lazy<MessageParser<global::BraveBex.NetworkFiltersReply>>(() => new MessageParser<global::BraveBex.NetworkFiltersReply>(() => global::BraveBex.NetworkFiltersReplyModule.empty()), true);
         internal static Lazy<MessageParser<global::BraveBex.OperationAttribution>> OperationAttributionParser { get; } = new Lazy<MessageParser<global::BraveBex.OperationAttribution>>(() => new MessageParser<global::BraveBex.OperationAttribution>(() => global::BraveBex.OperationAttributionModule.empty()), true);
@@ -181,6 +186,7 @@ namespace Renvato.Protocol
         internal static Lazy<global::BraveBex.CollectorStatus> collectorStatusDefault { get; } = new Lazy<global::BraveBex.CollectorStatus>(() => new global::BraveBex.CollectorStatus(null, string.Empty, default(global::BraveBex.CollectorState), default(bool), default(long), default(long), default(long), default(long), default(long), default(long), string.Empty, string.Empty, default(long), default(long), string.Empty), true);
         internal static Lazy<global::BraveBex.CoreInfo> coreInfoDefault { get; } = new Lazy<global::BraveBex.CoreInfo>(() => new global::BraveBex.CoreInfo(null, default(int), default(int), default(int)), true);
         internal static Lazy<global::BraveBex.CrashCaptureStatusReply> CrashCaptureStatusReplyDefault { get; } = new Lazy<global::BraveBex.CrashCaptureStatusReply>(() => global::BraveBex.CrashCaptureStatusReplyModule.empty(), true);
+        internal static Lazy<global::BraveBex.CrashCaptureStatusRequest> CrashCaptureStatusRequestDefaultLazy { get; } = new Lazy<global::BraveBex.CrashCaptureStatusRequest>(() => global::BraveBex.CrashCaptureStatusRequestModule.empty(), true);
         internal static Lazy<global::BraveBex.CrashFrame> CrashFrameDefault { get; } = new Lazy<global::BraveBex.CrashFrame>(() => global::BraveBex.CrashFrameModule.empty(), true);
         internal static Lazy<global::BraveBex.CrashReport> CrashReportDefault { get; } = new Lazy<global::BraveBex.CrashReport>(() => global::BraveBex.CrashReportModule.empty(), true);
         internal static Lazy<global::BraveBex.CrashReportReply> CrashReportReplyDefault { get; } = new Lazy<global::BraveBex.CrashReportReply>(() => global::BraveBex.CrashReportReplyModule.empty(), true);
@@ -204,7 +210,7 @@ namespace Renvato.Protocol
         internal static Lazy<global::BraveBex.MemoryTimingInfo> mfw { get; } = new Lazy<global::BraveBex.MemoryTimingInfo>(() => global::BraveBex.MemoryTimingInfoModule.empty(), true);
         internal static Lazy<global::BraveBex.MetricsManagerConfigRequest> metricsManagerConfigRequestDefault { get; } = new Lazy<global::BraveBex.MetricsManagerConfigRequest>(() => new global::BraveBex.MetricsManagerConfigRequest(null, default(int), default(int)), true);
         internal static Lazy<global::BraveBex.MetricsManagerStatusReply> metricsManagerStatusReplyDefault { get; } = new Lazy<global::BraveBex.MetricsManagerStatusReply>(() => global::BraveBex.MetricsManagerStatusReplyModule.empty(), true);
-        internal static Lazy<global::BraveBex.MonitoringHealth> monitoringHealthDefault { get; } = new Lazy<global::BraveBex.MonitoringHealth>(() => new global::BraveBex.MonitoringHealth(null, default(long), default(long), default(int), default(int), default(int), default(int), default(int), default(int), default(long), default(long), default(long), default(double), default(long), default(long), default(long), default(int), default(long), default(long), default(long), default(int), default(double), default(double), default(double), default(double), default(long), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), new global::Google.Protobuf.Collections.RepeatedField<HealthCounter>(), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long), default(long)), true);
+        internal static Lazy<global::BraveBex.MonitoringHealth> monitoringHealthDefault { get; } = new Lazy<global::BraveBex.MonitoringHealth>(() => global::BraveBex.MonitoringHealthModule.empty(), true);
         internal static Lazy<global::BraveBex.NetworkFilterEntry> networkFilterEntryDefault { get; } = new Lazy<global::BraveBex.NetworkFilterEntry>(() => global::BraveBex.NetworkFilterEntryModule.empty(), true);
         internal static Lazy<global::BraveBex.NetworkFiltersReply> networkFiltersReplyDefault { get; } = new Lazy<global::BraveBex.NetworkFiltersReply>(() => global::BraveBex.NetworkFiltersReplyModule.empty(), true);
         internal static Lazy<global::BraveBex.OperationAttribution> OperationAttributionMessage { get; } = new Lazy<global::BraveBex.OperationAttribution>(() => global::BraveBex.OperationAttributionModule.empty(), true);
@@ -241,6 +247,7 @@ namespace Renvato.Protocol
         internal static Lazy<global::BraveBex.TracertError> TracertErrorDefault { get; } = new Lazy<global::BraveBex.TracertError>(() => global::BraveBex.TracertErrorModule.empty(), true);
         internal static Lazy<global::BraveBex.TracertRequest> TracertRequestDefault { get; } = new Lazy<global::BraveBex.TracertRequest>(() => global::BraveBex.TracertRequestModule.empty(), true);
         internal static Lazy<global::BraveBex.TracertRoundResult> TracertRoundResultDefault { get; } = new Lazy<global::BraveBex.TracertRoundResult>(() => global::BraveBex.TracertRoundResultModule.empty(), true);
+        internal static Lazy<global::BraveBex.TracertUpdate> TracertUpdateDefaultLazy { get; } = new Lazy<global::BraveBex.TracertUpdate>(() => global::BraveBex.TracertUpdateModule.empty(), true);
         internal static Lazy<global::BraveBex.UtilizationSensor> mjf { get; } = new Lazy<global::BraveBex.UtilizationSensor>(() => global::BraveBex.UtilizationSensorModule.empty(), true);
         internal static Lazy<global::BraveBex.VoltageSensor> mjn { get; } = new Lazy<global::BraveBex.VoltageSensor>(() => global::BraveBex.VoltageSensorModule.empty(), true);
         internal static Lazy<global::BraveBex.WarrantyEntitlement> WarrantyEntitlementDefault { get; } = new Lazy<global::BraveBex.WarrantyEntitlement>(() => global::BraveBex.WarrantyEntitlementModule.empty(), true);
@@ -628,7 +635,7 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.CrashReport> oly() { return CrashReportParser.Value; }
         internal static MessageParser<global::BraveBex.CrashReportReply> CreateCrashReportReplyParser() { return CrashReportReplyParser.Value; }
         internal static MessageParser<global::BraveBex.CrashReportRequest> CreateCrashReportRequestParser() { return CrashReportRequestParser.Value; }
-        internal static MessageParser<global::BraveBex.DeviceSensors> NewDeviceSensorsParser() { return mhx.Value; }
+        internal static MessageParser<global::BraveBex.DeviceSensors> NewDeviceSensorsParser() { return DeviceSensorsParser.Value; }
         internal static MessageParser<global::BraveBex.EventLogChannelStatus> GetEventLogChannelStatusParser() { return EventLogChannelStatusParser.Value; }
         internal static MessageParser<global::BraveBex.EventLogReply> GetEventLogReplyParser() { return EventLogReplyParser.Value; }
         internal static MessageParser<global::BraveBex.EventLogRequest> CreateEventLogRequestParser() { return EventLogRequestParser.Value; }
@@ -636,13 +643,13 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.HealthCounter> okb() { return HealthCounterParser.Value; }
         internal static MessageParser<global::BraveBex.InstalledDriversReply> CreateInstalledDriversReplyParser() { return InstalledDriversReplyParser.Value; }
         internal static MessageParser<global::BraveBex.InstalledSoftwareReply> CreateInstalledSoftwareReplyParser() { return InstalledSoftwareReplyParser.Value; }
-        internal static MessageParser<global::BraveBex.MemoryModuleInfo> NewMemoryModuleInfoParser() { return mfo.Value; }
-        internal static MessageParser<global::BraveBex.MemoryProfile> okr() { return mgh.Value; }
-        internal static MessageParser<global::BraveBex.MemoryTimingInfo> okq() { return mfx.Value; }
+        internal static MessageParser<global::BraveBex.MemoryModuleInfo> NewMemoryModuleInfoParser() { return MemoryModuleInfoParser.Value; }
+        internal static MessageParser<global::BraveBex.MemoryProfile> okr() { return MemoryProfileParser.Value; }
+        internal static MessageParser<global::BraveBex.MemoryTimingInfo> okq() { return MemoryTimingInfoParser.Value; }
         internal static MessageParser<global::BraveBex.MonitoringHealth> okc() { return MonitoringHealthParser.Value; }
         internal static MessageParser<global::BraveBex.OperationAttribution> CreateOperationAttributionParser() { return OperationAttributionParser.Value; }
         internal static MessageParser<global::BraveBex.OperationRecord> CreateOperationRecordParser() { return OperationRecordParser.Value; }
-        internal static MessageParser<global::BraveBex.PowerSensor> NewPowerSensorParser() { return miy.Value; }
+        internal static MessageParser<global::BraveBex.PowerSensor> NewPowerSensorParser() { return PowerSensorParser.Value; }
         internal static MessageParser<global::BraveBex.PowerTransitionCaptureStatusReply> CreatePowerTransitionCaptureStatusReplyParser() { return PowerTransitionCaptureStatusParser.Value; }
         internal static MessageParser<global::BraveBex.PowerTransitionCaptureStatusReply> PowerTransitionCaptureStatusReplyParser => PowerTransitionCaptureStatusParser.Value;
         internal static MessageParser<global::BraveBex.PowerTransitionReply> CreatePowerTransitionReplyParser() { return PowerTransitionReplyParser.Value; }
@@ -650,18 +657,18 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.PowerTransitionSourceStatus> CreatePowerTransitionSourceStatusParser() { return PowerTransitionSourceStatusParser.Value; }
         internal static MessageParser<global::BraveBex.ProcessMetricsQuality> okd() { return ProcessMetricsQualityParser.Value; }
         internal static MessageParser<global::BraveBex.ProcessorInfo> NewProcessorInfoParser() { return ProcessorInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.SPDModuleInfo> oks() { return mgt.Value; }
-        internal static MessageParser<global::BraveBex.SensorDataReply> oku() { return mht.Value; }
+        internal static MessageParser<global::BraveBex.SPDModuleInfo> oks() { return SPDModuleInfoParser.Value; }
+        internal static MessageParser<global::BraveBex.SensorDataReply> oku() { return SensorDataReplyParser.Value; }
         internal static MessageParser<global::BraveBex.ServiceStatusReply> nyo => ServiceStatusReplyParser.Value;
         internal static MessageParser<global::BraveBex.SetCrashCaptureRequest> obx => SetCrashCaptureRequestParser.Value;
         internal static MessageParser<global::BraveBex.SetPowerTransitionCaptureRequest> CreateSetPowerTransitionCaptureRequestParser() { return SetPowerTransitionCaptureRequestParser.Value; }
         internal static MessageParser<global::BraveBex.SoftwareInfo> CreateSoftwareInfoParser() { return SoftwareInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.StorageSmartData> okt() { return mhc.Value; }
+        internal static MessageParser<global::BraveBex.StorageSmartData> okt() { return StorageSmartDataParser.Value; }
         internal static MessageParser<global::BraveBex.SystemInfoReply> NewSystemInfoReplyParser() { return SystemInfoReplyParser.Value; }
-        internal static MessageParser<global::BraveBex.TemperatureSensor> NewTemperatureSensorParser() { return miq.Value; }
-        internal static MessageParser<global::BraveBex.UtilizationSensor> NewUtilizationSensorParser() { return mjg.Value; }
-        internal static MessageParser<global::BraveBex.VoltageSensor> NewVoltageSensorParser() { return mjo.Value; }
-        internal static global::BraveBex.ClockSensor ClockSensorDefaultValue => mkd.Value;
+        internal static MessageParser<global::BraveBex.TemperatureSensor> NewTemperatureSensorParser() { return TemperatureSensorParser.Value; }
+        internal static MessageParser<global::BraveBex.UtilizationSensor> NewUtilizationSensorParser() { return UtilizationSensorParser.Value; }
+        internal static MessageParser<global::BraveBex.VoltageSensor> NewVoltageSensorParser() { return VoltageSensorParser.Value; }
+        internal static global::BraveBex.ClockSensor ClockSensorDefaultValue => ClockSensorLazy.Value;
         internal static global::BraveBex.CollectorStatus CollectorStatusDefaultValue => CollectorStatusDefault.Value;
         internal static global::BraveBex.CoreInfo CoreInfoDefaultValue => CoreInfoDefault.Value;
         internal static global::BraveBex.CrashCaptureStatusReply CrashCaptureStatusReplyDefaultValue => CrashCaptureStatusReplyDefault.Value;
@@ -671,23 +678,25 @@ namespace Renvato.Protocol
         internal static global::BraveBex.CrashReportReply CrashReportReplyDefaultValue => CrashReportReplyDefault.Value;
         internal static global::BraveBex.CrashReportRequest CrashReportRequestDefaultValue => CrashReportRequestDefault.Value;
         internal static global::BraveBex.DeviceReply DeviceReplyDefaultValue => DeviceReplyDefault.Value;
-        internal static global::BraveBex.DeviceSensors DeviceSensorsDefaultValue => mhw.Value;
+        internal static global::BraveBex.DeviceSensors DeviceSensorsDefaultValue => DeviceSensorsLazy.Value;
         internal static global::BraveBex.DriverInfo DriverInfoDefault => DriverInfo.Value;
         internal static global::BraveBex.EventLogChannelStatus EventLogChannelStatusDefaultValue => EventLogChannelStatusDefault.Value;
         internal static global::BraveBex.EventLogPosition EventLogPositionDefaultValue => EventLogPositionDefault.Value;
         internal static global::BraveBex.EventLogReply EventLogReplyDefaultValue => EventLogReplyDefault.Value;
         internal static global::BraveBex.EventLogRequest EventLogRequestDefaultValue => EventLogRequestDefault.Value;
+        internal static global::BraveBex.FanSensor FanSensorDefault => FanSensorLazy.Value;
         internal static global::BraveBex.GraphicsInfo DefaultInstanceOfGraphicsInfo => GraphicsInfoDefault.Value;
         internal static global::BraveBex.HealthCounter DefaultInstanceOfHealthCounter => HealthCounterDefault.Value;
         internal static global::BraveBex.InstalledDriversReply InstalledDriversReplyDefault => InstalledDriversReply.Value;
         internal static global::BraveBex.InstalledSoftwareReply InstalledSoftwareReplyDefault => InstalledSoftwareReply.Value;
-        internal static global::BraveBex.MemoryProfile MemoryProfileDefault => mgg.Value;
-        internal static global::BraveBex.MemoryTimingInfo MemoryTimingInfoDefaultValue => mfw.Value;
+        internal static global::BraveBex.MemoryModuleInfo MemoryModuleInfoDefault => MemoryModuleInfoLazy.Value;
+        internal static global::BraveBex.MemoryProfile MemoryProfileDefault => MemoryProfileLazy.Value;
+        internal static global::BraveBex.MemoryTimingInfo MemoryTimingInfoDefaultValue => MemoryTimingInfoLazy.Value;
         internal static global::BraveBex.NetworkFiltersReply NetworkFiltersReplyDefaultValue => NetworkFiltersReplyDefault.Value;
         internal static global::BraveBex.OperationAttribution OperationAttributionDefaultValue => OperationAttributionMessage.Value;
         internal static global::BraveBex.OperationRecord OperationRecordDefaultValue => OperationRecordMessage.Value;
-        internal static global::BraveBex.PerfLimiterSensor PerfLimiterSensorDefault => mkl.Value;
-        internal static global::BraveBex.PowerSensor PowerSensorDefaultValue => mix.Value;
+        internal static global::BraveBex.PerfLimiterSensor PerfLimiterSensorDefault => PerfLimiterSensorLazy.Value;
+        internal static global::BraveBex.PowerSensor PowerSensorDefaultValue => PowerSensorLazy.Value;
         internal static global::BraveBex.PowerTransition PowerTransitionDefaultValue => PowerTransitionMessage.Value;
         internal static global::BraveBex.PowerTransitionCaptureStatusReply PowerTransitionCaptureStatusReplyDefault => PowerTransitionCaptureStatusMessage.Value;
         internal static global::BraveBex.PowerTransitionContributor PowerTransitionContributorDefault => PowerTransitionContributorMessage.Value;
@@ -699,22 +708,24 @@ namespace Renvato.Protocol
         internal static global::BraveBex.ProcessMetadataOptions ProcessMetadataOptionsDefaultValue => ProcessMetadataOptionsDefault.Value;
         internal static global::BraveBex.ProcessMetrics ProcessMetricsDefaultValue => ProcessMetrics.Value;
         internal static global::BraveBex.ProcessMetricsQuality ProcessMetricsQualityDefaultValue => ProcessMetricsQualityDefault.Value;
+        internal static global::BraveBex.ProcessMetricsReply ProcessMetricsReplyDefaultValue => ProcessMetricsReply.Value;
         internal static global::BraveBex.ProcessorInfo ProcessorInfoDefaultValue => ProcessorInfoDefault.Value;
-        internal static global::BraveBex.SPDModuleInfo SPDModuleInfoDefaultValue => mgs.Value;
+        internal static global::BraveBex.SPDModuleInfo SPDModuleInfoDefaultValue => SPDModuleInfoLazy.Value;
         internal static global::BraveBex.SecurityPolicyReply SecurityPolicyReplyDefaultValue => SecurityPolicyReplyDefault.Value;
-        internal static global::BraveBex.SensorDataReply SensorDataReplyDefaultValue => mhs.Value;
+        internal static global::BraveBex.SensorDataReply SensorDataReplyDefaultValue => SensorDataReplyLazy.Value;
         internal static global::BraveBex.SensorReply SensorReplyDefaultValue => SensorReplyDefault.Value;
         internal static global::BraveBex.ServiceStatusReply nyn => ServiceStatusReplyDefault.Value;
         internal static global::BraveBex.SetCrashCaptureRequest obw => SetCrashCaptureRequestMessage.Value;
         internal static global::BraveBex.SetPowerTransitionCaptureRequest SetPowerTransitionCaptureRequestDefaultValue => SetPowerTransitionCaptureRequestMessage.Value;
         internal static global::BraveBex.SoftwareInfo SoftwareInfoDefaultValue => SoftwareInfo.Value;
-        internal static global::BraveBex.StorageSmartData StorageSmartDataDefaultValue => mhb.Value;
+        internal static global::BraveBex.StorageSmartData StorageSmartDataDefaultValue => StorageSmartDataLazy.Value;
         internal static global::BraveBex.SystemInfoReply SystemInfoReplyDefaultValue => SystemInfoReplyDefault.Value;
-        internal static global::BraveBex.TemperatureSensor TemperatureSensorDefaultValue => mip.Value;
+        internal static global::BraveBex.TemperatureSensor TemperatureSensorDefaultValue => TemperatureSensorLazy.Value;
         internal static global::BraveBex.TracertComplete TracertCompleteDefaultValue => TracertCompleteDefault.Value;
         internal static global::BraveBex.TracertRoundResult TracertRoundResultDefaultValue => TracertRoundResultDefault.Value;
-        internal static global::BraveBex.UtilizationSensor UtilizationSensorDefault => mjf.Value;
-        internal static global::BraveBex.VoltageSensor VoltageSensorDefault => mjn.Value;
+        internal static global::BraveBex.TracertUpdate TracertUpdateDefaultValue => TracertUpdateDefaultLazy.Value;
+        internal static global::BraveBex.UtilizationSensor UtilizationSensorDefault => UtilizationSensorLazy.Value;
+        internal static global::BraveBex.VoltageSensor VoltageSensorDefault => VoltageSensorLazy.Value;
         internal static global::BraveBex.WarrantyEntitlement WarrantyEntitlementDefaultValue => WarrantyEntitlementDefault.Value;
         internal static global::BraveBex.WarrantyInfoReply WarrantyInfoReplyDefaultValue => WarrantyInfoReplyDefault.Value;
         internal static int ClockSensorMaxValueFieldNumber => 4;
@@ -855,6 +866,12 @@ namespace Renvato.Protocol
         internal static int EventLogRequestInitialSinceTimestampFieldNumber => 4;
         internal static int EventLogRequestMaxEventsPerLogFieldNumber => 2;
         internal static int EventLogRequestPositionsFieldNumber => 1;
+        internal static int FanSensorMaxValueFieldNumber => 4;
+        internal static int FanSensorMinValueFieldNumber => 3;
+        internal static int FanSensorNameFieldNumber => 1;
+        internal static int FanSensorTypeFieldNumber => 6;
+        internal static int FanSensorUnitFieldNumber => 5;
+        internal static int FanSensorValueFieldNumber => 2;
         internal static int GraphicsInfoAdapterIndexFieldNumber => 3;
         internal static int GraphicsInfoDeviceIdFieldNumber => 5;
         internal static int GraphicsInfoMemorySizeFieldNumber => 2;
@@ -864,6 +881,13 @@ namespace Renvato.Protocol
         internal static int HealthCounterValueFieldNumber => 2;
         internal static int InstalledDriversFieldNumber => 1;
         internal static int InstalledSoftwareFieldNumber => 1;
+        internal static int MemoryModuleInfoDataWidthFieldNumber => 6;
+        internal static int MemoryModuleInfoDesignationFieldNumber => 1;
+        internal static int MemoryModuleInfoModuleIndexFieldNumber => 7;
+        internal static int MemoryModuleInfoSizeFieldNumber => 3;
+        internal static int MemoryModuleInfoSpeedFieldNumber => 4;
+        internal static int MemoryModuleInfoTotalWidthFieldNumber => 5;
+        internal static int MemoryModuleInfoTypeFieldNumber => 2;
         internal static int MemoryProfileCasLatencyField => 4;
         internal static int MemoryProfileFrequencyField => 3;
         internal static int MemoryProfileProfileIndexField => 2;
@@ -1057,6 +1081,22 @@ namespace Renvato.Protocol
         internal static int ProcessMetricsQualityStateFieldNumber => 1;
         internal static int ProcessMetricsQualityStoreTruncatedFieldNumber => 7;
         internal static int ProcessMetricsQualityWarmingUpFieldNumber => 2;
+        internal static int ProcessMetricsReplyDeviceUserInputDelayMsFieldNumber => 15;
+        internal static int ProcessMetricsReplyEventsFieldNumber => 2;
+        internal static int ProcessMetricsReplyOperationAttributionsFieldNumber => 10;
+        internal static int ProcessMetricsReplyOperationCursorResetFieldNumber => 13;
+        internal static int ProcessMetricsReplyOperationGapFieldNumber => 14;
+        internal static int ProcessMetricsReplyOperationNextSequenceFieldNumber => 12;
+        internal static int ProcessMetricsReplyOperationRecordsFieldNumber => 9;
+        internal static int ProcessMetricsReplyOperationStreamEpochFieldNumber => 11;
+        internal static int ProcessMetricsReplyProcessInstanceCursorResetFieldNumber => 7;
+        internal static int ProcessMetricsReplyProcessInstanceGapFieldNumber => 8;
+        internal static int ProcessMetricsReplyProcessInstanceNextSequenceFieldNumber => 6;
+        internal static int ProcessMetricsReplyProcessInstanceStreamEpochFieldNumber => 5;
+        internal static int ProcessMetricsReplyProcessInstancesFieldNumber => 4;
+        internal static int ProcessMetricsReplyProcessesFieldNumber => 1;
+        internal static int ProcessMetricsReplyProcessorCountFieldNumber => 16;
+        internal static int ProcessMetricsReplyQualityFieldNumber => 3;
         internal static int ProcessMetricsStartTimeFieldNumber => 11;
         internal static int ProcessMetricsThreadSecondsFieldNumber => 29;
         internal static int ProcessMetricsUncollectedMetricsFieldNumber => 35;
@@ -1102,6 +1142,9 @@ namespace Renvato.Protocol
         internal static int TemperatureSensorValueFieldNumber => 2;
         internal static int TracertCompleteSuccessFieldNumber => 1;
         internal static int TracertRoundResultJsonFieldNumber => 1;
+        internal static int TracertUpdateCompleteFieldNumber => 3;
+        internal static int TracertUpdateErrorFieldNumber => 2;
+        internal static int TracertUpdateRoundResultFieldNumber => 1;
         internal static int UtilizationSensorMaxValueFieldNumber => 4;
         internal static int UtilizationSensorMinValueFieldNumber => 3;
         internal static int UtilizationSensorNameFieldNumber => 1;
@@ -1130,29 +1173,29 @@ namespace Renvato.Protocol
         internal static FieldCodec<int> ProcessMetricsProcessIdsCodec => Int32Codec.Value;
         internal static FieldCodec<string> ProcessMetricsUncollectedMetricsCodec => StringCodec.Value;
         internal static Lazy<FileDescriptor> DescriptorBackingField => DescriptorHolder.Value;
-        internal static None GetSystemInfoDefinition => GetSystemInfoMethod.Value;
-        internal static None GetSensorDataDefinition => GetSensorDataMethod.Value;
-        internal static None GetServiceStatusDefinition => GetServiceStatusMethod.Value;
-        internal static None GetProcessMetricsDefinition => GetProcessMetricsMethod.Value;
-        internal static None GetInstalledSoftwareDefinition => GetInstalledSoftwareMethod.Value;
-        internal static None GetInstalledDriversDefinition => GetInstalledDriversMethod.Value;
-        internal static None GetWarrantyInfoDefinition => GetWarrantyInfoMethod.Value;
-        internal static None StartMetricsManagerDefinition => MetricsManagerStatusQueryMethod.Value;
-        internal static None StartMetricsManagerConfiguredDefinition => SetMetricsManagerConfigMethod.Value;
-        internal static None StopMetricsManagerDefinition => MetricsManagerStatusPollMethod.Value;
-        internal static None GetMetricsManagerStatusDefinition => GetMetricsManagerStatusMethod.Value;
-        internal static None GetEventLogsDefinition => EventLogMethod.Value;
-        internal static None GetCrashReportsDefinition => CrashReportMethod.Value;
-        internal static None GetCrashCaptureStatusDefinition => GetCrashCaptureStatusMethod.Value;
-        internal static None SetCrashCaptureDefinition => SetCrashCaptureMethod.Value;
-        internal static None GetDevicesDefinition => GetDeviceMethod.Value;
-        internal static None GetSensorsDefinition => GetSensorMethod.Value;
-        internal static None RunTracertDefinition => TracertMethod.Value;
-        internal static None EnumerateNetworkFiltersDefinition => GetNetworkFiltersMethod.Value;
-        internal static None ExportSecurityPolicyDefinition => GetSecurityPolicyMethod.Value;
-        internal static None GetPowerTransitionsDefinition => PowerTransitionMethod.Value;
-        internal static None GetPowerTransitionCaptureStatusDefinition => GetPowerTransitionCaptureStatusMethod.Value;
-        internal static None SetPowerTransitionCaptureDefinition => SetPowerTransitionCaptureMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.SystemInfoReply> GetSystemInfoDefinition => GetSystemInfoMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.SensorDataReply> GetSensorDataDefinition => GetSensorDataMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.ServiceStatusReply> GetServiceStatusDefinition => GetServiceStatusMethod.Value;
+        internal static Method<global::BraveBex.ProcessMetricsRequest,global::BraveBex.ProcessMetricsReply> GetProcessMetricsDefinition => GetProcessMetricsMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.InstalledSoftwareReply> GetInstalledSoftwareDefinition => GetInstalledSoftwareMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.InstalledDriversReply> GetInstalledDriversDefinition => GetInstalledDriversMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.WarrantyInfoReply> GetWarrantyInfoDefinition => GetWarrantyInfoMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.MetricsManagerStatusReply> StartMetricsManagerDefinition => MetricsManagerStatusQueryMethod.Value;
+        internal static Method<global::BraveBex.MetricsManagerConfigRequest,global::BraveBex.MetricsManagerStatusReply> StartMetricsManagerConfiguredDefinition => SetMetricsManagerConfigMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.MetricsManagerStatusReply> StopMetricsManagerDefinition => MetricsManagerStatusPollMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.MetricsManagerStatusReply> GetMetricsManagerStatusDefinition => GetMetricsManagerStatusMethod.Value;
+        internal static Method<global::BraveBex.EventLogRequest,global::BraveBex.EventLogReply> GetEventLogsDefinition => EventLogMethod.Value;
+        internal static Method<global::BraveBex.CrashReportRequest,global::BraveBex.CrashReportReply> GetCrashReportsDefinition => CrashReportMethod.Value;
+        internal static Method<global::BraveBex.CrashCaptureStatusRequest,global::BraveBex.CrashCaptureStatusReply> GetCrashCaptureStatusDefinition => GetCrashCaptureStatusMethod.Value;
+        internal static Method<global::BraveBex.SetCrashCaptureRequest,global::BraveBex.CrashCaptureStatusReply> SetCrashCaptureDefinition => SetCrashCaptureMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.DeviceReply> GetDevicesDefinition => GetDeviceMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.SensorReply> GetSensorsDefinition => GetSensorMethod.Value;
+        internal static Method<global::BraveBex.TracertRequest,global::BraveBex.TracertUpdate> RunTracertDefinition => TracertMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.NetworkFiltersReply> EnumerateNetworkFiltersDefinition => GetNetworkFiltersMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.SecurityPolicyReply> ExportSecurityPolicyDefinition => GetSecurityPolicyMethod.Value;
+        internal static Method<global::BraveBex.PowerTransitionRequest,global::BraveBex.PowerTransitionReply> GetPowerTransitionsDefinition => PowerTransitionMethod.Value;
+        internal static Method<global::BraveBex.Empty,global::BraveBex.PowerTransitionCaptureStatusReply> GetPowerTransitionCaptureStatusDefinition => GetPowerTransitionCaptureStatusMethod.Value;
+        internal static Method<global::BraveBex.SetPowerTransitionCaptureRequest,global::BraveBex.PowerTransitionCaptureStatusReply> SetPowerTransitionCaptureDefinition => SetPowerTransitionCaptureMethod.Value;
         internal static string ServiceName => CachedStringValue.Value;
         internal static ServiceDescriptor ServiceDescriptor => DescriptorLazy.Value;
         internal static Lazy<Marshaller<global::BraveBex.SensorReply>> _sensorReplyMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.SensorReply>>(() => Marshallers.Create<global::BraveBex.SensorReply>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.SensorReply>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.SensorReply>(context, SensorReplyParser.Value)), true);
@@ -1208,8 +1251,25 @@ namespace Renvato.Protocol
         internal static Lazy<Marshaller<global::BraveBex.ProcessMetricsReply>> _processMetricsReplyMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.ProcessMetricsReply>>(() => Marshallers.Create<global::BraveBex.ProcessMetricsReply>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.ProcessMetricsReply>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.ProcessMetricsReply>(context, ProcessMetricsReplyParser.Value)), true);
         internal static Lazy<Marshaller<global::BraveBex.ProcessMetricsRequest>> _processMetricsRequestMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.ProcessMetricsRequest>>(() => Marshallers.Create<global::BraveBex.ProcessMetricsRequest>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.ProcessMetricsRequest>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.ProcessMetricsRequest>(context, ProcessMetricsRequestParser.Value)), true);
         internal static Lazy<Marshaller<global::BraveBex.SecurityPolicyReply>> _securityPolicyReplyMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.SecurityPolicyReply>>(() => Marshallers.Create<global::BraveBex.SecurityPolicyReply>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.SecurityPolicyReply>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.SecurityPolicyReply>(context, SecurityPolicyReplyParser.Value)), true);
-        internal static Lazy<Marshaller<global::BraveBex.SensorDataReply>> _sensorDataReplyMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.SensorDataReply>>(() => Marshallers.Create<global::BraveBex.SensorDataReply>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.SensorDataReply>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.SensorDataReply>(context, mht.Value)), true);
+        internal static Lazy<Marshaller<global::BraveBex.SensorDataReply>> _sensorDataReplyMarshaller { get; } = new Lazy<Marshaller<global::BraveBex.SensorDataReply>>(() => Marshallers.Create<global::BraveBex.SensorDataReply>(RenvatoRpc.__Helper_SerializeMessage<global::BraveBex.SensorDataReply>, context => RenvatoRpc.__Helper_DeserializeMessage<global::BraveBex.SensorDataReply>(context, SensorDataReplyParser.Value)), true);
         internal static Lazy<Lazy<FileDescriptor>> descriptorHolder { get; } = new Lazy<Lazy<FileDescriptor>>(GetFileDescriptorLazy, true);
+
+        // The rest of two partial closures whose Invoke no file held.
+        internal sealed partial class SixProviderA
+        {
+            public override int Invoke(fsc::Unit unit)
+            {
+                return 6;
+            }
+        }
+
+        internal sealed partial class DriverInfoDefaultFactory
+        {
+            public override global::BraveBex.DriverInfo Invoke(fsc::Unit unit)
+            {
+                return global::BraveBex.DriverInfoModule.empty();
+            }
+        }
 
         internal sealed partial class DescriptorBuilder
         {

@@ -50,9 +50,9 @@ namespace Renvato.Protocol
         /// reading was zero or never taken. Every sensor list starts empty and is owned by the
         /// returned instance alone.
         /// </summary>
-        internal static DeviceSensors NewDeviceSensors()
+        internal static global::BraveBex.DeviceSensors NewDeviceSensors()
         {
-            return new DeviceSensors(null, 0, 0, 0,
+            return new global::BraveBex.DeviceSensors(null, 0, 0, 0,
                 new RepeatedField<TemperatureSensor>(),
                 new RepeatedField<PowerSensor>(),
                 new RepeatedField<UtilizationSensor>(),
@@ -71,10 +71,10 @@ namespace Renvato.Protocol
         internal static ProcessMetricsReply NewProcessMetricsReply()
         {
             return new ProcessMetricsReply(null,
-                new RepeatedField<ProcessMetrics>(),
-                new RepeatedField<EventLogs>(),
+                new RepeatedField<global::BraveBex.ProcessMetrics>(),
+                new RepeatedField<global::BraveBex.EventLogs>(),
                 FSharpValueOption<ProcessMetricsQuality>.ValueNone,
-                new RepeatedField<ProcessInstance>(),
+                new RepeatedField<global::BraveBex.ProcessInstance>(),
                 string.Empty, 0ul, false, false,
                 new RepeatedField<OperationRecord>(),
                 new RepeatedField<OperationAttribution>(),
@@ -537,7 +537,7 @@ namespace Renvato.Protocol
         /// These two codecs handle the repeated EventLogs and EventLogChannelStatus entries in the
         /// event-log reply. Their tags must agree with the reply's field numbers.
         /// </summary>
-        internal static Lazy<FieldCodec<EventLogs>> EventLogsCodec { get { return eventLogsCodec; } }
+        internal static Lazy<FieldCodec<global::BraveBex.EventLogs>> EventLogsCodec { get { return eventLogsCodec; } }
 
         internal static Lazy<FieldCodec<EventLogChannelStatus>> EventLogChannelStatusCodec { get { return eventLogChannelStatusCodec; } }
 

@@ -25,19 +25,19 @@ internal static partial class DefaultFactories {
     // A null string contributes 0 rather than throwing, so a null field and a field whose hash is
     // 0 mix in the same way. Additions wrap on overflow in the default unchecked context, and >>
     // is an arithmetic shift that keeps the sign of a negative accumulator.
-    num = -1640531527 + (((object)x.atwl == null)? 0 : ((object)x.atwl).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.UnavailableReason == null)? 0 : ((object)x.UnavailableReason).GetHashCode()) + ((num << 6) + (num >> 2));
     // The repeated field is hashed through the F# structural hash with comparer c, so its elements
     // take part in the hash, not the list reference.
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.WarrantyEntitlement>>(c, x.atwk) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.WarrantyEntitlement>>(c, x.Entitlements) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.CollectedAtStorage == null)? 0 : ((object)x.CollectedAtStorage).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atwi == null)? 0 : ((object)x.atwi).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atwh == null)? 0 : ((object)x.atwh).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atwg == null)? 0 : ((object)x.atwg).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.VendorLastRefreshed == null)? 0 : ((object)x.VendorLastRefreshed).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProductFamily == null)? 0 : ((object)x.ProductFamily).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DeviceIdentifier == null)? 0 : ((object)x.DeviceIdentifier).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.SourceVersionStorage == null)? 0 : ((object)x.SourceVersionStorage).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atwe == null)? 0 : ((object)x.atwe).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Source == null)? 0 : ((object)x.Source).GetHashCode()) + ((num << 6) + (num >> 2));
     // Unknown fields are hashed structurally too, so two replies that differ only in unrecognised
     // wire data get different hashes.
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.atwd) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.UnknownFieldsStorage) + ((num << 6) + (num >> 2));
     return num;
   }
 
@@ -47,7 +47,7 @@ internal static partial class DefaultFactories {
   /// equal, and null never equals a non-null string.
   /// </summary>
   internal static bool WarrantyInfoReplyEquals(global::BraveBex.WarrantyInfoReply left, global::BraveBex.WarrantyInfoReply right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
-    return ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left.atwd, right.atwd)) && (global::System.String.Equals(left.atwe, right.atwe)) && (global::System.String.Equals(left.SourceVersionStorage, right.SourceVersionStorage)) && (global::System.String.Equals(left.atwg, right.atwg)) && (global::System.String.Equals(left.atwh, right.atwh)) && (global::System.String.Equals(left.atwi, right.atwi)) && (global::System.String.Equals(left.CollectedAtStorage, right.CollectedAtStorage)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.WarrantyEntitlement>>(c, left.atwk, right.atwk)) && (global::System.String.Equals(left.atwl, right.atwl)))? true : false;
+    return ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left.UnknownFieldsStorage, right.UnknownFieldsStorage)) && (global::System.String.Equals(left.Source, right.Source)) && (global::System.String.Equals(left.SourceVersionStorage, right.SourceVersionStorage)) && (global::System.String.Equals(left.DeviceIdentifier, right.DeviceIdentifier)) && (global::System.String.Equals(left.ProductFamily, right.ProductFamily)) && (global::System.String.Equals(left.VendorLastRefreshed, right.VendorLastRefreshed)) && (global::System.String.Equals(left.CollectedAtStorage, right.CollectedAtStorage)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.WarrantyEntitlement>>(c, left.Entitlements, right.Entitlements)) && (global::System.String.Equals(left.UnavailableReason, right.UnavailableReason)))? true : false;
   }
 
   /// <summary>
@@ -58,18 +58,18 @@ internal static partial class DefaultFactories {
     int num = 0;
     num = -1640531527 + (((object)x.RawAttrsValue == null)? 0 : ((object)x.RawAttrsValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.CurrencyValue == null)? 0 : ((object)x.CurrencyValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atwa == null)? 0 : ((object)x.atwa).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Cost == null)? 0 : ((object)x.Cost).GetHashCode()) + ((num << 6) + (num >> 2));
     // An int field is added as its own value with no null check, so a duration of 0 contributes
     // nothing beyond the constant and the shift term.
     num = -1640531527 + x.DurationDaysValue + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atvy == null)? 0 : ((object)x.atvy).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.EndDate == null)? 0 : ((object)x.EndDate).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.StartDateValue == null)? 0 : ((object)x.StartDateValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.ServiceLevelValue == null)? 0 : ((object)x.ServiceLevelValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.SkuValue == null)? 0 : ((object)x.SkuValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.ProviderValue == null)? 0 : ((object)x.ProviderValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.NameValue == null)? 0 : ((object)x.NameValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atvs == null)? 0 : ((object)x.atvs).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.atvr) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Kind == null)? 0 : ((object)x.Kind).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x._UnknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
 
@@ -79,7 +79,7 @@ internal static partial class DefaultFactories {
   /// compares is a collection.
   /// </summary>
   internal static bool WarrantyEntitlementEquals(global::BraveBex.WarrantyEntitlement left, global::BraveBex.WarrantyEntitlement right, global::Microsoft.FSharp.Core.Unit unit) {
-    return ((global::System.String.Equals(left.ProviderValue, right.ProviderValue)) && (global::System.String.Equals(left.SkuValue, right.SkuValue)) && (global::System.String.Equals(left.ServiceLevelValue, right.ServiceLevelValue)) && (global::System.String.Equals(left.StartDateValue, right.StartDateValue)) && (global::System.String.Equals(left.atvy, right.atvy)) && (left.DurationDaysValue == right.DurationDaysValue) && (global::System.String.Equals(left.atwa, right.atwa)) && (global::System.String.Equals(left.CurrencyValue, right.CurrencyValue)) && (global::System.String.Equals(left.RawAttrsValue, right.RawAttrsValue)))? true : false;
+    return ((global::System.String.Equals(left.ProviderValue, right.ProviderValue)) && (global::System.String.Equals(left.SkuValue, right.SkuValue)) && (global::System.String.Equals(left.ServiceLevelValue, right.ServiceLevelValue)) && (global::System.String.Equals(left.StartDateValue, right.StartDateValue)) && (global::System.String.Equals(left.EndDate, right.EndDate)) && (left.DurationDaysValue == right.DurationDaysValue) && (global::System.String.Equals(left.Cost, right.Cost)) && (global::System.String.Equals(left.CurrencyValue, right.CurrencyValue)) && (global::System.String.Equals(left.RawAttrsValue, right.RawAttrsValue)))? true : false;
   }
 
   /// <summary>
@@ -88,14 +88,14 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int ProcessInstanceHash(global::System.Collections.IEqualityComparer c, global::BraveBex.ProcessInstance x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.atoi == null)? 0 : ((object)x.atoi).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atoh == null)? 0 : ((object)x.atoh).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.atog + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atof == null)? 0 : ((object)x.atof).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atoe == null)? 0 : ((object)x.atoe).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atod == null)? 0 : ((object)x.atod).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.atoc + ((num << 6) + (num >> 2));
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.atob) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ParentProcessName == null)? 0 : ((object)x.ParentProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ParentCreationTimeFileTime == null)? 0 : ((object)x.ParentCreationTimeFileTime).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.ParentProcessId + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : ((object)x.ProcessPath).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessName == null)? 0 : ((object)x.ProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.CreationTimeFileTime == null)? 0 : ((object)x.CreationTimeFileTime).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.ProcessId + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x._UnknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
 
@@ -104,7 +104,7 @@ internal static partial class DefaultFactories {
   /// throwing. A null left side is still dereferenced.
   /// </summary>
   internal static bool ProcessInstanceEquals(global::BraveBex.ProcessInstance left, global::BraveBex.ProcessInstance right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
-    return (right != null) && ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left.atob, right.atob)) && (left.atoc == right.atoc) && (global::System.String.Equals(left.atod, right.atod)) && (global::System.String.Equals(left.atoe, right.atoe)) && (global::System.String.Equals(left.atof, right.atof)) && (left.atog == right.atog) && (global::System.String.Equals(left.atoh, right.atoh)) && (global::System.String.Equals(left.atoi, right.atoi)))? true : false;
+    return (right != null) && ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left._UnknownFields, right._UnknownFields)) && (left.ProcessId == right.ProcessId) && (global::System.String.Equals(left.CreationTimeFileTime, right.CreationTimeFileTime)) && (global::System.String.Equals(left.ProcessName, right.ProcessName)) && (global::System.String.Equals(left.ProcessPath, right.ProcessPath)) && (left.ParentProcessId == right.ParentProcessId) && (global::System.String.Equals(left.ParentCreationTimeFileTime, right.ParentCreationTimeFileTime)) && (global::System.String.Equals(left.ParentProcessName, right.ParentProcessName)))? true : false;
   }
 
   /// <summary>
@@ -113,11 +113,11 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int CrashFrameHash(global::System.Collections.IEqualityComparer c, global::BraveBex.CrashFrame x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.asye == null)? 0 : ((object)x.asye).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyd == null)? 0 : ((object)x.asyd).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyc == null)? 0 : ((object)x.asyc).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyb == null)? 0 : ((object)x.asyb).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asya == null)? 0 : ((object)x.asya).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.TrustValue == null)? 0 : ((object)x.TrustValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DebugIdValue == null)? 0 : ((object)x.DebugIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.SymbolValue == null)? 0 : ((object)x.SymbolValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.OffsetValue == null)? 0 : ((object)x.OffsetValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ModuleValue == null)? 0 : ((object)x.ModuleValue).GetHashCode()) + ((num << 6) + (num >> 2));
     // The frame index is folded in as a raw int, so identical frames at different positions hash
     // differently.
     num = -1640531527 + x.IndexValue + ((num << 6) + (num >> 2));
@@ -145,7 +145,7 @@ internal static partial class DefaultFactories {
     // A bool contributes 1 or 0, so true and false differ by exactly 1 before mixing.
     num = -1640531527 + (x.ManagedValue? 1 : 0) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.DecodeStatusValue == null)? 0 : ((object)x.DecodeStatusValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.asze.GetHashCode() + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.DumpSize.GetHashCode() + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.DumpPathValue == null)? 0 : ((object)x.DumpPathValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (x.HasDumpValue? 1 : 0) + ((num << 6) + (num >> 2));
     // The frame list hashes each CrashFrame structurally through comparer c, so both the order of
@@ -153,27 +153,27 @@ internal static partial class DefaultFactories {
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CrashFrame>>(c, x.FramesValue) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.RootCauseValue == null)? 0 : ((object)x.RootCauseValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.RootCauseTypeValue == null)? 0 : ((object)x.RootCauseTypeValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyy == null)? 0 : ((object)x.asyy).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlameClass == null)? 0 : ((object)x.BlameClass).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.BlameKindValue == null)? 0 : ((object)x.BlameKindValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.BlamedModuleDebugIdValue == null)? 0 : ((object)x.BlamedModuleDebugIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.BlamedModuleVersionValue == null)? 0 : ((object)x.BlamedModuleVersionValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.BlamedModulePathValue == null)? 0 : ((object)x.BlamedModulePathValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyt == null)? 0 : ((object)x.asyt).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asys == null)? 0 : ((object)x.asys).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlamedModuleName == null)? 0 : ((object)x.BlamedModuleName).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.WerReportId == null)? 0 : ((object)x.WerReportId).GetHashCode()) + ((num << 6) + (num >> 2));
     // The repeated string field is hashed element by element, so a different order of equal
     // strings produces a different hash.
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<System.String>>(c, x.asyr) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<System.String>>(c, x.BugcheckParams) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.BugcheckCodeValue == null)? 0 : ((object)x.BugcheckCodeValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyp == null)? 0 : ((object)x.asyp).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyo == null)? 0 : ((object)x.asyo).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyn == null)? 0 : ((object)x.asyn).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asym == null)? 0 : ((object)x.asym).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyl == null)? 0 : ((object)x.asyl).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.asyk.GetHashCode() + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.FaultOffset == null)? 0 : ((object)x.FaultOffset).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ExceptionCode == null)? 0 : ((object)x.ExceptionCode).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessVersion == null)? 0 : ((object)x.ProcessVersion).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : ((object)x.ProcessPath).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessName == null)? 0 : ((object)x.ProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.RecordId.GetHashCode() + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.ChannelValue == null)? 0 : ((object)x.ChannelValue).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.SourceEventIdValue == null)? 0 : ((object)x.SourceEventIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.asyh.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.asyg == null)? 0 : ((object)x.asyg).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.EventTimestamp.GetHashCode() + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Kind == null)? 0 : ((object)x.Kind).GetHashCode()) + ((num << 6) + (num >> 2));
     // Unknown wire fields take part in the report hash as well.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.UnknownFieldsValue) + ((num << 6) + (num >> 2));
     return num;
@@ -195,7 +195,7 @@ internal static partial class DefaultFactories {
   internal static bool CrashReportMiddleFieldsEquals(global::BraveBex.CrashReport left, global::BraveBex.CrashReport right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
     // The frame comparison is placed mid-chain, so it runs only when the cheaper string fields
     // before it have matched.
-    return ((global::System.String.Equals(left.asyy, right.asyy)) && (global::System.String.Equals(left.RootCauseTypeValue, right.RootCauseTypeValue)) && (global::System.String.Equals(left.RootCauseValue, right.RootCauseValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CrashFrame>>(c, left.FramesValue, right.FramesValue)) && (left.HasDumpValue == right.HasDumpValue) && (global::System.String.Equals(left.DumpPathValue, right.DumpPathValue)) && (left.asze == right.asze) && (global::System.String.Equals(left.DecodeStatusValue, right.DecodeStatusValue)) && (left.ManagedValue == right.ManagedValue) && CrashReportLowerFieldsEquals(left, right, null))? true : false;
+    return ((global::System.String.Equals(left.BlameClass, right.BlameClass)) && (global::System.String.Equals(left.RootCauseTypeValue, right.RootCauseTypeValue)) && (global::System.String.Equals(left.RootCauseValue, right.RootCauseValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CrashFrame>>(c, left.FramesValue, right.FramesValue)) && (left.HasDumpValue == right.HasDumpValue) && (global::System.String.Equals(left.DumpPathValue, right.DumpPathValue)) && (left.DumpSize == right.DumpSize) && (global::System.String.Equals(left.DecodeStatusValue, right.DecodeStatusValue)) && (left.ManagedValue == right.ManagedValue) && CrashReportLowerFieldsEquals(left, right, null))? true : false;
   }
 
   /// <summary>
@@ -203,7 +203,7 @@ internal static partial class DefaultFactories {
   /// field element-wise through c before calling the middle link.
   /// </summary>
   internal static bool CrashReportUpperFieldsEquals(global::BraveBex.CrashReport left, global::BraveBex.CrashReport right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
-    return ((global::System.String.Equals(left.asyp, right.asyp)) && (global::System.String.Equals(left.BugcheckCodeValue, right.BugcheckCodeValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.String>>(c, left.asyr, right.asyr)) && (global::System.String.Equals(left.asys, right.asys)) && (global::System.String.Equals(left.asyt, right.asyt)) && (global::System.String.Equals(left.BlamedModulePathValue, right.BlamedModulePathValue)) && (global::System.String.Equals(left.BlamedModuleVersionValue, right.BlamedModuleVersionValue)) && (global::System.String.Equals(left.BlamedModuleDebugIdValue, right.BlamedModuleDebugIdValue)) && (global::System.String.Equals(left.BlameKindValue, right.BlameKindValue)) && CrashReportMiddleFieldsEquals(left, right, c, null))? true : false;
+    return ((global::System.String.Equals(left.FaultOffset, right.FaultOffset)) && (global::System.String.Equals(left.BugcheckCodeValue, right.BugcheckCodeValue)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.String>>(c, left.BugcheckParams, right.BugcheckParams)) && (global::System.String.Equals(left.WerReportId, right.WerReportId)) && (global::System.String.Equals(left.BlamedModuleName, right.BlamedModuleName)) && (global::System.String.Equals(left.BlamedModulePathValue, right.BlamedModulePathValue)) && (global::System.String.Equals(left.BlamedModuleVersionValue, right.BlamedModuleVersionValue)) && (global::System.String.Equals(left.BlamedModuleDebugIdValue, right.BlamedModuleDebugIdValue)) && (global::System.String.Equals(left.BlameKindValue, right.BlameKindValue)) && CrashReportMiddleFieldsEquals(left, right, c, null))? true : false;
   }
 
   /// <summary>
@@ -213,7 +213,7 @@ internal static partial class DefaultFactories {
   /// earlier field has matched.
   /// </summary>
   internal static bool CrashReportEquals(global::BraveBex.CrashReport left, global::BraveBex.CrashReport right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
-    return ((global::System.String.Equals(left.asyg, right.asyg)) && (left.asyh == right.asyh) && (global::System.String.Equals(left.SourceEventIdValue, right.SourceEventIdValue)) && (global::System.String.Equals(left.ChannelValue, right.ChannelValue)) && (left.asyk == right.asyk) && (global::System.String.Equals(left.asyl, right.asyl)) && (global::System.String.Equals(left.asym, right.asym)) && (global::System.String.Equals(left.asyn, right.asyn)) && (global::System.String.Equals(left.asyo, right.asyo)) && CrashReportUpperFieldsEquals(left, right, c, null))? true : false;
+    return ((global::System.String.Equals(left.Kind, right.Kind)) && (left.EventTimestamp == right.EventTimestamp) && (global::System.String.Equals(left.SourceEventIdValue, right.SourceEventIdValue)) && (global::System.String.Equals(left.ChannelValue, right.ChannelValue)) && (left.RecordId == right.RecordId) && (global::System.String.Equals(left.ProcessName, right.ProcessName)) && (global::System.String.Equals(left.ProcessPath, right.ProcessPath)) && (global::System.String.Equals(left.ProcessVersion, right.ProcessVersion)) && (global::System.String.Equals(left.ExceptionCode, right.ExceptionCode)) && CrashReportUpperFieldsEquals(left, right, c, null))? true : false;
   }
 
   /// <summary>
@@ -237,14 +237,14 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int PowerTransitionPhaseHash(global::System.Collections.IEqualityComparer c, global::BraveBex.PowerTransitionPhase x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + x.atms.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.atmr.GetHashCode(c) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.endedOffsetMs.GetHashCode(c) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.startedOffsetMs.GetHashCode(c) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.durationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmp == null)? 0 : ((object)x.atmp).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmo == null)? 0 : ((object)x.atmo).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmn == null)? 0 : ((object)x.atmn).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmm == null)? 0 : ((object)x.atmm).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.atml) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.evidenceId == null)? 0 : ((object)x.evidenceId).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.quality == null)? 0 : ((object)x.quality).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.labelKey == null)? 0 : ((object)x.labelKey).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.key == null)? 0 : ((object)x.key).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.unknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
 
@@ -254,7 +254,7 @@ internal static partial class DefaultFactories {
   /// and equality keeps the two consistent for those fields.
   /// </summary>
   internal static bool PowerTransitionPhaseEquals(global::BraveBex.PowerTransitionPhase left, global::BraveBex.PowerTransitionPhase right, global::System.Collections.IEqualityComparer c, global::Microsoft.FSharp.Core.Unit unit) {
-    return ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left.atml, right.atml)) && (global::System.String.Equals(left.atmm, right.atmm)) && (global::System.String.Equals(left.atmn, right.atmn)) && (global::System.String.Equals(left.atmo, right.atmo)) && (global::System.String.Equals(left.atmp, right.atmp)) && left.durationMs.Equals(right.durationMs, c) && left.atmr.Equals(right.atmr, c) && left.atms.Equals(right.atms, c))? true : false;
+    return ((global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, left.unknownFields, right.unknownFields)) && (global::System.String.Equals(left.key, right.key)) && (global::System.String.Equals(left.labelKey, right.labelKey)) && (global::System.String.Equals(left.quality, right.quality)) && (global::System.String.Equals(left.evidenceId, right.evidenceId)) && left.durationMs.Equals(right.durationMs, c) && left.startedOffsetMs.Equals(right.startedOffsetMs, c) && left.endedOffsetMs.Equals(right.endedOffsetMs, c))? true : false;
   }
 
   /// <summary>
@@ -264,18 +264,18 @@ internal static partial class DefaultFactories {
   internal static int PowerTransitionContributorHash(global::System.Collections.IEqualityComparer c, global::BraveBex.PowerTransitionContributor x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
     num = -1640531527 + x.RawDegradationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + x.atmg.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmf == null)? 0 : ((object)x.atmf).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atme == null)? 0 : ((object)x.atme).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmd == null)? 0 : ((object)x.atmd).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmc == null)? 0 : ((object)x.atmc).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atmb == null)? 0 : ((object)x.atmb).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atma == null)? 0 : ((object)x.atma).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + x.RawDurationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawQuality == null)? 0 : ((object)x.RawQuality).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawEvidenceId == null)? 0 : ((object)x.RawEvidenceId).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawPhaseKey == null)? 0 : ((object)x.RawPhaseKey).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawLocalPath == null)? 0 : ((object)x.RawLocalPath).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawPublisher == null)? 0 : ((object)x.RawPublisher).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawVersion == null)? 0 : ((object)x.RawVersion).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.RawDisplayName == null)? 0 : ((object)x.RawDisplayName).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atly == null)? 0 : ((object)x.atly).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawCanonicalId == null)? 0 : ((object)x.RawCanonicalId).GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (((object)x.RawCategory == null)? 0 : ((object)x.RawCategory).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.atlw == null)? 0 : ((object)x.atlw).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.atlv) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawId == null)? 0 : ((object)x.RawId).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.RawUnknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
 }

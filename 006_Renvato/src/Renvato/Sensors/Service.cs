@@ -221,8 +221,8 @@ namespace Renvato.Sensors
 
                     // cpuTopology always comes from the placeholder, never from the probe, so any
                     // topology the probe carries is dropped here.
-                    return new InfoTypes.Sensors(newCpus, source.gpuSensors, newNetwork, source.batteryDesignCapacity, source.batteryFullChargeCapacity,
-                                                 source.batteryCycleCount, source.batteryPercent, source.batteryRate, source.isOnBattery, source.batteryMins,
+                    return new InfoTypes.Sensors(newCpus, source.gpuSensors, newNetwork, source.batteryDesignCapacity, source.batteryFullCapacity,
+                                                 source.batteryCycles, source.batteryPercent, source.batteryRate, source.isOnBattery, source.batteryMins,
                                                  source.memUsage, sensors.cpuTopology);
                 }
             }
@@ -256,8 +256,8 @@ namespace Renvato.Sensors
             FSharpList<InfoTypes.CpuSensor> normalizedCpus = ListModule.OfSeq(sensor.cpuSensors.Select(cpu =>
                 new InfoTypes.CpuSensor(cpu.temperature, cpu.power, cpu.usage, cpu.frequency, cpu.maxFrequency, null)));
 
-            return new InfoTypes.Sensors(normalizedCpus, sensor.gpuSensors, null, sensor.batteryDesignCapacity, sensor.batteryFullChargeCapacity,
-                                         sensor.batteryCycleCount, sensor.batteryPercent, sensor.batteryRate, sensor.isOnBattery, sensor.batteryMins,
+            return new InfoTypes.Sensors(normalizedCpus, sensor.gpuSensors, null, sensor.batteryDesignCapacity, sensor.batteryFullCapacity,
+                                         sensor.batteryCycles, sensor.batteryPercent, sensor.batteryRate, sensor.isOnBattery, sensor.batteryMins,
                                          sensor.memUsage, sensor.cpuTopology);
         }
 
@@ -301,8 +301,8 @@ namespace Renvato.Sensors
                 FSharpOption<double> memoryLoad = WindowsSystemInfo.GetMemoryLoad();
                 if (memoryLoad != null)
                 {
-                    sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                                                    sensors.batteryCycleCount, sensors.batteryPercent, sensors.batteryRate, sensors.isOnBattery, sensors.batteryMins,
+                    sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                                                    sensors.batteryCycles, sensors.batteryPercent, sensors.batteryRate, sensors.isOnBattery, sensors.batteryMins,
                                                     memoryLoad.Value, sensors.cpuTopology);
                 }
             }
@@ -334,8 +334,8 @@ namespace Renvato.Sensors
             }
             else
             {
-                sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                                                sensors.batteryCycleCount, PickPercentage(batteryPercent, null), sensors.batteryRate, sensors.isOnBattery, sensors.batteryMins,
+                sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                                                sensors.batteryCycles, PickPercentage(batteryPercent, null), sensors.batteryRate, sensors.isOnBattery, sensors.batteryMins,
                                                 sensors.memUsage, sensors.cpuTopology);
             }
 
@@ -346,13 +346,13 @@ namespace Renvato.Sensors
                 switch (powerSource.Tag)
                 {
                     case Power.PowerSource.Tags.BATTERY:
-                        sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                                                        sensors.batteryCycleCount, sensors.batteryPercent, sensors.batteryRate, true, sensors.batteryMins,
+                        sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                                                        sensors.batteryCycles, sensors.batteryPercent, sensors.batteryRate, true, sensors.batteryMins,
                                                         sensors.memUsage, sensors.cpuTopology);
                         break;
                     case Power.PowerSource.Tags.ADAPTER:
-                        sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                                                        sensors.batteryCycleCount, sensors.batteryPercent, sensors.batteryRate, false, sensors.batteryMins,
+                        sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                                                        sensors.batteryCycles, sensors.batteryPercent, sensors.batteryRate, false, sensors.batteryMins,
                                                         sensors.memUsage, sensors.cpuTopology);
                         break;
                     // With an unknown source, a negative battery rate (draining) is taken to mean
@@ -360,8 +360,8 @@ namespace Renvato.Sensors
                     case Power.PowerSource.Tags.UNSPEC:
                         if (sensors.batteryRate < 0)
                         {
-                            sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                                                            sensors.batteryCycleCount, sensors.batteryPercent, sensors.batteryRate, true, sensors.batteryMins,
+                            sensors = new InfoTypes.Sensors(sensors.cpuSensors, sensors.gpuSensors, sensors.networkSensor, sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                                                            sensors.batteryCycles, sensors.batteryPercent, sensors.batteryRate, true, sensors.batteryMins,
                                                             sensors.memUsage, sensors.cpuTopology);
                         }
                         break;

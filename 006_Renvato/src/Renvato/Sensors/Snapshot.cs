@@ -25,10 +25,10 @@ namespace Renvato.Sensors
                 && sensors.gpuSensors.Equals(emptyGpu, LanguagePrimitives.GenericEqualityComparer)
                 && (object)sensors.networkSensor == null
                 && sensors.batteryDesignCapacity == 0
-                && sensors.batteryFullChargeCapacity == 0
-                && sensors.batteryRemainingCapacity == 0
+                && sensors.batteryFullCapacity == 0
+                && sensors.batteryCycles == 0
                 && sensors.batteryPercent == 0.0
-                && sensors.batteryTimeRemaining == 0
+                && sensors.batteryRate == 0
                 && !sensors.isOnBattery
                 && sensors.memUsage == 0.0;
         }

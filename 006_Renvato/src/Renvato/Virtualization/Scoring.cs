@@ -11,7 +11,7 @@ using Microsoft.FSharp.Collections;
 namespace Renvato.Virtualization
 {
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class Scoring
+    public static partial class Scoring
     {
         [Serializable]
         [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]

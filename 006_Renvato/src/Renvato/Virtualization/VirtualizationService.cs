@@ -1,8 +1,8 @@
 using Microsoft.FSharp.Core;
 using System;
 using System.Diagnostics;
-using static InfoTypes;
-using static VirtualizationTypes;
+using static Renvato.InfoTypes;
+using static Renvato.VirtualizationTypes;
 using static Renvato.Windows.Virtualization;
 
 namespace Renvato.Virtualization
@@ -42,7 +42,7 @@ namespace Renvato.Virtualization
         /// Always returns Some, even when diagnostics is None, so callers caching this result never
         /// store an empty answer; the None case is passed on to GetVirtualizationInfo.
         /// </summary>
-        internal static FSharpOption<VirtualizationInfo> DetectVirtualization(FSharpOption<Diagnostics> diagnostics)
+        internal static FSharpOption<VirtualizationInfo> DetectVirtualization(FSharpOption<InfoTypes.Diagnostics> diagnostics)
         {
             return FSharpOption<VirtualizationInfo>.Some(GetVirtualizationInfo(diagnostics));
         }
@@ -50,10 +50,10 @@ namespace Renvato.Virtualization
         [Serializable]
         internal sealed class DiagnosticsVirtualizationFunc : FSharpFunc<Unit, FSharpOption<VirtualizationInfo>>
         {
-            public FSharpOption<Diagnostics> diagnostics;
+            public FSharpOption<InfoTypes.Diagnostics> diagnostics;
 
             [DebuggerNonUserCode]
-            internal DiagnosticsVirtualizationFunc(FSharpOption<Diagnostics> diagnostics)
+            internal DiagnosticsVirtualizationFunc(FSharpOption<InfoTypes.Diagnostics> diagnostics)
             {
                 this.diagnostics = diagnostics;
             }

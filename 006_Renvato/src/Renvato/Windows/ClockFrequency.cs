@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using NtStatus = Renvato.ClockFrequencyWindows.NtStatus;
 
 namespace Renvato.Windows {
   public static partial class ClockFrequency {

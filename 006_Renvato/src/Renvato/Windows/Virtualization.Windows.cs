@@ -59,6 +59,15 @@ public static partial class Virtualization
         }
     }
 
+    /// <summary>
+    /// Whether the Hyper-V role is on: its management service binary is installed. (Body
+    /// written from its caller.)
+    /// </summary>
+    internal static bool IsHyperVFeatureEnabled()
+    {
+        return OperatingSystem.IsWindows() && System.IO.File.Exists(System.IO.Path.Combine(Environment.SystemDirectory, "vmms.exe"));
+    }
+
     internal static string QueryStringProperty()
     {
         try
@@ -86,11 +95,11 @@ public static partial class Virtualization
 
         // A missing diagnostics record, or a field that is None or blank, becomes an empty string,
         // so every later step works on non-null trimmed text.
-        string systemManufacturer = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.systemManufacturer);
-        string systemProductName = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.systemProductName);
-        string baseBoardManufacturer = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.baseBoardManufacturer);
-        string systemVersion = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.systemVersion);
-        string baseBoardProduct = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.baseBoardProduct);
+        string systemManufacturer = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.manufacturer);
+        string systemProductName = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.model);
+        string baseBoardManufacturer = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.manufacturer);
+        string systemVersion = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.family);
+        string baseBoardProduct = TrimOrEmpty(diagnostics == null ? null : diagnostics.Value.product);
 
         AddSignal(signals, Fingerprints.FingerprintField.Manufacturer, ResourceDecoder.LookupString(-1293000333), systemManufacturer);
         AddSignal(signals, Fingerprints.FingerprintField.Product, ResourceDecoder.LookupString(-1293000339), systemProductName);
@@ -119,6 +128,6 @@ public static partial class Virtualization
             signals.Add(new Scoring.Signal<VmVendor>(ResourceDecoder.LookupString(-1293000662), ResourceDecoder.LookupString(-1293203729), Scoring.SignalStrength.Weak, null));
 
         // The verdict is built only from the collected signals; an empty list is passed on as is.
-        return Scoring.Finalize(SeqModule.ToList<Scoring.Signal<VmVendor>>(signals));
+        return Scoring.ScoreSignals(SeqModule.ToList<Scoring.Signal<VmVendor>>(signals));
     }
 }

@@ -8,7 +8,7 @@ using System.Threading;
 using FSharp.Data;
 using FSharp.Data.Runtime;
 using FSharp.Data.Runtime.BaseTypes;
-using InfoTypes;
+using static Renvato.InfoTypes;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.Management.Infrastructure;
@@ -389,7 +389,7 @@ public static class DiskSpd
   public static long ReadXmlInt64(string input)
   {
     FSharp.Data.Runtime.BaseTypes.XmlElement anyElement = (FSharp.Data.Runtime.BaseTypes.XmlElement)
-      FSharp.Data.Runtime.BaseTypes.XmlElement.Create(new StringReader(input), "");
+      FSharp.Data.Runtime.BaseTypes.XmlElement.Create(new StringReader(input));
     FSharpOption<string> element = 
     
     XmlRuntime.TryGetValue(

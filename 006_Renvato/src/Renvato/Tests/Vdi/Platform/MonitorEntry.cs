@@ -45,6 +45,9 @@ internal sealed partial class MonitorEntry : IEquatable<MonitorEntry>, IStructur
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   internal IntPtr TokenValue;
 
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+  internal Size DimensionsValue;
+
   /// <summary>
   /// The constructor parameter names do not match the fields they fill. Parameters map by position:
   /// device_ctx goes to TextureHandle, mem_dc to ResourceHandle, and so on, through off_screen_bits

@@ -24,6 +24,9 @@ public sealed partial class MonitorInfo : IEquatable<MonitorInfo>, IStructuralEq
   internal int IndexValue;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+  internal Rectangle BoundsValue;
+
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   internal string DeviceNameValue;
 
   /// <summary>

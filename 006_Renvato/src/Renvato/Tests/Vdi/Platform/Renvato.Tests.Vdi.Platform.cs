@@ -16,6 +16,9 @@ namespace Renvato.Tests.Vdi.Platform
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
   internal static class InputNative
   {
+    [global::System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = true)]
+    internal static extern uint SendInput(uint nInputs, INPUT[] pInputs, int cbSize);
+
     /// <summary>
     /// Explicit layout with Size 40 fixes each field's byte offset and the total record size
     /// independent of the managed field order. Moving an offset or the size changes what native

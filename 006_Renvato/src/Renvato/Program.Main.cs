@@ -1,0 +1,54 @@
+using System;
+using Argu;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Sentry;
+
+namespace Renvato;
+
+public static partial class Program
+{
+    /// <summary>
+    /// The start of renvato: the hooks Program defines, error reporting, parsing with CliParser,
+    /// the account and licence checks, then one command through ExecuteCommand. self-update is
+    /// run here, before dispatch, as ExecuteCommand does not dispatch it; its JSON goes to the
+    /// output and its exit code is returned.
+    /// </summary>
+    [EntryPoint]
+    public static int Main(string[] argv)
+    {
+        StartupHook.OnStartup(null, EventArgs.Empty);
+        AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
+        AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionForwarder.ForwardUnhandledException;
+        using IDisposable sentry = SentrySdk.Init(SentryConfigNoStacktrace.ConfigureNoStacktrace);
+        FSharpList<CommandTypes.CliArguments> parsed;
+        try
+        {
+            parsed = CliParser.ParseCommandLine(argv, null, null, null).GetAllResults(null);
+        }
+        catch (ArguParseException e)
+        {
+            Console.Out.WriteLine(e.Message);
+            return e.ErrorCode == ErrorCode.HelpText ? 0 : 1;
+        }
+        if (!parsed.IsEmpty && parsed.Tail.IsEmpty && parsed.Head is CommandTypes.CliArguments.SelfUpdate selfUpdate)
+        {
+            SelfUpdateCommand.SelfUpdateExecutionResult result = SelfUpdateCommand.Execute(selfUpdate.Item);
+            Console.Out.WriteLine(result.OutputJson);
+            return result.ExitCode;
+        }
+        try
+        {
+            if (IsBareCommand(parsed))
+            {
+                RefreshAccountCredentials(parsed, AccountData.LoadPrimaryAccount(), HasCommandOption(parsed), null);
+            }
+            return ExecuteCommand(Console.Out, parsed, null);
+        }
+        catch (CommandException e)
+        {
+            Console.Out.WriteLine(e.Detail);
+            return 1;
+        }
+    }
+}
