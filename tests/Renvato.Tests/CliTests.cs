@@ -1,0 +1,32 @@
+using Argu;
+using Renvato;
+using Xunit;
+
+public class CliTests
+{
+    [Fact]
+    public void ParsesASubcommandAndItsOption()
+    {
+        var results = Program.CliParser.ParseCommandLine(new[] { "account", "--signin", "a@example.org" }, null, null, null);
+        var account = Assert.IsType<CommandTypes.CliArguments.Account>(Assert.Single(results.GetAllResults(null)));
+        var signin = Assert.IsType<CommandTypes.AccountArgs.Signin>(Assert.Single(account.Item.GetAllResults(null)));
+        Assert.Equal("a@example.org", signin.email);
+    }
+
+    [Fact]
+    public void HelpRaisesTheUsageText()
+    {
+        var e = Assert.Throws<ArguParseException>(() => Program.CliParser.ParseCommandLine(new[] { "--help" }, null, null, null));
+        Assert.Equal(ErrorCode.HelpText, e.ErrorCode);
+        Assert.Contains("USAGE: renvato", e.Message);
+        Assert.Contains("boot-times", e.Message);
+    }
+
+    [Fact]
+    public void UnknownOptionIsAnError()
+    {
+        var e = Assert.Throws<ArguParseException>(() => Program.CliParser.ParseCommandLine(new[] { "drivers", "--bogus" }, null, null, null));
+        Assert.Equal(ErrorCode.CommandLine, e.ErrorCode);
+        Assert.Contains("--bogus", e.Message);
+    }
+}
