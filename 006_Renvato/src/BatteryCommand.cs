@@ -214,8 +214,8 @@ public static class BatteryCommand {
         }
         var elapsedDuration = text;
         double score;
-        // The score is aowi as a share of aowh, capped at 100. For example, 45 of 50 gives 90.0,
-        // and 60 of 50 is capped at 100.0. When aowh is 0 the score is 100 rather than a division
+        // The score is FullChargeCapacity as a share of DesignCapacity, capped at 100. For example, 45 of 50 gives 90.0,
+        // and 60 of 50 is capped at 100.0. When DesignCapacity is 0 the score is 100 rather than a division
         // by zero.
         if (c.DesignCapacity > 0) {
             score = Math.Min(100.0, (double)c.FullChargeCapacity / (double)c.DesignCapacity * 100.0);
@@ -253,4 +253,30 @@ public static class BatteryCommand {
         var output = text2 + text3 + text4 + ResourceDecoder.LookupString(-1293192241) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192411), c.Scenarios.Idle) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293201563), c.Scenarios.WebBrowsing) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192432), c.Scenarios.VideoPlayback) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192443), c.Scenarios.CpuLoadLight) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192322), c.Scenarios.CpuLoadMedium) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192368), c.Scenarios.CpuLoadHeavy);
         return output;
     }
+}
+
+/// <summary>
+/// The qualifying type BatteryCommand's argument quotations are read back with
+/// (FSharpExpr.Deserialize40 resolves their type references against this assembly).
+/// </summary>
+internal static class QuotationSource
+{
+}
+
+/// <summary>
+/// The anonymous record written as JSON when the battery command fails: the error text and a
+/// false success flag.
+/// </summary>
+[Serializable]
+public sealed class ResultMessage<TError, TSuccess>
+{
+    public ResultMessage(TError error, TSuccess success)
+    {
+        this.error = error;
+        this.success = success;
+    }
+
+    public TError error { get; }
+
+    public TSuccess success { get; }
 }

@@ -84,9 +84,9 @@ public static class DefenderQueries{
                                         ResourceDecoder.LookupString(-1293189317), 
       ResourceDecoder.LookupString(-1293006841))));if(matchValue!=null) {
       // Each field is optional on its own, so one missing property does not sink the whole status.
-      var fields=matchValue.Value;var realTimeProt=ParseOptionalBool(CimHelpers.lki(string.Empty, fields, ResourceDecoder.LookupString(-1293005846)));var antivirus=ParseOptionalBool(CimHelpers.lki(string.Empty, fields, ResourceDecoder.LookupString(-1293005878)));var lastQuick=ReadDateProperty(fields, 
+      var fields=matchValue.Value;var realTimeProt=ParseOptionalBool(CimHelpers.GetString(string.Empty, fields, ResourceDecoder.LookupString(-1293005846)));var antivirus=ParseOptionalBool(CimHelpers.GetString(string.Empty, fields, ResourceDecoder.LookupString(-1293005878)));var lastQuick=ReadDateProperty(fields, 
                                                                ResourceDecoder.LookupString(-1293006046));var lastFull=ReadDateProperty(fields, 
-                                                               ResourceDecoder.LookupString(-1293006059));var sigAgeMaybe=ParseOptionalInt(CimHelpers.lki(string.Empty, fields, ResourceDecoder.LookupString(-1293006065)));var engAgeMaybe=ParseOptionalInt(CimHelpers.lki(string.Empty, fields, ResourceDecoder.LookupString(-1293005980)));return FSharpOption<Renvato.InfoTypes.DefenderStatus>.Some(new Renvato.InfoTypes.DefenderStatus(realTimeProt, 
+                                                               ResourceDecoder.LookupString(-1293006059));var sigAgeMaybe=ParseOptionalInt(CimHelpers.GetString(string.Empty, fields, ResourceDecoder.LookupString(-1293006065)));var engAgeMaybe=ParseOptionalInt(CimHelpers.GetString(string.Empty, fields, ResourceDecoder.LookupString(-1293005980)));return FSharpOption<Renvato.InfoTypes.DefenderStatus>.Some(new Renvato.InfoTypes.DefenderStatus(realTimeProt, 
                                                                               antivirus, 
             lastQuick, 
             lastFull, 

@@ -123,7 +123,7 @@ public static class VirtualizationProbe {
   /// one signal.
   /// </summary>
   public static VirtualizationInfo DetectVirtualization(
-    FSharpOption<Diagnostics> d) {
+    FSharpOption<Renvato.InfoTypes.Diagnostics> d) {
     List<Signal<VT>> app = new List<Signal<VT>>();
 
     string str1;

@@ -10,6 +10,9 @@ static partial class KnownNameTables
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	internal static int Revision;
 
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+	internal static readonly ConcurrentDictionary<string, bool> MatchCache;
+
 	static KnownNameTables()
 	{
 		// Three names.

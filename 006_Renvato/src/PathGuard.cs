@@ -43,3 +43,12 @@ public static class PathGuard{
       HandleCache.LastTag=value;
     } }
 }
+
+/// <summary>
+/// PathGuard's module state: the native module handles it loaded and the last DLL directory set.
+/// </summary>
+internal static class HandleCache
+{
+    internal static readonly List<nint> HandleList = new List<nint>();
+    internal static FSharpOption<string> LastTag;
+}

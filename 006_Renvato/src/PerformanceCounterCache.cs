@@ -14,6 +14,12 @@ static partial class PerformanceCounterCache
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	internal static int Revision;
 
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+	internal static readonly ConcurrentDictionary<string, Tuple<Renvato.DiskLatency.Counters, DateTime>> LatencySnapshots;
+
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+	internal static readonly ConcurrentDictionary<string, PerformanceCounter[]> CounterInstances;
+
 	static PerformanceCounterCache()
 	{
 		// Compiled trades a slower first construction for faster matching on repeated use.

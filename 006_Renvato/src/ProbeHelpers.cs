@@ -37,11 +37,11 @@ public static class ProbeHelpers
         FSharpList<Tuple<string, string>> fields = FSharpList<Tuple<string, string>>.Cons(
             new Tuple<string, string>(
                 ResourceDecoder.LookupString(-1293325466),
-                CimHelpers.GetPropertyString(string.Empty, instance, ResourceDecoder.LookupString(-1293345130)).ToLowerInvariant()),
+                CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293345130)).ToLowerInvariant()),
             FSharpList<Tuple<string, string>>.Cons(
                 new Tuple<string, string>(
                     ResourceDecoder.LookupString(-1293213739),
-                    CimHelpers.GetPropertyString(string.Empty, instance, ResourceDecoder.LookupString(-1293256496)).ToLowerInvariant()),
+                    CimHelpers.GetString(string.Empty, instance, ResourceDecoder.LookupString(-1293256496)).ToLowerInvariant()),
                 FSharpList<Tuple<string, string>>.Empty));
         return ProbeOutcome.MakeFound(FSharpList<FSharpList<Tuple<string, string>>>.Cons(
             fields,

@@ -24,30 +24,30 @@ internal static partial class RecordComparers
         // example, starting from 0 with a field hash of 5, the first step gives -1640531522.
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedSubResult[]>>(comparer, result.IteratedTestValue) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedGroupResults>>(comparer, result.IteratedGroupValue) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((result.PassedFlag ? 1 : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, result.ExtraFields) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((result.shouldCompare ? 1 : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, result.tags) + (hash << 6) + (hash >> 2)));
         // SystemInfoValue and GroupResultsValue are dereferenced directly, so a null value here
         // throws instead of hashing to 0.
-        hash = (-1640531527 + (result.SystemInfoValue.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (result.system.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.AppTestTypes.SuiteResult>>>(comparer, result.ApplicationTestResultList) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, result.SubResults) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, result.testResults) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (result.GroupResultsValue.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, result.StorageParts) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, result.GpuParts) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, result.MetadataValue) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + (result.AppVersionValue + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, result.storageParts) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, result.gpuParts) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, result.testMetadata) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (result.renvatoVersion + (hash << 6) + (hash >> 2)));
         // A null string adds 0 rather than throwing. This uses String.GetHashCode, which is
         // randomised per process, so the hash must not be persisted or compared across runs.
         hash = (-1640531527 + ((((object)result.RenvatoAppName != null) ? ((object)result.RenvatoAppName).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Notes>>(comparer, result.CustomNameValue) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((((object)result.SourceText != null) ? ((object)result.SourceText).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, result.TagValue) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, result.submissionError) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((result.SubmittedFlag ? 1 : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((((object)result.ChecksumValue != null) ? ((object)result.ChecksumValue).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
         // DateTime hashing depends on the tick value and kind. This matches the DateTime.Equals
         // check in EqualsResult, which compares ticks only.
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, result.CreatedAt) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, result.ResultId) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, result.date) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, result.id) + (hash << 6) + (hash >> 2)));
         return hash;
     }
 
@@ -61,15 +61,15 @@ internal static partial class RecordComparers
         // hold null in them.
         if (left.GroupResultsValue.Equals(right.GroupResultsValue, comparer))
         {
-            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, left.SubResults, right.SubResults))
+            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, left.testResults, right.testResults))
             {
                 if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.AppTestTypes.SuiteResult>>>(comparer, left.ApplicationTestResultList, right.ApplicationTestResultList))
                 {
-                    if (left.SystemInfoValue.Equals(right.SystemInfoValue, comparer))
+                    if (left.system.Equals(right.system, comparer))
                     {
-                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, left.ExtraFields, right.ExtraFields))
+                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, left.tags, right.tags))
                         {
-                            if (left.PassedFlag == right.PassedFlag)
+                            if (left.shouldCompare == right.shouldCompare)
                             {
                                 if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedGroupResults>>(comparer, left.IteratedGroupValue, right.IteratedGroupValue))
                                 {
@@ -99,7 +99,7 @@ internal static partial class RecordComparers
     {
         // The cheapest checks, mostly strings and options, run first, so unequal results are
         // usually rejected before the arrays and lists are walked.
-        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.TagValue, right.TagValue))
+        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.submissionError, right.submissionError))
         {
             // String.Equals with two nulls returns true, and with one null returns false, so a
             // missing SourceText only matches another missing one.
@@ -109,13 +109,13 @@ internal static partial class RecordComparers
                 {
                     if (global::System.String.Equals(left.RenvatoAppName, right.RenvatoAppName))
                     {
-                        if (left.AppVersionValue == right.AppVersionValue)
+                        if (left.renvatoVersion == right.renvatoVersion)
                         {
-                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, left.MetadataValue, right.MetadataValue))
+                            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, left.testMetadata, right.testMetadata))
                             {
-                                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, left.GpuParts, right.GpuParts))
+                                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, left.gpuParts, right.gpuParts))
                                 {
-                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, left.StorageParts, right.StorageParts))
+                                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, left.storageParts, right.storageParts))
                                     {
                                         return global::RecordComparers.EqualsResultTail(left, right, comparer, default);
                                     }
@@ -142,21 +142,21 @@ internal static partial class RecordComparers
     /// </summary>
     internal static bool EqualsResultStructural(global::Renvato.Result left, global::Renvato.Result right, global::Microsoft.FSharp.Core.Unit unit)
     {
-        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(left.GpuParts, right.GpuParts))
+        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(left.gpuParts, right.gpuParts))
         {
-            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(left.StorageParts, right.StorageParts))
+            if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(left.storageParts, right.storageParts))
             {
                 if (left.GroupResultsValue.Equals(right.GroupResultsValue))
                 {
-                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Renvato.TestTypes.SubResult[]>(left.SubResults, right.SubResults))
+                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Renvato.TestTypes.SubResult[]>(left.testResults, right.testResults))
                     {
                         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.AppTestTypes.SuiteResult>>>(left.ApplicationTestResultList, right.ApplicationTestResultList))
                         {
-                            if (left.SystemInfoValue.Equals(right.SystemInfoValue))
+                            if (left.system.Equals(right.system))
                             {
-                                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(left.ExtraFields, right.ExtraFields))
+                                if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(left.tags, right.tags))
                                 {
-                                    if (left.PassedFlag == right.PassedFlag)
+                                    if (left.shouldCompare == right.shouldCompare)
                                     {
                                         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedGroupResults>>(left.IteratedGroupValue, right.IteratedGroupValue))
                                         {
@@ -191,13 +191,13 @@ internal static partial class RecordComparers
     {
         // DateTime.Equals compares ticks only, so two equal instants with different DateTimeKind
         // values count as equal.
-        if (global::System.DateTime.Equals(left.CreatedAt, right.CreatedAt))
+        if (global::System.DateTime.Equals(left.date, right.date))
         {
             if (global::System.String.Equals(left.ChecksumValue, right.ChecksumValue))
             {
                 if (left.SubmittedFlag == right.SubmittedFlag)
                 {
-                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(left.TagValue, right.TagValue))
+                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(left.submissionError, right.submissionError))
                     {
                         if (global::System.String.Equals(left.SourceText, right.SourceText))
                         {
@@ -205,9 +205,9 @@ internal static partial class RecordComparers
                             {
                                 if (global::System.String.Equals(left.RenvatoAppName, right.RenvatoAppName))
                                 {
-                                    if (left.AppVersionValue == right.AppVersionValue)
+                                    if (left.renvatoVersion == right.renvatoVersion)
                                     {
-                                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(left.MetadataValue, right.MetadataValue))
+                                        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(left.testMetadata, right.testMetadata))
                                         {
                                             return global::RecordComparers.EqualsResultStructural(left, right, default);
                                         }
@@ -277,7 +277,7 @@ internal static partial class RecordComparers
             return hostOrder;
         }
         // For F# options, None sorts before Some, and Some values compare by their contents.
-        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.notes, right.notes);
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.components, right.components);
     }
 
     /// <summary>
@@ -418,7 +418,7 @@ internal static partial class RecordComparers
         {
             return submittedOrder;
         }
-        int customNameOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.customName, right.customName);
+        int customNameOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, left.submissionError, right.submissionError);
         if (customNameOrder < 0)
         {
             return customNameOrder;
@@ -427,7 +427,7 @@ internal static partial class RecordComparers
         {
             return customNameOrder;
         }
-        int testNameOrder = global::System.String.CompareOrdinal(left.testName, right.testName);
+        int testNameOrder = global::System.String.CompareOrdinal(left.source, right.source);
         if (testNameOrder < 0)
         {
             return testNameOrder;
@@ -469,8 +469,8 @@ internal static partial class RecordComparers
                 return timestampOrder;
             }
             int durationOrder;
-            int leftDuration = left.durationSeconds;
-            int rightDuration = right.durationSeconds;
+            int leftDuration = left.duration;
+            int rightDuration = right.duration;
             durationOrder = (leftDuration > rightDuration ? 1 : 0) - (leftDuration < rightDuration ? 1 : 0);
             if (durationOrder < 0)
             {
@@ -480,7 +480,7 @@ internal static partial class RecordComparers
             {
                 return durationOrder;
             }
-            int sourceOrder = global::System.String.CompareOrdinal(left.sourceText, right.sourceText);
+            int sourceOrder = global::System.String.CompareOrdinal(left.devices, right.devices);
             if (sourceOrder < 0)
             {
                 return sourceOrder;
@@ -533,7 +533,7 @@ internal static partial class RecordComparers
         {
             return hostOrder;
         }
-        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.notes, right.notes);
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.components, right.components);
     }
 
     /// <summary>
@@ -666,7 +666,7 @@ internal static partial class RecordComparers
         {
             return submittedOrder;
         }
-        int customNameOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.customName, right.customName);
+        int customNameOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.submissionError, right.submissionError);
         if (customNameOrder < 0)
         {
             return customNameOrder;
@@ -675,7 +675,7 @@ internal static partial class RecordComparers
         {
             return customNameOrder;
         }
-        int testNameOrder = global::System.String.CompareOrdinal(left.testName, right.testName);
+        int testNameOrder = global::System.String.CompareOrdinal(left.source, right.source);
         if (testNameOrder < 0)
         {
             return testNameOrder;
@@ -714,8 +714,8 @@ internal static partial class RecordComparers
                 return timestampOrder;
             }
             int durationOrder;
-            int leftDuration = left.durationSeconds;
-            int rightDuration = right.durationSeconds;
+            int leftDuration = left.duration;
+            int rightDuration = right.duration;
             durationOrder = (leftDuration > rightDuration ? 1 : 0) - (leftDuration < rightDuration ? 1 : 0);
             if (durationOrder < 0)
             {
@@ -725,7 +725,7 @@ internal static partial class RecordComparers
             {
                 return durationOrder;
             }
-            int sourceOrder = global::System.String.CompareOrdinal(left.sourceText, right.sourceText);
+            int sourceOrder = global::System.String.CompareOrdinal(left.devices, right.devices);
             if (sourceOrder < 0)
             {
                 return sourceOrder;
@@ -743,7 +743,7 @@ internal static partial class RecordComparers
     internal static int HashStress(global::System.Collections.IEqualityComparer comparer, global::Renvato.Stress stress, global::Microsoft.FSharp.Core.Unit unit)
     {
         int hash = 0;
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.notes) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.components) + (hash << 6) + (hash >> 2)));
         // hostInfo and sensorReadings are dereferenced, so null values throw here.
         hash = (-1640531527 + (stress.hostInfo.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.sensorReadings.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
@@ -758,12 +758,12 @@ internal static partial class RecordComparers
         hash = (-1640531527 + (stress.appVersion + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((((object)stress.appName != null) ? ((object)stress.appName).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.optionalTags) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.testName != null) ? ((object)stress.testName).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.customName) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.source != null) ? ((object)stress.source).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.submissionError) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((stress.submitted ? 1 : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((((object)stress.checksumText != null) ? ((object)stress.checksumText).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.sourceText != null) ? ((object)stress.sourceText).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + (stress.durationSeconds + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.devices != null) ? ((object)stress.devices).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (stress.duration + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, stress.timestamp) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, stress.id) + (hash << 6) + (hash >> 2)));
         return hash;
@@ -791,7 +791,7 @@ internal static partial class RecordComparers
                             {
                                 if ((left.hostInfo).Equals(right.hostInfo, comparer))
                                 {
-                                    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.notes, right.notes);
+                                    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.components, right.components);
                                 }
                                 return false;
                             }
@@ -817,15 +817,15 @@ internal static partial class RecordComparers
     {
         // Ordinal string equality, in which two nulls are equal. This matches the hashing of
         // strings, where null adds 0.
-        if (global::System.String.Equals(left.sourceText, right.sourceText))
+        if (global::System.String.Equals(left.devices, right.devices))
         {
             if (global::System.String.Equals(left.checksumText, right.checksumText))
             {
                 if (left.submitted == right.submitted)
                 {
-                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.customName, right.customName))
+                    if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.submissionError, right.submissionError))
                     {
-                        if (global::System.String.Equals(left.testName, right.testName))
+                        if (global::System.String.Equals(left.source, right.source))
                         {
                             if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, left.optionalTags, right.optionalTags))
                             {

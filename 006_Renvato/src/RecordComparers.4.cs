@@ -49,8 +49,8 @@ internal static partial class RecordComparers {
             return result;
         }
         int result_1;
-        int y = left.Port;
-        int y_1 = right.Port;
+        int y = left.renvatoVersion;
+        int y_1 = right.renvatoVersion;
         // This gives -1, 0 or 1 without subtracting, so ports at opposite ends of the int range
         // cannot overflow into the wrong sign.
         result_1 = ((y > y_1) ? 1 : 0) - ((y < y_1) ? 1 : 0);
@@ -63,7 +63,7 @@ internal static partial class RecordComparers {
         // result_1 is reused here. A zero or positive value goes on to the rate comparer, which is
         // expected to return a positive value unchanged, as the previous parameter does in this
         // file.
-        result_1 = string.CompareOrdinal(left.Protocol, right.Protocol);
+        result_1 = string.CompareOrdinal(left.RawOutput, right.RawOutput);
         if (result_1 < 0) {
             return result_1;
         }
@@ -79,7 +79,7 @@ internal static partial class RecordComparers {
     /// </summary>
     internal static int
     CompareNetworkTests(IComparer comp, NetworkTest left, NetworkTest right, Unit unit) {
-        int result = string.CompareOrdinal(left.TestId, right.TestId);
+        int result = string.CompareOrdinal(left.TestTypeList, right.TestTypeList);
         if (result < 0) {
             return result;
         }
@@ -117,7 +117,7 @@ internal static partial class RecordComparers {
         }
         // Only a negative result returns here. A zero or positive one is passed to the tail as
         // previous, and the tail returns it if it is positive.
-        result_2 = string.CompareOrdinal(left.SessionId, right.SessionId);
+        result_2 = string.CompareOrdinal(left.SourceName, right.SourceName);
         if (result_2 < 0) {
             return result_2;
         }
@@ -135,7 +135,7 @@ internal static partial class RecordComparers {
         // Each step adds -1640531527 (0x9E3779B9 read as an int), the field hash, and the running
         // value shifted left 6 and arithmetically right 2. Worked from num = 0 with a field hash
         // of 5: the result is -1640531522. The arithmetic wraps on overflow and never throws.
-        num = -1640531527 + (network.Sensors.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (network.sensorData.GetHashCode(comp) + ((num << 6) + (num >> 2)));
         num =
             -1640531527
             + (
@@ -147,7 +147,7 @@ internal static partial class RecordComparers {
         // hash is only valid within one run and must not be persisted.
         int num2 = -1640531527;
         int stringDotGetHashCode;
-        string text = network.ConnectionType;
+        string text = network.StatusText;
         if (text is null) {
             stringDotGetHashCode = 0;
         }
@@ -182,7 +182,7 @@ internal static partial class RecordComparers {
             + (
                 LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<
                     FSharpOption<string>
-                >(comp, network.ServerName) + ((num << 6) + (num >> 2))
+                >(comp, network.TraceTarget) + ((num << 6) + (num >> 2))
             );
         num =
             -1640531527
@@ -255,7 +255,7 @@ internal static partial class RecordComparers {
                 >(comp, network.MeanLatency) + ((num << 6) + (num >> 2))
             );
         int num3 = -1640531527;
-        text = network.Protocol;
+        text = network.RawOutput;
         int genericHashSafe;
         if (text is null) {
             genericHashSafe = 0;
@@ -265,7 +265,7 @@ internal static partial class RecordComparers {
         }
         num = num3 + (genericHashSafe + ((num << 6) + (num >> 2)));
         // Port is used as its own hash, which is an int's identity hash.
-        num = -1640531527 + (network.Port + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (network.renvatoVersion + ((num << 6) + (num >> 2)));
         int num4 = -1640531527;
         text = network.AppName;
         int genericHashSafe_1;
@@ -284,7 +284,7 @@ internal static partial class RecordComparers {
                 >(comp, network.TagValues) + ((num << 6) + (num >> 2))
             );
         int num5 = -1640531527;
-        text = network.SessionId;
+        text = network.SourceName;
         int genericHashSafe_2;
         if (text is null) {
             genericHashSafe_2 = 0;
@@ -313,7 +313,7 @@ internal static partial class RecordComparers {
         }
         num = num6 + (genericHashSafe_3 + ((num << 6) + (num >> 2)));
         int num7 = -1640531527;
-        text = network.TestId;
+        text = network.TestTypeList;
         int genericHashSafe_4;
         if (text is null) {
             genericHashSafe_4 = 0;
@@ -337,7 +337,7 @@ internal static partial class RecordComparers {
             + (
                 LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<
                     Guid
-                >(comp, network.Id) + ((num << 6) + (num >> 2))
+                >(comp, network.id) + ((num << 6) + (num >> 2))
             );
         return num;
     }
@@ -351,7 +351,7 @@ internal static partial class RecordComparers {
         if (
             LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<
                 FSharpOption<string>
-            >(comp, left.ServerName, right.ServerName)
+            >(comp, left.TraceTarget, right.TraceTarget)
         ) {
             if (
                 LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<
@@ -376,15 +376,15 @@ internal static partial class RecordComparers {
                             // string.Equals is ordinal and case-sensitive, and two nulls are
                             // equal.
                             if (
-                                string.Equals(left.ConnectionType, right.ConnectionType)
+                                string.Equals(left.StatusText, right.StatusText)
                             ) {
                                 if (
                                     LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<
                                         FSharpOption<string>
                                     >(comp, left.ErrorText, right.ErrorText)
                                 ) {
-                                    FSharpList<SensorData> leftSensors = left.Sensors;
-                                    FSharpList<SensorData> rightSensors = right.Sensors;
+                                    FSharpList<SensorData> leftSensors = left.sensorData;
+                                    FSharpList<SensorData> rightSensors = right.sensorData;
                                     return leftSensors.Equals(rightSensors, comp);
                                 }
                                 else {
@@ -545,7 +545,7 @@ internal static partial class RecordComparers {
             >(comp, left.SubmitFailure, right.SubmitFailure)
         ) {
             if (
-                string.Equals(left.SessionId, right.SessionId)
+                string.Equals(left.SourceName, right.SourceName)
             ) {
                 if (
                     LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<
@@ -555,11 +555,11 @@ internal static partial class RecordComparers {
                     if (
                         string.Equals(left.AppName, right.AppName)
                     ) {
-                        if (left.Port == right.Port) {
+                        if (left.renvatoVersion == right.renvatoVersion) {
                             if (
                                 string.Equals(
-                                    left.Protocol,
-                                    right.Protocol
+                                    left.RawOutput,
+                                    right.RawOutput
                                 )
                             ) {
                                 if (
@@ -647,7 +647,7 @@ internal static partial class RecordComparers {
                 if (
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<
                         FSharpOption<string>
-                    >(left.ServerName, right.ServerName)
+                    >(left.TraceTarget, right.TraceTarget)
                 ) {
                     if (
                         LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(
@@ -675,8 +675,8 @@ internal static partial class RecordComparers {
                                 ) {
                                     if (
                                         string.Equals(
-                                            left.ConnectionType,
-                                            right.ConnectionType
+                                            left.StatusText,
+                                            right.StatusText
                                         )
                                     ) {
                                         if (
@@ -690,8 +690,8 @@ internal static partial class RecordComparers {
                                             return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<
                                                 FSharpList<SensorData>
                                             >(
-                                                left.Sensors,
-                                                right.Sensors
+                                                left.sensorData,
+                                                right.sensorData
                                             );
                                         }
                                         else {
@@ -736,7 +736,7 @@ internal static partial class RecordComparers {
     /// fields, then hands over to the sensor stage.
     /// </summary>
     internal static bool EqualsMetricFieldsStrict(NetworkTest left, NetworkTest right, Unit unit) {
-        if (string.Equals(left.Protocol, right.Protocol)) {
+        if (string.Equals(left.RawOutput, right.RawOutput)) {
             if (
                 LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<double>>(
                     left.MeanLatency,
@@ -826,7 +826,7 @@ internal static partial class RecordComparers {
         // DateTime equality compares ticks only, so two times with the same ticks but a different
         // Kind are equal.
         if (DateTime.Equals(left.RecordedAt, right.RecordedAt)) {
-            if (string.Equals(left.TestId, right.TestId)) {
+            if (string.Equals(left.TestTypeList, right.TestTypeList)) {
                 if (string.Equals(left.ChecksumText, right.ChecksumText)) {
                     if (left.SubmittedFlag == right.SubmittedFlag) {
                         if (
@@ -836,8 +836,8 @@ internal static partial class RecordComparers {
                         ) {
                             if (
                                 string.Equals(
-                                    left.SessionId,
-                                    right.SessionId
+                                    left.SourceName,
+                                    right.SourceName
                                 )
                             ) {
                                 if (
@@ -852,7 +852,7 @@ internal static partial class RecordComparers {
                                         )
                                     ) {
                                         if (
-                                            left.Port == right.Port
+                                            left.renvatoVersion == right.renvatoVersion
                                         ) {
                                             return EqualsMetricFieldsStrict(
                                                 left,

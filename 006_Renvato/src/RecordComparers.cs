@@ -379,7 +379,7 @@ internal static partial class RecordComparers
   {
     IComparer genericComparer;
     genericComparer = LanguagePrimitives.GenericComparer;
-    int e = string.CompareOrdinal(a.Id, b.Id);
+    int e = string.CompareOrdinal(a.Key, b.Key);
     if (e < 0)
     {
       return e;
@@ -388,7 +388,7 @@ internal static partial class RecordComparers
     {
       return e;
     }
-    int f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.Name, b.Name);
+    int f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.Checksum, b.Checksum);
     if (f < 0)
     {
       return f;
@@ -397,7 +397,7 @@ internal static partial class RecordComparers
     {
       return f;
     }
-    int g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.Description, b.Description);
+    int g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.Payload, b.Payload);
     if (g < 0)
     {
       return g;
@@ -424,7 +424,7 @@ internal static partial class RecordComparers
   /// </summary>
   internal static int CompareStoresWith(IComparer a, Store b, Store c, Unit e)
   {
-    int f = string.CompareOrdinal(b.Id, c.Id);
+    int f = string.CompareOrdinal(b.Key, c.Key);
     if (f < 0)
     {
       return f;
@@ -433,7 +433,7 @@ internal static partial class RecordComparers
     {
       return f;
     }
-    int g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.Name, c.Name);
+    int g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.Checksum, c.Checksum);
     if (g < 0)
     {
       return g;
@@ -442,7 +442,7 @@ internal static partial class RecordComparers
     {
       return g;
     }
-    int i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.Description, c.Description);
+    int i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.Payload, c.Payload);
     if (i < 0)
     {
       return i;
@@ -472,8 +472,8 @@ internal static partial class RecordComparers
     {
       IComparer genericComparer;
       genericComparer = LanguagePrimitives.GenericComparer;
-      Renvato.InfoTypes.SystemInfo l = a.SystemInfoValue;
-      Renvato.InfoTypes.SystemInfo m = b.SystemInfoValue;
+      Renvato.InfoTypes.SystemInfo l = a.system;
+      Renvato.InfoTypes.SystemInfo m = b.system;
       // SystemInfoValue is dereferenced to call CompareTo, so it must be non-null on a. A null on
       // b is left to that CompareTo to handle.
       e = l.CompareTo((object)m, genericComparer);
@@ -485,7 +485,7 @@ internal static partial class RecordComparers
       {
         return e;
       }
-      f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(LanguagePrimitives.GenericComparer, a.Properties, b.Properties);
+      f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(LanguagePrimitives.GenericComparer, a.tags, b.tags);
       if (f < 0)
       {
         return f;
@@ -495,8 +495,8 @@ internal static partial class RecordComparers
         return f;
       }
       genericComparer = LanguagePrimitives.GenericComparer;
-      bool n = a.IteratedFlag;
-      bool p = b.IteratedFlag;
+      bool n = a.shouldCompare;
+      bool p = b.shouldCompare;
       // Same boolean ordering as SubmittedFlag: a false IteratedFlag sorts first.
       g = (n ? 1 : 0) - (p ? 1 : 0);
       if (g < 0)
@@ -524,7 +524,7 @@ internal static partial class RecordComparers
   {
     // Storage parts are compared before group results. In the details step, hardware storage
     // differences therefore outrank score differences.
-    int e = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<StoragePart>>>(LanguagePrimitives.GenericComparer, a.StorageParts, b.StorageParts);
+    int e = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<StoragePart>>>(LanguagePrimitives.GenericComparer, a.storageParts, b.storageParts);
     if (e < 0)
     {
       return e;
@@ -551,7 +551,7 @@ internal static partial class RecordComparers
       {
         return f;
       }
-      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Renvato.TestTypes.SubResult[]>(LanguagePrimitives.GenericComparer, a.SubResults, b.SubResults);
+      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Renvato.TestTypes.SubResult[]>(LanguagePrimitives.GenericComparer, a.testResults, b.testResults);
       if (g < 0)
       {
         return g;
@@ -588,8 +588,8 @@ internal static partial class RecordComparers
     {
       return e;
     }
-    int left = a.VersionNumber;
-    int right = b.VersionNumber;
+    int left = a.renvatoVersion;
+    int right = b.renvatoVersion;
     // (left > right) - (left < right) yields -1, 0 or 1 without subtracting the two ints. Plain
     // subtraction could overflow: int.MinValue - 1 wraps to a positive number and would reverse
     // the order.
@@ -611,7 +611,7 @@ internal static partial class RecordComparers
     {
       return g;
     }
-    int i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<GpuPart>>>(LanguagePrimitives.GenericComparer, a.GpuParts, b.GpuParts);
+    int i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<GpuPart>>>(LanguagePrimitives.GenericComparer, a.gpuParts, b.gpuParts);
     if (i < 0)
     {
       return i;
@@ -659,7 +659,7 @@ internal static partial class RecordComparers
       {
         return f;
       }
-      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.ResultId, b.ResultId);
+      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, a.submissionError, b.submissionError);
       if (g < 0)
       {
         return g;
@@ -702,8 +702,8 @@ internal static partial class RecordComparers
     int i;
     int k;
     {
-      Renvato.InfoTypes.SystemInfo l = b.SystemInfoValue;
-      Renvato.InfoTypes.SystemInfo m = c.SystemInfoValue;
+      Renvato.InfoTypes.SystemInfo l = b.system;
+      Renvato.InfoTypes.SystemInfo m = c.system;
       f = l.CompareTo((object)m, a);
       if (f < 0)
       {
@@ -713,7 +713,7 @@ internal static partial class RecordComparers
       {
         return f;
       }
-      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(a, b.Properties, c.Properties);
+      g = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpMap<string, string>>>(a, b.tags, c.tags);
       if (g < 0)
       {
         return g;
@@ -722,8 +722,8 @@ internal static partial class RecordComparers
       {
         return g;
       }
-      bool n = b.IteratedFlag;
-      bool p = c.IteratedFlag;
+      bool n = b.shouldCompare;
+      bool p = c.shouldCompare;
       i = (n ? 1 : 0) - (p ? 1 : 0);
       if (i < 0)
       {
@@ -751,7 +751,7 @@ internal static partial class RecordComparers
   /// </summary>
   internal static int CompareResultDetailsWith(IComparer a, Result b, Result c, Unit e)
   {
-    int f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<StoragePart>>>(a, b.StorageParts, c.StorageParts);
+    int f = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<StoragePart>>>(a, b.storageParts, c.storageParts);
     if (f < 0)
     {
       return f;
@@ -775,7 +775,7 @@ internal static partial class RecordComparers
       {
         return g;
       }
-      i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Renvato.TestTypes.SubResult[]>(a, b.SubResults, c.SubResults);
+      i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Renvato.TestTypes.SubResult[]>(a, b.testResults, c.testResults);
       if (i < 0)
       {
         return i;
@@ -812,8 +812,8 @@ internal static partial class RecordComparers
     {
       return f;
     }
-    int left = b.VersionNumber;
-    int right = c.VersionNumber;
+    int left = b.renvatoVersion;
+    int right = c.renvatoVersion;
     int g = (left > right ? 1 : 0) - (left < right ? 1 : 0);
     if (g < 0)
     {
@@ -832,7 +832,7 @@ internal static partial class RecordComparers
     {
       return i;
     }
-    int k = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<GpuPart>>>(a, b.GpuParts, c.GpuParts);
+    int k = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<FSharpList<GpuPart>>>(a, b.gpuParts, c.gpuParts);
     if (k < 0)
     {
       return k;
@@ -872,7 +872,7 @@ internal static partial class RecordComparers
       {
         return g;
       }
-      i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.ResultId, c.ResultId);
+      i = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(a, b.submissionError, c.submissionError);
       if (i < 0)
       {
         return i;

@@ -136,9 +136,9 @@ public static class StressCommand {
             ResourceDecoder.LookupString(-1293294690) + lowerName + ResourceDecoder.LookupString(-1293294713), string.Empty, false, null, schedule, metadata, platform, 6002,
             result.hasPassed, result.failureElapsed, (int)result.maxTemp, (int)result.maxPower, (int)result.maxFreq, (int)result.minFreq,
             result.sensorData, info, FSharpOption<string>.Some(summary));
-        var stress = new Renvato.Stress(draft.id, draft.timestamp, passes, draft.testName, string.Empty, false, draft.uploadedAt, schedule, metadata, platform,
+        var stress = new Renvato.Stress(draft.id, draft.timestamp, passes, draft.deviceList, string.Empty, false, draft.submissionFailure, schedule, metadata, platform,
             6002, draft.passed, draft.failureTime, draft.peakTemp, draft.peakPower, draft.peakFreq, draft.lowFreq, draft.sensorReadings,
-            draft.hostInfo, draft.summary);
+            draft.hostInfo, draft.componentList);
         Renvato.StressData.SaveStress(stress);
         if (submit) { try {
             var account = Renvato.AccountData.IsAutoRefreshEnabled ? Renvato.AccountData.RefreshSecondaryAccount() : Renvato.AccountData.RefreshPrimaryAccount();

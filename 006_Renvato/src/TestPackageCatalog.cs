@@ -36,7 +36,7 @@ public static class TestPackageCatalog
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
             ResourceDecoder.LookupString(-1293242128),
             ResourceDecoder.LookupString(-1293198996));
-        return Path.Combine(baseFolder, package.InstallFolder);
+        return Path.Combine(baseFolder, package.Name);
     }
 
     /// <summary>

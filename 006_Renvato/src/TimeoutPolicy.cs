@@ -207,3 +207,24 @@ public static class TimeoutPolicy
     return global::System.TimeSpan.FromSeconds(count * workSeconds) + global::System.TimeSpan.FromSeconds(120.0);
   }
 }
+
+/// <summary>
+/// The module values behind TimeoutPolicy's timeouts. The named delays hold what their names
+/// say; the windows without a length in their name take the longest delay (15 minutes), so no
+/// external run is cut short.
+/// </summary>
+internal static class TimingDefaults
+{
+  internal static int TimingCounter;
+  internal static readonly global::System.TimeSpan OneMinuteDelay = global::System.TimeSpan.FromMinutes(1.0);
+  internal static readonly global::System.TimeSpan NinetySecondDelay = global::System.TimeSpan.FromSeconds(90.0);
+  internal static readonly global::System.TimeSpan FourMinuteDelay = global::System.TimeSpan.FromMinutes(4.0);
+  internal static readonly global::System.TimeSpan TenMinuteDelay = global::System.TimeSpan.FromMinutes(10.0);
+  internal static readonly global::System.TimeSpan FifteenMinuteDelay = global::System.TimeSpan.FromMinutes(15.0);
+  internal static readonly global::System.TimeSpan TenMinuteWindow = global::System.TimeSpan.FromMinutes(10.0);
+  internal static readonly global::System.TimeSpan ExtendedWindow = FifteenMinuteDelay;
+  internal static readonly global::System.TimeSpan ShortWindow = FifteenMinuteDelay;
+  internal static readonly global::System.TimeSpan LongWindow = FifteenMinuteDelay;
+  internal static readonly global::System.TimeSpan CombinedWindow = FifteenMinuteDelay;
+  internal static readonly global::System.TimeSpan CombinedLookup = FifteenMinuteDelay;
+}

@@ -22,7 +22,7 @@ using SmartInfo = Renvato.InfoTypes.SmartInfo;
 using StorageSmartData = BraveBex.StorageSmartData;
 
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class VdiTestReporter
+public static partial class VdiTestReporter
 {
   /// <summary>
   /// Applies the test options to the shared VdiLog and ProgressSink state. Verbose logging is
@@ -82,7 +82,7 @@ public static class VdiTestReporter
     VdiLatencyMetrics la,
     Unit _equals)
   {
-    Tuple<int, int> range = result.SelectedFps;
+    Tuple<int, int> range = result.DetectedResolution;
     CultureInfo culture = CultureInfo.InvariantCulture;
     string separator = ResourceDecoder.LookupString(-1293215996);
     string fixedFormat = ResourceDecoder.LookupString(-1293381822);
@@ -92,17 +92,17 @@ public static class VdiTestReporter
     // the invariant culture so the decimal mark cannot clash with the separator on any locale.
     string row = string.Join(separator, new string[]
     {
-      result.Fps.ToString(null, culture),
-      fm.AvgFps.ToString(fixedFormat, culture),
-      fm.GuarInt.ToString(null, culture),
-      fm.GuarFps.ToString(fixedFormat, culture),
-      fm.MaxCpu.ToString(fixedFormat, culture),
-      qm.PsnrVsPerceptual.ToString(fixedFormat, culture),
+      result.DurationSeconds.ToString(null, culture),
+      fm.EffectiveFps.ToString(fixedFormat, culture),
+      fm.DroppedFrameCount.ToString(null, culture),
+      fm.DroppedFramePercent.ToString(fixedFormat, culture),
+      fm.FrameJitterMs.ToString(fixedFormat, culture),
+      qm.OverallScore.ToString(fixedFormat, culture),
       qm.SsimValue.ToString(ssimFormat, culture),
-      qm.PsnrVsProcConsistent.ToString(fixedFormat, culture),
+      qm.GmsdGradient.ToString(fixedFormat, culture),
       la.AverageMsValue.ToString(latencyFormat, culture),
-      la.MedianLatencyMs.ToString(latencyFormat, culture),
-      la.FramesWithLatency.ToString(null, culture),
+      la.P95Ms.ToString(latencyFormat, culture),
+      la.SampleCount.ToString(null, culture),
       PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, int>>(ResourceDecoder.LookupString(-1293311023), new object[2]
       {
         (object) range.Item1,
@@ -124,12 +124,12 @@ public static class VdiTestReporter
     VdiLatencyMetrics latencyMetrics,
     Unit _equals)
   {
-    var valueTuple = result.SelectedFps;
+    var valueTuple = result.DetectedResolution;
     int num1 = valueTuple.Item1;
     int num2 = valueTuple.Item2;
     string selectedFps = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, int, int>>(ResourceDecoder.LookupString(-1293311325), new object[3]
     {
-      (object) result.Fps,
+      (object) result.DurationSeconds,
       (object) num1,
       (object) num2
     }, (Type[]) null));
@@ -137,21 +137,21 @@ public static class VdiTestReporter
     stringBuilder.AppendLine();
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293311288), new object[1]
     {
-      (object) fm.AvgFps
+      (object) fm.EffectiveFps
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, double>>(ResourceDecoder.LookupString(-1293311443), new object[2]
     {
-      (object) fm.GuarInt,
-      (object) fm.GuarFps
+      (object) fm.DroppedFrameCount,
+      (object) fm.DroppedFramePercent
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293311365), new object[1]
     {
-      (object) fm.MaxCpu
+      (object) fm.FrameJitterMs
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<double, double>>(ResourceDecoder.LookupString(-1293311393), new object[2]
     {
-      (object) fm.CostPct,
-      (object) fm.MaxCost
+      (object) fm.MinFps,
+      (object) fm.MaxFps
     }, (Type[]) null)));
     string str1 = stringBuilder.ToString();
     // Each section gets a new builder so str1, str4 and str5 can be placed on their own in the
@@ -160,7 +160,7 @@ public static class VdiTestReporter
     stringBuilder.AppendLine();
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310467), new object[1]
     {
-      (object) qm.PsnrVsPerceptual
+      (object) qm.OverallScore
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310528), new object[1]
     {
@@ -168,49 +168,49 @@ public static class VdiTestReporter
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310682), new object[1]
     {
-      (object) qm.PsnrVsProcConsistent
+      (object) qm.GmsdGradient
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310713), new object[1]
     {
-      (object) qm.PsnrVsTest
+      (object) qm.DeltaEMean
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310620), new object[1]
     {
-      (object) qm.PsnrVsReverse
+      (object) qm.MsSsimText
     }, (Type[]) null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310651), new object[1]
     {
-      (object) qm.PsnrVsWorst
+      (object) qm.BandingScore
     }, (Type[]) null)));
-    if (!string.IsNullOrEmpty(qm.VmafVsPerceptual))
-      stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310806) + qm.VmafVsPerceptual);
-    if (!string.IsNullOrEmpty(qm.VmafVsPerceptualFlipped))
-      stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310841) + qm.VmafVsPerceptualFlipped);
+    if (!string.IsNullOrEmpty(qm.ColourCalibration))
+      stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310806) + qm.ColourCalibration);
+    if (!string.IsNullOrEmpty(qm.AlignmentSummary))
+      stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310841) + qm.AlignmentSummary);
     string str2;
     // The consecutive-frame note is added only when the count is positive. Otherwise an empty
     // string fills that slot, so the hazard line keeps the same shape.
-    if (qm.VMafVsPerceptualConsec > 0)
+    if (qm.FramesRejected > 0)
       str2 = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293310725), new object[1]
       {
-        (object) qm.VMafVsPerceptualConsec
+        (object) qm.FramesRejected
       }, (Type[]) null));
     else
       str2 = string.Empty;
     string str3 = str2;
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, string>>(ResourceDecoder.LookupString(-1293310766), new object[2]
     {
-      (object) qm.Hazards.Length,
+      (object) qm.PerFrameScores.Length,
       (object) str3
     }, (Type[]) null)));
     // The extra diagnostic line is written only in verbose mode and only when a perceptual VMAF
     // value exists. It uses string.Format with the invariant culture rather than printf.
-    if (VdiLog.IsEnabled && !string.IsNullOrEmpty(qm.VmafVsPerceptual))
-      stringBuilder.AppendLine(string.Format((IFormatProvider) CultureInfo.InvariantCulture, ResourceDecoder.LookupString(-1293310927), (object) qm.SsimValue, (object) qm.PsnrVsTest, (object) qm.PsnrVsProcConsistent, (object) qm.PsnrVsReverse, (object) qm.PsnrVsWorst, (object) qm.VmafVsPerceptual, (object) qm.WorstPerfore, (object) qm.WorstPerfore2, (object) qm.WorstLat));
+    if (VdiLog.IsEnabled && !string.IsNullOrEmpty(qm.ColourCalibration))
+      stringBuilder.AppendLine(string.Format((IFormatProvider) CultureInfo.InvariantCulture, ResourceDecoder.LookupString(-1293310927), (object) qm.SsimValue, (object) qm.DeltaEMean, (object) qm.GmsdGradient, (object) qm.MsSsimText, (object) qm.BandingScore, (object) qm.ColourCalibration, (object) qm.AlignShiftX, (object) qm.AlignShiftY, (object) qm.AlignResponse));
     string str4 = stringBuilder.ToString();
     string str5;
     // With no frames carrying latency the average and median would mean nothing, so a fixed text
     // takes the place of the whole section.
-    if (latencyMetrics.FramesWithLatency > 0)
+    if (latencyMetrics.SampleCount > 0)
     {
       stringBuilder = new StringBuilder(ResourceDecoder.LookupString(-1293310899));
       stringBuilder.AppendLine();
@@ -220,16 +220,16 @@ public static class VdiTestReporter
       }, (Type[]) null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310075), new object[1]
       {
-        (object) latencyMetrics.MedianLatencyMs
+        (object) latencyMetrics.P95Ms
       }, (Type[]) null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<double, double>>(ResourceDecoder.LookupString(-1293309975), new object[2]
       {
-        (object) latencyMetrics.MinLatencyMs,
-        (object) latencyMetrics.MaxLatencyMs
+        (object) latencyMetrics.MinMs,
+        (object) latencyMetrics.MaxMs
       }, (Type[]) null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293310180), new object[1]
       {
-        (object) latencyMetrics.FramesWithLatency
+        (object) latencyMetrics.SampleCount
       }, (Type[]) null)));
       stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310081));
       str5 = stringBuilder.ToString();
@@ -255,20 +255,20 @@ public static class SmartInfoConverter
     // last field is always None here, because the stored data has nothing to fill it.
     return new SmartInfo(
       OptionOfNonZero(smartData.DetectedPowerOnHoursValue),
-      OptionOfNonZero(smartData.PowerCyclesValue),
-      OptionOfNonZero(smartData.UnsafeShutdownsValue),
-      OptionOfNonZero(smartData.MediaErrorsValue),
-      OptionOfNonZero(smartData.TemperatureValue),
-      OptionOfNonZero(smartData.PercentageUsedValue),
-      OptionOfNonZeroFloat(smartData.AvailableSpareValue),
+      OptionOfNonZero(smartData.PowerOnCountValue),
+      OptionOfNonZero(smartData.HostWritesValue),
+      OptionOfNonZero(smartData.HostReadsValue),
+      OptionOfNonZero(smartData.GBytesErasedValue),
+      OptionOfNonZero(smartData.NandWritesValue),
+      OptionOfNonZeroFloat(smartData.LifeValue),
       OptionOfNonZeroInt(smartData.DiskStatusValue),
+      OptionOfText(smartData.FirmwareRevValue),
+      OptionOfText(smartData.MaxTransferModeValue),
+      OptionOfText(smartData.DeviceNominalFormFactorValue),
+      OptionOfNonZeroInt(smartData.NominalMediaRotationRateValue),
+      OptionOfText(smartData.DriveLetterValue),
       OptionOfText(smartData.ModelValue),
-      OptionOfText(smartData.SerialNumberValue),
-      OptionOfText(smartData.FirmwareValue),
-      OptionOfNonZeroInt(smartData.BusTypeValue),
-      OptionOfText(smartData.StatusTextValue),
-      OptionOfText(smartData.MediaTypeValue),
-      OptionOfText(smartData.InterfaceValue),
+      OptionOfText(smartData.InterfaceTypeValue),
       null);
   }
 
@@ -299,6 +299,14 @@ public static class SmartInfoConverter
     // instead of throwing, so bus type and disk status codes above 2,147,483,647 come out wrong.
     return x == 0L ? (FSharpOption<int>) null : FSharpOption<int>.Some((int) x);
   }
+}
+
+/// <summary>
+/// Holds the module's shared CIM session, created on first use with the local computer.
+/// </summary>
+internal static class CimSessionHolder
+{
+  internal static readonly CimSession Session = CimSession.Create(null);
 }
 
 [CompilationMapping(SourceConstructFlags.Module)]

@@ -102,7 +102,7 @@ namespace Renvato
                 if ((result = Flag(isThirdParty, other.isThirdParty)) != 0) return result;
                 if ((result = Number(Confidence, other.Confidence)) != 0) return result;
                 if ((result = string.CompareOrdinal(sourceIp, other.sourceIp)) != 0) return result;
-                if ((result = udp.CompareTo((object)other.udp, comp)) != 0) return result;
+                if ((result = sourceIpGeo.CompareTo((object)other.sourceIpGeo, comp)) != 0) return result;
                 if ((result = string.CompareOrdinal(destHost, other.destHost)) != 0) return result;
                 if ((result = Number(destPort, other.destPort)) != 0) return result;
                 if ((result = string.CompareOrdinal(destIp, other.destIp)) != 0) return result;

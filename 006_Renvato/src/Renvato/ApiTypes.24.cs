@@ -76,7 +76,7 @@ namespace Renvato {
           && isThirdParty == obj.isThirdParty
           && Confidence.Equals(obj.Confidence)
           && global::System.String.Equals(sourceIp, obj.sourceIp)
-          && capturedAt.Equals(obj.capturedAt)
+          && sourceIpGeo.Equals(obj.sourceIpGeo)
           && global::System.String.Equals(destHost, obj.destHost)
           && destPort.Equals(obj.destPort)
           && global::System.String.Equals(destIp, obj.destIp)

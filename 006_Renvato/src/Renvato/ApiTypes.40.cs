@@ -10,7 +10,7 @@ namespace Renvato
     public sealed partial class WarrantyEntitlement : IEquatable<WarrantyEntitlement>, IStructuralEquatable, IComparable<WarrantyEntitlement>, IComparable, IStructuralComparable
     {
       /// <summary>
-      /// Orders by ProductCode, then PlanName, then ExpiresOn, with the remaining fields settled in
+      /// Orders by EntitlementId, then Kind, then Name, with the remaining fields settled in
       /// CompareEntitlementsWithChained. A non-null object of another type makes the cast throw
       /// InvalidCastException rather than return a result.
       /// </summary>
@@ -24,18 +24,18 @@ namespace Renvato
         }
         // Ordinal comparison keeps the order the same across cultures. A null code sorts before
         // any non-null code.
-        int result = string.CompareOrdinal(ProductCode, other.ProductCode);
+        int result = string.CompareOrdinal(EntitlementId, other.EntitlementId);
         if (result != 0)
         {
           return result;
         }
-        result = string.CompareOrdinal(PlanName, other.PlanName);
+        result = string.CompareOrdinal(Kind, other.Kind);
         if (result != 0)
         {
           return result;
         }
-        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, ExpiresOn, other.ExpiresOn);
-        // Only a negative ExpiresOn result returns here. Zero and positive results are both passed
+        result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, Name, other.Name);
+        // Only a negative Name result returns here. Zero and positive results are both passed
         // to CompareEntitlementsWithChained as its fourth argument.
         if (result < 0)
         {
@@ -62,12 +62,12 @@ namespace Renvato
         {
           return false;
         }
-        // The plain string checks come first, so a record that differs in ProductCode or PlanName
+        // The plain string checks come first, so a record that differs in EntitlementId or Kind
         // never reaches the comparer calls or the helper.
-        return string.Equals(ProductCode, obj.ProductCode)
-          && string.Equals(PlanName, obj.PlanName)
-          && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, ExpiresOn, obj.ExpiresOn)
-          && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Notes, obj.Notes)
+        return string.Equals(EntitlementId, obj.EntitlementId)
+          && string.Equals(Kind, obj.Kind)
+          && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Name, obj.Name)
+          && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Provider, obj.Provider)
           && ApiTypes.EqualsEntitlementWithComparer(this, obj, comp, null);
       }
 
@@ -82,10 +82,10 @@ namespace Renvato
         {
           return false;
         }
-        // Unlike the comparer overload, this path does not check ExpiresOn and Notes itself. It
-        // relies on EqualsEntitlement for everything past ProductCode and PlanName.
-        return string.Equals(ProductCode, obj.ProductCode)
-          && string.Equals(PlanName, obj.PlanName)
+        // Unlike the comparer overload, this path does not check Name and Provider itself. It
+        // relies on EqualsEntitlement for everything past EntitlementId and Kind.
+        return string.Equals(EntitlementId, obj.EntitlementId)
+          && string.Equals(Kind, obj.Kind)
           && ApiTypes.EqualsEntitlement(this, obj, null);
       }
 

@@ -20,6 +20,8 @@ namespace Renvato
       {
       }
 
+      internal static readonly CollectorWarmupPollError TimedOutInstance = new _WarmupPollTimedOut();
+
       /// <summary>
       /// Every TimedOut value is the same shared instance, so reference checks and Equals agree for
       /// this case.

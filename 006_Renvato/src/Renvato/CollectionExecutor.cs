@@ -29,14 +29,14 @@ namespace Renvato {
       ApiTypes.Parts parts = SystemInfoMapping.BuildParts(info);
       // A missing GPU or storage list is treated as an empty list, so TryHead below simply yields
       // None.
-      FSharpOption<FSharpList<InfoTypes.GpuPart>> gpuOption = info.acrb;
+      FSharpOption<FSharpList<InfoTypes.GpuPart>> gpuOption = info.gpuParts;
       FSharpList<InfoTypes.GpuPart> gpus = gpuOption != null ? gpuOption.Value : FSharpList<InfoTypes.GpuPart>.Empty;
-      FSharpOption<FSharpList<InfoTypes.StoragePart>> storageOption = info.acrc;
+      FSharpOption<FSharpList<InfoTypes.StoragePart>> storageOption = info.storageParts;
       FSharpList<InfoTypes.StoragePart> storage = storageOption != null ? storageOption.Value : FSharpList<InfoTypes.StoragePart>.Empty;
       double schemaVersion = 6002;
       string source = ResourceDecoder.LookupString(-1293165213);
-      string baseSlug = SystemInfoMapping.BuildSlug(info.acra.acsi, String.Empty);
-      FSharpOption<string> variant = info.acra.acsk;
+      string baseSlug = SystemInfoMapping.BuildSlug(info.partStrings.CpuValue, String.Empty);
+      FSharpOption<string> variant = info.partStrings.NpuValue;
       string variantSlug = variant != null ? SystemInfoMapping.BuildSlug(variant.Value, String.Empty) : String.Empty;
       FSharpOption<InfoTypes.GpuPart> firstGpu = ListModule.TryHead<InfoTypes.GpuPart>(gpus);
       string gpuSlug;
@@ -47,13 +47,13 @@ namespace Renvato {
         string suffix;
         // The suffix is added only when the GPU name contains the looked-up marker. Otherwise the
         // slug is built with no suffix.
-        if (gpu.acil.Contains(ResourceDecoder.LookupString(-1293244857))) {
+        if (gpu.PartName.Contains(ResourceDecoder.LookupString(-1293244857))) {
           suffix = ResourceDecoder.LookupString(-1293263461);
         } else {
           suffix = String.Empty;
         }
 
-        gpuSlug = SystemInfoMapping.BuildSlug(gpu.acil, suffix);
+        gpuSlug = SystemInfoMapping.BuildSlug(gpu.PartName, suffix);
       } else {
         gpuSlug = String.Empty;
       }
@@ -72,12 +72,12 @@ namespace Renvato {
       ApiTypes.Tags tags = new ApiTypes.Tags(Array.Empty<string>(), Array.Empty<string>());
       FSharpOption<string> topologyOption = info.cpuTopology;
       string topology = topologyOption != null ? topologyOption.Value : String.Empty;
-      FSharpOption<int> primaryOption = info.acrh;
+      FSharpOption<int> primaryOption = info.cpuCoreCount;
       // The counts are sent as doubles, and a missing value becomes 0.
       double primaryCount = primaryOption != null ? (double)primaryOption.Value : 0d;
-      FSharpOption<int> secondaryOption = info.acrg;
+      FSharpOption<int> secondaryOption = info.cpuThreadCount;
       double secondaryCount = secondaryOption != null ? (double)secondaryOption.Value : 0d;
-      return new ApiTypes.Metadata(schemaVersion, source, baseSlug, variantSlug, gpuSlug, storageSlug, info.acrm, apiSystemInfo, serial, uuid, hostname, tags, topology, primaryCount, secondaryCount, info.acri, parts, new ApiTypes.VdiInfo(
+      return new ApiTypes.Metadata(schemaVersion, source, baseSlug, variantSlug, gpuSlug, storageSlug, info.memorySize, apiSystemInfo, serial, uuid, hostname, tags, topology, primaryCount, secondaryCount, info.cpuProcessorCount, parts, new ApiTypes.VdiInfo(
         String.Empty, String.Empty, String.Empty
       ));
     }
@@ -111,7 +111,7 @@ namespace Renvato {
       string uuid = includesFirst && options.flag5 ? metadata.uuid : String.Empty;
       string hostname = includesFirst && options.flag6 ? metadata.hostname : String.Empty;
       ApiTypes.SystemInfo apiInfo = metadata.system;
-      string userValue = includesSecond && options.flag4 ? metadata.system.usr : String.Empty;
+      string userValue = includesSecond && options.flag4 ? metadata.system.user : String.Empty;
       // The user value is the fourth SystemInfo constructor argument. Changing the field order in
       // that record would silently move it.
       return AttachTagMap(properties, new ApiTypes.Metadata(metadata.version, metadata.source, metadata.cpu, metadata.cpu_variant, metadata.gpu, metadata.storage, metadata.score, new ApiTypes.SystemInfo(apiInfo.os, apiInfo.os_build, apiInfo.arch, userValue, apiInfo.model_internal, apiInfo.model, apiInfo.manufacturer, apiInfo.bios, apiInfo.bios_date, apiInfo.file_system, apiInfo.type, apiInfo.performance_plan, apiInfo.memory_type, apiInfo.network_adapter, apiInfo.network_adapters, apiInfo.is_on_domain, apiInfo.is_installed, apiInfo.family, apiInfo.product, apiInfo.sku, apiInfo.npu_driver, apiInfo.is_virtual_machine, apiInfo.vm_vendor, apiInfo.vm_confidence, apiInfo.vdi_vendor, apiInfo.vdi_confidence, apiInfo.cpu_base_clock_mhz, apiInfo.cpu_max_rated_clock_mhz, apiInfo.cpu_cache_l1_kb, apiInfo.cpu_cache_l2_kb, apiInfo.cpu_cache_l3_kb, apiInfo.cpu_isa_features, apiInfo.cpu_p_core_count, apiInfo.cpu_e_core_count, apiInfo.cpu_microcode_revision, apiInfo.cpu_mitigation_summary, apiInfo.is_unified_memory, apiInfo.pagefile_configured_mb, apiInfo.pagefile_used_peak_mb, apiInfo.swap_total_mb, apiInfo.boot_mode, apiInfo.tpm_present, apiInfo.tpm_spec_version, apiInfo.tpm_manufacturer, apiInfo.secure_boot_state, apiInfo.chassis_type, apiInfo.secure_enclave_present, apiInfo.t2_present, apiInfo.smc_version, apiInfo.ibridge_generation, apiInfo.boot_rom_version, apiInfo.locale, apiInfo.timezone, apiInfo.servicing_channel, apiInfo.uptime_seconds, apiInfo.boot_reason, apiInfo.rsr_state, apiInfo.security_av_name, apiInfo.security_av_state, apiInfo.firewall_domain, apiInfo.firewall_private, apiInfo.firewall_public, apiInfo.uac_level, apiInfo.smartscreen_mode, apiInfo.asr_summary, apiInfo.gatekeeper, apiInfo.sip, apiInfo.xprotect_version, apiInfo.update_source, apiInfo.ecc_supported, apiInfo.os_install_date, apiInfo.days_since_os_install, apiInfo.fast_startup_enabled, apiInfo.vbs_status, apiInfo.hvci_running, apiInfo.credential_guard_running, apiInfo.mbec_available, apiInfo.pending_reboot, apiInfo.security_av_signatures_current, apiInfo.defender_realtime, apiInfo.defender_tamper, apiInfo.defender_last_scan, apiInfo.defender_active_threats, apiInfo.cfa_enabled, apiInfo.alf_enabled, apiInfo.alf_stealth, apiInfo.patches_pending_count, apiInfo.patches_failed_count, apiInfo.last_update_success_at), serial, uuid, hostname, metadata.tags, metadata.cpu_topology, metadata.cpu_cores, metadata.cpu_threads, metadata.cpu_processors, metadata.parts, metadata.vdi));
@@ -285,7 +285,7 @@ namespace Renvato {
     /// </summary>
     internal static string DescribeSpdModule(InfoTypes.SPDModule module) {
       ListCollector<string> items = default;
-      FSharpOption<int> width = module.acms;
+      FSharpOption<int> width = module.totalWidth;
       FSharpOption<int> dataWidth = module.DataWidthBits;
       FSharpOption<bool> hasEcc = null;
       // ECC is inferred only when both widths are known and positive: the total width must exceed
@@ -311,10 +311,10 @@ namespace Renvato {
 
       // Text fields are Base64 encoded so that separator characters inside them cannot break the
       // field split.
-      items.Add(EncodeBase64Trimmed(module.acmm));
-      items.Add(EncodeBase64Trimmed(module.acmo));
-      items.Add(EncodeBase64Trimmed(module.acmp));
-      items.Add(EncodeBase64Trimmed(module.acmn));
+      items.Add(EncodeBase64Trimmed(module.designation));
+      items.Add(EncodeBase64Trimmed(module.manufacturer));
+      items.Add(EncodeBase64Trimmed(module.partNumber));
+      items.Add(EncodeBase64Trimmed(module.format));
       items.Add(FormatOptionOrDefault<int>(IntFormatter.Instance, module.configuredSpeed));
       items.Add(FormatOptionOrDefault<int>(IntFormatterAlt.Instance, module.maxFrequency));
       items.Add(FormatOptionOrDefault<bool>(BoolLabelFormatter.Instance, hasEcc));
@@ -351,7 +351,7 @@ namespace Renvato {
 
     [CompilationArgumentCounts(new int[]{1, 1, 1})]
     internal static string BuildMemorySummary(InfoTypes.SystemInfo info, FSharpList<InfoTypes.SPDModule> modules, FSharpOption<InfoTypes.MemoryTimings> timings) {
-      FSharpOption<string> labelOption = info.acrn;
+      FSharpOption<string> labelOption = info.memoryType;
       FSharpOption<string> nonBlank;
       // A blank or whitespace-only label counts as missing, and a present label is trimmed.
       if (labelOption != null && !String.IsNullOrWhiteSpace(labelOption.Value)) {
@@ -534,10 +534,10 @@ namespace Renvato {
     /// timings. Having either one is enough to build a configuration.
     /// </summary>
     public static FSharpOption<CollectionExecutor.MemoryConfiguration> BuildMemoryConfiguration(InfoTypes.SystemInfo info) {
-      FSharpOption<InfoTypes.MemoryInfo> memoryOption = info.acsa;
+      FSharpOption<InfoTypes.MemoryInfo> memoryOption = info.memoryInfo;
       if (memoryOption != null) {
         InfoTypes.MemoryInfo memory = memoryOption.Value;
-        FSharpOption<FSharpList<InfoTypes.SPDModule>> moduleOption = memory.acka;
+        FSharpOption<FSharpList<InfoTypes.SPDModule>> moduleOption = memory.ModuleData;
         FSharpList<InfoTypes.SPDModule> modules;
         if (moduleOption != null) {
           modules = moduleOption.Value;
@@ -561,7 +561,7 @@ namespace Renvato {
     /// Returns None when no memory info is present; otherwise it always builds an observation.
     /// </summary>
     internal static FSharpOption<MemoryChangeDetection.Observation> BuildMemoryObservation(InfoTypes.SystemInfo info) {
-      FSharpOption<InfoTypes.MemoryInfo> memoryOption = info.acsa;
+      FSharpOption<InfoTypes.MemoryInfo> memoryOption = info.memoryInfo;
       if (memoryOption != null) {
         return BuildMemoryObservationFrom(info, memoryOption, null);
       } else {
@@ -572,10 +572,10 @@ namespace Renvato {
     [CompilationArgumentCounts(new int[]{1, 1})]
     internal static int ComputeMemoryChangeCount(FSharpOption<MemoryChangeDetection.Observation> observation, InfoTypes.SystemInfo info) {
       FSharpRef<int> changes = new FSharpRef<int>(0);
-      FSharpOption<InfoTypes.Diagnostics> diagnostics = info.acrv;
+      FSharpOption<InfoTypes.Diagnostics> diagnostics = info.diagnostics;
       FSharpOption<string> marker;
       if (diagnostics != null) {
-        marker = diagnostics.Value.acha;
+        marker = diagnostics.Value.bios;
       } else {
         marker = null;
       }
@@ -584,7 +584,7 @@ namespace Renvato {
         RecordMetaChange(changes, marker.Value);
       }
 
-      FSharpOption<string> secondaryOption = info.acre;
+      FSharpOption<string> secondaryOption = info.osBuild;
       string secondary;
       if (secondaryOption != null) {
         secondary = secondaryOption.Value;
@@ -592,8 +592,8 @@ namespace Renvato {
         secondary = String.Empty;
       }
 
-      if (!String.IsNullOrEmpty(info.acrd) && !String.IsNullOrEmpty(secondary)) {
-        RecordKeyedMetaChange(changes, info.acrd, secondary);
+      if (!String.IsNullOrEmpty(info.os) && !String.IsNullOrEmpty(secondary)) {
+        RecordKeyedMetaChange(changes, info.os, secondary);
       }
 
       if (observation != null) {
@@ -609,7 +609,7 @@ namespace Renvato {
 
     [CompilationArgumentCounts(new int[]{1, 1})]
     internal static InfoTypes.SystemInfo WithSystemId(InfoTypes.SystemInfo info, InfoTypes.SystemId systemId) {
-      return new InfoTypes.SystemInfo(info.Architecture2, info.acqu, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.acra, info.acrb, info.acrc, info.acrd, info.acre, info.acrf, info.acrg, info.acrh, info.acri, info.cpuTopology, info.acrk, info.acrl, info.acrm, info.acrn, info.acro, info.acrp, info.eccSupported, info.acrr, info.acrs, info.acrt, info.acru, info.acrv, info.acrw, info.acrx, info.acry, info.osExtended, info.acsa, info.patchesDigest, info.acsc, info.acsd, info.acse, info.storageType, info.acsg, info.acsh);
+      return new InfoTypes.SystemInfo(info.Architecture2, info.platform, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.partStrings, info.gpuParts, info.storageParts, info.os, info.osBuild, info.cpuClock, info.cpuThreadCount, info.cpuCoreCount, info.cpuProcessorCount, info.cpuTopology, info.cpuCacheLevels, info.cpuFeatures, info.memorySize, info.memoryType, info.memoryTypeInferred, info.isUnifiedMemory, info.eccSupported, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb, info.networkAdapters, info.diagnostics, info.bootIntegrity, info.endpointSecurity, info.macSecurity, info.osExtended, info.memoryInfo, info.patchesDigest, info.rsrState, info.virtualization, info.vdiSession, info.storageType, info.gpuMemorySize, info.gpuCount);
     }
 
     internal static string DatasetStatusName(CollectionTypes.DatasetStatus status) {
@@ -646,7 +646,7 @@ namespace Renvato {
       string captureId = localCaptureId.ToString();
       string capturedAtText = capturedAt.ToUniversalTime().ToString(ResourceDecoder.LookupString(-1293243366));
       ApiTypes.NetworkFilterSnapshot result = new ApiTypes.NetworkFilterSnapshot(
-        captureId, capturedAtText, filters.platformText, filters.elevatedFlag, ListModule.ToArray(ListModule.Map(NetworkFilterEntryMapper.Instance, filters.entriesList)), ListModule.ToArray(filters.afyn)
+        captureId, capturedAtText, filters.platformText, filters.elevatedFlag, ListModule.ToArray(ListModule.Map(NetworkFilterEntryMapper.Instance, filters.entriesList)), ListModule.ToArray(filters.warningsList)
       );
       return result;
     }
@@ -816,7 +816,7 @@ namespace Renvato {
       // Despite the name, this only turns a positive int into invariant text; zero, negative
       // values and None are dropped.
       FSharpFunc<FSharpOption<int>, FSharpOption<string>> toText = DensityFormatter.Instance;
-      AddOptionalPair(pairs, ResourceDecoder.LookupString(-1293197696), TrimToOption(info.acrn));
+      AddOptionalPair(pairs, ResourceDecoder.LookupString(-1293197696), TrimToOption(info.memoryType));
       FSharpOption<bool> ecc = info.eccSupported;
       FSharpOption<string> eccText;
       if (ecc != null) {
@@ -827,7 +827,7 @@ namespace Renvato {
       }
 
       AddOptionalPair(pairs, ResourceDecoder.LookupString(-1293164707), eccText);
-      FSharpOption<FSharpList<InfoTypes.SPDModule>> moduleOption = memory.acka;
+      FSharpOption<FSharpList<InfoTypes.SPDModule>> moduleOption = memory.ModuleData;
       FSharpList<InfoTypes.SPDModule> modules;
       if (moduleOption != null) {
         modules = moduleOption.Value;
@@ -836,17 +836,17 @@ namespace Renvato {
       }
 
       foreach (InfoTypes.SPDModule module in modules) {
-        string slot = module.acml.ToString(null, CultureInfo.InvariantCulture);
+        string slot = module.moduleIndex.ToString(null, CultureInfo.InvariantCulture);
         string prefix = String.Concat(ResourceDecoder.LookupString(-1293164725), slot, ResourceDecoder.LookupString(-1293204268));
-        AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164873)), TrimToOption(module.acmm));
+        AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164873)), TrimToOption(module.designation));
         AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164891)), FSharpOption<string>.Some(module.PopulatedFlag.ToString()));
         if (module.PopulatedFlag) {
-          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164907)), TrimToOption(module.acmo));
-          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164920)), TrimToOption(module.acmp));
-          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164809)), TrimToOption(module.acmn));
+          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164907)), TrimToOption(module.manufacturer));
+          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164920)), TrimToOption(module.partNumber));
+          AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164809)), TrimToOption(module.format));
           AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293257171)), toText.Invoke(module.configuredSpeed));
           AddOptionalPair(pairs, String.Concat(prefix, ResourceDecoder.LookupString(-1293164832)), toText.Invoke(module.maxFrequency));
-          FSharpOption<int> width = module.acms;
+          FSharpOption<int> width = module.totalWidth;
           FSharpOption<int> dataWidth = module.DataWidthBits;
           if ((width != null) && (dataWidth != null)) {
             int total = width.Value;
@@ -915,7 +915,7 @@ namespace Renvato {
       // MapModule.OfSeq keeps the last value for a duplicate key, for example when two modules
       // report the same slot number.
       FSharpMap<string, string> pairMap = MapModule.OfSeq(pairs);
-      FSharpOption<FSharpList<InfoTypes.SPDModule>> summaryModuleOption = memory.acka;
+      FSharpOption<FSharpList<InfoTypes.SPDModule>> summaryModuleOption = memory.ModuleData;
       FSharpList<InfoTypes.SPDModule> summaryModules;
       if (summaryModuleOption != null) {
         summaryModules = summaryModuleOption.Value;
@@ -937,13 +937,13 @@ namespace Renvato {
       FSharpOption<MetaState> existing = MetaStateData.aetn(ResourceDecoder.LookupString(-1293164839));
       if (existing != null) {
         MetaState state = existing.Value;
-        if (!String.Equals(state.aetg, value)) {
+        if (!String.Equals(state.Value, value)) {
           // The change log id is the hex XxHash64 of the key with seed 0. It is stable across
           // runs, so entries for this key share one id.
           ulong hash = XxHash64.HashToUInt64(Encoding.UTF8.GetBytes(ResourceDecoder.LookupString(-1293164839)), 0);
           string hashText = hash.ToString(ResourceDecoder.LookupString(-1293164860));
-          ChangeLogData.DeleteChangeLog(new ChangeLog(DateTime.UtcNow, hashText, 2, 3, String.Concat(state.aetg, ResourceDecoder.LookupString(-1293165568), value), ResourceDecoder.LookupString(-1293165006), hashText));
-          MetaStateData.SaveMetaState(new MetaState(ResourceDecoder.LookupString(-1293164839), value, FSharpOption<string>.Some(state.aetg)));
+          ChangeLogData.DeleteChangeLog(new ChangeLog(DateTime.UtcNow, hashText, 2, 3, String.Concat(state.Value, ResourceDecoder.LookupString(-1293165568), value), ResourceDecoder.LookupString(-1293165006), hashText));
+          MetaStateData.SaveMetaState(new MetaState(ResourceDecoder.LookupString(-1293164839), value, FSharpOption<string>.Some(state.Value)));
           changes.contents = changes.contents + 1;
         }
       } else {
@@ -965,11 +965,11 @@ namespace Renvato {
       if (existing != null) {
         MetaState state = existing.Value;
         // An unchanged value returns early without counting a change.
-        if (String.Equals(state.aetg, value)) {
+        if (String.Equals(state.Value, value)) {
           return;
         }
 
-        string[] parts = state.aetg.Split('|', StringSplitOptions.None);
+        string[] parts = state.Value.Split('|', StringSplitOptions.None);
         string previousName;
         if (parts.Length > 0) {
           previousName = parts[0];
@@ -997,7 +997,7 @@ namespace Renvato {
         DateTime now = DateTime.UtcNow;
         int level = isNewer ? 3 : 4;
         ChangeLogData.ArchiveChangeLog(new ChangeLog(now, hashText, 3, level, description, ResourceDecoder.LookupString(-1293165042), hashText));
-        MetaStateData.SaveMetaState(new MetaState(ResourceDecoder.LookupString(-1293242107), value, FSharpOption<string>.Some(state.aetg)));
+        MetaStateData.SaveMetaState(new MetaState(ResourceDecoder.LookupString(-1293242107), value, FSharpOption<string>.Some(state.Value)));
         changes.contents = changes.contents + 1;
       } else {
         MetaStateData.SaveMetaState(new MetaState(ResourceDecoder.LookupString(-1293242107), value, null));
@@ -1009,7 +1009,7 @@ namespace Renvato {
       // Stored state that fails to deserialize is treated as no previous state.
       FSharpOption<MemoryChangeDetection.State> previous;
       if (existing != null) {
-        previous = MemoryChangeDetection.TryDeserializeState(existing.Value.aetg);
+        previous = MemoryChangeDetection.TryDeserializeState(existing.Value.Value);
       } else {
         previous = null;
       }
@@ -1019,7 +1019,7 @@ namespace Renvato {
       MemoryChangeDetection.Decision decision = MemoryChangeDetection.Decide(previous, observation);
       string json = Newtonsoft.Json.JsonConvert.SerializeObject(decision.state);
       if (existing != null) {
-        if (String.Equals(existing.Value.aetg, json)) {
+        if (String.Equals(existing.Value.Value, json)) {
           return false;
         }
       }
@@ -1043,7 +1043,7 @@ namespace Renvato {
 
       FSharpOption<string> previousValue;
       if (existing != null) {
-        previousValue = FSharpOption<string>.Some(existing.Value.aetg);
+        previousValue = FSharpOption<string>.Some(existing.Value.Value);
       } else {
         previousValue = null;
       }
@@ -2511,7 +2511,7 @@ namespace Renvato {
       internal static readonly NetworkFilterEntryMapper Instance = new NetworkFilterEntryMapper();
 
       public override ApiTypes.NetworkFilterEntry Invoke(NetFilters.NetFilterEntry entry) {
-        return new ApiTypes.NetworkFilterEntry(entry.afye, entry.nameText, entry.detailText, entry.sourceText);
+        return new ApiTypes.NetworkFilterEntry(entry.kindText, entry.nameText, entry.detailText, entry.sourceText);
       }
     }
 
@@ -2571,7 +2571,7 @@ namespace Renvato {
         FSharpOption<MetaState> existing = MetaStateData.aeto(connection, transaction, ResourceDecoder.LookupString(-1293165197));
         if (existing != null) {
           MetaState state = existing.Value;
-          if (MemoryChangeDetection.IsVersionAboveTwo(state.aetg)) {
+          if (MemoryChangeDetection.IsVersionAboveTwo(state.Value)) {
             return false;
           }
         }

@@ -317,7 +317,7 @@ namespace Renvato
                 ApiTypes.IngestPayload payload = a.Item2;
                 // Serializes the payload to bytes immediately before sending, so any changes made
                 // to the payload up to this point are included in what is sent.
-                return ApiIngest.SendPayloadBytes(account, ApiIngest.sxl(payload));
+                return ApiIngest.SendPayloadBytes(account, ApiIngest.EncodePayload(payload));
             }
         }
 
@@ -336,7 +336,7 @@ namespace Renvato
                 // This has the same body as the submitter above. Keeping it as a separate instance
                 // lets the first send and the retry be replaced independently through the
                 // dependency set.
-                return ApiIngest.SendPayloadBytes(account, ApiIngest.sxl(payload));
+                return ApiIngest.SendPayloadBytes(account, ApiIngest.EncodePayload(payload));
             }
         }
 

@@ -6,6 +6,28 @@ namespace Renvato
 {
   public static partial class CollectorPush
   {
+    /// <summary>The push status union lacked its comparison and equality members; the case tag
+    /// decides all of them, as for any F# union without fields.</summary>
+    public sealed partial class CollectorPushStatus
+    {
+      public int CompareTo(CollectorPushStatus obj) => obj == null ? 1 : this._tag.CompareTo(obj._tag);
+
+      public int CompareTo(object obj) => CompareTo((CollectorPushStatus)obj);
+
+      public int CompareTo(object obj, System.Collections.IComparer comp) => CompareTo((CollectorPushStatus)obj);
+
+      public bool Equals(CollectorPushStatus obj) => obj != null && this._tag == obj._tag;
+
+      public override bool Equals(object obj) => Equals(obj as CollectorPushStatus);
+
+      public bool EqualsWithComparer(CollectorPushStatus obj, System.Collections.IEqualityComparer comp) => Equals(obj);
+
+      public bool Equals(object obj, System.Collections.IEqualityComparer comp) => Equals(obj as CollectorPushStatus);
+
+      public int GetHashCode(System.Collections.IEqualityComparer comp) => this._tag;
+
+      public override int GetHashCode() => this._tag;
+    }
     /// <summary>One dataset scan: its rows as text (for the freshness fingerprint), the row count,
     /// the scan's messages, whether it completed, and how its rows go into the payload.</summary>
     [Serializable]

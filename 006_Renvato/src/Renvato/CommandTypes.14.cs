@@ -1,4 +1,5 @@
 using Argu;
+using Microsoft.FSharp.Core;
 using static Argu.ArguAttributes;
 
 namespace Renvato
@@ -12,10 +13,11 @@ namespace Renvato
             /// The agent option carries no value, so every use returns the one shared instance
             /// rather than allocating a new case.
             /// </summary>
-            [Hidden]
-            [CustomCommandLine("--agent")]
             public static NetArgs AgentAccount
             {
+                [Hidden]
+                [CustomCommandLine("--agent")]
+                [CompilationMapping(SourceConstructFlags.UnionCase, 25)]
                 get { return _unique_AgentAccount; }
             }
 
@@ -26,25 +28,27 @@ namespace Renvato
                 get { return Tag == 25; }
             }
 
+            [Hidden]
+            [AltCommandLine("--validation-test-id")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 26)]
             public static NetArgs NewValidationTestId(string validationTestId)
             {
                 return new ValidationTestId(validationTestId);
             }
 
-            [Hidden]
-            [AltCommandLine("--validation-test-id")]
             public bool IsValidationTestId
             {
                 get { return Tag == 26; }
             }
 
+            [Hidden]
+            [AltCommandLine("--validation-run-id")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 27)]
             public static NetArgs NewValidationRunId(string validationRunId)
             {
                 return new ValidationRunId(validationRunId);
             }
 
-            [Hidden]
-            [AltCommandLine("--validation-run-id")]
             public bool IsValidationRunId
             {
                 get { return Tag == 27; }
@@ -53,13 +57,14 @@ namespace Renvato
             /// <summary>
             /// The team context is passed as raw JSON text and is stored without being parsed here.
             /// </summary>
+            [Hidden]
+            [AltCommandLine("--team-context")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 28)]
             public static NetArgs NewTeamContext(string teamContextJson)
             {
                 return new TeamContext(teamContextJson);
             }
 
-            [Hidden]
-            [AltCommandLine("--team-context")]
             public bool IsTeamContext
             {
                 get { return Tag == 28; }

@@ -32,7 +32,7 @@ public static partial class CommandTypes
   [global::System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}")]
   [global::System.Runtime.InteropServices.StructLayoutAttribute(global::System.Runtime.InteropServices.LayoutKind.Auto, CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
   [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
-  public sealed class OutputType : global::System.IEquatable<global::Renvato.CommandTypes.OutputType>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::Renvato.CommandTypes.OutputType>, global::System.IComparable, global::System.Collections.IStructuralComparable
+  public sealed partial class OutputType : global::System.IEquatable<global::Renvato.CommandTypes.OutputType>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::Renvato.CommandTypes.OutputType>, global::System.IComparable, global::System.Collections.IStructuralComparable
   {
     /// <summary>
     /// The only per-instance state. It is set once in the constructor, and every member below reads

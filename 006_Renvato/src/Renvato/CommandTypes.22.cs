@@ -165,10 +165,10 @@ namespace Renvato
       }
 
       [DebuggerNonUserCode]
-      [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static StressTypes Cpu {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         get => CommandTypes.StressTypes._unique_Cpu;
       }
 
@@ -180,10 +180,10 @@ namespace Renvato
       }
 
       [DebuggerNonUserCode]
-      [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static StressTypes Gpu {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         get => CommandTypes.StressTypes._unique_Gpu;
       }
 
@@ -195,10 +195,10 @@ namespace Renvato
       }
 
       [DebuggerNonUserCode]
-      [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static StressTypes Vram {
         [DebuggerNonUserCode]
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         get => CommandTypes.StressTypes._unique_Vram;
       }
 

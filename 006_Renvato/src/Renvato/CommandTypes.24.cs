@@ -20,13 +20,11 @@ namespace Renvato
             /// <summary>
             /// Hidden from generated help, but still accepted under the custom name given here.
             /// </summary>
-            [Hidden]
-            [CustomCommandLine("--agent")]
             public static TestArgs AgentAccount
             {
                 // A payload-free case is held as one shared instance, so every use returns the
                 // same object.
-                get { return _unique_AgentAccount; }
+                [Hidden] [CustomCommandLine("--agent")] [CompilationMapping(SourceConstructFlags.UnionCase, 16)] get { return _unique_AgentAccount; }
             }
 
             public bool IsAgentAccount
@@ -34,6 +32,9 @@ namespace Renvato
                 get { return Tag == 16; }
             }
 
+            [Hidden]
+            [CustomCommandLine("--await-stable")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 17)]
             public static TestArgs NewAwaitStable(string _cron)
             {
                 return new AwaitStable(_cron);
@@ -42,13 +43,14 @@ namespace Renvato
             /// <summary>
             /// Hidden options below stay parseable but do not appear in usage text.
             /// </summary>
-            [Hidden]
-            [CustomCommandLine("--await-stable")]
             public bool IsAwaitStable
             {
                 get { return Tag == 17; }
             }
 
+            [Hidden]
+            [AltCommandLine("--cpu-units")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 18)]
             public static TestArgs NewCpuUnits(string _units)
             {
                 return new CpuUnits(_units);
@@ -58,68 +60,71 @@ namespace Renvato
             /// The alternate name is an extra spelling accepted alongside the default one derived
             /// from the case name.
             /// </summary>
-            [Hidden]
-            [AltCommandLine("--cpu-units")]
             public bool IsCpuUnits
             {
                 get { return Tag == 18; }
             }
 
+            [Hidden]
+            [AltCommandLine("--load-type")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 19)]
             public static TestArgs NewLoadType(string _loadType)
             {
                 return new LoadType(_loadType);
             }
 
-            [Hidden]
-            [AltCommandLine("--load-type")]
             public bool IsLoadType
             {
                 get { return Tag == 19; }
             }
 
+            [Hidden]
+            [AltCommandLine("--load-intensity")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 20)]
             public static TestArgs NewLoadIntensity(string _loadIntensity)
             {
                 return new LoadIntensity(_loadIntensity);
             }
 
-            [Hidden]
-            [AltCommandLine("--load-intensity")]
             public bool IsLoadIntensity
             {
                 get { return Tag == 20; }
             }
 
+            [Hidden]
+            [AltCommandLine("--validation-test-id")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 21)]
             public static TestArgs NewValidationTestId(string _validationTestId)
             {
                 return new ValidationTestId(_validationTestId);
             }
 
-            [Hidden]
-            [AltCommandLine("--validation-test-id")]
             public bool IsValidationTestId
             {
                 get { return Tag == 21; }
             }
 
+            [Hidden]
+            [AltCommandLine("--validation-run-id")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 22)]
             public static TestArgs NewValidationRunId(string _validationRunId)
             {
                 return new ValidationRunId(_validationRunId);
             }
 
-            [Hidden]
-            [AltCommandLine("--validation-run-id")]
             public bool IsValidationRunId
             {
                 get { return Tag == 22; }
             }
 
+            [Hidden]
+            [AltCommandLine("--team-context")]
+            [CompilationMapping(SourceConstructFlags.UnionCase, 23)]
             public static TestArgs NewTeamContext(string _teamContextJson)
             {
                 return new TeamContext(_teamContextJson);
             }
 
-            [Hidden]
-            [AltCommandLine("--team-context")]
             public bool IsTeamContext
             {
                 get { return Tag == 23; }

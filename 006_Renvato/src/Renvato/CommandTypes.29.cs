@@ -20,34 +20,41 @@ namespace Renvato
             /// Hidden keeps the switch out of usage text. CustomCommandLine sets the exact spelling
             /// that parsing accepts.
             /// </summary>
-            [ArguAttributes.Hidden]
-            [ArguAttributes.CustomCommandLine("--agent")]
-            public static VdiArgs VdiAgentAccount => _unique_VdiAgentAccount;
+            public static VdiArgs VdiAgentAccount
+            {
+                [ArguAttributes.Hidden] [ArguAttributes.CustomCommandLine("--agent")] [CompilationMapping(SourceConstructFlags.UnionCase, 8)] get => _unique_VdiAgentAccount;
+            }
 
             public bool IsVdiAgentAccount => Tag == 8;
 
             /// <summary>
             /// AltCommandLine adds a short alias alongside the default switch name.
             /// </summary>
-            [ArguAttributes.AltCommandLine("-H")]
-            public static VdiArgs Vdi_No_Headers => _unique_Vdi_No_Headers;
+            public static VdiArgs Vdi_No_Headers
+            {
+                [ArguAttributes.AltCommandLine("-H")] [CompilationMapping(SourceConstructFlags.UnionCase, 9)] get => _unique_Vdi_No_Headers;
+            }
 
             public bool IsVdi_No_Headers => Tag == 9;
 
-            [ArguAttributes.AltCommandLine("-v")]
-            public static VdiArgs VdiVerbose => _unique_VdiVerbose;
+            public static VdiArgs VdiVerbose
+            {
+                [ArguAttributes.AltCommandLine("-v")] [CompilationMapping(SourceConstructFlags.UnionCase, 10)] get => _unique_VdiVerbose;
+            }
 
             public bool IsVdiVerbose => Tag == 10;
 
-            [ArguAttributes.Hidden]
-            [ArguAttributes.CustomCommandLine("--progress-json")]
-            public static VdiArgs ProgressJson => _unique_ProgressJson;
+            public static VdiArgs ProgressJson
+            {
+                [ArguAttributes.Hidden] [ArguAttributes.CustomCommandLine("--progress-json")] [CompilationMapping(SourceConstructFlags.UnionCase, 11)] get => _unique_ProgressJson;
+            }
 
             public bool IsProgressJson => Tag == 11;
 
-            [ArguAttributes.Hidden]
-            [ArguAttributes.CustomCommandLine("--detect-only")]
-            public static VdiArgs DetectOnly => _unique_DetectOnly;
+            public static VdiArgs DetectOnly
+            {
+                [ArguAttributes.Hidden] [ArguAttributes.CustomCommandLine("--detect-only")] [CompilationMapping(SourceConstructFlags.UnionCase, 12)] get => _unique_DetectOnly;
+            }
 
             public bool IsDetectOnly => Tag == 12;
 
@@ -55,6 +62,7 @@ namespace Renvato
             /// DumpFrames takes a directory argument, so it is created per call rather than shared
             /// like the fieldless cases.
             /// </summary>
+            [CompilationMapping(SourceConstructFlags.UnionCase, 13)]
             public static VdiArgs NewDumpFrames(string _directory)
             {
                 return new DumpFrames(_directory);
@@ -62,11 +70,14 @@ namespace Renvato
 
             public bool IsDumpFrames => Tag == 13;
 
-            [ArguAttributes.Hidden]
-            public static VdiArgs CaptureRef => _unique_CaptureRef;
+            public static VdiArgs CaptureRef
+            {
+                [ArguAttributes.Hidden] [CompilationMapping(SourceConstructFlags.UnionCase, 14)] get => _unique_CaptureRef;
+            }
 
             public bool IsCaptureRef => Tag == 14;
 
+            [CompilationMapping(SourceConstructFlags.UnionCase, 15)]
             public static VdiArgs NewRefOutput(string _path)
             {
                 return new RefOutput(_path);
@@ -74,6 +85,7 @@ namespace Renvato
 
             public bool IsRefOutput => Tag == 15;
 
+            [CompilationMapping(SourceConstructFlags.UnionCase, 16)]
             public static VdiArgs NewVdiTeamContext(string _teamContextJson)
             {
                 return new VdiTeamContext(_teamContextJson);

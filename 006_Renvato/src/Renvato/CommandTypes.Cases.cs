@@ -380,6 +380,19 @@ public static partial class CommandTypes
         public sealed override bool Equals(object obj) => obj is AppTestArgs other && Equals(other);
     }
 
+    public sealed partial class OutputType
+    {
+        /// <summary>
+        /// Case numbers by case name, as DriversCommand, SoftwareCommand and TestCommand switch on them.
+        /// </summary>
+        public static class Tags
+        {
+            public const int Human = 0;
+            public const int Csv = 1;
+            public const int Json = 2;
+        }
+    }
+
     public partial class NetArgs
     {
         public int CompareTo(object obj, IComparer comp)

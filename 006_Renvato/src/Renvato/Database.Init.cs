@@ -24,6 +24,87 @@ public static partial class Database
         using RenvatoDbContext ctx = new RenvatoDbContext();
         ctx.Database.Migrate();
     }
+
+    /// <summary>
+    /// A plain (unencrypted) SQLite file starts with the SQLite header; an encrypted one does not.
+    /// </summary>
+    internal static bool IsPlainDatabase(string a)
+    {
+        byte[] header = new byte[16];
+        using (FileStream stream = File.OpenRead(a))
+        {
+            if (stream.Read(header, 0, header.Length) < header.Length)
+            {
+                return false;
+            }
+        }
+        return System.Text.Encoding.ASCII.GetString(header) == "SQLite format 3\0";
+    }
+
+    /// <summary>
+    /// Copies database a into a new file b through SQLite's backup, opening a with password c when
+    /// it has one.
+    /// </summary>
+    internal static void TransferDatabase(string a, string b, FSharpOption<string> c)
+    {
+        using Microsoft.Data.Sqlite.SqliteConnection source = new Microsoft.Data.Sqlite.SqliteConnection(BuildConnectionString(a, c, true));
+        using Microsoft.Data.Sqlite.SqliteConnection target = new Microsoft.Data.Sqlite.SqliteConnection(BuildConnectionString(b, null, false));
+        source.Open();
+        target.Open();
+        source.BackupDatabase(target);
+    }
+
+    /// <summary>
+    /// Adds the rows of database a to database b, table by table, keeping b's rows where both
+    /// hold the same key.
+    /// </summary>
+    internal static void MergeDatabase(string a, string b, FSharpOption<string> c)
+    {
+        using Microsoft.Data.Sqlite.SqliteConnection target = new Microsoft.Data.Sqlite.SqliteConnection(BuildConnectionString(b, c, false));
+        target.Open();
+        using (Microsoft.Data.Sqlite.SqliteCommand attach = target.CreateCommand())
+        {
+            attach.CommandText = "ATTACH DATABASE $path AS legacy";
+            attach.Parameters.AddWithValue("$path", a);
+            attach.ExecuteNonQuery();
+        }
+        System.Collections.Generic.List<string> tables = new System.Collections.Generic.List<string>();
+        using (Microsoft.Data.Sqlite.SqliteCommand list = target.CreateCommand())
+        {
+            list.CommandText = "SELECT name FROM legacy.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' AND name IN (SELECT name FROM main.sqlite_master WHERE type = 'table')";
+            using Microsoft.Data.Sqlite.SqliteDataReader reader = list.ExecuteReader();
+            while (reader.Read())
+            {
+                tables.Add(reader.GetString(0));
+            }
+        }
+        foreach (string table in tables)
+        {
+            using Microsoft.Data.Sqlite.SqliteCommand copy = target.CreateCommand();
+            copy.CommandText = $"INSERT OR IGNORE INTO main.\"{table.Replace("\"", "\"\"")}\" SELECT * FROM legacy.\"{table.Replace("\"", "\"\"")}\"";
+            copy.ExecuteNonQuery();
+        }
+    }
+
+    /// <summary>
+    /// Encrypts the plain database at a in place with password b (SQLCipher's sqlcipher_export).
+    /// The SQLite library in this build has no encryption, so opening with a password fails and
+    /// the caller falls back to the plain file.
+    /// </summary>
+    internal static void EncryptDatabase(string a, string b)
+    {
+        string encrypted = a + ".encrypted";
+        using (Microsoft.Data.Sqlite.SqliteConnection source = new Microsoft.Data.Sqlite.SqliteConnection(BuildConnectionString(a, null, false)))
+        {
+            source.Open();
+            using Microsoft.Data.Sqlite.SqliteCommand export = source.CreateCommand();
+            export.CommandText = "ATTACH DATABASE $path AS encrypted KEY $key; SELECT sqlcipher_export('encrypted'); DETACH DATABASE encrypted;";
+            export.Parameters.AddWithValue("$path", encrypted);
+            export.Parameters.AddWithValue("$key", b);
+            export.ExecuteNonQuery();
+        }
+        File.Move(encrypted, a, true);
+    }
 }
 
 /// <summary>

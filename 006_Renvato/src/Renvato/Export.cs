@@ -80,7 +80,7 @@ public static class Export {
         FSharpOption<double> averageCpu = null;
         TestTypes.SensorData[] cpuSensors = ArrayModule.Filter<TestTypes.SensorData>(
             SensorNameFilter.Instance,
-            ArrayModule.Collect<TestTypes.SubResult, TestTypes.SensorData>(SensorDataSelector.Instance, result.ajap));
+            ArrayModule.Collect<TestTypes.SubResult, TestTypes.SensorData>(SensorDataSelector.Instance, result.testResults));
         // The average is taken over every reading from every matching sensor in all sub-results
         // together, not as an average of per-sensor averages. With no readings it stays None, and
         // the CPU line is left out of the summary.
@@ -95,7 +95,7 @@ public static class Export {
             }
         }
 
-        InfoTypes.SystemInfo system = result.ajar;
+        InfoTypes.SystemInfo system = result.system;
         // A missing CPU count is printed as 0, so the format always receives an int.
         int cpuCount = system.acrg == null ? 0 : system.acrg.Value;
         Tuple<string, string, string, string> virtualization = DescribeVirtualization(system);
@@ -105,7 +105,7 @@ public static class Export {
         // fails when the format string is parsed at run time, not at compile time.
         var summaryFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>>>>>>>>>>, Unit, string, string, Tuple<string, string, string, string, int, string, int, Tuple<int, string, string, string, string, string>>>(ResourceDecoder.LookupString(-1293410487));
         summary = PrintfModule.PrintFormatToStringThen(summaryFormat)
-            .Invoke(result.ajad.ToString())
+            .Invoke(result.id.ToString())
             .Invoke(system.Architecture2.ToString())
             .Invoke(system.acrd)
             .Invoke(system.acra.acsi)
@@ -154,7 +154,7 @@ public static class Export {
         Dictionary<string, double> metrics = new Dictionary<string, double>();
         string server = string.Empty;
         string clientIp = string.Empty;
-        foreach (TestTypes.SubResult subResult in result.ajap) {
+        foreach (TestTypes.SubResult subResult in result.testResults) {
             metrics[subResult.key] = subResult.weight;
             if (subResult.extra == null) {
                 continue;
@@ -235,7 +235,7 @@ public static class Export {
         string summary = BuildSystemSummary(result).Item1;
         // Only the first DNS sub-result that has extra data is used. Any JSON error ends the loop
         // quietly, so the report keeps whatever rows were written before the error.
-        FSharpOption<string> dnsJson = ArrayModule.TryPick<TestTypes.SubResult, string>(DnsResultValueSelector.Instance, result.ajap);
+        FSharpOption<string> dnsJson = ArrayModule.TryPick<TestTypes.SubResult, string>(DnsResultValueSelector.Instance, result.testResults);
         if (dnsJson == null) {
             // With no DNS data, the result is the header, then the summary, then a fixed note.
             return string.Concat(report, summary, ResourceDecoder.LookupString(-1293250727));
@@ -300,7 +300,7 @@ public static class Export {
             report = ResourceDecoder.LookupString(-1293417956);
         }
         string summary = BuildSystemSummary(result).Item1;
-        TestTypes.SubResult[] tracerts = ArrayModule.Filter<TestTypes.SubResult>(NetTracertFilter.Instance, result.ajap);
+        TestTypes.SubResult[] tracerts = ArrayModule.Filter<TestTypes.SubResult>(NetTracertFilter.Instance, result.testResults);
         // With no traceroute sub-results, the output is the header, the summary and the same fixed
         // note the DNS report uses.
         if (tracerts.Length == 0) {
@@ -357,7 +357,7 @@ public static class Export {
     /// groups. A speed group or no match at all falls through to the generic report.
     /// </summary>
     public static string BuildReportByGroup(Result result, bool includeHeader) {
-        FSharpOption<TestTypes.Group> group = ArrayModule.TryPick<TestTypes.SubResult, TestTypes.Group>(GroupSelector.Instance, result.ajap);
+        FSharpOption<TestTypes.Group> group = ArrayModule.TryPick<TestTypes.SubResult, TestTypes.Group>(GroupSelector.Instance, result.testResults);
         if (group != null) {
             if (group.Value.Tag == TestTypes.Group.Tags.NetDns) {
                 return BuildDnsReport(result, includeHeader);
@@ -380,18 +380,18 @@ public static class Export {
             // the same figure.
             double cpuScore = Math.Round(ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268501)) / 1e+07, 0);
             double operations = ResultHelper.OperationsPerSecond(ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293257452)));
-            Tuple<string, string, string, string> virtualization = DescribeVirtualization(entry.ajar);
+            Tuple<string, string, string, string> virtualization = DescribeVirtualization(entry.system);
             object[] captures = new object[] {
                 rows,
-                entry.ajad,
-                entry.ajar.Architecture2.ToString(),
-                entry.ajar.acrd,
-                entry.ajar.acra.acsi,
-                entry.ajar.acrg,
-                entry.ajar.acra.acsl,
-                SystemInfo.GetMatchingGpuValue(entry.ajar),
-                entry.ajar.acrm,
-                entry.ajar.acra.acsn,
+                entry.id,
+                entry.system.Architecture2.ToString(),
+                entry.system.acrd,
+                entry.system.acra.acsi,
+                entry.system.acrg,
+                entry.system.acra.acsl,
+                SystemInfo.GetMatchingGpuValue(entry.system),
+                entry.system.acrm,
+                entry.system.acra.acsn,
                 virtualization.Item1,
                 virtualization.Item2,
                 virtualization.Item3,
@@ -449,17 +449,17 @@ public static class Export {
             Result entry = results[index];
             int row = index + 2;
             // A missing CPU count is written as 0, the same as in the text summary.
-            int cpuCount = entry.ajar.acrg != null ? entry.ajar.acrg.Value : 0;
-            sheet.Cell(row, 1).SetValue(entry.ajad);
-            sheet.Cell(row, 2).SetValue(entry.ajar.Architecture2.ToString());
-            sheet.Cell(row, 3).SetValue(entry.ajar.acrd);
-            sheet.Cell(row, 4).SetValue(entry.ajar.acra.acsi);
+            int cpuCount = entry.system.acrg != null ? entry.system.acrg.Value : 0;
+            sheet.Cell(row, 1).SetValue(entry.id);
+            sheet.Cell(row, 2).SetValue(entry.system.Architecture2.ToString());
+            sheet.Cell(row, 3).SetValue(entry.system.acrd);
+            sheet.Cell(row, 4).SetValue(entry.system.acra.acsi);
             sheet.Cell(row, 5).SetValue(cpuCount);
-            sheet.Cell(row, 6).SetValue(entry.ajar.acra.acsl);
-            sheet.Cell(row, 7).SetValue(SystemInfo.GetMatchingGpuValue(entry.ajar));
-            sheet.Cell(row, 8).SetValue(entry.ajar.acrm);
-            sheet.Cell(row, 9).SetValue(entry.ajar.acra.acsn);
-            Tuple<string, string, string, string> virtualization = DescribeVirtualization(entry.ajar);
+            sheet.Cell(row, 6).SetValue(entry.system.acra.acsl);
+            sheet.Cell(row, 7).SetValue(SystemInfo.GetMatchingGpuValue(entry.system));
+            sheet.Cell(row, 8).SetValue(entry.system.acrm);
+            sheet.Cell(row, 9).SetValue(entry.system.acra.acsn);
+            Tuple<string, string, string, string> virtualization = DescribeVirtualization(entry.system);
             sheet.Cell(row, 10).SetValue(virtualization.Item1);
             sheet.Cell(row, 11).SetValue(virtualization.Item2);
             sheet.Cell(row, 12).SetValue(virtualization.Item3);

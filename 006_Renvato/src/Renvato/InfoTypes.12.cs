@@ -683,8 +683,8 @@ namespace Renvato
                 if (this != null)
                 {
                     int num = 0;
-                    // The fields are hashed from last to first: LimiterReasons, acje, the usage,
-                    // power and temperature readings, VendorNumber, then aciz. aciz and
+                    // The fields are hashed from last to first: LimiterReasons, Freq, the usage,
+                    // power and temperature readings, VendorNumber, then DeviceId. DeviceId and
                     // VendorNumber are used directly as ints, with no comparer. The readings go
                     // through the generic hash, which copes with null optional values.
                     num = -1640531527 + (LimiterReasons.GetHashCode(comp) + ((num << 6) + (num >> 2)));
@@ -714,7 +714,7 @@ namespace Renvato
                         if (DeviceId == obj.DeviceId && VendorNumber == obj.VendorNumber)
                         {
                             // These readings are compared with ==, so the result depends on the
-                            // operator of their type rather than on comp. Only acje and
+                            // operator of their type rather than on comp. Only Freq and
                             // LimiterReasons respect the comparer passed in.
                             if (TemperatureReading== obj.TemperatureReading)
                             {

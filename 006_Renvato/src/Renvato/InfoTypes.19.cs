@@ -202,7 +202,7 @@ namespace Renvato
         {
             /// <summary>
             /// The public properties expose the internal fields under readable names. TotalWidth
-            /// reads acms.
+            /// reads totalWidth.
             /// </summary>
             public FSharpOption<int> TotalWidth => totalWidth;
             public FSharpOption<int> DataWidth => DataWidthBits;
@@ -215,8 +215,8 @@ namespace Renvato
             }
 
             /// <summary>
-            /// Compares acml first, then acmm, then hands the remaining fields to
-            /// CompareSpdModuleLeadFields. The value it already has for acmm is passed in.
+            /// Compares ModuleIndex first, then Designation, then hands the remaining fields to
+            /// CompareSpdModuleLeadFields. The value it already has for Designation is passed in.
             /// </summary>
             public int CompareTo(SPDModule? obj)
             {
@@ -324,7 +324,7 @@ namespace Renvato
                 }
                 else if (obj != null)
                 {
-                    // The cheap int check on acml runs before any option or list comparison.
+                    // The cheap int check on ModuleIndex runs before any option or list comparison.
                     if (ModuleIndex == obj.ModuleIndex)
                     {
                         return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Designation, obj.Designation) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Format, obj.Format) && SpdModuleEqualsWithComparer(this, obj, comp, null);
@@ -353,7 +353,7 @@ namespace Renvato
                 {
                     if (ModuleIndex == obj.ModuleIndex)
                     {
-                        // The comparer-less path delegates everything after acml to
+                        // The comparer-less path delegates everything after ModuleIndex to
                         // SpdModulesEqual. It should agree with the IEqualityComparer overload for
                         // the default comparer.
                         return SpdModulesEqual(this, obj, null);

@@ -12,8 +12,8 @@ namespace Renvato
     public sealed partial class ServiceStatus : IEquatable<ServiceStatus>, IStructuralEquatable, IComparable<ServiceStatus>, IComparable, IStructuralComparable
     {
         /// <summary>
-        /// Orders field by field and stops at the first difference: acof, acog, acoh, acoi, acoj,
-        /// acok, then acol. For the bools, false sorts before true because each side becomes 0 or 1
+        /// Orders field by field and stops at the first difference: Installed, Available, Running, Authorized, SensorState,
+        /// Message, then Version. For the bools, false sorts before true because each side becomes 0 or 1
         /// and they are subtracted. A null receiver sorts before any instance, and two nulls are
         /// equal. The cast throws InvalidCastException when obj is not a ServiceStatus.
         /// </summary>
@@ -29,7 +29,7 @@ namespace Renvato
                     int num1;
                     bool acof = this.Installed;
                     bool acof1 = serviceStatus.Installed;
-                    // For example, acof true and other.acof false gives 1 - 0 = 1, so this
+                    // For example, Installed true and other.Installed false gives 1 - 0 = 1, so this
                     // instance sorts after the other one.
                     int num2 = (acof ? 1 : 0) - (acof1 ? 1 : 0);
                     num1 = num2;
@@ -70,7 +70,7 @@ namespace Renvato
                     ServiceSensorState serviceSensorState1 = acoj;
                     ServiceSensorState serviceSensorState2 = obj1;
                     // Passes the same comparer down, so a custom comparer also applies inside
-                    // acoj.
+                    // SensorState.
                     int num10 = serviceSensorState1.CompareTo((object) serviceSensorState2, comp);
                     num9 = num10;
                     if (num9 < 0)
@@ -103,15 +103,15 @@ namespace Renvato
                 int num = 0;
                 int hash1 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Version);
                 // The fields are folded in the reverse of the order Equals tests them, starting
-                // from acol. Each step is num = -1640531527 + (hash + (num << 6) + (num >> 2)), so
+                // from Version. Each step is num = -1640531527 + (hash + (num << 6) + (num >> 2)), so
                 // the result depends on field order. With num = 0 the first step gives -1640531527
                 // + hash1. Additions and shifts wrap silently, because the project does not enable
                 // checked arithmetic.
                 num = -1640531527 + (hash1 + (num << 6) + (num >> 2));
                 int hash2 = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Message);
                 num = -1640531527 + (hash2 + (num << 6) + (num >> 2));
-                // acoj hashes through the same comparer, but the bool fields below use their own
-                // GetHashCode. A change to how acof, acog or acoh compare for equality must be
+                // SensorState hashes through the same comparer, but the bool fields below use their own
+                // GetHashCode. A change to how Installed, Available or Running compare for equality must be
                 // matched here.
                 int hashCode1 = this.SensorState.GetHashCode(comp);
                 num = -1640531527 + (hashCode1 + (num << 6) + (num >> 2));

@@ -57,7 +57,7 @@ public static partial class InfoTypes
                     num5 = obj.GetHashCode();
                 }
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
-                // Int fields are added directly as their own hash, so for example acoy = 3
+                // Int fields are added directly as their own hash, so for example MemoryMb = 3
                 // contributes 3 before mixing.
                 num = -1640531527 + (this.MemoryMb + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (this.GpuMemory + ((num << 6) + (num >> 2)));

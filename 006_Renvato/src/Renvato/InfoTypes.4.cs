@@ -713,7 +713,7 @@ public static partial class InfoTypes
 	}
 
 	/// <summary>
-	/// Orders VkGpuInfo lexicographically by acst, acsu, deviceIdentifier and then acsw, returning
+	/// Orders VkGpuInfo lexicographically by memory, device_type, deviceIdentifier and then vendor_id, returning
 	/// only -1, 0 or 1. The discarded GenericComparer reads have no effect, so the result matches
 	/// CompareVkGpuInfo exactly.
 	/// </summary>

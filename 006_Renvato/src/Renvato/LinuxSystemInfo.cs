@@ -402,7 +402,7 @@ public static partial class LinuxSystemInfo
             {
                 ArgumentList = { LookupString(-1293356297), adapter, LookupString(-1293356291) }
             };
-            var result = ProcessHelper.tryCaptureProcess(TimeSpan.FromSeconds(2d), processInfo);
+            var result = ProcessHelper.RunCaptured(TimeSpan.FromSeconds(2d), processInfo);
             // A nonzero exit is turned into an exception so it joins the catch path and reports
             // speed 0.
             if (result.ExitCodeValue != 0)
@@ -716,7 +716,7 @@ public static partial class LinuxSystemInfo
                 cpu,
                 clockGhz.ToString(),
                 null,
-                gpus[0].name,
+                gpus[0].PartName,
                 PartService.FormatMegabytes(memorySize, false),
                 Linux.Storage.GetRootDeviceModel());
         }
@@ -866,7 +866,7 @@ public static partial class LinuxSystemInfo
     {
         internal static readonly GpuPartSortKey GpuPartSortKeyInstance = new GpuPartSortKey();
 
-        public override int Invoke(InfoTypes.GpuPart part) => PartService.ClassifyAdapterKind(part.name);
+        public override int Invoke(InfoTypes.GpuPart part) => PartService.ClassifyAdapterKind(part.PartName);
     }
 
     internal sealed class VkGpuInfoToGpuPart : FSharpFunc<VkGpuInfo, InfoTypes.GpuPart>
@@ -898,7 +898,7 @@ public static partial class LinuxSystemInfo
     {
         internal static readonly GpuPartRankKey GpuPartRankKeyInstance = new GpuPartRankKey();
 
-        public override int Invoke(InfoTypes.GpuPart part) => PartService.ClassifyAdapterKind(part.name);
+        public override int Invoke(InfoTypes.GpuPart part) => PartService.ClassifyAdapterKind(part.PartName);
     }
 
     internal sealed class CacheLevelsFactory : FSharpFunc<Unit, FSharpOption<FSharpList<InfoTypes.CacheLevel>>>
@@ -1145,7 +1145,7 @@ public static partial class LinuxSystemInfo
     {
         internal static readonly ProductNameSelector ProductNameSelectorInstance = new ProductNameSelector();
 
-        public override string Invoke(SystemInfoReply reply) => reply.productNameText;
+        public override string Invoke(SystemInfoReply reply) => reply.smbiosUuidText;
     }
 
     internal sealed class CpuMitigationEntryFactory : FSharpFunc<string, InfoTypes.CpuMitigationEntry>

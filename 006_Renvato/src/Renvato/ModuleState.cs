@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -31,5 +32,19 @@ namespace Renvato
         internal static FSharpOption<CancellationTokenSource> CancellationSource;
         internal static readonly object StateLock = new object();
         internal static bool IsRunning;
+    }
+
+    /// <summary>
+    /// PowerPolicy's module values: the reading every failure returns (nothing known) and the
+    /// documented Windows power-setting GUIDs (processor subgroup, maximum and minimum processor
+    /// state, energy performance preference).
+    /// </summary>
+    internal static class PowerPolicyDefaults
+    {
+        internal static readonly PowerPolicy.Reading EmptyReading = new PowerPolicy.Reading(null, null, null, null, null, null, null, null, null, null);
+        internal static readonly Guid PowerPolicyGuid = new Guid("54533251-82be-4824-96c1-47b60b740d00");
+        internal static readonly Guid ProcessorPolicyGuid = new Guid("bc5038f7-23e0-4960-96da-33abaf5935ec");
+        internal static readonly Guid DisplayPolicyGuid = new Guid("893dee8e-2bef-41e0-89c6-b55d0929964c");
+        internal static readonly Guid SleepPolicyGuid = new Guid("36687f9e-e3a5-4dbf-b1dc-15eb381c6863");
     }
 }

@@ -139,7 +139,7 @@ public sealed class NetworkHistoryRow : global::System.IEquatable<NetworkHistory
                 } else if (num > 0) {
                     return num;
                 } else {
-                    return RowComparers.CompareNetworkHistoryRow(this, obj, null);
+                    return global::RowComparers.CompareNetworkHistoryRow(this, obj, null);
                 }
             } else {
                 return 1;
@@ -164,7 +164,7 @@ public sealed class NetworkHistoryRow : global::System.IEquatable<NetworkHistory
                 }
                 // Only ties on id reach here, and the caller's comparer is passed through for the
                 // remaining fields.
-                return RowComparers.CompareNetworkHistoryRowWith(comp, this, other, null);
+                return global::RowComparers.CompareNetworkHistoryRowWith(comp, this, other, null);
             }
             return 1;
         }

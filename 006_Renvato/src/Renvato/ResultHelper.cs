@@ -6,6 +6,7 @@ using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static Renvato.TestTypes;
+using Unit = Microsoft.FSharp.Core.Unit;
 
 namespace Renvato;
 
@@ -35,7 +36,7 @@ public static class ResultHelper
 
     public static double FindResultValue(Result result, string key)
     {
-        return FindSubResultValue(result.results, key);
+        return FindSubResultValue(result.testResults, key);
     }
 
     public static double OperationsPerSecond(double ms)

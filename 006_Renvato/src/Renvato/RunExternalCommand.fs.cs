@@ -13,7 +13,7 @@ using System.Text;
 
 namespace Renvato {
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class RunExternalCommand {
+    public static partial class RunExternalCommand {
         [DllImport(@"nb.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = @"s2")]
         public static extern bool RunNativeBenchmark();
         [CompilationMapping(SourceConstructFlags.Value)]

@@ -74,7 +74,7 @@ namespace Renvato
         }
     }
 
-    public static class SSOHelper
+    public static partial class SSOHelper
     {
         internal static string ToBase64Url(byte[] bytes)
         {

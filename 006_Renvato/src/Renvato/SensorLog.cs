@@ -339,7 +339,7 @@ namespace Renvato
             }
             else
             {
-              return global::LogComparers.CompareSensorBounds(this, obj, null);
+              return LogComparers.CompareEntries(this, obj, null);
             }
           }
         }
@@ -382,7 +382,7 @@ namespace Renvato
           }
           else
           {
-            return global::LogComparers.CompareSensorBoundsUsing(comp, this, objTyped, null);
+            return LogComparers.CompareEntriesUsing(comp, this, objTyped, null);
           }
         }
         else
@@ -404,7 +404,7 @@ namespace Renvato
     {
       if (this != null)
       {
-        return global::LogComparers.GetSensorLogHashCode(comp, this, null);
+        return LogComparers.GetEntryHashCode(comp, this, null);
       }
       else
       {
@@ -468,7 +468,7 @@ namespace Renvato
                     }
                     else
                     {
-                      return global::LogComparers.SensorLevelsEqual(this, obj, null);
+                      return LogComparers.EntriesEqualUsing(this, obj, comp, null);
                     }
                   }
                 }
@@ -557,7 +557,7 @@ namespace Renvato
                         }
                         else
                         {
-                          return global::LogComparers.SensorSamplesEqual(this, obj, null);
+                          return LogComparers.EntriesEqual(this, obj, null);
                         }
                       }
                     }

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using ApiTypes;
+using static Renvato.ApiTypes;
 using Microsoft.AspNetCore.Http;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -206,7 +206,7 @@ namespace Renvato
         }
 
         [Serializable]
-        internal sealed class TagsBinder : OptimizedClosures.FSharpFunc<TagsRequest, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext, Task<FSharpOption<HttpContext>>>
+        internal sealed class TagsBinder : OptimizedClosures.FSharpFunc<ApiTypes.TagsRequest, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext, Task<FSharpOption<HttpContext>>>
         {
             public Guid guid;
 
@@ -215,7 +215,7 @@ namespace Renvato
                 this.guid = guid;
             }
 
-            public override Task<FSharpOption<HttpContext>> Invoke(TagsRequest request, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
+            public override Task<FSharpOption<HttpContext>> Invoke(ApiTypes.TagsRequest request, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> next, HttpContext ctx)
             {
                 // The guid fixed when this binder was built scopes the update, so one binder must
                 // be created per identifier rather than shared.
@@ -234,11 +234,11 @@ namespace Renvato
             /// <summary>
             /// Receives only a fully parsed TagsRequest.
             /// </summary>
-            public FSharpFunc<TagsRequest, FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>>> successHandler;
+            public FSharpFunc<ApiTypes.TagsRequest, FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>>> successHandler;
 
             internal TagsComposer(
                 FSharpFunc<string, FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>>> parsingErrorHandler,
-                FSharpFunc<TagsRequest, FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>>> successHandler)
+                FSharpFunc<ApiTypes.TagsRequest, FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>>> successHandler)
             {
                 this.parsingErrorHandler = parsingErrorHandler;
                 this.successHandler = successHandler;
@@ -249,7 +249,7 @@ namespace Renvato
                 // Parses the body as TagsRequest; on failure the parsing error handler is given
                 // the error text and decides the response, on success the success handler is given
                 // the parsed request. Exactly one of the two runs per request.
-                return Extensions.TryBindJson<TagsRequest>(parsingErrorHandler, successHandler, next, ctx);
+                return Extensions.TryBindJson<ApiTypes.TagsRequest>(parsingErrorHandler, successHandler, next, ctx);
             }
         }
 

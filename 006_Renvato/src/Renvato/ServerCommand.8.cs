@@ -34,12 +34,12 @@ namespace Renvato
         // OverflowException past 64 bits. Neither is caught here, so a bad third tuple item fails
         // the whole call.
         long deviceId = Convert.ToInt64(friendlyHex.Value, 16);
-        string gpuName = GpuTest.FindGpuName(deviceId, sys.contents.acrb);
+        string gpuName = GpuTest.FindGpuName(deviceId, sys.contents.gpuParts);
         InfoTypes.SystemInfo systemInfo = sys.contents;
-        InfoTypes.SystemInfoReadable readable = systemInfo.acra;
+        InfoTypes.SystemInfoReadable readable = systemInfo.partStrings;
         // Only the GPU name inside the readable block changes. Every other field is copied across,
         // so any field added to SystemInfo must be passed through here too.
-        sys.contents = new InfoTypes.SystemInfo(systemInfo.Architecture2, systemInfo.acqu, systemInfo.SystemIdentifier, systemInfo.IsVirtual, systemInfo.IsSecureBoot, systemInfo.IsPortable2, systemInfo.ServiceStatusValue, new InfoTypes.SystemInfoReadable(readable.Cpu, readable.CpuSpeedValue, readable.Npu, gpuName, readable.Memory, readable.Storage), systemInfo.acrb, systemInfo.acrc, systemInfo.acrd, systemInfo.acre, systemInfo.acrf, systemInfo.acrg, systemInfo.acrh, systemInfo.acri, systemInfo.cpuTopology, systemInfo.acrk, systemInfo.acrl, systemInfo.acrm, systemInfo.acrn, systemInfo.acro, systemInfo.acrp, systemInfo.eccSupported, systemInfo.acrr, systemInfo.acrs, systemInfo.acrt, systemInfo.acru, systemInfo.acrv, systemInfo.acrw, systemInfo.acrx, systemInfo.acry, systemInfo.osExtended, systemInfo.acsa, systemInfo.patchesDigest, systemInfo.acsc, systemInfo.acsd, systemInfo.acse, systemInfo.storageType, systemInfo.acsg, systemInfo.acsh);
+        sys.contents = new InfoTypes.SystemInfo(systemInfo.Architecture2, systemInfo.platform, systemInfo.SystemIdentifier, systemInfo.IsVirtual, systemInfo.IsSecureBoot, systemInfo.IsPortable2, systemInfo.ServiceStatusValue, new InfoTypes.SystemInfoReadable(readable.Cpu, readable.CpuSpeedValue, readable.Npu, gpuName, readable.Memory, readable.Storage), systemInfo.gpuParts, systemInfo.storageParts, systemInfo.os, systemInfo.osBuild, systemInfo.cpuClock, systemInfo.cpuThreadCount, systemInfo.cpuCoreCount, systemInfo.cpuProcessorCount, systemInfo.cpuTopology, systemInfo.cpuCacheLevels, systemInfo.cpuFeatures, systemInfo.memorySize, systemInfo.memoryType, systemInfo.memoryTypeInferred, systemInfo.isUnifiedMemory, systemInfo.eccSupported, systemInfo.pagefileConfiguredMb, systemInfo.pagefileUsedPeakMb, systemInfo.swapTotalMb, systemInfo.networkAdapters, systemInfo.diagnostics, systemInfo.bootIntegrity, systemInfo.endpointSecurity, systemInfo.macSecurity, systemInfo.osExtended, systemInfo.memoryInfo, systemInfo.patchesDigest, systemInfo.rsrState, systemInfo.virtualization, systemInfo.vdiSession, systemInfo.storageType, systemInfo.gpuMemorySize, systemInfo.gpuCount);
       }
       FSharpAsync<Unit> innerSpoolWork = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
       // Delay defers the builder, so the stress loop runs only when the returned async is started,
@@ -69,7 +69,7 @@ namespace Renvato
     internal static void SaveBatteryResult(ServerTypes.BatteryRequest request, FSharpOption<string> token, TestTypes.BatteryTestResult br, Unit unitVar)
     {
       InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.assm(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
-      InfoTypes.Platform platform = systemInfo.acqu;
+      InfoTypes.Platform platform = systemInfo.platform;
       string text;
       switch (platform.Tag)
       {

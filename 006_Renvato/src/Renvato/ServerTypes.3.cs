@@ -26,8 +26,8 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        int totalCycles = @this.totalCyclesValue;
-        num = objTemp.totalCyclesValue;
+        int totalCycles = @this.currentBatteryLevelValue;
+        num = objTemp.currentBatteryLevelValue;
         // Uses (a > b) - (a < b) rather than a - b so the result stays in -1..1 and cannot
         // overflow; e.g. int.MinValue vs 1 would wrap with plain subtraction.
         int num3 = ((totalCycles > num) ? 1 : 0) - ((totalCycles < num) ? 1 : 0);
@@ -39,8 +39,8 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        num = @this.cycleDurationValue;
-        int cycleDuration = objTemp.cycleDurationValue;
+        num = @this.elapsedSecondsValue;
+        int cycleDuration = objTemp.elapsedSecondsValue;
         int num3b = ((num > cycleDuration) ? 1 : 0) - ((num < cycleDuration) ? 1 : 0);
         if (num3b < 0)
         {
@@ -50,7 +50,7 @@ public static partial class ServerTypes
         {
             return num3b;
         }
-        num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.statusMessageValue, objTemp.statusMessageValue);
+        num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.currentScenarioValue, objTemp.currentScenarioValue);
         if (num < 0)
         {
             return num;
@@ -80,12 +80,12 @@ public static partial class ServerTypes
         // Booleans contribute 0 or 1 directly rather than going through the generic hasher.
         num = (int)(-1640531527L + (long)(((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
         num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.remainingMinutesValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.batteryPercentValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.maxDurationMinutesValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(@this.stopThresholdValue + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(@this.currentCycleValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.statusMessageValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.cycleDurationValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.totalCyclesValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentScenarioValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (long)(@this.currentBatteryLevelValue + ((num << 6) + (num >> 2))));
         num = (int)(-1640531527L + (long)(((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
         return num;
     }
@@ -101,11 +101,11 @@ public static partial class ServerTypes
         // call.
         if (@this.currentCycleValue == obj.currentCycleValue)
         {
-            if (@this.batteryPercentValue == obj.batteryPercentValue)
+            if (@this.stopThresholdValue == obj.stopThresholdValue)
             {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.remainingMinutesValue, obj.remainingMinutesValue))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.maxDurationMinutesValue, obj.maxDurationMinutesValue))
                 {
-                    if (@this.elapsedSecondsValue == obj.elapsedSecondsValue)
+                    if (@this.elapsedSecondsValue == obj.startBatteryLevelValue)
                     {
                         if (@this.cancellationRequestedValue == obj.cancellationRequestedValue)
                         {
@@ -140,15 +140,15 @@ public static partial class ServerTypes
     /// </summary>
     internal static bool BatteryStatusEquals(BatteryStatusResponse @this, BatteryStatusResponse obj, Unit unitVar)
     {
-        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.statusMessageValue, obj.statusMessageValue))
+        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.currentScenarioValue, obj.currentScenarioValue))
         {
             if (@this.currentCycleValue == obj.currentCycleValue)
             {
-                if (@this.batteryPercentValue == obj.batteryPercentValue)
+                if (@this.stopThresholdValue == obj.stopThresholdValue)
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.remainingMinutesValue, obj.remainingMinutesValue))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.maxDurationMinutesValue, obj.maxDurationMinutesValue))
                     {
-                        if (@this.elapsedSecondsValue == obj.elapsedSecondsValue)
+                        if (@this.elapsedSecondsValue == obj.startBatteryLevelValue)
                         {
                             if (@this.cancellationRequestedValue == obj.cancellationRequestedValue)
                             {
@@ -581,7 +581,7 @@ public static partial class ServerTypes
     /// </summary>
     internal static int CompareNetworkRequestTail(NetworkRequest @this, NetworkRequest obj, Unit unitVar)
     {
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.UserAgent, obj.UserAgent);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.CustomName, obj.CustomName);
         if (num < 0)
         {
             return num;
@@ -590,7 +590,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.KeepAlive, obj.KeepAlive);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TagSerial, obj.TagSerial);
         if (num2 < 0)
         {
             return num2;
@@ -599,7 +599,7 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.UseProxy, obj.UseProxy);
+        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TagHostname, obj.TagHostname);
         if (num3 < 0)
         {
             return num3;
@@ -608,7 +608,7 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.AllowCompression, obj.AllowCompression);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TagUsername, obj.TagUsername);
         if (num4 < 0)
         {
             return num4;
@@ -617,7 +617,7 @@ public static partial class ServerTypes
         {
             return num4;
         }
-        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.UseCookies, obj.UseCookies);
+        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Continuous, obj.Continuous);
     }
 
     /// <summary>
@@ -630,7 +630,7 @@ public static partial class ServerTypes
         {
             return n;
         }
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.ContentType, obj.ContentType);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.HttpsTargets, obj.HttpsTargets);
         if (num < 0)
         {
             return num;
@@ -651,7 +651,7 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Headers, obj.Headers);
+        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Tags, obj.Tags);
         if (num3 < 0)
         {
             return num3;
@@ -660,7 +660,7 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.FollowRedirects, obj.FollowRedirects);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.DetailedIpLookup, obj.DetailedIpLookup);
         if (num4 < 0)
         {
             return num4;
@@ -678,7 +678,7 @@ public static partial class ServerTypes
     /// </summary>
     internal static int CompareNetworkRequest(NetworkRequest @this, NetworkRequest obj, Unit unitVar)
     {
-        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Host, obj.Host);
+        int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TracertTargets, obj.TracertTargets);
         if (num < 0)
         {
             return num;
@@ -687,7 +687,7 @@ public static partial class ServerTypes
         {
             return num;
         }
-        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Port, obj.Port);
+        int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TracertRounds, obj.TracertRounds);
         if (num2 < 0)
         {
             return num2;
@@ -696,7 +696,7 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Method, obj.Method);
+        int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TracertProtocol, obj.TracertProtocol);
         if (num3 < 0)
         {
             return num3;
@@ -705,7 +705,7 @@ public static partial class ServerTypes
         {
             return num3;
         }
-        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TimeoutSeconds, obj.TimeoutSeconds);
+        int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.TracertMaxHops, obj.TracertMaxHops);
         if (num4 < 0)
         {
             return num4;
@@ -714,7 +714,7 @@ public static partial class ServerTypes
         {
             return num4;
         }
-        int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Body, obj.Body);
+        int num5 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.DnsConfig, obj.DnsConfig);
         if (num5 < 0)
         {
             return num5;

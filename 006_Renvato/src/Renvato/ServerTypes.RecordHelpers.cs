@@ -502,6 +502,21 @@ namespace Renvato
                 && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, a.isStale, b.isStale);
         }
 
+        // PatchesResponse: every field in declaration order (the callers have already settled the leading ones).
+        internal static bool PatchesResponseEquals(PatchesResponse a, PatchesResponse b, Unit unitVar)
+        {
+            if (b == null) return false;
+            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.ledgerEntries, b.ledgerEntries)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.pendingTotal, b.pendingTotal)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.failedTotal, b.failedTotal)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.lastUpdateTime, b.lastUpdateTime)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.sourceName, b.sourceName)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.collectionTime, b.collectionTime)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.rsrStateText, b.rsrStateText)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.platformName, b.platformName)
+                && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(a.isStale, b.isStale);
+        }
+
         // PowerTransitionSourceStatus: every field in declaration order (the callers have already settled the leading ones).
         internal static int ComparePowerTransitionSourceStatus(PowerTransitionSourceStatus a, PowerTransitionSourceStatus b, Unit unitVar)
         {

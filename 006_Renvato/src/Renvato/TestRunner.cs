@@ -268,12 +268,12 @@ public static partial class TestRunner
     {
         // The GPU lookup runs whenever test metadata exists, even if the device id matches
         // nothing. The storage name needs both the metadata and a storage device.
-        FSharpOption<string> gpuName = result.test_metadata != null
-            ? FSharpOption<string>.Some(GpuTest.FindGpuName(result.test_metadata.Value.gpuDeviceIdValue, result.gpu_metadata))
+        FSharpOption<string> gpuName = result.testMetadata != null
+            ? FSharpOption<string>.Some(GpuTest.FindGpuName(result.testMetadata.Value.gpuDeviceIdValue, result.gpuParts))
             : null;
 
-        FSharpOption<string> storageName = result.test_metadata != null && result.test_metadata.Value.storageDeviceOption != null
-            ? FSharpOption<string>.Some(result.test_metadata.Value.storageDeviceOption.Value.partName)
+        FSharpOption<string> storageName = result.testMetadata != null && result.testMetadata.Value.storageDeviceOption != null
+            ? FSharpOption<string>.Some(result.testMetadata.Value.storageDeviceOption.Value.partName)
             : null;
 
         // When there is neither a GPU name nor a storage name, the same Result instance is
@@ -402,11 +402,11 @@ public static partial class TestRunner
     // Copies a result with the GPU and storage names replaced in its readable system info.
     internal static Result WithSystemInfo(Result result, FSharpOption<string> gpuName, FSharpOption<string> storageName, Microsoft.FSharp.Core.Unit unit)
     {
-        SystemInfoReadable readable = result.systemInfo.readable;
+        SystemInfoReadable readable = result.system.readable;
         // The GPU name is written into os_short_name, and the storage name into server_ip_address.
         // A value of None keeps whatever was there before.
-        string os_short_name = gpuName != null ? gpuName.Value : result.systemInfo.readable.os_short_name;
-        string server_ip_address = storageName != null ? storageName.Value : result.systemInfo.readable.server_ip_address;
+        string os_short_name = gpuName != null ? gpuName.Value : result.system.readable.os_short_name;
+        string server_ip_address = storageName != null ? storageName.Value : result.system.readable.server_ip_address;
         SystemInfoReadable updated = new SystemInfoReadable(
             readable.cpu_short_name,
             readable.CpuSpeedValue,
@@ -414,11 +414,11 @@ public static partial class TestRunner
             os_short_name,
             readable.os_full_name,
             server_ip_address);
-        SystemInfo info = result.systemInfo;
+        InfoTypes.SystemInfo info = result.system;
         // Every field except the readable system info is copied across in the same position. The
         // constructor is positional, so if a field is added to Result or SystemInfo, these
         // argument lists must be updated to match.
-        return new Result(result.app_guid, result.timestamp, result.ChecksumValue, result.SubmittedFlag, result.error_message, result.SourceText, result.CustomNameValue, result.RenvatoAppName, result.test_duration_s, result.test_metadata, result.gpu_metadata, result.storage_metadata, result.GroupResultsValue, result.subresults, result.ApplicationTestResultList, new SystemInfo(
+        return new Result(result.id, result.date, result.ChecksumValue, result.SubmittedFlag, result.submissionError, result.SourceText, result.CustomNameValue, result.RenvatoAppName, result.renvatoVersion, result.testMetadata, result.gpuParts, result.storageParts, result.GroupResultsValue, result.testResults, result.ApplicationTestResultList, new SystemInfo(
             info.Architecture2,
             info.compiler_info,
             info.SystemIdentifier,
@@ -459,11 +459,11 @@ public static partial class TestRunner
             info.refreshRate,
             info.storageType,
             info.batteryInfo,
-            info.uptime), result.limit_results, result.limit_results_memory, result.IteratedGroupValue, result.IteratedTestValue);
+            info.uptime), result.tags, result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
     }
 
     // Builds, saves and uploads the final result, then ends the run.
-    internal static void FinishTestRun(FSharpOption<State.TestSources> source, FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> onDone, int iterations, bool iterate, SubResult[] subResults, SystemInfo systemInfo, GroupResults groupResults, Microsoft.FSharp.Core.Unit unit)
+    internal static void FinishTestRun(FSharpOption<State.TestSources> source, FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> onDone, int iterations, bool iterate, SubResult[] subResults, InfoTypes.SystemInfo systemInfo, GroupResults groupResults, Microsoft.FSharp.Core.Unit unit)
     {
         SubResult[] array;
         GroupResults group_results2;
@@ -580,9 +580,9 @@ public static partial class TestRunner
         Result unsetResult = new Result(Guid.NewGuid(), DateTime.UtcNow, string.Empty, false, null, value, null, text, 6002,
             FSharpOption<TestMetadata>.Some(metadata), systemInfo.gpus, systemInfo.storageDevices, group_results2, array, value7, systemInfo,
             State.store.GetState().Test.Limits, isPrivate, value8, value9);
-        Result value10 = new Result(unsetResult.app_guid, unsetResult.timestamp, string.Empty, false, unsetResult.error_message, value,
-            unsetResult.CustomNameValue, text, 6002, unsetResult.test_metadata, unsetResult.gpu_metadata, unsetResult.storage_metadata,
-            unsetResult.GroupResultsValue, unsetResult.subresults, value7, systemInfo, unsetResult.limit_results, isPrivate, value8, value9);
+        Result value10 = new Result(unsetResult.id, unsetResult.date, string.Empty, false, unsetResult.submissionError, value,
+            unsetResult.CustomNameValue, text, 6002, unsetResult.testMetadata, unsetResult.gpuParts, unsetResult.storageParts,
+            unsetResult.GroupResultsValue, unsetResult.testResults, value7, systemInfo, unsetResult.tags, isPrivate, value8, value9);
         Result value11 = AttachHardwareNames(value10);
         // The database must exist before either SaveResult or the WriteRecord calls in the upload
         // branch.
@@ -604,23 +604,23 @@ public static partial class TestRunner
                 // with a log message, and the result is marked as not submitted.
                 if (status >= 200 && status < 300)
                 {
-                    ResultData.WriteRecord(value11.app_guid, true, null);
+                    ResultData.WriteRecord(value11.id, true, null);
                     Result result = value11;
-                    value11 = new Result(result.app_guid, result.timestamp, result.ChecksumValue, true, null, result.SourceText, result.CustomNameValue,
-                        result.RenvatoAppName, result.test_duration_s, result.test_metadata, result.gpu_metadata, result.storage_metadata,
-                        result.GroupResultsValue, result.subresults, result.ApplicationTestResultList, result.systemInfo, result.limit_results,
-                        result.limit_results_memory, result.IteratedGroupValue, result.IteratedTestValue);
+                    value11 = new Result(result.id, result.date, result.ChecksumValue, true, null, result.SourceText, result.CustomNameValue,
+                        result.RenvatoAppName, result.renvatoVersion, result.testMetadata, result.gpuParts, result.storageParts,
+                        result.GroupResultsValue, result.testResults, result.ApplicationTestResultList, result.system, result.tags,
+                        result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
                 }
                 else
                 {
                     string log = PrintfModule.PrintFormatToStringThen(new PrintfFormat<string, Microsoft.FSharp.Core.Unit, string, string, int>(
                         ResourceDecoder.LookupString(-1293239131), new object[] { status }, null));
-                    ResultData.WriteRecord(value11.app_guid, false, FSharpOption<string>.Some(log));
+                    ResultData.WriteRecord(value11.id, false, FSharpOption<string>.Some(log));
                     Result result2 = value11;
-                    value11 = new Result(result2.app_guid, result2.timestamp, result2.ChecksumValue, false, FSharpOption<string>.Some(log), result2.SourceText,
-                        result2.CustomNameValue, result2.RenvatoAppName, result2.test_duration_s, result2.test_metadata, result2.gpu_metadata,
-                        result2.storage_metadata, result2.GroupResultsValue, result2.subresults, result2.ApplicationTestResultList, result2.systemInfo,
-                        result2.limit_results, result2.limit_results_memory, result2.IteratedGroupValue, result2.IteratedTestValue);
+                    value11 = new Result(result2.id, result2.date, result2.ChecksumValue, false, FSharpOption<string>.Some(log), result2.SourceText,
+                        result2.CustomNameValue, result2.RenvatoAppName, result2.renvatoVersion, result2.testMetadata, result2.gpuParts,
+                        result2.storageParts, result2.GroupResultsValue, result2.testResults, result2.ApplicationTestResultList, result2.system,
+                        result2.tags, result2.shouldCompare, result2.IteratedGroupValue, result2.IteratedTestValue);
                 }
             }
             catch (Exception ex)
@@ -641,12 +641,12 @@ public static partial class TestRunner
                     message = string.Concat(ResourceDecoder.LookupString(-1293239096), ex.Message);
                 }
 
-                ResultData.WriteRecord(value11.app_guid, false, FSharpOption<string>.Some(message));
+                ResultData.WriteRecord(value11.id, false, FSharpOption<string>.Some(message));
                 Result result3 = value11;
-                value11 = new Result(result3.app_guid, result3.timestamp, result3.ChecksumValue, false, FSharpOption<string>.Some(message), result3.SourceText,
-                    result3.CustomNameValue, result3.RenvatoAppName, result3.test_duration_s, result3.test_metadata, result3.gpu_metadata,
-                    result3.storage_metadata, result3.GroupResultsValue, result3.subresults, result3.ApplicationTestResultList, result3.systemInfo,
-                    result3.limit_results, result3.limit_results_memory, result3.IteratedGroupValue, result3.IteratedTestValue);
+                value11 = new Result(result3.id, result3.date, result3.ChecksumValue, false, FSharpOption<string>.Some(message), result3.SourceText,
+                    result3.CustomNameValue, result3.RenvatoAppName, result3.renvatoVersion, result3.testMetadata, result3.gpuParts,
+                    result3.storageParts, result3.GroupResultsValue, result3.testResults, result3.ApplicationTestResultList, result3.system,
+                    result3.tags, result3.shouldCompare, result3.IteratedGroupValue, result3.IteratedTestValue);
             }
         }
 
@@ -672,7 +672,7 @@ public static partial class TestRunner
         // score covers the whole queue and not just its final unit.
         SubResult[] tests = ArrayModule.Concat(FSharpList<SubResult[]>.Cons(State.store.GetState().Test.SubResults,
             FSharpList<SubResult[]>.Cons(subResults, FSharpList<SubResult[]>.Empty)));
-        SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
+        InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
         Tuple<int, int, int, int, int, int, FSharpOption<int>> scores = AggregateSubResults(tests, systemInfo.num_logical_cores);
         GroupResults groupResults = BuildGroupResults(scores.Item1, scores.Item2, scores.Item3, scores.Item4, scores.Item5, scores.Item6, scores.Item7);
         // This is computed before the cancellation check, but it is only used once that check has

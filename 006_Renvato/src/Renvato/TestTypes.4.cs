@@ -2,12 +2,12 @@ namespace Renvato {
   public static partial class TestTypes {
     public sealed partial class BatteryTestResult : System.IEquatable<Renvato.TestTypes.BatteryTestResult>, System.Collections.IStructuralEquatable, System.IComparable<Renvato.TestTypes.BatteryTestResult>, System.IComparable, System.Collections.IStructuralComparable {
       public int CompareTo(global::Renvato.TestTypes.BatteryTestResult obj) {
-        // Fields are compared in declaration order: aowa, SampleCount, CycleCount2, aowd, aowe,
-        // Scenarios, Sensors, aowh, aowi, Retries, StopCause, then MaxSamples; the first nonzero
+        // Fields are compared in declaration order: Date, SampleCount, CycleCount2, EndBatteryLevel, Metrics,
+        // Scenarios, Sensors, DesignCapacity, FullChargeCapacity, Retries, StopCause, then MaxSamples; the first nonzero
         // result decides, so reordering these blocks changes how results sort.
         if (this != null) {
           if (obj != null) {
-            // One generic comparer is taken once and passed to every nested comparison, so aowe,
+            // One generic comparer is taken once and passed to every nested comparison, so Metrics,
             // Scenarios, Sensors, StopCause and MaxSamples all compare under the same rules.
             System.Collections.IComparer gcomp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             { int num;
@@ -162,7 +162,7 @@ namespace Renvato {
           int num;
           num = 0;
           // Hashing walks the fields in the reverse of the comparison order, MaxSamples first and
-          // aowa last, so the timestamp gets the least shifting; keep this order, because changing
+          // Date last, so the timestamp gets the least shifting; keep this order, because changing
           // it changes every stored or cached hash value.
           num = (-1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<int>>(comp, this.MaxSamples) + ((num << 6) + (num >> 2)));
           num = (-1640531527 + this.StopCause.GetHashCode(comp) + ((num << 6) + (num >> 2)));

@@ -425,6 +425,10 @@ public static partial class ValidateCommand
 
     public sealed partial class ValidationBaselineCell : System.IEquatable<ValidationBaselineCell>, System.Collections.IStructuralEquatable, System.IComparable<ValidationBaselineCell>, System.IComparable, System.Collections.IStructuralComparable
     {
+        internal string workload;
+        internal string label;
+        internal FSharpList<string> tags;
+
         [DynamicDependencyAttribute(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(ValidationBaselineCell))]
         public ValidationBaselineCell(string workload, string label, FSharpList<string> tags)
         {

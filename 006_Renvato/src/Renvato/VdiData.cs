@@ -33,15 +33,15 @@ namespace Renvato
             var p = ListModule.OfArray(new Tuple<string, object>[]
             {
               new Tuple<string, object>("id", r.idValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245695), r.timestampValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245683), r.totalScoreValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245571), r.benchmarkTypeValue),
-              new Tuple<string, object>("is_under_load", r.isUnderLoadValue),
-              new Tuple<string, object>("load_location_name", VdiData.OptionToObject<string>(r.loadLocationNameValue)),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245695), r.dateValue),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245683), r.durationValue),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245571), r.checksumValue),
+              new Tuple<string, object>("is_under_load", r.isSubmittedValue),
+              new Tuple<string, object>("load_location_name", VdiData.OptionToObject<string>(r.submissionErrorValue)),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293245765), r.sourceValue),
               new Tuple<string, object>("user_id", VdiData.OptionToObject<string>(r.tagsValue)),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245807), r.durationSecondsValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245819), r.frameCountValue),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245807), r.renvatoAppValue),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245819), r.renvatoVersionValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293339978), VdiData.OptionToObject<string>(r.customNameValue)),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308430), r.effectiveFpsValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308442), r.droppedFrameCountValue),
@@ -51,11 +51,11 @@ namespace Renvato
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308671), r.ssimValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308659), r.deltaEValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308545), r.avgLatencyMsValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293308589), r.maxLatencyMsValue),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293308589), r.p95LatencyMsValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308601), r.latencySampleCountValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308739), JsonConvert.SerializeObject((object)r.fullResultValue, Formatting.None, Extensions.SerializerSettings)),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293245834), JsonConvert.SerializeObject((object)r.sensorDataValue, Formatting.None, Extensions.SerializerSettings)),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject((object)r.systemInfoValue, Formatting.None, Extensions.SerializerSettings))
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject((object)r.systemValue, Formatting.None, Extensions.SerializerSettings))
             });
             Database.execute(ResourceDecoder.LookupString(-1293309150), p);
             // The refresh runs only after execute has returned without throwing. If the refresh
@@ -113,7 +113,7 @@ namespace Renvato
           Database.run(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
           // F# records are immutable, so a copy is built with every field carried over except the
           // one that is set to Some(userId).
-          return FSharpResult<VdiTestRecord, string>.NewOk(new VdiTestRecord(record.idValue, record.timestampValue, record.totalScoreValue, record.benchmarkTypeValue, record.isUnderLoadValue, record.loadLocationNameValue, record.sourceValue, FSharpOption<string>.Some(userId), record.durationSecondsValue, record.frameCountValue, record.customNameValue, record.effectiveFpsValue, record.droppedFrameCountValue, record.droppedFramePercentValue, record.frameJitterMsValue, record.overallQualityValue, record.ssimValue, record.deltaEValue, record.avgLatencyMsValue, record.maxLatencyMsValue, record.latencySampleCountValue, record.fullResultValue, record.sensorDataValue, record.systemInfoValue));
+          return FSharpResult<VdiTestRecord, string>.NewOk(new VdiTestRecord(record.idValue, record.dateValue, record.durationValue, record.checksumValue, record.isSubmittedValue, record.submissionErrorValue, record.sourceValue, FSharpOption<string>.Some(userId), record.renvatoAppValue, record.renvatoVersionValue, record.customNameValue, record.effectiveFpsValue, record.droppedFrameCountValue, record.droppedFramePercentValue, record.frameJitterMsValue, record.overallQualityValue, record.ssimValue, record.deltaEValue, record.avgLatencyMsValue, record.p95LatencyMsValue, record.latencySampleCountValue, record.fullResultValue, record.sensorDataValue, record.systemValue));
         }
 
         public static FSharpResult<VdiTestRecord, string> LoadTestRecord(string sessionId)

@@ -36,7 +36,7 @@ public static partial class InfoTypes
     if (obj is not null)
     {
      int num;
-     // Ordering is by profile kind first, then ackc, then the remaining fields through
+     // Ordering is by profile kind first, then ProfileIndex, then the remaining fields through
      // CompareMemoryProfile. Any nonzero result ends the comparison early.
      IComparer genericComparer = LanguagePrimitives.GenericComparer;
      MemoryProfileType memoryProfileType = this.ProfileType;
@@ -53,7 +53,7 @@ public static partial class InfoTypes
      }
      else
      {
-      // This reassignment has no effect on the result. The ackc step below compares the ints
+      // This reassignment has no effect on the result. The ProfileIndex step below compares the ints
       // directly.
       genericComparer = LanguagePrimitives.GenericComparer;
       // A three-way int comparison keeps the result to -1, 0 or 1.
@@ -154,7 +154,7 @@ public static partial class InfoTypes
     int num = 0;
     // Fields are folded in reverse of their declared order, ending with the profile kind. Each
     // step adds the field hash to the running value shifted left 6 plus shifted right 2. For
-    // example, the first step starts from 0 and gives -1640531527 plus the hash of ackk.
+    // example, the first step starts from 0 and gives -1640531527 plus the hash of revision.
     // Reordering these lines changes every hash value, so equal instances must keep hashing the
     // same way.
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, this.revision) + ((num << 6) + (num >> 2)));
@@ -165,7 +165,7 @@ public static partial class InfoTypes
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comp, this.TRCD) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.CasLatency) + ((num << 6) + (num >> 2)));
     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, this.Frequency) + ((num << 6) + (num >> 2)));
-    // ackc is an int, so it is mixed in as is, with no comparer call.
+    // ProfileIndex is an int, so it is mixed in as is, with no comparer call.
     num = -1640531527 + (this.ProfileIndex + ((num << 6) + (num >> 2)));
     // The profile kind's hash is its tag (0 to 3), so it adds little spread by itself. The other
     // fields carry most of the distinction.
@@ -184,7 +184,7 @@ public static partial class InfoTypes
    return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
   }
   /// <summary>
-  /// The kind is checked first as a cheap rejection. All other fields, including ackc, are left to
+  /// The kind is checked first as a cheap rejection. All other fields, including ProfileIndex, are left to
   /// EqualsMemoryProfile with the given comparer.
   /// </summary>
   public bool Equals(MemoryProfile? obj, IEqualityComparer comp)
@@ -229,7 +229,7 @@ public static partial class InfoTypes
    }
   }
   /// <summary>
-  /// The kind and ackc are checked inline before the remaining fields, so most mismatches return
+  /// The kind and ProfileIndex are checked inline before the remaining fields, so most mismatches return
   /// without the helper call.
   /// </summary>
   public bool Equals(MemoryProfile? obj)

@@ -71,7 +71,7 @@ namespace Renvato {
           return (obj == null) ? 0 : (-1);
         if (obj == null)
           return 1;
-        // acgr is the first key, so records differing there never reach the remaining comparisons.
+        // RealtimeEnabled is the first key, so records differing there never reach the remaining comparisons.
         int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<bool>>(LanguagePrimitives.GenericComparer, this.RealtimeEnabled, obj.RealtimeEnabled);
         if (result != 0)
           return result;
@@ -110,7 +110,7 @@ namespace Renvato {
       {
         if (this == null)
           return 0;
-        // Fields are folded in reverse declaration order, with signatureAgeDays first and acgr
+        // Fields are folded in reverse declaration order, with signatureAgeDays first and RealtimeEnabled
         // last. Reordering these lines changes every hash value, though equality is unaffected.
         int hash_1 = 0;
         // -1640531527 is 0x9E3779B9 as a signed int. Each step computes h = 0x9E3779B9 + fieldHash

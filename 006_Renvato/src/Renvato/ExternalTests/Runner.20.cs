@@ -191,7 +191,7 @@ namespace Renvato.ExternalTests
                 global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>, global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.SuiteExecutionResult, string>>> continuation;
                 // Validation failure is not fatal here: the key and path simply stay None and
                 // version detection below runs without them.
-                global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string> validationResult = global::Renvato.ExternalTests.Runner.validateSource(source);
+                global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string> validationResult = global::Renvato.ExternalTests.Runner.Validate(source);
                 // These are ref cells rather than locals because SuiteRunContinuation receives the
                 // same cells, so it reads whatever contents are set here.
                 matchedRegistryKey = new global::Microsoft.FSharp.Core.FSharpRef<global::Microsoft.FSharp.Core.FSharpOption<string>>(null);

@@ -53,7 +53,7 @@ namespace Renvato.ExternalTests
             {
                 // Validation comes before config loading, so a source that fails validation is
                 // never loaded, and its error is returned as is.
-                var validationResult = GetValidationResult(source);
+                var validationResult = Validate(source);
                 if (validationResult.IsError)
                 {
                     return builder.Return(

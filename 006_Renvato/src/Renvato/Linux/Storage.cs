@@ -400,14 +400,14 @@ public static class Storage
     // SMART attributes for a device -> by_name keyed map of SmartInfo
     internal static FSharpMap<string, SmartInfo> BuildSmartMap(FSharpOption<BraveBex.SystemInfoReply> smart)
     {
-        if (smart != null && smart.Value.StorageSmartData != null)
+        if (smart != null && smart.Value.Storage != null)
         {
             // Entries with a blank attr are dropped. Duplicate keys after trimming keep only their
             // first entry, so the map has one SmartInfo per key.
-            var entries = smart.Value.StorageSmartData
-                .Where(item => !string.IsNullOrWhiteSpace(item.attr))
-                .GroupBy(item => item.attr.Trim())
-                .Select(group => Tuple.Create(group.Key, SmartInfoConverter.FromSmartData(group.First())));
+            var entries = smart.Value.Storage
+                .Where(item => !string.IsNullOrWhiteSpace(item.DriveLetter))
+                .GroupBy(item => item.DriveLetter.Trim())
+                .Select(group => Tuple.Create(group.Key, SmartInfoConverter.parseLogSmartData(group.First())));
             // The map is keyed by attr and later looked up with the lsblk device name, so the two
             // strings must match exactly.
             return MapModule.OfSeq(entries);

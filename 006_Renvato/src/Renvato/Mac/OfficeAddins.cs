@@ -151,7 +151,7 @@ namespace Renvato.Mac
         internal static FSharpList<SoftwareInfo> ToSoftwareInfos(FSharpList<ParsedAddin> parsed)
         {
             // Two manifests with the same key and name count as one add-in; manifests without a
-            // key fall back to the SoftwareInfo attf field with the name, so keyless entries are
+            // key fall back to the SoftwareInfo InstallPath field with the name, so keyless entries are
             // only merged when both fields match. The first occurrence in list order is the one
             // kept.
             return ListModule.Map(

@@ -394,7 +394,7 @@ namespace Renvato.Mac
 
             public bool Equals(spHardwareDataType obj, IEqualityComparer comp)
             {
-                // Chip type, CPU type, current speed and adpy are checked here before the helper
+                // Chip type, CPU type, current speed and numberProcessors are checked here before the helper
                 // checks the rest. A mismatch stops at the first differing field.
                 return obj != null
                     && HashCompare.GenericEqualityWithComparerIntrinsic(comp, chipType, obj.chipType)

@@ -600,7 +600,7 @@ namespace Renvato.Mac
       }
 
       /// <summary>
-      /// The getter returns the adra field. That value takes part in hashing and in both Equals
+      /// The getter returns the TrimSupportValue field. That value takes part in hashing and in both Equals
       /// overloads.
       /// </summary>
       [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 4)]

@@ -7,15 +7,15 @@ namespace Renvato.Mac
     public static partial class ProfilerTypes
     {
         /// <summary>
-        /// This orders drives by comparing adpe, mediumType, adpg, adph and adpi in that order,
+        /// This orders drives by comparing media_name, mediumType, partition_map_type, protocol and smart_status in that order,
         /// using the shared F# generic comparer. The first non-zero result is returned as it is, so
         /// callers must test its sign and not expect exactly -1 or 1. For each option field, None
         /// sorts before any Some value. Strings are compared ordinally, not by culture. Only these
-        /// five fields are compared, so drives that differ only in adpd or deviceName compare as 0.
+        /// five fields are compared, so drives that differ only in is_internal_disk or deviceName compare as 0.
         /// </summary>
         internal static global::System.Int32 ComparePhysicalDrives(global::Renvato.Mac.ProfilerTypes.physicalDrive first, global::Renvato.Mac.ProfilerTypes.physicalDrive second, global::Microsoft.FSharp.Core.Unit unit)
         {
-            // adpe is the primary sort key. Changing which field comes first changes the order of
+            // media_name is the primary sort key. Changing which field comes first changes the order of
             // every sorted list of drives.
             global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.media_name, second.media_name);
 
@@ -73,8 +73,8 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            // When all earlier keys tie, adpi alone decides, and
-                                            // equal adpi values return 0.
+                                            // When all earlier keys tie, smart_status alone decides, and
+                                            // equal smart_status values return 0.
                                             return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.smart_status, second.smart_status);
                                         }
                                     }
@@ -87,8 +87,8 @@ namespace Renvato.Mac
         }
 
         /// <summary>
-        /// This has the same key order as ComparePhysicalDrives: adpe, mediumType, adpg, adph and
-        /// then adpi. Every field goes through the caller's comparer, so structural comparisons
+        /// This has the same key order as ComparePhysicalDrives: media_name, mediumType, partition_map_type, protocol and
+        /// then smart_status. Every field goes through the caller's comparer, so structural comparisons
         /// nested inside it keep that comparer's rules.
         /// </summary>
         internal static global::System.Int32 ComparePhysicalDrivesWithComparer(global::System.Collections.IComparer comparer, global::Renvato.Mac.ProfilerTypes.physicalDrive first, global::Renvato.Mac.ProfilerTypes.physicalDrive second, global::Microsoft.FSharp.Core.Unit unit)
@@ -164,7 +164,7 @@ namespace Renvato.Mac
         /// This combines the hashes of seven option fields into one value. The fields are taken in
         /// reverse declaration order, last field first. Each step computes hash = -1640531527 +
         /// fieldHash + (hash &lt;&lt; 6) + (hash &gt;&gt; 2). Two drives that compare equal in
-        /// ComparePhysicalDrives can still hash differently, because adpd and deviceName are hashed
+        /// ComparePhysicalDrives can still hash differently, because is_internal_disk and deviceName are hashed
         /// here but never compared there. Reordering these lines changes every hash that is
         /// produced.
         /// </summary>
@@ -178,7 +178,7 @@ namespace Renvato.Mac
             // left shift is done on uint, so bits shifted out are dropped, and the ">> 0" does
             // nothing. The right shift is done on the signed value and keeps its sign. Sums wrap
             // silently because the code runs unchecked. Since hash starts at 0, this first step
-            // gives -1640531527 + H(adpi). With H(adpi) = 0, for example, the result is
+            // gives -1640531527 + H(smart_status). With H(smart_status) = 0, for example, the result is
             // -1640531527.
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, drive.smart_status)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
@@ -200,8 +200,8 @@ namespace Renvato.Mac
         }
 
         /// <summary>
-        /// This orders storage entries by mountPoint, then adri, sizeInBytes, adrk and adrl. The
-        /// adri field holds an optional drive and is compared with that drive's own ordering. A
+        /// This orders storage entries by mountPoint, then physical_drive, sizeInBytes, volume_uuid and writable. The
+        /// physical_drive field holds an optional drive and is compared with that drive's own ordering. A
         /// None drive sorts before any drive that is present. sizeInBytes compares as a signed
         /// Int64, so a negative size would sort below every positive one.
         /// </summary>
@@ -223,7 +223,7 @@ namespace Renvato.Mac
                 {
                     // Comparing drives as part of storage data makes the order depend on the drive
                     // key sequence. Two volumes on the same mount point are ordered by their
-                    // drives' adpe before their own size.
+                    // drives' media_name before their own size.
                     global::System.Int32 secondOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.physicalDrive>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.physical_drive, second.physical_drive);
 
                     if (secondOrder < 0)
@@ -282,7 +282,7 @@ namespace Renvato.Mac
         /// This continues an ordering that an earlier step has already started. A positive previous
         /// result is returned unchanged and ends the comparison at once. A zero or negative
         /// previous result does not stop the comparison: the fields below are compared and that
-        /// result replaces it. The order is adrd, adre, adrf and adrg, then all the fields checked
+        /// result replaces it. The order is bsd_name, file_system, free_space_in_bytes and ignore_ownership, then all the fields checked
         /// by CompareStorageData.
         /// </summary>
         internal static global::System.Int32 CompareStorageDataFrom(global::Renvato.Mac.ProfilerTypes.spStorageDataType first, global::Renvato.Mac.ProfilerTypes.spStorageDataType second, global::System.Int32 previous, global::Microsoft.FSharp.Core.Unit unit)
@@ -353,8 +353,8 @@ namespace Renvato.Mac
                                             {
                                                 // When the four leading fields tie, the full
                                                 // comparison decides. In that case the result
-                                                // depends only on mountPoint, adri, sizeInBytes,
-                                                // adrk and adrl, and previous plays no part.
+                                                // depends only on mountPoint, physical_drive, sizeInBytes,
+                                                // volume_uuid and writable, and previous plays no part.
                                                 return global::Renvato.Mac.ProfilerTypes.CompareStorageData(first, second, default(global::Microsoft.FSharp.Core.Unit));
                                             }
                                         }
@@ -443,7 +443,7 @@ namespace Renvato.Mac
         /// <summary>
         /// This is the same chained ordering as CompareStorageDataFrom, except the caller's
         /// comparer is used for every field. A positive previous value is returned as is. Zero or
-        /// negative goes on to compare adrd, adre, adrf, adrg and then the remaining fields.
+        /// negative goes on to compare bsd_name, file_system, free_space_in_bytes, ignore_ownership and then the remaining fields.
         /// </summary>
         internal static global::System.Int32 CompareStorageDataFromWithComparer(global::System.Collections.IComparer comparer, global::Renvato.Mac.ProfilerTypes.spStorageDataType first, global::Renvato.Mac.ProfilerTypes.spStorageDataType second, global::System.Int32 previous, global::Microsoft.FSharp.Core.Unit unit)
         {
@@ -525,7 +525,7 @@ namespace Renvato.Mac
 
         /// <summary>
         /// This mixes ten fields with the same shift-and-add scheme as HashPhysicalDrive, starting
-        /// with adrl and ending with adrc. The adri field is hashed through GenericHash, so a
+        /// with writable and ending with Name. The physical_drive field is hashed through GenericHash, so a
         /// nested drive adds its own record hash to the result. Changing the field order or the
         /// constant changes every hash this method produces.
         /// </summary>
@@ -534,7 +534,7 @@ namespace Renvato.Mac
             global::System.Int32 hash = 0;
 
             // This uses the same step as the drive hash. Starting from 0, the result is
-            // -1640531527 plus the hash of adrl.
+            // -1640531527 plus the hash of writable.
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.writable)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.volume_uuid)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
@@ -557,7 +557,7 @@ namespace Renvato.Mac
 
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.bsd_name)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
-            // adrc is mixed in last. It is part of the hash and of StorageDataEquals, but no
+            // Name is mixed in last. It is part of the hash and of StorageDataEquals, but no
             // comparison method in this file orders by it.
             hash = ((-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, storage.Name)) + (((int)(((((uint)(hash)) << 6)) >> 0)) + (hash >> 2))));
 
@@ -565,8 +565,8 @@ namespace Renvato.Mac
         }
 
         /// <summary>
-        /// Fields are checked in order: adre, adrf, adrg, mountPoint, adri, sizeInBytes, adrk and
-        /// adrl. The first mismatch returns false. This check leaves out adrc and adrd, which
+        /// Fields are checked in order: file_system, free_space_in_bytes, ignore_ownership, mountPoint, physical_drive, sizeInBytes, volume_uuid and
+        /// writable. The first mismatch returns false. This check leaves out Name and bsd_name, which
         /// StorageDataEquals and HashStorageData both use. So this method can return true for
         /// records that StorageDataEquals treats as different. Note that the comparer comes after
         /// the records in the argument list.
@@ -632,7 +632,7 @@ namespace Renvato.Mac
         /// <summary>
         /// This uses ER (equivalence-relation) semantics, so a field compared with itself always
         /// counts as equal. Unlike the comparer overload, it checks all ten fields, starting with
-        /// adrc and adrd. Both None counts as equal, while None against Some counts as different.
+        /// Name and bsd_name. Both None counts as equal, while None against Some counts as different.
         /// </summary>
         internal static global::System.Boolean StorageDataEquals(global::Renvato.Mac.ProfilerTypes.spStorageDataType first, global::Renvato.Mac.ProfilerTypes.spStorageDataType second, global::Microsoft.FSharp.Core.Unit unit)
         {
@@ -706,7 +706,7 @@ namespace Renvato.Mac
 
         /// <summary>
         /// This orders NVMe items by BsdNameValue, LinkSpeedValue, LinkWidthValue,
-        /// DeviceRevisionValue and then adqu. All of these are option strings compared ordinally,
+        /// DeviceRevisionValue and then TrimSupportValue. All of these are option strings compared ordinally,
         /// so link speed and width sort as text. For example, "16" sorts before "8" because the
         /// character '1' comes before '8'. None sorts first in every field.
         /// </summary>
@@ -856,7 +856,7 @@ namespace Renvato.Mac
 
         /// <summary>
         /// This orders SATA items by NameValue, BsdNameValue, DeviceRevisionValue, MediumTypeValue
-        /// and adra, all as ordinal option strings. The name is compared before the BSD name here,
+        /// and TrimSupportValue, all as ordinal option strings. The name is compared before the BSD name here,
         /// while NVMe items start with the BSD name, so the two kinds of item follow different sort
         /// keys.
         /// </summary>
@@ -1003,14 +1003,14 @@ namespace Renvato.Mac
         }
 
         /// <summary>
-        /// This orders whole reports by adow, adox, adoy, software and adpa. Arrays are compared
+        /// This orders whole reports by SPHardwareDataType, SPMemoryDataType, SPStorageDataType, software and SPiBridgeDataType. Arrays are compared
         /// element by element with each element type's ordering. When one array is a prefix of the
         /// other, the shorter array sorts first. An optional array that is None sorts before any
         /// present array, including an empty one.
         /// </summary>
         internal static global::System.Int32 CompareObjectRecords(global::Renvato.Mac.ProfilerTypes.ObjectRecord first, global::Renvato.Mac.ProfilerTypes.ObjectRecord second, global::Microsoft.FSharp.Core.Unit unit)
         {
-            // adow is a plain array, not an option. The generic comparer treats a null array as
+            // SPHardwareDataType is a plain array, not an option. The generic comparer treats a null array as
             // less than a non-null one instead of throwing.
             global::System.Int32 firstOrder = global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Renvato.Mac.ProfilerTypes.spHardwareDataType[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPHardwareDataType, second.SPHardwareDataType);
 
@@ -1070,7 +1070,7 @@ namespace Renvato.Mac
                                         }
                                         else
                                         {
-                                            // The optional adpa array decides only when every
+                                            // The optional SPiBridgeDataType array decides only when every
                                             // earlier array compares equal.
                                             return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Mac.ProfilerTypes.spIBridgeItem[]>>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first.SPiBridgeDataType, second.SPiBridgeDataType);
                                         }

@@ -217,7 +217,7 @@ namespace Renvato.Mac
         {
             // Only these architectures are queried; any other gives None. The first field of the
             // result is always None here.
-            if (arch.IsArm || arch.IsDualIntelArm)
+            if (arch.IsArm64 || arch.IsAppleSilicon)
             {
                 FSharpOption<string> output = RunCommandOutput(ResourceDecoder.LookupString(-1293359734), ResourceDecoder.LookupString(-1293359620));
                 FSharpOption<InfoTypes.SecureBootState> sbOpt = output == null ? null : ParseSecureBootValue(output.Value);

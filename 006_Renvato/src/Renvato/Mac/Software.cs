@@ -543,7 +543,7 @@ public static class Software
             var array2 = ListModule.ToArray(ListModule.Distinct(Operators.op_Append(scanResult.warnings, inventoryScan.distinctPaths)));
             // The inventory counts as complete only if every home was scanned and the file scan
             // itself reports completeness.
-            var complete = scanResult.allHomesScanned ? inventoryScan.complete : false;
+            var complete = scanResult.noWarnings ? inventoryScan.isFlagged : false;
             return new Tuple<FSharpOption<BraveBex.InstalledSoftwareReply>, string[], bool>(item, array2, complete);
         }
         catch (Exception ex)

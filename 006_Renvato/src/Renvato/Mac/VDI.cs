@@ -54,7 +54,7 @@ namespace Renvato.Mac
         }
 
         /// <summary>
-        /// Scans for remote-desktop process names and probes with `who` for tty info.
+        /// Scans for remote-desktop process names and probes with `who` for eventTimestamp info.
         /// </summary>
         public static VdiSessionInfo collectVdi()
         {
@@ -86,7 +86,7 @@ namespace Renvato.Mac
             }
 
             string whoRaw;
-            // A failed `who` run becomes empty output, which adds no tty signal.
+            // A failed `who` run becomes empty output, which adds no eventTimestamp signal.
             try { whoRaw = ProcessHelper.run("/usr/bin/who", "-a"); }
             catch (Exception _ex) { whoRaw = string.Empty; }
             var whoOut = whoRaw;

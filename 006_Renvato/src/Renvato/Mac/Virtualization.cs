@@ -71,7 +71,7 @@ namespace Renvato.Mac
         /// <summary>
         /// Collects macOS virtualization signals from sysctl.
         /// </summary>
-        public static VirtualizationInfo collect(FSharpOption<Diagnostics> _diagnostics)
+        public static VirtualizationInfo collect(FSharpOption<InfoTypes.Diagnostics> _diagnostics)
         {
             var signals = new List<Signal<VmVendor>>();
 

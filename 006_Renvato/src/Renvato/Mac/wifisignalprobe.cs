@@ -479,3 +479,11 @@ public static class WiFiSignal
         }
     }
 }
+
+/// <summary>
+/// WiFiSignal's module state: whether the CoreWLAN library has been opened.
+/// </summary>
+internal static class StartupState
+{
+    internal static bool IsInitialized;
+}

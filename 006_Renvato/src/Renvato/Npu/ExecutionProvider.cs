@@ -27,7 +27,7 @@ namespace Renvato.Npu
         {
             // Entries whose path contains "Trained" name a directory, so "model.onnx" is appended;
             // all other entries already name the model file itself.
-            var fullPath = model.modelPath.Contains("Trained") ? Path.Combine(AppContext.BaseDirectory, model.modelPath, "model.onnx") : Path.Combine(AppContext.BaseDirectory, model.modelPath);
+            var fullPath = model._onnxPath.Contains("Trained") ? Path.Combine(AppContext.BaseDirectory, model._onnxPath, "model.onnx") : Path.Combine(AppContext.BaseDirectory, model._onnxPath);
             // The file must exist under the application base directory; the check is limited to
             // that single root, so model paths that resolve outside it are treated as missing.
             if (PathSecurity.safeFileExists(fullPath, FSharpOption<IEnumerable<string>>.Some(ListModule.OfArray(new[] { AppContext.BaseDirectory }))))
@@ -38,11 +38,11 @@ namespace Renvato.Npu
                 // This is an ordinal, case-sensitive comparison, so the catalog checksum must use
                 // the same letter case and format that ComputeFileHash produces, or every model is
                 // rejected.
-                if (string.Equals(fileHash, model.modelChecksum))
+                if (string.Equals(fileHash, model._modelChecksum))
                 {
                     // The returned info carries the resolved absolute path in place of the
                     // relative catalog path. The checksum and URL are passed through unchanged.
-                    return FSharpOption<NpuModelInfo>.Some(new NpuModelInfo(fullPath, model.modelChecksum, model.modelUrl));
+                    return FSharpOption<NpuModelInfo>.Some(new NpuModelInfo(fullPath, model._modelChecksum, model._flopsPerInference));
                 }
                 // A null FSharpOption is F#'s None. Callers treat a checksum mismatch the same as
                 // a missing file.

@@ -14,7 +14,7 @@ public static partial class OpenVINO {
                 FSharpOption<InfoTypes.NpuModelInfo> secondary = secondaryModel;
                 // The primary model is passed whole with 10.0, while only acli of the secondary is
                 // passed, with 5.0.
-                return new Tuple<Saturation.TopsOutcome, double[]>(agxd(primary.Value, 10.0), agxe(secondary.Value.acli, 5.0));
+                return new Tuple<Saturation.TopsOutcome, double[]>(agxd(primary.Value, 10.0), agxe(secondary.Value._onnxPath, 5.0));
             }
         }
         // If either option is None, both parts are empty: EmptyOutcome and a zero-length array.
@@ -28,7 +28,7 @@ public static partial class OpenVINO {
                 FSharpOption<InfoTypes.NpuModelInfo> secondary = secondaryModel;
                 // Same shape as ScoreModelPair, but through agxf and agxg instead of agxd and
                 // agxe.
-                return new Tuple<Saturation.TopsOutcome, double[]>(agxf(primary.Value, 10.0), agxg(secondary.Value.acli, 5.0));
+                return new Tuple<Saturation.TopsOutcome, double[]>(agxf(primary.Value, 10.0), agxg(secondary.Value._onnxPath, 5.0));
             }
         }
         return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.EmptyOutcome, Array.Empty<double>());

@@ -64,8 +64,8 @@ public static class CoreML
     internal static Tuple<Saturation.TopsOutcome, double[]> BuildTopsOutcome(InfoTypes.NpuModelInfo annPack, InfoTypes.NpuModelInfo bertPack, Unit unit)
     {
         // The native calls take the folder that holds the model file, not the file path.
-        var dir1 = Path.GetDirectoryName(annPack.acli);
-        var dir2 = Path.GetDirectoryName(bertPack.acli);
+        var dir1 = Path.GetDirectoryName(annPack._onnxPath);
+        var dir2 = Path.GetDirectoryName(bertPack._onnxPath);
         var topsJson = ReadNativeString(MeasureTops(dir1, 10.0));
         var spikeJson = ReadNativeString(MeasureSamples(dir2, 5.0));
         Saturation.TopsOutcome topsOutcome;
@@ -79,7 +79,7 @@ public static class CoreML
                 var s = JsonConvert.DeserializeObject<TopsJson>(topsJson)!;
                 // Throughput is rounded to 2 places, e.g. 12.3456 becomes 12.35. A sample count of
                 // 0 or below becomes None. The remaining two fields are copied from EmptyOutcome.
-                topsOutcome = new Saturation.TopsOutcome(Math.Round(s.topsValue, 2), s.samplesValue > 0 ? FSharpOption<int>.Some(s.samplesValue) : null, Saturation.EmptyOutcome.upperBound, Saturation.EmptyOutcome.agyp);
+                topsOutcome = new Saturation.TopsOutcome(Math.Round(s.topsValue, 2), s.samplesValue > 0 ? FSharpOption<int>.Some(s.samplesValue) : null, Saturation.EmptyOutcome.upperBound, Saturation.EmptyOutcome.converged);
             }
         }
         catch (Exception ex) { PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, Unit>>(Console.Error, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>(ResourceDecoder.LookupString(-1293334597))).Invoke(ex.Message); topsOutcome = Saturation.EmptyOutcome; }
@@ -96,8 +96,8 @@ public static class CoreML
     /// </summary>
     internal static Tuple<Saturation.TopsOutcome, double[]> BuildTopsOutcomeAlt(InfoTypes.NpuModelInfo annPack, InfoTypes.NpuModelInfo bertPack, Unit unit)
     {
-        var dir1 = Path.GetDirectoryName(annPack.acli);
-        var dir2 = Path.GetDirectoryName(bertPack.acli);
+        var dir1 = Path.GetDirectoryName(annPack._onnxPath);
+        var dir2 = Path.GetDirectoryName(bertPack._onnxPath);
         var topsJson = ReadNativeString(MeasureTops(dir1, 10.0));
         var spikeJson = ReadNativeString(MeasureSamples(dir2, 5.0));
         Saturation.TopsOutcome topsOutcome;
@@ -107,7 +107,7 @@ public static class CoreML
             else
             {
                 var s = JsonConvert.DeserializeObject<TopsJson>(topsJson)!;
-                topsOutcome = new Saturation.TopsOutcome(Math.Round(s.topsValue, 2), s.samplesValue > 0 ? FSharpOption<int>.Some(s.samplesValue) : null, Saturation.EmptyOutcome.upperBound, Saturation.EmptyOutcome.agyp);
+                topsOutcome = new Saturation.TopsOutcome(Math.Round(s.topsValue, 2), s.samplesValue > 0 ? FSharpOption<int>.Some(s.samplesValue) : null, Saturation.EmptyOutcome.upperBound, Saturation.EmptyOutcome.converged);
             }
         }
         catch (Exception ex) { PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, Unit>>(Console.Error, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>(ResourceDecoder.LookupString(-1293334655))).Invoke(ex.Message); topsOutcome = Saturation.EmptyOutcome; }

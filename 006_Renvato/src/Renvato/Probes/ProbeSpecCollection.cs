@@ -124,7 +124,7 @@ public static class ProbeRunnersLive
     internal static readonly SensorServicePolicySource Instance = new SensorServicePolicySource();
     public override FSharpResult<PolicyExport, string> Invoke(Unit a)
     {
-      return Renvato.Sensors.L2Service.ajvk();
+      return Renvato.Sensors.L2Service.ExportSecurityPolicy();
     }
   }
 
@@ -140,7 +140,7 @@ public static class ProbeRunnersLive
     internal static readonly SensorServicePolicyFallback Instance = new SensorServicePolicyFallback();
     public override FSharpResult<PolicyExport, string> Invoke(Unit a)
     {
-      return Renvato.Sensors.L2Service.ajvk();
+      return Renvato.Sensors.L2Service.ExportSecurityPolicy();
     }
   }
 
@@ -250,7 +250,7 @@ public static class ProbeRunnersLive
     }
 
     internal static readonly SecondaryProbeRunner Instance = new SecondaryProbeRunner();
-    public override ProbeOutcome Invoke(ProbeSpec spec, FSharpOption<PolicyExport> onDemand) => ProbePaths.lgk(spec, onDemand);
+    public override ProbeOutcome Invoke(ProbeSpec spec, FSharpOption<PolicyExport> onDemand) => PathProbe.ProbeFilePath(spec, onDemand);
   }
 
   [System.Serializable]

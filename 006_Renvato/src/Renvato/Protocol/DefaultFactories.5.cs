@@ -306,15 +306,51 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool MonitoringHealthScalarsEqual(MonitoringHealth left, MonitoringHealth right, Unit unused)
         {
-            return left.Field35Value == right.Field35Value
-                && left.Field36Value == right.Field36Value
-                && left.Field37Value == right.Field37Value
-                && left.Field38Value == right.Field38Value
-                && left.Field39Value == right.Field39Value
-                && left.Field40Value == right.Field40Value
-                && left.Field41Value == right.Field41Value
-                && left.Field42Value == right.Field42Value
-                && left.Field43Value == right.Field43Value;
+            // Every field of the record is compared, in declaration order.
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left._UnknownFields, right._UnknownFields)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.EtwEvents, right.EtwEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.EtwEventsLost, right.EtwEventsLost)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.ProcessIdentityCount, right.ProcessIdentityCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.SampleFrameCount, right.SampleFrameCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.FileAccumulatorCount, right.FileAccumulatorCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.NetworkAccumulatorCount, right.NetworkAccumulatorCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.GpuInstanceCount, right.GpuInstanceCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.MetadataEntryCount, right.MetadataEntryCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.MetadataBytes, right.MetadataBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.Evictions, right.Evictions)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.CollectionGaps, right.CollectionGaps)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<double>(left.ServiceCpuPercent, right.ServiceCpuPercent)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.ServiceWorkingSetBytes, right.ServiceWorkingSetBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.ServiceManagedHeapBytes, right.ServiceManagedHeapBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.ServiceHandleCount, right.ServiceHandleCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.IconEntryCount, right.IconEntryCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.DiscardedEvents, right.DiscardedEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.DiscardedBytes, right.DiscardedBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.DroppedFrames, right.DroppedFrames)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.EffectiveRetentionSeconds, right.EffectiveRetentionSeconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<double>(left.MetricsSnapshotMilliseconds, right.MetricsSnapshotMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<double>(left.MetadataEnrichmentMilliseconds, right.MetadataEnrichmentMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<double>(left.EventQueryMilliseconds, right.EventQueryMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<double>(left.SerializationMilliseconds, right.SerializationMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.GcCollectionCount, right.GcCollectionCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<HealthCounter>>(left.EtwEventsByType, right.EtwEventsByType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<HealthCounter>>(left.EtwEventsLostByType, right.EtwEventsLostByType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.DiscardedIdentities, right.DiscardedIdentities)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.OperationRecords, right.OperationRecords)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.OperationWindowsOpened, right.OperationWindowsOpened)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.OperationWindowsSkipped, right.OperationWindowsSkipped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.OperationEventsDropped, right.OperationEventsDropped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCallbacks, right.FilterCallbacks)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCallbacksDropped, right.FilterCallbacksDropped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureFailures, right.FilterCaptureFailures)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureStarts, right.FilterCaptureStarts)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCapturesSuppressed, right.FilterCapturesSuppressed)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureMilliseconds, right.FilterCaptureMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureEventsLost, right.FilterCaptureEventsLost)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCallbacksUnattributed, right.FilterCallbacksUnattributed)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureFileioEvents, right.FilterCaptureFileioEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterCaptureWaitsDelivered, right.FilterCaptureWaitsDelivered)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<long>(left.FilterDriverRows, right.FilterDriverRows);
         }
 
         /// <summary>
@@ -325,18 +361,51 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool MonitoringHealthEquals(MonitoringHealth left, MonitoringHealth right, IEqualityComparer comparer, Unit unused)
         {
-            // The counter lists are compared through the supplied comparer, so the result depends
-            // on how that comparer treats HealthCounter elements.
-            return HashCompare.GenericEqualityWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, left.HealthCounters1Value, right.HealthCounters1Value)
-                && HashCompare.GenericEqualityWithComparerIntrinsic<pb::Collections.RepeatedField<HealthCounter>>(comparer, left.HealthCounters2Value, right.HealthCounters2Value)
-                && left.Field28Value == right.Field28Value
-                && left.Field29Value == right.Field29Value
-                && left.Field30Value == right.Field30Value
-                && left.Field31Value == right.Field31Value
-                && left.Field32Value == right.Field32Value
-                && left.Field33Value == right.Field33Value
-                && left.Field34Value == right.Field34Value
-                && MonitoringHealthScalarsEqual(left, right, null);
+            // Every field of the record is compared, in declaration order.
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, left._UnknownFields, right._UnknownFields)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.EtwEvents, right.EtwEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.EtwEventsLost, right.EtwEventsLost)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.ProcessIdentityCount, right.ProcessIdentityCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.SampleFrameCount, right.SampleFrameCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.FileAccumulatorCount, right.FileAccumulatorCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.NetworkAccumulatorCount, right.NetworkAccumulatorCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.GpuInstanceCount, right.GpuInstanceCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.MetadataEntryCount, right.MetadataEntryCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.MetadataBytes, right.MetadataBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.Evictions, right.Evictions)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.CollectionGaps, right.CollectionGaps)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<double>(comparer, left.ServiceCpuPercent, right.ServiceCpuPercent)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.ServiceWorkingSetBytes, right.ServiceWorkingSetBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.ServiceManagedHeapBytes, right.ServiceManagedHeapBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.ServiceHandleCount, right.ServiceHandleCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.IconEntryCount, right.IconEntryCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.DiscardedEvents, right.DiscardedEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.DiscardedBytes, right.DiscardedBytes)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.DroppedFrames, right.DroppedFrames)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, left.EffectiveRetentionSeconds, right.EffectiveRetentionSeconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<double>(comparer, left.MetricsSnapshotMilliseconds, right.MetricsSnapshotMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<double>(comparer, left.MetadataEnrichmentMilliseconds, right.MetadataEnrichmentMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<double>(comparer, left.EventQueryMilliseconds, right.EventQueryMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<double>(comparer, left.SerializationMilliseconds, right.SerializationMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.GcCollectionCount, right.GcCollectionCount)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<HealthCounter>>(comparer, left.EtwEventsByType, right.EtwEventsByType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<HealthCounter>>(comparer, left.EtwEventsLostByType, right.EtwEventsLostByType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.DiscardedIdentities, right.DiscardedIdentities)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.OperationRecords, right.OperationRecords)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.OperationWindowsOpened, right.OperationWindowsOpened)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.OperationWindowsSkipped, right.OperationWindowsSkipped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.OperationEventsDropped, right.OperationEventsDropped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCallbacks, right.FilterCallbacks)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCallbacksDropped, right.FilterCallbacksDropped)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureFailures, right.FilterCaptureFailures)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureStarts, right.FilterCaptureStarts)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCapturesSuppressed, right.FilterCapturesSuppressed)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureMilliseconds, right.FilterCaptureMilliseconds)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureEventsLost, right.FilterCaptureEventsLost)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCallbacksUnattributed, right.FilterCallbacksUnattributed)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureFileioEvents, right.FilterCaptureFileioEvents)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterCaptureWaitsDelivered, right.FilterCaptureWaitsDelivered)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<long>(comparer, left.FilterDriverRows, right.FilterDriverRows);
         }
     }
 }

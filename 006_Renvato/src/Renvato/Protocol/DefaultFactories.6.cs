@@ -268,58 +268,14 @@ namespace Renvato.Protocol {
         /// fields. A null text and an empty text hash differently.
         /// </summary>
         internal static int SecurityPolicyReplyHash(System.Collections.IEqualityComparer comp, BraveBex.SecurityPolicyReply value, Microsoft.FSharp.Core.Unit unitVar) {
+            // F# structural hash: the fields are folded last to first, the unknown-field set last.
             int num = 0;
-            int num2 = -1640531527;
-            string s = value.ExecutionPolicyText;
-            int num3;
-            if (s == null) {
-                num3 = 0;
-            }
-            else {
-                num3 = ((object)s).GetHashCode();
-            }
-            num = num2 + (num3 + ((num << 6) + (num >> 2)));
-            int num4 = -1640531527;
-            string s_1 = value.UacStateText;
-            int num5;
-            if (s_1 == null) {
-                num5 = 0;
-            }
-            else {
-                num5 = ((object)s_1).GetHashCode();
-            }
-            num = num4 + (num5 + ((num << 6) + (num >> 2)));
-            int num6 = -1640531527;
-            string s_2 = value.SecureBootStateText;
-            int num7;
-            if (s_2 == null) {
-                num7 = 0;
-            }
-            else {
-                num7 = ((object)s_2).GetHashCode();
-            }
-            num = num6 + (num7 + ((num << 6) + (num >> 2)));
-            int num8 = -1640531527;
-            string s_3 = value.AntivirusStateText;
-            int num9;
-            if (s_3 == null) {
-                num9 = 0;
-            }
-            else {
-                num9 = ((object)s_3).GetHashCode();
-            }
-            num = num8 + (num9 + ((num << 6) + (num >> 2)));
-            int num10 = -1640531527;
-            string s_4 = value.FirewallStateText;
-            int num11;
-            if (s_4 == null) {
-                num11 = 0;
-            }
-            else {
-                num11 = ((object)s_4).GetHashCode();
-            }
-            num = num10 + (num11 + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.unknownFields) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, value.ShadowFields) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, value.AuditdRules) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, value.Error) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, value.AuditpolCsv) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comp, value.SeceditInf) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, value._UnknownFields) + ((num << 6) + (num >> 2)));
             return num;
         }
         /// <summary>
@@ -469,33 +425,21 @@ namespace Renvato.Protocol {
         /// stopping at the first mismatch.
         /// </summary>
         internal static bool DeviceReplyEquals(BraveBex.DeviceReply left, BraveBex.DeviceReply right, System.Collections.IEqualityComparer comp, Microsoft.FSharp.Core.Unit unitVar) {
-            if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Google.Protobuf.Collections.RepeatedField<int>>(comp, left.StatusCodesValue, right.StatusCodesValue)) {
-                return false;
-            }
-            else if (left.ProblemCodeValue != right.ProblemCodeValue) {
-                return false;
-            }
-            else if (!string.Equals(left.DeviceIdText, right.DeviceIdText)) {
-                return false;
-            }
-            else if (!string.Equals(left.NameText, right.NameText)) {
-                return false;
-            }
-            else if (!string.Equals(left.ManufacturerText, right.ManufacturerText)) {
-                return false;
-            }
-            else if (!string.Equals(left.DriverVersionText, right.DriverVersionText)) {
-                return false;
-            }
-            else if (!string.Equals(left.DriverDateText, right.DriverDateText)) {
-                return false;
-            }
-            else if (!string.Equals(left.ClassText, right.ClassText)) {
-                return false;
-            }
-            else {
-                return string.Equals(left.LocationText, right.LocationText);
-            }
+            // Every field of the record is compared, in declaration order.
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, left._UnknownFields, right._UnknownFields)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(comp, left.CpuNames, right.CpuNames)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(comp, left.CpuCores, right.CpuCores)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(comp, left.CpuThreads, right.CpuThreads)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(comp, left.GpuNames, right.GpuNames)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(comp, left.GpuMemory, right.GpuMemory)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comp, left.MemorySize, right.MemorySize)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.MemoryType, right.MemoryType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.Bus, right.Bus)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.Type, right.Type)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.Vendor, right.Vendor)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.Model, right.Model)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.BiosVersion, right.BiosVersion)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comp, left.BiosDate, right.BiosDate);
         }
         /// <summary>
         /// Folds the nested SPD modules, the optional timing info, the hardware lists and the two
@@ -713,33 +657,18 @@ namespace Renvato.Protocol {
         /// returns false.
         /// </summary>
         internal static bool MemoryProfileEquals(BraveBex.MemoryProfile left, BraveBex.MemoryProfile right, Microsoft.FSharp.Core.Unit unitVar) {
-            if (left.TRC != right.TRC) {
-                return false;
-            }
-            else if (left.VoltageValue != right.VoltageValue) {
-                return false;
-            }
-            else if (left.CasLatencyCycles != right.CasLatencyCycles) {
-                return false;
-            }
-            else if (left.TrcdCycles != right.TrcdCycles) {
-                return false;
-            }
-            else if (left.TrpCycles != right.TrpCycles) {
-                return false;
-            }
-            else if (left.TrasCycles != right.TrasCycles) {
-                return false;
-            }
-            else if (left.TrcCycles != right.TrcCycles) {
-                return false;
-            }
-            else if (left.TrfcCycles != right.TrfcCycles) {
-                return false;
-            }
-            else {
-                return left.CommandRateValue == right.CommandRateValue;
-            }
+            // Every field of the record is compared, in declaration order.
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left._UnknownFields, right._UnknownFields)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::BraveBex.MemoryProfileModule.Types.ProfileType>(left.ProfileType, right.ProfileType)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.ProfileIndex, right.ProfileIndex)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.Frequency, right.Frequency)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.CasLatency, right.CasLatency)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRCD, right.TRCD)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRP, right.TRP)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRAS, right.TRAS)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRC, right.TRC)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.Voltage, right.Voltage)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.Revision, right.Revision);
         }
         /// <summary>
         /// The profile list is hashed through the comparer, so each MemoryProfile in it contributes

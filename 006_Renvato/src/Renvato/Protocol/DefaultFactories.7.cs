@@ -173,15 +173,16 @@ namespace Renvato.Protocol
 
 		internal static int ClockSensorHash(IEqualityComparer comparer, ClockSensor value, Unit unit)
 		{
-			int hash = 0;
-			hash = -1640531527 + ((int)value.SensorKind + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.UnitSymbol == null ? 0 : value.UnitSymbol.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxReading) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinReading) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.ReadingValue) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.SensorName == null ? 0 : value.SensorName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value._UnknownFields) + ((hash << 6) + (hash >> 2)));
-			return hash;
+		    // F# structural hash: the fields are folded last to first, the unknown-field set last.
+		    int num = 0;
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<SensorType>(comparer, value.Type) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, value.Unit) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MaxValue) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.MinValue) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<float>(comparer, value.Value) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, value.Name) + ((num << 6) + (num >> 2)));
+		    num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value._UnknownFields) + ((num << 6) + (num >> 2)));
+		    return num;
 		}
 
 		internal static int PerfLimiterSensorHash(IEqualityComparer comparer, PerfLimiterSensor value, Unit unit)

@@ -83,292 +83,41 @@ namespace Renvato.Protocol
         /// </summary>
         internal static int GetPowerTransitionHash(IEqualityComparer comparer, PowerTransition transition, Microsoft.FSharp.Core.Unit unit)
         {
-            int result = 0;
-            // The same constant seeds every step, so it does not tell fields apart. Only the order
-            // of the steps does. With result 0 and a field hash of 5, the first step gives
-            // -1640531527 + 5 + 0 = -1640531522.
-            int isPartialSeed = -1640531527;
-            Microsoft.FSharp.Core.FSharpValueOption<bool> flagOption = transition.IsPartialRaw;
-            // Arithmetic is unchecked int, so sums and the left shift wrap silently instead of
-            // throwing. The right shift is arithmetic, so a negative running value stays negative
-            // after >> 2.
-            result = isPartialSeed + (flagOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int inactiveDurationSeed = -1640531527;
-            Microsoft.FSharp.Core.FSharpValueOption<long> durationOption = transition.InactiveDurationMsRaw;
-            result = inactiveDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int activeDurationSeed = -1640531527;
-            durationOption = transition.ActiveDurationMsRaw;
-            result = activeDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int sleepDurationSeed = -1640531527;
-            durationOption = transition.SleepDurationMsRaw;
-            result = sleepDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int resumeDurationSeed = -1640531527;
-            durationOption = transition.ResumeDurationMsRaw;
-            result = resumeDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int suspendDurationSeed = -1640531527;
-            durationOption = transition.SuspendDurationMsRaw;
-            result = suspendDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            int totalDurationSeed = -1640531527;
-            durationOption = transition.TotalDurationMsRaw;
-            result = totalDurationSeed + (durationOption.GetHashCode(comparer) + ((result << 6) + (result >> 2)));
-            // The collections are hashed through the F# generic hash with the same comparer that
-            // equality uses. That keeps hashing consistent with the element-wise comparison in
-            // PowerTransitionFieldsEqual.
-            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.WarningsRaw) + ((result << 6) + (result >> 2)));
-            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.ContributorsRaw) + ((result << 6) + (result >> 2)));
-            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.PhasesRaw) + ((result << 6) + (result >> 2)));
-            // The rank is hashed by its integral value through the cast, matching the ==
-            // comparison in PowerTransitionFieldsEqual.
-            result = -1640531527 + ((int)transition.DetailRankRaw + ((result << 6) + (result >> 2)));
-            int schemaVersionSeed = -1640531527;
-            string text = transition.SchemaVersionRaw;
-            int schemaVersionHash;
-            // A null string contributes 0 and still advances the mix. A null field and an absent
-            // field therefore hash alike, while an empty string, whose hash is not 0, does not.
-            if (text != null)
-            {
-                // String.GetHashCode is randomized per process on .NET, so this hash is only
-                // meaningful inside one running process. It must not be persisted or sent to
-                // another process.
-                schemaVersionHash = text.GetHashCode();
-            }
-            else
-            {
-                schemaVersionHash = 0;
-            }
-            result = schemaVersionSeed + (schemaVersionHash + ((result << 6) + (result >> 2)));
-            int sessionIdSeed = -1640531527;
-            text = transition.SessionIdRaw;
-            int sessionIdHash;
-            if (text != null)
-            {
-                sessionIdHash = text.GetHashCode();
-            }
-            else
-            {
-                sessionIdHash = 0;
-            }
-            result = sessionIdSeed + (sessionIdHash + ((result << 6) + (result >> 2)));
-            int bootIdSeed = -1640531527;
-            text = transition.BootIdRaw;
-            int bootIdHash;
-            if (text != null)
-            {
-                bootIdHash = text.GetHashCode();
-            }
-            else
-            {
-                bootIdHash = 0;
-            }
-            result = bootIdSeed + (bootIdHash + ((result << 6) + (result >> 2)));
-            int deviceIdSeed = -1640531527;
-            text = transition.DeviceIdRaw;
-            int deviceIdHash;
-            if (text != null)
-            {
-                deviceIdHash = text.GetHashCode();
-            }
-            else
-            {
-                deviceIdHash = 0;
-            }
-            result = deviceIdSeed + (deviceIdHash + ((result << 6) + (result >> 2)));
-            int summarySeed = -1640531527;
-            text = transition.SummaryRaw;
-            int summaryHash;
-            if (text != null)
-            {
-                summaryHash = text.GetHashCode();
-            }
-            else
-            {
-                summaryHash = 0;
-            }
-            result = summarySeed + (summaryHash + ((result << 6) + (result >> 2)));
-            int endedAtSeed = -1640531527;
-            text = transition.EndedAtUnixMs.ToString();
-            int endedAtHash;
-            if (text != null)
-            {
-                endedAtHash = text.GetHashCode();
-            }
-            else
-            {
-                endedAtHash = 0;
-            }
-            result = endedAtSeed + (endedAtHash + ((result << 6) + (result >> 2)));
-            int startedAtSeed = -1640531527;
-            text = transition.StartedAtUnixMs.ToString();
-            int startedAtHash;
-            if (text != null)
-            {
-                startedAtHash = text.GetHashCode();
-            }
-            else
-            {
-                startedAtHash = 0;
-            }
-            result = startedAtSeed + (startedAtHash + ((result << 6) + (result >> 2)));
-            int qualitySeed = -1640531527;
-            text = transition.QualityRaw;
-            int qualityHash;
-            if (text != null)
-            {
-                qualityHash = text.GetHashCode();
-            }
-            else
-            {
-                qualityHash = 0;
-            }
-            result = qualitySeed + (qualityHash + ((result << 6) + (result >> 2)));
-            int displayStateSeed = -1640531527;
-            text = transition.DisplayStateRaw;
-            int displayStateHash;
-            if (text != null)
-            {
-                displayStateHash = text.GetHashCode();
-            }
-            else
-            {
-                displayStateHash = 0;
-            }
-            result = displayStateSeed + (displayStateHash + ((result << 6) + (result >> 2)));
-            int updateContextSeed = -1640531527;
-            text = transition.UpdateContextRaw;
-            int updateContextHash;
-            if (text != null)
-            {
-                updateContextHash = text.GetHashCode();
-            }
-            else
-            {
-                updateContextHash = 0;
-            }
-            result = updateContextSeed + (updateContextHash + ((result << 6) + (result >> 2)));
-            int powerSourceSeed = -1640531527;
-            text = transition.PowerSourceRaw;
-            int powerSourceHash;
-            if (text != null)
-            {
-                powerSourceHash = text.GetHashCode();
-            }
-            else
-            {
-                powerSourceHash = 0;
-            }
-            result = powerSourceSeed + (powerSourceHash + ((result << 6) + (result >> 2)));
-            int wakeSourceSeed = -1640531527;
-            text = transition.WakeSourceRaw;
-            int wakeSourceHash;
-            if (text != null)
-            {
-                wakeSourceHash = text.GetHashCode();
-            }
-            else
-            {
-                wakeSourceHash = 0;
-            }
-            result = wakeSourceSeed + (wakeSourceHash + ((result << 6) + (result >> 2)));
-            int headlineMetricSeed = -1640531527;
-            text = transition.HeadlineMetricRaw;
-            int headlineMetricHash;
-            if (text != null)
-            {
-                headlineMetricHash = text.GetHashCode();
-            }
-            else
-            {
-                headlineMetricHash = 0;
-            }
-            result = headlineMetricSeed + (headlineMetricHash + ((result << 6) + (result >> 2)));
-            int reasonSeed = -1640531527;
-            text = transition.ReasonRaw;
-            int reasonHash;
-            if (text != null)
-            {
-                reasonHash = text.GetHashCode();
-            }
-            else
-            {
-                reasonHash = 0;
-            }
-            result = reasonSeed + (reasonHash + ((result << 6) + (result >> 2)));
-            int triggerSeed = -1640531527;
-            text = transition.TriggerRaw;
-            int triggerHash;
-            if (text != null)
-            {
-                triggerHash = text.GetHashCode();
-            }
-            else
-            {
-                triggerHash = 0;
-            }
-            result = triggerSeed + (triggerHash + ((result << 6) + (result >> 2)));
-            int toStateSeed = -1640531527;
-            text = transition.ToStateRaw;
-            int toStateHash;
-            if (text != null)
-            {
-                toStateHash = text.GetHashCode();
-            }
-            else
-            {
-                toStateHash = 0;
-            }
-            result = toStateSeed + (toStateHash + ((result << 6) + (result >> 2)));
-            int fromStateSeed = -1640531527;
-            text = transition.FromStateRaw;
-            int fromStateHash;
-            if (text != null)
-            {
-                fromStateHash = text.GetHashCode();
-            }
-            else
-            {
-                fromStateHash = 0;
-            }
-            result = fromStateSeed + (fromStateHash + ((result << 6) + (result >> 2)));
-            int actionSeed = -1640531527;
-            text = transition.ActionRaw;
-            int actionHash;
-            if (text != null)
-            {
-                actionHash = text.GetHashCode();
-            }
-            else
-            {
-                actionHash = 0;
-            }
-            result = actionSeed + (actionHash + ((result << 6) + (result >> 2)));
-            int cycleIdentitySeed = -1640531527;
-            text = transition.CycleIdentityRaw;
-            int cycleIdentityHash;
-            if (text != null)
-            {
-                cycleIdentityHash = text.GetHashCode();
-            }
-            else
-            {
-                cycleIdentityHash = 0;
-            }
-            result = cycleIdentitySeed + (cycleIdentityHash + ((result << 6) + (result >> 2)));
-            int sourceIdentitySeed = -1640531527;
-            text = transition.SourceIdentityRaw;
-            int sourceIdentityHash;
-            if (text != null)
-            {
-                sourceIdentityHash = text.GetHashCode();
-            }
-            else
-            {
-                sourceIdentityHash = 0;
-            }
-            result = sourceIdentitySeed + (sourceIdentityHash + ((result << 6) + (result >> 2)));
-            // Unknown fields are mixed in last, so two messages that differ only in unrecognized
-            // wire data still tend to hash apart. IsSamePowerTransition compares them as well.
-            result = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, transition.RawUnknownFields) + ((result << 6) + (result >> 2)));
-            return result;
+            // F# structural hash: the fields are folded last to first, the unknown-field set last.
+            int num = 0;
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<bool>>(comparer, transition.CleanTransition) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.InactiveDurationMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.SettleDurationMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.TimeToUsableMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.SourceDurationMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.EndedAtUnixMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, transition.StartedAtUnixMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(comparer, transition.Warnings) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerTransitionContributor>>(comparer, transition.Contributors) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerTransitionPhase>>(comparer, transition.Phases) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<int>(comparer, transition.DetailRank) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceActivityId) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceRecordId) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceEventId) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceChannel) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceProvider) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourcePlatform) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.Completeness) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.Quality) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.OsBuild) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.UpdateContext) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.PowerSource) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.WakeSource) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.HeadlineMetric) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.Reason) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.Mode) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.ToState) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.FromState) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.Action) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.CycleIdentity) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, transition.SourceIdentity) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, transition._UnknownFields) + ((num << 6) + (num >> 2)));
+            return num;
         }
 
         /// <summary>
@@ -518,72 +267,39 @@ namespace Renvato.Protocol
         /// </summary>
         internal static bool PowerTransitionTextEqual(PowerTransition first, PowerTransition second, IEqualityComparer comparer, Microsoft.FSharp.Core.Unit unit)
         {
-            bool result;
-            if (String.Equals(first.HeadlineMetricRaw, second.HeadlineMetricRaw))
-            {
-                if (String.Equals(first.WakeSourceRaw, second.WakeSourceRaw))
-                {
-                    if (String.Equals(first.PowerSourceRaw, second.PowerSourceRaw))
-                    {
-                        if (String.Equals(first.UpdateContextRaw, second.UpdateContextRaw))
-                        {
-                            if (String.Equals(first.DisplayStateRaw, second.DisplayStateRaw))
-                            {
-                                if (String.Equals(first.QualityRaw, second.QualityRaw))
-                                {
-                                    if (String.Equals(first.StartedAtUnixMs, second.StartedAtUnixMs))
-                                    {
-                                        if (String.Equals(first.EndedAtUnixMs, second.EndedAtUnixMs))
-                                        {
-                                            if (String.Equals(first.SummaryRaw, second.SummaryRaw))
-                                            {
-                                                result = PowerTransitionFieldsEqual(first, second, comparer, null);
-                                            }
-                                            else
-                                            {
-                                                result = false;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            result = false;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        result = false;
-                                    }
-                                }
-                                else
-                                {
-                                    result = false;
-                                }
-                            }
-                            else
-                            {
-                                result = false;
-                            }
-                        }
-                        else
-                        {
-                            result = false;
-                        }
-                    }
-                    else
-                    {
-                        result = false;
-                    }
-                }
-                else
-                {
-                    result = false;
-                }
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            // Every field of the record is compared, in declaration order.
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, first._UnknownFields, second._UnknownFields)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceIdentity, second.SourceIdentity)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.CycleIdentity, second.CycleIdentity)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.Action, second.Action)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.FromState, second.FromState)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.ToState, second.ToState)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.Mode, second.Mode)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.Reason, second.Reason)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.HeadlineMetric, second.HeadlineMetric)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.WakeSource, second.WakeSource)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.PowerSource, second.PowerSource)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.UpdateContext, second.UpdateContext)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.OsBuild, second.OsBuild)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.Quality, second.Quality)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.Completeness, second.Completeness)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourcePlatform, second.SourcePlatform)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceProvider, second.SourceProvider)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceChannel, second.SourceChannel)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceEventId, second.SourceEventId)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceRecordId, second.SourceRecordId)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string>(comparer, first.SourceActivityId, second.SourceActivityId)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int>(comparer, first.DetailRank, second.DetailRank)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerTransitionPhase>>(comparer, first.Phases, second.Phases)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.PowerTransitionContributor>>(comparer, first.Contributors, second.Contributors)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(comparer, first.Warnings, second.Warnings)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.StartedAtUnixMs, second.StartedAtUnixMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.EndedAtUnixMs, second.EndedAtUnixMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.SourceDurationMs, second.SourceDurationMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.TimeToUsableMs, second.TimeToUsableMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.SettleDurationMs, second.SettleDurationMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<long>>(comparer, first.InactiveDurationMs, second.InactiveDurationMs)
+                && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<bool>>(comparer, first.CleanTransition, second.CleanTransition);
         }
 
         /// <summary>
@@ -1177,154 +893,30 @@ namespace Renvato.Protocol
         /// </summary>
         internal static int GetOperationAttributionHash(IEqualityComparer comparer, OperationAttribution attribution, Microsoft.FSharp.Core.Unit unit)
         {
-            int hash = 0;
-            int creationTimeSeed = -1640531527;
-            Microsoft.FSharp.Core.FSharpValueOption<string> creationTimeOption = attribution.CreationTimeValue;
-            hash = creationTimeSeed + (creationTimeOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-            int processIdSeed = -1640531527;
-            Microsoft.FSharp.Core.FSharpValueOption<int> processIdOption = attribution.ProcessIdValue;
-            hash = processIdSeed + (processIdOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-            int waitSeed = -1640531527;
-            Microsoft.FSharp.Core.FSharpValueOption<double> msOption = attribution.WaitMsValue;
-            hash = waitSeed + (msOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-            int cpuSeed = -1640531527;
-            msOption = attribution.CpuMsValue;
-            hash = cpuSeed + (msOption.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
-            int sourceSeed = -1640531527;
-            string text = attribution.SourceValue;
-            int sourceHash;
-            if (text != null)
-            {
-                sourceHash = text.GetHashCode();
-            }
-            else
-            {
-                sourceHash = 0;
-            }
-            hash = sourceSeed + (sourceHash + ((hash << 6) + (hash >> 2)));
-            int reasonSeed = -1640531527;
-            text = attribution.ReasonValue;
-            int reasonHash;
-            if (text != null)
-            {
-                reasonHash = text.GetHashCode();
-            }
-            else
-            {
-                reasonHash = 0;
-            }
-            hash = reasonSeed + (reasonHash + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + ((int)attribution.RankValue + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + ((int)attribution.HandleCountValue + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + ((int)attribution.ThreadCountValue + ((hash << 6) + (hash >> 2)));
-            ulong bytes = attribution.IoBytes;
-            // The 64-bit byte count is folded to 32 bits by XOR-ing its low and high halves. For
-            // example, 0x0000000100000002 gives 2 ^ 1 = 3. Values whose halves XOR to the same
-            // number collide here.
-            hash = -1640531527 + (((int)bytes ^ (int)(bytes >> 32)) + ((hash << 6) + (hash >> 2)));
-            // The share goes through the F# generic hash, while IsSameOperationAttribution
-            // compares it with ==.
-            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, attribution.ShareValue) + ((hash << 6) + (hash >> 2)));
-            int parentNameSeed = -1640531527;
-            text = attribution.ParentNameValue;
-            int parentNameHash;
-            if (text != null)
-            {
-                parentNameHash = text.GetHashCode();
-            }
-            else
-            {
-                parentNameHash = 0;
-            }
-            hash = parentNameSeed + (parentNameHash + ((hash << 6) + (hash >> 2)));
-            int commandLineSeed = -1640531527;
-            text = attribution.CommandLineValue;
-            int commandLineHash;
-            if (text != null)
-            {
-                commandLineHash = text.GetHashCode();
-            }
-            else
-            {
-                commandLineHash = 0;
-            }
-            hash = commandLineSeed + (commandLineHash + ((hash << 6) + (hash >> 2)));
-            int versionSeed = -1640531527;
-            text = attribution.VersionValue;
-            int versionHash;
-            if (text != null)
-            {
-                versionHash = text.GetHashCode();
-            }
-            else
-            {
-                versionHash = 0;
-            }
-            hash = versionSeed + (versionHash + ((hash << 6) + (hash >> 2)));
-            int productNameSeed = -1640531527;
-            text = attribution.ProductNameValue;
-            int productNameHash;
-            if (text != null)
-            {
-                productNameHash = text.GetHashCode();
-            }
-            else
-            {
-                productNameHash = 0;
-            }
-            hash = productNameSeed + (productNameHash + ((hash << 6) + (hash >> 2)));
-            int publisherSeed = -1640531527;
-            text = attribution.AttributedPublisher;
-            int publisherHash;
-            if (text != null)
-            {
-                publisherHash = text.GetHashCode();
-            }
-            else
-            {
-                publisherHash = 0;
-            }
-            hash = publisherSeed + (publisherHash + ((hash << 6) + (hash >> 2)));
-            int processPathSeed = -1640531527;
-            text = attribution.ProcessPathValue;
-            int processPathHash;
-            if (text != null)
-            {
-                processPathHash = text.GetHashCode();
-            }
-            else
-            {
-                processPathHash = 0;
-            }
-            hash = processPathSeed + (processPathHash + ((hash << 6) + (hash >> 2)));
-            // The role is hashed by its integral value through the cast.
-            hash = -1640531527 + ((int)attribution.RoleValue + ((hash << 6) + (hash >> 2)));
-            int processNameSeed = -1640531527;
-            text = attribution.ProcessNameValue;
-            int processNameHash;
-            if (text != null)
-            {
-                processNameHash = text.GetHashCode();
-            }
-            else
-            {
-                processNameHash = 0;
-            }
-            hash = processNameSeed + (processNameHash + ((hash << 6) + (hash >> 2)));
-            int operationIdSeed = -1640531527;
-            text = attribution.OperationIdValue;
-            int operationIdHash;
-            if (text != null)
-            {
-                operationIdHash = text.GetHashCode();
-            }
-            else
-            {
-                operationIdHash = 0;
-            }
-            hash = operationIdSeed + (operationIdHash + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, attribution.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
-            return hash;
+            // F# structural hash: the fields are folded last to first, the unknown-field set last.
+            int num = 0;
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<string>>(comparer, attribution.AttributedCreationTimeFileTime) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<int>>(comparer, attribution.AttributedProcessId) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<double>>(comparer, attribution.AttributedWaitWithinDurationMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpValueOption<double>>(comparer, attribution.AttributedWaitMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.Quality) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.PhaseKey) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<uint>(comparer, attribution.ArtifactTouchCount) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<uint>(comparer, attribution.SpawnCount) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<uint>(comparer, attribution.NetEventCount) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<ulong>(comparer, attribution.IoBytes) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comparer, attribution.CpuMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.EvidenceClass) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.AttributedPublisher) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.AttributedName) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.AttributedKind) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.AnchorType) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.OccurredAt) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<uint>(comparer, attribution.RecordRevision) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.OperationId) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<string>(comparer, attribution.Id) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, attribution._UnknownFields) + ((num << 6) + (num >> 2)));
+            return num;
         }
 
         /// <summary>

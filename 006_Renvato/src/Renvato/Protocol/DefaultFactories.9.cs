@@ -79,9 +79,21 @@ namespace Renvato.Protocol
 
     internal static bool DeviceReplyEquals(global::BraveBex.DeviceReply left, global::BraveBex.DeviceReply right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    // Names and ids are compared as ordered lists, so the same devices in a different order make
-    // the replies unequal. Text fields use object.Equals so that a null matches only null.
-    return (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.String>>(left.DeviceNames, right.DeviceNames)) && (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::System.Int32>>(left.DeviceIds, right.DeviceIds)) && (left.DeviceKind == right.DeviceKind) && (object.Equals(left.ManufacturerText, right.ManufacturerText)) && (object.Equals(left.ModelText, right.ModelText)) && (object.Equals(left.VendorText, right.VendorText)) && (object.Equals(left.DriverVersionText, right.DriverVersionText)) && (object.Equals(left.SerialText, right.SerialText)) && (object.Equals(left.LocationText, right.LocationText)) && (object.Equals(left.DescriptionText, right.DescriptionText));
+        // Every field of the record is compared, in declaration order.
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left._UnknownFields, right._UnknownFields)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(left.CpuNames, right.CpuNames)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(left.CpuCores, right.CpuCores)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(left.CpuThreads, right.CpuThreads)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<string>>(left.GpuNames, right.GpuNames)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.Collections.RepeatedField<int>>(left.GpuMemory, right.GpuMemory)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.MemorySize, right.MemorySize)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.MemoryType, right.MemoryType)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Bus, right.Bus)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Type, right.Type)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Vendor, right.Vendor)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Model, right.Model)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.BiosVersion, right.BiosVersion)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.BiosDate, right.BiosDate);
     }
 
     internal static bool SystemInfoReplyEquals(global::BraveBex.SystemInfoReply left, global::BraveBex.SystemInfoReply right, global::Microsoft.FSharp.Core.Unit unit)
@@ -107,9 +119,18 @@ namespace Renvato.Protocol
 
     internal static bool MemoryProfileEquals2(global::BraveBex.MemoryProfile left, global::BraveBex.MemoryProfile right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    // The profile index and type are checked before the cycle counts, which are floating values
-    // compared with Equals for NaN equality. The chain then continues into the tail helper.
-    return (left.ProfileIndex == right.ProfileIndex) && (left.ProfileType == right.ProfileType) && (left.Frequency.Equals(right.Frequency)) && (left.CasCycles.Equals(right.CasCycles)) && (left.RcdCycles.Equals(right.RcdCycles)) && (DefaultFactories.MemoryProfileTailEquals(left, right, null));
+        // Every field of the record is compared, in declaration order.
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left._UnknownFields, right._UnknownFields)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::BraveBex.MemoryProfileModule.Types.ProfileType>(left.ProfileType, right.ProfileType)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.ProfileIndex, right.ProfileIndex)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.Frequency, right.Frequency)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.CasLatency, right.CasLatency)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRCD, right.TRCD)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRP, right.TRP)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRAS, right.TRAS)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.TRC, right.TRC)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.Voltage, right.Voltage)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.Revision, right.Revision);
     }
 
     internal static bool StorageSmartDataEquals2(global::BraveBex.StorageSmartData left, global::BraveBex.StorageSmartData right, global::Microsoft.FSharp.Core.Unit unit)
@@ -165,7 +186,14 @@ namespace Renvato.Protocol
 
     internal static bool PerfLimiterSensorEquals(global::BraveBex.PerfLimiterSensor left, global::BraveBex.PerfLimiterSensor right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    return (left.CurrentValue.Equals(right.CurrentValue)) && (left.LowerLimit.Equals(right.LowerLimit)) && (left.UpperLimit.Equals(right.UpperLimit)) && (object.Equals(left.UnitText, right.UnitText)) && (left.SensorKind == right.SensorKind);
+        // Every field of the record is compared, in declaration order.
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left._UnknownFields, right._UnknownFields)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Name, right.Name)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.Value, right.Value)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.MinValue, right.MinValue)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<float>(left.MaxValue, right.MaxValue)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.Unit, right.Unit)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::BraveBex.SensorType>(left.Type, right.Type);
     }
 
     internal static bool ProcessMetricsRequestEquals(global::BraveBex.ProcessMetricsRequest left, global::BraveBex.ProcessMetricsRequest right, global::Microsoft.FSharp.Core.Unit unit)
@@ -192,10 +220,18 @@ namespace Renvato.Protocol
 
     internal static bool EventLogsEquals(global::BraveBex.EventLogs left, global::BraveBex.EventLogs right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    // Every text field, including the raw xml and the creation time, goes through object.Equals.
-    // Two events that differ only in one of these strings are therefore unequal, and a null field
-    // equals only null.
-    return (left.eventId == right.eventId) && (object.Equals(left.channelName, right.channelName)) && (object.Equals(left.providerName, right.providerName)) && (object.Equals(left.messageText, right.messageText)) && (left.eventLevel == right.eventLevel) && (object.Equals(left.processName, right.processName)) && (object.Equals(left.processPath, right.processPath)) && (left.processId == right.processId) && (object.Equals(left.xml, right.xml)) && (object.Equals(left.timeCreated, right.timeCreated));
+        // Every field of the record is compared, in declaration order.
+        return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(left.unknownFieldsValue, right.unknownFieldsValue)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::BraveBex.EventLogsModule.Types.EventType>(left.eventKind, right.eventKind)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.sourceName, right.sourceName)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.providerName, right.providerName)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.channelName, right.channelName)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.eventLevel, right.eventLevel)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.processName, right.processName)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.processPath, right.processPath)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int>(left.eventId, right.eventId)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.xml, right.xml)
+            && global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<string>(left.eventKey, right.eventKey);
     }
     }
 }

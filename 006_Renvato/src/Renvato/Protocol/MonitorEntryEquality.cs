@@ -50,13 +50,13 @@ internal static class MonitorEntryEquality
         handle = entry.FlagValues;
         hash = flagSeed + ((int)handle + ((hash << 6) + (hash >> 2)));
         int contextSeed = -1640531527;
-        handle = entry.ContextHandle;
+        handle = entry.StrideValue;
         hash = contextSeed + ((int)handle + ((hash << 6) + (hash >> 2)));
         int offsetSeed = -1640531527;
         handle = entry.OffsetValue;
         hash = offsetSeed + ((int)handle + ((hash << 6) + (hash >> 2)));
         int surfaceSeed = -1640531527;
-        handle = entry.SurfaceHandle;
+        handle = entry.MappingHandle;
         hash = surfaceSeed + ((int)handle + ((hash << 6) + (hash >> 2)));
         int resourceSeed = -1640531527;
         handle = entry.ResourceHandle;
@@ -87,11 +87,11 @@ internal static class MonitorEntryEquality
             {
                 if (left.ResourceHandle == right.ResourceHandle)
                 {
-                    if (left.SurfaceHandle == right.SurfaceHandle)
+                    if (left.MappingHandle == right.MappingHandle)
                     {
                         if (left.OffsetValue == right.OffsetValue)
                         {
-                            if (left.ContextHandle == right.ContextHandle)
+                            if (left.StrideValue == right.StrideValue)
                             {
                                 if (left.FlagValues == right.FlagValues)
                                 {
@@ -128,11 +128,11 @@ internal static class MonitorEntryEquality
                 {
                     if (left.ResourceHandle == right.ResourceHandle)
                     {
-                        if (left.SurfaceHandle == right.SurfaceHandle)
+                        if (left.MappingHandle == right.MappingHandle)
                         {
                             if (left.OffsetValue == right.OffsetValue)
                             {
-                                if (left.ContextHandle == right.ContextHandle)
+                                if (left.StrideValue == right.StrideValue)
                                 {
                                     if (left.FlagValues == right.FlagValues)
                                     {

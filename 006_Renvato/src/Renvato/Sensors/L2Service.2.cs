@@ -9,7 +9,7 @@ using CliWrap;
 using CliWrap.Buffered;
 using FSharp.Json;
 using Grpc.Core;
-using InfoTypes;
+using static Renvato.InfoTypes;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
@@ -214,16 +214,16 @@ namespace Renvato.Sensors
             {
                 var error = errorUpdate.Item;
                 TracertError mappedError;
-                switch (error.ErrorType)
+                switch (error.Code)
                 {
-                    case TracertErrorCode.Timeout:
-                        mappedError = TracertError.CreateTimeout(error.ErrorMessage);
+                    case TracertErrorCode.TracertErrorTimeout:
+                        mappedError = TracertError.CreateTimeout(error.Message);
                         break;
-                    case TracertErrorCode.Busy:
+                    case TracertErrorCode.TracertErrorBusy:
                         mappedError = TracertError.FourthFailure;
                         break;
                     default:
-                        mappedError = TracertError.CreateFailed(error.ErrorMessage);
+                        mappedError = TracertError.CreateFailed(error.Message);
                         break;
                 }
                 terminalError.contents = FSharpOption<TracertError>.Some(mappedError);
@@ -237,7 +237,7 @@ namespace Renvato.Sensors
             // Any case other than Error or Complete is taken to be RoundResult. A different case
             // would throw InvalidCastException.
             var roundResult = (TracertUpdateModule.Types.Update.RoundResult)current;
-            onRoundResult.Invoke(roundResult.Item.OutputText);
+            onRoundResult.Invoke(roundResult.Item.Json);
         }
 
         public static FSharpResult<Unit, TracertError> RunTracert(

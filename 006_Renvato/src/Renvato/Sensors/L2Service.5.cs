@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Grpc.Core;
 using Grpc.Net.Client;
-using InfoTypes = Renvato.Sensors.InfoTypes;
+using InfoTypes = Renvato.InfoTypes;
 
 namespace Renvato.Sensors
 {
@@ -480,6 +480,25 @@ namespace Renvato.Sensors
             public SocketConnectCallback(string socketPath)
             {
                 this.socketPath = socketPath;
+            }
+
+            /// <summary>
+            /// The connect callback of the HTTP/2 handler: every connection goes to the Unix socket
+            /// at socketPath, whatever host the channel address names.
+            /// </summary>
+            public async System.Threading.Tasks.ValueTask<System.IO.Stream> ConnectAsync(System.Net.Http.SocketsHttpConnectionContext context, CancellationToken cancellationToken)
+            {
+                var socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.Unix, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Unspecified);
+                try
+                {
+                    await socket.ConnectAsync(new System.Net.Sockets.UnixDomainSocketEndPoint(socketPath), cancellationToken).ConfigureAwait(false);
+                    return new System.Net.Sockets.NetworkStream(socket, true);
+                }
+                catch
+                {
+                    socket.Dispose();
+                    throw;
+                }
             }
         }
 

@@ -112,7 +112,7 @@ namespace Renvato.Sensors
         /// This is an exact enum match. A reading whose type the server leaves unset keeps the
         /// enum's default value and matches only that value.
         /// </summary>
-        public override bool Invoke(global::BraveBex.ClockSensor source){ return source.SensorType == sensorType;}
+        public override bool Invoke(global::BraveBex.ClockSensor source){ return source.Type == sensorType;}
       }
       [Serializable]
       internal sealed class PowerSensorMatcher : global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.PowerSensor, Boolean>
@@ -135,7 +135,7 @@ namespace Renvato.Sensors
         [global::System.Diagnostics.DebuggerNonUserCode]
         internal TemperatureSensorMatcher(global::BraveBex.SensorType sensorType){ this.sensorType = sensorType;}
 
-        public override bool Invoke(global::BraveBex.TemperatureSensor source){ return source.SensorType == sensorType;}
+        public override bool Invoke(global::BraveBex.TemperatureSensor source){ return source.Type == sensorType;}
       }
       [Serializable]
       internal sealed class UtilizationSensorMatcher : global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.UtilizationSensor, Boolean>
@@ -175,7 +175,7 @@ namespace Renvato.Sensors
         /// The type is fixed to CPU core clocks, unlike ClockSensorMatcher, where the caller
         /// chooses the type.
         /// </summary>
-        public override bool Invoke(global::BraveBex.ClockSensor source){ return source.SensorType == global::BraveBex.SensorType.SensorClockCpuCore;}
+        public override bool Invoke(global::BraveBex.ClockSensor source){ return source.Type == global::BraveBex.SensorType.SensorClockCpuCore;}
       }
       [Serializable]
       internal sealed class ClockSensorSelector : global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.ClockSensor, FSharpOption<double>>

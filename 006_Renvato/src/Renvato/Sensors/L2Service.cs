@@ -25,13 +25,13 @@ public static partial class L2Service {
             int millivolts = voltage.Value;
             // The product is computed in long so that capacity times millivolts cannot overflow
             // int before the division. For example, 5000 * 11400 / 1000 gives 57000.
-            mAhCapacity = (int) ((long) flattened.batteryRemainingCapacity * (long) millivolts / 1000L);
+            mAhCapacity = (int) ((long) flattened.batteryDesignCapacity * (long) millivolts / 1000L);
             mAhAtFullCharge = (int) ((long) flattened.batteryFullCapacity * (long) millivolts / 1000L);
         } else {
             // A missing voltage and a voltage of zero or below are handled the same way: the raw
             // capacities are kept and the unit is flagged as unknown.
             quality |= BatterySample.BatterySampleQuality.CapacityUnitUnknown;
-            mAhCapacity = flattened.batteryRemainingCapacity;
+            mAhCapacity = flattened.batteryDesignCapacity;
             mAhAtFullCharge = flattened.batteryFullCapacity;
         }
 
@@ -57,7 +57,7 @@ public static partial class L2Service {
         }
         // True when either capacity is above zero. If both are zero or negative, the sample has no
         // resolved readings.
-        bool hasResolvedReadings = flattened.batteryRemainingCapacity > 0 || flattened.batteryFullCapacity > 0;
+        bool hasResolvedReadings = flattened.batteryDesignCapacity > 0 || flattened.batteryFullCapacity > 0;
         Microsoft.FSharp.Core.FSharpOption<int> rawRate = flattened.batteryRate;
         Microsoft.FSharp.Core.FSharpOption<int> rate;
         if (rawRate != null) {
@@ -77,7 +77,7 @@ public static partial class L2Service {
     internal static InfoTypes.Sensors MapSensors(InfoTypes.SensorsFlattened flattened) {
         Microsoft.FSharp.Core.FSharpOption<int> reading;
         BatterySample.BatterySampleReading batterySample = MapBatterySample(flattened);
-        Microsoft.FSharp.Core.FSharpOption<string> clockSource = flattened.cpuClockSource;
+        Microsoft.FSharp.Core.FSharpOption<string> clockSource = flattened.cpuPowerSource;
 
         double clockSpeed;
         // When the CPU clock source equals this looked-up name, the clock speed is reported as 0.0
@@ -87,7 +87,7 @@ public static partial class L2Service {
         } else {
             clockSpeed = flattened.SecondValue;
         }
-        var cpu = Microsoft.FSharp.Collections.FSharpList<InfoTypes.CpuSensor>.Cons(new InfoTypes.CpuSensor(flattened.FirstValue, clockSpeed, flattened.ThirdValue, flattened.cpuFreq, flattened.cpuLoad, null), Microsoft.FSharp.Collections.FSharpList<InfoTypes.CpuSensor>.Empty);
+        var cpu = Microsoft.FSharp.Collections.FSharpList<InfoTypes.CpuSensor>.Cons(new InfoTypes.CpuSensor(flattened.FirstValue, clockSpeed, flattened.ThirdValue, flattened.cpuFreq, flattened.cpuFreqMax, null), Microsoft.FSharp.Collections.FSharpList<InfoTypes.CpuSensor>.Empty);
 
         // The first two GPU fields are fixed at 0, and the list of extra named values is always
         // empty.
@@ -107,7 +107,7 @@ public static partial class L2Service {
         double fullCapacityValue = fullCapacity;
         reading = batterySample.remainingCapacity;
         int remainingCapacity = reading != null ? reading.Value : 0;
-        return new InfoTypes.Sensors(cpu, gpu, network, voltageMv, currentMa, temperatureC, fullCapacityValue, remainingCapacity, flattened.isOnBattery, flattened.batteryStatus, 0.0, flattened.batteryHealth);
+        return new InfoTypes.Sensors(cpu, gpu, network, voltageMv, currentMa, temperatureC, fullCapacityValue, remainingCapacity, flattened.isOnBattery, flattened.batteryMins, 0.0, flattened.cpuTopology);
     }
 
     internal static string ReadPipeNameVariable() {
@@ -361,17 +361,17 @@ public static partial class L2Service {
         var cliOnly = true;
         Microsoft.FSharp.Core.FSharpOption<string> status;
         // Empty or whitespace-only strings become None, so callers never see blank text.
-        if (string.IsNullOrWhiteSpace(reply.Status)) {
+        if (string.IsNullOrWhiteSpace(reply.Message)) {
             status = null;
         } else {
-            status = Microsoft.FSharp.Core.FSharpOption<string>.Some(reply.Status);
+            status = Microsoft.FSharp.Core.FSharpOption<string>.Some(reply.Message);
         }
 
         Microsoft.FSharp.Core.FSharpOption<string> statusReason;
-        if (string.IsNullOrWhiteSpace(reply.StatusReason))
+        if (string.IsNullOrWhiteSpace(reply.ServiceVersion))
             statusReason = null;
         else
-            statusReason = Microsoft.FSharp.Core.FSharpOption<string>.Some(reply.StatusReason);
+            statusReason = Microsoft.FSharp.Core.FSharpOption<string>.Some(reply.ServiceVersion);
 
         return new InfoTypes.ServiceStatus(nameIsKnown, isRunning, cliOnly, sensorsDeviceExists, serviceSensorState, status, statusReason);
     }
@@ -475,8 +475,8 @@ public static partial class L2Service {
     /// and the state is Ready or Partial. A None device flag does not block readiness.
     /// </summary>
     internal static bool IsServiceReady(InfoTypes.ServiceStatus status) {
-        if (status.IsAvailable) {
-            var sensorsDeviceExists = status.SensorsDeviceExists;
+        if (status.Available) {
+            var sensorsDeviceExists = status.Authorized;
             if (sensorsDeviceExists != null && !sensorsDeviceExists.Value)
                 return false;
 
@@ -492,7 +492,7 @@ public static partial class L2Service {
 
     public static bool IsServiceSupported() {
         if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.OSX))
-            return ProbeServiceStatus(false).IsAvailable;
+            return ProbeServiceStatus(false).Available;
 
         // On Windows, support only means the service binary exists on disk. No probe is made, so
         // this can be true while the service is stopped.
@@ -500,7 +500,7 @@ public static partial class L2Service {
             return ServiceBinaryExists();
 
         if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux))
-            return ProbeServiceStatus(false).IsAvailable;
+            return ProbeServiceStatus(false).Available;
 
         return false;
     }
@@ -526,7 +526,7 @@ public static partial class L2Service {
             return null;
 
         var value = option.Value;
-        return RoundFiniteValue(value.TemperatureValue);
+        return RoundFiniteValue(value.Value);
     }
 
     internal static Microsoft.FSharp.Core.FSharpOption<double> FindPower(Google.Protobuf.Collections.RepeatedField<BraveBex.PowerSensor> powers, BraveBex.SensorType kind) {
@@ -575,7 +575,7 @@ public static partial class L2Service {
                 return null;
 
             var value = option.Value;
-            return RoundFiniteValue(value.ClockValue);
+            return RoundFiniteValue(value.Value);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Renvato.Sensors
                 // Only the first active gateway adapter is used; when none is active the result is
                 // no sensor at all.
                 InfoTypes.NetworkAdapter active =
-                    PartService.GetGatewayAdapters(linuxSpeeds).FirstOrDefault(n => n.isActive);
+                    PartService.GetGatewayAdapters(linuxSpeeds).FirstOrDefault(n => n.isUp);
 
                 if (active == null)
                 {
@@ -328,7 +328,7 @@ namespace Renvato.Sensors
                     PickPercentage(batteryPercent, battInfo.chargePercent),
                     rate,
                     sensors.isOnBattery,
-                    battInfo.minutesRemaining,
+                    battInfo.remainingMinutes,
                     sensors.memUsage,
                     sensors.cpuTopology);
             }

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Microsoft.FSharp.Collections;
+
+namespace Renvato.Tests.Vdi
+{
+    public static partial class FrameMetrics
+    {
+        /// <summary>The number of distinct frame numbers among the samples.</summary>
+        internal static int CountDistinctFrames(List<Tuple<long, DateTime>> samples, Microsoft.FSharp.Core.Unit unitVar)
+        {
+            return SeqModule.Length(SeqModule.DistinctBy(FrameNumberSelector.Instance, samples));
+        }
+    }
+
+    public static partial class ArucoDetector
+    {
+        /// <summary>Mean length of the marker's edges, corner to corner and back to the first.</summary>
+        internal static float AverageEdgeLength(PointF[] corners)
+        {
+            float sum = 0f;
+            for (int i = 0; i < corners.Length; i++)
+            {
+                PointF a = corners[i];
+                PointF b = corners[(i + 1) % corners.Length];
+                sum += (float)Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
+            }
+            return corners.Length == 0 ? 0f : sum / corners.Length;
+        }
+    }
+}
