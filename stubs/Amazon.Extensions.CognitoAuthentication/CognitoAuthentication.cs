@@ -48,6 +48,11 @@ namespace Amazon.Extensions.CognitoAuthentication
         public AuthFlowType AuthFlowType { get; set; }
     }
 
+    public class InitiateSrpAuthRequest
+    {
+        public string Password { get; set; }
+    }
+
     public class AuthFlowResponse
     {
         public AuthenticationResultType AuthenticationResult { get; set; }
@@ -69,6 +74,10 @@ namespace Amazon.Extensions.CognitoAuthentication
 
         /// <summary>Always refused: there is no identity service to renew the session.</summary>
         public Task<AuthFlowResponse> StartWithRefreshTokenAuthAsync(InitiateRefreshTokenAuthRequest refreshTokenRequest) =>
+            Task.FromException<AuthFlowResponse>(new NotAuthorizedException("Sign-in refused: no identity service is available to this build."));
+
+        /// <summary>Always refused: there is no identity service to check the password.</summary>
+        public Task<AuthFlowResponse> StartWithSrpAuthAsync(InitiateSrpAuthRequest srpRequest) =>
             Task.FromException<AuthFlowResponse>(new NotAuthorizedException("Sign-in refused: no identity service is available to this build."));
     }
 }
