@@ -2,6 +2,7 @@
 // of this tree. These accessors decode nothing: each returns a neutral token made from the key
 // alone ("#<key>"). A key that a call site uses as an F# printf format gets the token followed by
 // as many " %O" as that format's type takes arguments (HiddenStrings.formats.txt: key, count).
+// A key whose hidden text is an address a job must reach reads a plain setting instead (Addresses).
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -24,8 +25,16 @@ internal static class HiddenText
         return table;
     }
 
+    // key -> (environment variable, value when unset)
+    private static readonly Dictionary<int, (string Variable, string Default)> Addresses = new Dictionary<int, (string, string)>
+    {
+        [-1293352600] = ("RENVATO_SENTRY_DSN", ""), // error reporting; empty turns it off
+    };
+
     internal static string Token(int key)
     {
+        if (Addresses.TryGetValue(key, out var address))
+            return System.Environment.GetEnvironmentVariable(address.Variable) ?? address.Default;
         string token = "#" + key.ToString(System.Globalization.CultureInfo.InvariantCulture);
         return FormatArity.TryGetValue(key, out int count) ? token + string.Concat(System.Linq.Enumerable.Repeat(" %O", count)) : token;
     }

@@ -137,7 +137,7 @@ internal static class DnsBenchDefaults
   {
     // The server list starts empty and the string list holds a single entry. No
     // CancellationTokenSource is attached, so this default carries no way to cancel a run.
-    DnsBenchDefaults.DefaultDnsBench = new Renvato.Net.DnsTest.DnsBenchConfig(FSharpList<Renvato.Net.DnsTest.DnsServerInfo>.Empty, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293268890), FSharpList<string>.Empty), 100, 10, false, 5000, (FSharpOption<FSharpList<string>>) null);
+    DnsBenchDefaults.DefaultDnsBench = new Renvato.Net.DnsTest.DnsBenchConfig(FSharpList<Renvato.Net.DnsTest.DnsServerInfo>.Empty, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293268890), FSharpList<string>.Empty), 100, 10, false, 5000, (Microsoft.FSharp.Core.FSharpOption<FSharpList<string>>) null);
   }
 }
 
@@ -169,6 +169,6 @@ internal static class SysfsGpuDefaults
   {
     // Every field is null, so consumers must treat each name, count and reading as absent until
     // real sysfs data replaces this record.
-    SysfsGpuDefaults.DefaultSysfsGpu = new Renvato.Linux.Gpu.SysfsGpu((FSharpOption<string>) null, (FSharpOption<string>) null, (FSharpOption<int>) null, (FSharpOption<int>) null, (FSharpOption<int>) null);
+    SysfsGpuDefaults.DefaultSysfsGpu = new Renvato.Linux.Gpu.SysfsGpu((Microsoft.FSharp.Core.FSharpOption<string>) null, (Microsoft.FSharp.Core.FSharpOption<string>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null);
   }
 }

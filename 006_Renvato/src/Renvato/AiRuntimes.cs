@@ -124,7 +124,7 @@ namespace Renvato
       if (string.Equals(package.EngineValue, ResourceDecoder.LookupString(-1293244240)))
       {
         TestResources.Package testPackage = TestPackageCatalog.CreatePackage();
-        return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ResourceDecoder.LookupString(-1293242128), ResourceDecoder.LookupString(-1293198996)), testPackage.aore), binaryName);
+        return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ResourceDecoder.LookupString(-1293242128), ResourceDecoder.LookupString(-1293198996)), testPackage.Name), binaryName);
       }
       // Layout: local app data, then two fixed folders, then the packages folder, then the package
       // id, then the binary. DownloadContinuation extracts into the same package-id directory.
@@ -150,7 +150,7 @@ namespace Renvato
         return FSharpResult<string, string>.NewError(ResourceDecoder.LookupString(-1293199039) + path);
       }
       SignatureVerifier.FcResult verification = verify.Invoke(path);
-      if (verification.aass)
+      if (verification.Success)
       {
         return FSharpResult<string, string>.NewOk(path);
       }

@@ -185,7 +185,7 @@ namespace Renvato
             /// anything in this class.
             /// </summary>
             public override string ToString() =>
-                PrintfModule.PrintFormatToString<FSharpFunc<FirmwareSection, string>>(new PrintfFormat<FSharpFunc<FirmwareSection, string>, Unit, string, string, FirmwareSection>(StringTable.LookupString(-1293266506))).Invoke(this);
+                ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<FirmwareSection, string>>(new PrintfFormat<FSharpFunc<FirmwareSection, string>, Unit, string, string, FirmwareSection>(StringTable.LookupString(-1293266506))).Invoke(this);
             public int CompareTo(FirmwareSection obj)
             {
                 // Ordering treats null as the smallest value: a non-null instance against null
@@ -415,7 +415,7 @@ namespace Renvato
             }
 
             public override string ToString() =>
-                PrintfModule.PrintFormatToString<FSharpFunc<GraphicsAdapter, string>>(new PrintfFormat<FSharpFunc<GraphicsAdapter, string>, Unit, string, string, GraphicsAdapter>(StringTable.LookupString(-1293266506))).Invoke(this);
+                ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<GraphicsAdapter, string>>(new PrintfFormat<FSharpFunc<GraphicsAdapter, string>, Unit, string, string, GraphicsAdapter>(StringTable.LookupString(-1293266506))).Invoke(this);
             public int CompareTo(GraphicsAdapter obj) =>
                 (this != null) ? ((obj != null) ? Renvato.TransientReportTypes.CompareGraphicsAdapters(this, obj, null) : 1) : ((obj != null) ? -1 : 0);
             public int CompareTo(object obj) => this.CompareTo((GraphicsAdapter)obj);
@@ -552,7 +552,7 @@ namespace Renvato
             /// The same shared printf format as the other records, applied to this instance.
             /// </summary>
             public override string ToString() =>
-                PrintfModule.PrintFormatToString<FSharpFunc<MacSecuritySection, string>>(new PrintfFormat<FSharpFunc<MacSecuritySection, string>, Unit, string, string, MacSecuritySection>(StringTable.LookupString(-1293266506))).Invoke(this);
+                ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<MacSecuritySection, string>>(new PrintfFormat<FSharpFunc<MacSecuritySection, string>, Unit, string, string, MacSecuritySection>(StringTable.LookupString(-1293266506))).Invoke(this);
         }
     }
 }

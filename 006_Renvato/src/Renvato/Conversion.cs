@@ -11,7 +11,7 @@ namespace Renvato {
       // Both directions share the serializer settings, so stored text reads back with the same
       // rules.
       return new ValueConverter<T, String>(
-        v => JsonConvert.SerializeObject(v, Extensions.SerializerFormatting, Extensions.SerializerSettings),
+        v => JsonConvert.SerializeObject(v, Extensions.DefaultFormatting(), Extensions.SerializerSettings),
         v => JsonConvert.DeserializeObject<T>(v, Extensions.SerializerSettings),
         null);
     }

@@ -272,7 +272,7 @@ namespace Renvato
 
         internal static Decision GetMacDecision()
         {
-            FSharpOption<string> output = TryRunCommand(
+            FSharpOption<string> output = Linux.Packages.TryRunCommand(
                 ResourceDecoder.LookupString(-1293388775),
                 ListModule.OfArray(new[]
                 {
@@ -323,7 +323,7 @@ namespace Renvato
             }
             else
             {
-                rawValue = TryRunCommand(
+                rawValue = Linux.Packages.TryRunCommand(
                     ResourceDecoder.LookupString(-1293387798),
                     ListModule.OfArray(new[]
                     {

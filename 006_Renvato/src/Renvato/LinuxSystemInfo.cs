@@ -409,7 +409,7 @@ public static partial class LinuxSystemInfo
                 throw new Exception(LookupString(-1293356312));
 
             speed = 0d;
-            var line = ArrayModule.TryFind<string>(HasValueLineFilter.HasValueLineFilterInstance, result.data.Split('\n'));
+            var line = ArrayModule.TryFind<string>(HasValueLineFilter.HasValueLineFilterInstance, result.stdOut.Split('\n'));
             if (line != null)
             {
                 var parts = line.Value.Split(':');

@@ -198,7 +198,7 @@ public static partial class MacPowerTransitions
                 // wake valid if that ever fails to hold.
                 if (sleep.eventKind is not null && sleep.eventKind.Value.IsSleep)
                 {
-                  var sleepState = ((PmsetEventKind.Sleep)sleep.eventKind.Value).state;
+                  var sleepState = ((PmsetEventKind.Sleep)sleep.eventKind.Value).State;
                   state = sleepState;
                 }
                 else
@@ -231,7 +231,7 @@ public static partial class MacPowerTransitions
             return null;
           }
 
-          var event_ = MacPowerTransitions.CreatePowerTransition(ResourceDecoder.LookupString(-1293263990), ResourceDecoder.LookupString(-1293378072), ((PmsetEventKind.Sleep)record.eventKind.Value).state, record.timestamp, ResourceDecoder.LookupString(-1293378111), record.description);
+          var event_ = MacPowerTransitions.CreatePowerTransition(ResourceDecoder.LookupString(-1293263990), ResourceDecoder.LookupString(-1293378072), ((PmsetEventKind.Sleep)record.eventKind.Value).State, record.timestamp, ResourceDecoder.LookupString(-1293378111), record.description);
           event_.PowerSource = record.detail;
           output.Add(new MacPowerTransitions.Candidate(num, record.timestamp, record.description, event_));
           // A new sleep replaces any sleep still pending. An earlier sleep that never got a wake

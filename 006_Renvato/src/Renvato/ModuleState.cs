@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Concurrent;
+using System.Globalization;
+using System.Reflection;
 using System.Threading;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -46,5 +49,24 @@ namespace Renvato
         internal static readonly Guid ProcessorPolicyGuid = new Guid("bc5038f7-23e0-4960-96da-33abaf5935ec");
         internal static readonly Guid DisplayPolicyGuid = new Guid("893dee8e-2bef-41e0-89c6-b55d0929964c");
         internal static readonly Guid SleepPolicyGuid = new Guid("36687f9e-e3a5-4dbf-b1dc-15eb381c6863");
+    }
+
+    /// <summary>The culture OpenVinoBench parses benchmark numbers with.</summary>
+    internal static class Formatting2
+    {
+        internal static readonly CultureInfo Culture = CultureInfo.InvariantCulture;
+    }
+
+    /// <summary>SoftwareEnrichment's lookup cache and the record used when nothing is known.</summary>
+    internal static class SoftwareCache
+    {
+        internal static readonly SoftwareEnrichment.Record EmptyRecord = new SoftwareEnrichment.Record(string.Empty, string.Empty, string.Empty, false);
+        internal static readonly ConcurrentDictionary<string, SoftwareEnrichment.Record> Entries = new ConcurrentDictionary<string, SoftwareEnrichment.Record>();
+    }
+
+    /// <summary>The assembly the included test suites are embedded in.</summary>
+    internal static class AssemblyHost
+    {
+        internal static readonly Assembly ExecutingAssembly = typeof(AssemblyHost).Assembly;
     }
 }

@@ -117,7 +117,7 @@ namespace Renvato
           // Equals(obj, comp) applies to them.
           hash = (-1640531527 + ((Hops.GetHashCode(comp)) + ((hash << 6) + (hash >> 2))));
           hash = (-1640531527 + (((!IsFinal ? 0 : 1)) + ((hash << 6) + (hash >> 2))));
-          hash = (-1640531527 + (((!agmi ? 0 : 1)) + ((hash << 6) + (hash >> 2))));
+          hash = (-1640531527 + (((!HasReachedTarget ? 0 : 1)) + ((hash << 6) + (hash >> 2))));
           // The cast to int puts Timeout into the fold; if Timeout is a wider type, the cast may
           // drop its high bits.
           hash = (-1640531527 + ((int)Timeout + ((hash << 6) + (hash >> 2))));
@@ -165,7 +165,7 @@ namespace Renvato
                {
                   if (Timeout == obj.Timeout)
                   {
-                     if (agmi == obj.agmi)
+                     if (HasReachedTarget == obj.HasReachedTarget)
                      {
                         if (IsFinal == obj.IsFinal)
                         {
@@ -217,7 +217,7 @@ namespace Renvato
                {
                   if (Timeout == obj.Timeout)
                   {
-                     if (agmi == obj.agmi)
+                     if (HasReachedTarget == obj.HasReachedTarget)
                      {
                         if (IsFinal == obj.IsFinal)
                         {
@@ -290,7 +290,7 @@ namespace Renvato
       internal RegionMatcher(SpeedTest.TestResult result) { best = result; }
       public override bool Invoke(SpeedTest.Region region)
       {
-        return string.Equals(region.RegionName, best.RegionName);
+        return string.Equals(region.Name, best.Region);
       }
     }
     /// <summary>
@@ -385,7 +385,7 @@ namespace Renvato
         string message = someMessage.Value;
         // The message is the test name, a fixed separator from the resource table, then the error
         // text.
-        return FSharpOption<string>.Some(string.Concat(data.testName, ResourceDecoder.LookupString(-1293200174), message));
+        return FSharpOption<string>.Some(string.Concat(data.title, ResourceDecoder.LookupString(-1293200174), message));
       }
     }
     [Serializable]
@@ -579,7 +579,7 @@ namespace Renvato
       internal static readonly NetTest.TracertHopName Instance = new NetTest.TracertHopName();
       public override FSharpOption<string> Invoke(NetTest.TracertHop hop)
       {
-        return hop.Address;
+        return hop.address;
       }
     }
     [Serializable]
@@ -594,7 +594,7 @@ namespace Renvato
       /// </summary>
       public override string Invoke(TraceTest.HopInfo hop)
       {
-        FSharpOption<string> address = hop.AddressValue;
+        FSharpOption<string> address = hop.HostNameValue;
         FSharpOption<double> rtt = hop.RttValue;
         if (address == null)
         {

@@ -209,9 +209,9 @@ namespace Renvato
                 // once per server.
                 var sensors = index == 0 ? sensorData : FSharpList<TestTypes.SensorData>.Empty;
 
-                entries[0] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375647, index), result.Latency, sensors, ServerJson(-1293257002, result.Server), null);
-                entries[1] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375650, index), result.Download, FSharpList<TestTypes.SensorData>.Empty, ServerJson(-1293371525, result.Server), null);
-                entries[2] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375820, index), result.Upload, FSharpList<TestTypes.SensorData>.Empty, ServerJson(-1293371786, result.Server), null);
+                entries[0] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375647, index), result.LatencyMs, sensors, ServerJson(-1293257002, result.Server), null);
+                entries[1] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375650, index), result.DownloadMbps, FSharpList<TestTypes.SensorData>.Empty, ServerJson(-1293371525, result.Server), null);
+                entries[2] = new TestTypes.SubResult(TestTypes.Group.NetSpeed, FormatName(-1293375820, index), result.UploadMbps, FSharpList<TestTypes.SensorData>.Empty, ServerJson(-1293371786, result.Server), null);
 
                 // All three entries are added in one call, after every one of them has been built.
                 results.AddRange(entries);

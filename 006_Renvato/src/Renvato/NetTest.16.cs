@@ -20,7 +20,7 @@ public static partial class NetTest
 
         public override FSharpOption<double> Invoke(NetTestResultData data)
         {
-            return data.latency1;
+            return data.lowScore;
         }
     }
 
@@ -48,7 +48,7 @@ public static partial class NetTest
 
         public override FSharpOption<double> Invoke(NetTestResultData data)
         {
-            return data.latency3;
+            return data.throughput;
         }
     }
 
@@ -62,7 +62,7 @@ public static partial class NetTest
 
         public override FSharpOption<double> Invoke(NetTestResultData data)
         {
-            return data.averageLatency;
+            return data.jitter;
         }
     }
 
@@ -76,7 +76,7 @@ public static partial class NetTest
 
         public override FSharpOption<int> Invoke(NetTestResultData data)
         {
-            return data.hopCount;
+            return data.sampleCount;
         }
     }
 
@@ -104,7 +104,7 @@ public static partial class NetTest
 
         public override FSharpOption<double> Invoke(NetTestResultData data)
         {
-            return data.jitter;
+            return data.duration;
         }
     }
 
@@ -118,7 +118,7 @@ public static partial class NetTest
 
         public override FSharpOption<string> Invoke(NetTestResultData data)
         {
-            return data.address;
+            return data.label;
         }
     }
 
@@ -132,7 +132,7 @@ public static partial class NetTest
 
         public override FSharpOption<int> Invoke(NetTestResultData data)
         {
-            return data.errorCode;
+            return data.revision;
         }
     }
 
@@ -195,7 +195,7 @@ public static partial class NetTest
                     if (!isContinuous)
                     {
                         traceResults.Add(info);
-                        results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.timeout, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
+                        results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.roundNumber, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
                     }
                     DispatchRound(info);
                     // The header flag lives in a shared FSharpRef so every handler writing to the
@@ -249,7 +249,7 @@ public static partial class NetTest
                 if (!isContinuous)
                 {
                     traceResults.Add(info);
-                    results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.timeout, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
+                    results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.roundNumber, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
                 }
                 DispatchRound(info);
                 var headerPrinted = csvHeaderPrinted.contents;
@@ -298,11 +298,11 @@ public static partial class NetTest
                 var parsed = JsonConvert.DeserializeObject<TracertResultInternal>(line);
                 // The record is rebuilt because only the position changes; every other field is
                 // copied from the parsed value as is.
-                var info = new TracertResultInternal(parsed.host, origIdx, parsed.hopLines, parsed.timeout, parsed.reachedTargetFlag, parsed.isFinal, parsed.output);
+                var info = new TracertResultInternal(parsed.targetName, origIdx, parsed.hopList, parsed.roundNumber, parsed.reachedTargetFlag, parsed.successFlag, parsed.errorText);
                 if (!isContinuous)
                 {
                     traceResults.Add(info);
-                    results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.timeout, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
+                    results.Add(new TestTypes.SubResult(TestTypes.Group.NetTracert, "tracert", info.roundNumber, FSharpList<TestTypes.SensorData>.Empty, FSharpOption<string>.Some(JsonConvert.SerializeObject(info)), null));
                 }
                 DispatchRound(info);
                 var headerPrinted = csvHeaderPrinted.contents;
@@ -350,10 +350,10 @@ public static partial class NetTest
                             parsed.downloadMbpsValue,
                             parsed.maxValue,
                             parsed.latencyMsValue,
-                            parsed.uploadMbpsValue,
-                            parsed.jitterMsValue,
-                            parsed.packetLossValue,
-                            parsed.serverValue
+                            parsed.downloadLatencyMs,
+                            parsed.uploadLatencyMs,
+                            parsed.packetLossPercent,
+                            parsed.jitterMs
                         )
                     ));
                 }
@@ -446,7 +446,7 @@ public static partial class NetTest
 
         public override bool Invoke(Renvato.Net.SpeedTest.Region candidate)
         {
-            var name = candidate.RegionName.ToLowerInvariant();
+            var name = candidate.Name.ToLowerInvariant();
             // A direct substring match is tried first; the checks below pair a requested name with
             // another substring to accept in the region name.
             if (name.Contains(region))
@@ -536,7 +536,7 @@ public static partial class NetTest
         {
             var key = group.Item1;
             var items = group.Item2;
-            return new Tuple<int, string>(key, items.Head.host);
+            return new Tuple<int, string>(key, items.Head.targetName);
         }
     }
 
@@ -624,7 +624,7 @@ public static partial class NetTest
         {
             // Converts a stored result to a round; hop lines for which ParseHopLine returns None
             // are left out, so Hops can be shorter than hopLines.
-            return new TracertRound(result.host, result.targetPosition, result.timeout, result.reachedTargetFlag, result.isFinal, ListModule.Choose(TracertHopParserB.Instance, result.hopLines));
+            return new TracertRound(result.targetName, result.targetPosition, result.roundNumber, result.reachedTargetFlag, result.successFlag, ListModule.Choose(TracertHopParserB.Instance, result.hopList));
         }
     }
 
@@ -653,7 +653,7 @@ public static partial class NetTest
         public override TracertRound Invoke(TracertResultInternal result)
         {
             // Does the same as TracertRoundBuilder, using its own parser instance.
-            return new TracertRound(result.host, result.targetPosition, result.timeout, result.reachedTargetFlag, result.isFinal, ListModule.Choose(TracertHopParserC.Instance, result.hopLines));
+            return new TracertRound(result.targetName, result.targetPosition, result.roundNumber, result.reachedTargetFlag, result.successFlag, ListModule.Choose(TracertHopParserC.Instance, result.hopList));
         }
     }
 

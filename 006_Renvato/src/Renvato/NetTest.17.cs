@@ -28,11 +28,11 @@ public static partial class NetTest
         /// </summary>
         public override TracertHop Invoke(TracertHop hop)
         {
-            FSharpOption<string> hopIp = hop.HopIp;
+            FSharpOption<string> hopIp = hop.addressValue;
             if (hopIp == null)
                 return hop;
 
-            return new TracertHop(hop.HopId, hop.HopIp, MapModule.TryFind(hopIp.Value, dnsMap), hop.rttMsValue, hop.Extra);
+            return new TracertHop(hop.ttlValue, hop.addressValue, MapModule.TryFind(hopIp.Value, dnsMap), hop.rttMsValue, hop.lossPercentValue);
         }
     }
 
@@ -229,7 +229,7 @@ public static partial class NetTest
 
         public override string Invoke(TracertResultInternal result)
         {
-            return result.Host;
+            return result.targetName;
         }
     }
 
@@ -351,7 +351,7 @@ public static partial class NetTest
             // The order of the steps is fixed: latency first, then download, then upload, then
             // server name. Each step's result is carried forward by capture into the next closure,
             // and only the final step builds the result.
-            FSharpAsync<double> latencyStep = SpeedTest.MeasureLatency(client, TargetRegion.BaseUrl);
+            FSharpAsync<double> latencyStep = SpeedTest.MeasureLatency(client, TargetRegion.Url);
             FSharpFunc<double, TestResultAsync> next = new LatencyDownloadTest(TargetRegion, client);
             return AsyncPrimitives.MakeAsync<TestResultOption>(new LatencyBinder(latencyStep, next));
         }
@@ -378,7 +378,7 @@ public static partial class NetTest
         /// </summary>
         public override TestResultAsync Invoke(double latency)
         {
-            FSharpAsync<Tuple<double, int, int>> downloadStep = SpeedTest.RampDownload(client, TargetRegion.BaseUrl, SpeedTest.DefaultRamping);
+            FSharpAsync<Tuple<double, int, int>> downloadStep = SpeedTest.RampDownload(client, TargetRegion.Url, SpeedTest.DefaultRamping);
             FSharpFunc<Tuple<double, int, int>, TestResultAsync> next = new DownloadTestRunner(TargetRegion, client, latency);
             return AsyncPrimitives.MakeAsync<TestResultOption>(new SpeedSampleChainBinder(downloadStep, next));
         }
@@ -406,7 +406,7 @@ public static partial class NetTest
             // Only Item1 of the ramp sample is kept as the download figure. The two int items are
             // dropped.
             double download = downloadSample.Item1;
-            FSharpAsync<Tuple<double, int, int>> uploadStep = SpeedTest.RampUpload(client, TargetRegion.BaseUrl, SpeedTest.DefaultRamping);
+            FSharpAsync<Tuple<double, int, int>> uploadStep = SpeedTest.RampUpload(client, TargetRegion.Url, SpeedTest.DefaultRamping);
             FSharpFunc<Tuple<double, int, int>, TestResultAsync> next = new UploadTestRunner(TargetRegion, client, latency, download);
             return AsyncPrimitives.MakeAsync<TestResultOption>(new SpeedSampleBinder(uploadStep, next));
         }
@@ -435,7 +435,7 @@ public static partial class NetTest
         {
             // As with download, only Item1 becomes the upload figure.
             double upload = uploadSample.Item1;
-            FSharpAsync<string> serverStep = SpeedTest.FetchServerName(client, TargetRegion.BaseUrl);
+            FSharpAsync<string> serverStep = SpeedTest.FetchServerName(client, TargetRegion.Url);
             FSharpFunc<string, TestResultAsync> next = new UploadResultBuilder(TargetRegion, latency, download, upload);
             return AsyncPrimitives.MakeAsync<TestResultOption>(new BindAsyncStep(serverStep, next));
         }
@@ -524,7 +524,7 @@ public static partial class NetTest
         {
             // The region name comes from the region itself, not from the server. serverName is
             // whatever FetchServerName produced.
-            SpeedTest.TestResult result = new SpeedTest.TestResult(TargetRegion.RegionName, latency, download, upload, serverName);
+            SpeedTest.TestResult result = new SpeedTest.TestResult(TargetRegion.Name, latency, download, upload, serverName);
             TestResultOption some = TestResultOption.Some(result);
             return AsyncPrimitives.MakeAsync<TestResultOption>(new SuccessWithValue(some));
         }

@@ -83,7 +83,7 @@ namespace Renvato
       public override string Invoke(NetTestResultData a)
       {
         // Returns the field as stored, so a null there reaches the caller unchanged.
-        return a.aggs;
+        return a.status;
 
       }
 

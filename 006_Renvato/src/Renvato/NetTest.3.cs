@@ -186,28 +186,28 @@ public static partial class NetTest
         // Generic comparison of hopAddresses orders them element by element; hopCount and the two
         // flags only matter when the address lists tie.
         var comparer = LanguagePrimitives.GenericComparer;
-        int c = a.hopAddresses.CompareTo(b.hopAddresses, comparer);
+        int c = a.hopList.CompareTo(b.hopList, comparer);
         if (c != 0) return c;
-        c = a.hopCount.CompareTo(b.hopCount);
+        c = a.roundNumber.CompareTo(b.roundNumber);
         if (c != 0) return c;
         c = a.reachedTargetFlag.CompareTo(b.reachedTargetFlag);
         if (c != 0) return c;
-        c = a.timedOutFlag.CompareTo(b.timedOutFlag);
+        c = a.successFlag.CompareTo(b.successFlag);
         if (c != 0) return c;
-        return string.CompareOrdinal(a.rawOutput, b.rawOutput);
+        return string.CompareOrdinal(a.errorText, b.errorText);
     }
 
     internal static int CompareTracertResultsWithComparer(IComparer comparer, TracertResultInternal a, TracertResultInternal b, Unit unit)
     {
-        int c = a.hopAddresses.CompareTo(b.hopAddresses, comparer);
+        int c = a.hopList.CompareTo(b.hopList, comparer);
         if (c != 0) return c;
-        c = a.hopCount.CompareTo(b.hopCount);
+        c = a.roundNumber.CompareTo(b.roundNumber);
         if (c != 0) return c;
         c = a.reachedTargetFlag.CompareTo(b.reachedTargetFlag);
         if (c != 0) return c;
-        c = a.timedOutFlag.CompareTo(b.timedOutFlag);
+        c = a.successFlag.CompareTo(b.successFlag);
         if (c != 0) return c;
-        return string.CompareOrdinal(a.rawOutput, b.rawOutput);
+        return string.CompareOrdinal(a.errorText, b.errorText);
     }
 
     internal static int HashTracertResult(IEqualityComparer comparer, TracertResultInternal value, Unit unit)
@@ -216,17 +216,17 @@ public static partial class NetTest
         // hash with shifts. Integer overflow wraps, because C# arithmetic is unchecked by default.
         // Null strings add 0 and booleans add 0 or 1.
         int hash = 0;
-        hash = -1640531527 + ((value.rawOutput == null ? 0 : value.rawOutput.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-        hash = -1640531527 + ((value.timedOutFlag ? 1 : 0) + ((hash << 6) + (hash >> 2)));
+        hash = -1640531527 + ((value.errorText == null ? 0 : value.errorText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+        hash = -1640531527 + ((value.successFlag ? 1 : 0) + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + ((value.reachedTargetFlag ? 1 : 0) + ((hash << 6) + (hash >> 2)));
-        hash = -1640531527 + ((int)value.hopCount + ((hash << 6) + (hash >> 2)));
+        hash = -1640531527 + ((int)value.roundNumber + ((hash << 6) + (hash >> 2)));
         // hopAddresses is hashed through the passed comparer, so a caller's structural equality
         // choice carries into the hash.
-        hash = -1640531527 + (value.hopAddresses.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
+        hash = -1640531527 + (value.hopList.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
         // targetPosition and targetHost are hashed even though the comparers above never read
         // them; equal hashes still need equal values under whatever equality is paired with this.
         hash = -1640531527 + (value.targetPosition + ((hash << 6) + (hash >> 2)));
-        hash = -1640531527 + ((value.targetHost == null ? 0 : value.targetHost.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+        hash = -1640531527 + ((value.targetName == null ? 0 : value.targetName.GetHashCode()) + ((hash << 6) + (hash >> 2)));
         return hash;
     }
 
@@ -302,11 +302,11 @@ public static partial class NetTest
         var comparer = LanguagePrimitives.GenericComparer;
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.retryCount, b.retryCount);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.lossRate, b.lossRate);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.duration, b.duration);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.detail, b.detail);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.label, b.label);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.errorCode, b.errorCode);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.revision, b.revision);
         if (c != 0) return c;
         return GenericComparisonWithComparerIntrinsic(comparer, a.isValid, b.isValid);
     }
@@ -320,7 +320,7 @@ public static partial class NetTest
         var comparer = LanguagePrimitives.GenericComparer;
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.latency2, b.latency2);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.latency3, b.latency3);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.throughput, b.throughput);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.jitter, b.jitter);
         if (c != 0) return c;
@@ -336,11 +336,11 @@ public static partial class NetTest
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.averageScore, b.averageScore);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.minScore, b.minScore);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.medianScore, b.medianScore);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.peakScore, b.peakScore);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.latency1, b.latency1);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.lowScore, b.lowScore);
         // Only a negative latency1 result returns here; a positive or zero result goes on as
         // "previous", and the latency step returns a positive value unchanged, so all three cases
         // end as a plain lexicographic compare.
@@ -353,9 +353,9 @@ public static partial class NetTest
         // A null b sorts before a. A null a is not handled here and would throw on the first field
         // access.
         if (b == null) return 1;
-        int c = string.CompareOrdinal(a.testName, b.testName);
+        int c = string.CompareOrdinal(a.title, b.title);
         if (c != 0) return c;
-        c = string.CompareOrdinal(a.resultJson, b.resultJson);
+        c = string.CompareOrdinal(a.summary, b.summary);
         // Comparison order is testName, resultJson, subResults and status, each ordinal or
         // generic, and only then the score and latency chain, so two records with different names
         // never reach the numeric fields.
@@ -371,11 +371,11 @@ public static partial class NetTest
     {
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.retryCount, b.retryCount);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.lossRate, b.lossRate);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.duration, b.duration);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.detail, b.detail);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.label, b.label);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.errorCode, b.errorCode);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.revision, b.revision);
         if (c != 0) return c;
         return GenericComparisonWithComparerIntrinsic(comparer, a.isValid, b.isValid);
     }
@@ -387,7 +387,7 @@ public static partial class NetTest
         if (previous > 0) return previous;
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.latency2, b.latency2);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.latency3, b.latency3);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.throughput, b.throughput);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.jitter, b.jitter);
         if (c != 0) return c;
@@ -402,11 +402,11 @@ public static partial class NetTest
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.averageScore, b.averageScore);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.minScore, b.minScore);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.medianScore, b.medianScore);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.peakScore, b.peakScore);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.latency1, b.latency1);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.lowScore, b.lowScore);
         if (c < 0) return c;
         return CompareNetTestResultsLatencyWithComparer(comparer, a, b, c, null);
     }

@@ -26,14 +26,14 @@ namespace Renvato
         {
             if (y != null)
             {
-                var num = string.CompareOrdinal(left.name, obj.name);
+                var num = string.CompareOrdinal(left.title, obj.title);
                 if (num < 0)
                     return num;
                 else if (num > 0)
                     return num;
                 else
                 {
-                    var num1 = string.CompareOrdinal(left.kind, obj.kind);
+                    var num1 = string.CompareOrdinal(left.summary, obj.summary);
                     if (num1 < 0)
                         return num1;
                     else if (num1 > 0)
@@ -75,17 +75,17 @@ namespace Renvato
             int hash = 0;
             // With hash = 0 and an isValid hash of h, the first step gives -1640531527 + h.
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comparer, obj.isValid) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, obj.attempts) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, obj.details) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.elapsed) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, obj.revision) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, obj.label) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.duration) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, obj.retryCount) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, obj.hopCount) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.packetLoss) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comparer, obj.sampleCount) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.jitter) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.throughput) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.latency2) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.latency) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.lowScore) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.peakScore) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.minScore) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.medianScore) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<double>>(comparer, obj.averageScore) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comparer, obj.errorMessage) + ((hash << 6) + (hash >> 2)));
             var num = -1640531527;
@@ -102,7 +102,7 @@ namespace Renvato
             hash = num + (num1 + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<SubResult[]>(comparer, obj.subResults) + ((hash << 6) + (hash >> 2)));
             var num2 = -1640531527;
-            str = obj.kind;
+            str = obj.summary;
             int num3;
             if (str == null)
                 num3 = 0;
@@ -110,7 +110,7 @@ namespace Renvato
                 num3 = str.GetHashCode();
             hash = num2 + (num3 + ((hash << 6) + (hash >> 2)));
             var num4 = -1640531527;
-            str = obj.name;
+            str = obj.title;
             int num5;
             if (str == null)
                 num5 = 0;
@@ -127,19 +127,19 @@ namespace Renvato
         /// </summary>
         internal static bool ResultOptionsEqual(NetTestResultData left, NetTestResultData obj, IEqualityComparer comparer, Unit unitVar3)
         {
-            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.jitter, obj.jitter))
+            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.throughput, obj.throughput))
             {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.packetLoss, obj.packetLoss))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.jitter, obj.jitter))
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.hopCount, obj.hopCount))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.sampleCount, obj.sampleCount))
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.retryCount, obj.retryCount))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.elapsed, obj.elapsed))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.duration, obj.duration))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.details, obj.details))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.label, obj.label))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.attempts, obj.attempts))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.revision, obj.revision))
                                         return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.isValid, obj.isValid);
                                     else
                                         return false;
@@ -178,11 +178,11 @@ namespace Renvato
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.averageScore, obj.averageScore))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.minScore, obj.minScore))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.medianScore, obj.medianScore))
                             {
                                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.peakScore, obj.peakScore))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.latency, obj.latency))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.lowScore, obj.lowScore))
                                     {
                                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, left.latency2, obj.latency2))
                                             return ResultOptionsEqual(left, obj, comparer, null);
@@ -218,23 +218,23 @@ namespace Renvato
         /// </summary>
         internal static bool ResultsEqual(NetTestResultData left, NetTestResultData obj, Unit unitVar5)
         {
-            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.latency, obj.latency))
+            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.lowScore, obj.lowScore))
             {
                 if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.latency2, obj.latency2))
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.jitter, obj.jitter))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.throughput, obj.throughput))
                     {
-                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.packetLoss, obj.packetLoss))
+                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.jitter, obj.jitter))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.hopCount, obj.hopCount))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.sampleCount, obj.sampleCount))
                             {
                                 if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.retryCount, obj.retryCount))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.elapsed, obj.elapsed))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.duration, obj.duration))
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.details, obj.details))
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.label, obj.label))
                                         {
-                                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.attempts, obj.attempts))
+                                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.revision, obj.revision))
                                                 return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(left.isValid, obj.isValid);
                                             else
                                                 return false;

@@ -13,6 +13,8 @@ using Microsoft.FSharp.Reflection;
 using Newtonsoft.Json;
 using static Renvato.Net.SpeedCFTest;
 using static Renvato.TestTypes;
+using Group = Renvato.TestTypes.Group;
+using Unit = Microsoft.FSharp.Core.Unit;
 
 namespace Renvato
 {
@@ -110,7 +112,7 @@ namespace Renvato
             int num6 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<PacketLossResult>>(LanguagePrimitives.GenericComparer, speedExternalCfResult1.packetLossBacking, speedExternalCfResult2.packetLossBacking);
             if (num6 != 0)
                 return num6;
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<CfMeta>>(LanguagePrimitives.GenericComparer, speedExternalCfResult1.cfMetaBacking, speedExternalCfResult2.cfMetaBacking);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<CfMeta>>(LanguagePrimitives.GenericComparer, speedExternalCfResult1.metaBacking, speedExternalCfResult2.metaBacking);
         }
         /// <summary>
         /// Same field order as CompareCloudflareResults, but with the caller's comparer instead of
@@ -140,7 +142,7 @@ namespace Renvato
             {
                 return num6;
             }
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<CfMeta>>(comparer, speedExternalCfResult1.cfMetaBacking, speedExternalCfResult2.cfMetaBacking);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<CfMeta>>(comparer, speedExternalCfResult1.metaBacking, speedExternalCfResult2.metaBacking);
         }
         /// <summary>
         /// Combines all eight fields into one hash, starting from 0. Each step adds the same
@@ -154,7 +156,7 @@ namespace Renvato
             int num = 0;
             // Option fields go through the generic hash with the comparer. The record fields below
             // use their own comparer-aware GetHashCode.
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedExternalCfResult.cfMetaBacking) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedExternalCfResult.metaBacking) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedExternalCfResult.packetLossBacking) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedExternalCfResult.udpLatencyBacking) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (speedExternalCfResult.uploadLatencyBacking.GetHashCode(comparer) + ((num << 6) + (num >> 2)));
@@ -185,7 +187,7 @@ namespace Renvato
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedExternalCfResult1.packetLossBacking, speedExternalCfResult2.packetLossBacking))
                                     {
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedExternalCfResult1.cfMetaBacking, speedExternalCfResult2.cfMetaBacking);
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedExternalCfResult1.metaBacking, speedExternalCfResult2.metaBacking);
                                     }
                                     return false;
                                 }
@@ -212,16 +214,16 @@ namespace Renvato
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.latencyMsValue, speedPhaseIntermediate2.latencyMsValue);
             if (num != 0)
                 return num;
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.extraValueA, speedPhaseIntermediate2.extraValueA);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.downloadLatencyMs, speedPhaseIntermediate2.downloadLatencyMs);
             if (num2 != 0)
                 return num2;
-            int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.extraValueB, speedPhaseIntermediate2.extraValueB);
+            int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.uploadLatencyMs, speedPhaseIntermediate2.uploadLatencyMs);
             if (num3 != 0)
                 return num3;
-            int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.extraValueC, speedPhaseIntermediate2.extraValueC);
+            int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.packetLossPercent, speedPhaseIntermediate2.packetLossPercent);
             if (num4 != 0)
                 return num4;
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.extraValueD, speedPhaseIntermediate2.extraValueD);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, speedPhaseIntermediate1.jitterMs, speedPhaseIntermediate2.jitterMs);
         }
         /// <summary>
         /// Same order as ComparePhaseSnapshots, using the caller's comparer. Keep the two field
@@ -234,22 +236,22 @@ namespace Renvato
             {
                 return num;
             }
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.extraValueA, speedPhaseIntermediate2.extraValueA);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.downloadLatencyMs, speedPhaseIntermediate2.downloadLatencyMs);
             if (num2 != 0)
             {
                 return num2;
             }
-            int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.extraValueB, speedPhaseIntermediate2.extraValueB);
+            int num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.uploadLatencyMs, speedPhaseIntermediate2.uploadLatencyMs);
             if (num3 != 0)
             {
                 return num3;
             }
-            int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.extraValueC, speedPhaseIntermediate2.extraValueC);
+            int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.packetLossPercent, speedPhaseIntermediate2.packetLossPercent);
             if (num4 != 0)
             {
                 return num4;
             }
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.extraValueD, speedPhaseIntermediate2.extraValueD);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comparer, speedPhaseIntermediate1.jitterMs, speedPhaseIntermediate2.jitterMs);
         }
         /// <summary>
         /// Same mixing step as HashCloudflareResult, over all eight snapshot fields. These are the
@@ -258,10 +260,10 @@ namespace Renvato
         internal static int HashPhaseSnapshot(IEqualityComparer comparer, SpeedPhaseIntermediate speedPhaseIntermediate, Unit unitVar)
         {
             int num = 0;
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.extraValueD) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.extraValueC) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.extraValueB) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.extraValueA) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.jitterMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.packetLossPercent) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.uploadLatencyMs) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.downloadLatencyMs) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.latencyMsValue) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.maxValue) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer, speedPhaseIntermediate.downloadMbpsValue) + ((num << 6) + (num >> 2)));
@@ -284,13 +286,13 @@ namespace Renvato
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.latencyMsValue, speedPhaseIntermediate2.latencyMsValue))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.extraValueA, speedPhaseIntermediate2.extraValueA))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.downloadLatencyMs, speedPhaseIntermediate2.downloadLatencyMs))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.extraValueB, speedPhaseIntermediate2.extraValueB))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.uploadLatencyMs, speedPhaseIntermediate2.uploadLatencyMs))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.extraValueC, speedPhaseIntermediate2.extraValueC))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.packetLossPercent, speedPhaseIntermediate2.packetLossPercent))
                                     {
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.extraValueD, speedPhaseIntermediate2.extraValueD);
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comparer, speedPhaseIntermediate1.jitterMs, speedPhaseIntermediate2.jitterMs);
                                     }
                                     return false;
                                 }

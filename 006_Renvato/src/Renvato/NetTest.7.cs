@@ -8,6 +8,7 @@ using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using static Renvato.TestTypes;
+using Unit = Microsoft.FSharp.Core.Unit;
 using static Renvato.Net.SpeedTest;
 using DnsServerInfo = Renvato.Net.DnsTest.DnsServerInfo;
 using ThroughputInfo = ThroughputRecord<long, long, double,
@@ -147,7 +148,7 @@ public static partial class NetTest
         // MaxBy and Average both throw on an empty array, so results must hold at least one entry.
         // On equal downloads MaxBy keeps the first one found.
         TestResult best = ArrayModule.MaxBy<TestResult, double>(
-            FuncConvert.FromFunc<TestResult, double>(it => it.Download), results);
+            FuncConvert.FromFunc<TestResult, double>(it => it.DownloadMbps), results);
 
         // The host is only set when a known region matches the best result. Otherwise it stays
         // None in the server record.
@@ -158,27 +159,27 @@ public static partial class NetTest
 
         string traceLog = JsonConvert.SerializeObject(
             new SpeedLogInfo(
-                new ThroughputInfo(0L, 0L, best.Download, null, null, null),
+                new ThroughputInfo(0L, 0L, best.DownloadMbps, null, null, null),
                 new LatencyInfo(
-                    FSharpOption<double>.Some(best.Latency),
-                    FSharpOption<double>.Some(best.Latency),
+                    FSharpOption<double>.Some(best.LatencyMs),
+                    FSharpOption<double>.Some(best.LatencyMs),
                     0L,
                     Array.Empty<double>(),
                     0L),
                 FSharpOption<ServerInfo>.Some(new ServerInfo(
                     null, null, null, null,
-                    FSharpOption<string>.Some(best.Name),
+                    FSharpOption<string>.Some(best.Region),
                     FSharpOption<string>.Some(best.Server),
                     host)),
                 results,
-                new ThroughputInfo(0L, 0L, best.Upload, null, null, null)),
+                new ThroughputInfo(0L, 0L, best.UploadMbps, null, null, null)),
             Newtonsoft.Json.Formatting.None,
             Extensions.SerializerSettings);
 
         // Each average weighs every region equally, whatever its latency or size.
-        double avgLatency = results.Average(it => it.Latency);
-        double avgDownload = results.Average(it => it.Download);
-        double avgUpload = results.Average(it => it.Upload);
+        double avgLatency = results.Average(it => it.LatencyMs);
+        double avgDownload = results.Average(it => it.DownloadMbps);
+        double avgUpload = results.Average(it => it.UploadMbps);
 
         State.store.Dispatch(State.Actions.NewNetSpeedPhase(new State.NetSpeedPhaseAction(
             ResourceDecoder.LookupString(-1293378242),
@@ -277,7 +278,7 @@ public static partial class NetTest
     {
         IComparer comparer = LanguagePrimitives.GenericComparer;
         // Server lists are compared element by element with F# structural comparison.
-        var cmp0 = config1.servers.CompareTo(config2.servers, comparer);
+        var cmp0 = config1.protocolList.CompareTo(config2.protocolList, comparer);
         if (cmp0 != 0) return cmp0;
 
         var cmp1 = config1.dnssecEnabled.CompareTo(config2.dnssecEnabled);
@@ -286,7 +287,7 @@ public static partial class NetTest
         var cmp2 = config1.passQueryCount.CompareTo(config2.passQueryCount);
         if (cmp2 != 0) return cmp2;
 
-        return config1.timeoutMs.CompareTo(config2.timeoutMs);
+        return config1.interQueryDelay.CompareTo(config2.interQueryDelay);
     }
 
     /// <summary>
@@ -299,7 +300,7 @@ public static partial class NetTest
     {
         if (cmp > 0) return cmp;
 
-        var cmp0 = config1.servers.CompareTo(config2.servers, comparer);
+        var cmp0 = config1.protocolList.CompareTo(config2.protocolList, comparer);
         if (cmp0 != 0) return cmp0;
 
         var cmp1 = config1.dnssecEnabled.CompareTo(config2.dnssecEnabled);
@@ -308,6 +309,6 @@ public static partial class NetTest
         var cmp2 = config1.passQueryCount.CompareTo(config2.passQueryCount);
         if (cmp2 != 0) return cmp2;
 
-        return config1.timeoutMs.CompareTo(config2.timeoutMs);
+        return config1.interQueryDelay.CompareTo(config2.interQueryDelay);
     }
 }

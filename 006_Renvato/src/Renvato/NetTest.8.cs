@@ -23,21 +23,21 @@ namespace Renvato
         {
             if (second != null)
             {
-                FSharpList<DnsServerInfo> firstServers = first.dnsServers;
-                FSharpList<DnsServerInfo> secondServers = second.dnsServers;
+                FSharpList<DnsServerInfo> firstServers = first.systemServerList;
+                FSharpList<DnsServerInfo> secondServers = second.systemServerList;
                 // Server lists are compared in order, so the same servers in a different order
                 // count as different settings.
                 if (firstServers.Equals(secondServers, comparer))
                 {
-                    firstServers = first.customDnsServers;
-                    secondServers = second.customDnsServers;
+                    firstServers = first.customServerList;
+                    secondServers = second.customServerList;
                     if (firstServers.Equals(secondServers, comparer))
                     {
-                        bool flag = first.queryCount == second.queryCount;
+                        bool flag = first.loadPublicServersFlag == second.loadPublicServersFlag;
                         if (flag)
                         {
-                            FSharpList<string> firstDomains = first.testDomains;
-                            FSharpList<string> secondDomains = second.testDomains;
+                            FSharpList<string> firstDomains = first.protocolList;
+                            FSharpList<string> secondDomains = second.protocolList;
                             if (firstDomains.Equals(secondDomains, comparer))
                             {
                                 flag = first.dnssecEnabled == second.dnssecEnabled;
@@ -48,7 +48,7 @@ namespace Renvato
                                     {
                                         // timeoutMs is checked last; it is only reached once every
                                         // earlier field matched.
-                                        return first.timeoutMs == second.timeoutMs;
+                                        return first.interQueryDelay == second.interQueryDelay;
                                     }
                                     return false;
                                 }

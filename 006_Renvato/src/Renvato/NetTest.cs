@@ -9,6 +9,8 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
 using static Renvato.TestTypes;
+using Group = Renvato.TestTypes.Group;
+using Unit = Microsoft.FSharp.Core.Unit;
 
 namespace Renvato
 {
@@ -450,7 +452,7 @@ namespace Renvato
         /// </summary>
         internal static void DispatchRound(TracertResultInternal r)
         {
-            var message = new TracertRound(r.ip, r.targetPosition, r.minRtt, r.reachedTargetFlag, r.maxRtt, ListModule.Choose<string, TracertHop>(HopLineParser.Instance, r.lines));
+            var message = new TracertRound(r.targetName, r.targetPosition, r.roundNumber, r.reachedTargetFlag, r.successFlag, ListModule.Choose<string, TracertHop>(HopLineParser.Instance, r.hopList));
             string sensorData = JsonConvert.SerializeObject(message, Extensions.SerializerSettings);
             State.store.Dispatch(State.Actions.NewNetTracertRound(new State.NetTracertRoundAction(sensorData)));
         }

@@ -40,8 +40,8 @@ namespace Renvato
         /// </summary>
         public static bool IsValidPackage(TestResources.Package package)
         {
-            if (Uri.TryCreate(package.url, UriKind.Absolute, out Uri _)
-                && package.url.StartsWith(ResourceDecoder.LookupString(-1293243506), StringComparison.OrdinalIgnoreCase)
+            if (Uri.TryCreate(package.Url, UriKind.Absolute, out Uri _)
+                && package.Url.StartsWith(ResourceDecoder.LookupString(-1293243506), StringComparison.OrdinalIgnoreCase)
                 && package.checksum.Length == 64)
             {
                 return package.checksum.All(Uri.IsHexDigit);
@@ -56,7 +56,7 @@ namespace Renvato
         public static string GetInstallPath()
         {
             TestResources.Package package = LoadPackage();
-            return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ResourceDecoder.LookupString(-1293242128), ResourceDecoder.LookupString(-1293198996)), package.name);
+            return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ResourceDecoder.LookupString(-1293242128), ResourceDecoder.LookupString(-1293198996)), package.Name);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using static Renvato.TestTypes;
+using Group = Renvato.TestTypes.Group;
 using System;
 using System.Collections.Generic;
 using System.IO;

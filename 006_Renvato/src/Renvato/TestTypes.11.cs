@@ -22,5 +22,12 @@ namespace Renvato
     internal static int HashIterated<T1>(IEqualityComparer comp, T1 r1, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Hash(comp, r1);
     internal static int HashScores<T1>(IEqualityComparer comp, T1 r1, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Hash(comp, r1);
     internal static bool IteratedEqual<T1, T2>(T1 r1, T2 r2, IEqualityComparer comp, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Equal(comp, r1, r2);
+    internal static bool AreStressResultsEqual<T1, T2>(T1 r1, T2 r2, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.EqualER(r1, r2);
+    internal static bool AreStressValuesExactlyEqual<T1, T2>(T1 r1, T2 r2, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.EqualER(r1, r2);
+    internal static int CompareStressTitle<T1, T2>(T1 r1, T2 r2, int n, Microsoft.FSharp.Core.Unit unitVar) => n > 0 ? n : RecordOps.Compare(LanguagePrimitives.GenericComparer, r1, r2);
+    internal static int CompareSubResults<T1, T2>(T1 r1, T2 r2, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Compare(LanguagePrimitives.GenericComparer, r1, r2);
+    internal static int ComputeStressResultHash<T1>(IEqualityComparer comp, T1 r1, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Hash(comp, r1);
+    internal static int CompareStressResultFields<T1, T2>(IComparer comp, T1 r1, T2 r2, int n, Microsoft.FSharp.Core.Unit unitVar) => n > 0 ? n : RecordOps.Compare(comp, r1, r2);
+    internal static int CompareSubResultsUsing<T1, T2>(IComparer comp, T1 r1, T2 r2, Microsoft.FSharp.Core.Unit unitVar) => RecordOps.Compare(comp, r1, r2);
   }
 }

@@ -42,6 +42,11 @@ namespace Renvato
     internal static bool SystemOverviewPayloadsEqual<T1, T2>(T1 r1, T2 r2, IEqualityComparer comp, Unit unitVar) => RecordOps.Equal(comp, r1, r2);
     internal static bool SystemOverviewPayloadsStructurallyEqual<T1, T2>(T1 r1, T2 r2, Unit unitVar) => RecordOps.EqualER(r1, r2);
     internal static bool WarrantyEntitlementsEqual<T1, T2>(T1 r1, T2 r2, IEqualityComparer comp, Unit unitVar) => RecordOps.Equal(comp, r1, r2);
+    internal static int CompareFirmwareSectionKeys<T1, T2>(T1 r1, T2 r2, int n, Unit unitVar) => n > 0 ? n : RecordOps.Compare(LanguagePrimitives.GenericComparer, r1, r2);
+    internal static int CompareFirmwareSectionKeysWithComparer<T1, T2>(IComparer comp, T1 r1, T2 r2, int n, Unit unitVar) => n > 0 ? n : RecordOps.Compare(comp, r1, r2);
+    internal static bool FirmwareSectionEqualsWithComparer<T1, T2>(T1 r1, T2 r2, IEqualityComparer comp, Unit unitVar) => RecordOps.Equal(comp, r1, r2);
+    internal static bool FirmwareSectionsEqual<T1, T2>(T1 r1, T2 r2, Unit unitVar) => RecordOps.EqualER(r1, r2);
+    internal static int GetFirmwareSectionHashCode<T1>(IEqualityComparer comp, T1 r1, Unit unitVar) => RecordOps.Hash(comp, r1);
     internal static int CompareMacSecuritySections(IComparer comp, MacSecuritySection left, MacSecuritySection right, Unit unitVar) => RecordOps.Compare(comp, left, right);
 
     /// <summary>

@@ -224,7 +224,7 @@ namespace Renvato
                 {
                     // The database is initialized before the client id is read and the event is
                     // stored, since both depend on it.
-                    Database.Initialize();
+                    Database.init();
                     string id = StoreData.GetClientId();
                     string event_2 = StringTable.LookupString(-1293312641);
                     string source = StringTable.LookupString(-1293312657);
@@ -421,7 +421,7 @@ namespace Renvato
                 try
                 {
                     global::Renvato.ExternalTests.Runner.Config config = global::Newtonsoft.Json.JsonConvert.DeserializeObject<global::Renvato.ExternalTests.Runner.Config>(systemCheck.content, global::Renvato.Extensions.SerializerSettings);
-                    global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.ExternalTests.Runner.SuiteResources> value = config.Suite.Resources;
+                    global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.ExternalTests.Runner.SuiteResources> value = config.Suite.resources;
                     FSharpOption<string> option;
                     FSharpOption<string> filterResult;
                     if (value == null)

@@ -403,7 +403,7 @@ namespace Renvato
             {
                 // Formats through a printf pattern that is looked up at runtime, so the output
                 // shape depends on that lookup.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Renvato.TestTypes.StressResult, string>>(new PrintfFormat<FSharpFunc<Renvato.TestTypes.StressResult, string>, Unit, string, string, Renvato.TestTypes.StressResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Renvato.TestTypes.StressResult, string>>(new PrintfFormat<FSharpFunc<Renvato.TestTypes.StressResult, string>, Microsoft.FSharp.Core.Unit, string, string, Renvato.TestTypes.StressResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
 
             public int CompareTo(Renvato.TestTypes.StressResult obj)
@@ -725,7 +725,7 @@ namespace Renvato
             public override string ToString()
             {
                 // The format is looked up at runtime, the same lookup StressResult uses.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Renvato.TestTypes.SubResult, string>>(new PrintfFormat<FSharpFunc<Renvato.TestTypes.SubResult, string>, Unit, string, string, Renvato.TestTypes.SubResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Renvato.TestTypes.SubResult, string>>(new PrintfFormat<FSharpFunc<Renvato.TestTypes.SubResult, string>, Microsoft.FSharp.Core.Unit, string, string, Renvato.TestTypes.SubResult>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             }
 
             public int CompareTo(Renvato.TestTypes.SubResult obj)

@@ -27,17 +27,17 @@ namespace Renvato.ExternalTests {
             if (Object.ReferenceEquals(this, obj)) {
               return true;
             }
-            // Fields are checked in the order Name, Url, Destination, aali, Resumable, Mirror,
-            // aall. The first mismatch returns false without evaluating the rest.
+            // Fields are checked in the order Name, Url, Destination, Size, Resumable, Mirror,
+            // Platform. The first mismatch returns false without evaluating the rest.
             if (String.Equals(this.Name, obj.Name)) {
               if (String.Equals(this.Url, obj.Url)) {
                 if (String.Equals(this.Destination, obj.Destination)) {
-                  if (this.aali == obj.aali) {
+                  if (this.Size == obj.Size) {
                     // The remaining fields go through comp, so a structural comparer passed by a
                     // collection controls how nested values match.
                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.Resumable, obj.Resumable)) {
                       if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.Mirror, obj.Mirror)) {
-                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.aall, obj.aall);
+                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.Platform, obj.Platform);
                       }
                       else {
                         return false;
@@ -91,13 +91,13 @@ namespace Renvato.ExternalTests {
             if (String.Equals(this.Name, obj.Name)) {
               if (String.Equals(this.Url, obj.Url)) {
                 if (String.Equals(this.Destination, obj.Destination)) {
-                  if (this.aali == obj.aali) {
+                  if (this.Size == obj.Size) {
                     // The ER variant is the equality behind the plain Equals override. Inside
                     // FSharp.Core it treats NaN as equal to itself wherever floating values are
                     // compared.
                     if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.Resumable, obj.Resumable)) {
                       if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.Mirror, obj.Mirror)) {
-                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.aall, obj.aall);
+                        return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.Platform, obj.Platform);
                       }
                       else {
                         return false;

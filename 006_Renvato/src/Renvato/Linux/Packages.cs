@@ -206,7 +206,7 @@ namespace Renvato.Linux
                     // Every package is registered with the enrichment service before it is added
                     // to the reply. If either step throws, the whole reply becomes None, not a
                     // partial list.
-                    SoftwareEnrichment.Register(software.name, software.maintainer, software.source,
+                    SoftwareEnrichment.Register(software.Name, software.Publisher, software.Source,
                         new SoftwareEnrichment.Record(head.HomepageValue, head.SectionValue, head.IdValue, false));
                     softwares.software.Add(software);
                     remainingDataStream = pOption;

@@ -123,8 +123,8 @@ namespace Renvato.Mac{
     {
       // The reader is rooted at the user's home, and the warnings it collects during the three
       // scans feed the result below.
-      InventoryFiles.Reader files = new InventoryFiles.Reader(FSharpOption<string>.Some(home.homeDirectory));
-      string homeDir = home.homeDirectory;
+      InventoryFiles.Reader files = new InventoryFiles.Reader(FSharpOption<string>.Some(home.HomePath));
+      string homeDir = home.HomePath;
       string userName = home.userName;
       string firstBrowserDir = Path.Combine(homeDir, ResourceDecoder.LookupString(-1293388691), ResourceDecoder.LookupString(-1293403193), ResourceDecoder.LookupString(-1293353337), ResourceDecoder.LookupString(-1293353232));
       string secondBrowserDir = Path.Combine(homeDir, ResourceDecoder.LookupString(-1293388691), ResourceDecoder.LookupString(-1293403193), ResourceDecoder.LookupString(-1293353219));
