@@ -81,7 +81,7 @@ public static partial class DriverData
       object flagValue;
       // The tri-state flag is stored as 1, 0 or DBNull, matching how CreateInstalledDriver reads
       // column 19 back into Some true, Some false or None.
-      Microsoft.FSharp.Core.FSharpOption<bool> flag = driver.acva;
+      Microsoft.FSharp.Core.FSharpOption<bool> flag = driver.driverIsSigned;
       if (flag != null)
       {
         flagValue = (object)(flag.Value ? 1 : 0);
@@ -93,36 +93,36 @@ public static partial class DriverData
       string sql = ResourceDecoder.LookupString(-1293387483);
       string missingKey = ResourceDecoder.LookupString(-1293387105);
       // Booleans are written as 1/0 integers so they round-trip through the "!= 0L" read.
-      object missingValue = driver.rawIsFileMissing ? (object)1 : (object)0;
+      object missingValue = driver.isFileMissing ? (object)1 : (object)0;
       // Parameter names come from the resource table and must match the placeholders in the
       // statement text from -1293387483. Renaming either side alone breaks the binding.
       Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.ListModule.OfArray(new System.Tuple<string, object>[]
       {
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.rawHash),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), (object)driver.acui),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293243159), (object)driver.rawDisplayName),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), (object)driver.acuk),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386812), (object)driver.acul),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386949), (object)driver.acum),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386968), (object)driver.acun),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386983), (object)driver.acuo),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386996), (object)driver.acup),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293183870), (object)driver.rawStatus),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386887), (object)driver.acur),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386903), (object)driver.acus),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386915), (object)driver.acut),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387087), (object)driver.rawFileDescription),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387096), (object)driver.acuv),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.hash),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), (object)driver.name),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293243159), (object)driver.displayName),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), (object)driver.version),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386812), (object)driver.companyName),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386949), (object)driver.imagePath),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386968), (object)driver.startType),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386983), (object)driver.serviceType),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386996), (object)driver.group),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293183870), (object)driver.status),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386887), (object)driver.fileSize),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386903), (object)driver.memorySizeKB),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386915), (object)driver.modifiedTime),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387087), (object)driver.fileDescription),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387096), (object)driver.productName),
         new System.Tuple<string, object>(missingKey, missingValue),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387024), (object)driver.acux),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387034), (object)driver.acuy),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387045), (object)driver.acuz),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387024), (object)driver.driverDate),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387034), (object)driver.driverInfFile),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387045), (object)driver.driverSigner),
         new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387057), flagValue),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387231), (object)driver.rawDriverHardwareId),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387239), (object)driver.rawDriverDeviceInstanceId),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387141), (object)driver.rawDriverSignatureType)
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387231), (object)driver.driverHardwareId),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387239), (object)driver.driverDeviceInstanceId),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387141), (object)driver.driverSignatureType)
       });
-      Database.zri(sql, parameters);
+      Database.ExecuteNonQuery(sql, parameters);
       result = Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(driver);
     }
     catch (System.Exception e)
@@ -132,20 +132,32 @@ public static partial class DriverData
     return result;
   }
   /// <summary>
+  /// The driver row whose hash is key (written from LoadDriver, its caller); no row is an Error.
+  /// </summary>
+  internal static Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string> FindDriver(string key)
+  {
+    Microsoft.FSharp.Collections.FSharpList<object[]> rows = Database.Query<object[]>("SELECT * FROM drivers WHERE hash = $hash", Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>("$hash", key), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty));
+    if (rows.IsEmpty)
+    {
+      return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewError(key);
+    }
+    return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(DriverData.DriverRowMapperSecond.Instance.Invoke(rows.Head));
+  }
+  /// <summary>
   /// Looks up a driver by key, then runs a follow-up statement keyed on its hash. Exceptions from
   /// that statement are not caught here and propagate to the caller. A failed lookup passes its
   /// error through unchanged.
   /// </summary>
   public static Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string> LoadDriver(string key)
   {
-    Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string> found = DriverData.zva(key);
+    Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string> found = DriverData.FindDriver(key);
     if (!found.IsError)
     {
       InstalledDriver driver = found.ResultValue;
       // Reuses the same hash parameter name as TrySaveDriver, so both statements bind the hash
       // identically.
-      Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.rawHash), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
-      Database.zrj(ResourceDecoder.LookupString(-1293386320), parameters);
+      Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.hash), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+      Database.Execute(ResourceDecoder.LookupString(-1293386320), parameters);
       return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(driver);
     }
     return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewError(found.ErrorValue);
@@ -160,7 +172,7 @@ public static partial class DriverData
     try
     {
       string sql = ResourceDecoder.LookupString(-1293386294);
-      Database.zri(sql, Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+      Database.ExecuteNonQuery(sql, Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
       // FSharp Unit is represented as null, so this is the usual Ok () value.
       result = Microsoft.FSharp.Core.FSharpResult<Microsoft.FSharp.Core.Unit, string>.NewOk((Microsoft.FSharp.Core.Unit)null);
     }

@@ -15,8 +15,8 @@ public static class Export {
     /// their columns.
     /// </summary>
     internal static Tuple<string, string, string, string> DescribeVirtualization(InfoTypes.SystemInfo info) {
-        FSharpOption<VirtualizationTypes.VirtualizationInfo> virtualMachine = info.acsd;
-        FSharpOption<VirtualizationTypes.VdiSessionInfo> vdiSession = info.acse;
+        FSharpOption<VirtualizationTypes.VirtualizationInfo> virtualMachine = info.Virtualization;
+        FSharpOption<VirtualizationTypes.VdiSessionInfo> vdiSession = info.VdiSession;
 
         string vmMarker;
         // A None option is null at run time, so both the marker and the vendor come out empty when
@@ -97,7 +97,7 @@ public static class Export {
 
         InfoTypes.SystemInfo system = result.system;
         // A missing CPU count is printed as 0, so the format always receives an int.
-        int cpuCount = system.acrg == null ? 0 : system.acrg.Value;
+        int cpuCount = system.CpuThreadCount == null ? 0 : system.CpuThreadCount.Value;
         Tuple<string, string, string, string> virtualization = DescribeVirtualization(system);
 
         // The number and order of the Invoke calls below must match the type arguments of this
@@ -107,13 +107,13 @@ public static class Export {
         summary = PrintfModule.PrintFormatToStringThen(summaryFormat)
             .Invoke(result.id.ToString())
             .Invoke(system.Architecture2.ToString())
-            .Invoke(system.acrd)
-            .Invoke(system.acra.acsi)
+            .Invoke(system.Os)
+            .Invoke(system.PartStrings.Cpu)
             .Invoke(cpuCount)
-            .Invoke(system.acra.acsl)
+            .Invoke(system.PartStrings.Gpu)
             .Invoke(SystemInfo.GetMatchingGpuValue(system))
-            .Invoke(system.acrm)
-            .Invoke(system.acra.acsn)
+            .Invoke(system.MemorySize)
+            .Invoke(system.PartStrings.Storage)
             .Invoke(virtualization.Item1)
             .Invoke(virtualization.Item2)
             .Invoke(virtualization.Item3)
@@ -121,7 +121,7 @@ public static class Export {
 
         // Only the first adapter whose flag is set is reported. If none is set, a fixed text is
         // added in its place.
-        FSharpOption<InfoTypes.NetworkAdapter> adapter = ListModule.TryFind<InfoTypes.NetworkAdapter>(ActiveAdapterPredicate.Instance, system.acru);
+        FSharpOption<InfoTypes.NetworkAdapter> adapter = ListModule.TryFind<InfoTypes.NetworkAdapter>(ActiveAdapterPredicate.Instance, system.NetworkAdapters);
         if (adapter == null) {
             summary = string.Concat(summary, ResourceDecoder.LookupString(-1293410575));
         }
@@ -385,22 +385,22 @@ public static class Export {
                 rows,
                 entry.id,
                 entry.system.Architecture2.ToString(),
-                entry.system.acrd,
-                entry.system.acra.acsi,
-                entry.system.acrg,
-                entry.system.acra.acsl,
+                entry.system.Os,
+                entry.system.PartStrings.Cpu,
+                entry.system.CpuThreadCount,
+                entry.system.PartStrings.Gpu,
                 SystemInfo.GetMatchingGpuValue(entry.system),
-                entry.system.acrm,
-                entry.system.acra.acsn,
+                entry.system.MemorySize,
+                entry.system.PartStrings.Storage,
                 virtualization.Item1,
                 virtualization.Item2,
                 virtualization.Item3,
                 virtualization.Item4,
-                entry.GroupResultsValue.aowm,
-                entry.GroupResultsValue.aown,
-                entry.GroupResultsValue.aowp,
-                entry.GroupResultsValue.aowr,
-                entry.GroupResultsValue.aows,
+                entry.GroupResultsValue.Score,
+                entry.GroupResultsValue.CpuScore,
+                entry.GroupResultsValue.GpuScore,
+                entry.GroupResultsValue.MemoryScore,
+                entry.GroupResultsValue.StorageScore,
                 cpuScore,
                 ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268606)),
                 ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268522)),
@@ -449,26 +449,26 @@ public static class Export {
             Result entry = results[index];
             int row = index + 2;
             // A missing CPU count is written as 0, the same as in the text summary.
-            int cpuCount = entry.system.acrg != null ? entry.system.acrg.Value : 0;
+            int cpuCount = entry.system.CpuThreadCount != null ? entry.system.CpuThreadCount.Value : 0;
             sheet.Cell(row, 1).SetValue(entry.id);
             sheet.Cell(row, 2).SetValue(entry.system.Architecture2.ToString());
-            sheet.Cell(row, 3).SetValue(entry.system.acrd);
-            sheet.Cell(row, 4).SetValue(entry.system.acra.acsi);
+            sheet.Cell(row, 3).SetValue(entry.system.Os);
+            sheet.Cell(row, 4).SetValue(entry.system.PartStrings.Cpu);
             sheet.Cell(row, 5).SetValue(cpuCount);
-            sheet.Cell(row, 6).SetValue(entry.system.acra.acsl);
+            sheet.Cell(row, 6).SetValue(entry.system.PartStrings.Gpu);
             sheet.Cell(row, 7).SetValue(SystemInfo.GetMatchingGpuValue(entry.system));
-            sheet.Cell(row, 8).SetValue(entry.system.acrm);
-            sheet.Cell(row, 9).SetValue(entry.system.acra.acsn);
+            sheet.Cell(row, 8).SetValue(entry.system.MemorySize);
+            sheet.Cell(row, 9).SetValue(entry.system.PartStrings.Storage);
             Tuple<string, string, string, string> virtualization = DescribeVirtualization(entry.system);
             sheet.Cell(row, 10).SetValue(virtualization.Item1);
             sheet.Cell(row, 11).SetValue(virtualization.Item2);
             sheet.Cell(row, 12).SetValue(virtualization.Item3);
             sheet.Cell(row, 13).SetValue(virtualization.Item4);
-            sheet.Cell(row, 14).SetValue(entry.GroupResultsValue.aowm);
-            sheet.Cell(row, 15).SetValue(entry.GroupResultsValue.aown);
-            sheet.Cell(row, 16).SetValue(entry.GroupResultsValue.aowp);
-            sheet.Cell(row, 17).SetValue(entry.GroupResultsValue.aowr);
-            sheet.Cell(row, 18).SetValue(entry.GroupResultsValue.aows);
+            sheet.Cell(row, 14).SetValue(entry.GroupResultsValue.Score);
+            sheet.Cell(row, 15).SetValue(entry.GroupResultsValue.CpuScore);
+            sheet.Cell(row, 16).SetValue(entry.GroupResultsValue.GpuScore);
+            sheet.Cell(row, 17).SetValue(entry.GroupResultsValue.MemoryScore);
+            sheet.Cell(row, 18).SetValue(entry.GroupResultsValue.StorageScore);
             sheet.Cell(row, 19).SetValue(Math.Round(ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268501)) / 1e+07, 0));
             sheet.Cell(row, 20).SetValue(ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268606)));
             sheet.Cell(row, 21).SetValue(ResultHelper.FindResultValue(entry, ResourceDecoder.LookupString(-1293268522)));

@@ -686,7 +686,7 @@ public static partial class NetTest
         /// </summary>
         public override TracertRound Invoke(TracertRound round)
         {
-            return new TracertRound(round.Host, round.RoundIndex, round.Timeout, round.ReachedTarget, round.IsFinal, ListModule.Map(new HopDnsResolver(dnsMap), round.Hops));
+            return new TracertRound(round.Host, round.RoundIndex, round.Timeout, round.HasReachedTarget, round.IsFinal, ListModule.Map(new HopDnsResolver(dnsMap), round.Hops));
         }
     }
 

@@ -235,12 +235,12 @@ public static partial class NetTest
         var comparer = LanguagePrimitives.GenericComparer;
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.address, b.address);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.hostName, b.hostName);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.hostnameValue, b.hostnameValue);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.rttMsValue, b.rttMsValue);
         if (c != 0) return c;
-        double x = a.elapsedMs;
-        double y = b.elapsedMs;
+        double x = a.lossPercentValue;
+        double y = b.lossPercentValue;
         // These ordered checks settle every pair without NaN. If either elapsedMs is NaN, all
         // three tests fail and the generic comparer decides.
         if (x < y) return -1;
@@ -253,12 +253,12 @@ public static partial class NetTest
     {
         int c = GenericComparisonWithComparerIntrinsic(comparer, a.address, b.address);
         if (c != 0) return c;
-        c = GenericComparisonWithComparerIntrinsic(comparer, a.hostName, b.hostName);
+        c = GenericComparisonWithComparerIntrinsic(comparer, a.hostnameValue, b.hostnameValue);
         if (c != 0) return c;
         c = GenericComparisonWithComparerIntrinsic(comparer, a.rttMsValue, b.rttMsValue);
         if (c != 0) return c;
-        double x = a.elapsedMs;
-        double y = b.elapsedMs;
+        double x = a.lossPercentValue;
+        double y = b.lossPercentValue;
         // NaN in either elapsedMs makes all three checks false, so the generic comparer decides
         // that case.
         if (x < y) return -1;
@@ -275,7 +275,7 @@ public static partial class NetTest
         if (previous > 0) return previous;
         int c = a.Timeout.CompareTo(b.Timeout);
         if (c != 0) return c;
-        c = a.IsComplete.CompareTo(b.IsComplete);
+        c = a.HasReachedTarget.CompareTo(b.HasReachedTarget);
         if (c != 0) return c;
         c = a.IsFinal.CompareTo(b.IsFinal);
         if (c != 0) return c;
@@ -290,7 +290,7 @@ public static partial class NetTest
         if (c != 0) return c;
         c = a.Timeout.CompareTo(b.Timeout);
         if (c != 0) return c;
-        c = a.IsComplete.CompareTo(b.IsComplete);
+        c = a.HasReachedTarget.CompareTo(b.HasReachedTarget);
         if (c != 0) return c;
         c = a.IsFinal.CompareTo(b.IsFinal);
         if (c != 0) return c;

@@ -398,7 +398,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                return s.cpuSensors[0].load;
+                return s.cpuSensors[0].usage;
             }
         }
 
@@ -413,7 +413,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                return s.cpuSensors[0].clock;
+                return s.cpuSensors[0].frequency;
             }
         }
 
@@ -430,9 +430,9 @@ namespace Renvato
             {
                 // A missing reading counts as 0. If it is missing in every sample the series is
                 // dropped.
-                if ((object)s.cpuSensors[0].optionalReading != null)
+                if ((object)s.cpuSensors[0].queueLength != null)
                 {
-                    return s.cpuSensors[0].optionalReading.Value;
+                    return s.cpuSensors[0].queueLength.Value;
                 }
                 return 0.0;
             }
@@ -449,7 +449,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                return s.cpuSensors[0].voltage;
+                return s.cpuSensors[0].power;
             }
         }
 
@@ -516,7 +516,7 @@ namespace Renvato
                 }
                 // Only one channel name is recognised, and any other name yields the first CPU
                 // core's clock, so a misspelt channel quietly gives CPU data.
-                return new Tuple<DateTime, double>(item, item2.cpuSensors[0].clock);
+                return new Tuple<DateTime, double>(item, item2.cpuSensors[0].frequency);
             }
         }
 
@@ -565,9 +565,9 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.GpuSensor x)
             {
-                if ((object)x.ClockReading != null)
+                if ((object)x.FrequencyReading != null)
                 {
-                    return x.ClockReading.Value;
+                    return x.FrequencyReading.Value;
                 }
                 return 0;
             }
@@ -796,7 +796,7 @@ namespace Renvato
                 // No network sensor counts as 0, which keeps this series aligned with the samples.
                 if ((object)s.networkSensor != null)
                 {
-                    return s.networkSensor.Value.upload;
+                    return s.networkSensor.Value.sendRate;
                 }
                 return 0.0;
             }
@@ -815,7 +815,7 @@ namespace Renvato
             {
                 if ((object)s.networkSensor != null)
                 {
-                    return s.networkSensor.Value.download;
+                    return s.networkSensor.Value.receiveRate;
                 }
                 return 0.0;
             }
@@ -834,7 +834,7 @@ namespace Renvato
             {
                 if ((object)s.networkSensor != null)
                 {
-                    return s.networkSensor.Value.errorCount;
+                    return s.networkSensor.Value.receiveTotal;
                 }
                 return 0.0;
             }
@@ -853,7 +853,7 @@ namespace Renvato
             {
                 if ((object)s.networkSensor != null)
                 {
-                    return s.networkSensor.Value.retryCount;
+                    return s.networkSensor.Value.sendTotal;
                 }
                 return 0.0;
             }
@@ -893,7 +893,7 @@ namespace Renvato
             {
                 if ((object)s.networkSensor != null)
                 {
-                    return s.networkSensor.Value.packetCount;
+                    return s.networkSensor.Value.linkSpeed;
                 }
                 return 0.0;
             }

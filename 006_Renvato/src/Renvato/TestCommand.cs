@@ -63,30 +63,30 @@ namespace Renvato
     public static string ToJson(Result a)
     {
       FSharpOption<string> subLine = a.SubmittedFlag
-          ? FSharpOption<string>.Some(PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Microsoft.FSharp.Core.Unit, string, string, System.Guid>(StringTable.LookupString(-1293315117), new object[] { a.submissionToken }, null)))
+          ? FSharpOption<string>.Some(PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Microsoft.FSharp.Core.Unit, string, string, System.Guid>(StringTable.LookupString(-1293315117), new object[] { a.id }, null)))
           : null;
 
       var scores = a.GroupResultsValue;
       // A score of zero or less becomes None, and is then dropped from the output rather than
       // printed as 0.
       var simpleScores = new TestTypes.SimpleScores(
-        scores.cpu > 0 ? FSharpOption<int>.Some(scores.cpu) : null,
-        scores.gpu > 0 ? FSharpOption<int>.Some(scores.gpu) : null,
-        (scores.npu != null && scores.npu.Value > 0) ? FSharpOption<int>.Some(scores.npu.Value) : null,
-        scores.memory > 0 ? FSharpOption<int>.Some(scores.memory) : null,
-        (scores.threads != null && scores.threads.Value > 0) ? FSharpOption<int>.Some(scores.threads.Value) : null,
-        scores.storage > 0 ? FSharpOption<int>.Some(scores.storage) : null,
-        scores.total > 0 ? FSharpOption<int>.Some(scores.total) : null);
+        scores.CpuScore > 0 ? FSharpOption<int>.Some(scores.CpuScore) : null,
+        scores.GpuScore > 0 ? FSharpOption<int>.Some(scores.GpuScore) : null,
+        (scores.NpuScore != null && scores.NpuScore.Value > 0) ? FSharpOption<int>.Some(scores.NpuScore.Value) : null,
+        scores.MemoryScore > 0 ? FSharpOption<int>.Some(scores.MemoryScore) : null,
+        (scores.CpuScoreSt != null && scores.CpuScoreSt.Value > 0) ? FSharpOption<int>.Some(scores.CpuScoreSt.Value) : null,
+        scores.StorageScore > 0 ? FSharpOption<int>.Some(scores.StorageScore) : null,
+        scores.Score > 0 ? FSharpOption<int>.Some(scores.Score) : null);
 
       // A missing config throws before any output is built, so a result with no config never
       // yields partial JSON.
-      if (a.config == null)
+      if (a.testResults == null)
         throw new ArgumentNullException(StringTable.LookupString(-1293248135));
 
-      var subResults = new TestTypes.SimpleSubResult[a.config.Length];
+      var subResults = new TestTypes.SimpleSubResult[a.testResults.Length];
       for (int f = 0; f < subResults.Length; ++f)
       {
-        var c = a.config[f];
+        var c = a.testResults[f];
         subResults[f] = new TestTypes.SimpleSubResult(
             c.group,
             c.key,
@@ -105,7 +105,7 @@ namespace Renvato
       // 123,456,789 gives 12.
       var cpu = Math.Round(ResultHelper.FindResultValue(a, StringTable.LookupString(-1293268501)) / 10000000, 0);
       var ghz = ResultHelper.OperationsPerSecond(ResultHelper.FindResultValue(a, StringTable.LookupString(-1293257452)));
-      var mtObj = a.GroupResultsValue.threads;
+      var mtObj = a.GroupResultsValue.CpuScoreSt;
       var mt = mtObj == null ? 0 : mtObj.Value;
       var gpuIops = ResultHelper.FindResultValue(a, StringTable.LookupString(-1293228367));
       var gpuMem = ResultHelper.FindResultValue(a, StringTable.LookupString(-1293228384));
@@ -253,7 +253,7 @@ namespace Renvato
       // may itself be None.
       var threads = threadsArg != null
         ? FSharpOption<int>.Some(threadsArg.Value)
-        : WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).logicalProcessors;
+        : SystemInfo.ReadSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).CpuThreadCount;
 
       var gpuIdArg = TryGetArgValue<string>(args, CommandTypes.TestArgs.Tags.GpuId);
       FSharpOption<long> gpuId;

@@ -402,64 +402,61 @@ public static partial class TestRunner
     // Copies a result with the GPU and storage names replaced in its readable system info.
     internal static Result WithSystemInfo(Result result, FSharpOption<string> gpuName, FSharpOption<string> storageName, Microsoft.FSharp.Core.Unit unit)
     {
-        SystemInfoReadable readable = result.system.readable;
-        // The GPU name is written into os_short_name, and the storage name into server_ip_address.
-        // A value of None keeps whatever was there before.
-        string os_short_name = gpuName != null ? gpuName.Value : result.system.readable.os_short_name;
-        string server_ip_address = storageName != null ? storageName.Value : result.system.readable.server_ip_address;
+        SystemInfoReadable readable = result.system.PartStrings;
+        // The GPU name replaces the readable GPU text and the storage name the readable storage
+        // text. A value of None keeps whatever was there before.
+        string gpu = gpuName != null ? gpuName.Value : readable.Gpu;
+        string storage = storageName != null ? storageName.Value : readable.Storage;
         SystemInfoReadable updated = new SystemInfoReadable(
-            readable.cpu_short_name,
-            readable.CpuSpeedValue,
-            readable.gpu_short_name,
-            os_short_name,
-            readable.os_full_name,
-            server_ip_address);
+            readable.Cpu,
+            readable.CpuSpeed,
+            readable.Npu,
+            gpu,
+            readable.Memory,
+            storage);
         InfoTypes.SystemInfo info = result.system;
         // Every field except the readable system info is copied across in the same position. The
         // constructor is positional, so if a field is added to Result or SystemInfo, these
         // argument lists must be updated to match.
-        return new Result(result.id, result.date, result.ChecksumValue, result.SubmittedFlag, result.submissionError, result.SourceText, result.CustomNameValue, result.RenvatoAppName, result.renvatoVersion, result.testMetadata, result.gpuParts, result.storageParts, result.GroupResultsValue, result.testResults, result.ApplicationTestResultList, new SystemInfo(
-            info.Architecture2,
-            info.compiler_info,
-            info.SystemIdentifier,
-            info.IsVirtual,
-            info.IsSecureBoot,
-            info.IsPortable2,
-            info.ServiceStatusValue,
+        return new Result(result.id, result.date, result.ChecksumValue, result.SubmittedFlag, result.submissionError, result.SourceText, result.CustomNameValue, result.RenvatoAppName, result.renvatoVersion, result.testMetadata, result.gpuParts, result.storageParts, result.GroupResultsValue, result.testResults, result.ApplicationTestResultList, new InfoTypes.SystemInfo(
+            info.Architecture,
+            info.Platform,
+            info.Id,
+            info.IsOnDomain,
+            info.IsInstalled,
+            info.IsServiceRunning,
+            info.ServiceStatus,
             updated,
-            info.gpus,
-            info.storageDevices,
-            info.memoryModules,
-            info.motherboard,
-            info.bios,
-            info.cpuName,
-            info.cpuVendor,
-            info.cpuFamily,
-            info.cpuTopology,
-            info.cpuCores,
-            info.cpuClock,
-            info.num_logical_cores,
-            info.memoryTotal,
-            info.memorySpeed,
-            info.memoryChannels,
-            info.eccSupported,
-            info.osName,
-            info.osVersion,
-            info.osBuild,
-            info.osArchitecture,
-            info.osLanguage,
-            info.machineName,
-            info.manufacturer,
-            info.model,
-            info.osExtended,
-            info.powerPlan,
-            info.patchesDigest,
-            info.displays,
-            info.displayResolution,
-            info.refreshRate,
-            info.storageType,
-            info.batteryInfo,
-            info.uptime), result.tags, result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
+            info.GpuParts,
+            info.StorageParts,
+            info.Os,
+            info.OsBuild,
+            info.CpuClock,
+            info.CpuThreadCount,
+            info.CpuCoreCount,
+            info.CpuProcessorCount,
+            info.CpuTopology,
+            info.CpuCacheLevels,
+            info.CpuFeatures,
+            info.MemorySize,
+            info.MemoryType,
+            info.MemoryTypeInferred,
+            info.IsUnifiedMemory,
+            info.EccSupported,
+            info.PagefileConfiguredMb,
+            info.PagefileUsedPeakMb,
+            info.SwapTotalMb,
+            info.NetworkAdapters,
+            info.Diagnostics,
+            info.BootIntegrity,
+            info.EndpointSecurity,
+            info.MacSecurity,
+            info.OsExtended,
+            info.MemoryInfo,
+            info.PatchesDigest,
+            info.RsrState,
+            info.Virtualization,
+            info.VdiSession), result.tags, result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
     }
 
     // Builds, saves and uploads the final result, then ends the run.
@@ -486,7 +483,7 @@ public static partial class TestRunner
         }
 
         string text;
-        switch (systemInfo.compiler_info.Tag)
+        switch (systemInfo.Platform.Tag)
         {
             case 0:
                 text = ResourceDecoder.LookupString(-1293199744);
@@ -578,7 +575,7 @@ public static partial class TestRunner
         }
 
         Result unsetResult = new Result(Guid.NewGuid(), DateTime.UtcNow, string.Empty, false, null, value, null, text, 6002,
-            FSharpOption<TestMetadata>.Some(metadata), systemInfo.gpus, systemInfo.storageDevices, group_results2, array, value7, systemInfo,
+            FSharpOption<TestMetadata>.Some(metadata), systemInfo.GpuParts, systemInfo.StorageParts, group_results2, array, value7, systemInfo,
             State.store.GetState().Test.Limits, isPrivate, value8, value9);
         Result value10 = new Result(unsetResult.id, unsetResult.date, string.Empty, false, unsetResult.submissionError, value,
             unsetResult.CustomNameValue, text, 6002, unsetResult.testMetadata, unsetResult.gpuParts, unsetResult.storageParts,
@@ -672,8 +669,8 @@ public static partial class TestRunner
         // score covers the whole queue and not just its final unit.
         SubResult[] tests = ArrayModule.Concat(FSharpList<SubResult[]>.Cons(State.store.GetState().Test.SubResults,
             FSharpList<SubResult[]>.Cons(subResults, FSharpList<SubResult[]>.Empty)));
-        InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
-        Tuple<int, int, int, int, int, int, FSharpOption<int>> scores = AggregateSubResults(tests, systemInfo.num_logical_cores);
+        InfoTypes.SystemInfo systemInfo = SystemInfo.ReadSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
+        Tuple<int, int, int, int, int, int, FSharpOption<int>> scores = AggregateSubResults(tests, systemInfo.CpuProcessorCount);
         GroupResults groupResults = BuildGroupResults(scores.Item1, scores.Item2, scores.Item3, scores.Item4, scores.Item5, scores.Item6, scores.Item7);
         // This is computed before the cancellation check, but it is only used once that check has
         // passed.

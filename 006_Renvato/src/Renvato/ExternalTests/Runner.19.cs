@@ -180,7 +180,7 @@ namespace Renvato.ExternalTests
             {
                 // The stored checksum is read from the Destination field, so any difference,
                 // including a missing value, forces a download.
-                return !string.Equals(ComputeFileHash(localPath), resource.Destination);
+                return !string.Equals(ComputeFileChecksum(localPath), resource.Destination);
             }
 
             return false;
