@@ -165,6 +165,8 @@ public sealed class ProcessController
         {
             if (status.Running && status.Window == window) return Task.FromResult(status);
             StopSession();
+            // ETW is Windows-only; elsewhere a half-made session would crash the process in its finalizer.
+            if (!OperatingSystem.IsWindows()) throw new PlatformNotSupportedException("Kernel trace sessions need Windows.");
             session = new Microsoft.Diagnostics.Tracing.Session.TraceEventSession("Renvato-BraveBex-Metrics");
             session.EnableKernelProvider(Microsoft.Diagnostics.Tracing.Parsers.KernelTraceEventParser.Keywords.Process);
             stop = new CancellationTokenSource(window.Duration);
