@@ -9,7 +9,7 @@ using Renvato;
 using Renvato.Net;
 using Xunit;
 
-// The DNS benchmark job (native runner nb n1..n7) and the helper-output signature check.
+// The DNS benchmark job through the native runner (nb n1..n7), against a 127.0.0.1 responder.
 public class NetDnsTests
 {
     /// <summary>
