@@ -129,7 +129,7 @@ public static class BatteryCommand {
     internal static string ReportBatteryResult(int stopThreshold, bool submit, global::Renvato.TestTypes.BatteryTestResult c, global::Microsoft.FSharp.Core.Unit unit) {
         // System info is gathered at report time, not at test start, and is stored with the saved
         // run.
-        global::Renvato.InfoTypes.SystemInfo systemInfo = global::Renvato.WindowsSystemInfo.assm(new global::Renvato.SystemInfoCache.GetOptions(true, false, global::Renvato.SystemInfoCache.ClockProbe.Precise));
+        global::Renvato.InfoTypes.SystemInfo systemInfo = global::Renvato.WindowsSystemInfo.GetSystemInfo(new global::Renvato.SystemInfoCache.GetOptions(true, false, global::Renvato.SystemInfoCache.ClockProbe.Precise));
         string systemLabel;
         // Tags 0 and 2 get their own labels. Every other tag shares the default label.
         switch (systemInfo.Platform.Tag) {

@@ -119,7 +119,7 @@ public static class VirtualizationProbe {
   }
 
   /// <summary>
-  /// The order below decides the order of signals handed to Scoring.arql; each source adds at most
+  /// The order below decides the order of signals handed to Scoring.ScoreSignals; each source adds at most
   /// one signal.
   /// </summary>
   public static VirtualizationInfo DetectVirtualization(
@@ -205,8 +205,8 @@ public static class VirtualizationProbe {
     }
 
     // An empty list is still passed on, so the verdict for a machine with no evidence comes from
-    // Scoring.arql.
-    return Scoring.arql(SeqModule.ToList(app));
+    // Scoring.ScoreSignals.
+    return Scoring.ScoreSignals(SeqModule.ToList(app));
   }
 
   internal static FSharpOption<VT> VendorFromName(
@@ -458,8 +458,8 @@ public static class VdiProbe {
     }
 
     // Several signals may name the same vendor, such as two X2Go hits; combining them is left to
-    // Scoring.arqm.
-    vdiSessionInfo = Scoring.arqm(SeqModule.ToList(signalVendorList), null, fSharpOption, null);
+    // Scoring.ScoreVdiSession.
+    vdiSessionInfo = Scoring.ScoreVdiSession(SeqModule.ToList(signalVendorList), null, fSharpOption, null);
     return vdiSessionInfo;
   }
 }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class PathGuard{
+public static partial class PathGuard{
     [DllImport("kernel32.dll", EntryPoint="SetDllDirectory", SetLastError=true)]
     internal static extern bool SetDllDirectory(string lpPathName);
     /// <summary>

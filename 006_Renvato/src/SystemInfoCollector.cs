@@ -16,7 +16,7 @@ public static class SystemInfoCollector{
     /// returned.
     /// </summary>
     internal static string CollectSystemInfo(){
-      string theDeviceID = StoreData.anvz();
+      string theDeviceID = StoreData.GetClientId();
       WindowsSystemInfo.GetPreferredValue();
       WindowsSystemInfo.GetFilteredIdentifier();
       SystemInfo.GetHostName();

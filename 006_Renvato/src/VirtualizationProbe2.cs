@@ -121,6 +121,6 @@ public static class VirtualizationProbe2
       : global::Microsoft.FSharp.Collections.SeqModule.ToList(processNameSignals);
 
     // No further evidence sources are passed here; those three arguments are given as null.
-    return global::Renvato.Virtualization.Scoring.toVdiSessionInfo(combinedSignals, null, null, null);
+    return global::Renvato.Virtualization.Scoring.ScoreVdiSession(combinedSignals, null, null, null);
   }
 }

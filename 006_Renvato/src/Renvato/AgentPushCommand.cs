@@ -376,7 +376,7 @@ namespace Renvato
         {
             try
             {
-                Database.EnsureCreated();
+                Database.init();
 
                 var watermark = EventTimestampData.get(j.S.A.eqg(609382890));
 
@@ -770,13 +770,13 @@ namespace Renvato
 
             string biosValue = biosValueOption.Value;
 
-            Database.EnsureCreated();
+            Database.init();
 
             var existingState = MetaStateData.get(j.S.A.eqg(609383597));
 
             if (existingState is null)
             {
-                MetaStateData.save(new MetaState(j.S.A.eqg(609383597), biosValue, null));
+                MetaStateData.SaveMetaState(new MetaState(j.S.A.eqg(609383597), biosValue, null));
 
                 return;
             }
@@ -803,7 +803,7 @@ namespace Renvato
             // The new value is saved with the old one as the previous value; saving only after the
             // log is written means a failed log write leaves the old state and the change is
             // detected again next time.
-            MetaStateData.save(new MetaState(j.S.A.eqg(609383597), biosValue,
+            MetaStateData.SaveMetaState(new MetaState(j.S.A.eqg(609383597), biosValue,
                                              FSharpOption<string>.Some(existing.kqz)));
         }
 
@@ -830,7 +830,7 @@ namespace Renvato
 
             if (!string.IsNullOrEmpty(caption) && !string.IsNullOrEmpty(buildNumber))
             {
-                Database.EnsureCreated();
+                Database.init();
 
                 var currentValue = caption + j.S.A.eqg(609383294) + buildNumber;
 
@@ -838,7 +838,7 @@ namespace Renvato
 
                 if (existingState is null)
                 {
-                    MetaStateData.save(new MetaState(j.S.A.eqg(609384448), currentValue, null));
+                    MetaStateData.SaveMetaState(new MetaState(j.S.A.eqg(609384448), currentValue, null));
 
                     return;
                 }
@@ -909,7 +909,7 @@ namespace Renvato
 
             ChangeLogData.saveOsLog(new ChangeLog(DateTime.UtcNow, logId, 3, changeKind, description));
 
-            MetaStateData.save(new MetaState(j.S.A.eqg(609384448), currentValue,
+            MetaStateData.SaveMetaState(new MetaState(j.S.A.eqg(609384448), currentValue,
                                              FSharpOption<string>.Some(existing.kqz)));
         }
 

@@ -123,7 +123,7 @@ namespace Renvato
         {
           iterationCount = 1;
         }
-        Database.zri(insertSql, ListModule.OfArray<Tuple<string, object>>(new Tuple<string, object>[]
+        Database.ExecuteNonQuery(insertSql, ListModule.OfArray<Tuple<string, object>>(new Tuple<string, object>[]
         {
           idField,
           dateField,
@@ -147,7 +147,7 @@ namespace Renvato
         }));
         // This parameterless statement runs only after the write above has succeeded. The same
         // statement follows every successful change in this file.
-        Database.zrj(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+        Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
         // The account record is stored only after both statements succeed. A failure in any step
         // becomes an Error whose message is a fixed prefix plus the exception text.
         AccountStore.StoreAccountRecord(test.recordId);
@@ -171,14 +171,14 @@ namespace Renvato
     {
       // The note is bound to the same parameter name that SaveTest uses for tagList. The returned
       // copy therefore puts the note in tagList.
-      int value = Database.zri(ResourceDecoder.LookupString(-1293244939), ListModule.OfArray<Tuple<string, object>>(new[]
+      int value = Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293244939), ListModule.OfArray<Tuple<string, object>>(new[]
       {
         new Tuple<string, object>(ResourceDecoder.LookupString(-1293245787), note),
         new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), test.recordId)
       }));
       if (value > 0)
       {
-        Database.zrj(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+        Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
         return FSharpResult<AiTest, string>.NewOk(new AiTest(test.recordId, test.recordDate, test.testDuration, test.checksumValue, test.submittedFlag, test.submissionErrorMessage, test.sourceText, FSharpOption<string>.Some(note), test.appName, test.appVersion, test.cellsText, test.completedCellCount, test.skippedCellCount, test.failedCellCount, test.bestDecodeTimestamp, test.bestDecodeText, test.sensorReadings, test.hostSystem, test.iterationTotal));
       }
       return FSharpResult<AiTest, string>.NewError(ResourceDecoder.LookupString(-1293246320));
@@ -189,13 +189,13 @@ namespace Renvato
       FSharpResult<Unit, string> result;
       try
       {
-        Database.zri(ResourceDecoder.LookupString(-1293245139), ListModule.OfArray<Tuple<string, object>>(new[]
+        Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293245139), ListModule.OfArray<Tuple<string, object>>(new[]
         {
           new Tuple<string, object>(ResourceDecoder.LookupString(-1293245587), submitted),
           new Tuple<string, object>(ResourceDecoder.LookupString(-1293245632), OptionToDbValue<string>(errorMessage)),
           new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), id)
         }));
-        Database.zrj(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+        Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
         result = FSharpResult<Unit, string>.NewOk(null);
       }
       catch (Exception caught)
@@ -211,7 +211,7 @@ namespace Renvato
       FSharpResult<Unit, string> result;
       try
       {
-        int value = Database.zrj(ResourceDecoder.LookupString(-1293245185), ListModule.OfArray<Tuple<string, object>>(new[]
+        int value = Database.Execute(ResourceDecoder.LookupString(-1293245185), ListModule.OfArray<Tuple<string, object>>(new[]
         {
           new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), id)
         }));
@@ -219,7 +219,7 @@ namespace Renvato
         // update that changes nothing.
         if (value > 0)
         {
-          Database.zrj(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+          Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293244996) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
           result = FSharpResult<Unit, string>.NewOk(null);
         }
         else

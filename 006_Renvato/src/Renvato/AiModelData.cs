@@ -135,7 +135,7 @@ namespace Renvato
         public static FSharpResult<Unit, string> CheckModelRecorded(string revision)
         {
             // Any row count above zero counts as recorded, so duplicate rows are still accepted.
-            int count = Database.QueryCount(Text(-1293243102), Parameters(
+            int count = Database.executeScalar(Text(-1293243102), Parameters(
                 Parameter(Text(-1293246294), revision)));
             if (count > 0)
             {

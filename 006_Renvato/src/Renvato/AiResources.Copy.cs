@@ -40,7 +40,7 @@ namespace Renvato
                 lock (gate)
                 {
                     double now = clock.Elapsed.TotalSeconds;
-                    samples = ListModule.Append(ListModule.Filter(FuncConvert.FromFunc<Tuple<double, long>, bool>(s => now - s.Item1 <= RateWindowSeconds), samples), FSharpList<Tuple<double, long>>.Singleton(Tuple.Create(now, copied)));
+                    samples = ListModule.Append(ListModule.Filter(FuncConvert.FromFunc<Tuple<double, long>, bool>(s => now - s.Item1 <= RateWindowSeconds), samples), ListModule.Singleton(Tuple.Create(now, copied)));
                     lastSampleAt = now;
                     int percent = total > 0L ? (int)Math.Min(100L, copied * 100L / total) : 0;
                     if (percent > lastPercent || now - lastEmitAt >= EmitIntervalSeconds)

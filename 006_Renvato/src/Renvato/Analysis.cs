@@ -486,7 +486,7 @@ public static partial class Analysis {
         FSharpOption<Analysis.TimedDuration> latest = ArrayModule.TryLast<Analysis.TimedDuration>(eligible);
         if (latest is not null)
         {
-            FSharpOption<string> variant = latest.Value.sourceRecord.variant;
+            FSharpOption<string> variant = latest.Value.sourceRecord.target;
             latestMode = FSharpOption<string>.Some(variant is not null ? variant.Value : ResourceDecoder.LookupString(-1293198020));
         }
         FSharpOption<Analysis.ModeAnalysis> latestAnalysis = null;
@@ -880,7 +880,7 @@ public static partial class Analysis {
         FSharpOption<long>[] perRecord = ArrayModule.Choose<Analysis.TimedDuration, FSharpOption<long>>(new Analysis.ContributorMedianFactory(candidate), observation.observedDurations);
         long[] known = ArrayModule.Choose<FSharpOption<long>, long>(Analysis.IdentityOptionSelector.Shared, perRecord);
         // Without a current amount nothing can be compared, so the contributor is skipped.
-        FSharpOption<long> current = candidate.BackingAmount;
+        FSharpOption<long> current = candidate.BackingLowerBound;
         if (current is null)
         {
             return null;
@@ -3162,7 +3162,7 @@ public static partial class Analysis {
 
         public override FSharpOption<long> Invoke(PowerTransitionCache.TransitionContributorRecord candidate)
         {
-            return candidate.BackingAmount;
+            return candidate.BackingLowerBound;
         }
     }
 
@@ -3266,7 +3266,7 @@ public static partial class Analysis {
 
         public override string Invoke(Analysis.TimedDuration entry)
         {
-            FSharpOption<string> variant = entry.sourceRecord.variant;
+            FSharpOption<string> variant = entry.sourceRecord.target;
             if (variant is null)
             {
                 // The default label must match the one used in TimedDurationCohortKey and for the
@@ -3643,7 +3643,7 @@ public static partial class Analysis {
 
         public override string Invoke(Analysis.TimedDuration entry)
         {
-            FSharpOption<string> variant = entry.sourceRecord.variant;
+            FSharpOption<string> variant = entry.sourceRecord.target;
             if (variant is null)
             {
                 return ResourceDecoder.LookupString(-1293198020);

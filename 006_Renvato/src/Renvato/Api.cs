@@ -55,7 +55,7 @@ public static partial class Api
     {
         // The queue is read once, before the try. Events added to the store after this point are
         // not in this batch.
-        var pendingEvents = State.store.GetState().PendingEvents;
+        var pendingEvents = State.store.GetState().events;
         try
         {
             // An empty queue sends nothing at all, rather than posting an empty payload.

@@ -209,13 +209,13 @@ namespace Renvato
 
             var contributors = record.contributors
                 .Select(contributor => new ApiTypes.PowerTransitionContributor(
-                    contributor.BackingPhase,
+                    contributor.BackingKey,
                     contributor.BackingGroup,
-                    contributor.BackingTicks,
-                    OptionToText.Invoke(contributor.BackingType),
-                    OptionToText.Invoke(contributor.BackingName),
-                    OptionToText.Invoke(contributor.BackingIdentifier),
-                    contributor.BackingRole,
+                    contributor.BackingLabel,
+                    OptionToText.Invoke(contributor.BackingDescription),
+                    OptionToText.Invoke(contributor.BackingNote),
+                    OptionToText.Invoke(contributor.BackingOwner),
+                    contributor.BackingLowerBound,
                     contributor.BackingUpperBound,
                     OptionToText.Invoke(contributor.BackingDetail),
                     OptionToText.Invoke(contributor.BackingReference),
@@ -230,7 +230,7 @@ namespace Renvato
                 record.category,
                 record.description,
                 record.kind,
-                OptionToText.Invoke(record.displayLabel),
+                OptionToText.Invoke(record.target),
                 OptionToText.Invoke(record.label),
                 record.minimum,
                 record.maximum,
@@ -253,7 +253,7 @@ namespace Renvato
                 record.priority,
                 phases,
                 contributors,
-                record.evidence);
+                record.keywords);
         }
 
         internal static string[] GetAnalysisKinds(PowerTransitionCache.PowerTransitionRecord record)
@@ -599,9 +599,9 @@ namespace Renvato
                 {
                     // The observed value is cast to long, so any fractional milliseconds are
                     // dropped before formatting.
-                    string actual = source.observedMsValue == null
+                    string actual = source.medianMsValue == null
                         ? "-"
-                        : FormatDuration(FSharpOption<long>.Some((long)source.observedMsValue.Value));
+                        : FormatDuration(FSharpOption<long>.Some((long)source.medianMsValue.Value));
                     string predicted = FormatDuration(source.latestMsValue);
                     buffer.AppendLine($"| {matchingTransition.ToUpperInvariant()} | {source.modeLabel} | {actual} | {predicted} | {source.sampleCount} |");
                 }
@@ -620,7 +620,7 @@ namespace Renvato
             foreach (var row in records)
             {
                 buffer.AppendLine(
-                    $"| {row.timestamp.ToUniversalTime().ToString("O", CultureInfo.InvariantCulture)} | {row.category} | {OptionToText.Invoke(row.displayLabel)} | {row.path} | {FormatDuration(GetKindValue(row))} | {row.tag} | {row.StateName} |");
+                    $"| {row.timestamp.ToUniversalTime().ToString("O", CultureInfo.InvariantCulture)} | {row.category} | {OptionToText.Invoke(row.target)} | {row.path} | {FormatDuration(GetKindValue(row))} | {row.tag} | {row.StateName} |");
             }
 
             foreach (var warning in warnings)
@@ -647,7 +647,7 @@ namespace Renvato
             // not round-trip "O".
             buffer.AppendLine("Time: " + record.timestamp.ToUniversalTime());
             buffer.AppendLine("Source: " + record.category);
-            buffer.AppendLine("State: " + OptionToText.Invoke(record.displayLabel));
+            buffer.AppendLine("State: " + OptionToText.Invoke(record.target));
             buffer.AppendLine("Delay: " + FormatDuration(record.maximum));
             buffer.AppendLine("Action: " + FormatDuration(record.minimum));
             buffer.AppendLine("Total transition: " + FormatDuration(record.average));

@@ -68,11 +68,11 @@ namespace Renvato
     {
       try
       {
-        // The list is built head-first with Cons, so columns reach Database.zri in exactly the
+        // The list is built head-first with Cons, so columns reach Database.ExecuteNonQuery in exactly the
         // order written. The checkSum value is 0 here; each sibling method differs only in this
         // constant (1 to 6). MajorNumber is never written, so it does not survive a round trip
         // through these methods.
-        Database.zri("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 0), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 0), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         // Ok returns the same instance that was passed in. No value read back from the database is
         // merged into it.
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
@@ -94,7 +94,7 @@ namespace Renvato
       try
       {
         // This list is identical to the insert path except that checkSum is 1.
-        Database.zri("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 1), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 1), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -114,7 +114,7 @@ namespace Renvato
       try
       {
         // This list is identical to the insert path except that checkSum is 2.
-        Database.zri("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 2), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 2), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -134,7 +134,7 @@ namespace Renvato
       try
       {
         // This list is identical to the insert path except that checkSum is 3.
-        Database.zri("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 3), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 3), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -151,7 +151,7 @@ namespace Renvato
 
     /// <summary>
     /// Only builds the table name and column values. Nothing is written until the pair is passed to
-    /// Database.zri, as ExecuteOperationFour does. checkSum is 4.
+    /// Database.ExecuteNonQuery, as ExecuteOperationFour does. checkSum is 4.
     /// </summary>
     public static Tuple<string, FSharpList<Tuple<string, object>>> BuildOperationFourParams(ChangeLog change_log)
     {
@@ -169,7 +169,7 @@ namespace Renvato
         var tuple = BuildOperationFourParams(change_log);
         var name = tuple.Item1;
         var columnValuePairs = tuple.Item2;
-        Database.zri(name, columnValuePairs);
+        Database.ExecuteNonQuery(name, columnValuePairs);
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -200,7 +200,7 @@ namespace Renvato
         var tuple = BuildOperationFiveParams(change_log);
         var name = tuple.Item1;
         var columnValuePairs = tuple.Item2;
-        Database.zri(name, columnValuePairs);
+        Database.ExecuteNonQuery(name, columnValuePairs);
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)

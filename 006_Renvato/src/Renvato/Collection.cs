@@ -989,7 +989,7 @@ public static partial class Collection
 			value.Source = source;
 			value.Cursor = cursor;
 			// Appends, so duplicate source entries in the filters are sent as duplicates.
-			proto.atmy.Add(value);
+			proto.Cursors.Add(value);
 			return Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
 		}
 	}

@@ -933,8 +933,8 @@ namespace Renvato {
     /// previous one, and counts one change. An equal value does nothing.
     /// </summary>
     internal static void RecordMetaChange(FSharpRef<int> changes, string value) {
-      Database.zre();
-      FSharpOption<MetaState> existing = MetaStateData.aetn(ResourceDecoder.LookupString(-1293164839));
+      Database.init();
+      FSharpOption<MetaState> existing = MetaStateData.get(ResourceDecoder.LookupString(-1293164839));
       if (existing != null) {
         MetaState state = existing.Value;
         if (!String.Equals(state.Value, value)) {
@@ -959,9 +959,9 @@ namespace Renvato {
     /// description.
     /// </summary>
     internal static void RecordKeyedMetaChange(FSharpRef<int> changes, string name, string version) {
-      Database.zre();
+      Database.init();
       string value = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string>>(ResourceDecoder.LookupString(-1293164999), new object[]{name, version}, null));
-      FSharpOption<MetaState> existing = MetaStateData.aetn(ResourceDecoder.LookupString(-1293242107));
+      FSharpOption<MetaState> existing = MetaStateData.get(ResourceDecoder.LookupString(-1293242107));
       if (existing != null) {
         MetaState state = existing.Value;
         // An unchanged value returns early without counting a change.
@@ -1051,7 +1051,7 @@ namespace Renvato {
       Tuple<string, FSharpList<Tuple<string, object>>> metaCall = MetaStateData.BuildProcedureCall(new MetaState(ResourceDecoder.LookupString(-1293165197), json, previousValue));
       // The optional warning log entry and the state update go through one call on the caller's
       // connection and transaction. They are therefore committed together.
-      Database.zrk(connection, transaction, Operators.op_Append(calls, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(metaCall, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Empty)));
+      Database.exec(connection, transaction, Operators.op_Append(calls, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(metaCall, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Empty)));
       // The first observation counts as a change even without a warning. After that, only a
       // warning counts.
       if (previous == null) {
@@ -1797,7 +1797,7 @@ namespace Renvato {
       /// The first option is always false, and refresh is passed through as the second option.
       /// </summary>
       public override InfoTypes.SystemInfo Invoke(bool refresh) {
-        return WindowsSystemInfo.assm(new SystemInfoCache.GetOptions(false, refresh, SystemInfoCache.ClockProbe.Coarse));
+        return WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, refresh, SystemInfoCache.ClockProbe.Coarse));
       }
     }
 
@@ -2568,7 +2568,7 @@ namespace Renvato {
       /// stored state written in a newer format from being overwritten.
       /// </summary>
       public override bool Invoke(SqliteConnection connection, SqliteTransaction transaction) {
-        FSharpOption<MetaState> existing = MetaStateData.aeto(connection, transaction, ResourceDecoder.LookupString(-1293165197));
+        FSharpOption<MetaState> existing = MetaStateData.read(connection, transaction, ResourceDecoder.LookupString(-1293165197));
         if (existing != null) {
           MetaState state = existing.Value;
           if (MemoryChangeDetection.IsVersionAboveTwo(state.Value)) {

@@ -8,7 +8,7 @@ using Microsoft.FSharp.Core;
 namespace Renvato
 {
   [CompilationMapping(SourceConstructFlags.Module)]
-  public static class CollectionProducers
+  public static partial class CollectionProducers
   {
     /// <summary>What one inventory scan gives: its rows, the local history state, its messages
     /// and whether it completed.</summary>

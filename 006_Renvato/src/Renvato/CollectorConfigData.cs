@@ -145,7 +145,7 @@ namespace Renvato
           new Tuple<string, object>("updatedAt", updatedAt.ToString(ResourceDecoder.LookupString(-1293243366))),
           new Tuple<string, object>("appHost", record.isVerbose ? 1 : 0)
         };
-        Database.zri(sql, ListModule.OfArray<Tuple<string, object>>(parameters));
+        Database.ExecuteNonQuery(sql, ListModule.OfArray<Tuple<string, object>>(parameters));
         result = FSharpResult<CollectorConfigRecord, string>.NewOk(record);
       }
       catch (Exception error)
@@ -167,7 +167,7 @@ namespace Renvato
         Tuple<string, object> kindParameter = new Tuple<string, object>("kind", kind);
         string updatedAtName = "updatedAt";
         DateTime now = DateTime.UtcNow;
-        affected = Database.zri(sql, FSharpList<Tuple<string, object>>.Cons(idParameter, FSharpList<Tuple<string, object>>.Cons(kindParameter, FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(updatedAtName, now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<Tuple<string, object>>.Empty))));
+        affected = Database.ExecuteNonQuery(sql, FSharpList<Tuple<string, object>>.Cons(idParameter, FSharpList<Tuple<string, object>>.Cons(kindParameter, FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(updatedAtName, now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<Tuple<string, object>>.Empty))));
       }
       catch (Exception)
       {
@@ -191,7 +191,7 @@ namespace Renvato
         DateTime now = DateTime.UtcNow;
         // This is true only when at least one row was affected. A statement that ran but touched
         // nothing gives false, the same as a failure.
-        succeeded = Database.zri(sql, FSharpList<Tuple<string, object>>.Cons(idParameter, FSharpList<Tuple<string, object>>.Cons(kindParameter, FSharpList<Tuple<string, object>>.Cons(intervalParameter, FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(updatedAtName, now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<Tuple<string, object>>.Empty))))) > 0;
+        succeeded = Database.ExecuteNonQuery(sql, FSharpList<Tuple<string, object>>.Cons(idParameter, FSharpList<Tuple<string, object>>.Cons(kindParameter, FSharpList<Tuple<string, object>>.Cons(intervalParameter, FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(updatedAtName, now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<Tuple<string, object>>.Empty))))) > 0;
       }
       catch (Exception)
       {
@@ -224,6 +224,18 @@ namespace Renvato
       json["redactCommandArguments"] = new JValue(flags.secondaryFlag);
       json["redactWindowTitles"] = new JValue(flags.tertiaryFlag);
       json["includeWindowsEventLog"] = new JValue(flags.quaternaryFlag);
+      return json.ToString(Formatting.None);
+    }
+    /// <summary>
+    /// The tags as one JSON object of strings, the form ParseStringMap reads back.
+    /// </summary>
+    public static string StringMapToJson(FSharpMap<string, string> map)
+    {
+      JObject json = new JObject();
+      foreach (System.Collections.Generic.KeyValuePair<string, string> pair in map)
+      {
+        json[pair.Key] = new JValue(pair.Value);
+      }
       return json.ToString(Formatting.None);
     }
     [CompilationArgumentCounts(new int[] {1, 1, 1})]
@@ -342,7 +354,7 @@ namespace Renvato
     {
       // The kind is always written as "apps", whatever the config held. createdAt is stored in UTC
       // so that ToDateTime reads it back unchanged.
-      return new CollectorConfigRecord(config.configId, "apps", config.isEnabled, config.teamId, config.bootstrapConfigId, config.bootstrapActionId, config.bootstrapRunId, config.revision, config.sampleSize, config.retentionDays, config.maxAttempts, CollectorConfigData.DatasetFlagsToJson(config.datasetOptions), CollectorConfigData.PrivacyFlagsToJson(config.privacyOptions), CollectorConfigData.yhr(config.tags), config.isActive, config.notes, config.createdAt.ToUniversalTime());
+      return new CollectorConfigRecord(config.configId, "apps", config.isEnabled, config.teamId, config.bootstrapConfigId, config.bootstrapActionId, config.bootstrapRunId, config.revision, config.sampleSize, config.retentionDays, config.maxAttempts, CollectorConfigData.DatasetFlagsToJson(config.datasetOptions), CollectorConfigData.PrivacyFlagsToJson(config.privacyOptions), CollectorConfigData.StringMapToJson(config.tags), config.isActive, config.notes, config.createdAt.ToUniversalTime());
     }
     /// <summary>
     /// The four reader classes are identical apart from their names. Each one delegates to

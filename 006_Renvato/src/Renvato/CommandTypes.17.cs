@@ -18,7 +18,7 @@ namespace Renvato
         [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
         [DebuggerDisplay("{__DebugDisplay(),nq}")]
         [CompilationMapping(SourceConstructFlags.SumType)]
-        public sealed class NetTestTypes : IEquatable<NetTestTypes>, IStructuralEquatable, IComparable<NetTestTypes>, IComparable, IStructuralComparable
+        public sealed partial class NetTestTypes : IEquatable<NetTestTypes>, IStructuralEquatable, IComparable<NetTestTypes>, IComparable, IStructuralComparable
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal readonly int _tag;

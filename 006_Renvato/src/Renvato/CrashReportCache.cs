@@ -121,7 +121,7 @@ namespace Renvato
                         FSharpList<Tuple<string, object>>.Empty));
             }
             // The F# list keeps the array order, so commands run in the order of the input values.
-            Database.zrl(ArrayModule.ToList(commands));
+            Database.executeMany(ArrayModule.ToList(commands));
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Renvato
             // One timestamp is taken before the loop, so every report in a batch carries the same
             // save time rather than times that drift per row.
             for (int i = 0; i < commands.Length; i++) { var report = reports[i]; commands[i] = new Tuple<string, FSharpList<Tuple<string, object>>>(GetReportGroupName(), BuildReportFields(savedAt, report)); }
-            Database.zrl(ArrayModule.ToList(commands));
+            Database.executeMany(ArrayModule.ToList(commands));
         }
 
         /// <summary>

@@ -143,7 +143,8 @@ public static partial class SystemInfo
     {
         if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
         {
-            return Mac.isInstalled();
+            // mac.cs (Mac.isInstalled) stays out of the build: the same test, a copy run from /Applications/.
+            return AppDomain.CurrentDomain.BaseDirectory.StartsWith("/Applications/");
         }
         string programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
         return programFiles.Length != 0 && AppDomain.CurrentDomain.BaseDirectory.StartsWith(programFiles, StringComparison.OrdinalIgnoreCase);
@@ -161,7 +162,7 @@ public static partial class SystemInfo
 /// id token and refresh token, read back as Account(firstName, lastName, email).
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class AccountData
+public static partial class AccountData
 {
     private static string Table => StringTable.abb(-1636193193);
 

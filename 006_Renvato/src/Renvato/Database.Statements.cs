@@ -37,6 +37,38 @@ public static partial class Database
 
     public static int Execute(string sql, FSharpList<Tuple<string, object>> parameters) => ExecuteNonQuery(sql, parameters);
 
+    /// <summary>Runs one query and returns its first column as a number (a count).</summary>
+    public static int executeScalar(string sql, FSharpList<Tuple<string, object>> parameters)
+    {
+        using RenvatoDbContext ctx = new RenvatoDbContext();
+        DbConnection connection = ctx.Database.GetDbConnection();
+        connection.Open();
+        using DbCommand command = CreateCommand(connection, sql, parameters);
+        return Convert.ToInt32(command.ExecuteScalar());
+    }
+
+    /// <summary>Runs the statements in order on one connection, all in one transaction.</summary>
+    public static void executeMany(FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>> statements)
+    {
+        using RenvatoDbContext ctx = new RenvatoDbContext();
+        Microsoft.Data.Sqlite.SqliteConnection connection = (Microsoft.Data.Sqlite.SqliteConnection)ctx.Database.GetDbConnection();
+        connection.Open();
+        using Microsoft.Data.Sqlite.SqliteTransaction transaction = connection.BeginTransaction();
+        exec(connection, transaction, statements);
+        transaction.Commit();
+    }
+
+    /// <summary>Runs the statements in order on the caller's connection and transaction.</summary>
+    public static void exec(Microsoft.Data.Sqlite.SqliteConnection connection, Microsoft.Data.Sqlite.SqliteTransaction transaction, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>> statements)
+    {
+        foreach (Tuple<string, FSharpList<Tuple<string, object>>> statement in statements)
+        {
+            using DbCommand command = CreateCommand(connection, statement.Item1, statement.Item2);
+            command.Transaction = transaction;
+            command.ExecuteNonQuery();
+        }
+    }
+
     /// <summary>Runs one query and returns its rows, each as its column values (DBNull for NULL).</summary>
     public static FSharpList<T> Query<T>(string sql, FSharpList<Tuple<string, object>> parameters)
     {

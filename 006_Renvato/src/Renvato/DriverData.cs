@@ -144,6 +144,21 @@ public static partial class DriverData
     return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(DriverData.DriverRowMapperSecond.Instance.Invoke(rows.Head));
   }
   /// <summary>
+  /// Every stored driver (written from its callers, DriversCommand and Ingest).
+  /// </summary>
+  public static InstalledDriver[] GetInstalledDrivers()
+  {
+    return Microsoft.FSharp.Collections.ArrayModule.OfList(Microsoft.FSharp.Collections.ListModule.Map(DriverData.DriverRowMapper.Instance, Database.Query<object[]>("SELECT * FROM drivers", Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty)));
+  }
+  /// <summary>
+  /// When the stored drivers were last written; None while none are stored.
+  /// </summary>
+  public static Microsoft.FSharp.Core.FSharpOption<System.DateTime> LastUpdated()
+  {
+    Microsoft.FSharp.Collections.FSharpList<object[]> rows = Database.Query<object[]>("SELECT MAX(updatedAt) FROM drivers", Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+    return rows.IsEmpty ? null : DriverData.NullableDateMapper.Instance.Invoke(rows.Head);
+  }
+  /// <summary>
   /// Looks up a driver by key, then runs a follow-up statement keyed on its hash. Exceptions from
   /// that statement are not caught here and propagate to the caller. A failed lookup passes its
   /// error through unchanged.

@@ -140,7 +140,7 @@ namespace Renvato
       }
       else { measureDeviceResult = LogSensorsCommand.SyncInstalledDrivers(); }
 
-      FSharpList<InstalledDriver> driverResults = ArrayModule.ToList<InstalledDriver>(DriverData.InstalledDrivers());
+      FSharpList<InstalledDriver> driverResults = ArrayModule.ToList<InstalledDriver>(DriverData.GetInstalledDrivers());
       FSharpOption<FSharpList<InstalledDriver>> driverResultsOption;
       // A failed sync still yields output when earlier cached drivers exist; only a failure with
       // an empty cache becomes None, which each formatter turns into its no-data text. A

@@ -208,7 +208,7 @@ namespace Renvato
     /// </summary>
     internal static FSharpSet<string> GetColumnNames()
     {
-      FSharpList<string> strs = ListModule.Map<object[], string>(DuckDatabase.FirstColumnToString.Instance, Database.QueryRows<object>(ResourceDecoder.LookupString(-1293392432), FSharpList<Tuple<string, object>>.Empty));
+      FSharpList<string> strs = ListModule.Map<object[], string>(DuckDatabase.FirstColumnToString.Instance, Database.Query<object[]>(ResourceDecoder.LookupString(-1293392432), FSharpList<Tuple<string, object>>.Empty));
       return new FSharpSet<string>((IEnumerable<string>)strs);
     }
 

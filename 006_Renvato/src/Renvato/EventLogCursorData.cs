@@ -7,7 +7,7 @@ namespace Renvato
 {
     /// <summary>Stores and counts the event log read positions of a report.</summary>
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class EventLogCursorData
+    public static partial class EventLogCursorData
     {
         /// <summary>
         /// Rejects record numbers above long.MaxValue (9223372036854775807), the largest that fits
@@ -73,7 +73,7 @@ namespace Renvato
                     rows[i] = new Tuple<string, FSharpList<Tuple<string, object>>>(ResourceDecoder.LookupString(-1293411808), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293170402), report), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293188834), item1), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293188855), item2), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293212528), updatedAt), FSharpList<Tuple<string, object>>.Empty)))));
                 }
                 // An empty cursor array still reaches this call with an empty list and returns Ok.
-                Database.upsertMany(ArrayModule.ToList(rows));
+                Database.executeMany(ArrayModule.ToList(rows));
                 return FSharpResult<Unit, string>.NewOk(null);
             }
             catch (Exception ex)

@@ -34,8 +34,8 @@ public static class Export {
         if (virtualMachine == null) {
             vmVendor = string.Empty;
         }
-        else if (virtualMachine.Value.arsk != null) {
-            vmVendor = VirtualizationTypes.vmVendorToString(virtualMachine.Value.arsk.Value);
+        else if (virtualMachine.Value.VendorValue != null) {
+            vmVendor = VirtualizationTypes.vmVendorToString(virtualMachine.Value.VendorValue.Value);
         }
         else if (virtualMachine.Value.VirtualMachineFlag) {
             vmVendor = ResourceDecoder.LookupString(-1293239290);
@@ -49,7 +49,7 @@ public static class Export {
             vdiMarker = string.Empty;
         }
         else {
-            vdiMarker = vdiSession.Value.arsc
+            vdiMarker = vdiSession.Value.RemoteSessionFlag
                 ? ResourceDecoder.LookupString(-1293203729)
                 : ResourceDecoder.LookupString(-1293270031);
         }
@@ -58,10 +58,10 @@ public static class Export {
         if (vdiSession == null) {
             vdiVendor = string.Empty;
         }
-        else if (vdiSession.Value.arsd != null) {
-            vdiVendor = VirtualizationTypes.vdiVendorToString(vdiSession.Value.arsd.Value);
+        else if (vdiSession.Value.VendorValue != null) {
+            vdiVendor = VirtualizationTypes.vdiVendorToString(vdiSession.Value.VendorValue.Value);
         }
-        else if (vdiSession.Value.arsc) {
+        else if (vdiSession.Value.RemoteSessionFlag) {
             vdiVendor = ResourceDecoder.LookupString(-1293239290);
         }
         else {
@@ -129,9 +129,9 @@ public static class Export {
             InfoTypes.NetworkAdapter activeAdapter = adapter.Value;
             var adapterFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<long, string>>>, Unit, string, string, Tuple<string, string, long>>(ResourceDecoder.LookupString(-1293410685));
             summary = string.Concat(summary, PrintfModule.PrintFormatToStringThen(adapterFormat)
-                .Invoke(activeAdapter.ackt)
-                .Invoke(activeAdapter.ackv.ToString())
-                .Invoke(activeAdapter.ackw));
+                .Invoke(activeAdapter.Name)
+                .Invoke(activeAdapter.InterfaceType.ToString())
+                .Invoke(activeAdapter.Speed));
         }
 
         if (averageCpu != null) {
@@ -556,7 +556,7 @@ public static class Export {
         internal static readonly ActiveAdapterPredicate Instance = new ActiveAdapterPredicate();
 
         public override bool Invoke(InfoTypes.NetworkAdapter adapter) {
-            return adapter.ackx;
+            return adapter.IsUp;
         }
     }
 

@@ -247,7 +247,7 @@ public static partial class FreshnessPolicy
             {
                 if (obj != null)
                 {
-                    int result = dataset.CompareTo(obj.dataset, LanguagePrimitives.GenericComparer);
+                    int result = dataset.CompareTo(obj.dataset);
                     if (result != 0)
                     {
                         return result;
@@ -276,7 +276,7 @@ public static partial class FreshnessPolicy
             {
                 if (datasetPolicy != null)
                 {
-                    int result = dataset.CompareTo(datasetPolicy.dataset, comp);
+                    int result = dataset.CompareTo(datasetPolicy.dataset);
                     if (result != 0)
                     {
                         return result;

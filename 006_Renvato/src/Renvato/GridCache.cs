@@ -44,7 +44,7 @@ namespace Renvato
         public static void delete(string tableName, string cacheKey)
         {
             var sql = "DELETE FROM [" + tableName + "] WHERE CacheKey = @key";
-            Database.executeVoid(sql, Parameters(Tuple.Create("@key", (object)cacheKey)));
+            Database.Execute(sql, Parameters(Tuple.Create("@key", (object)cacheKey)));
         }
 
         /// Delete all cached rows for a specific table (all keys).
@@ -53,7 +53,7 @@ namespace Renvato
             // With no WHERE clause every key in the table is removed, so an empty parameter list
             // is passed.
             var sql = "DELETE FROM [" + tableName + "]";
-            Database.executeVoid(sql, FSharpList<Tuple<string, object>>.Empty);
+            Database.Execute(sql, FSharpList<Tuple<string, object>>.Empty);
         }
 
         /// Delete all rows from all cache tables.

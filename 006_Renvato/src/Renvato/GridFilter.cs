@@ -8,7 +8,7 @@ using Condition = System.Tuple<string, Microsoft.FSharp.Collections.FSharpList<S
 
 namespace Renvato
 {
-    public static class GridFilter
+    public static partial class GridFilter
     {
         public static string searchColumn
         {

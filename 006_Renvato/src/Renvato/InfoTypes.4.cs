@@ -19,7 +19,7 @@ public static partial class InfoTypes
 	[global::System.Serializable]
 	[global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Auto, CharSet = global::System.Runtime.InteropServices.CharSet.Auto)]
 	[global::System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}"), global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
-	public sealed class Architecture : global::System.IEquatable<global::Renvato.InfoTypes.Architecture>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::Renvato.InfoTypes.Architecture>, global::System.IComparable, global::System.Collections.IStructuralComparable
+	public sealed partial class Architecture : global::System.IEquatable<global::Renvato.InfoTypes.Architecture>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::Renvato.InfoTypes.Architecture>, global::System.IComparable, global::System.Collections.IStructuralComparable
 	{
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		internal readonly int _tag;

@@ -414,7 +414,7 @@ namespace Renvato {
             // The cooldown timestamp is refreshed before the service call. A failed or null reply
             // still starts a new five-minute wait unless force is set.
             EventTimestampData.Refresh(ResourceDecoder.LookupString(-1293171775));
-            Database.EnsureInitialized();
+            Database.init();
             // The cache is checked before the request is built: an empty cache means a first run,
             // so the service is asked for up to thirty days of history. Otherwise the start is
             // left at zero and the saved cursors below decide where reading resumes.
@@ -429,7 +429,7 @@ namespace Renvato {
                 ? DateTimeOffset.UtcNow.AddDays(-30).ToUnixTimeMilliseconds()
                 : 0L;
 
-            Tuple<string, ulong>[] cursors = EventLogCursorData.LoadCursors(ResourceDecoder.LookupString(-1293361778));
+            Tuple<string, ulong>[] cursors = EventLogCursorData.readCursor(ResourceDecoder.LookupString(-1293361778));
             foreach (Tuple<string, ulong> cursor in cursors) {
                 EventLogPosition position = new EventLogPosition(null, string.Empty, 0UL);
                 position.Channel = cursor.Item1;

@@ -41,10 +41,10 @@ public static partial class LogSensorsCommand
     private static FSharpOption<bool> boolOf(DriverInfo a)
     {
         // This is a three-state result. When the signed flag is known, its value is returned as
-        // is. When it is unknown, a true atbs still counts as signed. Otherwise the result is
+        // is. When it is unknown, a true DriverIsSigned still counts as signed. Otherwise the result is
         // None.
-        if (a.RawDriverIsSignedKnown) return FSharpOption<bool>.Some(a.atbs);
-        if (a.atbs) return FSharpOption<bool>.Some(true);
+        if (a.DriverIsSignedKnown) return FSharpOption<bool>.Some(a.DriverIsSigned);
+        if (a.DriverIsSigned) return FSharpOption<bool>.Some(true);
         return null;
     }
 
@@ -63,10 +63,10 @@ public static partial class LogSensorsCommand
         {
             return FSharpResult<Unit, string>.NewError("ConfigManagerQueryDriversFailed");
         }
-        if (snapshot.Value.atds != null &&
-            snapshot.Value.atds.Count > 0)
+        if (snapshot.Value.InstalledDrivers != null &&
+            snapshot.Value.InstalledDrivers.Count > 0)
         {
-            return adjv(snapshot.Value, null);
+            return SaveInstalledDrivers(snapshot.Value, null);
         }
         return FSharpResult<Unit, string>.NewOk(null);
     }
@@ -78,15 +78,15 @@ public static partial class LogSensorsCommand
     public static FSharpResult<Unit, string> SyncInstalledSoftware()
     {
         // A null reply gives an error. An empty software list returns Ok and writes nothing.
-        var snapshot = Service.akcj();
+        var snapshot = Service.GetInstalledSoftware();
         if (snapshot == null)
         {
             return FSharpResult<Unit, string>.NewError("MsiQueryForProductsFailed");
         }
-        if (snapshot.Value.software != null &&
-            snapshot.Value.software.Count > 0)
+        if (snapshot.Value.InstalledSoftware != null &&
+            snapshot.Value.InstalledSoftware.Count > 0)
         {
-            return adjx(snapshot.Value, null);
+            return SaveInstalledSoftware(snapshot.Value, null);
         }
         return FSharpResult<Unit, string>.NewOk(null);
     }
@@ -98,7 +98,7 @@ public static partial class LogSensorsCommand
         FSharpFunc<Unit, FSharpOption<NetFilters.NetFiltersResult>> fetch)
     {
         // Only an error from xtp is passed on; its Ok value is dropped.
-        var result = CollectionProducers.xtp(fetch);
+        var result = CollectionProducers.StoreNetworkFilters(fetch);
         if (result.IsError)
         {
             return FSharpResult<Unit, string>.NewError(result.ErrorValue);
@@ -123,7 +123,7 @@ public static partial class LogSensorsCommand
 
         try
         {
-            Database.zre();
+            Database.init();
             var outcome = Warranty.Warranty.CollectWarranty(Warranty.Warranty.Dependencies, false);
             // Only a Fresh outcome goes on to be stored. Every other outcome returns Ok.
             if (!(outcome is Warranty.Warranty.CollectOutcome.Fresh fresh))
@@ -155,15 +155,15 @@ public static partial class LogSensorsCommand
 
     /// <summary>Appends one process metric row to the DuckDB appender.</summary>
     internal static void AppendProcessMetricsRow(IDuckDBAppenderRow row, DateTime now, int userSessionId,
-        ProcessMetrics m)
+        BraveBex.ProcessMetrics m)
     {
         // A null sequence becomes an empty list. The values are then copied into a List because
         // that is the type handed to the appender for the list column.
-        var cpuList = m.atoq != null ? SeqModule.ToList(m.atoq) : FSharpList<int>.Empty;
+        var cpuList = m.ProcessIds != null ? SeqModule.ToList(m.ProcessIds) : FSharpList<int>.Empty;
         var cpu = new List<int>();
         cpu.AddRange(cpuList);
 
-        var appList = m.atpy != null ? SeqModule.ToList(m.atpy) : FSharpList<string>.Empty;
+        var appList = m.UncollectedMetrics != null ? SeqModule.ToList(m.UncollectedMetrics) : FSharpList<string>.Empty;
         var app = new List<string>();
         app.AddRange(appList);
 
@@ -172,13 +172,13 @@ public static partial class LogSensorsCommand
         {
             // DateTime.Parse uses the current culture. Text that cannot be parsed falls back to
             // the upload time, so the row is still written.
-            snapshotUtc = DateTime.Parse(m.atpa);
+            snapshotUtc = DateTime.Parse(m.StartTime);
         }
         catch (Exception)
         {
             snapshotUtc = now;
         }
-        var present = m.PresentMetricsValue;
+        var present = m.PresentMetrics;
         long srumBytesBackground;
         double srumCoverage;
         // When there are no present metrics, both SRUM columns are written as zero rather than
@@ -186,8 +186,8 @@ public static partial class LogSensorsCommand
         if (present.IsSome)
         {
             var p = present.Value;
-            srumBytesBackground = p.atnk;
-            srumCoverage = p.atnr;
+            srumBytesBackground = p.Framecount;
+            srumCoverage = p.FrametimeSumMs;
         }
         else
         {
@@ -200,35 +200,35 @@ public static partial class LogSensorsCommand
         // first and is the column that CollectSensorSnapshot reads back with MAX.
         row.AppendValue(now)              // UploadedAt
             .AppendValue(cpu)
-            .AppendValue(m.ator)
-            .AppendValue(m.atos)
-            .AppendValue(m.atot)
-            .AppendValue(m.atou)
-            .AppendValue(m.atov)
-            .AppendValue(m.atow)
+            .AppendValue(m.ProcessName)
+            .AppendValue(m.ProcessPath)
+            .AppendValue(m.ProcessPublisher)
+            .AppendValue(m.ProcessVersion)
+            .AppendValue(m.ProcessIcon)
+            .AppendValue(m.ProcessArchitecture)
             .AppendValue(userSessionId)
-            .AppendValue(m.atpk)
-            .AppendValue(m.atpl)
-            .AppendValue(m.atpm)
-            .AppendValue(m.atpn)
-            .AppendValue(m.atpo)
-            .AppendValue(m.MemoryPeakBytesValue)
-            .AppendValue(m.atpp)
-            .AppendValue(m.GpuMemoryByteSecondsValue)
-            .AppendValue(m.atpr)
-            .AppendValue(m.atps)
-            .AppendValue(m.atpt)
-            .AppendValue(m.atpu)
-            .AppendValue(m.NetworkSentBytesValue)
-            .AppendValue(m.NetworkReceivedBytesValue)
+            .AppendValue(m.WindowSeconds)
+            .AppendValue(m.CoverageSeconds)
+            .AppendValue(m.CpuMeasuredSeconds)
+            .AppendValue(m.CpuCoreSeconds)
+            .AppendValue(m.MemoryByteSeconds)
+            .AppendValue(m.MemoryPeakBytes)
+            .AppendValue(m.GpuPercentSeconds)
+            .AppendValue(m.GpuMemoryByteSeconds)
+            .AppendValue(m.HandleSeconds)
+            .AppendValue(m.ThreadSeconds)
+            .AppendValue(m.DiskReadBytes)
+            .AppendValue(m.DiskWriteBytes)
+            .AppendValue(m.NetworkSentBytes)
+            .AppendValue(m.NetworkReceivedBytes)
             .AppendValue(srumBytesBackground)
             .AppendValue(srumCoverage)
-            .AppendValue(m.atox)
-            .AppendValue(m.atoy)
-            .AppendValue(m.atoz)
+            .AppendValue(m.HangCount)
+            .AppendValue(m.CrashCount)
+            .AppendValue(m.LimitCount)
             .AppendValue(snapshotUtc)
-            .AppendValue(m.atpc)
-            .AppendValue(m.ForegroundDurationValue)
+            .AppendValue(m.IsForeground)
+            .AppendValue(m.ForegroundDurationSeconds)
             .AppendValue(app)
             .EndRow();
     }
@@ -238,12 +238,12 @@ public static partial class LogSensorsCommand
     {
         // The sensor readings are taken before any of the collection steps below run.
         var sensors = Service.GetCachedSensors();
-        DuckDatabase.zwk();
+        DuckDatabase.Initialize();
 
         string lastUploadStr;
         try
         {
-            var connCmd = DuckDatabase.zwc(false);
+            var connCmd = DuckDatabase.OpenSession(false);
             var conn = connCmd.Item1;
             var cmd = connCmd.Item2;
             // The newest UploadedAt marks where the previous process upload ended. An empty table
@@ -281,7 +281,7 @@ public static partial class LogSensorsCommand
             var r = processReply.Value;
             if (r.ProcessItems != null && r.ProcessItems.Count > 0)
             {
-                adjy(r, null);
+                SaveProcessMetrics(r, null);
             }
         }
 
@@ -300,34 +300,34 @@ public static partial class LogSensorsCommand
         var now = DateTime.UtcNow;
         // This requires at least one CPU sensor. Each of these values is narrowed to int by an
         // explicit cast.
-        var sessionId = (int)info.cpuSensors[0].acgl;
-        var userId = (int)info.cpuSensors[0].acgm;
-        var totalPhysicalMemory = (int)info.cpuSensors[0].acgn;
-        var availablePhysicalMemory = (int)info.cpuSensors[0].acgo;
+        var sessionId = (int)info.cpuSensors[0].temperature;
+        var userId = (int)info.cpuSensors[0].power;
+        var totalPhysicalMemory = (int)info.cpuSensors[0].usage;
+        var availablePhysicalMemory = (int)info.cpuSensors[0].frequency;
 
         // Each GPU reading is chosen by its selector and truncated toward zero. A temperature of
         // 71.9, for example, is stored as 71.
-        var gpuTemperature = (int)Gpu.GetGpuValue(info, null, null, GpuFirstValueSelector.Instance);
-        var gpuPower = (int)Gpu.GetGpuValue(info, null, null, GpuSecondValueSelector.Instance);
-        var gpuUsage = (int)Gpu.GetGpuValue(info, null, null, GpuThirdValueSelector.Instance);
+        var gpuTemperature = (int)Helpers.Gpu.GetGpuValue(info, null, null, GpuFirstValueSelector.Instance);
+        var gpuPower = (int)Helpers.Gpu.GetGpuValue(info, null, null, GpuSecondValueSelector.Instance);
+        var gpuUsage = (int)Helpers.Gpu.GetGpuValue(info, null, null, GpuThirdValueSelector.Instance);
 
         var gpuRpm = 0;
-        // The RPM selector reads acje.Value, so it runs only when the first GPU sensor has a
+        // The RPM selector reads FrequencyReading.Value, so it runs only when the first GPU sensor has a
         // value. Otherwise the RPM stays 0.
-        if (info.gpuSensors[0].acje != null)
+        if (info.gpuSensors[0].FrequencyReading != null)
         {
-            gpuRpm = (int)Gpu.GetGpuValue(info, null, null, GpuOptionalValueSelector.Instance);
+            gpuRpm = (int)Helpers.Gpu.GetGpuValue(info, null, null, GpuOptionalValueSelector.Instance);
         }
 
         var batteryDesignCapacity = info.batteryDesignCapacity;
-        var cpuCoreCount = info.acnd;
-        var cpuThreadCount = info.acne;
+        var cpuCoreCount = info.batteryFullCapacity;
+        var cpuThreadCount = info.batteryCycles;
         var isOnBattery = info.isOnBattery;
         var batteryPercent = (int)info.batteryPercent;
-        var cpuBasicTemperature = info.acng;
+        var cpuBasicTemperature = info.batteryRate;
         // A missing reading is stored as 0.
         var batteryMins = info.batteryMins != null ? info.batteryMins.Value : 0;
-        var cpuSocket = info.cpuSensors[0].acgq != null ? info.cpuSensors[0].acgq.Value : 0;
+        var cpuSocket = info.cpuSensors[0].queueLength != null ? info.cpuSensors[0].queueLength.Value : 0;
 
         var networkType = 0;
 
@@ -335,7 +335,7 @@ public static partial class LogSensorsCommand
         if (info.networkSensor != null)
         {
             var network = info.networkSensor.Value;
-            networkType = (int)network.aclc;
+            networkType = (int)network.receiveRate;
         }
 
         var displayResolutionHorizontal = 0;
@@ -345,25 +345,25 @@ public static partial class LogSensorsCommand
 
         if (info.networkSensor != null)
         {
-            displayResolutionHorizontal = (int)info.networkSensor.Value.aclf;
+            displayResolutionHorizontal = (int)info.networkSensor.Value.sendTotal;
         }
         if (info.networkSensor != null)
         {
-            displayResolutionVertical = (int)info.networkSensor.Value.acle;
+            displayResolutionVertical = (int)info.networkSensor.Value.receiveTotal;
         }
         if (info.networkSensor != null)
         {
-            displayBitDepth = (int)info.networkSensor.Value.acld;
+            displayBitDepth = (int)info.networkSensor.Value.sendRate;
         }
         if (info.networkSensor != null)
         {
-            displayRefreshRate = (int)info.networkSensor.Value.aclg;
+            displayRefreshRate = (int)info.networkSensor.Value.linkSpeed;
         }
 
         double displayDiagonal = 0;
         if (info.networkSensor != null)
         {
-            displayDiagonal = info.networkSensor.Value.aclh;
+            displayDiagonal = info.networkSensor.Value.latency;
         }
 
         // The arguments are positional. The display values are passed as bit depth, then vertical,
@@ -387,17 +387,17 @@ public static partial class LogSensorsCommand
         internal static readonly DriverInfoMapper Instance = new DriverInfoMapper();
 
         /// <summary>
-        /// The key hashes atba, atbc and atbl joined with "|", with null treated as empty. The same
+        /// The key hashes Name, ImagePath and CompanyName joined with "|", with null treated as empty. The same
         /// key is both the tuple's first item and the record's id.
         /// </summary>
         public override Tuple<string, InstalledDriver> Invoke(DriverInfo a)
         {
-            var key = hashOf3(a.atba ?? "", a.atbc ?? "", a.atbl ?? "");
+            var key = hashOf3(a.Name ?? "", a.ImagePath ?? "", a.CompanyName ?? "");
             return new Tuple<string, InstalledDriver>(key, new InstalledDriver(key,
-                a.atba, a.atbb, a.atbj, a.atbl, a.atbc, a.atbd, a.atbe, a.atbf, a.atbg,
-                a.atbh, a.atbn, a.atbi, a.RawFileDescription, a.atbm, a.atbo, a.RawDriverDate,
-                a.RawDriverInfFile, a.atbr,
-                LogSensorsCommand.GetDriverSigned(a), a.RawDriverSignatureType, a.atbt, a.atbu));
+                a.Name, a.DisplayName, a.FileVersion, a.CompanyName, a.ImagePath, a.StartType, a.ServiceType, a.Group, a.Status,
+                a.FileSize, a.MemorySizeKB, a.ModifiedTime, a.FileDescription, a.ProductName, a.IsFileMissing, a.DriverDate,
+                a.DriverInfFile, a.DriverSigner,
+                LogSensorsCommand.GetDriverSigned(a), a.DriverSignatureType, a.DriverHardwareId, a.DriverDeviceInstanceId));
             static string hashOf3(string x, string y, string z) =>
                 XxHash64.HashToUInt64(Encoding.UTF8.GetBytes(x + "|" + y + "|" + z))
                     .ToString(CultureInfo.InvariantCulture);
@@ -410,14 +410,14 @@ public static partial class LogSensorsCommand
         internal static readonly SoftwareInfoMapper Instance = new SoftwareInfoMapper();
 
         /// <summary>
-        /// The key hashes attb, attf and attd, in that order, joined with "|", with null treated as
+        /// The key hashes Name, InstallPath and Publisher, in that order, joined with "|", with null treated as
         /// empty.
         /// </summary>
         public override Tuple<string, InstalledSoftware> Invoke(SoftwareInfo a)
         {
-            var key = hashOf3(a.attb ?? "", a.attf ?? "", a.attd ?? "");
+            var key = hashOf3(a.Name ?? "", a.InstallPath ?? "", a.Publisher ?? "");
             return new Tuple<string, InstalledSoftware>(key, new InstalledSoftware(key,
-                a.attb, a.attc, a.attd, a.atte, a.attf, a.attg, a.atth));
+                a.Name, a.Version, a.Publisher, a.InstallDate, a.InstallPath, a.Source, a.Username));
             static string hashOf3(string x, string y, string z) =>
                 XxHash64.HashToUInt64(Encoding.UTF8.GetBytes(x + "|" + y + "|" + z))
                     .ToString(CultureInfo.InvariantCulture);
@@ -476,8 +476,8 @@ public static partial class LogSensorsCommand
     {
         internal static readonly GpuOptionalValueSelector Instance = new GpuOptionalValueSelector();
         /// <summary>
-        /// This throws if acje has no value, so callers must check acje first.
+        /// This throws if FrequencyReading has no value, so callers must check it first.
         /// </summary>
-        public override double Invoke(InfoTypes.GpuSensor a) => a.acje.Value;
+        public override double Invoke(InfoTypes.GpuSensor a) => a.FrequencyReading.Value;
     }
 }

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 namespace Renvato;
 
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class Mapping
+public static partial class Mapping
 {
     /// <summary>
     /// Whitespace-only strings count as empty here, unlike MacWarranty.ToOptionIfNotEmpty, which
@@ -62,21 +62,21 @@ public static class Mapping
             return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383276), FSharpList<string>.Cons(transition.SourceIdentityRaw, FSharpList<string>.Empty));
         }
 
-        if (!string.IsNullOrWhiteSpace(transition.SourceName))
+        if (!string.IsNullOrWhiteSpace(transition.SourceRecordId))
         {
-            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383289), FSharpList<string>.Cons(transition.SourceName, FSharpList<string>.Empty));
+            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383289), FSharpList<string>.Cons(transition.SourceRecordId, FSharpList<string>.Empty));
         }
 
-        if (!string.IsNullOrWhiteSpace(transition.SourceDetail))
+        if (!string.IsNullOrWhiteSpace(transition.SourceEventId))
         {
             // The type is included unchecked here, so it may be null or blank when only the detail
             // is present.
-            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383178), FSharpList<string>.Cons(transition.SourceType, FSharpList<string>.Cons(transition.SourceDetail, FSharpList<string>.Empty)));
+            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383178), FSharpList<string>.Cons(transition.SourceChannel, FSharpList<string>.Cons(transition.SourceEventId, FSharpList<string>.Empty)));
         }
 
-        if (!string.IsNullOrWhiteSpace(transition.SourceType))
+        if (!string.IsNullOrWhiteSpace(transition.SourceChannel))
         {
-            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293214983), FSharpList<string>.Cons(transition.SourceType, FSharpList<string>.Empty));
+            return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293214983), FSharpList<string>.Cons(transition.SourceChannel, FSharpList<string>.Empty));
         }
 
         return FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293383195), FSharpList<string>.Cons(transition.FromState, FSharpList<string>.Cons(transition.ToState, FSharpList<string>.Empty)));

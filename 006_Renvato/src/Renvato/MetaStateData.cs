@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato
 {
-    public static class MetaStateData
+    public static partial class MetaStateData
     {
         internal static MetaState ReadMetaState(object[] row)
         {
@@ -36,10 +36,10 @@ namespace Renvato
         internal static System.Tuple<string, FSharpList<System.Tuple<string, object>>> BuildProcedureCall(MetaState state)
         {
             string sql = ResourceDecoder.LookupString(-1293383080);
-            System.Tuple<string, object> userIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382962), (object)state.key);
-            System.Tuple<string, object> myCpusIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382202), (object)state.myCpusId);
+            System.Tuple<string, object> userIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382962), (object)state.Key);
+            System.Tuple<string, object> myCpusIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382202), (object)state.Value);
             string uploadKeyName = ResourceDecoder.LookupString(-1293382349);
-            FSharpOption<string> uploadKey = state.uploadKey;
+            FSharpOption<string> uploadKey = state.Note;
             object uploadKeyValue;
             if (uploadKey != null)
             {

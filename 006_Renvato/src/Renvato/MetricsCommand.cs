@@ -103,10 +103,10 @@ namespace Renvato
             {
                 memoryPct = null;
             }
-            FSharpOption<long> diskRead = RoundToOptionalLongAlt(derived.diskReadBytesPerS);
-            FSharpOption<long> diskWrite = RoundToOptionalLongAlt(derived.diskWriteBytesPerS);
-            FSharpOption<long> networkSent = RoundToOptionalLongAlt(derived.networkSentBitsPerS);
-            FSharpOption<long> networkReceived = RoundToOptionalLongAlt(derived.networkReceivedBitsPerS);
+            FSharpOption<long> diskRead = RoundToOptionalLongAlt(derived.diskReadBytesPerSecond);
+            FSharpOption<long> diskWrite = RoundToOptionalLongAlt(derived.diskWriteBytesPerSecond);
+            FSharpOption<long> networkSent = RoundToOptionalLongAlt(derived.networkSentBitsPerSecond);
+            FSharpOption<long> networkReceived = RoundToOptionalLongAlt(derived.networkReceivedBitsPerSecond);
             FSharpOption<int> framerate;
             if (derived.framerate != null)
             {
@@ -157,7 +157,7 @@ namespace Renvato
                 identity.isForeground,
                 integrals.foregroundDurationSeconds,
                 derived.foregroundPct,
-                SetModule.ToArray<string>(integrals.uncollectedMetrics));
+                SetModule.ToArray<string>(integrals.uncollected));
         }
 
         internal static string SerializeProcessMetrics(FSharpOption<FSharpList<ProcessMetricsReduced>> metrics)

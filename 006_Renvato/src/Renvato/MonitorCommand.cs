@@ -6,7 +6,7 @@ using Argu;
 using static Renvato.CommandTypes;
 using Microsoft.FSharp.Core;
 using BraveBex;
-using static Renvato.Sensors;
+using Renvato.Sensors;
 using static Newtonsoft.Json.JsonConvert;
 
 namespace Renvato {
@@ -69,7 +69,7 @@ namespace Renvato {
     /// </summary>
     internal static Tuple<FSharpOption<bool>, string> SplitStatusReply (FSharpOption<MetricsManagerStatusReply> d) =>
       (d != null) ?
-      Tuple.Create (FSharpOption<bool>.Some (d.Value.IsStarted), d.Value.Reason) :
+      Tuple.Create (FSharpOption<bool>.Some (d.Value.Running), d.Value.Message) :
       Tuple.Create ((FSharpOption<bool>) null, string.Empty);
 
     internal static string GetActionLabel (MonitorAction a) =>
@@ -92,15 +92,15 @@ namespace Renvato {
       (o.Tag == 2 && d != null) ?
       FormatReplyJson (a, d.Value) :
       (d != null) ?
-      FormatOutput (a, FSharpOption<bool>.Some (d.Value.IsStarted), d.Value.Reason, o) :
+      FormatOutput (a, FSharpOption<bool>.Some (d.Value.Running), d.Value.Message, o) :
       FormatOutput (a, null, GetCommandName (), o);
 
     public static string RunMonitor (ParseResults<MonitorArgs> a) {
       var action         = ParseMonitorAction (a);
       var reply          =
-        (action == MonitorAction.Start) ? L2Service.startMonitoring ()
-        : (action == MonitorAction.Stop) ? L2Service.stopMonitoring ()
-        : L2Service.getMonitoringStatus (); // requests the MetricsManagerService
+        (action == MonitorAction.Start) ? Sensors.L2Service.startMonitoring ()
+        : (action == MonitorAction.Stop) ? Sensors.L2Service.stopMonitoring ()
+        : Sensors.L2Service.getMonitoringStatus (); // requests the MetricsManagerService
       var (st, reason) = SplitStatusReply (reply);
 
 

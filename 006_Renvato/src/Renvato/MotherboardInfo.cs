@@ -178,15 +178,14 @@ public static class MotherboardInfo
   }
 
   /// <summary>
-  /// On Amd and Intel the result is always present = false, enabled = true, with no details, and b,
-  /// c and d are ignored.
+  /// On X64 (Intel or AMD) the result is always present = false, enabled = true, with no details,
+  /// and b, c and d are ignored.
   /// </summary>
   public static MacSecurityChip CreateSecurityChip(InfoTypes.Architecture a, FSharpOption<string> b, bool c, FSharpOption<string> d)
   {
     switch (a.Tag)
     {
-      case InfoTypes.Architecture.Tags.Amd:
-      case InfoTypes.Architecture.Tags.Intel:
+      case InfoTypes.Architecture.Tags.X64:
         {
           return new MacSecurityChip(FSharpOption<bool>.Some(false), FSharpOption<bool>.Some(true), null);
         }

@@ -24,8 +24,8 @@ namespace Renvato
                 Console.WriteLine("    Median:     {0:F1} ms", summary.middleMs.Value);
             // The P25-P75 line needs both quartiles. With only one of them, the line is skipped
             // rather than half-printed.
-            if (summary.lowerQuartileMs != null & summary.upperQuartileMs != null)
-                Console.WriteLine("    P25-P75:    {0:F1} - {1:F1} ms", summary.lowerQuartileMs.Value, summary.upperQuartileMs.Value);
+            if (summary.minimumMs != null & summary.maximumMs != null)
+                Console.WriteLine("    P25-P75:    {0:F1} - {1:F1} ms", summary.minimumMs.Value, summary.maximumMs.Value);
             if (summary.variationMs != null)
                 Console.WriteLine("    Jitter:     {0:F1} ms", summary.variationMs.Value);
             Console.WriteLine();
@@ -47,8 +47,8 @@ namespace Renvato
             if (median != null)
                 Console.WriteLine("    Median:     {0:F1} ms", median.Value);
 
-            FSharpOption<double> lower = summary.lowerQuartileMs;
-            FSharpOption<double> upper = summary.upperQuartileMs;
+            FSharpOption<double> lower = summary.minimumMs;
+            FSharpOption<double> upper = summary.maximumMs;
             if (lower != null && upper != null)
                 Console.WriteLine("    P25-P75:    {0:F1} - {1:F1} ms", lower.Value, upper.Value);
 
@@ -128,11 +128,11 @@ namespace Renvato
             LatencySummary download = result.uploadLatencyBacking;
             var obj2 = new LatencyRecord<FSharpOption<double>, double, FSharpOption<double>, FSharpOption<double>, FSharpOption<double>, FSharpOption<double>, string, long, long>(
                 download.variationMs,
-                download.baselineMs,
-                download.upperQuartileMs,
+                download.lossRate,
+                download.maximumMs,
                 download.averageMs,
                 download.middleMs,
-                download.lowerQuartileMs,
+                download.minimumMs,
                 ResourceDecoder.LookupString(-1293376394),
                 download.receivedCount,
                 download.sentCount);
@@ -157,11 +157,11 @@ namespace Renvato
                 LatencySummary value4 = value3.Value;
                 var obj4 = new LatencyRecord<FSharpOption<double>, double, FSharpOption<double>, FSharpOption<double>, FSharpOption<double>, FSharpOption<double>, string, long, long>(
                     value4.variationMs,
-                    value4.baselineMs,
-                    value4.upperQuartileMs,
+                    value4.lossRate,
+                    value4.maximumMs,
                     value4.averageMs,
                     value4.middleMs,
-                    value4.lowerQuartileMs,
+                    value4.minimumMs,
                     ResourceDecoder.LookupString(-1293376406),
                     value4.receivedCount,
                     value4.sentCount);

@@ -78,7 +78,7 @@ public static partial class NetTest
         // Throughput is always printed because it is a plain double, not an option.
         PrintDouble(ResourceDecoder.LookupString(-1293331833), throughput.MbpsValue);
 
-        FSharpOption<double> uploadMin = result.uploadLatencyBacking.minMs;
+        FSharpOption<double> uploadMin = result.uploadLatencyBacking.minimumMs;
         if (uploadMin != null)
         {
             PrintDouble(ResourceDecoder.LookupString(-1293331741), uploadMin.Value);
@@ -108,9 +108,9 @@ public static partial class NetTest
 
             // Each UDP latency field is optional on its own, so any subset of min, middle and
             // variation may appear.
-            if (summary.minMs != null)
+            if (summary.minimumMs != null)
             {
-                PrintDouble(ResourceDecoder.LookupString(-1293331024), summary.minMs.Value);
+                PrintDouble(ResourceDecoder.LookupString(-1293331024), summary.minimumMs.Value);
             }
 
             if (summary.middleMs != null)

@@ -19,11 +19,11 @@ namespace Renvato
 
     public static string FormatSummary(Result result)
     {
-      string text = string.Concat(StringTable.LookupString(-1293329921), SystemInfo.asArray(result.TestData), StringTable.LookupString(-1293166520));
+      string text = string.Concat(StringTable.LookupString(-1293329921), SystemInfo.joinedDetectedSystems(result.SystemValue), StringTable.LookupString(-1293166520));
       // The result id is appended only for submitted results, so unsubmitted summaries carry no
       // id.
       if (result.SubmittedFlag)
-        text = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, Guid>>(StringTable.LookupString(-1293329982), new object[2] { text, result.ResultId }, null));
+        text = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, Guid>>(StringTable.LookupString(-1293329982), new object[2] { text, result.IdValue }, null));
       return text;
     }
 

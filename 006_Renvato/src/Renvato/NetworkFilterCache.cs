@@ -249,7 +249,7 @@ public static class NetworkFilterStateData {
             Tuple<string, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>> tuple = ToInsertParameters(hash);
             string item = tuple.Item1;
             global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>> item2 = tuple.Item2;
-            Database.ExecuteInsert(item, item2);
+            Database.ExecuteNonQuery(item, item2);
             fSharpResult = global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>.NewOk((global::Microsoft.FSharp.Core.Unit)null);
         } catch (Exception ex) {
             Exception ex2 = ((!(ex is global::System.Runtime.CompilerServices.RuntimeWrappedException wrappedException)) ? ex : ((Exception)wrappedException.WrappedException));

@@ -25,10 +25,10 @@ phaseName = phase;
 downloadMbpsValue = downloadMbps;
 maxValue = uploadMbps;
 latencyMsValue = latencyMs;
-agla = downloadLatencyMs;
-aglb = uploadLatencyMs;
-aglc = packetLossPercent;
-agld = jitterMs;
+additionalValue1 = downloadLatencyMs;
+additionalValue2 = uploadLatencyMs;
+additionalValue3 = packetLossPercent;
+additionalValue4 = jitterMs;
 }
 
 [CompilationMapping(SourceConstructFlags.Field, 0)]
@@ -40,13 +40,13 @@ public FSharpOption<double> uploadMbps { [DebuggerNonUserCode] get { return this
 [CompilationMapping(SourceConstructFlags.Field, 3)]
 public FSharpOption<double> latencyMs { [DebuggerNonUserCode] get { return this.latencyMsValue; } }
 [CompilationMapping(SourceConstructFlags.Field, 4)]
-public FSharpOption<double> downloadLatencyMs { [DebuggerNonUserCode] get { return this.agla; } }
+public FSharpOption<double> downloadLatencyMs { [DebuggerNonUserCode] get { return this.additionalValue1; } }
 [CompilationMapping(SourceConstructFlags.Field, 5)]
-public FSharpOption<double> uploadLatencyMs { [DebuggerNonUserCode] get { return this.aglb; } }
+public FSharpOption<double> uploadLatencyMs { [DebuggerNonUserCode] get { return this.additionalValue2; } }
 [CompilationMapping(SourceConstructFlags.Field, 6)]
-public FSharpOption<double> packetLossPercent { [DebuggerNonUserCode] get { return this.aglc; } }
+public FSharpOption<double> packetLossPercent { [DebuggerNonUserCode] get { return this.additionalValue3; } }
 [CompilationMapping(SourceConstructFlags.Field, 7)]
-public FSharpOption<double> jitterMs { [DebuggerNonUserCode] get { return this.agld; } }
+public FSharpOption<double> jitterMs { [DebuggerNonUserCode] get { return this.additionalValue4; } }
 /// <summary>
 /// Printing goes through F# printf with a format read from the string table; the same entry serves
 /// all three types.
@@ -157,10 +157,10 @@ if (string.Equals(this.phaseName, obj.phaseName)) {
 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.downloadMbpsValue, obj.downloadMbpsValue)) {
 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.maxValue, obj.maxValue)) {
 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.latencyMsValue, obj.latencyMsValue)) {
-if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.agla, obj.agla)) {
-if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.aglb, obj.aglb)) {
-if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.aglc, obj.aglc)) {
-return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.agld, obj.agld);
+if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.additionalValue1, obj.additionalValue1)) {
+if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.additionalValue2, obj.additionalValue2)) {
+if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.additionalValue3, obj.additionalValue3)) {
+return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.additionalValue4, obj.additionalValue4);
 }
 else { return false; }
 }

@@ -13,7 +13,7 @@ namespace Renvato;
 /// an F# Result, not an exception, for bad input or a store error.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class ProcessInstanceCursorData
+public static partial class ProcessInstanceCursorData
 {
     /// <summary>
     /// Generic so any value type can be rendered through the same format when the key is built.

@@ -23,11 +23,11 @@ public static partial class ResultData
         try
         {
             string insertSql = ResourceDecoder.LookupString(-1293340637);
-            Tuple<string, object> idParam = new(ResourceDecoder.LookupString(-1293246294), result.Id);
-            Tuple<string, object> labelParam = new(ResourceDecoder.LookupString(-1293245695), result.Label);
+            Tuple<string, object> idParam = new(ResourceDecoder.LookupString(-1293246294), result.id);
+            Tuple<string, object> labelParam = new(ResourceDecoder.LookupString(-1293245695), result.date);
             Tuple<string, object> checksumParam = new(ResourceDecoder.LookupString(-1293245571), result.ChecksumValue);
             Tuple<string, object> submittedParam = new(ResourceDecoder.LookupString(-1293245587), result.SubmittedFlag);
-            FSharpOption<string> remoteId = result.RemoteId;
+            FSharpOption<string> remoteId = result.submissionError;
             Tuple<string, object> remoteIdParam;
 
             // F# represents None as null, so a missing remote id is sent as DBNull.Value rather
@@ -49,8 +49,8 @@ public static partial class ResultData
                 notesParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293339978), JsonConvert.SerializeObject(notes.Value, Formatting.None, Extensions.SerializerSettings));
 
             Tuple<string, object> appNameParam = new(ResourceDecoder.LookupString(-1293245807), result.RenvatoAppName);
-            Tuple<string, object> scoreParam = new(ResourceDecoder.LookupString(-1293245819), result.Score);
-            FSharpOption<FSharpList<InfoTypes.GpuPart>> gpus = result.Gpus;
+            Tuple<string, object> scoreParam = new(ResourceDecoder.LookupString(-1293245819), result.renvatoVersion);
+            FSharpOption<FSharpList<InfoTypes.GpuPart>> gpus = result.gpuParts;
             Tuple<string, object> gpuParam;
 
             if (gpus == null)
@@ -58,7 +58,7 @@ public static partial class ResultData
             else
                 gpuParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293339996), JsonConvert.SerializeObject(gpus.Value, Formatting.None, Extensions.SerializerSettings));
 
-            FSharpOption<FSharpList<InfoTypes.StoragePart>> drives = result.Drives;
+            FSharpOption<FSharpList<InfoTypes.StoragePart>> drives = result.storageParts;
             Tuple<string, object> storageParam;
 
             if (drives == null)
@@ -66,7 +66,7 @@ public static partial class ResultData
             else
                 storageParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293340012), JsonConvert.SerializeObject(drives.Value, Formatting.None, Extensions.SerializerSettings));
 
-            FSharpOption<TestMetadata> metadata = result.Metadata;
+            FSharpOption<TestMetadata> metadata = result.testMetadata;
             Tuple<string, object> metadataParam;
 
             if (metadata == null)
@@ -77,7 +77,7 @@ public static partial class ResultData
             // GroupResultsValue, SubResults and SystemInfo are not options, so they are always
             // serialised, even when their value is null or empty.
             Tuple<string, object> groupResultsParam = new(ResourceDecoder.LookupString(-1293339908), JsonConvert.SerializeObject(result.GroupResultsValue, Formatting.None, Extensions.SerializerSettings));
-            Tuple<string, object> subResultsParam = new(ResourceDecoder.LookupString(-1293339952), JsonConvert.SerializeObject(result.SubResults, Formatting.None, Extensions.SerializerSettings));
+            Tuple<string, object> subResultsParam = new(ResourceDecoder.LookupString(-1293339952), JsonConvert.SerializeObject(result.testResults, Formatting.None, Extensions.SerializerSettings));
             FSharpOption<FSharpList<AppTestTypes.SuiteResult>> suiteResults = result.ApplicationTestResultList;
             Tuple<string, object> suiteParam;
 
@@ -86,8 +86,8 @@ public static partial class ResultData
             else
                 suiteParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293339961), JsonConvert.SerializeObject(suiteResults.Value, Formatting.None, Extensions.SerializerSettings));
 
-            Tuple<string, object> systemInfoParam = new(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject(result.SystemInfo, Formatting.None, Extensions.SerializerSettings));
-            FSharpOption<FSharpMap<string, string>> properties = result.Properties;
+            Tuple<string, object> systemInfoParam = new(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject(result.system, Formatting.None, Extensions.SerializerSettings));
+            FSharpOption<FSharpMap<string, string>> properties = result.tags;
             Tuple<string, object> propertiesParam;
 
             if (properties == null)
@@ -95,19 +95,19 @@ public static partial class ResultData
             else
                 propertiesParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293245787), JsonConvert.SerializeObject(properties.Value, Formatting.None, Extensions.SerializerSettings));
 
-            Tuple<string, object> createdParam = new(ResourceDecoder.LookupString(-1293340127), result.CreatedAt);
+            Tuple<string, object> createdParam = new(ResourceDecoder.LookupString(-1293340127), result.shouldCompare);
 
             // The parameter list is built in the same order as the fields are read above; every
             // name must match a placeholder in the insert text or the insert throws and the run is
             // reported as an Error.
-            Database.ExecuteInsert(insertSql, ListModule.OfArray(new[] { idParam, labelParam, checksumParam, submittedParam, remoteIdParam, sourceParam, notesParam, appNameParam, scoreParam, gpuParam, storageParam, metadataParam, groupResultsParam, subResultsParam, suiteParam, systemInfoParam, propertiesParam, createdParam }));
+            Database.ExecuteNonQuery(insertSql, ListModule.OfArray(new[] { idParam, labelParam, checksumParam, submittedParam, remoteIdParam, sourceParam, notesParam, appNameParam, scoreParam, gpuParam, storageParam, metadataParam, groupResultsParam, subResultsParam, suiteParam, systemInfoParam, propertiesParam, createdParam }));
             // The three concatenated strings form one statement run after every write; SaveResult,
             // WriteRecord and LoadResult all repeat it, so a change to one copy should be matched
             // in the others.
             Database.ExecuteNonQuery(string.Concat(ResourceDecoder.LookupString(-1293245880), ResourceDecoder.LookupString(-1293407344), ResourceDecoder.LookupString(-1293245038)), FSharpList<Tuple<string, object>>.Empty);
             // The account record is stored only after the insert and the follow-up statement
             // succeed, so a failed save leaves no account entry for this id.
-            AccountStore.StoreAccountRecord(result.Id);
+            AccountStore.StoreAccountRecord(result.id);
             outcome = FSharpResult<Result, string>.NewOk(result);
         }
         catch (Exception error)
@@ -140,9 +140,9 @@ public static partial class ResultData
             else
                 remoteIdParam = new Tuple<string, object>(ResourceDecoder.LookupString(-1293245632), remoteId.Value);
 
-            // ExecuteInsert is used here with an id-keyed statement, so the parameter names must
+            // ExecuteNonQuery is used here with an id-keyed statement, so the parameter names must
             // match the ones SaveResult binds.
-            Database.ExecuteInsert(sql, ListModule.OfArray(new[] { idParam, submittedParam, remoteIdParam }));
+            Database.ExecuteNonQuery(sql, ListModule.OfArray(new[] { idParam, submittedParam, remoteIdParam }));
             Database.ExecuteNonQuery(string.Concat(ResourceDecoder.LookupString(-1293245880), ResourceDecoder.LookupString(-1293407344), ResourceDecoder.LookupString(-1293245038)), FSharpList<Tuple<string, object>>.Empty);
             outcome = FSharpResult<Unit, string>.NewOk(null);
         }
@@ -169,7 +169,7 @@ public static partial class ResultData
             Result loaded = outcome.ResultValue;
             // Any exception from this delete or the statement after it is not caught and escapes
             // to the caller, unlike in the other two methods.
-            Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293339285), ListModule.OfArray(new[] { new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), loaded.Id) }));
+            Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293339285), ListModule.OfArray(new[] { new Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), loaded.id) }));
             Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407344) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
         }
 

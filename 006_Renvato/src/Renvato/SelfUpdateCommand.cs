@@ -330,7 +330,7 @@ public static partial class SelfUpdateCommand
     {
         try
         {
-            var storeId = StoreData.GetStoreId();
+            var storeId = StoreData.GetClientId();
             var json = new JObject();
             json[ResourceDecoder.LookupString(-1293342551)] = new JValue(storeId);
             json[ResourceDecoder.LookupString(-1293342569)] = new JValue(6002);

@@ -54,10 +54,10 @@ namespace Renvato {
       // Each reading is cut to an int, and the cast truncates toward zero, so 65.9 becomes 65 and
       // -0.5 becomes 0. Only the first CPU sensor is read, and this line is reached only after
       // IsEmpty has returned false.
-      int cpu_temp = (int)sensors.cpuSensors[0].TemperatureReading;
-      int cpu_power = (int)sensors.cpuSensors[0].PowerReading;
-      int cpu_usage = (int)sensors.cpuSensors[0].UsageReading;
-      int cpu_freq = (int)sensors.cpuSensors[0].FrequencyReading;
+      int cpu_temp = (int)sensors.cpuSensors[0].temperature;
+      int cpu_power = (int)sensors.cpuSensors[0].power;
+      int cpu_usage = (int)sensors.cpuSensors[0].usage;
+      int cpu_freq = (int)sensors.cpuSensors[0].frequency;
       // GPU values come through the shared helper using a per-field selector. The frequency
       // selector turns a missing reading into 0.0, so the cast gives 0.
       int gpu_temp = (int)Renvato.Helpers.Gpu.GetGpuValue(sensors, null, null, GpuTemperatureSelector.GpuTemperatureInstance);
@@ -116,13 +116,13 @@ namespace Renvato {
         object[] array = new object[14];
         DateTime val = DateTime.UtcNow;
         array[0] = val;
-        double val2 = sensors.cpuSensors[0].TemperatureReading;
+        double val2 = sensors.cpuSensors[0].temperature;
         array[1] = val2;
-        double val3 = sensors.cpuSensors[0].PowerReading;
+        double val3 = sensors.cpuSensors[0].power;
         array[2] = val3;
-        double val4 = sensors.cpuSensors[0].UsageReading;
+        double val4 = sensors.cpuSensors[0].usage;
         array[3] = val4;
-        double val5 = sensors.cpuSensors[0].FrequencyReading;
+        double val5 = sensors.cpuSensors[0].frequency;
         array[4] = val5;
         double val6 = gpuTemp;
         array[5] = val6;
@@ -201,13 +201,13 @@ namespace Renvato {
       object[] array = new object[15];
       DateTime val2 = DateTime.UtcNow;
       array[0] = val2;
-      double val3 = sensors.cpuSensors[0].TemperatureReading;
+      double val3 = sensors.cpuSensors[0].temperature;
       array[1] = val3;
-      double val4 = sensors.cpuSensors[0].PowerReading;
+      double val4 = sensors.cpuSensors[0].power;
       array[2] = val4;
-      double val5 = sensors.cpuSensors[0].UsageReading;
+      double val5 = sensors.cpuSensors[0].usage;
       array[3] = val5;
-      double val6 = sensors.cpuSensors[0].FrequencyReading;
+      double val6 = sensors.cpuSensors[0].frequency;
       array[4] = val6;
       double val7 = gpuTemp;
       array[5] = val7;

@@ -15,7 +15,7 @@ namespace Renvato
   {
     internal static FSharpAsync<Unit> RunStressTestAsync(ServerTypes.StressRequest request, FSharpOption<string> token, int remaining, List<Tuple<string, TestTypes.StressResult, string>> captured, Unit unitVar)
     {
-      FSharpRef<InfoTypes.SystemInfo> sys = new FSharpRef<InfoTypes.SystemInfo>(WindowsSystemInfo.assm(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise)));
+      FSharpRef<InfoTypes.SystemInfo> sys = new FSharpRef<InfoTypes.SystemInfo>(WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise)));
       // Only the first captured tuple that the filter accepts is used. With no match, the system
       // info keeps the GPU name it was read with.
       FSharpOption<Tuple<string, TestTypes.StressResult, string>> match = SeqModule.TryFind<Tuple<string, TestTypes.StressResult, string>>(ServerCommand.StressResultFilter.Instance, captured);
@@ -68,7 +68,7 @@ namespace Renvato
 
     internal static void SaveBatteryResult(ServerTypes.BatteryRequest request, FSharpOption<string> token, TestTypes.BatteryTestResult br, Unit unitVar)
     {
-      InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.assm(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
+      InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
       InfoTypes.Platform platform = systemInfo.platform;
       string text;
       switch (platform.Tag)

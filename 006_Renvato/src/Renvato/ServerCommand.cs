@@ -509,7 +509,7 @@ public static partial class ServerCommand
   
   internal static ServiceLifecycle.LinuxLifecycleContext CreateLifecycleContext()
   {
-    return new ServiceLifecycle.LinuxLifecycleContext(WindowsSystemInfo.ProductName != null, ServiceLifecycle.HasSystemdDirectories(), ServiceLifecycle.IsOnPath(ResourceDecoder.LookupString(-1293303314)), ServiceLifecycle.HasInitSystemOnLinux(), CommandRunner.Instance, DefaultReadinessCheck.Instance, AlternateReadinessCheck.Instance);
+    return new ServiceLifecycle.LinuxLifecycleContext(WindowsSystemInfo.ProductName != null, ServiceLifecycle.HasSystemdDirectories(), ServiceLifecycle.IsOnPath(ResourceDecoder.LookupString(-1293303314)), ServiceLifecycle.HasInitSystemOnLinux(), CommandRunner2.Instance, DefaultReadinessCheck.Instance, AlternateReadinessCheck.Instance);
   }
   
   public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> DispatchEvent(State.Event a)
@@ -531,7 +531,7 @@ public static partial class ServerCommand
     // Uses the same Guid format as NormalizeId, so the ids in feedback match the ones stored
     // elsewhere.
     string d = b.ToString(ResourceDecoder.LookupString(-1293296016));
-    string e = FeedbackPollCommand.BuildIdentityQuery(a.getDeviceIdentity.Invoke(null));
+    string e = FeedbackPollCommand.BuildIdentityQuery(a.DeviceIdentityReader.Invoke(null));
     return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, string, string>>(ResourceDecoder.LookupString(-1293303330), new object[]{ResourceDecoder.LookupString(-1293205188), d, c, e}, null));
   }
 }

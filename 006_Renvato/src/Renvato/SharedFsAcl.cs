@@ -214,7 +214,7 @@ namespace Renvato
         typeof(SecurityIdentifier)
       );
 
-      if (amxy(accessRules, sid))
+      if (HasAccessRule(accessRules, sid))
       {
         return false;
       }
@@ -268,7 +268,7 @@ namespace Renvato
     }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ConcurrentDictionary<string, bool> ProcessedPaths => KnownNameTables.kzf;
+    internal static ConcurrentDictionary<string, bool> ProcessedPaths => GrantedPaths;
 
     public static void EnsureDirectoryAccess(string path)
     {
@@ -370,7 +370,7 @@ namespace Renvato
         if (directoryInfo.Exists)
         {
           AddAdminAccessRule(directoryInfo);
-          amyd(directoryInfo);
+          GrantAccessToContents(directoryInfo);
           return null;
         }
 

@@ -131,7 +131,7 @@ namespace Renvato
                 {
                     case CommandTypes.OutputType.Tags.Json:
                         return ExportJson(software);
-                    case CommandTypes.OutputType.Tags.Plain:
+                    case CommandTypes.OutputType.Tags.Human:
                         // The no-headers flag is read only for plain output; the other formats
                         // ignore it.
                         var noHeadersResult = args.TryGetResult(ArgumentCase("Software_No_Headers"), FSharpOption<ParseSource>.None);
@@ -193,8 +193,8 @@ namespace Renvato
             /// date, path, source, username.
             /// </summary>
             public override string Invoke(InstalledSoftware item)
-                => string.Join(", ", item.rawName, item.rawVersion, item.rawPublisher, item.rawInstallDate,
-                    item.rawInstallPath, item.rawSource, item.rawUsername);
+                => string.Join(", ", item.softwareName, item.softwareVersion, item.softwarePublisher, item.softwareInstallDate,
+                    item.softwareInstallPath, item.softwareSource, item.softwareUsername);
         }
 
         [System.Serializable]
@@ -214,11 +214,11 @@ namespace Renvato
                 // entries in colWidths.
                 var cells = ArrayModule.MapIndexed(new CellPadder(colWidths), new[]
                 {
-                    SoftwareCommand.TruncateText(item.rawName, colWidths[0]),
-                    SoftwareCommand.TruncateText(item.rawVersion, colWidths[1]),
-                    SoftwareCommand.TruncateText(item.rawPublisher, colWidths[2]),
-                    SoftwareCommand.TruncateText(item.rawInstallDate, colWidths[3]),
-                    SoftwareCommand.TruncateText(item.rawInstallPath, colWidths[4])
+                    SoftwareCommand.TruncateText(item.softwareName, colWidths[0]),
+                    SoftwareCommand.TruncateText(item.softwareVersion, colWidths[1]),
+                    SoftwareCommand.TruncateText(item.softwarePublisher, colWidths[2]),
+                    SoftwareCommand.TruncateText(item.softwareInstallDate, colWidths[3]),
+                    SoftwareCommand.TruncateText(item.softwareInstallPath, colWidths[4])
                 });
                 string rowCells = StringModule.Concat(" ", (IEnumerable<string>)cells);
                 return PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
@@ -251,8 +251,8 @@ namespace Renvato
             internal static readonly SoftwareCopyWithoutName Instance = new SoftwareCopyWithoutName();
 
             public override InstalledSoftware Invoke(InstalledSoftware item)
-                => new InstalledSoftware(string.Empty, item.rawName, item.rawVersion, item.rawPublisher, item.rawInstallDate,
-                    item.rawInstallPath, item.rawSource, item.rawUsername);
+                => new InstalledSoftware(string.Empty, item.softwareName, item.softwareVersion, item.softwarePublisher, item.softwareInstallDate,
+                    item.softwareInstallPath, item.softwareSource, item.softwareUsername);
         }
 
         [System.Serializable]

@@ -53,19 +53,19 @@ public static partial class SoftwareData
         FSharpResult<InstalledSoftware, string> fSharpResult;
         try
         {
-            Database.executeNonQuery
+            Database.ExecuteNonQuery
             (
                 ResourceDecoder.LookupString(-1293289130),
                 ListModule.OfArray(new[]
                 {
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), w.rawId),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), w.rawName),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), w.rawVersion),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293326759), w.rawPublisher),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289348), w.rawInstallDate),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289389), w.rawInstallPath),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293245765), w.rawSource),
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289402), w.rawUsername)
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), w.hash),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), w.name),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), w.version),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293326759), w.publisher),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289348), w.installDate),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289389), w.installPath),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293245765), w.source),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293289402), w.username)
                 })
             );
             fSharpResult = FSharpResult<InstalledSoftware, string>.NewOk(w);
@@ -96,12 +96,12 @@ public static partial class SoftwareData
             InstalledSoftware resultValue = fSharpResult.ResultValue;
             // This update is not inside a try block, so a database failure here throws to the
             // caller instead of becoming an Error result.
-            Database.executeUpdate
+            Database.ExecuteNonQuery
             (
                 ResourceDecoder.LookupString(-1293288554),
                 FSharpList<Tuple<string, object>>.Cons
                 (
-                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), resultValue.rawId),
+                    new Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), resultValue.hash),
                     FSharpList<Tuple<string, object>>.Empty
                 )
             );
@@ -119,7 +119,7 @@ public static partial class SoftwareData
         FSharpResult<Unit, string> fSharpResult;
         try
         {
-            Database.executeNonQuery(ResourceDecoder.LookupString(-1293288658), FSharpList<Tuple<string, object>>.Empty);
+            Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293288658), FSharpList<Tuple<string, object>>.Empty);
             fSharpResult = FSharpResult<Unit, string>.NewOk(null);
         }
         catch (Exception exception2)

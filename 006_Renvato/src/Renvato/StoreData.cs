@@ -186,7 +186,7 @@ namespace Renvato
             {
                 // Every failure in here, including opening the database or a cast, ends in None,
                 // so callers never see an exception from a cache read.
-                Database.Initialize();
+                Database.init();
 
                 var rows = Database.Query<object[]>(ResourceDecoder.LookupString(-1293295179), FSharpList<Tuple<string, object>>.Empty);
                 // TailOrNull is null only for the empty list, so this checks that the query
@@ -244,7 +244,7 @@ namespace Renvato
             // details again.
             try
             {
-                Database.Initialize();
+                Database.init();
                 var text = PrepareSchema();
                 // The result of PrepareSchema is overwritten here, so only its side effects matter
                 // for this method.
@@ -274,7 +274,7 @@ namespace Renvato
             }
             // On a cache miss, fresh details are collected and saved before returning, so a later
             // call within the hour can reuse them.
-            var info = WindowsSystemInfo.Collect(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
+            var info = SystemInfo.ReadSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
             SaveInfoCache(info);
             return info;
         }
@@ -284,7 +284,7 @@ namespace Renvato
             FSharpOption<DateTime> result;
             try
             {
-                Database.Initialize();
+                Database.init();
 
                 var rows = Database.Query<object[]>(ResourceDecoder.LookupString(-1293295282), FSharpList<Tuple<string, object>>.Empty);
                 if (rows.TailOrNull != null)
@@ -328,7 +328,7 @@ namespace Renvato
         {
             try
             {
-                Database.Initialize();
+                Database.init();
                 var text = PrepareSchema();
                 // The time is converted to UTC first so the stored value agrees with the UTC parse
                 // in ReadCachedTimestamp.

@@ -40,11 +40,11 @@ namespace Renvato
             {
                 // This follow-up command runs only after a write has touched a row; each method
                 // that changes the store issues the same command right after its write.
-                Database.RunCommand(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+                Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
                 // The returned record is a copy of the input with only the tags field replaced;
                 // every other field is passed through in constructor order, so a new field on
                 // Stress must be added here too.
-                return Microsoft.FSharp.Core.FSharpResult<Stress, string>.NewOk(new Stress(stress.id, stress.timestamp, stress.duration, stress.testType, stress.checksumText, stress.submitted, stress.submissionId, stress.score, Microsoft.FSharp.Core.FSharpOption<string>.Some(searchTerm), stress.appName, stress.appVersion, stress.passed, stress.failureTime, stress.peakTemperature, stress.peakPower, stress.peakFreq, stress.lowFreq, stress.sensorReadings, stress.hostInfo, stress.errorText));
+                return Microsoft.FSharp.Core.FSharpResult<Stress, string>.NewOk(new Stress(stress.id, stress.timestamp, stress.duration, stress.deviceList, stress.checksumText, stress.submitted, stress.submissionFailure, stress.origin, Microsoft.FSharp.Core.FSharpOption<string>.Some(searchTerm), stress.appName, stress.appVersion, stress.passed, stress.failureTime, stress.peakTemp, stress.peakPower, stress.peakFreq, stress.lowFreq, stress.sensorReadings, stress.hostInfo, stress.componentList));
             }
             else
             {
@@ -68,28 +68,28 @@ namespace Renvato
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), stress.id),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245695), stress.timestamp),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245683), stress.duration),
-                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293935), stress.testType),
+                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293935), stress.deviceList),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245571), stress.checksumText),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245587), stress.submitted),
-                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245632), OptionToDbValue<string>(stress.submissionId)),
-                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245765), stress.score),
+                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245632), OptionToDbValue<string>(stress.submissionFailure)),
+                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245765), stress.origin),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245787), OptionToDbValue<string>(stress.optionalTags)),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245807), stress.appName),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245819), stress.appVersion),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293952), stress.passed),
-                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293833), stress.peakTemperature),
+                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293833), stress.peakTemp),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293850), stress.peakPower),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293866), stress.peakFreq),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293293887), stress.lowFreq),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245834), JsonConvert.SerializeObject(stress.sensorReadings, Formatting.None, Extensions.SerializerSettings)),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject(stress.hostInfo, Formatting.None, Extensions.SerializerSettings)),
                     new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293294032), OptionToDbValue<int>(stress.failureTime)),
-                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293294038), OptionToDbValue<string>(stress.errorText))
+                    new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293294038), OptionToDbValue<string>(stress.componentList))
                 });
                 // The row count is not checked here; a failing insert surfaces only as an
                 // exception, which the catch below turns into an error result.
                 Database.ExecuteNonQuery(insertSql, parameters);
-                Database.RunCommand(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+                Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
                 // The account record is stored only after the insert and follow-up command
                 // succeed; if either throws, this step is skipped and the error result is
                 // returned.
@@ -118,7 +118,7 @@ namespace Renvato
                 // clears any stored submission id. An unknown id updates nothing and still reports
                 // success.
                 Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293293958), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), id), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245587), submitted), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293245632), OptionToDbValue<string>(submissionId)), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty))));
-                Database.RunCommand(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+                Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
                 // Unit has no runtime instance in F#, so null is the value for Ok of unit.
                 result = Microsoft.FSharp.Core.FSharpResult<Microsoft.FSharp.Core.Unit, string>.NewOk(null);
             }
@@ -143,8 +143,8 @@ namespace Renvato
                 Stress stress = result.ResultValue;
                 // Only the parsed record's id is passed to this command; the rest of the record
                 // goes back to the caller in the result.
-                Database.RunCommand(ResourceDecoder.LookupString(-1293293088), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), stress.id), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty));
-                Database.RunCommand(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+                Database.Execute(ResourceDecoder.LookupString(-1293293088), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293246294), stress.id), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty));
+                Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407349) + ResourceDecoder.LookupString(-1293245038), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
             }
             return result;
         }

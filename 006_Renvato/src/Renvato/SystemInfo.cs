@@ -10,76 +10,74 @@ namespace Renvato;
 public static partial class SystemInfo
 {
     public static Renvato.InfoTypes.SystemInfo ReadSystemInfo(SystemInfoCache.GetOptions options) =>
-        Renvato.WindowsSystemInfo.getDatabaseEntry(options);
+        Renvato.WindowsSystemInfo.GetSystemInfo(options);
 
     /// <summary>
     /// Always requests the precise clock probe; use the options overload for any other probe.
     /// </summary>
     public static Renvato.InfoTypes.SystemInfo ReadSystemInfo(
         bool shouldIncludeGpu, bool shouldIncludeDisks) =>
-        Renvato.WindowsSystemInfo.getDatabaseEntry(new SystemInfoCache.GetOptions(
+        Renvato.WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(
             shouldIncludeGpu, shouldIncludeDisks, SystemInfoCache.ClockProbe.Precise));
 
     /// <summary>
-    /// Returns the memory of the first GPU whose device id equals the system graphics description,
-    /// or 0 when GPU data is absent, nothing matches, or the match has no memory value.
+    /// Returns the memory of the first GPU whose name equals the system's GPU description, or 0
+    /// when GPU data is absent or nothing matches.
     /// </summary>
     public static int GetMatchingGpuValue(Renvato.InfoTypes.SystemInfo systemInfo)
     {
-        var tryGpu = systemInfo.gpu is null ? null :
+        var tryGpu = systemInfo.GpuParts is null ? null :
             ListModule.TryFind(
                 FSharpFunc<InfoTypes.GpuPart, bool>.FromConverter(
-                    g => string.Equals(g.deviceId, systemInfo.system.graphicsDeviceDescription)),
-                systemInfo.gpu.Value);
+                    g => string.Equals(g.Name, systemInfo.PartStrings.Gpu)),
+                systemInfo.GpuParts.Value);
 
-        var gpuMem = tryGpu?.Value.gpuMem;
-
-        return gpuMem is null ? 0 : gpuMem.Value;
+        return tryGpu is null ? 0 : tryGpu.Value.MemorySize;
     }
 
     public static InfoTypes.SimpleSystemInfo ToSimpleSystemInfo(Renvato.InfoTypes.SystemInfo systemInfo)
     {
-        // A missing model is reported as "Unknown" so the summary always carries a model string.
-        var model = systemInfo.model is null ? "Unknown" : systemInfo.model.Value;
+        // A missing memory type is reported as "Unknown" so the summary always carries one.
+        var memoryType = systemInfo.MemoryType is null ? "Unknown" : systemInfo.MemoryType.Value;
 
-        var gpu = systemInfo.gpu is null ? FSharpList<InfoTypes.GpuPart>.Empty : systemInfo.gpu.Value;
+        var gpu = systemInfo.GpuParts is null ? FSharpList<InfoTypes.GpuPart>.Empty : systemInfo.GpuParts.Value;
 
         var gpuDetails = ListModule.Map(
             FSharpFunc<InfoTypes.GpuPart, InfoTypes.GpuDetails>.FromConverter(
-                it => new InfoTypes.GpuDetails($"{it.coreCount} ({it.probableMaturity})", it.deviceId)),
+                it => new InfoTypes.GpuDetails($"{it.VendorId:x4}:{it.DeviceId:x4}", it.Name)),
             gpu);
 
         // Missing virtualization data stays None, which is kept separate from false meaning "not a
         // VM".
-        var isVm = systemInfo.virtualization is null ? null :
-            FSharpOption<bool>.Some(systemInfo.virtualization.Value.VirtualMachineFlag);
+        var isVm = systemInfo.Virtualization is null ? null :
+            FSharpOption<bool>.Some(systemInfo.Virtualization.Value.VirtualMachineFlag);
 
-        var vmVendorName = systemInfo.virtualization is null ? null :
-            GetVmVendorName(systemInfo.virtualization.Value);
+        var vmVendorName = systemInfo.Virtualization is null ? null :
+            GetVmVendorName(systemInfo.Virtualization.Value);
 
-        var isVdiSession = systemInfo.vdiSession is null ? null :
-            FSharpOption<bool>.Some(systemInfo.vdiSession.Value.RemoteSessionFlag);
+        var isVdiSession = systemInfo.VdiSession is null ? null :
+            FSharpOption<bool>.Some(systemInfo.VdiSession.Value.RemoteSessionFlag);
 
-        var vdiVendorName = systemInfo.vdiSession is null ? null :
-            GetVdiVendorName(systemInfo.vdiSession.Value);
+        var vdiVendorName = systemInfo.VdiSession is null ? null :
+            GetVdiVendorName(systemInfo.VdiSession.Value);
 
         return new InfoTypes.SimpleSystemInfo(
-            systemInfo.Architecture2,
-            systemInfo.SystemIdentifier,
-            systemInfo.cpuMaturity,
-            systemInfo.system.modelNoFrequency,
-            systemInfo.processorCount,
-            systemInfo.detectedFrequency,
-            systemInfo.cpuClockSpeed,
-            systemInfo.cpuMaxClockSpeed,
-            systemInfo.cpuTopology,
-            systemInfo.system.graphicsDriver,
-            systemInfo.system.graphicsDeviceDescription,
+            systemInfo.Architecture,
+            systemInfo.Id,
+            systemInfo.Os,
+            systemInfo.PartStrings.Cpu,
+            systemInfo.CpuClock,
+            systemInfo.CpuCoreCount,
+            systemInfo.CpuThreadCount,
+            systemInfo.CpuProcessorCount,
+            systemInfo.CpuTopology,
+            systemInfo.PartStrings.Npu,
+            systemInfo.PartStrings.Gpu,
             GetMatchingGpuValue(systemInfo),
-            systemInfo.gpuMem,
-            model,
-            systemInfo.networkAdapters,
-            systemInfo.system.os,
+            systemInfo.MemorySize,
+            memoryType,
+            systemInfo.NetworkAdapters,
+            systemInfo.PartStrings.Storage,
             gpuDetails,
             isVm,
             vmVendorName,
@@ -254,7 +252,7 @@ public static partial class SystemInfo
             if (consoleCandidate is not null && !string.IsNullOrWhiteSpace(consoleCandidate.Value))
                 return consoleCandidate;
 
-            var sessions = Renvato.Readiness.Signals.loggedOnUserNames();
+            var sessions = Renvato.Readiness.Signals.ReadSessionSnapshots();
 
             return sessions is null ? null : ResolveSingleSessionUser(sessions.Value);
         }

@@ -31,15 +31,15 @@ public static class SystemInfoMapping
     /// </summary>
     public static ApiTypes.NetworkAdapter ToApiNetworkAdapter(InfoTypes.NetworkAdapter adapter)
     {
-        string name = adapter.ackt;
-        string description = adapter.acku;
-        long speed = adapter.ackw;
-        bool isUp = adapter.ackx;
-        FSharpOption<string> physicalAddress = adapter.acky;
-        string[] firstAddresses = ListModule.ToArray(adapter.ackz);
-        string[] secondAddresses = ListModule.ToArray(adapter.acla);
-        FSharpOption<string> gateway = adapter.aclb;
-        System.Net.NetworkInformation.NetworkInterfaceType interfaceType = adapter.ackv;
+        string name = adapter.Name;
+        string description = adapter.Description;
+        long speed = adapter.Speed;
+        bool isUp = adapter.IsUp;
+        FSharpOption<string> physicalAddress = adapter.MacAddress;
+        string[] firstAddresses = ListModule.ToArray(adapter.Addresses);
+        string[] secondAddresses = ListModule.ToArray(adapter.DnsServers);
+        FSharpOption<string> gateway = adapter.Gateway;
+        System.Net.NetworkInformation.NetworkInterfaceType interfaceType = adapter.InterfaceType;
         // The interface type is always wrapped in Some, so the outgoing record never lacks it.
         return new ApiTypes.NetworkAdapter(name, description, speed, isUp, physicalAddress, firstAddresses, secondAddresses, gateway, FSharpOption<string>.Some(interfaceType.ToString()));
     }
@@ -218,7 +218,7 @@ public static class SystemInfoMapping
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.type),
             TextOrEmpty(diagnostics == null ? null : diagnostics.Value.firstNote),
             TextOrEmpty(info.memoryType),
-            primaryAdapter == null ? string.Empty : primaryAdapter.Value.ackt,
+            primaryAdapter == null ? string.Empty : primaryAdapter.Value.Name,
             ListModule.ToArray(ListModule.Map(NetworkAdapterConverter.NetworkAdapterConverterInstance, info.networkAdapters)),
             FlagOrFalse(info.IsVirtual),
             info.IsSecureBoot,
@@ -297,7 +297,7 @@ public static class SystemInfoMapping
             macSecurity == null ? null : macSecurity.Value.FirewallOn,
             macSecurity == null ? null : macSecurity.Value.FirewallStealthOn,
             patchesDigest == null ? null : patchesDigest.Value.pendingCount,
-            patchesDigest == null ? null : patchesDigest.Value.acmi,
+            patchesDigest == null ? null : patchesDigest.Value.FailedCount,
             FormatDate(lastUpdateSuccess, ResourceDecoder.LookupString(-1293196739)));
 
         // None maps to an empty string. A Some that holds null passes through as null.
@@ -362,7 +362,7 @@ public static class SystemInfoMapping
         FSharpOption<FSharpList<InfoTypes.StoragePart>> storageOption = info.storageParts;
         FSharpList<InfoTypes.StoragePart> storages = storageOption == null ? FSharpList<InfoTypes.StoragePart>.Empty : storageOption.Value;
 
-        string systemName = info.partStrings.acsi;
+        string systemName = info.partStrings.Cpu;
         FSharpOption<int> systemCount = info.cpuCoreCount;
         // The system count goes in as a double. When missing it becomes 0.0.
         double systemCountValue = systemCount == null ? 0.0 : systemCount.Value;
@@ -393,7 +393,7 @@ public static class SystemInfoMapping
         // The count uses the invariant culture so the digits never depend on the machine's locale.
         string memoryIndex = (1 + gpus.Length + storages.Length).ToString(null, CultureInfo.InvariantCulture);
 
-        FSharpOption<string> extraOption = info.partStrings.acsk;
+        FSharpOption<string> extraOption = info.partStrings.Npu;
         string[] extraIndexes;
         string[] extraKinds;
         string[] extraNames;
@@ -474,11 +474,11 @@ public static class SystemInfoMapping
         return new ApiTypes.Parts(
             ArrayModule.Concat<string>(new[] { new[] { ResourceDecoder.LookupString(-1293270135) }, gpuIndexLabels, storageIndexLabels, new[] { memoryIndex }, extraIndexes }),
             ArrayModule.Concat<string>(new[] { new[] { ResourceDecoder.LookupString(-1293263443) }, gpuStaticLabels, storageConstantLabels, new[] { ResourceDecoder.LookupString(-1293257429) }, extraKinds }),
-            ArrayModule.Concat<string>(new[] { new[] { systemName }, gpuTexts, storageModels, new[] { info.partStrings.acsm }, extraNames }),
+            ArrayModule.Concat<string>(new[] { new[] { systemName }, gpuTexts, storageModels, new[] { info.partStrings.Memory }, extraNames }),
             ArrayModule.Concat<string>(new[] { new[] { BuildSlug(systemName, string.Empty) }, gpuSlugs, storageSlugs, new[] { string.Empty }, extraSlugs }),
             ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuZeroDoubles, storageZeroMetrics, new[] { 0.0 }, extraFirstMetrics }),
             ArrayModule.Concat<double>(new[] { new[] { systemCountValue }, gpuZeroDoublesAlt, storageZeroMetricsAlt, new[] { 0.0 }, extraSecondMetrics }),
-            ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuDoubles, storageSizes, new[] { info.memorySize }, extraThirdMetrics }),
+            ArrayModule.Concat<double>(new[] { new[] { 0.0 }, gpuDoubles, storageSizes, new[] { (double)info.memorySize }, extraThirdMetrics }),
             ArrayModule.Concat<string>(new[] { new[] { string.Empty }, gpuEmptyTexts, storageTexts, new[] { string.Empty }, extraTexts }),
             ArrayModule.Concat<int>(new[] { new[] { 0 }, gpuPartInts, storageZeroCountsAlt, new[] { 0 }, ArrayModule.Create(extraCount, 0) }),
             ArrayModule.Concat<int>(new[] { new[] { 0 }, gpuIntValues, storageZeroInts, new[] { 0 }, ArrayModule.Create(extraCount, 0) }),
@@ -1268,7 +1268,7 @@ public static class SystemInfoMapping
         internal static readonly NetworkIsUp NetworkIsUpInstance = new NetworkIsUp();
         public override bool Invoke(InfoTypes.NetworkAdapter adapter)
         {
-            return adapter.ackx;
+            return adapter.IsUp;
         }
     }
 

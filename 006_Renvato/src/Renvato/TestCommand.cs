@@ -120,7 +120,7 @@ namespace Renvato
         StringTable.LookupString(-1293315455),
         new object[] {
           SystemInfo.joinedDetectedSystems(a.system),
-          scores.cpu, scores.gpu, mt, scores.memory, scores.storage, scores.total,
+          scores.CpuScore, scores.GpuScore, mt, scores.MemoryScore, scores.StorageScore, scores.Score,
           cpu,
           ResultHelper.FindResultValue(a, StringTable.LookupString(-1293268606)),
           ResultHelper.FindResultValue(a, StringTable.LookupString(-1293268522)),
@@ -147,7 +147,7 @@ namespace Renvato
       string res;
       res = string.Join(StringTable.LookupString(-1293250727), filtered);
       if (a.SubmittedFlag)
-        res = PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, System.Guid>>(StringTable.LookupString(-1293329982), new object[] { res, a.submissionToken }, null));
+        res = PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, System.Guid>>(StringTable.LookupString(-1293329982), new object[] { res, a.id }, null));
       return res;
     }
 
@@ -462,7 +462,7 @@ namespace Renvato
       if (instance.IsAlreadyRunning)
         throw new CommandException(StringTable.LookupString(-1293352283));
       if (instance is SingleInstance.InstanceResult.AcquisitionFailed failed)
-        throw new CommandException(string.Concat(StringTable.LookupString(-1293352196), failed.Item));
+        throw new CommandException(string.Concat(StringTable.LookupString(-1293352196), failed.Reason));
       return RunTests(gate.ResultValue, args);
     }
 

@@ -456,7 +456,10 @@ public static partial class TestRunner
             info.PatchesDigest,
             info.RsrState,
             info.Virtualization,
-            info.VdiSession), result.tags, result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
+            info.VdiSession,
+            info.storageType,
+            info.gpuMemorySize,
+            info.gpuCount), result.tags, result.shouldCompare, result.IteratedGroupValue, result.IteratedTestValue);
     }
 
     // Builds, saves and uploads the final result, then ends the run.
@@ -583,7 +586,7 @@ public static partial class TestRunner
         Result value11 = AttachHardwareNames(value10);
         // The database must exist before either SaveResult or the WriteRecord calls in the upload
         // branch.
-        Database.EnsureCreated();
+        Database.init();
         if (saveLocally)
         {
             ResultData.SaveResult(value11);

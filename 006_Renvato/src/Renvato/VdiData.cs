@@ -57,10 +57,10 @@ namespace Renvato
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293245834), JsonConvert.SerializeObject((object)r.sensorDataValue, Formatting.None, Extensions.SerializerSettings)),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject((object)r.systemValue, Formatting.None, Extensions.SerializerSettings))
             });
-            Database.execute(ResourceDecoder.LookupString(-1293309150), p);
+            Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293309150), p);
             // The refresh runs only after execute has returned without throwing. If the refresh
             // itself throws, the caller gets Error even though the row was already written.
-            Database.run(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+            Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
             success = FSharpResult<VdiTestRecord, string>.NewOk(r);
           }
           catch (Exception ex0)
@@ -85,8 +85,8 @@ namespace Renvato
             // Builds the same name/value parameter list as an F# list by consing onto Empty,
             // giving the order id, is_under_load, load_location_name.
             var p = FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("id", id), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("is_under_load", isUnderLoad), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("load_location_name", VdiData.OptionToObject<string>(name)), FSharpList<Tuple<string, object>>.Empty)));
-            Database.execute(ResourceDecoder.LookupString(-1293308685), p);
-            Database.run(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+            Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293308685), p);
+            Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
             // F# unit is represented as null, so this is a plain Ok with no payload.
             success = FSharpResult<Unit, string>.NewOk((Unit)null);
           }
@@ -103,14 +103,14 @@ namespace Renvato
         {
           // execute returns the number of affected rows. Unlike the other writers, this call has
           // no try/catch, so database exceptions reach the caller.
-          int arg = Database.execute(ResourceDecoder.LookupString(-1293308802), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("user_id", userId), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("id", record.idValue), FSharpList<Tuple<string, object>>.Empty)));
+          int arg = Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293308802), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("user_id", userId), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("id", record.idValue), FSharpList<Tuple<string, object>>.Empty)));
           // Zero affected rows means no record matched the id. The method then returns Error and
           // skips the refresh.
           if (arg <= 0)
           {
             return FSharpResult<VdiTestRecord, string>.NewError(ResourceDecoder.LookupString(-1293308990));
           }
-          Database.run(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+          Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
           // F# records are immutable, so a copy is built with every field carried over except the
           // one that is set to Some(userId).
           return FSharpResult<VdiTestRecord, string>.NewOk(new VdiTestRecord(record.idValue, record.dateValue, record.durationValue, record.checksumValue, record.isSubmittedValue, record.submissionErrorValue, record.sourceValue, FSharpOption<string>.Some(userId), record.renvatoAppValue, record.renvatoVersionValue, record.customNameValue, record.effectiveFpsValue, record.droppedFrameCountValue, record.droppedFramePercentValue, record.frameJitterMsValue, record.overallQualityValue, record.ssimValue, record.deltaEValue, record.avgLatencyMsValue, record.p95LatencyMsValue, record.latencySampleCountValue, record.fullResultValue, record.sensorDataValue, record.systemValue));
@@ -124,8 +124,8 @@ namespace Renvato
           if (r.IsOk)
           {
             VdiTestRecord vdiTestRecord = r.ResultValue;
-            Database.run("UPDATE vdi_benchmark_records SET session_id = NULL WHERE session_id = ?", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("id", vdiTestRecord.idValue), FSharpList<Tuple<string, object>>.Empty));
-            Database.run(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
+            Database.Execute("UPDATE vdi_benchmark_records SET session_id = NULL WHERE session_id = ?", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("id", vdiTestRecord.idValue), FSharpList<Tuple<string, object>>.Empty));
+            Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
           }
           // The record returned is the one read before the update, not a re-read of the row.
           return r;

@@ -9,7 +9,7 @@ namespace Renvato
     public static partial class VdiTest
     {
         /// Sends the probe key once a second and records each emission time until cancelled.
-        internal static async Task InputRunWorkflow(Platform.InputSimulator input, LatencyTracker.LatencyTrackerState latencyTracker, DateTime baseTime, Stopwatch clock, CancellationToken ct)
+        internal static async Task InputRunWorkflow(Tests.Vdi.Platform.InputSimulator input, LatencyTracker.LatencyTrackerState latencyTracker, DateTime baseTime, Stopwatch clock, CancellationToken ct)
         {
             while (!ct.IsCancellationRequested)
             {
@@ -23,7 +23,7 @@ namespace Renvato
                     // The timestamp is taken before the key is sent, so the recorded emit time
                     // never includes the cost of SendKeyPress itself.
                     var emitTimestamp = baseTime + clock.Elapsed;
-                    input.SendKeyPress(Platform.VirtualKey.F13);
+                    input.SendKeyPress(Tests.Vdi.Platform.VirtualKey.VK_F13);
                     LatencyTracker.RecordEmit(latencyTracker, emitTimestamp);
                 }
             }

@@ -14,6 +14,8 @@ namespace Renvato
     {
         internal sealed partial class CurriedIntStringClosure : FSharpFunc<int, FSharpFunc<string, Unit>>
         {
+            internal FSharpFunc<int, FSharpFunc<string, Unit>> Inner;
+
             [DebuggerNonUserCode]
             internal CurriedIntStringClosure(FSharpFunc<int, FSharpFunc<string, Unit>> inner)
             {

@@ -131,7 +131,7 @@ public static partial class WarrantyData
       // The first entry, "warranties" with no fields, comes before the warranty row and its
       // entitlement rows, so the sequence starts with an empty-field step for that table ahead of
       // the rows built above.
-      Database.zrl(FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(
+      Database.executeMany(FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(
         new Tuple<string, FSharpList<Tuple<string, object>>>("warranties", FSharpList<Tuple<string, object>>.Empty),
         FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(warrantyRow, entitlementRows)));
       return FSharpResult<DeviceWarranty, string>.NewOk(a);
@@ -155,7 +155,7 @@ public static partial class WarrantyData
       var warranty = fetchResult.ResultValue;
       // Runs only after a successful query; any exception it throws is not caught here and reaches
       // the caller.
-      Database.zrj("warranties", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("serialNumber", a), FSharpList<Tuple<string, object>>.Empty));
+      Database.Execute("warranties", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("serialNumber", a), FSharpList<Tuple<string, object>>.Empty));
       return FSharpResult<DeviceWarranty, string>.NewOk(warranty);
     }
   }
@@ -166,8 +166,8 @@ public static partial class WarrantyData
     {
       // Entitlements are cleared before warranties; if the second call fails, the entitlements
       // stay removed and the error is returned.
-      Database.zri("entitlements", FSharpList<Tuple<string, object>>.Empty);
-      Database.zri("warranties", FSharpList<Tuple<string, object>>.Empty);
+      Database.ExecuteNonQuery("entitlements", FSharpList<Tuple<string, object>>.Empty);
+      Database.ExecuteNonQuery("warranties", FSharpList<Tuple<string, object>>.Empty);
       return FSharpResult<Unit, string>.NewOk(null);
     }
     catch (Exception ex)

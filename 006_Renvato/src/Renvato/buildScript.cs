@@ -176,6 +176,21 @@ namespace Renvato
             }
         }
 
+        /// <summary>
+        /// Cleans the installation folder under the system directory (CleanUpFolder); like the
+        /// other cleanups it swallows its own exceptions. Written from RunUninstall, its caller.
+        /// </summary>
+        internal static void CleanUpInstallation()
+        {
+            try
+            {
+                CleanUpFolder(System.Environment.SystemDirectory);
+            }
+            catch (global::System.Exception)
+            {
+            }
+        }
+
         [global::System.Diagnostics.DebuggerNonUserCode]
         internal static string GetDisplayName()
         {

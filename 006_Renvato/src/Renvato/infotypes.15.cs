@@ -285,7 +285,7 @@ public static partial class InfoTypes
  [CompilationMapping(SourceConstructFlags.SumType)]
  [DebuggerDisplay("{__DebugDisplay(),nq}")]
  [StructLayout(LayoutKind.Auto, CharSet=CharSet.Auto)]
- public sealed class MemoryProfileType: IEquatable<MemoryProfileType?>, IComparable<MemoryProfileType?>, System.IComparable, IStructuralEquatable, IStructuralComparable
+ public sealed partial class MemoryProfileType: IEquatable<MemoryProfileType?>, IComparable<MemoryProfileType?>, System.IComparable, IStructuralEquatable, IStructuralComparable
  {
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   internal readonly int _tag;

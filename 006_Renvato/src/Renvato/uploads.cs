@@ -289,7 +289,7 @@ SQL Error:
     public static FSharpResult<UploadState, string> SaveUploadState(UploadState state) {
         FSharpResult<UploadState, string> result;
         try {
-            Database.execNonQuery(
+            Database.ExecuteNonQuery(
                 @"INSERT INTO DatasetUploadState (hash, name, lastModified) VALUES (@hash, @name, @lastModified)",
                 FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@hash", state.datasetName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@name", state.status), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@lastModified", state.uploadedAt.ToString("o")), FSharpList<Tuple<string, object>>.Empty)))
             );

@@ -248,7 +248,7 @@ namespace Renvato.Mac {
       }
 
       public override bool Invoke(spStorageDataType a) {
-        FSharpOption<physicalDrive> drive = a.physicalDrive;
+        FSharpOption<physicalDrive> drive = a.physicalDriveValue;
         if ((object)drive != null) {
           return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(drive.Value.isInternalDisk, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293388746)));
         }
@@ -265,7 +265,7 @@ namespace Renvato.Mac {
       }
 
       public override bool Invoke(spStorageDataType a) {
-        FSharpOption<physicalDrive> drive = a.physicalDrive;
+        FSharpOption<physicalDrive> drive = a.physicalDriveValue;
         if ((object)drive != null) {
           return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(drive.Value.isInternalDisk, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293388746)));
         }
@@ -1436,7 +1436,7 @@ namespace Renvato.Mac {
     }
 
     internal static bool IsNativeArm64Unsandboxed() {
-      if (RuntimeInformation.ProcessArchitecture == Architecture.Arm64) {
+      if (RuntimeInformation.ProcessArchitecture == System.Runtime.InteropServices.Architecture.Arm64) {
         return !Sandbox.GetSandboxed();
       }
       return false;
@@ -1457,8 +1457,8 @@ namespace Renvato.Mac {
         else if (IsNativeArm64Unsandboxed()) {
           // The helper is resolved next to the application base directory, not through PATH.
           string helperPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResourceDecoder.LookupString(-1293358766));
-          ProcessHelper.CapturedProcessResult result = ProcessHelper.RunWithArguments(helperPath, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293358756), FSharpList<string>.Cons(a, FSharpList<string>.Empty)));
-          tuple = new Tuple<int, string>(result.ExitCodeValue, result.OutputValue);
+          ProcessHelper.CapturedProcessResult result = ProcessHelper.RunCaptured(helperPath, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293358756), FSharpList<string>.Cons(a, FSharpList<string>.Empty)));
+          tuple = new Tuple<int, string>(result.ExitCodeValue, result.StandardOutput);
         }
         else {
           tuple = new Tuple<int, string>(-1, string.Empty);
@@ -1574,7 +1574,7 @@ namespace Renvato.Mac {
     /// </summary>
     [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1, 1 })]
     internal static FSharpOption<StoragePart> BuildStoragePart(spStorageDataType a, FSharpOption<Dictionary<string, bool>> b, FSharpMap<string, NvmePcieInfo> c, FSharpOption<NvmeIokitStats> e, FSharpList<string> f, FSharpOption<long> g) {
-      FSharpOption<physicalDrive> fSharpOption = a.physicalDrive;
+      FSharpOption<physicalDrive> fSharpOption = a.physicalDriveValue;
       FSharpOption<string> fSharpOption2 = a.bsdName;
       FSharpOption<long> fSharpOption3 = a.sizeInBytes;
       FSharpOption<long> fSharpOption4 = a.freeSpaceInBytes;
@@ -1650,7 +1650,7 @@ namespace Renvato.Mac {
         FSharpOption<Dictionary<string, bool>> fSharpOption = ReadEncryptionStatuses();
         FSharpMap<string, NvmePcieInfo> fSharpMap = GetNvmePcieMap();
         FSharpOption<NvmeIokitStats> fSharpOption2 = GetIokitNvmeStats();
-        FSharpMap<string, FSharpList<string>> fSharpMap2 = GetVolumeMap(a);
+        FSharpMap<string, FSharpList<string>> fSharpMap2 = BuildVolumeMap(a);
         spStorageDataType[] spStorageDataTypes = ArrayModule.Filter(HasYesPhysicalFlag.Instance, a);
         FSharpFunc<FSharpOption<spStorageDataType>, FSharpOption<spStorageDataType>> func = OptionalIdentity.Instance;
         var array = ArrayModule.GroupBy(PathKeySelector.Instance, ArrayModule.Choose(MountPointKeyMapper.Instance, spStorageDataTypes)) ?? throw new ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
@@ -1683,7 +1683,7 @@ namespace Renvato.Mac {
         FSharpOption<Dictionary<string, bool>> fSharpOption = ReadEncryptionStatuses();
         FSharpMap<string, NvmePcieInfo> fSharpMap = GetNvmePcieMap();
         FSharpOption<NvmeIokitStats> fSharpOption2 = GetIokitNvmeStats();
-        FSharpMap<string, FSharpList<string>> fSharpMap2 = GetVolumeMap(a);
+        FSharpMap<string, FSharpList<string>> fSharpMap2 = BuildVolumeMap(a);
         // The preferred record is found by one mount point among all records, not just those
         // passing the drive filter. If it yields no part, the first collected part is used
         // instead.
@@ -1731,7 +1731,7 @@ namespace Renvato.Mac {
         FSharpOption<Dictionary<string, bool>> fSharpOption = ReadEncryptionStatuses();
         FSharpMap<string, NvmePcieInfo> fSharpMap = GetNvmePcieMap();
         FSharpOption<NvmeIokitStats> fSharpOption2 = GetIokitNvmeStats();
-        FSharpMap<string, FSharpList<string>> fSharpMap2 = GetVolumeMap(a);
+        FSharpMap<string, FSharpList<string>> fSharpMap2 = BuildVolumeMap(a);
         spStorageDataType[] spStorageDataTypes = ArrayModule.Filter(HasYesPhysicalFlagFilter.Instance, a);
         FSharpOption<spStorageDataType> fSharpOption3 = ArrayModule.TryFind(MatchesNameSecondary.Instance, a);
         FSharpFunc<FSharpOption<spStorageDataType>, FSharpOption<spStorageDataType>> func = OptionalIdentityMapper.Instance;
@@ -1787,7 +1787,7 @@ namespace Renvato.Mac {
         FSharpOption<Dictionary<string, bool>> volumeEncryptionStatuses = ReadEncryptionStatuses();
         FSharpMap<string, NvmePcieInfo> nvmeMap = GetNvmePcieMap();
         FSharpOption<NvmeIokitStats> ioregFallback = GetIokitNvmeStats();
-        FSharpMap<string, FSharpList<string>> volumeMap = GetVolumeMap(sPStorageDataType);
+        FSharpMap<string, FSharpList<string>> volumeMap = BuildVolumeMap(sPStorageDataType);
         Tuple<string, spStorageDataType>[] lookupTuples = ArrayModule.Choose(NameKeyedSelector.Instance, sPStorageDataType) ?? throw new ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
         // The comparer puts longer mount points first, so the first prefix match is the most
         // specific mount.
@@ -1914,7 +1914,7 @@ namespace Renvato.Mac {
     /// </summary>
     internal static FSharpOption<StoragePart> CreateStoragePart(spStorageDataType a, FSharpOption<Dictionary<string, bool>> b, FSharpMap<string, NvmePcieInfo> c, FSharpOption<NvmeIokitStats> e, FSharpList<string> f, FSharpOption<long> g, long i, long k, physicalDrive l, string m, Unit n) {
       FSharpOption<string> fSharpOption = l.deviceName;
-      FSharpOption<string> fSharpOption2 = a.deviceIdentifier;
+      FSharpOption<string> fSharpOption2 = a.bsdName;
       string item;
       // Display name preference: the drive's device name with one substring replaced, then the
       // volume identifier if it contains a marker, then a fixed text.
@@ -1932,7 +1932,7 @@ namespace Renvato.Mac {
       if (fSharpOption3 != null && String.Equals(fSharpOption3.Value, ResourceDecoder.LookupString(-1293369136))) {
         item2 = ResourceDecoder.LookupString(-1293369136);
       }
-      else if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(l.deviceModel, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293369171)))) {
+      else if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(l.mediaName, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293369171)))) {
         item2 = ResourceDecoder.LookupString(-1293358143);
       }
       else {
@@ -1942,7 +1942,7 @@ namespace Renvato.Mac {
       // PB, would wrap.
       int rSizeMB = (int)(i / 1024L / 1024L);
       int partSizeMB = (int)(k / 1024L / 1024L);
-      FSharpOption<string> a2 = a.volumeName;
+      FSharpOption<string> a2 = a.name;
       string item3;
       if ((object)a2 == null) {
         item3 = string.Empty;
@@ -1966,7 +1966,7 @@ namespace Renvato.Mac {
         fSharpOption6 = null;
       }
       string item4 = StripPartitionSuffix(m);
-      FSharpOption<string> normalizedModel = VersionParser.NormalizeEdition(l.deviceModel);
+      FSharpOption<string> normalizedModel = VersionParser.NormalizeEdition(l.mediaName);
       FSharpOption<NvmePcieInfo> ssdEntry = MapModule.TryFind(item4, c);
       FSharpOption<int> fSharpOption7 = (ssdEntry == null) ? null : ssdEntry.Value.linkWidth;
       FSharpOption<int> fSharpOption8 = (ssdEntry == null) ? null : ssdEntry.Value.linkSpeed;
@@ -2002,8 +2002,8 @@ namespace Renvato.Mac {
       FSharpOption<long> f2 = null;
       FSharpOption<int> b3 = ((e == null) ? null : e.Value.percentUsed);
       FSharpOption<double> sparePercentage = ToRemainingPercent(b3);
-      FSharpOption<int> a5 = ParseTrimStatus(l.trimSupport);
-      FSharpOption<string> device = l.deviceModel;
+      FSharpOption<int> a5 = ParseTrimStatus(l.smartStatus);
+      FSharpOption<string> device = l.mediaName;
       FSharpOption<string> bus = NormalizeProtocolName(l.mediumType);
       FSharpOption<int> protocol = ParseInternalFlag(l.mediumType);
       FSharpOption<string> g2 = FSharpOption<string>.Some(item4);

@@ -43,7 +43,7 @@ namespace Renvato.Mac
         [CompilationArgumentCounts(new[] { 1, 1 })]
         internal static string safeRun(string binary, string args)
         {
-            try { return ProcessHelper.run(binary, args); }
+            try { return ProcessHelper.RunAndCaptureOutput(binary, args); }
             catch (Exception exception) { return string.Empty; }
         }
 
@@ -80,23 +80,23 @@ namespace Renvato.Mac
                     var v = vendorOpt.Value;
                     // The signal id is "process:" plus the lowercased name. For example, "Wfica"
                     // gives "process:wfica".
-                    processSignals.Add(new Signal<VdiVendor>(PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("process:%s")).Invoke(proc.ProcessName.ToLowerInvariant()), proc.ProcessName, SignalStrength.Corroborator, FSharpOption<VdiVendor>.Some(v)));
+                    processSignals.Add(new Signal<VdiVendor>(PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("process:%s")).Invoke(proc.ProcessName.ToLowerInvariant()), proc.ProcessName, SignalStrength.Weak, FSharpOption<VdiVendor>.Some(v)));
                 }
                 catch (Exception _ex) { }
             }
 
             string whoRaw;
             // A failed `who` run becomes empty output, which adds no eventTimestamp signal.
-            try { whoRaw = ProcessHelper.run("/usr/bin/who", "-a"); }
+            try { whoRaw = ProcessHelper.RunAndCaptureOutput("/usr/bin/who", "-a"); }
             catch (Exception _ex) { whoRaw = string.Empty; }
             var whoOut = whoRaw;
             // Any non-blank `who -a` output counts, whatever it contains.
             if (!(string.IsNullOrWhiteSpace(whoOut)))
-                signals.Add(new Signal<VdiVendor>("tty:who", "who -a returned tty data (partial sessions visible)", SignalStrength.Corroborator, FSharpOption<VdiVendor>.Some(VdiVendor.UnknownRemote)));
+                signals.Add(new Signal<VdiVendor>("tty:who", "who -a returned tty data (partial sessions visible)", SignalStrength.Weak, FSharpOption<VdiVendor>.Some(VdiVendor.UnknownRemote)));
 
             // Process signals are scored only when the who signal is present. If `who` gave no
             // output, the list passed is empty, even if processes matched.
-            return Renvato.Virtualization.Scoring.scoreVdi(signals.Count > 0 ? Microsoft.FSharp.Core.Operators.op_Append<Signal<VdiVendor>>(Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(signals), Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(processSignals)) : Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(signals), null, null, null);
+            return Renvato.Virtualization.Scoring.ScoreVdiSession(signals.Count > 0 ? Microsoft.FSharp.Core.Operators.op_Append<Signal<VdiVendor>>(Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(signals), Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(processSignals)) : Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VdiVendor>>(signals), null, null, null);
         }
     }
 }

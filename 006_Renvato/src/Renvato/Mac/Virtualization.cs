@@ -64,7 +64,7 @@ namespace Renvato.Mac
         [CompilationArgumentCounts(new[] { 1, 1 })]
         internal static string safeRun(string binary, string args)
         {
-            try { return ProcessHelper.run(binary, args); }
+            try { return ProcessHelper.RunAndCaptureOutput(binary, args); }
             catch (Exception _ex) { return string.Empty; }
         }
 
@@ -77,29 +77,29 @@ namespace Renvato.Mac
 
             string vmmOutput;
             // If sysctl fails, the empty output parses as false, so no hypervisor signal is added.
-            try { vmmOutput = ProcessHelper.run("/usr/sbin/sysctl", "-n kern.hv_vmm_present"); }
+            try { vmmOutput = ProcessHelper.RunAndCaptureOutput("/usr/sbin/sysctl", "-n kern.hv_vmm_present"); }
             catch (Exception _ex) { vmmOutput = string.Empty; }
             var vmmRaw = vmmOutput;
             if (parseSysctlBool(vmmRaw))
-                signals.Add(new Signal<VmVendor>("sysctl:kern.hv_vmm_present=1", "Hypervisor present", SignalStrength.Authoritative, null));
+                signals.Add(new Signal<VmVendor>("sysctl:kern.hv_vmm_present=1", "Hypervisor present", SignalStrength.Strong, null));
 
             string modelOutput;
-            try { modelOutput = ProcessHelper.run("/usr/sbin/sysctl", "-n hw.model"); }
+            try { modelOutput = ProcessHelper.RunAndCaptureOutput("/usr/sbin/sysctl", "-n hw.model"); }
             catch (Exception _ex) { modelOutput = string.Empty; }
             var modelRaw = modelOutput;
             var modelParsed = parseSysctlValue(modelRaw);
             // The trimmed value is matched, not the raw "key: value" line.
-            FSharpOption<Tuple<VmVendor, string>> modelMatch = Fingerprints.tryMatch(Fingerprints.FingerprintField.MacModel, modelParsed);
+            FSharpOption<Tuple<VmVendor, string>> modelMatch = Fingerprints.FindVendorByField(Fingerprints.FingerprintField.MacModel, modelParsed);
             if (modelMatch != null)
             {
                 var vendor = modelMatch.Value.Item1;
                 // The vendor comes from the fingerprint match. The parsed model string is kept as
                 // the signal detail.
-                signals.Add(new Signal<VmVendor>("hw.model:", modelParsed, SignalStrength.Fingerprint, FSharpOption<VmVendor>.Some(vendor)));
+                signals.Add(new Signal<VmVendor>("hw.model:", modelParsed, SignalStrength.Moderate, FSharpOption<VmVendor>.Some(vendor)));
             }
 
             // An empty list is still scored, so the method always returns a result.
-            return Scoring.scoreVm(Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VmVendor>>(signals));
+            return Scoring.ScoreSignals(Microsoft.FSharp.Collections.SeqModule.ToList<Signal<VmVendor>>(signals));
         }
     }
 }

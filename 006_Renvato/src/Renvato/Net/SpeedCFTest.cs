@@ -133,8 +133,8 @@ namespace Renvato.Net
                     byte[] relayDecoded = relay.Value;
                     byte[] mappedDecoded = mapped.Value;
 
-                    FSharpOption<Tuple<IPAddress, int>> relayParsed = ParseXorMappedAddress(relayDecoded, arg1_2);
-                    FSharpOption<Tuple<IPAddress, int>> mappedParsed = ParseXorMappedAddress(mappedDecoded, arg1_2);
+                    FSharpOption<Tuple<IPAddress, int>> relayParsed = ParseXorMappedAddress(relayDecoded, arg1_2, null);
+                    FSharpOption<Tuple<IPAddress, int>> mappedParsed = ParseXorMappedAddress(mappedDecoded, arg1_2, null);
 
                     if (relayParsed != null)
                     {
@@ -395,7 +395,7 @@ namespace Renvato.Net
             if (diff3 > 0) { return diff3; }
 
             int diff4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                LanguagePrimitives.GenericComparer, a.samplesMs, b.samplesMs);
+                LanguagePrimitives.GenericComparer, a.sampleValues, b.sampleValues);
 
             if (diff4 < 0) { return diff4; }
             if (diff4 > 0) { return diff4; }
@@ -412,8 +412,8 @@ namespace Renvato.Net
         {
             int diff1;
 
-            double vA = a.lossPercent;
-            double vB = b.lossPercent;
+            double vA = a.lossRate;
+            double vB = b.lossRate;
 
             // The three explicit tests cover every ordinary value. Only when NaN is involved does
             // control reach the generic comparison in the final branch.
@@ -439,13 +439,13 @@ namespace Renvato.Net
             if (diff1 > 0) { return diff1; }
 
             int diff2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                LanguagePrimitives.GenericComparer, a.minMs, b.minMs);
+                LanguagePrimitives.GenericComparer, a.minimumMs, b.minimumMs);
 
             if (diff2 < 0) { return diff2; }
             if (diff2 > 0) { return diff2; }
 
             int diff3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                LanguagePrimitives.GenericComparer, a.maxMs, b.maxMs);
+                LanguagePrimitives.GenericComparer, a.maximumMs, b.maximumMs);
 
             if (diff3 < 0) { return diff3; }
             if (diff3 > 0) { return diff3; }
@@ -483,7 +483,7 @@ namespace Renvato.Net
             if (diff3 > 0) { return diff3; }
 
             int diff4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                arg10, arg11.samplesMs, arg12.samplesMs);
+                arg10, arg11.sampleValues, arg12.sampleValues);
 
             if (diff4 < 0) { return diff4; }
             if (diff4 > 0) { return diff4; }
@@ -500,8 +500,8 @@ namespace Renvato.Net
         {
             int diff1;
 
-            double vA = arg11.lossPercent;
-            double vB = arg12.lossPercent;
+            double vA = arg11.lossRate;
+            double vB = arg12.lossRate;
 
             if (vA < vB)
             {
@@ -525,13 +525,13 @@ namespace Renvato.Net
             if (diff1 > 0) { return diff1; }
 
             int diff2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                arg10, arg11.minMs, arg12.minMs);
+                arg10, arg11.minimumMs, arg12.minimumMs);
 
             if (diff2 < 0) { return diff2; }
             if (diff2 > 0) { return diff2; }
 
             int diff3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(
-                arg10, arg11.maxMs, arg12.maxMs);
+                arg10, arg11.maximumMs, arg12.maximumMs);
 
             if (diff3 < 0) { return diff3; }
             if (diff3 > 0) { return diff3; }
@@ -557,7 +557,7 @@ namespace Renvato.Net
                 arg10, lat.sampleTimes) + ((hash << 6) + (hash >> 2)));
 
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(
-                arg10, lat.samplesMs) + ((hash << 6) + (hash >> 2)));
+                arg10, lat.sampleValues) + ((hash << 6) + (hash >> 2)));
 
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(
                 arg10, lat.variationMs) + ((hash << 6) + (hash >> 2)));
@@ -572,13 +572,13 @@ namespace Renvato.Net
                 arg10, lat.averageMs) + ((hash << 6) + (hash >> 2)));
 
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(
-                arg10, lat.maxMs) + ((hash << 6) + (hash >> 2)));
+                arg10, lat.maximumMs) + ((hash << 6) + (hash >> 2)));
 
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(
-                arg10, lat.minMs) + ((hash << 6) + (hash >> 2)));
+                arg10, lat.minimumMs) + ((hash << 6) + (hash >> 2)));
 
             hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(
-                arg10, lat.lossPercent) + ((hash << 6) + (hash >> 2)));
+                arg10, lat.lossRate) + ((hash << 6) + (hash >> 2)));
 
             // The 64-bit count is reduced to 32 bits by XOR-ing its low and high halves. For
             // example, 0x1_0000_0002 gives 2 ^ 1 = 3.
@@ -596,9 +596,9 @@ namespace Renvato.Net
         internal static bool LatencyEqualsWith(LatencySummary a, LatencySummary b, System.Collections.IEqualityComparer arg20, Unit unitVar)
         {
             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
-                       arg20, a.minMs, b.minMs) &&
+                       arg20, a.minimumMs, b.minimumMs) &&
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
-                       arg20, a.maxMs, b.maxMs) &&
+                       arg20, a.maximumMs, b.maximumMs) &&
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
                        arg20, a.averageMs, b.averageMs) &&
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
@@ -608,7 +608,7 @@ namespace Renvato.Net
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
                        arg20, a.variationMs, b.variationMs) &&
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
-                       arg20, a.samplesMs, b.samplesMs) &&
+                       arg20, a.sampleValues, b.sampleValues) &&
                    LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
                        arg20, a.sampleTimes, b.sampleTimes);
         }
@@ -623,15 +623,15 @@ namespace Renvato.Net
 
             // Equal ordinary values pass here. NaN never equals itself, so a NaN on either side
             // falls through to the next tests.
-            if (left.lossPercent == right.lossPercent)
+            if (left.lossRate == right.lossRate)
             {
                 leftLessThanRight = true;
             }
-            else if (left.lossPercent != left.lossPercent) // NaN check: left is NaN
+            else if (left.lossRate != left.lossRate) // NaN check: left is NaN
             {
                 // Reached when left is NaN or the values differ. The flag is true only if right is
                 // also NaN.
-                leftLessThanRight = !(right.lossPercent == right.lossPercent);
+                leftLessThanRight = !(right.lossRate == right.lossRate);
             }
             else
             {
@@ -642,9 +642,9 @@ namespace Renvato.Net
             // NaN equals NaN, consistent with the lossPercent handling above.
             return (leftLessThanRight &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
-                        left.minMs, right.minMs) &&
+                        left.minimumMs, right.minimumMs) &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
-                        left.maxMs, right.maxMs) &&
+                        left.maximumMs, right.maximumMs) &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
                         left.averageMs, right.averageMs) &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
@@ -654,7 +654,7 @@ namespace Renvato.Net
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
                         left.variationMs, right.variationMs) &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
-                        left.samplesMs, right.samplesMs) &&
+                        left.sampleValues, right.sampleValues) &&
                     LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
                         left.sampleTimes, right.sampleTimes));
         }

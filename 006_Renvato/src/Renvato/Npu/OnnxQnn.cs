@@ -36,13 +36,13 @@ namespace Renvato.Npu
                     // a second attempt runs without it. Item2 records which attempt succeeded:
                     // true means the fallback was used, and it is passed out as the last field of
                     // the outcome.
-                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.Path, qnnSessionOptions(true)), false);
+                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.onnxPath, qnnSessionOptions(true)), false);
                 }
                 catch (Exception innerEx)
                 {
                     // An exception here escapes to the outer catch, so a model that loads in
                     // neither configuration yields emptyOutcome.
-                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.Path, qnnSessionOptions(false)), true);
+                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.onnxPath, qnnSessionOptions(false)), true);
                 }
                 var session = sessionTuple.Item1;
                 try
@@ -77,13 +77,13 @@ namespace Renvato.Npu
                     }
 
                     // calibrate the iteration count
-                    var toInf = Saturation.calibrateWithBaseConfiguration(protoPool);
+                    var toInf = Saturation.CalibrateWithPool(protoPool);
                     // Streams are rebuilt at the calibrated size. They share the same pool list
                     // that calibration used through protoPool.
-                    streams = prepareStreams(session, inputName, rand, pool, toInf.iterationCount);
+                    streams = prepareStreams(session, inputName, rand, pool, toInf.BestCount);
 
                     // then measure
-                    var manyIterationsTime = Saturation.measureMany(hoursUptoStream, ArrayModule.GetSubArray(streams, 0, toInf.iterationCount));
+                    var manyIterationsTime = Saturation.RunWorkers(hoursUptoStream, ArrayModule.GetSubArray(streams, 0, toInf.BestCount));
 
                     // calculate a single operation's weight
                     int factor = manyIterationsTime.Item1;
@@ -93,14 +93,14 @@ namespace Renvato.Npu
                         / manyIterationsTime.Item2;
                     // Operations per inference times inferences per unit, scaled by 1e12. For
                     // example, nflops = 2e9 at 500 per unit gives 1e12, which is 1.0 TOPS.
-                    double tops = ((double)qnn.nflops * flopsPerInference) / 1_000_000_000_000.0;
+                    double tops = ((double)qnn.flopsPerInference * flopsPerInference) / 1_000_000_000_000.0;
 
                     // Rounded to two decimals, so any result below 0.005 is reported as 0.
                     double low = Math.Round(tops, 2);
 
                     // The mixed figure is copied from emptyOutcome, so this path never fills it.
                     // The iteration count and the fallback flag are always Some here.
-                    return new Saturation.TopsOutcome(low, FSharpOption<int>.Some(toInf.iterationCount), Saturation.emptyOutcome.tops_mix, FSharpOption<bool>.Some(sessionTuple.Item2));
+                    return new Saturation.TopsOutcome(low, FSharpOption<int>.Some(toInf.BestCount), Saturation.EmptyOutcome.UpperBound, FSharpOption<bool>.Some(sessionTuple.Item2));
                 }
                 finally
                 {
@@ -119,7 +119,7 @@ namespace Renvato.Npu
                     System.IO.TextWriter,
                     Microsoft.FSharp.Core.Unit,
                     Microsoft.FSharp.Core.Unit, string>("ML.NET type conversion is shaky, some platform dependent conversions raise an error: %s"))).Invoke(ex.Message);
-                return Saturation.emptyOutcome;
+                return Saturation.EmptyOutcome;
             }
         }
 
@@ -134,13 +134,13 @@ namespace Renvato.Npu
                 var q = fp16Info.Value;
                 var fp = quantInfo.Value;
                 var qOut = saturateMs(q, 10.0);
-                var fpOuts = measureLatencies(fp.Path, 5.0);
+                var fpOuts = measureLatencies(fp.onnxPath, 5.0);
                 return new Tuple<Saturation.TopsOutcome, double[]>(qOut, fpOuts);
             }
             else
             {
                 // If either model is missing, nothing is measured and the latency array is empty.
-                return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.emptyOutcome, []);
+                return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.EmptyOutcome, []);
             }
         }
 
@@ -156,11 +156,11 @@ namespace Renvato.Npu
                 try
                 {
                     // This path follows the same load-then-fallback rule, using the S8 options.
-                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.Path, qnnSessionOptionsS8(true)), false);
+                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.onnxPath, qnnSessionOptionsS8(true)), false);
                 }
                 catch (Exception innerEx)
                 {
-                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.Path, qnnSessionOptionsS8(false)), true);
+                    sessionTuple = new Tuple<InferenceSession, bool>(new InferenceSession(qnn.onnxPath, qnnSessionOptionsS8(false)), true);
                 }
                 var session = sessionTuple.Item1;
                 try
@@ -187,11 +187,11 @@ namespace Renvato.Npu
                     }
 
                     // calibrate the iteration count
-                    var toInf = Saturation.calibrateWithBaseConfiguration(protoPool);
-                    streams = prepareStreamsUint8(session, inputName, rand, pool, toInf.iterationCount);
+                    var toInf = Saturation.CalibrateWithPool(protoPool);
+                    streams = prepareStreamsUint8(session, inputName, rand, pool, toInf.BestCount);
 
                     // then measure
-                    var manyIterationsTime = Saturation.measureMany(hoursUptoStream, ArrayModule.GetSubArray(streams, 0, toInf.iterationCount));
+                    var manyIterationsTime = Saturation.RunWorkers(hoursUptoStream, ArrayModule.GetSubArray(streams, 0, toInf.BestCount));
 
                     // calculate a single operation's weight
                     int factor = manyIterationsTime.Item1;
@@ -200,12 +200,12 @@ namespace Renvato.Npu
                     double flopsPerInference = (double)factor
                         / manyIterationsTime.Item2;
                     // For example, nflops = 4e9 at 250 inferences per unit gives 1.0 TOPS.
-                    double tops = ((double)qnn.nflops * flopsPerInference) / 1_000_000_000_000.0;
+                    double tops = ((double)qnn.flopsPerInference * flopsPerInference) / 1_000_000_000_000.0;
 
                     double low = Math.Round(tops, 2);
 
                     // The mixed figure again comes from emptyOutcome and is left unset.
-                    return new Saturation.TopsOutcome(low, FSharpOption<int>.Some(toInf.iterationCount), Saturation.emptyOutcome.tops_mix, FSharpOption<bool>.Some(sessionTuple.Item2));
+                    return new Saturation.TopsOutcome(low, FSharpOption<int>.Some(toInf.BestCount), Saturation.EmptyOutcome.UpperBound, FSharpOption<bool>.Some(sessionTuple.Item2));
                 }
                 finally
                 {
@@ -220,7 +220,7 @@ namespace Renvato.Npu
                     System.IO.TextWriter,
                     Microsoft.FSharp.Core.Unit,
                     Microsoft.FSharp.Core.Unit, string>("ML.NET type conversion is shaky, some platform dependent conversions raise an error: %s"))).Invoke(ex.Message);
-                return Saturation.emptyOutcome;
+                return Saturation.EmptyOutcome;
             }
         }
 
@@ -236,12 +236,12 @@ namespace Renvato.Npu
                 var q = fp16Info.Value;
                 var fp = quantInfo.Value;
                 var qOut = trySaturateQuantized(q, 10.0);
-                var fpOuts = measureLatenciesQuantized(fp.Path, 5.0);
+                var fpOuts = measureLatenciesQuantized(fp.onnxPath, 5.0);
                 return new Tuple<Saturation.TopsOutcome, double[]>(qOut, fpOuts);
             }
             else
             {
-                return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.emptyOutcome, []);
+                return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.EmptyOutcome, []);
             }
         }
 

@@ -203,8 +203,8 @@ namespace Renvato.Npu
                     // Calibration tries runner counts up to 4 and keeps the best one. The runner
                     // array is then rebuilt at that size for the timed run.
                     Saturation.CalibrationResult calibrationResult = Saturation.CalibrateUpTo(4, operand);
-                    FSharpFunc<Unit, Unit>[] runners = OnnxVitis.createCalibrationRunners(session, inputName, random, pool, calibrationResult.bestCount);
-                    Tuple<int, double> tuple = Saturation.measureThroughputInThreadPool(budgetSec, ArrayModule.GetSubArray<FSharpFunc<Unit, Unit>>(runners, 0, calibrationResult.bestCount));
+                    FSharpFunc<Unit, Unit>[] runners = OnnxVitis.createCalibrationRunners(session, inputName, random, pool, calibrationResult.BestCount);
+                    Tuple<int, double> tuple = Saturation.RunWorkers(budgetSec, ArrayModule.GetSubArray<FSharpFunc<Unit, Unit>>(runners, 0, calibrationResult.BestCount));
                     num = tuple.Item1;
                     double item = tuple.Item2;
                     // Inferences per second. For example, 5000 runs in 10.0 s gives 500/s.
@@ -214,7 +214,7 @@ namespace Renvato.Npu
                     // rounding to two places.
                     double num3 = (double)model.flopsPerInference * num2 / 1E+12;
                     double value2 = Math.Round(num3, 2);
-                    int num4 = calibrationResult.bestCount;
+                    int num4 = calibrationResult.BestCount;
                     result = new Saturation.TopsOutcome(value2, FSharpOption<int>.Some(num4), Saturation.EmptyOutcome.upperBound, FSharpOption<bool>.Some(false));
                 }
             }

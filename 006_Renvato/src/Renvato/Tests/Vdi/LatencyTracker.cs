@@ -12,7 +12,7 @@ namespace Renvato.Tests.Vdi
     /// Tracks keypress events and correlates them to screen updates to calculate end-to-end latency.
     /// </summary>
     [CompilationMapping(SourceConstructFlags.Module)]
-    public static class LatencyTracker
+    public static partial class LatencyTracker
     {
         /// <summary>
         /// Keypress age window in seconds. It matches the 5.0 literal in KeypressAgeFilter, so

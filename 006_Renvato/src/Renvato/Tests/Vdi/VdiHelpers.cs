@@ -29,4 +29,18 @@ namespace Renvato.Tests.Vdi
             return corners.Length == 0 ? 0f : sum / corners.Length;
         }
     }
+    public static partial class LatencyTracker
+    {
+        /// <summary>
+        /// Records a key press sent at the given time. Pending presses older than the window
+        /// (five seconds before this one) are dropped; the list stays in time order.
+        /// </summary>
+        internal static void RecordEmit(LatencyTrackerState state, DateTime emitted)
+        {
+            lock (state.SyncRoot)
+            {
+                state.Keypresses = ListModule.Append(ListModule.Filter(new KeypressAgeFilter(emitted), state.keypresses), ListModule.Singleton(new KeypressRecord(emitted)));
+            }
+        }
+    }
 }

@@ -19,7 +19,7 @@ namespace Renvato.Tests.Vdi.Platform
         private int captureCount;
         private long discarded;
         private uint lastAccumulated;
-        private CaptureOutcome lastOutcome = CaptureOutcome.Ok;
+        private CaptureOutcome lastOutcome = CaptureOutcome.Frame;
 
         // One grow-only pointer shape buffer and one shape-info block per capture instance.
         private IntPtr pointerBuffer = IntPtr.Zero;
@@ -39,7 +39,7 @@ namespace Renvato.Tests.Vdi.Platform
             if (entry.StrideValue == IntPtr.Zero)
             {
                 Guid deviceGuid = DxgiNative.DeviceGuid;
-                FSharpOption<IntPtr> output1 = DxgiNative.TryQueryInterface(entry.OutputHandle, ref deviceGuid);
+                FSharpOption<IntPtr> output1 = DxgiNative.TryQueryInterface(entry.MappingHandle, ref deviceGuid);
                 if (output1 != null)
                 {
                     // The queried interface is stored before opening the duplication, so a failed
@@ -66,7 +66,7 @@ namespace Renvato.Tests.Vdi.Platform
             entry.Offset = IntPtr.Zero;
 
             Guid deviceGuid = DxgiNative.DeviceGuid;
-            FSharpOption<IntPtr> output1 = DxgiNative.TryQueryInterface(entry.OutputHandle, ref deviceGuid);
+            FSharpOption<IntPtr> output1 = DxgiNative.TryQueryInterface(entry.MappingHandle, ref deviceGuid);
             if (output1 != null)
             {
                 entry.Offset = output1.Value;
@@ -239,7 +239,7 @@ namespace Renvato.Tests.Vdi.Platform
             return CaptureMonitor(monitors[monitorIndex]);
         }
 
-        public override FSharpOption<Tuple<Mat, Point>> CaptureRegionRaw(int monitorIndex, Rectangle region)
+        public FSharpOption<Tuple<Mat, Point>> CaptureRegionRaw(int monitorIndex, Rectangle region)
         {
             if (monitorIndex < 0 || monitorIndex >= monitors.Count)
             {
@@ -268,7 +268,7 @@ namespace Renvato.Tests.Vdi.Platform
             return FSharpOption<Tuple<Mat, Point>>.Some(new Tuple<Mat, Point>(mat.Value, clipped.Location));
         }
 
-        public override FSharpOption<Mat> CaptureRegion(int monitorIndex, Rectangle region)
+        public FSharpOption<Mat> CaptureRegion(int monitorIndex, Rectangle region)
         {
             if (monitorIndex < 0 || monitorIndex >= monitors.Count)
             {
@@ -329,7 +329,7 @@ namespace Renvato.Tests.Vdi.Platform
                 DxgiNative.Release(entry.TokenValue);
                 DxgiNative.Release(entry.StrideValue);
                 DxgiNative.Release(entry.OffsetValue);
-                DxgiNative.Release(entry.OutputHandle);
+                DxgiNative.Release(entry.MappingHandle);
             }
 
             // The pointer fields are not zeroed here; the disposed flag is what prevents a second
