@@ -4,6 +4,7 @@ namespace Renvato
     using System.Globalization;
     using System.Linq;
     using Argu;
+    using Microsoft.FSharp.Control;
     using Microsoft.FSharp.Core;
 
     // The run step of `renvato boot-times`, written from its caller ExecuteCommand and the

@@ -2018,7 +2018,7 @@ namespace Renvato {
       internal static readonly EventTimestampProbe Instance = new EventTimestampProbe();
 
       public override FSharpOption<DateTime> Invoke(Unit unit) {
-        FSharpOption<EventTimestamp> timestamp = EventTimestampData.aaar(ResourceDecoder.LookupString(-1293165075));
+        FSharpOption<EventTimestamp> timestamp = EventTimestampData.TryFind(ResourceDecoder.LookupString(-1293165075));
         if (timestamp != null) {
           return timestamp.Value.lastSeen;
         } else {

@@ -641,7 +641,7 @@ namespace Renvato
       internal static readonly EventTimestampLookup Instance = new EventTimestampLookup();
 
       public override FSharpOption<EventTimestamp> Invoke(string name) =>
-        EventTimestampData.readLastTimestamp(name);
+        EventTimestampData.TryFind(name);
     }
 
     [global::System.Serializable]

@@ -228,7 +228,7 @@ namespace Renvato
       /// they are; the value order here must match the column order of the CSV header string.
       /// </summary>
       public override string Invoke(InstalledDriver driver)
-      { return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string>(ResourceDecoder.LookupString(-1293386415), new object[]{DriversCommand.EscapeCsvField(driver.rawName), DriversCommand.EscapeCsvField(driver.rawDisplayName), DriversCommand.EscapeCsvField(driver.rawServiceType), DriversCommand.EscapeCsvField(driver.rawFileVersion), DriversCommand.EscapeCsvField(driver.rawPathName), driver.rawStartType, driver.rawErrorControl, DriversCommand.EscapeCsvField(driver.rawFileCompany), driver.rawStatus, driver.rawFileSize, driver.rawFileModified, DriversCommand.EscapeCsvField(driver.rawFileProductName), DriversCommand.EscapeCsvField(driver.rawFileDescription), DriversCommand.EscapeCsvField(driver.rawFileCopyright), driver.rawIsFileMissing}, null)); }
+      { return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string>(ResourceDecoder.LookupString(-1293386415), new object[]{DriversCommand.EscapeCsvField(driver.name), DriversCommand.EscapeCsvField(driver.displayName), DriversCommand.EscapeCsvField(driver.version), DriversCommand.EscapeCsvField(driver.companyName), DriversCommand.EscapeCsvField(driver.imagePath), driver.startType, driver.serviceType, DriversCommand.EscapeCsvField(driver.group), driver.status, driver.fileSize, driver.memorySizeKB, DriversCommand.EscapeCsvField(driver.modifiedTime), DriversCommand.EscapeCsvField(driver.fileDescription), DriversCommand.EscapeCsvField(driver.productName), driver.isFileMissing}, null)); }
     }
 
     [Serializable]
@@ -247,7 +247,7 @@ namespace Renvato
         // Status and start type are shown by name, with unknown codes falling back to the
         // invariant number; each cell is truncated before padding so it never exceeds its column
         // width.
-        string[] strArray = ArrayModule.MapIndexed<string, string>(new DriversCommand.ColumnPadder(this.colWidths), new string[]{DriversCommand.TruncateWithEllipsis(driver.rawName, this.colWidths[0]), DriversCommand.TruncateWithEllipsis(driver.rawDisplayName, this.colWidths[1]), DriversCommand.TruncateWithEllipsis(driver.rawServiceType, this.colWidths[2]), DriversCommand.TruncateWithEllipsis(driver.rawFileVersion, this.colWidths[3]), DriversCommand.TruncateWithEllipsis(DriversCommand.GetDriverStateName(driver.rawStatus), this.colWidths[4]), DriversCommand.TruncateWithEllipsis(DriversCommand.GetStartTypeName(driver.rawStartType), this.colWidths[5]), DriversCommand.TruncateWithEllipsis(driver.rawPathName, this.colWidths[6])});
+        string[] strArray = ArrayModule.MapIndexed<string, string>(new DriversCommand.ColumnPadder(this.colWidths), new string[]{DriversCommand.TruncateWithEllipsis(driver.name, this.colWidths[0]), DriversCommand.TruncateWithEllipsis(driver.displayName, this.colWidths[1]), DriversCommand.TruncateWithEllipsis(driver.version, this.colWidths[2]), DriversCommand.TruncateWithEllipsis(driver.companyName, this.colWidths[3]), DriversCommand.TruncateWithEllipsis(DriversCommand.GetDriverStateName(driver.status), this.colWidths[4]), DriversCommand.TruncateWithEllipsis(DriversCommand.GetStartTypeName(driver.startType), this.colWidths[5]), DriversCommand.TruncateWithEllipsis(driver.imagePath, this.colWidths[6])});
         Item = StringModule.Concat(ResourceDecoder.LookupString(-1293386424), strArray);
         return PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>(ResourceDecoder.LookupString(-1293386570))).Invoke(Item);
       }
@@ -277,7 +277,7 @@ namespace Renvato
       internal static readonly DriverNameClearer Instance = new DriverNameClearer();
 
       public override InstalledDriver Invoke(InstalledDriver driver)
-      { return new InstalledDriver(string.Empty, driver.rawName, driver.rawDisplayName, driver.rawServiceType, driver.rawFileVersion, driver.rawPathName, driver.rawStartType, driver.rawErrorControl, driver.rawFileCompany, driver.rawStatus, driver.rawFileSize, driver.rawFileModified, driver.rawFileProductName, driver.rawFileDescription, driver.rawFileCopyright, driver.rawIsFileMissing, driver.rawDriverProvider, driver.rawDriverVersion, driver.rawDriverDate, driver.rawDriverInfName, driver.rawDriverSignatureType, driver.rawDriverHardwareId, driver.rawDriverDeviceInstanceId); }
+      { return new InstalledDriver(string.Empty, driver.name, driver.displayName, driver.version, driver.companyName, driver.imagePath, driver.startType, driver.serviceType, driver.group, driver.status, driver.fileSize, driver.memorySizeKB, driver.modifiedTime, driver.fileDescription, driver.productName, driver.isFileMissing, driver.driverDate, driver.driverInfFile, driver.driverSigner, driver.driverIsSigned, driver.driverSignatureType, driver.driverHardwareId, driver.driverDeviceInstanceId); }
     }
 
     [Serializable]

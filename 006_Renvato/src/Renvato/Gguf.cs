@@ -294,28 +294,28 @@ namespace Renvato
         public sealed class GgufInfo : IEquatable<GgufInfo>, IStructuralEquatable, IComparable<GgufInfo>, IComparable, IStructuralComparable
         {
             internal string name;
-            internal long offset;
-            internal string category;
-            internal string label;
-            internal int dimensions;
-            internal long size;
+            internal long parameterCount;
+            internal string quant;
+            internal string architecture;
+            internal int shardCount;
+            internal long tensorCount;
 
-            public GgufInfo(string name, long offset, string category, string label, int dimensions, long size)
+            public GgufInfo(string name, long parameterCount, string quant, string architecture, int shardCount, long tensorCount)
             {
                 this.name = name;
-                this.offset = offset;
-                this.category = category;
-                this.label = label;
-                this.dimensions = dimensions;
-                this.size = size;
+                this.parameterCount = parameterCount;
+                this.quant = quant;
+                this.architecture = architecture;
+                this.shardCount = shardCount;
+                this.tensorCount = tensorCount;
             }
 
             public string Name => name;
-            public long Offset => offset;
-            public string Category => category;
-            public string Label => label;
-            public int Dimensions => dimensions;
-            public long Size => size;
+            public long ParameterCount => parameterCount;
+            public string Quant => quant;
+            public string Architecture => architecture;
+            public int ShardCount => shardCount;
+            public long TensorCount => tensorCount;
 
             public override string ToString()
             {
@@ -328,15 +328,15 @@ namespace Renvato
                 if (other == null) return 1;
                 int c = string.CompareOrdinal(name, other.name);
                 if (c != 0) return c;
-                c = offset.CompareTo(other.offset);
+                c = parameterCount.CompareTo(other.parameterCount);
                 if (c != 0) return c;
-                c = string.CompareOrdinal(category, other.category);
+                c = string.CompareOrdinal(quant, other.quant);
                 if (c != 0) return c;
-                c = string.CompareOrdinal(label, other.label);
+                c = string.CompareOrdinal(architecture, other.architecture);
                 if (c != 0) return c;
-                c = dimensions.CompareTo(other.dimensions);
+                c = shardCount.CompareTo(other.shardCount);
                 if (c != 0) return c;
-                return size.CompareTo(other.size);
+                return tensorCount.CompareTo(other.tensorCount);
             }
 
             public int CompareTo(object obj)
@@ -353,12 +353,12 @@ namespace Renvato
             {
                 int hash = 0;
                 // Fields are folded in from last to first, with each long split into its halves
-                // XORed together, e.g. size 2^32+1 folds to 1^1 = 0.
-                hash = -1640531527 + (((int)size ^ (int)(size >> 32)) + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + (dimensions + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + ((label == null ? 0 : label.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + ((category == null ? 0 : category.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-                hash = -1640531527 + (((int)offset ^ (int)(offset >> 32)) + ((hash << 6) + (hash >> 2)));
+                // XORed together, e.g. tensorCount 2^32+1 folds to 1^1 = 0.
+                hash = -1640531527 + (((int)tensorCount ^ (int)(tensorCount >> 32)) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (shardCount + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((architecture == null ? 0 : architecture.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((quant == null ? 0 : quant.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (((int)parameterCount ^ (int)(parameterCount >> 32)) + ((hash << 6) + (hash >> 2)));
                 hash = -1640531527 + ((name == null ? 0 : name.GetHashCode()) + ((hash << 6) + (hash >> 2)));
                 return hash;
             }
@@ -385,11 +385,11 @@ namespace Renvato
             {
                 return other != null
                     && string.Equals(name, other.name)
-                    && offset == other.offset
-                    && string.Equals(category, other.category)
-                    && string.Equals(label, other.label)
-                    && dimensions == other.dimensions
-                    && size == other.size;
+                    && parameterCount == other.parameterCount
+                    && string.Equals(quant, other.quant)
+                    && string.Equals(architecture, other.architecture)
+                    && shardCount == other.shardCount
+                    && tensorCount == other.tensorCount;
             }
 
             public override bool Equals(object obj)

@@ -221,7 +221,7 @@ namespace Renvato {
             // The timestamp is converted to UTC before formatting, so the text does not depend on
             // the machine's time zone.
             string timestampText = record.timestamp.ToUniversalTime().ToString(ResourceDecoder.LookupString(-1293243366));
-            string subcategory = record.subcategory == null ? string.Empty : record.subcategory.Value;
+            string subcategory = record.target == null ? string.Empty : record.target.Value;
             string label;
             // For one mode, matched without regard to case, the label is deliberately left empty
             // even when the record carries one.
@@ -261,14 +261,14 @@ namespace Renvato {
             ApiTypes.PowerTransitionContributor[] contributors = new ApiTypes.PowerTransitionContributor[contributorRecords.Length];
             for (int index = 0; index < contributors.Length; index++) {
                 PowerTransitionCache.TransitionContributorRecord contributor = contributorRecords[index];
-                string path = contributor.BackingPath == null ? string.Empty : contributor.BackingPath.Value;
-                string vendor = contributor.BackingVendor == null ? string.Empty : contributor.BackingVendor.Value;
-                string description = contributor.BackingDescription == null ? string.Empty : contributor.BackingDescription.Value;
+                string path = contributor.BackingDescription == null ? string.Empty : contributor.BackingDescription.Value;
+                string vendor = contributor.BackingDetail == null ? string.Empty : contributor.BackingDetail.Value;
+                string description = contributor.BackingOwner == null ? string.Empty : contributor.BackingOwner.Value;
                 string contributorNote = contributor.BackingNote == null ? string.Empty : contributor.BackingNote.Value;
-                contributors[index] = new ApiTypes.PowerTransitionContributor(contributor.BackingName, contributor.BackingGroup, contributor.BackingCategory, path, vendor, description, contributor.BackingLowerBound, contributor.BackingUpperBound, contributorNote, string.Empty, contributor.BackingVersion);
+                contributors[index] = new ApiTypes.PowerTransitionContributor(contributor.BackingKey, contributor.BackingGroup, contributor.BackingLabel, path, vendor, description, contributor.BackingLowerBound, contributor.BackingUpperBound, contributorNote, string.Empty, contributor.BackingVersion);
             }
 
-            return new ApiTypes.PowerTransition(record.StateName, (int) record.StateIndex, timestampText, record.source, record.category, record.description, record.kind, subcategory, label, record.minimum, record.maximum, record.average, record.total, record.path, owner, group, alias, record.isEnabled, note, record.tag, record.extra, record.mode, record.setting, reason, trigger, origin, scope, record.priority, phases, contributors, record.annotations);
+            return new ApiTypes.PowerTransition(record.StateName, (int) record.StateIndex, timestampText, record.source, record.category, record.description, record.kind, subcategory, label, record.minimum, record.maximum, record.average, record.total, record.path, owner, group, alias, record.isEnabled, note, record.tag, record.extra, record.mode, record.setting, reason, trigger, origin, scope, record.priority, phases, contributors, record.keywords);
         }
 
         internal static FSharpResult<ApiTypes.CrashReport[], string> LoadCrashReports(bool force, string source) {

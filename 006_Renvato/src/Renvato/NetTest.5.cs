@@ -45,7 +45,7 @@ namespace Renvato
                     ServiceFailureFallback serviceFailureFallback2 = serviceFailureFallback;
                     if (!(serviceFailureFallback2 is ServiceFailureFallback._FallBackToElevatedSubprocess))
                     {
-                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback2).Item;
+                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback2).Value;
                         // The failed result keeps the test IP and hop limit, so the report still
                         // shows which target and hop count were attempted.
                         NetTestResultData a = BuildFailedResultData(message, FSharpOption<string>.Some(testIp), FSharpOption<int>.Some(maxHops));
@@ -61,7 +61,7 @@ namespace Renvato
                     ServiceFailureFallback serviceFailureFallback4 = serviceFailureFallback3;
                     if (!(serviceFailureFallback4 is ServiceFailureFallback._FallBackToElevatedSubprocess))
                     {
-                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback4).Item;
+                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback4).Value;
                         NetTestResultData a = BuildFailedResultData(message, FSharpOption<string>.Some(testIp), FSharpOption<int>.Some(maxHops));
                         return FSharpOption<NetTestResultData>.Some(a);
                     }
@@ -73,7 +73,7 @@ namespace Renvato
                     ServiceFailureFallback serviceFailureFallback6 = serviceFailureFallback5;
                     if (!(serviceFailureFallback6 is ServiceFailureFallback._FallBackToElevatedSubprocess))
                     {
-                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback6).Item;
+                        string message = ((ServiceFailureFallback.FailScheduledRun)serviceFailureFallback6).Value;
                         NetTestResultData a = BuildFailedResultData(message, FSharpOption<string>.Some(testIp), FSharpOption<int>.Some(maxHops));
                         return FSharpOption<NetTestResultData>.Some(a);
                     }
@@ -83,7 +83,7 @@ namespace Renvato
                 {
                     // Reached for any tag not handled above. The cast throws InvalidCastException
                     // if that case is not ServiceResult.
-                    NetTestResultData a = ((ServiceTracertResult.ServiceResult)serviceTracertResult2).Item;
+                    NetTestResultData a = ((ServiceTracertResult.ServiceResult)serviceTracertResult2).Payload;
                     return FSharpOption<NetTestResultData>.Some(a);
                 }
             }

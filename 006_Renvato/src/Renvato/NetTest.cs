@@ -555,7 +555,7 @@ namespace Renvato
                             case 0:
                                 break;
                             case 1:
-                                err = ((ServiceTracertDecision.UseFailedResult)res).Item;
+                                err = ((ServiceTracertDecision.UseFailedResult)res).DetailValue;
                                 // A placeholder hop with the error text is recorded only if the
                                 // retries added no result for this target, so every target
                                 // contributes at most one failure entry.
@@ -568,7 +568,7 @@ namespace Renvato
                                 decision = FSharpOption<ServiceTracertDecision>.Some(ServiceTracertDecision.Retry);
                                 break;
                             case 3:
-                                err = ((ServiceTracertDecision.IsTimedOut)res).Item;
+                                err = ((ServiceTracertDecision.IsTimedOut)res).DetailValue;
                                 if (results.Count == countBefore)
                                 {
                                     NetTest.RecordTracertHop(isInSeamlessMode, subresults, results, ipsToTrace, i, err);

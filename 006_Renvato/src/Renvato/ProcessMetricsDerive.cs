@@ -183,7 +183,7 @@ public static class ProcessMetricsDerive
       metrics.DiskWriteBytesValue,
       metrics.NetworkSentBytesValue,
       metrics.NetworkReceivedBytesValue,
-      metrics.ForegroundDurationValue,
+      metrics.ForegroundDurationSecondsValue,
       SelectPresentValue(metrics, FrameCountSelector.Instance),
       SelectPresentValue(metrics, FrametimeSumSelector.Instance),
       SelectPresentValue(metrics, CpuFrametimeSumSelector.Instance),
@@ -191,7 +191,7 @@ public static class ProcessMetricsDerive
       SelectPresentValue(metrics, CpuWaitSumSelector.Instance),
       SelectPresentValue(metrics, InputFrameCountSelector.Instance),
       SelectPresentValue(metrics, InputLatencySumSelector.Instance),
-      new Microsoft.FSharp.Collections.FSharpSet<string>(metrics.UncollectedValue));
+      new Microsoft.FSharp.Collections.FSharpSet<string>(metrics.UncollectedMetricsValue));
   }
 
   /// <summary>
@@ -2025,7 +2025,7 @@ public static class ProcessMetricsDerive
     /// </summary>
     internal static readonly ProcessMetricsDerive.FrameCountSelector Instance = new ProcessMetricsDerive.FrameCountSelector();
 
-    public override double Invoke(BraveBex.PresentMetrics metrics) => metrics.FrameCountValue;
+    public override double Invoke(BraveBex.PresentMetrics metrics) => metrics.FramecountValue;
   }
 
   [System.Serializable]

@@ -32,7 +32,9 @@ namespace Renvato
             int index = text.LastIndexOf(separator, StringComparison.Ordinal);
             if (index < 0) return null;
             string body = text.Substring(0, index);
-            string signed = RunExternalCommand.AppendSha256Signature(body);
+            string signed;
+            // The hasher is one shared instance and not safe for overlapping calls.
+            lock (CommandTable.CommandHmac) signed = RunExternalCommand.AppendSha256Signature(body);
             return string.Equals(signed, text, StringComparison.OrdinalIgnoreCase) ? FSharpOption<string>.Some(body) : null;
         }
 

@@ -86,7 +86,7 @@ namespace Renvato
       {
         // Reads the store's current state on every pass, with no caching. A flag that is set and
         // then cleared within one 500 ms sleep goes unseen.
-        if (State.store.GetState().anpk.anom)
+        if (State.store.GetState().Network.CancelRequested)
         {
           // After Cancel the loop still finishes this pass. It stops at the next NotCancelled
           // check, so no further sleep begins.

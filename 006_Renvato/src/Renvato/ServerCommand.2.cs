@@ -88,7 +88,7 @@ public static partial class ServerCommand
         State.store.Dispatch(State.Actions.CancelTests);
         // The state is read once, when the handler is built, so the handler returns this snapshot
         // and not the state at request time.
-        State.TestState state = State.store.GetState().testState;
+        State.TestState state = State.store.GetState().Test;
         return new TestStateHandler2(state);
     }
 
@@ -112,7 +112,7 @@ public static partial class ServerCommand
         }
         // Unlike the stress and AI records, this one passes the report id as Guid option instead
         // of converting it to text.
-        return new ServerTypes.BatteryStatusResponse(s.isRunning, s.remainingSeconds, s.levels, s.screens, s.elapsedSeconds, s.phaseProgress, s.currentScreenIndex, s.batteryLevel, s.chargerConnected, latestReport, s.result, s.latestBatteryReportId, s.sessionLevels);
+        return new ServerTypes.BatteryStatusResponse(s.isRunning, s.remainingSeconds, s.levels, s.screens, s.elapsedSeconds, s.phaseProgress, s.currentScreenIndex, s.batteryLevel, s.isCancelled, latestReport, s.result, s.latestBatteryReportId, s.sessionLevels);
     }
 
     /// <summary>Convert AiState to a compact response record for the frontend</summary>

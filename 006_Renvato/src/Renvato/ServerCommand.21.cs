@@ -273,7 +273,7 @@ namespace Renvato
                 long totalBytes = probe.totalBytes2;
                 var artifact = new AiTypes.AiModelArtifact(
                     ResourceDecoder.LookupString(-1293244695),
-                    probe.info.abey,
+                    probe.info.quant,
                     request.Url,
                     null,
                     totalBytes,
@@ -281,8 +281,8 @@ namespace Renvato
                     null);
                 var ok = AddModelResult.NewOk(new Tuple<AiTypes.AiModelArtifact, double, FSharpOption<string>>(
                     artifact,
-                    probe.info.abex / 1e9,
-                    FSharpOption<string>.Some(probe.info.abew)));
+                    probe.info.parameterCount / 1e9,
+                    FSharpOption<string>.Some(probe.info.name)));
                 return AsyncPrimitives.MakeAsync<AddModelResult>(new ArtifactResultReturn(ok));
             }
         }

@@ -295,7 +295,7 @@ namespace Renvato
           // The header must equal the stored token exactly, using an ordinal, case-sensitive
           // comparison; any mismatch, including a null stored token, ends the request with 401 and
           // never calls the next handler.
-          if (string.Equals(resultValue, State.store.GetState().anpg))
+          if (string.Equals(resultValue, State.store.GetState().apiToken))
             return next.Invoke(ctx);
           ctx.Response.StatusCode = 401;
           return Giraffe.Core.earlyReturn.Invoke(ctx);
@@ -331,7 +331,7 @@ namespace Renvato
         {
           // The test state is read once, when the handler is built, so the response shows the
           // state at that moment and not any later change.
-          State.TestState testState = State.store.GetState().anph;
+          State.TestState testState = State.store.GetState().Test;
           return new ServerCommand.JsonWriteHandler(testState);
         }
 

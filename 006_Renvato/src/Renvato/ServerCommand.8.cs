@@ -149,7 +149,7 @@ namespace Renvato
     internal static void SaveBatteryResultIfNeeded(ServerTypes.BatteryRequest request, FSharpOption<string> token, TestTypes.BatteryTestResult br)
     {
       // When this state flag is set the result is neither saved nor submitted.
-      if (State.store.GetState().anpi.anmd)
+      if (State.store.GetState().battery.isCancelled)
       {
         return;
       }
@@ -228,9 +228,9 @@ namespace Renvato
         if (string.Equals(resolved.revision2, ResourceDecoder.LookupString(-1293244695)))
         {
           // The probe value is divided by 1e9. For example, 7,000,000,000 becomes 7.0.
-          num = probeResult.info.abex / 1000000000.0;
-          fSharpOption = FSharpOption<string>.Some(probeResult.info.abew);
-          text = probeResult.info.abey;
+          num = probeResult.info.parameterCount / 1000000000.0;
+          fSharpOption = FSharpOption<string>.Some(probeResult.info.name);
+          text = probeResult.info.quant;
         }
         else
         {
@@ -243,7 +243,7 @@ namespace Renvato
         // this None.
         if (resolved.files.Length == 1)
         {
-          fSharpOption2 = FSharpOption<string>.Some(resolved.files.Head.abwh);
+          fSharpOption2 = FSharpOption<string>.Some(resolved.files.Head.FilePath);
         }
         else
         {
@@ -272,7 +272,7 @@ namespace Renvato
       {
         return false;
       }
-      FSharpOption<DateTime> netStarted = State.store.GetState().anpk.anok;
+      FSharpOption<DateTime> netStarted = State.store.GetState().Network.StartedAt;
       FSharpOption<DateTime> fSharpOption = netStarted;
       FSharpOption<DateTime> fSharpOption2 = fSharpOption;
       int num;

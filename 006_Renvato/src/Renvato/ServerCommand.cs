@@ -277,7 +277,7 @@ public static partial class ServerCommand
   
   public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> CreateStateHandler()
   {
-    State.TestState a = State.store.GetState().testState;
+    State.TestState a = State.store.GetState().Test;
     return new StateHandler(a);
   }
   

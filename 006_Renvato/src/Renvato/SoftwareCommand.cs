@@ -193,8 +193,8 @@ namespace Renvato
             /// date, path, source, username.
             /// </summary>
             public override string Invoke(InstalledSoftware item)
-                => string.Join(", ", item.softwareName, item.softwareVersion, item.softwarePublisher, item.softwareInstallDate,
-                    item.softwareInstallPath, item.softwareSource, item.softwareUsername);
+                => string.Join(", ", item.name, item.version, item.publisher, item.installDate,
+                    item.installPath, item.source, item.username);
         }
 
         [System.Serializable]
@@ -214,11 +214,11 @@ namespace Renvato
                 // entries in colWidths.
                 var cells = ArrayModule.MapIndexed(new CellPadder(colWidths), new[]
                 {
-                    SoftwareCommand.TruncateText(item.softwareName, colWidths[0]),
-                    SoftwareCommand.TruncateText(item.softwareVersion, colWidths[1]),
-                    SoftwareCommand.TruncateText(item.softwarePublisher, colWidths[2]),
-                    SoftwareCommand.TruncateText(item.softwareInstallDate, colWidths[3]),
-                    SoftwareCommand.TruncateText(item.softwareInstallPath, colWidths[4])
+                    SoftwareCommand.TruncateText(item.name, colWidths[0]),
+                    SoftwareCommand.TruncateText(item.version, colWidths[1]),
+                    SoftwareCommand.TruncateText(item.publisher, colWidths[2]),
+                    SoftwareCommand.TruncateText(item.installDate, colWidths[3]),
+                    SoftwareCommand.TruncateText(item.installPath, colWidths[4])
                 });
                 string rowCells = StringModule.Concat(" ", (IEnumerable<string>)cells);
                 return PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
@@ -251,8 +251,8 @@ namespace Renvato
             internal static readonly SoftwareCopyWithoutName Instance = new SoftwareCopyWithoutName();
 
             public override InstalledSoftware Invoke(InstalledSoftware item)
-                => new InstalledSoftware(string.Empty, item.softwareName, item.softwareVersion, item.softwarePublisher, item.softwareInstallDate,
-                    item.softwareInstallPath, item.softwareSource, item.softwareUsername);
+                => new InstalledSoftware(string.Empty, item.name, item.version, item.publisher, item.installDate,
+                    item.installPath, item.source, item.username);
         }
 
         [System.Serializable]

@@ -731,7 +731,7 @@ public static partial class TestRunner
                 array = StorageTest.DispatchUnit(value);
                 break;
             case 4:
-                array = MemoryTest.SelectSubResults(value);
+                array = MemoryTest.SelectResults(value);
                 break;
             case 5:
                 array = OsTest.RunOsTestByName(value);

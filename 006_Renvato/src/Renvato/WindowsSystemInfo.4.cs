@@ -899,11 +899,11 @@ namespace Renvato
         /// </summary>
         public override FSharpOption<Tuple<int, InfoTypes.MemoryProfile, double>> Invoke(InfoTypes.MemoryProfile x)
         {
-          var speed2 = x.acki;
+          var speed2 = x.TRC;
           FSharpOption<Tuple<int, InfoTypes.MemoryProfile, double>> option2;
           if (speed2 != null)
           {
-            speed2 = x.acki;
+            speed2 = x.TRC;
             var speed = speed2.Value;
             // The score is computed per profile against the same timingValues and module, so
             // scores from different profiles of one module can be ranked against each other.

@@ -322,7 +322,7 @@ public static class PatchInventory
     /// </summary>
     internal static PatchInventory.PatchInventorySnapshot FromWindowsUpdate(InfoTypes.WindowsUpdateSnapshot update)
     {
-        return new PatchInventory.PatchInventorySnapshot(Microsoft.FSharp.Collections.ListModule.ToArray<InfoTypes.PatchLedgerEntry>(update.patchLedger), Renvato.Windows.WindowsUpdate.ToPatchesDigest(update), update.acta, null, ResourceDecoder.LookupString(-1293169537), ResourceDecoder.LookupString(-1293323149));
+        return new PatchInventory.PatchInventorySnapshot(Microsoft.FSharp.Collections.ListModule.ToArray<InfoTypes.PatchLedgerEntry>(update.patchLedger), Renvato.Windows.WindowsUpdate.ToPatchesDigest(update), update.CollectedAt, null, ResourceDecoder.LookupString(-1293169537), ResourceDecoder.LookupString(-1293323149));
     }
 
     /// <summary>
@@ -392,12 +392,12 @@ public static class PatchInventory
     public static ApiTypes.PatchLedger ToPatchLedger(InfoTypes.PatchLedgerEntry entry)
     {
         var uuid = Guid.NewGuid().ToString();
-        var pkgId = entry.aclz;
-        var kb = entry.acma;
-        var category = InfoTypes.patchCategoryToString(entry.acmb);
+        var pkgId = entry.UpdateId;
+        var kb = entry.KbId;
+        var category = InfoTypes.patchCategoryToString(entry.Category);
         var severity = entry.severityValue;
-        var state = InfoTypes.patchStateToString(entry.acmd);
-        FSharpOption<DateTime> fsharpOption = entry.acme;
+        var state = InfoTypes.patchStateToString(entry.State);
+        FSharpOption<DateTime> fsharpOption = entry.InstalledAt;
         FSharpOption<string> deployTime;
         if (fsharpOption != null)
         {

@@ -20,7 +20,7 @@ namespace Renvato.Net{public static partial class SpeedCFTest
 {return -1;}}
 }public int GetHashCode(global::System.Collections.IEqualityComparer comp)
 {if (this is object)
-{var num = 0;num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<int[]>(comp, SamplesValue) + ((num << 6) + (num >> 2)));num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, LossRateValue) + ((num << 6) + (num >> 2)));num = -1640531527 + (this.LostCountValue + ((num << 6) + (num >> 2)));num = -1640531527 + (this.afma + ((num << 6) + (num >> 2)));return num;}else
+{var num = 0;num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<int[]>(comp, SamplesValue) + ((num << 6) + (num >> 2)));num = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, LossRateValue) + ((num << 6) + (num >> 2)));num = -1640531527 + (this.LostCountValue + ((num << 6) + (num >> 2)));num = -1640531527 + (this.SentCountValue + ((num << 6) + (num >> 2)));return num;}else
 {return 0;}
 }public sealed override int GetHashCode()
 {return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);}public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -30,7 +30,7 @@ namespace Renvato.Net{public static partial class SpeedCFTest
 }public bool Equals(PacketLossResult obj, global::System.Collections.IEqualityComparer comp)
 {if (this is object)
 {if (obj is object)
-{if ((this.afma == obj.afma) && (this.LostCountValue == obj.LostCountValue) && (this.LossRateValue == obj.LossRateValue))
+{if ((this.SentCountValue == obj.SentCountValue) && (this.LostCountValue == obj.LostCountValue) && (this.LossRateValue == obj.LossRateValue))
 {return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<int[]>(comp, SamplesValue, obj.SamplesValue);}else
 {return false;}}else
 {return false;}}else
@@ -38,7 +38,7 @@ namespace Renvato.Net{public static partial class SpeedCFTest
 }public bool Equals(PacketLossResult obj)
 {if (this is object)
 {if (obj is object)
-{if ((this.afma == obj.afma) && (this.LostCountValue == obj.LostCountValue) && ((this.LossRateValue == obj.LossRateValue) || (double.IsNaN(this.LossRateValue) && double.IsNaN(obj.LossRateValue))))
+{if ((this.SentCountValue == obj.SentCountValue) && (this.LostCountValue == obj.LostCountValue) && ((this.LossRateValue == obj.LossRateValue) || (double.IsNaN(this.LossRateValue) && double.IsNaN(obj.LossRateValue))))
 {return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<int[]>(SamplesValue, obj.SamplesValue);}else
 {return false;}}else
 {return false;}}else

@@ -611,7 +611,7 @@ namespace Renvato.Net
         public sealed partial class PacketLossResult : IEquatable<PacketLossResult>, IStructuralEquatable, IComparable<PacketLossResult>, IComparable, IStructuralComparable
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            internal int SentValue;
+            internal int SentCountValue;
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal int LostCountValue;
@@ -625,14 +625,14 @@ namespace Renvato.Net
             [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(PacketLossResult))]
             public PacketLossResult(int sent, int received, double lossPercent, int[] lostPacketIndices)
             {
-                SentValue = sent;
+                SentCountValue = sent;
                 LostCountValue = received;
                 LossRateValue = lossPercent;
                 SamplesValue = lostPacketIndices;
             }
 
             [CompilationMapping(SourceConstructFlags.Field, 0)]
-            public int Sent { [DebuggerNonUserCode] get => SentValue; }
+            public int Sent { [DebuggerNonUserCode] get => SentCountValue; }
 
             [CompilationMapping(SourceConstructFlags.Field, 1)]
             public int Received { [DebuggerNonUserCode] get => LostCountValue; }

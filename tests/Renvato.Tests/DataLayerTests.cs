@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using Renvato;
+using Xunit;
+
+[CollectionDefinition("DataLayer", DisableParallelization = true)]
+public class DataLayerCollection
+{
+}
+
+[Collection("DataLayer")]
+public class DataLayerTests
+{
+    private static void UseFreshDataDirectory()
+    {
+        SystemInfo.dataDirectory = Path.Combine(Path.GetTempPath(), "renvato-data-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(SystemInfo.dataDirectory);
+    }
+
+    [Fact]
+    public void ClientIdIsCreatedOnceAndReadBackFromTheStoreTable()
+    {
+        UseFreshDataDirectory();
+        string id = StoreData.GetClientId();
+        Assert.True(Guid.TryParse(id, out _));
+        Assert.Equal(id, StoreData.GetClientId());
+    }
+
+    [Fact]
+    public void AgentAccountRefreshThrowsWhenNoAccountIsStored()
+    {
+        UseFreshDataDirectory();
+        Assert.ThrowsAny<Exception>(() => AccountData.RefreshOrThrow());
+        Assert.False(AccountData.IsAutoRefreshEnabled);
+        Assert.True(AccountData.RefreshPrimaryAccount().IsError);
+    }
+}
