@@ -1,7 +1,8 @@
 // The program's own strings are hidden behind integer keys; the table that held them is not part
 // of this tree. These accessors decode nothing: each returns a neutral token made from the key
 // alone ("#<key>"). A key that a call site uses as an F# printf format gets the token followed by
-// as many " %O" as that format's type takes arguments (HiddenStrings.formats.txt: key, count).
+// as many " %O" as that format's type takes arguments, or, where the call site passes captured
+// values (an interpolated format), one " %P()" for each (HiddenStrings.formats.txt: key, count[, P]).
 // A key whose hidden text is an address a job must reach reads a plain setting instead (Addresses).
 using System.Collections.Generic;
 using System.IO;
@@ -9,18 +10,19 @@ using System.Reflection;
 
 internal static class HiddenText
 {
-    private static readonly Dictionary<int, int> FormatArity = Load();
+    private static readonly Dictionary<int, string> FormatTail = Load();
 
-    private static Dictionary<int, int> Load()
+    private static Dictionary<int, string> Load()
     {
-        Dictionary<int, int> table = new Dictionary<int, int>();
+        Dictionary<int, string> table = new Dictionary<int, string>();
         using Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("HiddenStrings.formats.txt");
         using StreamReader reader = new StreamReader(stream);
         string line;
         while ((line = reader.ReadLine()) != null)
         {
             string[] parts = line.Split(' ');
-            if (parts.Length == 2) table[int.Parse(parts[0])] = int.Parse(parts[1]);
+            if (parts.Length >= 2)
+                table[int.Parse(parts[0])] = string.Concat(System.Linq.Enumerable.Repeat(parts.Length == 3 ? " %P()" : " %O", int.Parse(parts[1])));
         }
         return table;
     }
@@ -36,7 +38,7 @@ internal static class HiddenText
         if (Addresses.TryGetValue(key, out var address))
             return System.Environment.GetEnvironmentVariable(address.Variable) ?? address.Default;
         string token = "#" + key.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        return FormatArity.TryGetValue(key, out int count) ? token + string.Concat(System.Linq.Enumerable.Repeat(" %O", count)) : token;
+        return FormatTail.TryGetValue(key, out string tail) ? token + tail : token;
     }
 }
 

@@ -2,7 +2,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Renvato;
 
-internal static class ValidateCommandDefaults
+internal static partial class ValidateCommandDefaults
 {
     /// <summary>
     /// Three baseline cells, the first with empty keys and five names; the other cells each list

@@ -10,7 +10,7 @@ namespace Renvato;
 /// <summary>
 /// Hardware detection for AI targets, display helpers and model artifact selection.
 /// </summary>
-public static class AiHardware
+public static partial class AiHardware
 {
     private const int GpuTag = 1;
     private const int NpuTag = 2;
@@ -60,11 +60,11 @@ public static class AiHardware
 
     internal static bool IsExcludedGpu(InfoTypes.GpuPart gpu)
     {
-        var name = gpu.Device.ToLowerInvariant();
+        var name = gpu.Name.ToLowerInvariant();
         // A GPU is dropped when its Type tag is 4 or its lowercased name holds either excluded
         // substring. The match is on the lowercased name, so the substrings only hit if they are
         // lowercase.
-        return (gpu.Type != null && gpu.Type.Value == 4) || name.Contains(StringTable.LookupString(-1293243981)) || name.Contains(StringTable.LookupString(-1293243998));
+        return (gpu.DeviceType != null && gpu.DeviceType.Value == 4) || name.Contains(StringTable.LookupString(-1293243981)) || name.Contains(StringTable.LookupString(-1293243998));
     }
 
     /// <summary>
@@ -74,14 +74,14 @@ public static class AiHardware
     {
         // A GPU flagged as using shared memory reports system memory in MB instead of its own
         // memory; an unset flag counts as false.
-        var ram = gpu.SharedMemoryFlag != null && gpu.SharedMemoryFlag.Value ? resourcesMb : gpu.Memory;
+        var ram = gpu.SharedMemoryFlag != null && gpu.SharedMemoryFlag.Value ? resourcesMb : gpu.MemorySize;
         return new AiTypes.AiHardwareTarget(
             AiTypes.AiHardwareKind.Gpu,
-            ResolveBackend(gpu.Device, gpu.VendorId),
+            ResolveBackend(gpu.Name, gpu.VendorId),
             deviceIndex,
-            gpu.Device,
+            gpu.Name,
             FSharpOption<int>.Some(ram),
-            gpu.Supported);
+            FSharpOption<bool>.None); // GpuPart carries no support flag: unknown
     }
 
     /// <summary>
@@ -153,13 +153,13 @@ public static class AiHardware
     /// </summary>
     public static FSharpList<AiTypes.AiHardwareTarget> GetTargetsForSystem(InfoTypes.SystemInfo systemInfo)
     {
-        var deviceName = systemInfo.Cpu.Device;
-        var memoryMb = systemInfo.Memory;
+        var deviceName = systemInfo.PartStrings.Cpu;
+        var memoryMb = systemInfo.MemorySize;
         // A missing GPU list becomes an empty list, so BuildTargets never receives null here.
-        var discreteGpus = systemInfo.Gpu == null
+        var discreteGpus = systemInfo.GpuParts == null
             ? FSharpList<InfoTypes.GpuPart>.Empty
-            : SeqModule.ToList(systemInfo.Gpu.Value);
-        return BuildTargets(deviceName, memoryMb, discreteGpus, systemInfo.Cpu.Ai);
+            : SeqModule.ToList(systemInfo.GpuParts.Value);
+        return BuildTargets(deviceName, memoryMb, discreteGpus, systemInfo.PartStrings.Npu);
     }
 
     /// <summary>

@@ -117,8 +117,8 @@ namespace Renvato {
             ApiTypes.Tags tags = new ApiTypes.Tags(Array.Empty<string>(), Array.Empty<string>());
             ApiTypes.VdiInfo vdi = new ApiTypes.VdiInfo(string.Empty, string.Empty, string.Empty);
             string topology = info.cpuTopology == null ? string.Empty : info.cpuTopology.Value;
-            double coreCount = info.coreCount == null ? 0d : info.coreCount.Value;
-            double threadCount = info.threadCount == null ? 0d : info.threadCount.Value;
+            double coreCount = info.cpuCoreCount == null ? 0d : info.cpuCoreCount.Value;
+            double threadCount = info.cpuThreadCount == null ? 0d : info.cpuThreadCount.Value;
             double memorySize = info.memorySize;
             // This format version is a fixed constant written into every metadata record.
             double formatVersion = 6002;
@@ -134,10 +134,10 @@ namespace Renvato {
                 InfoTypes.GpuPart gpu = firstGpu.Value;
                 // A marker found in the GPU name adds a suffix to the GPU slug. Only the first GPU
                 // and the first storage part contribute slugs.
-                string suffix = gpu.gpuName.Contains(ResourceDecoder.LookupString(-1293244857))
+                string suffix = gpu.PartName.Contains(ResourceDecoder.LookupString(-1293244857))
                     ? ResourceDecoder.LookupString(-1293263461)
                     : string.Empty;
-                gpuSlug = SystemInfoMapping.BuildSlug(gpu.gpuName, suffix);
+                gpuSlug = SystemInfoMapping.BuildSlug(gpu.PartName, suffix);
             }
 
             string storageSlug = string.Empty;

@@ -160,7 +160,7 @@ namespace Renvato
             HttpCompletionOption completion,
             CancellationToken ct)
         {
-            AsyncBuilder builder = ExtraTopLevelOperators.DefaultAsyncBuilder;
+            FSharpAsyncBuilder builder = ExtraTopLevelOperators.DefaultAsyncBuilder;
             // Delay builds the loop state fresh each time the async runs, so running it twice does
             // not share current, redirects or result.
             return builder.Delay(FuncConvert.FromFunc(() =>

@@ -111,7 +111,7 @@ namespace Renvato.Windows
 
         public static InfoTypes.SmartInfo ToSmartInfo(BraveBex.StorageSmartData smartData)
         {
-            return SmartInfoConverter.Convert(smartData);
+            return SmartInfoConverter.parseLogSmartData(smartData);
         }
 
         internal static FSharpMap<string, InfoTypes.SmartInfo> BuildSmartInfoMap(
@@ -721,7 +721,7 @@ namespace Renvato.Windows
             // wrap. A failed parse gives 0.
             int storageTotalMegabytes = (int)(totalBytes / 1024L / 1024L);
             int storageFreeMegabytes = (int)(freeBytes / 1024L / 1024L);
-            FSharpOption<string> deviceModel = smartInfo == null ? null : smartInfo.Value.deviceModel;
+            FSharpOption<string> deviceModel = smartInfo == null ? null : smartInfo.Value.Model;
             // The trim flag is passed through only for the solid-state kind. For every other kind
             // it is dropped even if the probe answered.
             FSharpOption<bool> storageTrimEnabled = MatchTrimFlag(storageKind, trimEnabled);
