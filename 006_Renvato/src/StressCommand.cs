@@ -107,20 +107,20 @@ public static class StressCommand {
         var info = Renvato.WindowsSystemInfo.GetSystemInfo(new Renvato.SystemInfoCache.GetOptions(true, false, Renvato.SystemInfoCache.ClockProbe.Precise));
         if (!string.Equals(gpuId, string.Empty) && (string.Equals(stressName, ResourceDecoder.LookupString(-1293416736)) || string.Equals(stressName, ResourceDecoder.LookupString(-1293295396)))) {
             long deviceId = Convert.ToInt64(gpuId, 16);
-            var gpuName = Renvato.GpuTest.FindGpuName(deviceId, info.gpuDevices);
-            var readable = info.Readable;
-            info = new Renvato.InfoTypes.SystemInfo(info.Architecture2, info.PlatformKind, info.SystemIdentifier, info.IsVirtual,
+            var gpuName = Renvato.GpuTest.FindGpuName(deviceId, info.gpuParts);
+            var readable = info.partStrings;
+            info = new Renvato.InfoTypes.SystemInfo(info.Architecture2, info.platform, info.SystemIdentifier, info.IsVirtual,
                 info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue,
-                new Renvato.InfoTypes.SystemInfoReadable(readable.CpuNameValue, readable.CpuSpeedValue, readable.MemoryValue, gpuName, readable.StorageValue, readable.OsValue),
-                info.gpuDevices, info.cpuName, info.cpuVendor, info.cpuCores, info.cpuThreads, info.cpuBaseClock, info.cpuCache,
-                info.cpuFeatures, info.cpuTopology, info.memoryTotal, info.memorySpeed, info.memoryModules, info.memoryChannels,
-                info.memoryType, info.memoryTimings, info.eccSupported, info.motherboard, info.biosVersion, info.biosDate,
-                info.chassisType, info.manufacturer, info.productModel, info.osName, info.osVersion, info.osExtended, info.osBuild,
-                info.patchesDigest, info.displays, info.drivers, info.storageDevices, info.storageType, info.networkAdapters,
-                info.batteryStatus);
+                new Renvato.InfoTypes.SystemInfoReadable(readable.CpuValue, readable.CpuSpeedValue, readable.NpuValue, gpuName, readable.MemoryValue, readable.StorageValue),
+                info.gpuParts, info.storageParts, info.os, info.osBuild, info.cpuClock, info.cpuThreadCount, info.cpuCoreCount,
+                info.cpuProcessorCount, info.cpuTopology, info.cpuCacheLevels, info.cpuFeatures, info.memorySize, info.memoryType,
+                info.memoryTypeInferred, info.isUnifiedMemory, info.eccSupported, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb,
+                info.networkAdapters, info.diagnostics, info.bootIntegrity, info.endpointSecurity, info.macSecurity, info.osExtended, info.memoryInfo,
+                info.patchesDigest, info.rsrState, info.virtualization, info.vdiSession, info.storageType, info.gpuMemorySize,
+                info.gpuCount);
         }
-        var platform = info.PlatformKind.IsWindows ? ResourceDecoder.LookupString(-1293199744)
-            : info.PlatformKind.IsMacOS ? ResourceDecoder.LookupString(-1293198633)
+        var platform = info.platform.IsWindows ? ResourceDecoder.LookupString(-1293199744)
+            : info.platform.IsMacOS ? ResourceDecoder.LookupString(-1293198633)
             : ResourceDecoder.LookupString(-1293198615);
         var lowerName = stressName.ToLower();
         var elapsed = result.failureElapsed;

@@ -106,7 +106,7 @@ namespace Renvato
             var clo2 = DeviceSensors.UtilizationSensorsSelector.UtilizationSelectorInstance;
             // The Seq functions are lazy, so the search stops at the first match rather than
             // walking every device.
-            var matchValue = Microsoft.FSharp.Collections.SeqModule.TryFind<UtilizationSensor>(clo1, Microsoft.FSharp.Collections.SeqModule.Collect<BraveBex.DeviceSensors, Google.Protobuf.Collections.RepeatedField<UtilizationSensor>, UtilizationSensor>(clo2, Microsoft.FSharp.Collections.SeqModule.Filter<BraveBex.DeviceSensors>(DeviceSensors.DeviceFilter.DeviceFilterInstance, reply.atsg)));
+            var matchValue = Microsoft.FSharp.Collections.SeqModule.TryFind<UtilizationSensor>(clo1, Microsoft.FSharp.Collections.SeqModule.Collect<BraveBex.DeviceSensors, Google.Protobuf.Collections.RepeatedField<UtilizationSensor>, UtilizationSensor>(clo2, Microsoft.FSharp.Collections.SeqModule.Filter<BraveBex.DeviceSensors>(DeviceSensors.DeviceFilter.DeviceFilterInstance, reply.Devices)));
             if (matchValue != null)
             {
                 var some = matchValue;
@@ -317,13 +317,13 @@ namespace Renvato
             var networkSensor = networkOption.Value;
             // The first three values are dropped only when exactly 0.0, so negative values are
             // still reported.
-            var rxRateReading = networkSensor.aclc != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388805), networkSensor.aclc, ResourceDecoder.LookupString(-1293388821)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
-            var txRateReading = networkSensor.acld != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388847), networkSensor.acld, ResourceDecoder.LookupString(-1293388821)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
-            var latencyReading = networkSensor.acle != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388858), networkSensor.acle, ResourceDecoder.LookupString(-1293389007)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var rxRateReading = networkSensor.ReceiveRate != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388805), networkSensor.ReceiveRate, ResourceDecoder.LookupString(-1293388821)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var txRateReading = networkSensor.SendRate != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388847), networkSensor.SendRate, ResourceDecoder.LookupString(-1293388821)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var latencyReading = networkSensor.ReceiveTotal != 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388858), networkSensor.ReceiveTotal, ResourceDecoder.LookupString(-1293389007)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
             // The last three values are dropped unless strictly positive.
-            var totalRxReading = networkSensor.aclf > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388994), networkSensor.aclf, ResourceDecoder.LookupString(-1293399024)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
-            var totalTxReading = networkSensor.aclg > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293389011), networkSensor.aclg, ResourceDecoder.LookupString(-1293389054)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
-            var activeConnectionsReading = networkSensor.aclh > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293389047), networkSensor.aclh, ResourceDecoder.LookupString(-1293388935)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var totalRxReading = networkSensor.SendTotal > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293388994), networkSensor.SendTotal, ResourceDecoder.LookupString(-1293399024)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var totalTxReading = networkSensor.LinkSpeed > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293389011), networkSensor.LinkSpeed, ResourceDecoder.LookupString(-1293389054)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
+            var activeConnectionsReading = networkSensor.Latency > 0.0 ? FSharpList<ApiTypes.DeviceSensorReading>.Cons(DeviceSensors.CreateReading(capturedAtIso, ResourceDecoder.LookupString(-1293263910), string.Empty, ResourceDecoder.LookupString(-1293389047), networkSensor.Latency, ResourceDecoder.LookupString(-1293388935)), FSharpList<ApiTypes.DeviceSensorReading>.Empty) : FSharpList<ApiTypes.DeviceSensorReading>.Empty;
             return Microsoft.FSharp.Core.Operators.op_Append<ApiTypes.DeviceSensorReading>(rxRateReading, Microsoft.FSharp.Core.Operators.op_Append<ApiTypes.DeviceSensorReading>(txRateReading, Microsoft.FSharp.Core.Operators.op_Append<ApiTypes.DeviceSensorReading>(latencyReading, Microsoft.FSharp.Core.Operators.op_Append<ApiTypes.DeviceSensorReading>(totalRxReading, Microsoft.FSharp.Core.Operators.op_Append<ApiTypes.DeviceSensorReading>(totalTxReading, activeConnectionsReading)))));
         }
 
@@ -342,11 +342,11 @@ namespace Renvato
 
             public override bool Invoke(ApiTypes.DeviceSensorReading reading)
             {
-                if (string.Equals(reading.tvq, ResourceDecoder.LookupString(-1293264079)) || string.Equals(reading.tvq, ResourceDecoder.LookupString(-1293257429)))
+                if (string.Equals(reading.device_class, ResourceDecoder.LookupString(-1293264079)) || string.Equals(reading.device_class, ResourceDecoder.LookupString(-1293257429)))
                 {
                     return true;
                 }
-                return string.Equals(reading.tvq, ResourceDecoder.LookupString(-1293263910));
+                return string.Equals(reading.device_class, ResourceDecoder.LookupString(-1293263910));
             }
         }
 
@@ -537,7 +537,7 @@ namespace Renvato
 
             public override bool Invoke(BraveBex.DeviceSensors device)
             {
-                return device.atap == 32768;
+                return device.DeviceClass == 32768;
             }
         }
 
@@ -551,7 +551,7 @@ namespace Renvato
 
             public override Google.Protobuf.Collections.RepeatedField<UtilizationSensor> Invoke(BraveBex.DeviceSensors device)
             {
-                return device.atau;
+                return device.Utilization;
             }
         }
 

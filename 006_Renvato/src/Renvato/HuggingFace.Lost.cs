@@ -95,7 +95,7 @@ namespace Renvato
         {
             internal static readonly UnmatchedFileFilter Instance = new UnmatchedFileFilter();
 
-            // Keeps the files whose address passes the hub address check.
+            // Keeps the files whose path passes the relative-path check.
             public override bool Invoke(ResolvedFile file) => ValidateRelativeFilePath(file.FilePath) != null;
         }
 
@@ -121,7 +121,8 @@ namespace Renvato
             public override ResolvedChoice Invoke(ResolvedFile file)
             {
                 FSharpOption<string> quantization = RegexIgnoreCaseGroupExtractor.Instance.Invoke(file.FilePath);
-                return new ResolvedChoice(file.FilePath, file.FilePath, ResourceDecoder.LookupString(-1293244695), 0.0, quantization == null ? null : quantization.Value, FSharpList<ResolvedFile>.Cons(file, FSharpList<ResolvedFile>.Empty), file.FileSize, false, null);
+                // The second field is the choice kind that ServerCommand tests for the GGUF probe path.
+                return new ResolvedChoice(file.FilePath, ResourceDecoder.LookupString(-1293244695), file.FilePath, 0.0, quantization == null ? null : quantization.Value, FSharpList<ResolvedFile>.Cons(file, FSharpList<ResolvedFile>.Empty), file.FileSize, false, null);
             }
         }
 

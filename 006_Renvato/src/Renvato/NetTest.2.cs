@@ -104,7 +104,7 @@ namespace Renvato
                 var r = completedTask.Value;
                 // Success needs both a zero exit code and at least one parsed result; a clean exit
                 // with no lines falls through to the file-based path below.
-                if (r.exitCode == 0 && results.Count > 0)
+                if (r.ExitCode == 0 && results.Count > 0)
                 {
                     var successFormat = new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, TextWriter, Unit, Unit, Tuple<int, int>>(ResourceDecoder.LookupString(-1293374148));
                     var printSuccess = PrintfModule.PrintFormatLineToTextWriter(Console.Out, successFormat);
@@ -125,7 +125,7 @@ namespace Renvato
 
                 // A clean exit with nothing parsed while a cancel was requested is treated as a
                 // user cancel and returns no result rather than a failure.
-                if (r.exitCode == 0 && results.Count == 0 && cancel.IsCancellationRequested)
+                if (r.ExitCode == 0 && results.Count == 0 && cancel.IsCancellationRequested)
                 {
                     var failureFormat = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293374112));
                     PrintfModule.PrintFormatLineToTextWriter(Console.Out, failureFormat);
@@ -409,7 +409,7 @@ namespace Renvato
         /// <summary>Reads the DNS servers configured on the network adapters.</summary>
         public static FSharpList<Net.DnsTest.DnsServerInfo> GetAdapterDnsServers()
         {
-            var systemInfo = WindowsSystemInfo.getSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
+            var systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
 
             var addresses = ListModule.Collect(AdapterToDnsServers.Instance, systemInfo.net);
 

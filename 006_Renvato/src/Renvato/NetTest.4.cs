@@ -438,8 +438,8 @@ namespace Renvato
         {
             var printfFormat = new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<FSharpOption<string>, Unit>>>>, TextWriter, Unit, Unit, Tuple<int, int, int, FSharpOption<string>>>("Elevated process result: ExitCode: {%d} StdOut.Count: {%d} hopId: {%d}, StdErr: {%A}");
             FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<FSharpOption<string>, Unit>>>> func1 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<FSharpOption<string>, Unit>>>>>(Console.Out, printfFormat);
-            FSharpFunc<int, int>.InvokeFast<int, FSharpOption<string>, Unit>(new CurriedOptionClosure(func1), result.exitCode, subResults.Count, hopId.contents, result.error);
-            FSharpList<string> lines = result.lines2;
+            FSharpFunc<int, int>.InvokeFast<int, FSharpOption<string>, Unit>(new CurriedOptionClosure(func1), result.ExitCode, subResults.Count, hopId.contents, result.Error);
+            FSharpList<string> lines = result.Lines;
             // Each step prints the head and moves on until the empty list, whose tail is null, is
             // reached, so every line is printed.
             for (FSharpList<string> tail = lines.TailOrNull; tail != null; tail = lines.TailOrNull)
@@ -458,7 +458,7 @@ namespace Renvato
             catch (Exception)
             {
             }
-            var error = result.error;
+            var error = result.Error;
             string str;
             // The status text is the helper's error message when it reported one; otherwise it is
             // "OK" for exit code 0 and "FAIL" for any other exit code.
@@ -468,7 +468,7 @@ namespace Renvato
             }
             else
             {
-                str = result.exitCode == 0 ? "OK" : "FAIL";
+                str = result.ExitCode == 0 ? "OK" : "FAIL";
             }
 
             var rawResult1 = str;

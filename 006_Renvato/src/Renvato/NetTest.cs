@@ -485,12 +485,12 @@ namespace Renvato
                     case 4:
                         return ServiceTracertDecision.Stop;
                     case 5:
-                        var timeoutMessage = ((Renvato.Sensors.L2Service.TracertError.Timeout)parsed.ErrorValue).Item;
+                        var timeoutMessage = ((Renvato.Sensors.L2Service.TracertError.Timeout)parsed.ErrorValue).Description;
                         return ServiceTracertDecision.CreateTimedOut(timeoutMessage);
                     case 6:
                         var err = (Renvato.Sensors.L2Service.TracertError.Failed)parsed.ErrorValue;
                         if (!icmpIsAllowed)
-                            return ServiceTracertDecision.CreateUseFailed(err.Item);
+                            return ServiceTracertDecision.CreateUseFailed(err.Message);
                         else
                             return ServiceTracertDecision.Proceed;
                     default:
@@ -519,7 +519,7 @@ namespace Renvato
             ServiceTracertResult result;
             try
             {
-                FSharpOption<string> protocolSetting = State.store.GetState().Network.TracertProtocol;
+                FSharpOption<string> protocolSetting = State.store.GetState().settings.protocol;
                 string protocol;
                 if (protocolSetting == null)
                 {
@@ -529,7 +529,7 @@ namespace Renvato
                 {
                     protocol = protocolSetting.Value.ToLowerInvariant();
                 }
-                FSharpOption<int> ttlSetting = State.store.GetState().Network.TracertTtl;
+                FSharpOption<int> ttlSetting = State.store.GetState().settings.port;
                 int packetTtl;
                 if (ttlSetting == null)
                 {
@@ -539,7 +539,7 @@ namespace Renvato
                 {
                     packetTtl = ttlSetting.Value;
                 }
-                string tracertOptions = State.store.GetState().Network.TracertOptions;
+                string tracertOptions = State.store.GetState().settings.server;
                 FSharpOption<ServiceTracertDecision> decision = null;
                 // Targets run in order. Once any decision is set, or cancellation is requested,
                 // the remaining targets are skipped while the loop still runs to the end.

@@ -63,6 +63,15 @@ public class RenvatoDbContext : DbContext
 
         builder.Entity<Result>()
             .Property(x => x.system).HasConversion(Conversion.jsonConverter<InfoTypes.SystemInfo>());
+
+        // These records have read-only properties over differently named fields (no setters), so
+        // EF Core cannot bind their constructors and building the model fails, which stops
+        // Database.init's Migrate. They stay out of the runtime model: the migrations carry their
+        // own target models, and the data modules read and write the tables through SQL.
+        builder.Ignore<Account>();
+        builder.Ignore<Store>();
+        builder.Ignore<Result>();
+        builder.Ignore<SensorLog>();
     }
 
     protected override void OnConfiguring(DbContextOptionsBuilder options)

@@ -94,6 +94,14 @@ public static class ResultHelper
         }
     }
 
+    // The content hash of an envelope: SHA-256 (lowercase hex) of its canonical JSON from
+    // SerializeJTokenToJson, so key order and null fields do not change it.
+    public static string computeResultHash(JToken token)
+    {
+        var bytes = System.Text.Encoding.UTF8.GetBytes(SerializeJTokenToJson(token));
+        return Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(bytes)).ToLowerInvariant();
+    }
+
     internal static string FormatScore(double score)
     {
         // Midpoints round away from zero, e.g. 2.25 gives "2.3". The invariant culture always uses

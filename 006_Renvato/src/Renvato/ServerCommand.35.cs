@@ -8,7 +8,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Microsoft.AspNetCore.Http;
 using FSharp.Json;
-using ServerTypes;
+using static Renvato.ServerTypes;
 
 namespace Renvato
 {

@@ -2,7 +2,7 @@ using System;
 using Microsoft.AspNetCore.Http;
 using Giraffe;
 using Microsoft.FSharp.Core;
-using ServerTypes;
+using static Renvato.ServerTypes;
 
 
 namespace Renvato;

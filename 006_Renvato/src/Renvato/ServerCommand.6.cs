@@ -6,8 +6,8 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 using Microsoft.FSharp.Core;
 using Giraffe;
-using ApiTypes;
-using ServerTypes;
+using static Renvato.ApiTypes;
+using static Renvato.ServerTypes;
 
 namespace Renvato
 {

@@ -408,23 +408,23 @@ public static partial class ServerCommand
     BraveBex.PowerTransitionCaptureStatusReply c = b.Value;
     string i;
     // Unlike crash capture, whitespace-only states also fall back here.
-    if (string.IsNullOrWhiteSpace(c.StateValue))
+    if (string.IsNullOrWhiteSpace(c.State))
     {
       i = ResourceDecoder.LookupString(-1293251676);
     }
     else
     {
-      i = c.StateValue;
+      i = c.State;
     }
     
     string n;
-    if (c.ErrorMessage == null)
+    if (c.Error == null)
     {
       n = string.Empty;
     }
     else
     {
-      n = c.ErrorMessage;
+      n = c.Error;
     }
     
     return new ServerTypes.PowerTransitionCaptureStatusDto(i, n);
@@ -434,7 +434,7 @@ public static partial class ServerCommand
   {
     // The availability check comes first, so the status callback never runs on an unavailable
     // system.
-    if (a.isUnavailable.Invoke(null))
+    if (a.IsTransitioning.Invoke(null))
     {
       return new ServerTypes.PowerTransitionCaptureStatusDto(ResourceDecoder.LookupString(-1293303305), string.Empty);
     }

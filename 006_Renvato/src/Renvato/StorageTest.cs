@@ -141,7 +141,7 @@ public static partial class StorageTest
         try
         {
             var time = DateTime.UtcNow;
-            var text = State.store.GetState().Settings.StoragePath;
+            var text = State.store.GetState().Test.StoragePath;
             
             string value;
             

@@ -209,7 +209,7 @@ namespace Renvato {
       var endedEarly = failed && SecondsSince(startTime) < seconds;
 
       FSharpOption<long> defaultGpuKey = null;
-      var gpus = WindowsSystemInfo.SpecGet(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).Gpus;
+      var gpus = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).GpuParts;
       if (gpus != null && gpus.Value.Length > 0) {
         var parts = gpus.Value;
         try {
@@ -333,7 +333,7 @@ namespace Renvato {
     /// </summary>
     internal static StressTestResult RunVramPreTest(int seconds, string gpuId, CancellationToken ct, string which, DateTime startTime, CancellationTokenSource progressCts, Task progressTask, Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>> sensorTask, CancellationTokenSource sensorCts, FSharpList<string> extraArgs, Unit unit) {
       var vramEligible = false;
-      var gpus = WindowsSystemInfo.SpecGet(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).Gpus;
+      var gpus = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).GpuParts;
       if (gpus != null && gpus.Value.Length > 0) {
         var parts = gpus.Value;
         InfoTypes.GpuPart selected;

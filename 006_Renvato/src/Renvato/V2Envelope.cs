@@ -11,14 +11,14 @@ namespace Renvato
     using SensorRow = SensorGroup<FSharpOption<int>, FSharpOption<string>, TestTypes.Group, string, FSharpList<TestTypes.SensorData>, FSharpList<double>>;
     using GroupSetData = IteratedGroupSet<FSharpOption<FSharpList<int>>, FSharpList<int>, FSharpOption<FSharpList<int>>, FSharpList<int>, int, FSharpList<int>, FSharpOption<FSharpList<int>>, FSharpList<int>, FSharpList<int>>;
     using SuiteData = SuiteSnapshot<FSharpList<AppTestTypes.SuiteResult>, FSharpOption<Notes>, object, Guid, object>;
-    using StressData = StressSample<string, int, Guid, int, int, int, int, bool, FSharpList<TestTypes.SensorData>>;
+    using StressSampleData = StressSample<string, int, Guid, int, int, int, int, bool, FSharpList<TestTypes.SensorData>>;
     using MeasureData = Measurement<double, int, double>;
     using ScenarioSetData = BatteryMetricsSet<Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>>;
-    using BatteryData = BatteryEnvelope<int, int, int, int, int, Guid, FSharpOption<int>, TestTypes.BatteryMetrics, BatteryMetricsSet<Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>>, JToken, int, string, int>;
+    using BatteryPayloadData = BatteryEnvelope<int, int, int, int, int, Guid, FSharpOption<int>, TestTypes.BatteryMetrics, BatteryMetricsSet<Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>, Measurement<double, int, double>>, JToken, int, string, int>;
     using FrameData = VdiFrameSet<int, double, double, FSharpList<double>, double, double, double, int, int>;
     using LatencyData = VdiLatencySet<double, double, double, double, FSharpList<double>, int>;
     using QualityData = VdiQualitySet<string, double, string, double, int, double, double, double, double, double, FSharpList<double>, double, double, double, double, double>;
-    using VdiData = VdiPayload<FSharpOption<string>, Resolution<int, int>, int, VdiFrameSet<int, double, double, FSharpList<double>, double, double, double, int, int>, Guid, VdiLatencySet<double, double, double, double, FSharpList<double>, int>, VdiQualitySet<string, double, string, double, int, double, double, double, double, double, FSharpList<double>, double, double, double, double, double>, string, double, JToken>;
+    using VdiPayloadData = VdiPayload<FSharpOption<string>, Resolution<int, int>, int, VdiFrameSet<int, double, double, FSharpList<double>, double, double, double, int, int>, Guid, VdiLatencySet<double, double, double, double, FSharpList<double>, int>, VdiQualitySet<string, double, string, double, int, double, double, double, double, double, FSharpList<double>, double, double, double, double, double>, string, double, JToken>;
 
     public static partial class V2Envelope
     {
@@ -304,22 +304,22 @@ namespace Renvato
         /// </summary>
         internal static void AddVirtualizationFields(JObject target, InfoTypes.SystemInfo systemInfo)
         {
-            var vi = systemInfo.virtualizationInfo;
+            var vi = systemInfo.virtualization;
             if (vi != null)
             {
                 FSharpOption<string> vmv = null;
-                var vm = vi.Value.vmVendor;
+                var vm = vi.Value.VendorValue;
                 if (vm != null)
                 {
                     vmv = FSharpOption<string>.Some(VirtualizationTypes.vmVendorToString(vm.Value));
                 }
                 SetOptionalString(target, ResourceDecoder.LookupString(-1293312702), vmv);
             }
-            var ss = systemInfo.vdiSessionInfo;
+            var ss = systemInfo.vdiSession;
             if (ss != null)
             {
                 FSharpOption<string> vdiv = null;
-                var vdi = ss.Value.vdiVendor;
+                var vdi = ss.Value.VendorValue;
                 if (vdi != null)
                 {
                     vdiv = FSharpOption<string>.Some(VirtualizationTypes.vdiVendorToString(vdi.Value));
@@ -334,7 +334,7 @@ namespace Renvato
         /// </summary>
         public static string SerializeResult(Result result, FSharpOption<ValidationContext> validationContext)
         {
-            var metadata = result.MetadataValue;
+            var metadata = result.TestMetadataValue;
             FSharpOption<int> iterationOption = metadata != null ? metadata.Value.iterationCountOption : null;
             // A missing metadata record or iteration count counts as a single run, so only a count
             // above 1 switches to the iterated shapes below.
@@ -385,18 +385,18 @@ namespace Renvato
             }
             else { testsJ = result.TestResultsValue; }
 
-            var sanitizedSys = Sanitize.SanitizeSystemInfo(result.SystemInfoValue);
+            var sanitizedSys = Sanitize.SanitizeSystemInfo(result.SystemValue);
             var tags = result.TagsValue != null ? result.TagsValue.Value : MapModule.Empty<string, string>();
             var suites = result.ApplicationTestResultList != null ? result.ApplicationTestResultList.Value : FSharpList<AppTestTypes.SuiteResult>.Empty;
             var payload = new NamedPayload<SuiteData, string>(
                 new SuiteData(suites, result.CustomNameValue, groupJ, result.IdValue, testsJ),
                 ResourceDecoder.LookupString(-1293263889));
             var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, FSharpMap<string, string>, NamedPayload<SuiteData, string>[]>(
-                String.Empty, result.IdValue, result.RenvatoAppName, result.RenvatoAppVersion, result.SourceText, sanitizedSys, tags, new[] { payload });
+                String.Empty, result.IdValue, result.RenvatoAppName, result.RenvatoVersionValue, result.SourceText, sanitizedSys, tags, new[] { payload });
 
             var json = JsonConvert.SerializeObject(envelope, Formatting.None, Extensions.SerializerSettings);
             var jor = JObject.Parse(json);
-            AddVirtualizationFields(jor, result.SystemInfoValue);
+            AddVirtualizationFields(jor, result.SystemValue);
             // The hash is computed after the virtualization fields are added, so it covers them.
             // The hash key itself, and every field written below this point, are added afterwards
             // and are not part of the hashed content.
@@ -409,7 +409,7 @@ namespace Renvato
             var systemInfoJ = jor.SelectToken(ResourceDecoder.LookupString(-1293380316)) as JObject;
             if (systemInfoJ != null)
             {
-                var perfJson = JsonConvert.SerializeObject(CpuPerfFields.BuildPerfFields(result.SystemInfoValue), Formatting.None, Extensions.SerializerSettings);
+                var perfJson = JsonConvert.SerializeObject(CpuPerfFields.BuildPerfFields(result.SystemValue), Formatting.None, Extensions.SerializerSettings);
                 systemInfoJ[ResourceDecoder.LookupString(-1293263889)] = JObject.Parse(perfJson);
             }
 
@@ -461,10 +461,10 @@ namespace Renvato
             else {
                 tagsJ = new JObject();
             }
-            var sample = new StressData(stress.cpuDetails, stress.durationSeconds, stress.testId, stress.peakFreq, stress.peakPower, stress.avgFreq, stress.lowFreq, stress.passed, stress.sensorReadings);
-            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<StressData, string>[]>(
-                String.Empty, stress.testId, stress.appName, stress.appVersion, stress.source, Sanitize.SanitizeSystemInfo(stress.hostInfo), tagsJ,
-                new[] { new NamedPayload<StressData, string>(sample, ResourceDecoder.LookupString(-1293263932)) });
+            var sample = new StressSampleData(stress.deviceList, stress.durationValue, stress.identifier, stress.peakFreq, stress.peakPower, stress.peakTemp, stress.lowFreq, stress.passed, stress.sensorReadings);
+            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<StressSampleData, string>[]>(
+                String.Empty, stress.identifier, stress.appName, stress.appVersion, stress.origin, Sanitize.SanitizeSystemInfo(stress.hostInfo), tagsJ,
+                new[] { new NamedPayload<StressSampleData, string>(sample, ResourceDecoder.LookupString(-1293263932)) });
             var xs = JsonConvert.SerializeObject(envelope, Formatting.None, Extensions.SerializerSettings);
             var jor = JObject.Parse(xs);
             AddVirtualizationFields(jor, stress.hostInfo);
@@ -479,15 +479,15 @@ namespace Renvato
                 // they are not covered by the hash.
                 details[ResourceDecoder.LookupString(-1293394080)] = new JValue((object)stress.failureTime.Value);
             }
-            if (stress.thermalDetails != null)
+            if (stress.componentList != null)
             {
                 // Unlike the tags, this parse is not guarded, so malformed thermal JSON throws out
                 // of the method.
-                details[ResourceDecoder.LookupString(-1293215977)] = JToken.Parse(stress.thermalDetails.Value);
+                details[ResourceDecoder.LookupString(-1293215977)] = JToken.Parse(stress.componentList.Value);
             }
             // The CPU details string is parsed here, unguarded, and replaces the raw string that
             // was serialized into the sample. The hash was computed over that raw string value.
-            details[ResourceDecoder.LookupString(-1293394283)] = JToken.Parse(stress.cpuDetails);
+            details[ResourceDecoder.LookupString(-1293394283)] = JToken.Parse(stress.deviceList);
             AddTeamFields(FallbackTeam, jor);
             return jor.ToString(Formatting.None);
         }
@@ -499,14 +499,14 @@ namespace Renvato
         public static string SerializeNetworkTest(NetworkTest test, FSharpOption<ValidationContext> validationContext)
         {
             JToken detailsJ;
-            if (String.IsNullOrWhiteSpace(test.RawDetails))
+            if (String.IsNullOrWhiteSpace(test.RawOutput))
             {
                 detailsJ = new JValue((object)null);
             }
             else {
                 // This parse is not guarded, so non-empty details that are not valid JSON throw.
                 // Blank details become a JSON null.
-                detailsJ = JToken.Parse(test.RawDetails);
+                detailsJ = JToken.Parse(test.RawOutput);
             }
             JToken tagsJ;
             {
@@ -520,12 +520,12 @@ namespace Renvato
             }
 
             var metrics = new JObject();
-            metrics[ResourceDecoder.LookupString(-1293258041)] = new JValue(test.Id.ToString());
+            metrics[ResourceDecoder.LookupString(-1293258041)] = new JValue(test.TestId.ToString());
             // The requested tests must be valid JSON, otherwise this throws. The tolerant parse
             // further down runs only after this line has already succeeded.
-            metrics[ResourceDecoder.LookupString(-1293401900)] = JToken.Parse(test.RequestedTests);
+            metrics[ResourceDecoder.LookupString(-1293401900)] = JToken.Parse(test.TestTypeList);
             metrics[ResourceDecoder.LookupString(-1293296008)] = detailsJ;
-            metrics[ResourceDecoder.LookupString(-1293401290)] = new JValue(test.Target);
+            metrics[ResourceDecoder.LookupString(-1293401290)] = new JValue(test.StatusText);
             if (test.ErrorText != null) { metrics[ResourceDecoder.LookupString(-1293401255)] = new JValue(test.ErrorText.Value); }
             if (test.MeanLatency != null) { metrics[ResourceDecoder.LookupString(-1293330243)] = new JValue(test.MeanLatency.Value); }
             if (test.MedianLatency != null) { metrics[ResourceDecoder.LookupString(-1293312983)] = new JValue(test.MedianLatency.Value); }
@@ -539,7 +539,7 @@ namespace Renvato
             if (test.SentPackets != null) { metrics[ResourceDecoder.LookupString(-1293312937)] = new JValue((object)test.SentPackets.Value); }
             if (test.ReceivedPackets != null) { metrics[ResourceDecoder.LookupString(-1293312955)] = new JValue((object)test.ReceivedPackets.Value); }
             if (test.PacketLoss != null) { metrics[ResourceDecoder.LookupString(-1293376300)] = new JValue(test.PacketLoss.Value); }
-            if (test.ServerLocation != null) { metrics[ResourceDecoder.LookupString(-1293301483)] = new JValue(test.ServerLocation.Value); }
+            if (test.TraceTarget != null) { metrics[ResourceDecoder.LookupString(-1293301483)] = new JValue(test.TraceTarget.Value); }
             if (test.TraceRounds != null) { metrics[ResourceDecoder.LookupString(-1293312065)] = new JValue((object)test.TraceRounds.Value); }
             if (test.TargetReached != null) { metrics[ResourceDecoder.LookupString(-1293375557)] = new JValue(test.TargetReached.Value); }
             if (test.QualityRating != null) { metrics[ResourceDecoder.LookupString(-1293401537)] = new JValue((object)test.QualityRating.Value); }
@@ -547,21 +547,21 @@ namespace Renvato
             FSharpList<string> requested;
             // If the requested tests do not parse as a list of strings, the list becomes empty,
             // and the detail copy below is skipped.
-            try { requested = JsonConvert.DeserializeObject<FSharpList<string>>(test.RequestedTests); }
+            try { requested = JsonConvert.DeserializeObject<FSharpList<string>>(test.TestTypeList); }
             catch (Exception) { requested = FSharpList<string>.Empty; }
             // The detail copy runs only when the specific test name is requested and raw details
             // exist. It runs before hashing, so the copied fields are covered by the hash.
-            if (ListContains(ResourceDecoder.LookupString(-1293257191), requested) && !String.IsNullOrWhiteSpace(test.RawDetails))
+            if (ListContains(ResourceDecoder.LookupString(-1293257191), requested) && !String.IsNullOrWhiteSpace(test.RawOutput))
             {
                 CopyNetworkDetails(test, metrics, null);
             }
 
             var sysJson = JsonConvert.SerializeObject(Sanitize.SanitizeSystemInfo(test.SystemDetails), Formatting.None, Extensions.SerializerSettings);
             var jor = new JObject();
-            jor[ResourceDecoder.LookupString(-1293258041)] = new JValue(test.Id.ToString());
+            jor[ResourceDecoder.LookupString(-1293258041)] = new JValue(test.TestId.ToString());
             jor[ResourceDecoder.LookupString(-1293312109)] = new JValue((object)test.AppVersion);
             jor[ResourceDecoder.LookupString(-1293312118)] = new JValue(test.AppName);
-            jor[ResourceDecoder.LookupString(-1293244799)] = new JValue(test.SourceText);
+            jor[ResourceDecoder.LookupString(-1293244799)] = new JValue(test.SourceName);
             // The hash key is set to an empty string first so the field already exists when the
             // hash is taken. The value it is hashed with is therefore always the empty string, and
             // it is then replaced by the real hash.
@@ -638,15 +638,15 @@ namespace Renvato
             // The order of the constructor arguments is positional and does not follow the
             // scenario numbering, so check the generic parameter order before changing it.
             var scenarioSet = new ScenarioSetData(
-                ToMeasure(scenarios.scenario6), ToMeasure(scenarios.scenario4), ToMeasure(scenarios.scenario5),
-                ToMeasure(scenarios.scenario1), ToMeasure(scenarios.scenario3), ToMeasure(scenarios.scenario2));
-            var data = new BatteryData(
+                ToMeasure(scenarios.cpuLoadHeavy), ToMeasure(scenarios.cpuLoadLight), ToMeasure(scenarios.cpuLoadMedium),
+                ToMeasure(scenarios.idle), ToMeasure(scenarios.videoPlayback), ToMeasure(scenarios.webBrowsing));
+            var data = new BatteryPayloadData(
                 battery.cycles, battery.designCapacityValue, battery.runDuration, battery.endLevel, battery.fullChargeValue,
                 battery.testId, battery.maxMinutes, battery.batteryMetrics, scenarioSet, sensorsJ,
                 battery.startLevel, battery.stopReasonText, battery.stopThresholdValue);
-            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<BatteryData, string>[]>(
+            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<BatteryPayloadData, string>[]>(
                 String.Empty, battery.testId, battery.appName, battery.appVersion, battery.sourceValue, sanitizedSys, tagsJ,
-                new[] { new NamedPayload<BatteryData, string>(data, ResourceDecoder.LookupString(-1293264079)) });
+                new[] { new NamedPayload<BatteryPayloadData, string>(data, ResourceDecoder.LookupString(-1293264079)) });
 
             var innerJson = JsonConvert.SerializeObject(envelope, Formatting.None, Extensions.SerializerSettings);
             var jor = JObject.Parse(innerJson);
@@ -682,28 +682,28 @@ namespace Renvato
             var frame = full.FrameMetrics;
             var quality = full.QualityMetrics;
             var latency = full.LatencyMetrics;
-            var resolution = full.ResolutionValue;
+            var resolution = full.DetectedResolutionValue;
             var first = resolution.Item1;
             var second = resolution.Item2;
 
-            var payload = new VdiData(
+            var payload = new VdiPayloadData(
                 vdi.customNameValue,
                 new Resolution<int, int>(second, first),
-                vdi.testDurationValue,
-                new FrameData(frame.FrameCountValue, frame.DropRateValue, frame.FpsValue, frame.FrameTimesValue, frame.FrameTimeAvgValue, frame.FrameTimeMinValue, frame.FrameTimeMaxValue, frame.DroppedFramesValue, frame.DuplicateFramesValue),
+                vdi.durationValue,
+                new FrameData(frame.DroppedFrameCountValue, frame.DroppedFramePercentValue, frame.EffectiveFpsValue, frame.FpsSeriesValue, frame.FrameJitterMsValue, frame.MaxFpsValue, frame.MinFpsValue, frame.TotalFramesCapturedValue, frame.TotalFramesExpectedValue),
                 vdi.idValue,
-                new LatencyData(latency.AverageMsValue, latency.JitterMsValue, latency.MinMsValue, latency.MaxMsValue, latency.SamplesValue, latency.SampleCountValue),
-                new QualityData(quality.ReferenceValue, quality.QualityStdDevValue, quality.MetricNameValue, quality.MeanQualityValue, quality.SampleCountValue, quality.MaxQualityValue, quality.P95QualityValue, quality.MinQualityValue, quality.MedianQualityValue, quality.VmafValue, quality.QualitySamplesValue, quality.PsnrBValue, quality.PsnrGValue, quality.PsnrRValue, quality.PsnrValue, quality.SsimValue),
-                full.ProtocolValue,
-                full.ScoreValue,
+                new LatencyData(latency.AverageMsValue, latency.P95MsValue, latency.MinMsValue, latency.MaxMsValue, latency.PerSampleMsValue, latency.SampleCountValue),
+                new QualityData(quality.AlignmentSummaryValue, quality.BandingScoreValue, quality.ColourCalibrationValue, quality.DeltaEMeanValue, quality.FramesRejectedValue, quality.MaxQualityValue, quality.GmsdGradientValue, quality.MinQualityValue, quality.MsSsimTextValue, quality.OverallScoreValue, quality.PerFrameScoresValue, quality.PsnrBValue, quality.PsnrGValue, quality.PsnrRValue, quality.QualityStabilityValue, quality.SsimValue),
+                full.SceneHostIpValue,
+                full.SceneRenderTimeMsValue,
                 sensorsJ);
-            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<VdiData, string>[]>(
-                String.Empty, vdi.idValue, vdi.appNameValue, vdi.appVersionValue, vdi.sourceValue, Sanitize.SanitizeSystemInfo(vdi.systemInfoValue), tagsJ,
-                new[] { new NamedPayload<VdiData, string>(payload, ResourceDecoder.LookupString(-1293217721)) });
+            var envelope = new ReportEnvelope<string, Guid, string, int, string, InfoTypes.SystemInfo, JToken, NamedPayload<VdiPayloadData, string>[]>(
+                String.Empty, vdi.idValue, vdi.renvatoAppValue, vdi.renvatoVersionValue, vdi.sourceValue, Sanitize.SanitizeSystemInfo(vdi.systemValue), tagsJ,
+                new[] { new NamedPayload<VdiPayloadData, string>(payload, ResourceDecoder.LookupString(-1293217721)) });
 
             var innerJsonRes = JsonConvert.SerializeObject(envelope, Formatting.None, Extensions.SerializerSettings);
             var jor = JObject.Parse(innerJsonRes);
-            AddVirtualizationFields(jor, vdi.systemInfoValue);
+            AddVirtualizationFields(jor, vdi.systemValue);
             var hash = ResultHelper.computeResultHash(jor);
             jor[ResourceDecoder.LookupString(-1293400955)] = new JValue(hash);
             AddTeamFields(FallbackTeam, jor);
@@ -795,7 +795,7 @@ namespace Renvato
         {
             try
             {
-                var details = JObject.Parse(test.RawDetails);
+                var details = JObject.Parse(test.RawOutput);
                 var summary = details[ResourceDecoder.LookupString(-1293221732)];
                 if (summary != null)
                 {
@@ -817,6 +817,13 @@ namespace Renvato
                 }
             }
             catch (Exception) { }
+        }
+
+        // Its body did not survive; written from its one caller: the detail entries are kept in
+        // the metrics under the key they had in the details (the per-entry keys are not known).
+        internal static void CopyDetailArray(JObject metrics, JToken entries, Unit unused)
+        {
+            metrics[ResourceDecoder.LookupString(-1293209115)] = entries.DeepClone();
         }
 
         /// <summary>

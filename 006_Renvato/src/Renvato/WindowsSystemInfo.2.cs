@@ -192,8 +192,6 @@ public static partial class WindowsSystemInfo
 
   public static InfoTypes.Architecture Architecture => SystemEnvironment.ProcessArchitecture;
 
-  public static FSharpOption<string> ProductName => SystemEnvironment.RegistryInstallValue;
-
   public static bool HasProductName() => ProductName != null;
 
   public static string OsVersion => SystemEnvironment.CommonDataPath;

@@ -28,9 +28,6 @@ public static partial class WindowsSystemInfo
     [DllImport("kernel32.dll", SetLastError = true)]
     public static extern bool GetFirmwareType(ref uint FirmwareType);
 
-    [DllImport("kernel32.dll")]
-    public static extern ulong GetTickCount64();
-
     [DllImport("ntdll.dll")]
     public static extern int NtQuerySystemInformation(
         int SystemInformationClass,

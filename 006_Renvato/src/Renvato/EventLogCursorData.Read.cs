@@ -1,7 +1,5 @@
 using System;
 using Microsoft.FSharp.Collections;
-using Microsoft.FSharp.Core;
-using Newtonsoft.Json;
 
 namespace Renvato
 {
@@ -16,23 +14,6 @@ namespace Renvato
         {
             FSharpList<object[]> rows = Database.Query<object[]>("SELECT log_name, record_number FROM event_log_cursor WHERE report = $report", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("$report", report), FSharpList<Tuple<string, object>>.Empty));
             return ArrayModule.OfList(ListModule.Map(CursorTupleBuilder.Instance, rows));
-        }
-    }
-
-    /// <summary>
-    /// The cursor SaveCursor stores as meta state under the instance's key, read back.
-    /// </summary>
-    public static partial class ProcessInstanceCursorData
-    {
-        public static FSharpOption<Cursor> readCursor(string instanceId)
-        {
-            FSharpOption<MetaState> state = MetaStateData.get(FormatValue(instanceId));
-            if (state == null)
-            {
-                return null;
-            }
-            StoredCursor stored = JsonConvert.DeserializeObject<StoredCursor>(state.Value.Value, Extensions.SerializerSettings);
-            return FSharpOption<Cursor>.Some(new Cursor(stored.stream_epoch, stored.sequence));
         }
     }
 }
