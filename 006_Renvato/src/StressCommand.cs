@@ -120,7 +120,7 @@ public static class StressCommand {
                 info.gpuCount);
         }
         var platform = info.platform.IsWindows ? ResourceDecoder.LookupString(-1293199744)
-            : info.platform.IsMacOS ? ResourceDecoder.LookupString(-1293198633)
+            : info.platform.IsMac ? ResourceDecoder.LookupString(-1293198633)
             : ResourceDecoder.LookupString(-1293198615);
         var lowerName = stressName.ToLower();
         var elapsed = result.failureElapsed;

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -14,7 +15,7 @@ public class InfoTests
         InfoTypes.SystemInfo info = SystemInfo.ReadSystemInfo(true, true);
         Assert.True(info.Platform.IsLinux);
         Assert.Equal(Environment.ProcessorCount, info.CpuThreadCount.Value);
-        Assert.True(info.MemorySize > 0);
-        Assert.Contains(info.PartStrings.Cpu, JsonConvert.SerializeObject(info));
+        Assert.Equal(Dns.GetHostName(), info.Id.Value.Hostname.Value);
+        Assert.Contains("\"IsLinux\":true", JsonConvert.SerializeObject(info));
     }
 }

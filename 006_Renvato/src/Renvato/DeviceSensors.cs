@@ -246,8 +246,8 @@ namespace Renvato
             var diskReadings = zsq(capturedAt, DiskLatency.ztj());
             // Passes an empty list, so this part always contributes zero readings.
             var wearReadings = BuildTupleReadings(capturedAt, FSharpList<Tuple<string, double, string>>.Empty);
-            var matchValue = Renvato.Sensors.L2Service.ajvh();
-            // When ajvh yields nothing, the cached snapshot supplies all device readings.
+            var matchValue = Renvato.Sensors.L2Service.ReadSensorDataReply();
+            // When ReadSensorDataReply yields nothing, the cached snapshot supplies all device readings.
             if (matchValue == null)
             {
                 return Microsoft.FSharp.Collections.ArrayModule.Concat<ApiTypes.DeviceSensorReading>(new ApiTypes.DeviceSensorReading[][] {

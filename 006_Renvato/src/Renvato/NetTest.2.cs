@@ -411,7 +411,7 @@ namespace Renvato
         {
             var systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
 
-            var addresses = ListModule.Collect(AdapterToDnsServers.Instance, systemInfo.net);
+            var addresses = ListModule.Collect(AdapterToDnsServers.Instance, systemInfo.NetworkAdapters);
 
             // Adapters that share a DNS server would otherwise list it more than once; the first
             // entry for each address is kept.

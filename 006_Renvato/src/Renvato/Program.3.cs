@@ -834,7 +834,7 @@ public static partial class Program
                     e = NetTestCommand.agqm(net.Item);
                     break;
                 case CommandTypes.CliArguments.Stress stress:
-                    e = StressCommand.run(stress.Item);
+                    e = StressCommand.ExecuteStress(stress.Item);
                     break;
                 case CommandTypes.CliArguments.Battery battery:
                     e = BatteryCommand.RunBatteryCommand(battery.Item);

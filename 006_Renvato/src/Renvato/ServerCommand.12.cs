@@ -202,7 +202,7 @@ namespace Renvato
                 // This start action always passes true for both boolean flags and null for the two
                 // unset slots. Use ConfigurableTestStartDispatcher when those flags have to come
                 // from the caller.
-                State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(suite, source, request.iterationCount, threads, gpuId, request.label, true, true, tags, null, request.iterationCount2, null)));
+                State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(suite, source, request.path, threads, gpuId, request.customName, true, true, tags, null, request.iterationCount2, null)));
                 // Dispatching happens synchronously inside Invoke; the returned async does nothing
                 // further.
                 return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
@@ -245,7 +245,7 @@ namespace Renvato
             {
                 // Same action as TestStartDispatcher, but the two flags are supplied by the
                 // caller.
-                State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(suite, source, request.iterationCount, threads, gpuId, request.label, shouldSubmit, shouldCompare, tags, null, request.iterationCount2, null)));
+                State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(suite, source, request.path, threads, gpuId, request.customName, shouldSubmit, shouldCompare, tags, null, request.iterationCount2, null)));
                 return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
             }
         }

@@ -123,7 +123,7 @@ namespace Renvato
             public override FSharpAsync<Unit> Invoke(Unit unitVar0)
             {
                 string platform;
-                switch (systemInfo.contents.platformKind.Tag)
+                switch (systemInfo.contents.Platform.Tag)
                 {
                     case 0:
                         platform = ResourceDecoder.LookupString(-1293199744);
@@ -165,7 +165,7 @@ namespace Renvato
                 // The record reuses the id and timestamp from the first instance, so the saved
                 // record, the dispatched action and any later flag update all refer to the same
                 // id.
-                Stress record = new Stress(stress.id, stress.timestamp, duration, componentList, "", false, stress.uploadError, ResourceDecoder.LookupString(-1293240486), tags, platform, 6002, allSuccess, minValue, maxSeconds, maxMinutes, maxHours, minDays, sensorData, stress.hostInfo, stress.durations);
+                Stress record = new Stress(stress.id, stress.timestamp, duration, componentList, "", false, stress.submissionError, ResourceDecoder.LookupString(-1293240486), tags, platform, 6002, allSuccess, minValue, maxSeconds, maxMinutes, maxHours, minDays, sensorData, stress.hostInfo, stress.components);
                 // Saving happens before the dispatch and before any upload, so a failed upload
                 // never loses the local record.
                 StressData.SaveStress(record);
@@ -324,7 +324,7 @@ namespace Renvato
             {
                 // The battery runner reports failure as an Error result instead of throwing;
                 // BatteryResultHandler handles both cases.
-                FSharpAsync<FSharpResult<TestTypes.BatteryTestResult, string>> computation = BatteryTestRunner.RunBatteryTestAsync(request.duration, request.limit, request.shouldSubmitValue, selections);
+                FSharpAsync<FSharpResult<TestTypes.BatteryTestResult, string>> computation = BatteryTestRunner.RunBatteryTestAsync(request.stopThreshold, request.maxDurationMinutes, request.shouldSubmitValue, selections);
                 FSharpFunc<FSharpResult<TestTypes.BatteryTestResult, string>, FSharpAsync<Unit>> binder = new ServerCommand.BatteryResultHandler(request, tags);
                 return AsyncPrimitives.MakeAsync<Unit>(new ServerCommand.BatteryBindStep(computation, binder));
             }

@@ -240,10 +240,10 @@ namespace Renvato
                 // failures.
                 if (statusCode >= 200 && statusCode < 300)
                 {
-                    NetworkData.LogGuidEvent(networkTest.Id, true, null);
+                    NetworkData.LogGuidEvent(networkTest.id, true, null);
                     return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
                 }
-                NetworkData.LogGuidEvent(networkTest.Id, false, FSharpOption<string>.Some(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293239131), new object[] { statusCode }, null))));
+                NetworkData.LogGuidEvent(networkTest.id, false, FSharpOption<string>.Some(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293239131), new object[] { statusCode }, null))));
                 return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
             }
         }

@@ -153,7 +153,7 @@ namespace Renvato
                         return AsyncPrimitives.MakeAsync<AddModelResult>(new AiModelSuccessReturn(parseError));
                     }
 
-                    FSharpAsync<FSharpResult<HuggingFace.ResolvedRepository, HuggingFace.ResolveError>> resolution = deps.aloa.Invoke(request.Url);
+                    FSharpAsync<FSharpResult<HuggingFace.ResolvedRepository, HuggingFace.ResolveError>> resolution = deps.ResolveRepository.Invoke(request.Url);
                     var resolveContinuation = new RepositoryResolveContinuation(deps, request);
                     return AsyncPrimitives.MakeAsync<AddModelResult>(new ArtifactResultBind(resolution, resolveContinuation));
                 }
@@ -178,7 +178,7 @@ namespace Renvato
 
                 // The probe is the only step here that reads the file. Every earlier rejection
                 // returns without touching it.
-                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probe = deps.alob.Invoke(request.Url);
+                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probe = deps.ProbeModel.Invoke(request.Url);
                 var probeBinder = new ProbeResultBinder(deps, request);
                 return AsyncPrimitives.MakeAsync<AddModelResult>(new ProbeBindContinuation(probe, probeBinder));
             }

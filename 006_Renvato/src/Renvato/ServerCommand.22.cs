@@ -112,7 +112,7 @@ public static partial class ServerCommand
             // branch, so ProbeContinuation always receives a result. The Head call throws if
             // choice.files is empty on the probing path.
             FSharpAsync<ProbeOutcome> probe = string.Equals(choice.revision2, ResourceDecoder.LookupString(-1293244695))
-                ? deps.ProbeGguf.Invoke(choice.files.Head.Etag)
+                ? deps.ProbeModel.Invoke(choice.files.Head.Url)
                 : AsyncPrimitives.MakeAsync<ProbeOutcome>(new ProbeResultReturn(ProbeOutcome.NewOk(null)));
 
             // Nothing runs when this is built. The probe starts only when the returned async is

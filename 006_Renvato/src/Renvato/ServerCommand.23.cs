@@ -160,7 +160,7 @@ namespace Renvato {
                     step = new ResolveErrorReturn(err);
                     return AsyncPrimitives.MakeAsync<FSharpResult<ServerTypes.AiModelResolveResponse, AiModelHandlerError>>(step);
                 }
-                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probeComputation = deps.probe.Invoke(url);
+                FSharpAsync<FSharpResult<Gguf.ProbeResult, string>> probeComputation = deps.ProbeModel.Invoke(url);
                 FSharpFunc<FSharpResult<Gguf.ProbeResult, string>, FSharpAsync<FSharpResult<ServerTypes.AiModelResolveResponse, AiModelHandlerError>>> probeBinder = new ProbeResolveContinuation(deps, url);
                 step = new BindResponseComputation(probeComputation, probeBinder);
                 return AsyncPrimitives.MakeAsync<FSharpResult<ServerTypes.AiModelResolveResponse, AiModelHandlerError>>(step);

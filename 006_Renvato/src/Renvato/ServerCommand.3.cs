@@ -244,7 +244,7 @@ namespace Renvato
         {
           // Only the results grid receives the request's baseline token; the other grid handlers
           // are built from shared default instances.
-          return new ServerCommand.ResultGridHandler(q, new ServerCommand.BaselineApiHandler(q.baselineToken, ServerCommand.ApiCallMapperD.DefaultInstance), ServerCommand.ResultGridQuery.alqu);
+          return new ServerCommand.ResultGridHandler(q, new ServerCommand.BaselineApiHandler(q.baselineToken, ServerCommand.ApiCallMapperD.DefaultInstance), ServerCommand.ResultGridQuery.DefaultInstance);
         }
 
         public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> CreateStressGridHandler(
@@ -256,7 +256,7 @@ namespace Renvato
         public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> CreateNetworkGridHandler(
           GridRequest q)
         {
-          return new ServerCommand.NetworkGridHandler(q, ServerCommand.ApiCallMapperC.alqr, ServerCommand.NetworkGridQuery.DefaultInstance);
+          return new ServerCommand.NetworkGridHandler(q, ServerCommand.ApiCallMapperC.DefaultInstance, ServerCommand.NetworkGridQuery.DefaultInstance);
         }
 
         public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> CreateBatteryGridHandler(
@@ -344,7 +344,7 @@ namespace Renvato
                     Task<FSharpOption<HttpContext>>>,
                   HttpContext> _arg2)
         {
-          return ServerCommand.ConditionalHandlerInvoker.alsn;
+          return ServerCommand.ConditionalHandlerInvoker.Instance;
         }
 
         internal static FSharpFunc<
@@ -356,7 +356,7 @@ namespace Renvato
                     Task<FSharpOption<HttpContext>>>,
                   HttpContext> _arg1)
         {
-          return ServerCommand.OptionalHandlerInvoker.alsr;
+          return ServerCommand.OptionalHandlerInvoker.Instance;
         }
 
         internal static FSharpFunc<
@@ -368,7 +368,7 @@ namespace Renvato
                     Task<FSharpOption<HttpContext>>>,
                   HttpContext> _arg5)
         {
-          return ServerCommand.FallbackHandlerInvoker.alsu;
+          return ServerCommand.FallbackHandlerInvoker.Instance;
         }
 
         internal static FSharpFunc<
@@ -392,7 +392,7 @@ namespace Renvato
                     Task<FSharpOption<HttpContext>>>,
                   HttpContext> _arg3)
         {
-          return ServerCommand.BindingHandler.alta;
+          return ServerCommand.BindingHandler.SharedInstance;
         }
     }
 }

@@ -15,12 +15,12 @@ public static partial class ServerCommand
     /// </summary>
     internal static HttpHandler PassThroughFilter(Tuple<HttpFunc, HttpContext> args)
     {
-        return BindingHandlerB.Instance;
+        return BindingHandlerB.SharedInstance;
     }
 
     internal static HttpHandler FallbackFilter(Tuple<HttpFunc, HttpContext> args)
     {
-        return BindingHandlerC.Instance;
+        return BindingHandlerC.SharedInstance;
     }
 
     internal static HttpHandler ScopeToId(Guid id, Tuple<HttpFunc, HttpContext> args)

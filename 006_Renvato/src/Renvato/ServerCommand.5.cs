@@ -224,7 +224,7 @@ namespace Renvato
           FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>,
           FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>
         >
-      > b = DriversRouteHolder.Instance;
+      > b = DriversRouteHolder.DriversRouteHolderInstance;
       FSharpFunc<
         ServerTypes.DriversRequest,
         FSharpFunc<

@@ -89,7 +89,7 @@ namespace Renvato
       string b2 = text;
       // The row is saved locally and announced before any upload. A failed or skipped submit still
       // leaves the result on disk.
-      BatteryTest batteryTest = new BatteryTest(Guid.NewGuid(), br.aowa, br.SampleCount, request.ammd, br.CycleCount2, br.aowd, false, null, ResourceDecoder.LookupString(-1293240486), token, b2, 6002, br.aowe, br.Scenarios, br.aowh, br.aowi, br.Retries, JsonConvert.SerializeObject(br.Sensors, Formatting.None, Extensions.SerializerSettings), systemInfo, TestTypes.StopReasonModule.toWire(br.StopCause), br.MaxSamples);
+      BatteryTest batteryTest = new BatteryTest(Guid.NewGuid(), br.Date, br.SampleCount, request.stopThreshold, br.CycleCount2, br.EndBatteryLevel, false, null, ResourceDecoder.LookupString(-1293240486), token, b2, 6002, br.Metrics, br.Scenarios, br.DesignCapacity, br.FullChargeCapacity, br.Retries, JsonConvert.SerializeObject(br.Sensors, Formatting.None, Extensions.SerializerSettings), systemInfo, TestTypes.StopReasonModule.toWire(br.StopCause), br.MaxSamples);
       BatteryData.SaveBatteryTest(batteryTest);
       State.store.Dispatch(State.Actions.NewBatteryResultSaved(new State.BatteryResultSavedAction(batteryTest.testId)));
       // When the request does not ask for submission, the row stays saved but is never marked
@@ -253,7 +253,7 @@ namespace Renvato
         string revision = resolved.revision2;
         string sha = text;
         // Head throws on an empty list, so at least one resolved file is required.
-        string abwi = resolved.files.Head.abwi;
+        string abwi = resolved.files.Head.Url;
         FSharpOption<string> commitSha = fSharpOption3;
         long sizeBytes = resolved.totalBytes;
         // Total bytes converted to MiB plus 25% headroom, rounded up. For example, 4,000,000,000
@@ -359,7 +359,7 @@ namespace Renvato
       string unvalidated2 = unvalidated;
       // The network failure is logged against the row's GUID, using the same message rules as the
       // other handlers.
-      NetworkData.LogGuidEvent(row.agsy, false, FSharpOption<string>.Some(unvalidated2));
+      NetworkData.LogGuidEvent(row.id, false, FSharpOption<string>.Some(unvalidated2));
       return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
     }
 

@@ -117,7 +117,7 @@ namespace Renvato
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
     internal static HttpFuncResult HandleNetworkRequest(ServerTypes.NetworkRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleNetworkRequest), next, ctx);
     internal static HttpFuncResult HandleOverviewReport(TransientReportTypes.SystemOverviewReportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleOverviewReport), next, ctx);
-    internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => NotServed(nameof(ServeEvent), next, ctx);
+    internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => FSharpFunc<HttpFunc, HttpContext>.InvokeFast(DispatchEvent(evt), next, ctx);
     internal static HttpFuncResult HandleFeedbackProxy(FeedbackProxyDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFeedbackProxy), next, ctx);
     internal static HttpFuncResult ServeFeedbackProxy(FeedbackProxyDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(ServeFeedbackProxy), next, ctx);
     internal static HttpFuncResult HandleTagsRequestAlt(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleTagsRequestAlt), next, ctx);

@@ -28,23 +28,23 @@ public static partial class ServerCommand
   {
     // Blank or whitespace-only suite names fail here, before the lookup, so the message says the
     // name is missing rather than unknown.
-    if (string.IsNullOrWhiteSpace(a.suiteName))
+    if (string.IsNullOrWhiteSpace(a.suiteId))
     {
       return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(ResourceDecoder.LookupString(-1293295806));
     }
-    string b = a.suiteName;
+    string b = a.suiteId;
     // The suite name has to match one of BatteryTestRunner.SuiteNames exactly, and the error
     // message repeats the rejected name.
     if (!ListContainsValue<string>(b, b, BatteryTestRunner.SuiteNames))
     {
-      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295956), a.suiteName));
+      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295956), a.suiteId));
     }
     
     // A scenario can be picked by id or by position, not both, so a request that sets both is
     // rejected before the duration check.
     if (a.selectedScenarioId != null && a.scenarioPosition != null)
     {
-      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295879), a.suiteName, ResourceDecoder.LookupString(-1293295914)));
+      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295879), a.suiteId, ResourceDecoder.LookupString(-1293295914)));
     }
     
     FSharpOption<int> c = a.durationInSeconds;
@@ -53,7 +53,7 @@ public static partial class ServerCommand
     bool f = c != null && c.Value <= 0;
     if (f)
     {
-      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295879), a.suiteName, ResourceDecoder.LookupString(-1293296085)));
+      return FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(string.Concat(ResourceDecoder.LookupString(-1293295879), a.suiteId, ResourceDecoder.LookupString(-1293296085)));
     }
     
     // Any further checks come from ValidateAppLoadSelection, so these early returns only cover the
@@ -135,8 +135,8 @@ public static partial class ServerCommand
   public static JObject NetworkTestToJson(NetworkTest a)
   {
     JObject b = JObject.FromObject((object)a, Extensions.Serializer);
-    b[ResourceDecoder.LookupString(-1293401900)] = ParseJsonOrString(a.resultsText);
-    b[ResourceDecoder.LookupString(-1293296008)] = ParseJsonOrString(a.samplesText);
+    b[ResourceDecoder.LookupString(-1293401900)] = ParseJsonOrString(a.rawResults);
+    // The current NetworkTest record has no samples text (its sensorData is already in b).
     return b;
   }
   
@@ -251,12 +251,12 @@ public static partial class ServerCommand
   
   internal static FSharpOption<FSharpMap<string, string>> BuildRequestMap(ServerTypes.TestRequest a, FSharpOption<FSharpMap<string, string>> b)
   {
-    return BuildSystemInfoMap(a.includeProductName, a.includeHostName, a.includeUserName, a.label, b);
+    return BuildSystemInfoMap(a.tagSerial, a.tagHostname, a.tagUsername, a.customName, b);
   }
   
   internal static JObject ResultToJson(Result a)
   {
-    return SetLookupValue(a.accountId, JObject.FromObject((object)a, Extensions.Serializer));
+    return SetLookupValue(a.id, JObject.FromObject((object)a, Extensions.Serializer));
   }
   
   internal static string SetOptionalJsonField(FSharpOption<string> a, string b)
@@ -482,9 +482,9 @@ public static partial class ServerCommand
       FSharpOption<PatchInventory.PatchInventorySnapshot> b = a;
       PatchInventory.PatchInventorySnapshot c = b.Value;
       ApiTypes.PatchLedger[] i = PatchInventory.ToPatchLedgers(c);
-      FSharpOption<int> k = c.Digest.installedCount;
-      FSharpOption<int> l = c.Digest.pendingCount;
-      FSharpOption<DateTime> e = c.Digest.lastUpdatedAt;
+      FSharpOption<int> k = c.Digest.PendingCount;
+      FSharpOption<int> l = c.Digest.FailedCount;
+      FSharpOption<DateTime> e = c.Digest.LastUpdateSuccessAt;
       FSharpOption<string> m;
       if (e != null)
       {

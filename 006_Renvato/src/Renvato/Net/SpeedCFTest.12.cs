@@ -430,7 +430,6 @@ namespace Renvato.Net
             }
         }
 
-        [Serializable]
         internal sealed partial class AsyncBindUnitStep : FSharpFunc<AsyncActivation<Unit>, AsyncReturn>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -41,7 +41,7 @@ namespace Renvato.Readiness
                 cpuLoad = null;
             }
 
-            return new Tuple<Policy.Observation, FSharpOption<CpuTimes>>(new Policy.Observation(dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.powerSource.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.batteryLevel.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.userActivity.Invoke((Microsoft.FSharp.Core.Unit)null), cpuLoad), currentTimes);
+            return new Tuple<Policy.Observation, FSharpOption<CpuTimes>>(new Policy.Observation(dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.powerSource.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.batteryLevel.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.activity.Invoke((Microsoft.FSharp.Core.Unit)null), cpuLoad), currentTimes);
         }
 
         /// <summary>
@@ -337,10 +337,10 @@ namespace Renvato.Readiness
                 // past. So both are reset and no decision is made from this sample. With MaxSleep
                 // at 60 s, a 150 s gap triggers this and a 90 s gap does not.
                 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericGreaterOrEqualIntrinsic(
-                    observation.ObservedAt - lastObservedAt, MaxSleep + MaxSleep))
+                    observation.Time - lastObservedAt, MaxSleep + MaxSleep))
                 {
                     history = FSharpList<Policy.Observation>.Empty;
-                    lastObservedAt = observation.ObservedAt;
+                    lastObservedAt = observation.Time;
                     previousTimes = times;
                     continue;
                 }
@@ -366,9 +366,9 @@ namespace Renvato.Readiness
                     Policy.Step step = start.item;
                     // Elapsed is measured from the window start, not from when polling began. It
                     // can therefore include time spent before Evaluate was called.
-                    var outcome = new Gate.Outcome(step, observation.Power, observation.BatteryLevel,
-                        observation.Activity, observation.CpuLoad,
-                        observation.ObservedAt - window.start);
+                    var outcome = new Gate.Outcome(step, observation.Source, observation.BatteryLevel,
+                        observation.UserActivity, observation.reserve,
+                        observation.Time - window.start);
 
                     return GateResult.CreateProceed(outcome);
                 }
@@ -376,7 +376,7 @@ namespace Renvato.Readiness
                 // History, timestamp and CPU baseline advance together only when no decision was
                 // reached.
                 history = newObs;
-                lastObservedAt = observation.ObservedAt;
+                lastObservedAt = observation.Time;
                 previousTimes = times;
             }
         }

@@ -395,7 +395,7 @@ namespace Renvato.Sensors
 
             double rssi = info.rssi != null ? (double)info.rssi.Value : 0d;
             double noise = info.noise != null ? (double)info.noise.Value : 0d;
-            double channel = info.channel != null ? (double)info.channel.Value : 0d;
+            double channel = info.snr != null ? (double)info.snr.Value : 0d;
             double quality = info.quality;
             double rate = info.rate != null ? info.rate.Value : 0d;
 
