@@ -93,7 +93,7 @@ public static partial class ServerCommand
 
         public override global::Microsoft.FSharp.Core.FSharpResult<AiTypes.AiManifest, string> Invoke(global::Microsoft.FSharp.Core.Unit unit)
         {
-            return AiRuntimes.sbf();
+            return AiRuntimes.LoadManifest();
         }
     }
 

@@ -332,7 +332,7 @@ namespace Renvato
                 if (this.isContinuous)
                     return Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Using(SleepInhibitor.anah(SleepInhibitor.Reason.SystemIdle, true), new ServerCommand.SleepInhibitedRun(this.cts, this.sensorTask, this.sensorCancelToken));
                 else
-                    return ServerCommand.akpu(this.tests, this.shouldSubmit, this.tags, this.cts, this.sensorTask, this.sensorCancelToken, this.resultDatas, null);
+                    return ServerCommand.RunNetTestsOnce(this.tests, this.shouldSubmit, this.tags, this.cts, this.sensorTask, this.sensorCancelToken, this.resultDatas, null);
             }
         }
         [Serializable]

@@ -45,7 +45,7 @@ public static partial class ServerCommand
             FSharpResult<Stress, string> report = StressData.getStressResult(reportId.Value.ToString());
             // A failed lookup becomes None rather than an error, so a missing or unreadable report
             // still yields a status response.
-            latestReport = report.IsError ? null : report.ResultValue.result;
+            latestReport = report.IsError ? null : report.ResultValue.submissionError;
         }
         FSharpOption<string> reportIdText;
         if (reportId != null)

@@ -149,7 +149,7 @@ public static partial class ServerCommand
         }
 
         public override bool Invoke(ResolvedChoice choice) =>
-            string.Equals(choice.Url, request.ChoiceUrl);
+            string.Equals(choice.Url, request.selectionKey);
     }
 
     [Serializable]

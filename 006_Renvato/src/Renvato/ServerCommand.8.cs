@@ -594,7 +594,7 @@ namespace Renvato
         fSharpList = empty;
       }
       FSharpList<ServerTypes.TeamSummary> xs = fSharpList;
-      FSharpList<string> names = ListModule.Map<ServerTypes.TeamSummary, string>(ServerCommand.TeamNameProjection.alrg, xs);
+      FSharpList<string> names = ListModule.Map<ServerTypes.TeamSummary, string>(ServerCommand.TeamNameProjection.Instance, xs);
       // Building a set drops duplicate team names.
       FSharpSet<string> ids = new FSharpSet<string>(names);
       bool isAdmin = profile.IsAdminValue;

@@ -1,7 +1,9 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
-// sites. The grid and sensor-log routes read the local database; the routes whose work is not in
-// the tree (capture, power transitions, tags, export, storage probe, stress and AI runs, the
-// unnamed filter chains) answer 501 with the JSON error shape the other handlers use.
+// sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
+// routes go through their dependencies, events go to DispatchEvent; the routes whose work is not
+// in the tree (power-transition history, tags, export, storage probe, stress/AI/network runs,
+// feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
+// handlers use.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;

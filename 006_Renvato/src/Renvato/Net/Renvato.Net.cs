@@ -199,7 +199,7 @@ namespace Renvato.Net
                 long sentTs = sw.ElapsedMilliseconds;
                 // Each probe goes to config.host2 and passes `during` as an optional tag.
                 // config.retries limits how many attempts are made for each probe.
-                FSharpAsync<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>> probeAsync = FetchWithRetryAsync(client, config.host2, config.label, FSharpOption<string>.Some(during), config.retries);
+                FSharpAsync<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>> probeAsync = FetchWithRetryAsync(client, config.host2, config.label, FSharpOption<string>.Some(during), config.maxRetries);
                 FSharpFunc<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>, FSharpAsync<Unit>> continuation = new ProbeResultHandler2(isStopped, probeResults, sentTs);
                 return AsyncPrimitives.MakeAsync<Unit>(new ProbeBindContinuation(probeAsync, continuation));
             }

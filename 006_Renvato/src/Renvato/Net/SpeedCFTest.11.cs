@@ -206,7 +206,7 @@ namespace Renvato.Net
                     {
                         var first = afterSkip.Head;
                         var last = ListModule.Last(afterSkip);
-                        bytes = last.BytesValue - first.BytesValue;
+                        bytes = last.ByteCountValue - first.ByteCountValue;
                         duration = last.ElapsedValue - first.ElapsedValue;
                         startMs = (long)first.ElapsedValue.TotalMilliseconds;
                         endMs = (long)last.ElapsedValue.TotalMilliseconds;
@@ -298,7 +298,7 @@ namespace Renvato.Net
                 var extractedMeta = new FSharpRef<FSharpOption<CfMeta>>(null);
                 // The first fetch is made outside the probe loop; its result is used only to pick
                 // up metadata.
-                var firstProbe = FetchWithRetryAsync(client, config.host2, config.label, null, config.retries);
+                var firstProbe = FetchWithRetryAsync(client, config.host2, config.label, null, config.maxRetries);
                 var handleFirst = new HandleProbeResultFunc(client, config, probeDuration, sent, received, samples, sampleTimestamps, extractedMeta);
                 return AsyncPrimitives.MakeAsync<LatencyOutcome>(new BindProbeResult(firstProbe, handleFirst));
             }

@@ -267,7 +267,7 @@ namespace Renvato.Net
                 // The channel binding uses the relay address and the server-supplied values from
                 // the allocation, together with the caller's credentials. Probes are sent only if
                 // this binding returns Ok.
-                FSharpAsync<FSharpResult<Unit, string>> computation = SpeedCFTest.BindChannelAsync(udpClient, val.RelayAddr, username, val.serverHost, val.username2, password);
+                FSharpAsync<FSharpResult<Unit, string>> computation = SpeedCFTest.BindChannelAsync(udpClient, val.RelayIp, username, val.serverHost, val.username2, password);
                 FSharpFunc<FSharpResult<Unit, string>, FSharpAsync<FSharpResult<UdpTestResult, string>>> binder = new PingTestFinisher(udpClient, val);
                 return AsyncPrimitives.MakeAsync(new UnitResultBindStep(computation, binder));
             }

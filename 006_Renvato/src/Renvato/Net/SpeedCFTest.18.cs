@@ -185,7 +185,7 @@ namespace Renvato.Net
                         // For example, a first sample at 2.1 s with 10,000,000 bytes and a last
                         // sample at 8.1 s with 70,000,000 bytes give 60,000,000 bytes over 6 s.
                         // The start and end become 2100 and 8100 ms.
-                        bytes = last.BytesValue - first.BytesValue;
+                        bytes = last.ByteCountValue - first.ByteCountValue;
                         duration = last.ElapsedValue - first.ElapsedValue;
                         startMs = (long)first.ElapsedValue.TotalMilliseconds;
                         endMs = (long)last.ElapsedValue.TotalMilliseconds;

@@ -75,7 +75,7 @@ namespace Renvato.Net
         // comparer. The element ordering of ByteTimePair comes from that comparer.
         sampleComparer = LanguagePrimitives.GenericComparer;
         int sampleResult;
-        sampleResult = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<ByteTimePair<long, long>[]>(sampleComparer, left.SamplesValue, right.SamplesValue);
+        sampleResult = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<ByteTimePair<long, long>[]>(sampleComparer, left.CumulativeSamplesValue, right.CumulativeSamplesValue);
         if (sampleResult < 0)
         {
           return sampleResult;
@@ -236,7 +236,7 @@ namespace Renvato.Net
               int sampleResult;
               // This uses the caller's comparer instead of LanguagePrimitives.GenericComparer,
               // unlike CompareSummaryTail.
-              sampleResult = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, left.SamplesValue, right.SamplesValue);
+              sampleResult = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, left.CumulativeSamplesValue, right.CumulativeSamplesValue);
               if (sampleResult < 0)
               {
                 return sampleResult;
@@ -341,7 +341,7 @@ namespace Renvato.Net
       long value;
       // The samples array is hashed through the comparer, so its hash follows the comparer's rules
       // for array contents.
-      hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, summary.SamplesValue) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, summary.CumulativeSamplesValue) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (summary.ConcurrencyValue + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((summary.StalledValue ? 1 : 0) + ((hash << 6) + (hash >> 2)));
       value = summary.WindowEndMsValue;
@@ -371,7 +371,7 @@ namespace Renvato.Net
       {
         // Reached only when all scalar fields match. The array comparison is the most expensive
         // test, so it runs last.
-        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, left.SamplesValue, right.SamplesValue);
+        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<ByteTimePair<long, long>[]>(comparer, left.CumulativeSamplesValue, right.CumulativeSamplesValue);
       }
       return false;
     }
@@ -390,7 +390,7 @@ namespace Renvato.Net
       // NaN). For example, NaN against NaN gives true, and NaN against 1.0 gives false.
       // Concurrency is checked before the samples, so the array is compared only when every scalar
       // matches.
-      return left.BytesValue == right.BytesValue && left.DurationMsValue == right.DurationMsValue && (leftMbps == rightMbps ? true : leftMbps != leftMbps ? rightMbps != rightMbps : false) && left.WindowStartMsValue == right.WindowStartMsValue && left.WindowEndMsValue == right.WindowEndMsValue && left.StalledValue == right.StalledValue && (left.ConcurrencyValue == right.ConcurrencyValue ? LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<ByteTimePair<long, long>[]>(left.SamplesValue, right.SamplesValue) : false);
+      return left.BytesValue == right.BytesValue && left.DurationMsValue == right.DurationMsValue && (leftMbps == rightMbps ? true : leftMbps != leftMbps ? rightMbps != rightMbps : false) && left.WindowStartMsValue == right.WindowStartMsValue && left.WindowEndMsValue == right.WindowEndMsValue && left.StalledValue == right.StalledValue && (left.ConcurrencyValue == right.ConcurrencyValue ? LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<ByteTimePair<long, long>[]>(left.CumulativeSamplesValue, right.CumulativeSamplesValue) : false);
     }
 
     /// <summary>
@@ -557,8 +557,8 @@ namespace Renvato.Net
       int workerResult;
       int leftWorkers;
       int rightWorkers;
-      leftWorkers = left.workerCount;
-      rightWorkers = right.workerCount;
+      leftWorkers = left.warmupCount;
+      rightWorkers = right.warmupCount;
       workerResult = (leftWorkers > rightWorkers ? 1 : 0) - (leftWorkers < rightWorkers ? 1 : 0);
       if (workerResult < 0)
       {
@@ -946,8 +946,8 @@ namespace Renvato.Net
       int workerResult;
       int leftWorkers;
       int rightWorkers;
-      leftWorkers = left.workerCount;
-      rightWorkers = right.workerCount;
+      leftWorkers = left.warmupCount;
+      rightWorkers = right.warmupCount;
       workerResult = (leftWorkers > rightWorkers ? 1 : 0) - (leftWorkers < rightWorkers ? 1 : 0);
       if (workerResult < 0)
       {
@@ -1199,7 +1199,7 @@ namespace Renvato.Net
       hash = -1640531527 + (config.maxRetries + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<TimeSpan>(comparer, config.duration) + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + ((config.verbose ? 1 : 0) + ((hash << 6) + (hash >> 2)));
-      hash = -1640531527 + (config.workerCount + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (config.warmupCount + ((hash << 6) + (hash >> 2)));
       hash = -1640531527 + (config.threadCount + ((hash << 6) + (hash >> 2)));
       value = config.bufferSize;
       hash = -1640531527 + (((int)value ^ (int)(value >> 32)) + ((hash << 6) + (hash >> 2)));
@@ -1277,7 +1277,7 @@ namespace Renvato.Net
                 {
                   if (left.threadCount == right.threadCount)
                   {
-                    if (left.workerCount == right.workerCount)
+                    if (left.warmupCount == right.warmupCount)
                     {
                       if (left.verbose == right.verbose)
                       {
@@ -1363,7 +1363,7 @@ namespace Renvato.Net
             {
               if (left.threadCount == right.threadCount)
               {
-                if (left.workerCount == right.workerCount)
+                if (left.warmupCount == right.warmupCount)
                 {
                   if (left.verbose == right.verbose)
                   {

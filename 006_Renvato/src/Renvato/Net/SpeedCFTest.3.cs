@@ -58,7 +58,7 @@ namespace Renvato.Net
             {
                 if (stallIndex == -1)
                 {
-                    if (ordered[i].BytesValue <= ordered[i - 1].BytesValue)
+                    if (ordered[i].ByteCountValue <= ordered[i - 1].ByteCountValue)
                     {
                         flatCount++;
                         if (flatCount >= 3)
@@ -88,7 +88,7 @@ namespace Renvato.Net
             {
                 return null;
             }
-            long bytes = last.BytesValue - first.BytesValue;
+            long bytes = last.ByteCountValue - first.ByteCountValue;
             // The tuple holds bytes, span, start ms, end ms and the stalled flag, with times taken
             // from the samples' elapsed values.
             return FSharpOption<Tuple<long, TimeSpan, long, long, bool>>.Some(
@@ -116,7 +116,7 @@ namespace Renvato.Net
                 double seconds = (to.ElapsedValue - from.ElapsedValue).TotalSeconds;
                 // Two samples with the same timestamp give a rate of 0 instead of dividing by
                 // zero.
-                rates[i] = seconds > 0d ? (to.BytesValue - from.BytesValue) / seconds : 0d;
+                rates[i] = seconds > 0d ? (to.ByteCountValue - from.ByteCountValue) / seconds : 0d;
             }
 
             double sum = 0d;
