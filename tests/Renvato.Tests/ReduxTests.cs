@@ -13,9 +13,9 @@ public class ReduxTests
         var add = FuncConvert.FromFunc<int, int, int>((s, a) => s + a);
         var twice = FuncConvert.FromFunc<int, int, int>((s, a) => s * 2);
         var reducer = FuncConvert.FromFunc<int, int, int>((s, a) => CombineReducers.combineReducers(new[] { add, twice }, s, a));
-        Types.IStore<int, int> store = new Store.f<int, int>(reducer, 1);
+        Redux.Types.IStore<int, int> store = new Redux.Store.f<int, int>(reducer, 1);
         // the middleware multiplies each action by ten before the store sees it
-        var times10 = FuncConvert.FromFunc<Types.IStore<int, int>, FSharpFunc<int, int>, FSharpFunc<int, int>>(
+        var times10 = FuncConvert.FromFunc<Redux.Types.IStore<int, int>, FSharpFunc<int, int>, FSharpFunc<int, int>>(
             (st, next) => FuncConvert.FromFunc<int, int>(a => next.Invoke(a * 10)));
         var wrapped = ApplyMiddleware.applyMiddleware(new[] { times10 }, store);
         var seen = new List<int>();
