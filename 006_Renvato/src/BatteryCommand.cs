@@ -94,7 +94,7 @@ public static class BatteryCommand {
         }
         // The test runs with the parsed threshold and optional duration, false for the flag
         // argument, and no app-load selections.
-        global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.TestTypes.BatteryTestResult, string> testResult = BatteryTestRunner.vib(stopThreshold, maxDurationMinutes, false, global::Microsoft.FSharp.Collections.FSharpList<BatteryTestRunner.BatteryAppLoadSelection>.Empty);
+        global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.TestTypes.BatteryTestResult, string> testResult = BatteryTestRunner.RunBatteryTestSync(stopThreshold, maxDurationMinutes, false, global::Microsoft.FSharp.Collections.FSharpList<BatteryTestRunner.BatteryAppLoadSelection>.Empty);
         if (testResult.Tag != 0) {
             var error = testResult.ErrorValue;
             if (isJson) {

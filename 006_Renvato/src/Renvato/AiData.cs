@@ -10,6 +10,7 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using static Renvato.TestTypes;
+using Unit = Microsoft.FSharp.Core.Unit;
 
 namespace Renvato
 {
@@ -252,7 +253,7 @@ namespace Renvato
 
       public override AiTest Invoke(object[] values)
       {
-        return AiData.rsv(values);
+        return AiData.ReadAiTest(values);
       }
     }
 
@@ -320,7 +321,7 @@ namespace Renvato
 
       public override GridAiRow Invoke(object[] values)
       {
-        return AiData.rte(values);
+        return AiData.ReadGridAiRow(values);
       }
     }
 
@@ -357,7 +358,7 @@ namespace Renvato
 
       public override AiTest Invoke(object[] values)
       {
-        return AiData.rsv(values);
+        return AiData.ReadAiTest(values);
       }
     }
 

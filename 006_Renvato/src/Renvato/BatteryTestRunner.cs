@@ -29,7 +29,7 @@ namespace Renvato {
             try {
                 var sensors = ReadSensors();
                 return new BatteryReading(
-                    FSharpOption<double>.Some(sensors.batteryPowerDraw / 1000.0),
+                    FSharpOption<double>.Some(sensors.batteryRate / 1000.0),
                     sensors.isOnBattery,
                     (int) sensors.batteryPercent);
             }
@@ -186,14 +186,14 @@ namespace Renvato {
         }
 
         /// <summary>
-        /// The three values come back as design, full-charge and remaining capacity, in that order,
+        /// The three values come back as design capacity, full-charge capacity and cycle count, in that order,
         /// or all zeros if the sensors cannot be read.
         /// </summary>
         internal static Tuple<int, int, int> ReadPowerCounters() {
             try {
                 var sensors = ReadSensors();
-                return Tuple.Create(sensors.batteryDesignCapacity, sensors.batteryFullChargeCapacity,
-                    sensors.batteryRemainingCapacity);
+                return Tuple.Create(sensors.batteryDesignCapacity, sensors.batteryFullCapacity,
+                    sensors.batteryCycles);
             }
             catch (Exception) {
                 return Tuple.Create(0, 0, 0);
@@ -414,7 +414,7 @@ namespace Renvato {
         /// of the two capacities still qualifies.
         /// </summary>
         public static bool HasActivePowerSource(InfoTypes.Sensors sensors) =>
-            sensors.batteryFullChargeCapacity > 0 || sensors.batteryDesignCapacity > 0;
+            sensors.batteryFullCapacity > 0 || sensors.batteryDesignCapacity > 0;
 
         public static Recommendations BuildRecommendations() {
             var sensors = CurrentSensorReader.ReadSensors.Invoke(null);
@@ -424,7 +424,7 @@ namespace Renvato {
                 ? LinuxSystemInfo.GetNetworkAdapterSpeeds()
                 : MapModule.Empty<string, double>();
             var networkAdapter = ListModule.TryFind(
-                FuncConvert.FromFunc<InfoTypes.NetworkAdapter, bool>(adapter => adapter.isActive),
+                FuncConvert.FromFunc<InfoTypes.NetworkAdapter, bool>(adapter => adapter.isUp),
                 PartService.GetGatewayAdapters(adapterSpeeds));
             // A wireless connection is reported only for the first active gateway adapter. With no
             // active adapter, the value is false.

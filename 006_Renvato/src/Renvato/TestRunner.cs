@@ -760,10 +760,10 @@ public static partial class TestRunner
                 array = OptionModule.GetValue(NetTest.RunTracert(CancellationToken.None)).SubResults;
                 break;
             case 13:
-                array = OptionModule.GetValue(NetTest.RunPingTest(CancellationToken.None)).SubResults;
+                array = OptionModule.GetValue(NetTest.RunSpeedTest(CancellationToken.None)).SubResults;
                 break;
             case 14:
-                array = OptionModule.GetValue(NetTest.RunSpeedTest(CancellationToken.None)).SubResults;
+                array = OptionModule.GetValue(NetTest.RunDnsTest(CancellationToken.None)).SubResults;
                 break;
             case 15:
                 array = AppTest.RunUnit(value, token);

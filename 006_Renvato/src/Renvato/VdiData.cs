@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using static Renvato.Database;
 using static Renvato.TestTypes;
+using Unit = Microsoft.FSharp.Core.Unit;
 using static Renvato.VdiTypes;
 
 namespace Renvato
