@@ -39,7 +39,7 @@ public static partial class AppTest {
             var config = JsonConvert.DeserializeObject<Renvato.ExternalTests.Runner.Config>(source, Extensions.SerializerSettings);
             // True only when the suite declares at least one scenario. Malformed JSON, or a null
             // Suite or Scenarios, gives false instead of throwing.
-            return config.Suite.Scenarios?.Value is { Length: > 0 };
+            return config.Suite.tests?.Value is { Length: > 0 };
         } catch {
             return false;
         }
@@ -115,7 +115,7 @@ public static partial class AppTest {
         string resultLabel,
         Renvato.ExternalTests.Runner.SuiteExecutionResult suiteRes) {
         var suiteName = suiteRes.Name;
-        var flatSubResults = suiteRes.Tests.SelectMany(test => ToSubResults(suiteName, test)).ToArray();
+        var flatSubResults = suiteRes.TestResults.SelectMany(test => ToSubResults(suiteName, test)).ToArray();
 
         // TailOrNull is null only on the empty list, so the sensor-reading sub-result is added
         // only when there is at least one reading. Its weight is 0, so AverageSubResultScore skips
@@ -156,24 +156,24 @@ public static partial class AppTest {
 
         var category = AppTestTypes.AppTestCategory.Validation;
         if (config != null) {
-            var metadata = config.Value.Suite.Metadata;
-            // An empty Category falls through to FallbackCategory. If both are absent, fromString
+            var metadata = config.Value.Suite.metadata;
+            // An empty category falls through to the group. If both are absent, fromString
             // gets an empty string, and when that parses to None the category stays Validation.
-            var categoryName = !string.IsNullOrEmpty(metadata.Category)
-                ? metadata.Category
-                : metadata.FallbackCategory != null ? metadata.FallbackCategory.Value : string.Empty;
+            var categoryName = !string.IsNullOrEmpty(metadata.category)
+                ? metadata.category
+                : metadata.group != null ? metadata.group.Value : string.Empty;
             var parsedCategory = AppTestTypes.AppTestCategoryModule.fromString(categoryName);
             if (parsedCategory != null) {
                 category = parsedCategory.Value;
             }
         }
 
-        var authorName = config != null ? config.Value.Suite.Metadata.AuthorName : testName;
+        var authorName = config != null ? config.Value.Suite.metadata.name : testName;
 
         var scenarioMap = MapModule.Empty<Tuple<string, string>, Tuple<string, string>>();
         if (config != null) {
-            var scenarios = config.Value.Suite.Scenarios != null
-                ? config.Value.Suite.Scenarios.Value
+            var scenarios = config.Value.Suite.tests != null
+                ? config.Value.Suite.tests.Value
                 : Array.Empty<Renvato.ExternalTests.Runner.Test>();
             // MapModule.OfArray keeps the last entry for a duplicate (testId, ResultId) pair.
             scenarioMap = MapModule.OfArray(scenarios
@@ -185,7 +185,7 @@ public static partial class AppTest {
                 .ToArray());
         }
 
-        var results = suiteRes.Tests.Select(test => {
+        var results = suiteRes.TestResults.Select(test => {
             var metricResults = MapModule.ToArray(test.Measurements)
                 .Select(kv => {
                     var metricName = kv.Item1;
@@ -240,7 +240,7 @@ public static partial class AppTest {
             ? (int)Math.Round(Math.Exp(validResults.Average(r => Math.Log(r.testScore))))
             : 0;
 
-        var processor = config != null ? config.Value.Suite.Metadata.Processor : string.Empty;
+        var processor = config != null ? config.Value.Suite.metadata.version : string.Empty;
 
         return new AppTestTypes.SuiteResult(
             authorName,
@@ -248,7 +248,7 @@ public static partial class AppTest {
             category,
             totalScore,
             ArrayModule.ToList(results),
-            suiteRes.RunToCompletion,
+            suiteRes.Passed,
             DateTime.UtcNow,
             (long)suiteRes.duration.TotalMilliseconds,
             processor,

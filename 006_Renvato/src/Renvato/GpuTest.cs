@@ -247,7 +247,7 @@ namespace Renvato
 
             T size = sizes.Head;
             FSharpList<T> rest = sizes.Tail;
-            string gpuName = FindGpuName(id, info.Gpus);
+            string gpuName = FindGpuName(id, info.GpuParts);
 
             string sizeText;
             if (size is IFormattable formattable)
