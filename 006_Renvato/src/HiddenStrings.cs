@@ -1,7 +1,8 @@
 // The program's own strings are hidden behind integer keys; the table that held them is not part
 // of this tree. These accessors decode nothing: each returns a neutral token made from the key
 // alone ("#<key>"). A key that a call site uses as an F# printf format gets the token followed by
-// as many " %O" as that format's type takes arguments, or, where the call site passes captured
+// as many " %A" as that format's type takes arguments (%A, not %O: a union's ToString is such a
+// format over the union itself, and %O would call that ToString again), or, where the call site passes captured
 // values (an interpolated format), one " %P()" for each (HiddenStrings.formats.txt: key, count[, P]).
 // A key whose hidden text is an address a job must reach reads a plain setting instead (Addresses).
 using System.Collections.Generic;
@@ -22,7 +23,7 @@ internal static class HiddenText
         {
             string[] parts = line.Split(' ');
             if (parts.Length >= 2)
-                table[int.Parse(parts[0])] = string.Concat(System.Linq.Enumerable.Repeat(parts.Length == 3 ? " %P()" : " %O", int.Parse(parts[1])));
+                table[int.Parse(parts[0])] = string.Concat(System.Linq.Enumerable.Repeat(parts.Length == 3 ? " %P()" : " %A", int.Parse(parts[1])));
         }
         return table;
     }

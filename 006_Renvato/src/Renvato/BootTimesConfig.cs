@@ -8,8 +8,8 @@ namespace Renvato;
 
 /// <summary>
 /// The values BootTimesCommand reads through its settings properties. The dependencies join the
-/// modules that do each step: Collection.CollectAsync, Analysis.Analyze and the clock. No reader of
-/// the stored power-transition records is in this source tree, so the record loader yields none.
+/// modules that do each step: Collection.CollectAsync, the stored records of PowerTransitionCache,
+/// Analysis.Analyze and the clock.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
 internal static class BootTimesConfig
@@ -26,7 +26,7 @@ internal static class BootTimesConfig
     internal static BootTimesCommand.Dependencies BootTimeDependencies { get; } = new BootTimesCommand.Dependencies(
         FSharpFunc<Collection.CollectionReason, FSharpFunc<bool, FSharpAsync<Collection.CollectionResult>>>.FromConverter(
             reason => FSharpFunc<bool, FSharpAsync<Collection.CollectionResult>>.FromConverter(force => Collection.CollectAsync(reason, force))),
-        FSharpFunc<Unit, PowerTransitionCache.PowerTransitionRecord[]>.FromConverter(_ => Array.Empty<PowerTransitionCache.PowerTransitionRecord>()),
+        FSharpFunc<Unit, PowerTransitionCache.PowerTransitionRecord[]>.FromConverter(_ => PowerTransitionCache.LoadAllRecords()),
         FSharpFunc<Analysis.AnalysisRequest, FSharpFunc<PowerTransitionCache.PowerTransitionRecord[], Analysis.AnalysisResult>>.FromConverter(
             request => FSharpFunc<PowerTransitionCache.PowerTransitionRecord[], Analysis.AnalysisResult>.FromConverter(history => Analysis.Analyze(request, history))),
         FSharpFunc<Unit, DateTime>.FromConverter(_ => DateTime.UtcNow));

@@ -2079,7 +2079,7 @@ public static partial class BootstrapDesiredState
     }
 
     /// <summary>
-    /// None stays None. A present value is passed through woj and wrapped again as Some.
+    /// None stays None. A present value is passed through RedactText and wrapped again as Some.
     /// </summary>
     internal static FSharpOption<string> NormalizeOptional(FSharpOption<string> value)
     {
@@ -2091,7 +2091,7 @@ public static partial class BootstrapDesiredState
             return null;
         }
         string text = value.Value;
-        return FSharpOption<string>.Some(woj(text));
+        return FSharpOption<string>.Some(RedactText(text));
     }
 
     /// <summary>
@@ -2287,7 +2287,7 @@ public static partial class BootstrapDesiredState
                 // same as an absent setting.
                 if (setting.Type == JTokenType.Boolean)
                 {
-                    result = FSharpOption<bool>.Some(Extensions.Value<bool>(setting));
+                    result = FSharpOption<bool>.Some(Newtonsoft.Json.Linq.Extensions.Value<bool>(setting));
                 }
                 else
                 {
@@ -2459,7 +2459,7 @@ public static partial class BootstrapDesiredState
                     BootstrapDesiredStateRecord state = current[i];
                     // Each state's resources are looked up by the state's name, the same key that
                     // GetResourcesForState uses later.
-                    entries[i] = new Tuple<string, BootstrapLocalResourceRecord[]>(state.name, BootstrapDesiredStateData.wuk(state.name));
+                    entries[i] = new Tuple<string, BootstrapLocalResourceRecord[]>(state.name, BootstrapDesiredStateData.ReadLocalResources(state.name));
                 }
 
                 // If two states share a name, only one array remains in the map and both states
@@ -2488,7 +2488,7 @@ public static partial class BootstrapDesiredState
 
         try
         {
-            BootstrapDesiredStateRecord[] current = BootstrapDesiredStateData.wuh();
+            BootstrapDesiredStateRecord[] current = BootstrapDesiredStateData.ReadRecords();
 
             FSharpResult<FSharpMap<string, BootstrapLocalResourceRecord[]>, string> index = BootstrapDesiredState.BuildResourceIndex(current);
 

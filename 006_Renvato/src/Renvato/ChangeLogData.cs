@@ -5,7 +5,7 @@ using Microsoft.FSharp.Core;
 
 namespace Renvato
 {
-  public static class ChangeLogData
+  public static partial class ChangeLogData
   {
     /// <summary>
     /// Expects at least seven slots in this order: timestamp, version name, major, minor, title,

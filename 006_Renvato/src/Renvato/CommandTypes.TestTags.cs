@@ -14,7 +14,7 @@ public static partial class CommandTypes
             public const int GpuId = 4;
             public const int Threads = 5;
             public const int CustomName = 6;
-            public const int Tag = 7;
+            public const int KeyValue = 7;
             public const int SerialNumber = 8;
             public const int HostName = 9;
             public const int UserName = 10;
@@ -39,7 +39,7 @@ public static partial class TestTypes
 {
     public sealed partial class Group
     {
-        public static class Tags
+        public static partial class Tags
         {
             public const int Cpu = 0;
             public const int Gpu = 1;

@@ -920,8 +920,8 @@ public static partial class CpuTest {
     if (cachedCoreCount != null) {
       local = cachedCoreCount.Value;
     }
-    else if (WindowsSystemInfo.getDetails(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).coreCount != null) {
-      local = WindowsSystemInfo.getDetails(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).coreCount.Value;
+    else if (WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).cpuCoreCount != null) {
+      local = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).cpuCoreCount.Value;
     }
     else {
       local = 1;

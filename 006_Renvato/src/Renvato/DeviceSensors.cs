@@ -221,12 +221,12 @@ namespace Renvato
         }
 
         /// <summary>
-        /// Every tuple from ahfn becomes one reading, carrying its name and detail through.
+        /// Every tuple from PowerPolicy.ToNamedValues becomes one reading, carrying its name and detail through.
         /// </summary>
         public static ApiTypes.DeviceSensorReading[] BuildPowerReadings(DateTime capturedAt, PowerPolicy.Reading powerReading)
         {
             var capturedAtIso = Renvato.Sensors.L2Service.FormatUtcTimestamp(capturedAt);
-            return Microsoft.FSharp.Collections.ArrayModule.OfList<ApiTypes.DeviceSensorReading>(Microsoft.FSharp.Collections.ListModule.Map<Tuple<string, double, string, string, string>, ApiTypes.DeviceSensorReading>(new DeviceSensors.ExtendedTupleReadingMapper(capturedAtIso), PowerPolicy.ahfn(powerReading)));
+            return Microsoft.FSharp.Collections.ArrayModule.OfList<ApiTypes.DeviceSensorReading>(Microsoft.FSharp.Collections.ListModule.Map<Tuple<string, double, string, string, string>, ApiTypes.DeviceSensorReading>(new DeviceSensors.ExtendedTupleReadingMapper(capturedAtIso), PowerPolicy.ToNamedValues(powerReading)));
         }
 
         public static ApiTypes.DeviceSensorReading[] BuildTupleReadings(DateTime capturedAt, FSharpList<Tuple<string, double, string>> readings)
@@ -243,7 +243,7 @@ namespace Renvato
             var capturedAt = System.DateTime.UtcNow;
             var memoryReading = BuildMemoryReadings(capturedAt, MemoryPressure.SampleReading());
             var powerReading = BuildPowerReadings(capturedAt, PowerPolicy.ReadPowerReading());
-            var diskReadings = zsq(capturedAt, DiskLatency.ztj());
+            var diskReadings = BuildTupleReadings(capturedAt, DiskLatency.ReadLatencies());
             // Passes an empty list, so this part always contributes zero readings.
             var wearReadings = BuildTupleReadings(capturedAt, FSharpList<Tuple<string, double, string>>.Empty);
             var matchValue = Renvato.Sensors.L2Service.ReadSensorDataReply();
@@ -262,7 +262,7 @@ namespace Renvato
             {
                 var reply = matchValue;
                 // When a reply is present, device readings come from the reply instead.
-                var l2DeviceReadings = zsl(capturedAt, reply.Value);
+                var l2DeviceReadings = BuildReplyReadings(capturedAt, reply.Value);
                 // The cached readings are then narrowed by ReadingKindFilter. It keeps only the
                 // three metric kinds it tests for, and the CPU and GPU kinds used by the mappers
                 // are not among them. The CPU and GPU entries therefore come from the reply alone,

@@ -411,8 +411,8 @@ namespace Renvato
       item0.Parameters.Add(new DuckDBParameter(log.cpuQueueLengthValue));
       item0.Parameters.Add(new DuckDBParameter(log.wifiRssiValue));
       item0.Parameters.Add(new DuckDBParameter(log.wifiNoiseValue));
-      item0.Parameters.Add(new DuckDBParameter(log.wifiLinkQualityValue));
-      item0.Parameters.Add(new DuckDBParameter(log.wifiTxRateValue));
+      item0.Parameters.Add(new DuckDBParameter(log.wifiSnrValue));
+      item0.Parameters.Add(new DuckDBParameter(log.wifiQualityValue));
       item0.Parameters.Add(new DuckDBParameter(log.wifiFreqGhzValue));
       item0.Parameters.Add(new DuckDBParameter(log.netLinkSpeedValue));
       item0.Parameters.Add(new DuckDBParameter(log.memUsageValue));

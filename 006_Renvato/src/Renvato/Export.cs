@@ -315,16 +315,16 @@ public static class Export {
                 NetTest.TracertResultInternal trace = JsonConvert.DeserializeObject<NetTest.TracertResultInternal>(subResult.extra.Value, Extensions.SerializerSettings);
                 // A trace with no hops still gives exactly one row, carrying the target, the count
                 // and both flags, so that run still shows up in the report.
-                if (trace.agma.IsEmpty) {
+                if (trace.hopList.IsEmpty) {
                     var emptyFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<uint, FSharpFunc<bool, FSharpFunc<bool, string>>>>, Unit, string, string, Tuple<string, uint, bool, bool>>(ResourceDecoder.LookupString(-1293417216));
                     report = string.Concat(report, summary, PrintfModule.PrintFormatToStringThen(emptyFormat)
-                        .Invoke(trace.agly)
-                        .Invoke(trace.agmb)
+                        .Invoke(trace.targetName)
+                        .Invoke(trace.roundNumber)
                         .Invoke(trace.reachedTargetFlag)
-                        .Invoke(trace.agmd));
+                        .Invoke(trace.successFlag));
                     continue;
                 }
-                foreach (string hop in trace.agma) {
+                foreach (string hop in trace.hopList) {
                     // Hops are comma-separated strings. StringSplitOptions.None keeps empty
                     // fields, so a hop with blank middle values still lines up with positions 0 to
                     // 3.
@@ -335,14 +335,14 @@ public static class Export {
                         // the DNS report. A hop with fewer than four comma fields is dropped
                         // silently, and any fields after the fourth are ignored.
                         report = string.Concat(report, summary, PrintfModule.PrintFormatToStringThen(hopFormat)
-                            .Invoke(trace.agly)
-                            .Invoke(trace.agmb)
+                            .Invoke(trace.targetName)
+                            .Invoke(trace.roundNumber)
                             .Invoke(fields[0])
                             .Invoke(fields[1])
                             .Invoke(fields[2])
                             .Invoke(fields[3])
                             .Invoke(trace.reachedTargetFlag)
-                            .Invoke(trace.agmd));
+                            .Invoke(trace.successFlag));
                     }
                 }
             }
@@ -450,7 +450,7 @@ public static class Export {
             int row = index + 2;
             // A missing CPU count is written as 0, the same as in the text summary.
             int cpuCount = entry.system.CpuThreadCount != null ? entry.system.CpuThreadCount.Value : 0;
-            sheet.Cell(row, 1).SetValue(entry.id);
+            sheet.Cell(row, 1).SetValue(entry.id.ToString());
             sheet.Cell(row, 2).SetValue(entry.system.Architecture2.ToString());
             sheet.Cell(row, 3).SetValue(entry.system.Os);
             sheet.Cell(row, 4).SetValue(entry.system.PartStrings.Cpu);

@@ -268,15 +268,15 @@ internal static Reading ReadSystemReading()
 
 public static Reading FromVmStatistics(double pageSize, MacSystemInfo.VmStatistics statistics)
 {
-    FSharpOption<double> total = KeepPositive(FSharpOption<double>.Some(statistics.ElapsedRaw));
+    FSharpOption<double> total = KeepPositive(FSharpOption<double>.Some(statistics.TotalBytes));
     // The two page counts are summed before multiplying by the page size, e.g. 1000 + 500 pages of
     // 4096 bytes give 6144000 bytes.
-    FSharpOption<double> available = KeepPositive(FSharpOption<double>.Some((statistics.FaultsRaw + statistics.aell) * pageSize));
+    FSharpOption<double> available = KeepPositive(FSharpOption<double>.Some((statistics.FreePages + statistics.InactivePages) * pageSize));
     // This value is not passed through KeepPositive, so a zero compressed size stays present and
     // is listed.
-    double compressed = statistics.aelo * pageSize;
+    double compressed = statistics.CompressedPages * pageSize;
     FSharpOption<double> compressedOption = FSharpOption<double>.Some(compressed);
-    double swapIns = statistics.WiredPagesRaw;
+    double swapIns = statistics.Swapins;
     return new Reading(total, available, DefaultReading.commitUsedBytes, DefaultReading.commitLimitBytes, DefaultReading.pageInsTotal, compressedOption, FSharpOption<double>.Some(swapIns), DefaultReading.majorFaultsTotal, DefaultReading.psiSomeAvg10, DefaultReading.psiFullAvg10);
 }
 

@@ -47,7 +47,7 @@ public static partial class NpuTest
     {
         InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
         NpuRunResult npuRunResult = NpuUtils.RunModels(systemInfo.NpuInfo.Name, systemInfo.NpuInfo.DriverVersion);
-        NpuTestResult npuTestResult = new NpuTestResult(npuRunResult.primaryOutcome.Score, AverageRounded(npuRunResult.primaryValues), AverageOption(npuRunResult.primaryValues), npuRunResult.primaryOutcome.SampleCount, npuRunResult.primaryOutcome.ErrorCount, npuRunResult.primaryOutcome.IsValid, npuRunResult.secondaryOutcome.Score, AverageRounded(npuRunResult.secondaryValues), AverageOption(npuRunResult.secondaryValues), npuRunResult.secondaryOutcome.SampleCount, npuRunResult.secondaryOutcome.ErrorCount, npuRunResult.secondaryOutcome.IsValid);
+        NpuTestResult npuTestResult = new NpuTestResult(npuRunResult.primaryOutcome.Rate, AverageRounded(npuRunResult.primaryValues), AverageOption(npuRunResult.primaryValues), npuRunResult.primaryOutcome.LowerBound, npuRunResult.primaryOutcome.UpperBound, npuRunResult.primaryOutcome.Converged, npuRunResult.secondaryOutcome.Rate, AverageRounded(npuRunResult.secondaryValues), AverageOption(npuRunResult.secondaryValues), npuRunResult.secondaryOutcome.LowerBound, npuRunResult.secondaryOutcome.UpperBound, npuRunResult.secondaryOutcome.Converged);
         return JsonConvert.SerializeObject(npuTestResult, Formatting.None, Extensions.SerializerSettings);
     }
 

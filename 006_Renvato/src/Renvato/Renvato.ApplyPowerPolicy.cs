@@ -16,7 +16,7 @@ namespace Renvato
   /// Written under P/Invoke rather than shelling out to powercfg.
   /// </summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-  public static class PowerPolicy
+  public static partial class PowerPolicy
   {
     /// <summary>
     /// The Power* imports return a Win32 status code, where 0 means success. Every caller checks

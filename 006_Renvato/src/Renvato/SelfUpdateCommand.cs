@@ -633,21 +633,14 @@ public static partial class SelfUpdateCommand
         }
     }
 
-    static void PrintLine(string format, string value)
+    static void PrintLine(PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit> format, string value)
     {
-        PrintfModule.PrintFormatLineToTextWriter(
-            Console.Out,
-            new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>(format)).Invoke(value);
+        PrintfModule.PrintFormatLineToTextWriter(Console.Out, format).Invoke(value);
     }
 
-    static void PrintLine(string format, string first, string second)
+    static void PrintLine(PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit> format, string first, string second)
     {
-        FSharpFunc<string, string>.InvokeFast(
-            PrintfModule.PrintFormatLineToTextWriter(
-                Console.Out,
-                new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit>(format)),
-            first,
-            second);
+        FSharpFunc<string, string>.InvokeFast(PrintfModule.PrintFormatLineToTextWriter(Console.Out, format), first, second);
     }
 
     internal static void ProcessManifest(
@@ -659,7 +652,7 @@ public static partial class SelfUpdateCommand
         var responseText = FSharpFunc<string, CheckInRequest>.InvokeFast(dependencies.checkInForManifest, baseUrl, request);
         if (responseText.IsError)
         {
-            PrintLine(ResourceDecoder.LookupString(-1293341997), responseText.ErrorValue);
+            PrintLine(new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>(ResourceDecoder.LookupString(-1293341997)), responseText.ErrorValue);
             return;
         }
 
@@ -667,7 +660,7 @@ public static partial class SelfUpdateCommand
         var parsedManifest = ProbeManifestParse.ParseManifestResponse(manifestText);
         if (parsedManifest.IsError)
         {
-            PrintLine(ResourceDecoder.LookupString(-1293342150), parsedManifest.ErrorValue);
+            PrintLine(new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>(ResourceDecoder.LookupString(-1293342150)), parsedManifest.ErrorValue);
             return;
         }
 
@@ -676,7 +669,7 @@ public static partial class SelfUpdateCommand
         // anything is written. The cache is only replaced with the version the server advertised.
         if (!string.Equals(manifest.Version, expectedVersion))
         {
-            PrintLine(ResourceDecoder.LookupString(-1293342183), manifest.Version, expectedVersion);
+            PrintLine(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit>(ResourceDecoder.LookupString(-1293342183)), manifest.Version, expectedVersion);
             return;
         }
 
@@ -685,11 +678,11 @@ public static partial class SelfUpdateCommand
         var applyResult = FSharpFunc<string, string>.InvokeFast(dependencies.applyManifest, expectedVersion, manifestText);
         if (applyResult.IsError)
         {
-            PrintLine(ResourceDecoder.LookupString(-1293341279), applyResult.ErrorValue);
+            PrintLine(new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>(ResourceDecoder.LookupString(-1293341279)), applyResult.ErrorValue);
             return;
         }
 
-        PrintLine(ResourceDecoder.LookupString(-1293342143), expectedVersion);
+        PrintLine(new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>(ResourceDecoder.LookupString(-1293342143)), expectedVersion);
     }
 
     internal static SelfUpdateResult ApplyUpdate(

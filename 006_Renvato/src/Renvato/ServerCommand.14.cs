@@ -156,10 +156,10 @@ namespace Renvato
                 // The account is refreshed before every upload, and the team context is taken from
                 // that same session.
                 var session = AccountData.RefreshPrimaryAccount();
-                // FallbackTeam is static and shared. It is set before aqfy builds the body, so
+                // FallbackTeam is static and shared. It is set before SerializeAiTest builds the body, so
                 // that call sees the current session's team.
                 V2Envelope.FallbackTeam = Api.GetTeamContext(session);
-                var body = V2Envelope.aqfy(this.saved);
+                var body = V2Envelope.SerializeAiTest(this.saved);
                 var statusCode = Api.PostBodyText(session, body);
                 // Only 2xx counts as success. For example, 201 is recorded as true, while 302 or
                 // 404 is recorded as false with the status in the message.

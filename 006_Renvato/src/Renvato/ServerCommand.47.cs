@@ -62,7 +62,7 @@ namespace Renvato
         }
 
         /// <summary>
-        /// Holds only when validation succeeded and the reported backend test id equals the
+        /// Holds only when validation succeeded and the validated suite name equals the
         /// declared group exactly, with ordinal and case-sensitive comparison. A null on both sides
         /// also counts as a match.
         /// </summary>
@@ -76,7 +76,7 @@ namespace Renvato
                 }
 
                 Renvato.ExternalTests.Runner.ValidationResult validationResult = result.ResultValue;
-                return string.Equals(validationResult.backendTestId, test.testGroup);
+                return string.Equals(validationResult.reference, test.testGroup);
             }
         }
 
@@ -91,7 +91,7 @@ namespace Renvato
             public override Microsoft.FSharp.Core.FSharpResult<Renvato.ExternalTests.Runner.ValidationResult, string> Invoke(Renvato.ExternalTests.Included.IncludedTest test)
             {
                 // Validates the bundled content itself rather than a file path.
-                return Renvato.ExternalTests.Runner.ValidateHost(Renvato.ExternalTests.Runner.ValidateSource.CreateEmbeddedContent(test.content));
+                return Renvato.ExternalTests.Runner.Validate(Renvato.ExternalTests.Runner.ValidateSource.CreateEmbeddedContent(test.content));
             }
         }
 

@@ -65,7 +65,7 @@ namespace Renvato
 
         /// <summary>
         /// Converts a client selection into a runner selection. A scenario id takes priority over a
-        /// position. If neither is set, the appTestsJson file is not loaded, and the result is Ok
+        /// position. If neither is set, the suite's scenarios are not loaded, and the result is Ok
         /// with no scenario reference.
         /// </summary>
         internal static FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string> ValidateAppLoadSelection(ServerTypes.BatteryAppLoadSelection selection, Unit unit)
@@ -84,7 +84,7 @@ namespace Renvato
             {
                 // The file is parsed only when there is a reference to check against it. A parse
                 // failure is returned as the error text.
-                var parse = AppTest.LoadScenarios(selection.appTestsJson);
+                var parse = AppTest.LoadScenarios(selection.suiteId);
                 if (parse.IsError)
                 {
                     error = FSharpOption<string>.Some(parse.ErrorValue);
@@ -94,22 +94,22 @@ namespace Renvato
                     var scenarios = parse.ResultValue;
                     if (refOption.Value is ScenarioRef.ByIndex byIndex)
                     {
-                        var idx = byIndex.Item;
+                        var idx = byIndex.Index;
                         // The index must be zero-based and in range. For example, with 3
                         // scenarios, 0 to 2 pass, and -1 or 3 give an error that reports the
                         // count.
                         error = idx >= 0 && idx < scenarios.Length
                             ? null
-                            : FSharpOption<string>.Some($"scenarioIndex {idx} does not exist in {selection.appTestsJson}; the file has {scenarios.Length} scenarios.");
+                            : FSharpOption<string>.Some($"scenarioIndex {idx} does not exist in {selection.suiteId}; the file has {scenarios.Length} scenarios.");
                     }
                     else
                     {
-                        var idString = ((ScenarioRef.ById)refOption.Value).Item;
+                        var idString = ((ScenarioRef.ById)refOption.Value).Id;
                         // An id passes if at least one scenario matches it. Duplicate ids are not
                         // rejected.
                         error = ListModule.Exists(new ScenarioIdMatcher(idString), scenarios)
                             ? null
-                            : FSharpOption<string>.Some($"scenarioId '{idString}' does not match any scenario in {selection.appTestsJson}.");
+                            : FSharpOption<string>.Some($"scenarioId '{idString}' does not match any scenario in {selection.suiteId}.");
                     }
                 }
             }
@@ -118,7 +118,7 @@ namespace Renvato
             return error != null
                 ? FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewError(error.Value)
                 : FSharpResult<BatteryTestRunner.BatteryAppLoadSelection, string>.NewOk(
-                    new BatteryTestRunner.BatteryAppLoadSelection(selection.appTestsJson, refOption, selection.durationInSeconds));
+                    new BatteryTestRunner.BatteryAppLoadSelection(selection.suiteId, refOption, selection.durationInSeconds));
         }
 
         /// <summary>
@@ -132,15 +132,15 @@ namespace Renvato
                 var cfg =
                     Newtonsoft.Json.JsonConvert.DeserializeObject<Renvato.ExternalTests.Runner.Config>(test.content, Extensions.SerializerSettings);
                 var rawObj = Newtonsoft.Json.Linq.JObject.Parse(test.content);
-                var wsRaw = cfg.Suite.metadata.executableFileName;
-                // executableFileName takes priority. The static folder is used only when that name
+                var wsRaw = cfg.Suite.metadata.category;
+                // The category takes priority. The group is used only when the category
                 // is null or empty, and an empty string is used when both are absent.
                 var ws =
                     (!string.IsNullOrEmpty(wsRaw))
                         ? wsRaw
-                        : (cfg.Suite.metadata.staticFolder == null
+                        : (cfg.Suite.metadata.group == null
                             ? string.Empty
-                            : cfg.Suite.metadata.staticFolder.Value);
+                            : cfg.Suite.metadata.group.Value);
                 bool mc;
                 try
                 {
@@ -152,24 +152,24 @@ namespace Renvato
                 }
                 catch (Exception) { mc = false; }
                 var bfs =
-                    (cfg.Suite.loader.folderSelector != null)
+                    (cfg.Suite.application.version_detection != null)
                         ? FSharpOption<string>.Some(
-                            Renvato.ExternalTests.Runner.ResolveVersionString(cfg.Suite.loader.folderSelector, validation.testIdMatched, validation.reference, null))
+                            Renvato.ExternalTests.Runner.ResolveVersionString(cfg.Suite.application.version_detection, validation.matchedRegistryKey, validation.installPath, null))
                         : null;
-                // An empty resolved folder string is treated as absent, so the reply never carries
+                // An empty resolved version string is treated as absent, so the reply never carries
                 // Some("").
                 if (bfs != null && bfs.Value != null && bfs.Value.Length == 0) bfs = null;
-                var slogan = cfg.Suite.metadata.slogan;
-                var sloganText = cfg.Suite.metadata.sloganText;
+                var slogan = cfg.Suite.metadata.description;
+                var sloganText = cfg.Suite.metadata.localization;
                 var mapLocalized = new AppSuiteLocalizedMapper(LocalizedStringsMapper.Instance);
                 return FSharpOption<ServerTypes.AppTestSuiteInfo>.Some(
                         new Renvato.ServerTypes.AppTestSuiteInfo(
                             test.testGroup,
-                            cfg.Suite.metadata.iv,
-                            cfg.Suite.metadata.variant,
+                            cfg.Suite.metadata.name,
+                            cfg.Suite.metadata.display_name,
                             validation.isValid,
                             ws,
-                            cfg.Suite.metadata.processName,
+                            cfg.Suite.metadata.version,
                             bfs,
                             mc,
                             (slogan == null ? string.Empty : slogan.Value),
@@ -182,7 +182,7 @@ namespace Renvato
 
         /// <summary>
         /// Like ParseAppTestSuiteInfo, but the given testId is used in place of the test group. The
-        /// result is paired with the resolved executable or folder name as its key. testOpt is
+        /// result is paired with the resolved category (or group) as its key. testOpt is
         /// unwrapped before the try, so None here is not turned into a None result.
         /// </summary>
         internal static FSharpOption<Tuple<string, ServerTypes.AppTestSuiteInfo>> ParseNamedAppTestSuiteInfo(Renvato.ExternalTests.Runner.ValidationResult validation, string testId, FSharpOption<Renvato.ExternalTests.Included.IncludedTest> testOpt, Unit x)
@@ -192,25 +192,25 @@ namespace Renvato
             {
                 var cfg = Newtonsoft.Json.JsonConvert.DeserializeObject<Renvato.ExternalTests.Runner.Config>(test.content, Extensions.SerializerSettings);
                 var rawObj   = Newtonsoft.Json.Linq.JObject.Parse(test.content);
-                var wsRaw    = cfg.Suite.metadata.executableFileName;
-                var ws       = (!string.IsNullOrEmpty(wsRaw)) ? wsRaw : (cfg.Suite.metadata.staticFolder == null ? string.Empty : cfg.Suite.metadata.staticFolder.Value);
+                var wsRaw    = cfg.Suite.metadata.category;
+                var ws       = (!string.IsNullOrEmpty(wsRaw)) ? wsRaw : (cfg.Suite.metadata.group == null ? string.Empty : cfg.Suite.metadata.group.Value);
                 var bfs =
-                    (cfg.Suite.loader.folderSelector != null)
-                        ? FSharpOption<string>.Some(Renvato.ExternalTests.Runner.ResolveVersionString(cfg.Suite.loader.folderSelector, validation.testIdMatched, validation.reference, null))
+                    (cfg.Suite.application.version_detection != null)
+                        ? FSharpOption<string>.Some(Renvato.ExternalTests.Runner.ResolveVersionString(cfg.Suite.application.version_detection, validation.matchedRegistryKey, validation.installPath, null))
                         : null;
-                // An empty resolved folder string is treated as absent, as in
+                // An empty resolved version string is treated as absent, as in
                 // ParseAppTestSuiteInfo.
                 if (bfs != null && bfs.Value != null && bfs.Value.Length == 0) bfs = null;
                 bool mc;
                 try { var t = rawObj.SelectToken("metadata.tryBlocking"); mc = !ReferenceEquals(t, null) && t.Value<bool>(); }
                 catch (Exception) { mc = false; }
-                var slogan = cfg.Suite.metadata.slogan;
-                var sloganText = cfg.Suite.metadata.sloganText;
-                var mapLocalized = new AppSuiteInfoLocalizedMapper(LocalizedStringsMapper2.Instance);
+                var slogan = cfg.Suite.metadata.description;
+                var sloganText = cfg.Suite.metadata.localization;
+                var mapLocalized = new AppSuiteLocalizedMapper(LocalizedStringsMapper.Instance);
                 // The key is the same ws value stored in the info, so two suites that resolve to
                 // the same name produce equal keys.
                 var entryTuple = new Tuple<string, ServerTypes.AppTestSuiteInfo>(ws, new ServerTypes.AppTestSuiteInfo(
-                    testId, cfg.Suite.metadata.iv, cfg.Suite.metadata.variant, validation.isValid, ws, cfg.Suite.metadata.processName,
+                    testId, cfg.Suite.metadata.name, cfg.Suite.metadata.display_name, validation.isValid, ws, cfg.Suite.metadata.version,
                     bfs, mc, (slogan == null ? string.Empty : slogan.Value),
                     (sloganText == null
                         ? null
@@ -244,8 +244,24 @@ namespace Renvato
             var msg = ex_ is System.Net.Http.HttpRequestException ? $"Networking error" : (ex_ is TimeoutException) ? $"Timeout by HttpClient" : $"Stress error: {ex_.Message}";
             // The error is recorded as a flag on the next state instead of being rethrown, so the
             // async workflow completes normally.
-            StressData.SetStressFlag(st.nextState, false, FSharpOption<string>.Some(msg));
+            StressData.SetStressFlag(st.id, false, FSharpOption<string>.Some(msg));
             return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
+        }
+
+        /// <summary>True for the scenario whose id equals the captured id.</summary>
+        internal sealed class ScenarioIdMatcher : FSharpFunc<Renvato.ExternalTests.Runner.AppTestScenario, bool>
+        {
+            public string id;
+
+            internal ScenarioIdMatcher(string id)
+            {
+                this.id = id;
+            }
+
+            public override bool Invoke(Renvato.ExternalTests.Runner.AppTestScenario scenario)
+            {
+                return string.Equals(scenario.id, id);
+            }
         }
     }
 }

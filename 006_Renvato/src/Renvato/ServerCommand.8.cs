@@ -292,7 +292,7 @@ namespace Renvato
       FSharpOption<NetTest.NetTestResultData> fSharpOption3;
       if (string.Equals(phase, ResourceDecoder.LookupString(-1293257171)))
       {
-        fSharpOption3 = NetTest.agdc(cts.Token);
+        fSharpOption3 = NetTest.RunSpeedTest(cts.Token);
       }
       else
       {
@@ -304,7 +304,7 @@ namespace Renvato
         {
           if (string.Equals(phase, ResourceDecoder.LookupString(-1293257191)))
           {
-            fSharpOption3 = NetTest.agdk(cts.Token);
+            fSharpOption3 = NetTest.RunDnsTest(cts.Token);
           }
           else
           {
@@ -316,7 +316,7 @@ namespace Renvato
             {
               // An unrecognised phase falls back to the same test as the first branch rather than
               // failing.
-              fSharpOption3 = NetTest.agdc(cts.Token);
+              fSharpOption3 = NetTest.RunSpeedTest(cts.Token);
             }
           }
         }

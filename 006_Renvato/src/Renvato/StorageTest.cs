@@ -88,15 +88,15 @@ public static partial class StorageTest
         {
             var outcome = StorageProbe.isSupported(FSharpOption<string>.Some(path));
             StorageTestResults storageTestResults;
-            if (!outcome.v)
+            if (!outcome.ok)
             {
                 string text = "Not supported on this filesystem";
                 string value;
 
-                if (outcome.e == null) {
+                if (outcome.detail == null) {
                     value = "%!<null>";
                 } else {
-                    value = outcome.e.Value;
+                    value = outcome.detail.Value;
                 }
 
                 // There is no separator, so a missing reason produces "Not supported on this

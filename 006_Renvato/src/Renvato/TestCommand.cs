@@ -352,7 +352,7 @@ namespace Renvato
       // Every Tag occurrence is kept in order. In MapModule.OfSeq a later duplicate key replaces
       // an earlier one.
       var tupledArg = args.GetAllResults(null)
-        .Where(arg => arg.Tag == CommandTypes.TestArgs.Tags.Tag)
+        .Where(arg => arg.Tag == CommandTypes.TestArgs.Tags.KeyValue)
         .Select(arg =>
         {
           var fields = ArgFields(arg);

@@ -78,7 +78,7 @@ namespace Renvato
   /// <summary>
   /// The comparison helpers of EventEntry (Types.cs): the whole entry, field by field.
   /// </summary>
-  internal static class LogComparers
+  internal static partial class LogComparers
   {
     internal static int CompareEntries<T>(T @this, T obj, Unit unitVar) => RecordOps.Compare(LanguagePrimitives.GenericComparer, @this, obj);
     internal static int CompareEntriesUsing<T>(IComparer comp, T @this, T obj, Unit unitVar) => RecordOps.Compare(comp, @this, obj);

@@ -43,15 +43,16 @@ namespace Renvato
     /// </summary>
     internal static global::Microsoft.FSharp.Core.FSharpResult<ValidateCommand.ValidationConfig, string> CreateScheduledConfig(ValidationScheduleRecord record)
     {
-      if (!record.IsValid)
+      if (!record.IsEnabled)
         return global::Microsoft.FSharp.Core.FSharpResult<ValidateCommand.ValidationConfig, string>.NewError(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>(ResourceDecoder.LookupString(-1293318912), new object[2]
         {
-          record.JwtToken,
+          record.Name,
           record.Environment
         }, null)));
-      // The record's ApiToken and DeviceId are passed as the jwt and ips arguments. The error
-      // message above uses JwtToken and Environment instead.
-      global::Microsoft.FSharp.Core.FSharpResult<ValidateCommand.ValidationConfig, string> match = ValidateCommand.ParseValidationConfig(record.ApiToken, record.DeviceId, global::Microsoft.FSharp.Core.FSharpOption<string>.Some(record.ConfigurationData));
+      // The record's Schedule and Target are passed as the jwt and ips arguments (test id and
+      // fingerprint) and Rule as the config JSON. The error message above uses Name and
+      // Environment instead.
+      global::Microsoft.FSharp.Core.FSharpResult<ValidateCommand.ValidationConfig, string> match = ValidateCommand.ParseValidationConfig(record.Schedule, record.Target, global::Microsoft.FSharp.Core.FSharpOption<string>.Some(record.Rule));
       // Tag 0 is Ok in FSharpResult. Any other tag means the parse failed, and the error is passed
       // on.
       if (match.Tag != 0)
@@ -63,11 +64,10 @@ namespace Renvato
     internal static string DescribeSystemInfo(InfoTypes.SystemInfo info)
     {
       List<string> strList = new List<string>();
-      // Both Device.OS and Device.Os are read, each under its own label.
-      strList.Add(ResourceDecoder.LookupString(-1293318817) + info.Device.OS);
-      global::Microsoft.FSharp.Core.FSharpOption<int> cpuCores = info.CpuCores;
-      // CPU cores and RAM are listed only when present. RamBytes is an int option, so values are
-      // limited to the Int32 range.
+      // The readable part strings (CPU, memory, storage, GPU) are read, each under its own label.
+      strList.Add(ResourceDecoder.LookupString(-1293318817) + info.PartStrings.Cpu);
+      global::Microsoft.FSharp.Core.FSharpOption<int> cpuCores = info.CpuCoreCount;
+      // CPU cores and threads are listed only when present.
       if (cpuCores != null)
       {
         int num = cpuCores.Value;
@@ -76,7 +76,7 @@ namespace Renvato
           num
         }, null)));
       }
-      cpuCores = info.RamBytes;
+      cpuCores = info.CpuThreadCount;
       if (cpuCores != null)
       {
         int num = cpuCores.Value;
@@ -85,12 +85,12 @@ namespace Renvato
           num
         }, null)));
       }
-      strList.Add(ResourceDecoder.LookupString(-1293318995) + info.Device.Os);
-      strList.Add(ResourceDecoder.LookupString(-1293319015) + info.Device.Desktop);
-      strList.Add(ResourceDecoder.LookupString(-1293319032) + info.Device.Cards);
-      strList.Add(ResourceDecoder.LookupString(-1293318920) + info.OsType);
+      strList.Add(ResourceDecoder.LookupString(-1293318995) + info.PartStrings.Memory);
+      strList.Add(ResourceDecoder.LookupString(-1293319015) + info.PartStrings.Storage);
+      strList.Add(ResourceDecoder.LookupString(-1293319032) + info.PartStrings.Gpu);
+      strList.Add(ResourceDecoder.LookupString(-1293318920) + info.Platform);
       // The OS version line appears only when a version is known.
-      global::Microsoft.FSharp.Core.FSharpOption<string> str = info.OsVersion;
+      global::Microsoft.FSharp.Core.FSharpOption<string> str = info.OsBuild;
       if (str != null)
       {
         string opCase = str.Value;

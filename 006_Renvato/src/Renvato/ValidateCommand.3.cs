@@ -216,7 +216,7 @@ namespace Renvato
             var configResult = CreateScheduledConfig(record.Value);
             if (configResult.IsError) return FSharpResult<string, string>.NewError(configResult.ErrorValue);
             var config = configResult.ResultValue;
-            var gate = Readiness.Gate.RunGate(Readiness.Gate.CreateDependencies(), record.Value.ReadinessProfile);
+            var gate = Readiness.Gate.RunGate(Readiness.Gate.CreateDependencies(), record.Value.Tag);
             if (gate.IsError) return FSharpResult<string, string>.NewOk(gate.ErrorValue);
             // The config is rebuilt with every field kept except the last, which takes the gate
             // result.

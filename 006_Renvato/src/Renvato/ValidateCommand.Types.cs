@@ -91,6 +91,7 @@ namespace Renvato
       public static PlanSource Remote { get; } = new PlanSource(1);
 
       public bool Equals(PlanSource other) => other is not null && _tag == other._tag;
+      public bool IsSameCase(PlanSource other, IEqualityComparer comparer) => Equals(other);
       public override bool Equals(object obj) => Equals(obj as PlanSource);
       public override int GetHashCode() => _tag;
     }

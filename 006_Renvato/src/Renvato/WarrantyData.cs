@@ -218,19 +218,19 @@ public static partial class WarrantyData
     public override Tuple<string, FSharpList<Tuple<string, object>>> Invoke(WarrantyEntitlement a) =>
       new Tuple<string, FSharpList<Tuple<string, object>>>("entitlements", ListModule.OfSeq(new List<Tuple<string, object>>
       {
-        new Tuple<string, object>("serialNumber", a.uws),
+        new Tuple<string, object>("serialNumber", a.id),
         new Tuple<string, object>("warrantySerialNumber", warranty.warrantyId),
-        new Tuple<string, object>("entitlementType", a.uwt),
-        new Tuple<string, object>("entitlementState", OptionToObject(a.uwu)),
-        new Tuple<string, object>("startDateIso", OptionToObject(a.uwv)),
-        new Tuple<string, object>("endDateIso", OptionToObject(a.uww)),
-        new Tuple<string, object>("warrantyProductLine", OptionToObject(a.uwx)),
-        new Tuple<string, object>("warrantyStatus", OptionToObject(a.uwy)),
-        new Tuple<string, object>("coverageDescription", OptionToObject(a.uwz)),
-        new Tuple<string, object>("remainingCoverageDays", OptionToObject(a.uxa)),
-        new Tuple<string, object>("usedPercent", a.uxb == null ? null : (object)Convert.ToDouble(a.uxb.Value)),
-        new Tuple<string, object>("brandName", OptionToObject(a.uxc)),
-        new Tuple<string, object>("fhbType", OptionToObject(a.uxd))
+        new Tuple<string, object>("entitlementType", a.kind),
+        new Tuple<string, object>("entitlementState", OptionToObject(a.name)),
+        new Tuple<string, object>("startDateIso", OptionToObject(a.provider)),
+        new Tuple<string, object>("endDateIso", OptionToObject(a.sku)),
+        new Tuple<string, object>("warrantyProductLine", OptionToObject(a.service_level)),
+        new Tuple<string, object>("warrantyStatus", OptionToObject(a.start_date)),
+        new Tuple<string, object>("coverageDescription", OptionToObject(a.end_date)),
+        new Tuple<string, object>("remainingCoverageDays", OptionToObject(a.duration_days)),
+        new Tuple<string, object>("usedPercent", a.price == null ? null : (object)Convert.ToDouble(a.price.Value)),
+        new Tuple<string, object>("brandName", OptionToObject(a.currency)),
+        new Tuple<string, object>("fhbType", OptionToObject(a.raw_attrs))
       }));
   }
 

@@ -138,58 +138,6 @@ public static partial class WindowsSystemInfo
     return asRenvatoRingDuffGods;
   }
 
-  /// <summary>
-  /// Returns astd as reported, with no scaling; None if the call fails.
-  /// </summary>
-  public static unsafe FSharpOption<double> GetMemoryLoad()
-  {
-    WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
-    FSharpOption<double> asRenvatoRingDuffGods;
-    try
-    {
-      lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
-      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
-        asRenvatoRingDuffGods =
-            FSharpOption<double>.Some((double)lpBuffer.astd);
-      else
-        asRenvatoRingDuffGods = (FSharpOption<double>)null;
-    }
-    catch (Exception ex)
-    {
-      asRenvatoRingDuffGods = (FSharpOption<double>)null;
-    }
-
-    return asRenvatoRingDuffGods;
-  }
-
-  /// <summary>
-  /// Returns aste, astf, astg and asth unscaled and in that order, so callers must keep to this
-  /// tuple order.
-  /// </summary>
-  public static unsafe FSharpOption<Tuple<double, double, double, double>> GetMemoryDetails()
-  {
-    WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
-    FSharpOption<Tuple<double, double, double, double>> asRenvatoRingDuffGods;
-    try
-    {
-      lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
-      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
-        asRenvatoRingDuffGods =
-            FSharpOption<Tuple<double, double, double, double>>.Some(
-              new Tuple<double, double, double, double>((double)lpBuffer.aste,
-                (double)lpBuffer.astf,
-                (double)lpBuffer.astg, (double)lpBuffer.asth));
-      else
-        asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
-    }
-    catch (Exception ex)
-    {
-      asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
-    }
-
-    return asRenvatoRingDuffGods;
-  }
-
   public static InfoTypes.Architecture Architecture => SystemEnvironment.ProcessArchitecture;
 
   public static bool HasProductName() => ProductName != null;

@@ -17,9 +17,6 @@ namespace Renvato;
 public static partial class WindowsSystemInfo
 {
     [DllImport("kernel32.dll", SetLastError = true)]
-    public static extern bool GlobalMemoryStatusEx(ref MEMORYSTATUSEX lpBuffer);
-
-    [DllImport("kernel32.dll", SetLastError = true)]
     public static extern bool GetLogicalProcessorInformationEx(
         int relationType,
         nint buffer,

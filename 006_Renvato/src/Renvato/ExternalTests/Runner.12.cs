@@ -460,7 +460,7 @@ namespace Renvato.ExternalTests {
           var num = 0;
           num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, MatchIndex) + ((num << 6) + (num >> 2)));
           // Null strings hash to 0, matching string.Equals, which treats two nulls as equal.
-          num = -1640531527 + (ResultsSelector?.GetHashCode() ?? 0) + ((num << 6) + (num >> 2));
+          num = -1640531527 + (regexPattern?.GetHashCode() ?? 0) + ((num << 6) + (num >> 2));
           num = -1640531527 + (Pattern?.GetHashCode() ?? 0) + ((num << 6) + (num >> 2));
           return num;
         }
@@ -472,14 +472,14 @@ namespace Renvato.ExternalTests {
       }
 
       /// <summary>
-      /// Order of checks: Pattern, then ResultsSelector, then MatchIndex. Strings are compared
+      /// Order of checks: Pattern, then regexPattern, then MatchIndex. Strings are compared
       /// ordinally and case-sensitively.
       /// </summary>
       public bool Equals(ResultParsingItem obj, IEqualityComparer comp) {
         if (this != null) {
           if (obj != null) {
             if (string.Equals(Pattern, obj.Pattern)) {
-              if (string.Equals(ResultsSelector, obj.ResultsSelector)) {
+              if (string.Equals(regexPattern, obj.regexPattern)) {
                 // MatchIndex goes through F# generic equality with the supplied comparer, so its
                 // own equality rules apply.
                 return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, MatchIndex, obj.MatchIndex);
@@ -505,7 +505,7 @@ namespace Renvato.ExternalTests {
         if (this != null) {
           if (obj != null) {
             if (string.Equals(Pattern, obj.Pattern)) {
-              if (string.Equals(ResultsSelector, obj.ResultsSelector)) {
+              if (string.Equals(regexPattern, obj.regexPattern)) {
                 // The same checks as the comparer overload, but using F# ER equality for
                 // MatchIndex.
                 return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(MatchIndex, obj.MatchIndex);

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 
 namespace Renvato.ExternalTests;
@@ -54,13 +55,13 @@ public static partial class Runner
 
             // The caller's token is passed separately from the linked token, so later steps can
             // tell a caller cancellation from a deadline timeout.
-            return await RunScenarioAsync(scenario, durationSeconds, cacheDir, testResourcesDir, cleanupMode, matchedPath, cancellationToken, startedAt, linkedToken, executionValue);
+            return await FSharpAsync.StartAsTask(RunScenarioAsync(scenario, durationSeconds, cacheDir, testResourcesDir, cleanupMode, matchedPath, cancellationToken, startedAt, linkedToken, executionValue, null), null, null);
         }
         catch (Exception ex)
         {
             // Any exception, including cancellation, becomes a failure result rather than
             // propagating to the caller.
-            return await BuildFailureResultAsync(scenario, startedAt, ex);
+            return await FSharpAsync.StartAsTask(BuildFailureResultAsync(scenario, startedAt, ex), null, null);
         }
     }
 
@@ -114,7 +115,7 @@ public static partial class Runner
                     break;
             }
         };
-        process.OutputDataReceived += (_, e) => NoOpOutputHandler(e);
+        process.OutputDataReceived += (_, e) => NoOpOutputHandler.Instance.Invoke(e);
 
         // Both streams are read asynchronously so a full output pipe cannot stall the child while
         // it is polled.
@@ -122,11 +123,11 @@ public static partial class Runner
         process.BeginErrorReadLine();
 
         var exited = new FSharpRef<bool>(false);
-        while (WaitContinuation(linkedToken, exited))
+        while (new WaitContinuation(linkedToken, exited).Invoke(null))
         {
-            await PollProcessExit(process, exited);
+            await FSharpAsync.StartAsTask(new PollProcessExit(process, exited).Invoke(null), null, null);
         }
 
-        return await RunScenarioAsync2(scenario, cancellationToken, startedAt, process, errorBuilder, exited);
+        return await FSharpAsync.StartAsTask(new RunScenarioAsync2(scenario, cancellationToken, startedAt, process, errorBuilder, exited).Invoke(null), null, null);
     }
 }

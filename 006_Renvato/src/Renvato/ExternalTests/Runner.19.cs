@@ -219,7 +219,7 @@ namespace Renvato.ExternalTests
             return FSharpOption<Tuple<string, double>>.Some(Tuple.Create(item.Pattern, value.Value));
         }
 
-        internal static FSharpAsync<SuiteResult> SuiteExecutionWorkflow(ValidateSource source)
+        internal static FSharpAsync<SuiteResult> SuiteExecutionWorkflow(ValidateSource source, FSharpOption<System.Threading.CancellationToken> cancellationToken)
         {
             // Shared between the body and the failure handler so the handler can tell whether this
             // run took ownership of the metrics manager.
@@ -227,14 +227,14 @@ namespace Renvato.ExternalTests
             // Delaying the body means exceptions raised while reading or parsing the configuration
             // are caught by TryWith instead of escaping when the workflow is built.
             FSharpAsync<SuiteResult> computation = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(
-                FuncConvert.FromFunc<FSharpAsync<SuiteResult>>(() => SuiteExecutionBody(source, ownedMetricsManager)));
+                FuncConvert.FromFunc<FSharpAsync<SuiteResult>>(() => SuiteExecutionBody(source, ownedMetricsManager, cancellationToken)));
 
             return ExtraTopLevelOperators.DefaultAsyncBuilder.TryWith(
                 computation,
-                FuncConvert.FromFunc<Exception, FSharpAsync<SuiteResult>>(ex => HandleSuiteFailure(ownedMetricsManager, ex)));
+                FuncConvert.FromFunc<Exception, FSharpAsync<SuiteResult>>(ex => cancellationToken == null ? HandleSuiteFailure(ownedMetricsManager, ex) : HandleSuiteError(ownedMetricsManager, ex)));
         }
 
-        internal static FSharpAsync<SuiteResult> SuiteExecutionBody(ValidateSource source, FSharpRef<bool> ownedMetricsManager)
+        internal static FSharpAsync<SuiteResult> SuiteExecutionBody(ValidateSource source, FSharpRef<bool> ownedMetricsManager, FSharpOption<System.Threading.CancellationToken> cancellationToken)
         {
             string content;
             if (source is ValidateSource.EmbeddedContent embedded)
@@ -269,7 +269,7 @@ namespace Renvato.ExternalTests
             // Continues with the access check only after the configuration has been loaded and
             // validated.
             return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(
-                FuncConvert.FromFunc<FSharpAsync<SuiteResult>>(() => OfficeAccessCheck(source, ownedMetricsManager, config)));
+                new OfficeAccessCheck(source, ownedMetricsManager, config, cancellationToken));
         }
     }
 }

@@ -60,7 +60,7 @@ namespace Renvato.ExternalTests
 
         internal static IEnumerable<string> EnumerateNames()
         {
-            return new PathEnumerator(0, null);
+            return PathEnumerator();
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Renvato.ExternalTests
         /// </summary>
         public static FSharpAsync<FSharpResult<SuiteExecutionResult, string>> RunSuiteAsync(ValidateSource source)
         {
-            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<SuiteExecutionResult, string>>(new SuiteExecutionWorkflow(source));
+            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<SuiteExecutionResult, string>>(FuncConvert.FromFunc<FSharpAsync<FSharpResult<SuiteExecutionResult, string>>>(() => SuiteExecutionWorkflow(source, null)));
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Renvato.ExternalTests
         /// </summary>
         public static FSharpAsync<FSharpResult<SuiteExecutionResult, string>> RunSuiteAsyncWithToken(ValidateSource source, CancellationToken cancellationToken)
         {
-            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<SuiteExecutionResult, string>>(new SuiteExecutionWorkflow2(source, cancellationToken));
+            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<SuiteExecutionResult, string>>(FuncConvert.FromFunc<FSharpAsync<FSharpResult<SuiteExecutionResult, string>>>(() => SuiteExecutionWorkflow(source, FSharpOption<CancellationToken>.Some(cancellationToken))));
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Renvato.ExternalTests
             {
                 ScenarioRef.ById byId = (ScenarioRef.ById)reference;
                 string id = byId.item;
-                FSharpOption<AppTestScenario> found = ArrayModule.TryFind<AppTestScenario>(new AppTestScenarioIdMatcher(id), scenarios);
+                FSharpOption<AppTestScenario> found = ArrayModule.TryFind<AppTestScenario>(FuncConvert.FromFunc<AppTestScenario, bool>(scenario => AppTestScenarioIdMatcher(id, scenario)), scenarios);
                 if (found != null)
                 {
                     return FSharpResult<AppTestScenario, string>.NewOk(found.Value);
@@ -274,7 +274,7 @@ namespace Renvato.ExternalTests
 
         internal static FSharpAsync<ScenarioExecutionResult> ExecuteScenarioCore(AppTestScenario scenario, int repeat, string executable, string workingDirectory, string cacheDirectory, FSharpOption<string> arguments, CancellationToken cancellationToken)
         {
-            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<ScenarioExecutionResult>(new ScenarioRunComputation(scenario, repeat, executable, workingDirectory, cacheDirectory, arguments, cancellationToken));
+            return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<ScenarioExecutionResult>(FuncConvert.FromFunc<FSharpAsync<ScenarioExecutionResult>>(() => FSharpAsync.AwaitTask(ExecuteAsync(scenario, repeat, executable, workingDirectory, cacheDirectory, arguments, cancellationToken))));
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace Renvato.ExternalTests
         /// </summary>
         internal static int CompareRegistryPatterns(RegistryPattern left, RegistryPattern right, Unit unit)
         {
-            int rootResult = string.CompareOrdinal(left.rootKey, right.rootKey);
+            int rootResult = string.CompareOrdinal(left.baseKeyText, right.baseKeyText);
             if (rootResult < 0)
             {
                 return rootResult;
@@ -319,7 +319,7 @@ namespace Renvato.ExternalTests
             {
                 return valuePathResult;
             }
-            int valueNameResult = string.CompareOrdinal(left.valueName, right.valueName);
+            int valueNameResult = string.CompareOrdinal(left.valueText, right.valueText);
             if (valueNameResult < 0)
             {
                 return valueNameResult;
@@ -328,7 +328,7 @@ namespace Renvato.ExternalTests
             {
                 return valueNameResult;
             }
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, left.versionFormat, right.versionFormat);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, left.sortOption, right.sortOption);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Renvato.ExternalTests
         /// </summary>
         internal static int CompareRegistryPatternsWith(IComparer comparer, RegistryPattern left, RegistryPattern right, Unit unit)
         {
-            int rootResult = string.CompareOrdinal(left.rootKey, right.rootKey);
+            int rootResult = string.CompareOrdinal(left.baseKeyText, right.baseKeyText);
             if (rootResult < 0)
             {
                 return rootResult;
@@ -364,7 +364,7 @@ namespace Renvato.ExternalTests
             {
                 return valuePathResult;
             }
-            int valueNameResult = string.CompareOrdinal(left.valueName, right.valueName);
+            int valueNameResult = string.CompareOrdinal(left.valueText, right.valueText);
             if (valueNameResult < 0)
             {
                 return valueNameResult;
@@ -373,7 +373,7 @@ namespace Renvato.ExternalTests
             {
                 return valueNameResult;
             }
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.versionFormat, right.versionFormat);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comparer, left.sortOption, right.sortOption);
         }
 
         /// <summary>

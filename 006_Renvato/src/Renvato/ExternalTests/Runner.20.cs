@@ -44,13 +44,16 @@ namespace Renvato.ExternalTests
             public global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager;
 
             public global::Renvato.ExternalTests.Runner.Config config;
+            // Some only for RunSuiteAsyncWithToken; it then runs the suite through the token-carrying steps.
+            public global::Microsoft.FSharp.Core.FSharpOption<global::System.Threading.CancellationToken> cancellationToken;
 
             [global::System.Diagnostics.DebuggerNonUserCode]
-            internal OfficeAccessCheck(global::Renvato.ExternalTests.Runner.ValidateSource source, global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager, global::Renvato.ExternalTests.Runner.Config config)
+            internal OfficeAccessCheck(global::Renvato.ExternalTests.Runner.ValidateSource source, global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager, global::Renvato.ExternalTests.Runner.Config config, global::Microsoft.FSharp.Core.FSharpOption<global::System.Threading.CancellationToken> cancellationToken)
             {
                 this.source = source;
                 this.ownedMetricsManager = ownedMetricsManager;
                 this.config = config;
+                this.cancellationToken = cancellationToken;
             }
 
             public override global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.SuiteExecutionResult, string>> Invoke(global::Microsoft.FSharp.Core.Unit unit)
@@ -76,7 +79,7 @@ namespace Renvato.ExternalTests
                 zero = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
                 // Delay defers SuiteRunBody, so validation, folder creation and extraction happen
                 // only when the returned async is started.
-                body = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(new global::Renvato.ExternalTests.Runner.SuiteRunBody(source, ownedMetricsManager, config));
+                body = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(new global::Renvato.ExternalTests.Runner.SuiteRunBody(source, ownedMetricsManager, config, cancellationToken));
                 continuation = new global::Renvato.ExternalTests.Runner.ConstantSuiteRun(body);
                 return global::Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new global::Renvato.ExternalTests.Runner.SuiteRunRebind(zero, continuation));
             }
@@ -98,7 +101,7 @@ namespace Renvato.ExternalTests
             public override global::Microsoft.FSharp.Core.Unit Invoke(string message)
             {
                 // Every access message is logged at info level, whatever its content.
-                global::Renvato.Mac.OfficeAccess.logInfo(message);
+                global::System.Diagnostics.Trace.TraceInformation(message);
                 // Null stands for the F# unit value.
                 return null;
             }
@@ -157,13 +160,15 @@ namespace Renvato.ExternalTests
             public global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager;
 
             public global::Renvato.ExternalTests.Runner.Config config;
+            public global::Microsoft.FSharp.Core.FSharpOption<global::System.Threading.CancellationToken> cancellationToken;
 
             [global::System.Diagnostics.DebuggerNonUserCode]
-            internal SuiteRunBody(global::Renvato.ExternalTests.Runner.ValidateSource source, global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager, global::Renvato.ExternalTests.Runner.Config config)
+            internal SuiteRunBody(global::Renvato.ExternalTests.Runner.ValidateSource source, global::Microsoft.FSharp.Core.FSharpRef<bool> ownedMetricsManager, global::Renvato.ExternalTests.Runner.Config config, global::Microsoft.FSharp.Core.FSharpOption<global::System.Threading.CancellationToken> cancellationToken)
             {
                 this.source = source;
                 this.ownedMetricsManager = ownedMetricsManager;
                 this.config = config;
+                this.cancellationToken = cancellationToken;
             }
 
             public override global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.SuiteExecutionResult, string>> Invoke(global::Microsoft.FSharp.Core.Unit unit)
@@ -187,7 +192,7 @@ namespace Renvato.ExternalTests
                 string preExecAppVersion;
                 global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>> resourceSetup;
                 string runtimeIdentifier;
-                global::Renvato.ExternalTests.Runner.ResourceDownload[] platformResources;
+                global::Renvato.ExternalTests.Runner.ResourceDownload[] platformResources = null;
                 global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>, global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.SuiteExecutionResult, string>>> continuation;
                 // Validation failure is not fatal here: the key and path simply stay None and
                 // version detection below runs without them.
@@ -200,12 +205,12 @@ namespace Renvato.ExternalTests
                 {
                     validation = validationResult.ResultValue;
                     matchedRegistryKey.contents = validation.matchedRegistryKey;
-                    matchedPath.contents = validation.reference;
+                    matchedPath.contents = validation.installPath;
                 } else {
                     matchedRegistryKey.contents = null;
                     matchedPath.contents = null;
                 }
-                versionDetection = config.Suite.applicationToTest.versionDetectionOption;
+                versionDetection = config.Suite.SuiteApplication.versionDetectionOption;
                 global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.ExternalTests.Runner.VersionDetectionMethod> selectedMethod;
                 if (versionDetection is null)
                 {
@@ -301,13 +306,22 @@ namespace Renvato.ExternalTests
                     runtimeIdentifier = global::Renvato.ExternalTests.Runner.GetRuntimeIdentifier();
                     // Only downloads whose platform matches the current runtime identifier are
                     // kept; an empty result still leads to a successful, empty parallel run.
-                    platformResources = global::Microsoft.FSharp.Collections.ArrayModule.Filter(new global::Renvato.ExternalTests.Runner.ResourcePlatformMatcherB(runtimeIdentifier), resources.resourceDownloads);
+                    platformResources = global::Microsoft.FSharp.Collections.ArrayModule.Filter(global::Microsoft.FSharp.Core.FuncConvert.FromFunc<global::Renvato.ExternalTests.Runner.ResourceDownload, bool>(resource => ResourcePlatformMatcherB(runtimeIdentifier, resource)), resources.resourceDownloads);
                     setupComputation = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(new global::Renvato.ExternalTests.Runner.ResourceDownloader(cacheDir, testResourcesDir, platformResources));
                 }
                 resourceSetup = setupComputation;
                 // The continuation gets every value computed above, including startTime taken at
                 // the top, so measured duration includes validation, version reading, extraction
                 // and downloads.
+                if (cancellationToken != null)
+                {
+                    // The token-carrying run downloads through PlatformResourceSetup and hands the
+                    // token on to every test.
+                    global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>> tokenSetup = resourceSet is null
+                        ? global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(global::Renvato.ExternalTests.Runner.EmptyResourceSetup.Instance)
+                        : global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(new global::Renvato.ExternalTests.Runner.PlatformResourceSetup(cacheDir, testResourcesDir, platformResources));
+                    return global::Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new global::Renvato.ExternalTests.Runner.SuiteExecutionBind(tokenSetup, new global::Renvato.ExternalTests.Runner.SuiteExecutionWorkflow3(cancellationToken.Value, ownedMetricsManager, config, startTime, matchedRegistryKey, matchedPath, versionDetection, isResultFieldMethod, preExecAppVersion, cacheDir, testResourcesDir)));
+                }
                 continuation = new global::Renvato.ExternalTests.Runner.SuiteRunContinuation(ownedMetricsManager, config, startTime, matchedRegistryKey, matchedPath, versionDetection, isResultFieldMethod, preExecAppVersion, cacheDir, testResourcesDir);
                 // Resource setup runs first; its Ok or Error result is then handed to
                 // SuiteRunContinuation, which decides how the run goes on.
@@ -383,7 +397,7 @@ namespace Renvato.ExternalTests
             public override global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>> Invoke(global::Microsoft.FSharp.Core.FSharpResult<string, string>[] results)
             {
                 // Only Error values are kept; Ok values from successful downloads are discarded.
-                string[] errors = global::Microsoft.FSharp.Collections.ArrayModule.Choose(global::Renvato.ExternalTests.Runner.ErrorValueSelector.ErrorValueSelectorInstance, results);
+                string[] errors = global::Microsoft.FSharp.Collections.ArrayModule.Choose(global::Microsoft.FSharp.Core.FuncConvert.FromFunc<global::Microsoft.FSharp.Core.FSharpResult<string, string>, global::Microsoft.FSharp.Core.FSharpOption<string>>(ErrorValueSelector), results);
                 global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string> outcome;
                 if (global::Microsoft.FSharp.Collections.ArrayModule.IsEmpty(errors))
                 {

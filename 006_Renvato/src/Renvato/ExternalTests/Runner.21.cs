@@ -58,9 +58,9 @@ namespace Renvato.ExternalTests
                 bool sensorsAvailable = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) && L2Service.IsServiceSupported();
                 if (sensorsAvailable)
                 {
-                    FSharpOption<MetricsManagerStatusReply> status = L2Service.getStatus();
+                    FSharpOption<MetricsManagerStatusReply> status = L2Service.GetMetricsManagerStatus();
                     // A missing status reply counts the same as an unreachable service.
-                    if (status == null || !status.Value.serviceIsReachable)
+                    if (status == null || !status.Value.Running)
                     {
                         // Ownership is recorded only when the service was not reachable
                         // beforehand, so a metrics service that was already running is never
@@ -267,7 +267,7 @@ namespace Renvato.ExternalTests
                 // then this continuation is never reached.
                 if (ownedMetricsManager.contents)
                 {
-                    L2Service.stopMetricsManager();
+                    L2Service.TryServiceCall(L2Service.MetricsManagerStopper.Instance);
                 }
                 // A no-op placeholder; the stop has already happened above.
                 FSharpAsync<Unit> stopStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();

@@ -49,7 +49,7 @@ namespace Renvato.ExternalTests
       {
         // Choose keeps only the Error payloads, in input order. With results [Ok a; Error x; Ok b;
         // Error y], failures is [x; y].
-        string[] failures = ArrayModule.Choose<FSharpResult<string, string>, string>(ErrorOptionSelector.Instance, results);
+        string[] failures = ArrayModule.Choose<FSharpResult<string, string>, string>(FuncConvert.FromFunc<FSharpResult<string, string>, FSharpOption<string>>(ErrorOptionSelector), results);
         if (ArrayModule.IsEmpty(failures))
         {
           FSharpResult<Unit, string> ok = FSharpResult<Unit, string>.NewOk(null);
@@ -225,7 +225,7 @@ namespace Renvato.ExternalTests
         if (serviceSupported)
         {
           FSharpOption<MetricsManagerStatusReply> status = L2Service.GetMetricsManagerStatus();
-          if (status == null || !status.Value.IsRunning)
+          if (status == null || !status.Value.Running)
           {
             // Only reached when the service is supported and its status is missing or not running.
             // The flag stays untouched when the service already runs, so a manager started

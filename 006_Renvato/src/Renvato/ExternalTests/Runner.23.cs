@@ -105,7 +105,7 @@ namespace Renvato.ExternalTests
                 // branches then continue with an empty step.
                 if (ownedMetricsManager.contents)
                 {
-                    global::Renvato.Sensors.L2Service.Shutdown();
+                    global::Renvato.Sensors.L2Service.TryServiceCall(global::Renvato.Sensors.L2Service.MetricsManagerStopper.Instance);
                     shutdownMetrics = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
                 }
                 else
@@ -246,7 +246,7 @@ namespace Renvato.ExternalTests
                 FSharpAsync<Unit> cleanup;
                 // Cleanup runs only when resources are configured and the policy equals this exact
                 // value. A missing policy compares as None and skips deletion.
-                if (resources != null && FSharpOption<string>.Equals(resources.Value.cleanupPolicy2, FSharpOption<string>.Some(global::ResourceDecoder.LookupString(-1293415082))))
+                if (resources != null && global::System.Object.Equals(resources.Value.cleanupPolicy2, FSharpOption<string>.Some(global::ResourceDecoder.LookupString(-1293415082))))
                 {
                     // Deletion is delayed so its exceptions surface inside the TryWith below, not
                     // while the chain is being built.

@@ -52,7 +52,7 @@ public static partial class Runner
       return mirrorOrder;
     if (mirrorOrder > 0)
       return mirrorOrder;
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, X.Checksum, Y.Checksum);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, X.Platform, Y.Platform);
   }
 
   /// <summary>
@@ -83,7 +83,7 @@ public static partial class Runner
       return mirrorOrder;
     if (mirrorOrder > 0)
       return mirrorOrder;
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, X.Checksum, Y.Checksum);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, X.Platform, Y.Platform);
   }
 
   /// <summary>
@@ -98,7 +98,7 @@ public static partial class Runner
     // time. The arithmetic wraps on overflow in an unchecked context. Starting from 0, the first
     // step is just seed + fieldHash. A running hash of 8 adds 512 + 2 = 514 before the next
     // field's hash.
-    hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, obj.Checksum) + ((hash << 6) + (hash >> 2)));
+    hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, obj.Platform) + ((hash << 6) + (hash >> 2)));
     hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, obj.Mirror) + ((hash << 6) + (hash >> 2)));
     hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<bool>>(comp, obj.Resumable) + ((hash << 6) + (hash >> 2)));
     int sizeSeed = -1640531527;
@@ -255,7 +255,7 @@ public static partial class Runner
   /// </summary>
   internal static int CompareScoring(Scoring X, Scoring Y, Unit unit)
   {
-    int methodOrder = string.CompareOrdinal(X.scoringMethod, Y.scoringMethod);
+    int methodOrder = string.CompareOrdinal(X.scoringType, Y.scoringType);
     if (methodOrder < 0)
       return methodOrder;
     if (methodOrder > 0)
@@ -270,12 +270,12 @@ public static partial class Runner
       return directionOrder;
     if (directionOrder > 0)
       return directionOrder;
-    int minimumOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, X.minimumScore, Y.minimumScore);
+    int minimumOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, X.scoreScale, Y.scoreScale);
     if (minimumOrder < 0)
       return minimumOrder;
     if (minimumOrder > 0)
       return minimumOrder;
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, X.maximumScore, Y.maximumScore);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, X.scoreCap, Y.scoreCap);
   }
 
   /// <summary>
@@ -283,7 +283,7 @@ public static partial class Runner
   /// </summary>
   internal static int CompareScoringWith(IComparer comp, Scoring X, Scoring Y, Unit unit)
   {
-    int methodOrder = string.CompareOrdinal(X.scoringMethod, Y.scoringMethod);
+    int methodOrder = string.CompareOrdinal(X.scoringType, Y.scoringType);
     if (methodOrder < 0)
       return methodOrder;
     if (methodOrder > 0)
@@ -298,12 +298,12 @@ public static partial class Runner
       return directionOrder;
     if (directionOrder > 0)
       return directionOrder;
-    int minimumOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, X.minimumScore, Y.minimumScore);
+    int minimumOrder = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, X.scoreScale, Y.scoreScale);
     if (minimumOrder < 0)
       return minimumOrder;
     if (minimumOrder > 0)
       return minimumOrder;
-    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, X.maximumScore, Y.maximumScore);
+    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, X.scoreCap, Y.scoreCap);
   }
 
   /// <summary>

@@ -119,12 +119,12 @@ namespace Renvato.ExternalTests
         internal static int CompareSuiteResultsWithComparer(IComparer comparer, SuiteExecutionResult a, SuiteExecutionResult b, Unit unused)
         {
             // Ordinal comparison keeps the ordering culture-independent.
-            int result = string.CompareOrdinal(a.Category, b.Category);
+            int result = string.CompareOrdinal(a.name, b.name);
             if (result != 0)
             {
                 return result;
             }
-            result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<TestExecutionResult[]>(comparer, a.Result, b.Result);
+            result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<TestExecutionResult[]>(comparer, a.testResults, b.testResults);
             if (result != 0)
             {
                 return result;
@@ -134,7 +134,7 @@ namespace Renvato.ExternalTests
             {
                 return result;
             }
-            result = (a.Valid ? 1 : 0) - (b.Valid ? 1 : 0);
+            result = (a.passed ? 1 : 0) - (b.passed ? 1 : 0);
             if (result != 0)
             {
                 return result;
@@ -160,7 +160,7 @@ namespace Renvato.ExternalTests
         {
             double reference = baseline.Value;
             double multiplier = scoring.baselineScore != null ? scoring.baselineScore.Value : 100d;
-            string scale = scoring.Scale;
+            string scale = scoring.scoringType;
 
             if (string.Equals(scale, ResourceDecoder.LookupString(-1293406116)))
             {
@@ -181,9 +181,9 @@ namespace Renvato.ExternalTests
             }
             // This scale only applies when a direction is set; with no direction, or a direction
             // matching neither branch, the plain multiplier is returned.
-            if (string.Equals(scale, ResourceDecoder.LookupString(-1293405253)) && scoring.Direction != null)
+            if (string.Equals(scale, ResourceDecoder.LookupString(-1293405253)) && scoring.scoreDirection != null)
             {
-                string direction = scoring.Direction.Value;
+                string direction = scoring.scoreDirection.Value;
                 if (string.Equals(direction, ResourceDecoder.LookupString(-1293405272)))
                 {
                     // Floored at 1 so a tiny or negative value never scores below 1.
@@ -206,18 +206,18 @@ namespace Renvato.ExternalTests
         internal static double ComputeTestScore(double value, TestResult result, FSharpOption<Scoring> scoring, Unit unused)
         {
             Scoring config = scoring.Value;
-            if (config.BonusMul != null)
+            if (config.scoreScale != null)
             {
-                double multiplier = config.BonusMul.Value;
-                string scale = config.Scale;
-                FSharpOption<string> direction = config.Direction;
+                double multiplier = config.scoreScale.Value;
+                string scale = config.scoringType;
+                FSharpOption<string> direction = config.scoreDirection;
                 if (string.Equals(scale, ResourceDecoder.LookupString(-1293405253)) && direction != null)
                 {
                     if (string.Equals(direction.Value, ResourceDecoder.LookupString(-1293405272)))
                     {
                         // Caps the value at MaxScore before multiplying: value 50, MaxScore 40,
                         // BonusMul 2 gives 80.
-                        double capped = config.MaxScore != null ? Math.Min(value, config.MaxScore.Value) : value;
+                        double capped = config.scoreCap != null ? Math.Min(value, config.scoreCap.Value) : value;
                         return Math.Max(1d, multiplier * capped);
                     }
                     if (string.Equals(direction.Value, ResourceDecoder.LookupString(-1293405291)))
@@ -256,7 +256,7 @@ namespace Renvato.ExternalTests
                 }
                 FSharpOption<MetricsManagerStatusReply> status = L2Service.GetMetricsManagerStatus();
                 // A None status counts as not ready and is retried, not treated as a failure.
-                if (status != null && status.Value.CanAccept)
+                if (status != null && status.Value.Warm)
                 {
                     return;
                 }
@@ -265,11 +265,11 @@ namespace Renvato.ExternalTests
             }
         }
 
-        internal static bool HasNonZeroCpuTime(ProcessMetrics metrics)
+        internal static bool HasNonZeroCpuTime(BraveBex.ProcessMetrics metrics)
         {
             if (metrics.PresentMetricsValue.IsSome)
             {
-                return metrics.PresentMetricsValue.Value.CpuTime > 0L;
+                return metrics.PresentMetricsValue.Value.Framecount > 0L;
             }
             return false;
         }
@@ -390,7 +390,7 @@ namespace Renvato.ExternalTests
             // Items that fail to parse are dropped by Choose, not reported. A duplicate key keeps
             // the last one, as OfArray does.
             FSharpMap<string, double> parsed = parsing != null
-                ? MapModule.OfArray(ArrayModule.Choose<ResultParsingItem, Tuple<string, double>>(new ParseOutputItem(stdOutText), parsing.Value.resultItems))
+                ? MapModule.OfArray(ArrayModule.Choose<ResultParsingItem, Tuple<string, double>>(FuncConvert.FromFunc<ResultParsingItem, FSharpOption<Tuple<string, double>>>(item => ParseOutputItem(stdOutText, item)), parsing.Value.resultItems))
                 : MapModule.Empty<string, double>();
 
             double elapsedSeconds = stopwatch.Elapsed.TotalSeconds;

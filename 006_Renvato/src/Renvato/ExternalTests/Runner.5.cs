@@ -30,11 +30,11 @@ public static partial class Runner
         if (error is Win32Exception win32Error)
         {
             Runner.TestExecutionResult commandResult = new Runner.TestExecutionResult(test.testId, test.testName, MapModule.Empty<string, double>(), MapModule.Empty<string, double>(), false, FSharpOption<string>.Some("Command not found: " + win32Error.Message), DateTime.UtcNow - startedAt, null);
-            return AsyncPrimitives.MakeAsync<Runner.TestExecutionResult>(new Runner.TestResultContinuation(commandResult));
+            return Runner.TestResultContinuation(commandResult);
         }
         // Any other exception type ends here. Its message is kept but its type is not.
         Runner.TestExecutionResult unexpectedResult = new Runner.TestExecutionResult(test.testId, test.testName, MapModule.Empty<string, double>(), MapModule.Empty<string, double>(), false, FSharpOption<string>.Some("Unexpected error: " + error.Message), DateTime.UtcNow - startedAt, null);
-        return AsyncPrimitives.MakeAsync<Runner.TestExecutionResult>(new Runner.GenericErrorResult(unexpectedResult));
+        return Runner.GenericErrorResult(unexpectedResult);
     }
 
     /// <summary>
@@ -131,7 +131,7 @@ public static partial class Runner
         {
             platform = "unknown";
         }
-        Runner.ApplicationDetection detection = config.Suite.Application.applicationDetection;
+        Runner.ApplicationDetection detection = config.Suite.SuiteApplication.applicationDetection;
         FSharpOption<bool> builtIn = detection.builtInFlag;
         FSharpOption<string> registryKeyFound = null;
         FSharpOption<string> installPath = null;
@@ -159,7 +159,7 @@ public static partial class Runner
                 // Windows probes in a fixed order and stops at the first hit: listed registry
                 // keys, then the registry pattern, then fixed fallback paths, then the fallback
                 // path pattern.
-                FSharpOption<Tuple<Runner.RegistryKey, object>> registryHit = ArrayModule.TryPick<Runner.RegistryKey, Tuple<Runner.RegistryKey, object>>(Runner.RegistryKeyMatcher.Instance, registryKeys);
+                FSharpOption<Tuple<Runner.RegistryKey, object>> registryHit = ArrayModule.TryPick<Runner.RegistryKey, Tuple<Runner.RegistryKey, object>>(FuncConvert.FromFunc<Runner.RegistryKey, FSharpOption<Tuple<Runner.RegistryKey, object>>>(Runner.ReadRegistryKey), registryKeys);
                 if (registryHit != null)
                 {
                     object registryValue = registryHit.Value.Item2;
@@ -194,7 +194,7 @@ public static partial class Runner
                     {
                         // Fixed paths are tried before the pattern. A literal path that exists
                         // wins over any pattern match.
-                        FSharpOption<string> existingPath = ArrayModule.TryFind<string>(Runner.ExistingPathCheck.Instance, fallbackPaths);
+                        FSharpOption<string> existingPath = ArrayModule.TryFind<string>(FuncConvert.FromFunc<string, bool>(Runner.ExistingPathCheck), fallbackPaths);
                         if (existingPath != null)
                         {
                             installPath = FSharpOption<string>.Some(existingPath.Value);
@@ -232,7 +232,7 @@ public static partial class Runner
                 FSharpOption<string[]> candidates = platformDetection.candidatePaths;
                 // On macOS the order is: candidate paths, then the single pattern, then the
                 // pattern list. The first one that finds something supplies the install path.
-                FSharpOption<string> existingPath = ArrayModule.TryFind<string>(Runner.ExistingPathCheckC.Instance, candidates == null ? Array.Empty<string>() : candidates.Value);
+                FSharpOption<string> existingPath = ArrayModule.TryFind<string>(FuncConvert.FromFunc<string, bool>(Runner.ExistingPathCheckC), candidates == null ? Array.Empty<string>() : candidates.Value);
                 if (existingPath != null)
                 {
                     installPath = FSharpOption<string>.Some(existingPath.Value);
@@ -250,7 +250,7 @@ public static partial class Runner
                     else
                     {
                         FSharpOption<Runner.PathPattern[]> patterns = platformDetection.pathPatterns;
-                        FSharpFunc<Runner.PathPattern[], FSharpOption<string>> pickPattern = new Runner.OsxPatternDelegate(Runner.OsxPatternFinder.Instance);
+                        FSharpFunc<Runner.PathPattern[], FSharpOption<string>> pickPattern = FuncConvert.FromFunc<Runner.PathPattern[], FSharpOption<string>>(found => Runner.OsxPatternDelegate(FuncConvert.FromFunc<Runner.PathPattern, FSharpOption<string>>(Runner.OsxPatternFinder), found));
                         FSharpOption<string> patternsMatch = patterns == null ? null : pickPattern.Invoke(patterns.Value);
                         if (patternsMatch != null)
                         {
@@ -278,7 +278,7 @@ public static partial class Runner
                 FSharpOption<string[]> candidates = platformDetection.candidatePaths;
                 // On Linux the order is the same as on macOS: candidate paths, then the single
                 // pattern, then the pattern list.
-                FSharpOption<string> existingPath = ArrayModule.TryFind<string>(Runner.ExistingPathCheckB.Instance, candidates == null ? Array.Empty<string>() : candidates.Value);
+                FSharpOption<string> existingPath = ArrayModule.TryFind<string>(FuncConvert.FromFunc<string, bool>(Runner.ExistingPathCheckB), candidates == null ? Array.Empty<string>() : candidates.Value);
                 if (existingPath != null)
                 {
                     installPath = FSharpOption<string>.Some(existingPath.Value);
@@ -296,7 +296,7 @@ public static partial class Runner
                     else
                     {
                         FSharpOption<Runner.PathPattern[]> patterns = platformDetection.pathPatterns;
-                        FSharpFunc<Runner.PathPattern[], FSharpOption<string>> pickPattern = new Runner.LinuxPatternDelegate(Runner.LinuxPatternFinder.Instance);
+                        FSharpFunc<Runner.PathPattern[], FSharpOption<string>> pickPattern = FuncConvert.FromFunc<Runner.PathPattern[], FSharpOption<string>>(found => Runner.LinuxPatternDelegate(FuncConvert.FromFunc<Runner.PathPattern, FSharpOption<string>>(Runner.LinuxPatternFinder), found));
                         FSharpOption<string> patternsMatch = patterns == null ? null : pickPattern.Invoke(patterns.Value);
                         if (patternsMatch != null)
                         {
@@ -328,7 +328,7 @@ public static partial class Runner
         // directory are dropped. The names that remain are what still has to be fetched.
         FSharpList<string> missing = resources == null
             ? FSharpList<string>.Empty
-            : ArrayModule.ToList<string>(Array.ConvertAll(ArrayModule.Filter<Runner.ResourceDownload>(new Runner.ResourceDownloadNeedsUpdate(runtimeIdentifier, cacheDirectory), resources.Value.Downloads), download => download.Name));
+            : ArrayModule.ToList<string>(Array.ConvertAll(ArrayModule.Filter<Runner.ResourceDownload>(FuncConvert.FromFunc<Runner.ResourceDownload, bool>(download => Runner.ResourceDownloadNeedsUpdate(runtimeIdentifier, cacheDirectory, download)), resources.Value.Downloads), download => download.Name));
         // The resource status counts as complete exactly when the missing list is empty.
         return FSharpResult<Runner.ValidationResult, string>.NewOk(new Runner.ValidationResult(detected, config.Suite.SuiteMetadata.identifier, new Runner.ResourceStatus(missing.IsEmpty, totalSize, missing), registryKeyFound, installPath));
     }
@@ -351,31 +351,31 @@ public static partial class Runner
             // call has no effect on whether cleanup happens.
             if (needsCleanup.contents)
             {
-                FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SensorWarmupStep.SensorWarmupInstance);
-                cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.SuiteCleanupActivation(cleanupStep));
+                FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SuiteFailureCleanup.Instance);
+                cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.TryWithCleanupStep(cleanupStep));
             }
             else
             {
                 // No cleanup is needed, so an empty step keeps the same bind shape for both paths.
                 cleanup = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
             }
-            result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.AbortedSuiteResultStep(reason));
-            continuation = new Runner.AbortedSuiteContinuation(result);
-            return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.AbortedSuiteActivation(cleanup, continuation));
+            result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteErrorResult(reason));
+            continuation = new Runner.ConstantSuiteRun(result);
+            return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteRunBind(cleanup, continuation));
         }
         // For non-configuration errors, cleanup is still done first when the flag is set.
         if (needsCleanup.contents)
         {
-            FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SensorWarmupStepRunner.SensorWarmupStepInstance);
-            cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.SuiteFailureCleanupActivation(cleanupStep));
+            FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SuiteFailureCleanup.Instance);
+            cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.TryWithCleanupStep(cleanupStep));
         }
         else
         {
             cleanup = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
         }
-        result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.ExceptionErrorResultDelay(error));
-        continuation = new Runner.ErrorResultThunk(result);
-        return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.BindErrorResult(cleanup, continuation));
+        result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteErrorResult(error));
+        continuation = new Runner.ConstantSuiteRun(result);
+        return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteRunBind(cleanup, continuation));
     }
 
     /// <summary>
@@ -393,14 +393,14 @@ public static partial class Runner
             // As above, the flag is read now, when the async is built.
             if (needsCleanup.contents)
             {
-                FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.AbortCleanupStep.Instance);
-                cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.AbortCleanupActivation(cleanupStep));
+                FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SuiteFailureCleanup.Instance);
+                cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.TryWithCleanupStep(cleanupStep));
             }
             else
             {
                 cleanup = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
             }
-            result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.AbortedSuiteResultDelay(reason));
+            result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteErrorResult(reason));
             continuation = new Runner.AbortedSuiteWrapper(result);
             return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.AbortedSuiteRunner(cleanup, continuation));
         }
@@ -408,15 +408,15 @@ public static partial class Runner
         // before the caller continues.
         if (needsCleanup.contents)
         {
-            FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.FailureCleanupStep.Instance);
-            cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.FailureCleanupActivation(cleanupStep));
+            FSharpAsync<Unit> cleanupStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(Runner.SuiteFailureCleanup.Instance);
+            cleanup = AsyncPrimitives.MakeAsync<Unit>(new Runner.TryWithCleanupStep(cleanupStep));
         }
         else
         {
             cleanup = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
         }
-        result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.ExceptionErrorResultAsync(error));
-        continuation = new Runner.FailedSuiteWrapper(result);
-        return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.FailedSuiteRunner(cleanup, continuation));
+        result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.SuiteErrorResult(error));
+        continuation = new Runner.ConstantSuiteRun(result);
+        return AsyncPrimitives.MakeAsync<FSharpResult<Runner.SuiteExecutionResult, string>>(new Runner.AbortedSuiteRunner(cleanup, continuation));
     }
 }

@@ -45,14 +45,14 @@ namespace Renvato.ExternalTests
             {
                 // Environment values go through EnvironmentVariableSetter, which is given the same
                 // duration, directories and input file used for the command line.
-                MapModule.Iterate<string, string>((FSharpFunc<string, FSharpFunc<string, Unit>>)new EnvironmentVariableSetter(durationSec, workingDir, resourcesDir, inputFileUnix, extractedDir, processStartInfo), environment.Value);
+                MapModule.Iterate<string, string>(FuncConvert.FromAction<string, string>((key, value) => EnvironmentVariableSetter(durationSec, workingDir, resourcesDir, inputFileUnix, extractedDir, processStartInfo, key, value)), environment.Value);
             }
             // Nothing runs when this method returns. The empty step is chained before the deferred
             // process run, so the process starts only when the returned async is started.
             FSharpAsync<Unit> prepareStep = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
-            FSharpAsync<ScenarioExecutionResult> processRun = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<ScenarioExecutionResult>((FSharpFunc<Unit, FSharpAsync<ScenarioExecutionResult>>)new ProcessRunComputation(scenario, timeoutToken, startedAt, localToken, processStartInfo));
-            FSharpFunc<Unit, FSharpAsync<ScenarioExecutionResult>> binder = new DeferredScenarioComputation(processRun);
-            return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>((FSharpFunc<AsyncActivation<ScenarioExecutionResult>, AsyncReturn>)new SequencedRunStep(prepareStep, binder));
+            FSharpAsync<ScenarioExecutionResult> processRun = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<ScenarioExecutionResult>(FuncConvert.FromFunc<FSharpAsync<ScenarioExecutionResult>>(() => FSharpAsync.AwaitTask(ProcessRunComputation(scenario, timeoutToken, startedAt, localToken, processStartInfo))));
+            FSharpFunc<Unit, FSharpAsync<ScenarioExecutionResult>> binder = new ResultComputationThunk(processRun);
+            return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>(new SequenceThenResult(prepareStep, binder));
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Renvato.ExternalTests
             else
             {
                 SuiteResources suiteResources = resources.Value;
-                func = FSharpOption<ResourceDownload[]>.Some(ArrayModule.Filter<ResourceDownload>((FSharpFunc<ResourceDownload, bool>)new ResourceNameFilter2(architecture), suiteResources.resourceDownloads));
+                func = FSharpOption<ResourceDownload[]>.Some(ArrayModule.Filter<ResourceDownload>(FuncConvert.FromFunc<ResourceDownload, bool>(download => ResourceNameFilter2(architecture, download)), suiteResources.resourceDownloads));
             }
             FSharpOption<ResourceDownload[]> some = func;
             ResourceDownload[] result = Array.Empty<ResourceDownload>();
@@ -184,7 +184,7 @@ namespace Renvato.ExternalTests
             if (result.Tag != 0)
             {
                 scenarioResult = FSharpResult<ScenarioExecutionResult, string>.NewError(result.ErrorValue);
-                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioLookupErrorAsync(scenarioResult));
+                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
             }
             AppTestScenario appTestScenario = result.ResultValue;
             // An override replaces the scenario's own duration. The positive check below applies
@@ -196,7 +196,7 @@ namespace Renvato.ExternalTests
                 {
                     durationSec
                 }, (Type[])null)));
-                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new InvalidRepeatErrorAsync(scenarioResult));
+                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
             }
             FSharpOption<int> maxDuration = appTestScenario.scenarioExecution.TimeoutValue;
             // The maximum is enforced only for an override, and only when the maximum is positive.
@@ -214,7 +214,7 @@ namespace Renvato.ExternalTests
                         maxDurationSec,
                         appTestScenario.scenarioId2
                     }, (Type[])null)));
-                    return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioIndexErrorAsync(scenarioResult));
+                    return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
                 }
             }
             return DownloadResourcesAsync(globalCancellationToken, platformResult, configValue, appTestScenario, durationSec, null);

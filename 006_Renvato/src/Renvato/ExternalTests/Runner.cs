@@ -119,7 +119,7 @@ public static partial class Runner
     {
         Assembly b = Assembly.GetExecutingAssembly();
         string[] k = new string[] { "Renvato.VectorSearch.assets.", ".zip", "detection.json", "runtime.json" };
-        string[] c = ArrayModule.Filter<string>(new ResourceNameFilter(k), b.GetManifestResourceNames());
+        string[] c = ArrayModule.Filter<string>(FuncConvert.FromFunc<string, bool>(name => ResourceNameFilter(k, name)), b.GetManifestResourceNames());
         for (int d = 0; d < c.Length; d = d + 1)
         {
             string e = c[d];
@@ -176,7 +176,7 @@ public static partial class Runner
         ResourceDownload a, string b, string c)
     {
         return ExtraTopLevelOperators.DefaultAsyncBuilder
-            .Delay<FSharpResult<string, string>>(new ResourceDownloadAsync(a, b, c));
+            .Delay<FSharpResult<string, string>>(FuncConvert.FromFunc<FSharpAsync<FSharpResult<string, string>>>(() => FSharpAsync.AwaitTask(ResourceDownloadAsync(a, b, c))));
     }
 
     internal static string ExtractJsonObject(string a)
@@ -248,7 +248,7 @@ public static partial class Runner
     {
         try
         {
-            string e = b.Expression;
+            string e = b.regexPattern;
             // An expression starting with "$." is treated as a JSON path over the last JSON object
             // in the output. Anything else is used as a regular expression.
             if (e.StartsWith("$."))
@@ -418,7 +418,7 @@ public static partial class Runner
         // Despite its name, this returns true when the service reply is present, and only then
         // waits on the metrics service. When the reply is missing, it prints a waiting message and
         // returns false without waiting.
-        if (L2Service.ajwe() == null)
+        if (L2Service.TryServiceCall(L2Service.MetricsManagerStarter.Instance) == null)
         {
             Console.WriteLine("Waiting for sensors before running tests.");
             a = false;
@@ -436,7 +436,7 @@ public static partial class Runner
 
     internal static void InitializeSensorService()
     {
-        L2Service.ajwh();
+        L2Service.GetClient();
     }
 
     internal static FSharpMap<string, Tuple<string, string>> ParseJsonPropertiesMap(string a)
@@ -451,7 +451,7 @@ public static partial class Runner
                 JObject e = c;
                 return MapModule.OfSeq<string, Tuple<string, string>>(
                     SeqModule.Choose<JProperty, Tuple<string, Tuple<string, string>>>(
-                        new JsonPropertyMatcher(e),
+                        FuncConvert.FromFunc<JProperty, FSharpOption<Tuple<string, Tuple<string, string>>>>(property => JsonPropertyMatcher(e, property)),
                         e.Properties()));
             }
             return MapModule.Empty<string, Tuple<string, string>>();
@@ -495,7 +495,7 @@ public static partial class Runner
             BraveBex.ProcessMetadataOptions fn
                 = new BraveBex.ProcessMetadataOptions(
                     null, false, false, false, false, false);
-            FSharpOption<BraveBex.ProcessMetricsReply> v = L2Service.ajvw(r,
+            FSharpOption<BraveBex.ProcessMetricsReply> v = L2Service.GetProcessMetricsWithOptions(r,
                 string.Empty,
                 fn,
                 BraveBex.EventInclusionMode.Exclude);
@@ -539,7 +539,7 @@ public static partial class Runner
             FSharpOption<BraveBex.ProcessMetrics> by;
             if (x != null)
             {
-                by = SeqModule.TryFind<BraveBex.ProcessMetrics>(new ProcessNameFilter(x.Value), f.ProcessItems);
+                by = SeqModule.TryFind<BraveBex.ProcessMetrics>(FuncConvert.FromFunc<BraveBex.ProcessMetrics, bool>(process => string.Equals(Path.GetFileNameWithoutExtension(process.ProcessName), x.Value, StringComparison.OrdinalIgnoreCase)), f.ProcessItems);
             }
             else
             {
@@ -552,7 +552,7 @@ public static partial class Runner
             }
             else
             {
-                ct = SeqModule.TryFind<BraveBex.ProcessMetrics>(DefaultProcessSelector.MetricsPredicate, f.ProcessItems);
+                ct = SeqModule.TryFind<BraveBex.ProcessMetrics>(FuncConvert.FromFunc<BraveBex.ProcessMetrics, bool>(HasNonZeroCpuTime), f.ProcessItems);
             }
             if (ct == null)
             {
@@ -562,19 +562,19 @@ public static partial class Runner
             // This assumes the chosen process carries present metrics. If it does not, reading
             // .Value throws, and the catch below turns that into no result.
             BraveBex.PresentMetrics present = dd.PresentMetricsValue.Value;
-            ProcessMetricsDerive.Integrals integrals = ProcessMetricsDerive.FromProcessMetrics((int)f.atra, dd);
+            ProcessMetricsDerive.Integrals integrals = ProcessMetricsDerive.FromProcessMetrics((int)f.ProcessorCountValue, dd);
             ProcessMetricsDerive.Derived derived = ProcessMetricsDerive.Derive(integrals);
             double rate;
             if (t > 0d)
             {
-                rate = present.atnk / t;
+                rate = present.Framecount / t;
             }
             else
             {
-                FSharpOption<double> k = derived.aimg;
+                FSharpOption<double> k = derived.framerate;
                 rate = k != null ? k.Value : 0d;
             }
-            FSharpOption<double> w = derived.aimf;
+            FSharpOption<double> w = derived.frametimeMeanMs;
             double average = w != null ? w.Value : 0d;
             return FSharpOption<Tuple<double, double>>.Some(new Tuple<double, double>(rate, average));
         }

@@ -90,7 +90,7 @@ public static class Warranty
             ToOptionString(e.StartDateValue),
             ToOptionString(e.EndDateValue),
             ToOptionInt(e.DurationDaysValue),
-            ToOptionDecimal(e.PriceValue),
+            ToOptionDecimal(e.CostValue),
             ToOptionString(e.CurrencyValue),
             ToOptionString(e.RawAttrsValue));
     }
@@ -102,18 +102,18 @@ public static class Warranty
         // empty.
         string fetchDate = string.IsNullOrEmpty(r.CollectedAtStorage) ? nowStr : r.CollectedAtStorage;
         // An empty status is replaced with the same default status the placeholder records use.
-        string status = string.IsNullOrEmpty(r.Status) ? ResourceDecoder.LookupString(-1293239290) : r.Status;
+        string status = string.IsNullOrEmpty(r.Source) ? ResourceDecoder.LookupString(-1293239290) : r.Source;
         Guid id = Guid.NewGuid();
         return new ApiTypes.DeviceWarranty(
             id.ToString(ResourceDecoder.LookupString(-1293212252)),
             status,
             ToOptionString(r.SourceVersionStorage),
-            ToOptionString(r.DeviceMfgDate),
-            ToOptionString(r.EstIceDate),
-            ToOptionString(r.CancelDate),
+            ToOptionString(r.DeviceIdentifier),
+            ToOptionString(r.ProductFamily),
+            ToOptionString(r.VendorLastRefreshed),
             fetchDate,
             r.Entitlements.Select(MapEntitlement).ToArray(),
-            ToOptionString(r.OemManufacturer),
+            ToOptionString(r.UnavailableReason),
             nowStr);
     }
 
@@ -124,7 +124,7 @@ public static class Warranty
         {
             // Any exception from the system-info query is turned into ProbeFailed so a probe error
             // never escapes the warranty collection.
-            var diagnostics = WindowsSystemInfo.GetCached(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).Diagnostics;
+            var diagnostics = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise)).Diagnostics;
             // Missing diagnostics still count as a successful probe, carrying None as the
             // manufacturer.
             FSharpOption<string> manufacturer = diagnostics == null ? null : diagnostics.Value.Manufacturer;
@@ -177,12 +177,12 @@ public static class Warranty
 
     public static bool IsPlaceholderWarranty(ApiTypes.DeviceWarranty w)
     {
-        FSharpOption<string> manufacturer = w.oemManufacturer;
+        FSharpOption<string> manufacturer = w.unavailable_reason;
         if (manufacturer == null)
         {
             // With no manufacturer set, a record counts as a placeholder only when it still
             // carries entitlements; an empty record without a manufacturer returns false here.
-            return w.warrantyEntitlements.Length > 0;
+            return w.entitlements.Length > 0;
         }
 
         // Otherwise the manufacturer field decides: it holds one of the sentinel values written by
@@ -284,19 +284,19 @@ public static class Warranty
         // A reply with no entitlements and no manufacturer is tagged with a no-warranty
         // manufacturer value, so IsPlaceholderWarranty treats it as a placeholder instead of as a
         // real empty record.
-        if (w.warrantyEntitlements.Length == 0 && w.oemManufacturer == null)
+        if (w.entitlements.Length == 0 && w.unavailable_reason == null)
         {
             return new ApiTypes.DeviceWarranty(
                 w.id,
-                w.status,
-                w.purchaseDate,
-                w.deviceMfgDate,
-                w.estIceDate,
-                w.cancelDate,
-                w.fetchDate,
-                w.warrantyEntitlements,
+                w.source,
+                w.source_version,
+                w.device_identifier,
+                w.product_family,
+                w.vendor_last_refreshed,
+                w.collected_at,
+                w.entitlements,
                 FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293008641)),
-                w.invalidUntil);
+                w.updated_at);
         }
 
         return w;

@@ -21,7 +21,7 @@ namespace Renvato.Windows;
 /// file cleanup.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class DiskSpd
+public static partial class DiskSpd
 {
   /// <summary>
   /// Record of one disk-test result. Equality, hashing and ordering all use the four fields in the
