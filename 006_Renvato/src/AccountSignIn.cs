@@ -14,7 +14,7 @@ namespace Renvato
         {
             Tuple<string, string> pkce = CreatePkcePair();
             Console.WriteLine(BuildAuthorizeUrl(loginUrl, CognitoHelper.GetClientId(CognitoHelper.PoolType.Primary), pkce.Item2, Guid.NewGuid().ToString("N")));
-            throw new Program.CommandException("Sign-in refused: no identity service is available to this build.");
+            throw new InvalidOperationException("Sign-in refused: no identity service is available to this build.");
         }
     }
 
@@ -31,7 +31,7 @@ namespace Renvato
         /// </summary>
         public static void FlushCollectorsAndSpool()
         {
-            throw new Program.CommandException("collector flush is not part of this build");
+            throw new InvalidOperationException("collector flush is not part of this build");
         }
     }
 }

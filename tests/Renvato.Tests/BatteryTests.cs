@@ -5,6 +5,7 @@ using Xunit;
 
 // A battery test refuses to start when the charge is already at or below its stop threshold
 // (read through the swappable sensor reader), before any scenario runs.
+[Collection("BatterySensors")]
 public class BatteryTests
 {
     [Fact]

@@ -47,4 +47,13 @@ public class ValidateTests
         Assert.Equal(3, reports[0].failedCells.Head.exitCode.Value);
         Assert.Equal(0, reports[0].passed);
     }
+
+    [Fact]
+    public void ConfigWithoutJsonTakesTheDefaultsAndMalformedJsonIsAnError()
+    {
+        var parsed = ValidateCommand.ParseValidationConfig("suite", "fingerprint", null);
+        Assert.Equal("fingerprint", parsed.ResultValue.Scenario);
+        Assert.Equal(ValidateCommand.DefaultBaselineMatrix, parsed.ResultValue.Matrix);
+        Assert.True(ValidateCommand.ParseValidationConfig("suite", "fingerprint", FSharpOption<string>.Some("{not json")).IsError);
+    }
 }

@@ -18,9 +18,9 @@ namespace Renvato;
 /// --category work on the included suites. The returned text is what the command prints.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-internal static class AppTestCommand
+public static class AppTestCommand
 {
-    internal static string ExecuteAppTest(ParseResults<CommandTypes.AppTestArgs> args)
+    public static string ExecuteAppTest(ParseResults<CommandTypes.AppTestArgs> args)
     {
         FSharpList<CommandTypes.AppTestArgs> given = args.GetAllResults(FSharpOption<ParseSource>.None);
         T Last<T>() where T : CommandTypes.AppTestArgs => given.OfType<T>().LastOrDefault();
@@ -120,5 +120,5 @@ internal static class AppTestCommand
         result.IsOk ? result.ResultValue : throw new Program.CommandException(result.ErrorValue);
 
     private static string Show(bool json, object value, string text) =>
-        json ? JsonConvert.SerializeObject(value, Formatting.Indented) : text;
+        json ? JsonConvert.SerializeObject(value, Formatting.Indented, Extensions.SerializerSettings) : text;
 }

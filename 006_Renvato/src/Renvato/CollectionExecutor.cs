@@ -1005,6 +1005,23 @@ namespace Renvato {
       }
     }
 
+    /// <summary>
+    /// Runs MetaStateObservationWriter on one connection and transaction, so the read of the stored
+    /// memory state and its update commit together, and counts one change when it reports one.
+    /// </summary>
+    internal static void RecordMemoryObservation(FSharpRef<int> changes, MemoryChangeDetection.Observation observation) {
+      Database.init();
+      using RenvatoDbContext ctx = new RenvatoDbContext();
+      SqliteConnection connection = (SqliteConnection)Microsoft.EntityFrameworkCore.RelationalDatabaseFacadeExtensions.GetDbConnection(ctx.Database);
+      connection.Open();
+      using SqliteTransaction transaction = connection.BeginTransaction();
+      bool changed = new MetaStateObservationWriter(observation).Invoke(connection, transaction);
+      transaction.Commit();
+      if (changed) {
+        changes.contents = changes.contents + 1;
+      }
+    }
+
     internal static bool WriteObservationIfChanged(MemoryChangeDetection.Observation observation, SqliteConnection connection, SqliteTransaction transaction, FSharpOption<MetaState> existing, Unit unit) {
       // Stored state that fails to deserialize is treated as no previous state.
       FSharpOption<MemoryChangeDetection.State> previous;

@@ -31,6 +31,18 @@ public static partial class ProbeManifestData
         return FSharpOption<string>.Some(Convert.ToString(rows.Head[0], CultureInfo.InvariantCulture));
     }
 
+    /// <summary>The cached manifest with its version; None when nothing is cached.</summary>
+    public static FSharpOption<ProbeManifestRow> resolveManifest()
+    {
+        Database.executeMany(FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Cons(CreateTable, FSharpList<Tuple<string, FSharpList<Tuple<string, object>>>>.Empty));
+        FSharpList<object[]> rows = Database.Query<object[]>("SELECT version, template_json FROM probe_manifest ORDER BY rowid DESC LIMIT 1", NoParameters);
+        if (rows.IsEmpty)
+        {
+            return null;
+        }
+        return FSharpOption<ProbeManifestRow>.Some(new ProbeManifestRow(Convert.ToString(rows.Head[0], CultureInfo.InvariantCulture), Convert.ToString(rows.Head[1], CultureInfo.InvariantCulture)));
+    }
+
     /// <summary>
     /// Replaces the cached manifest with this version and text in one transaction, so a failure
     /// leaves the old one in place. Failures come back as an Error.
@@ -57,6 +69,19 @@ public static partial class ProbeManifestData
         {
             return FSharpResult<Unit, string>.NewError(ex.Message);
         }
+    }
+}
+
+/// <summary>The cached manifest: its version and the manifest text.</summary>
+public sealed class ProbeManifestRow
+{
+    public readonly string version;
+    public readonly string template_json;
+
+    public ProbeManifestRow(string version, string template_json)
+    {
+        this.version = version;
+        this.template_json = template_json;
     }
 }
 

@@ -242,7 +242,7 @@ namespace Renvato
     }
 
     /// <summary>
-    /// The real dependencies: the stored account (refreshed agent account when strict), the web API
+    /// The real dependencies: the refreshed account (the agent account when strict), the web API
     /// under /validation, dataset history, the change log since a moment as history document, and
     /// this executable run again as the test runner with the default matrix limit in seconds as
     /// timeout.
@@ -253,7 +253,7 @@ namespace Renvato
       bool isWindows = global::System.OperatingSystem.IsWindows();
       string runner = global::System.Environment.ProcessPath;
       return new ValidationDependencies(
-        FuncConvert.FromFunc<Unit, FSharpResult<Account, string>>(_ => strict ? AccountData.RefreshSecondaryAccount() : AccountData.LoadPrimaryAccount()),
+        FuncConvert.FromFunc<Unit, FSharpResult<Account, string>>(_ => strict ? AccountData.RefreshSecondaryAccount() : AccountData.RefreshPrimaryAccount()),
         FuncConvert.FromFunc<FSharpResult<Account, string>, FSharpFunc<string, FSharpFunc<string, FSharpFunc<ValidationHistory.LocalHistoryPreparation, FSharpResult<ValidationApi.BaselineStatusResponse, string>>>>>(account => FuncConvert.FromFunc<string, FSharpFunc<string, FSharpFunc<ValidationHistory.LocalHistoryPreparation, FSharpResult<ValidationApi.BaselineStatusResponse, string>>>>(testId => FuncConvert.FromFunc<string, FSharpFunc<ValidationHistory.LocalHistoryPreparation, FSharpResult<ValidationApi.BaselineStatusResponse, string>>>(fingerprint => FuncConvert.FromFunc<ValidationHistory.LocalHistoryPreparation, FSharpResult<ValidationApi.BaselineStatusResponse, string>>(local =>
           PostForReply(account, ValidationPath(testId, "/baseline"), new JObject { ["fingerprint"] = fingerprint, ["runLabel"] = local.RunLabel, ["historyState"] = local.State, ["datasets"] = new JArray(local.Branches) }, Database.DeserializeFromJson<ValidationApi.BaselineStatusResponse>))))),
         FuncConvert.FromFunc<FSharpResult<Account, string>, FSharpFunc<string, FSharpFunc<ValidationApi.CreateRunRequest, FSharpResult<string, string>>>>(account => FuncConvert.FromFunc<string, FSharpFunc<ValidationApi.CreateRunRequest, FSharpResult<string, string>>>(testId => FuncConvert.FromFunc<ValidationApi.CreateRunRequest, FSharpResult<string, string>>(request =>

@@ -11,7 +11,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json.Linq;
 using Emgu.CV;
-using static Renvato.Tests.Vdi;
+using Renvato.Tests.Vdi;
 
 namespace Renvato;
 
@@ -47,7 +47,7 @@ public static partial class VdiTest {
         if(results.Length > 1) {
             // Population standard deviation, dividing by n and not n - 1: times [10, 20] with mean
             // 15 give sqrt((25 + 25) / 2) = 5.
-            stdDev = Math.Sqrt(MeanOf(ListModule.Map<double, double>(new SquaredDeviationFromMean(mean), times)));
+            stdDev = Math.Sqrt(MeanOf(ListModule.Map<double, double>(FuncConvert.FromFunc(SquaredDeviationFromMean(mean)), times)));
         }
         else {
             stdDev = 0;
@@ -57,17 +57,17 @@ public static partial class VdiTest {
         double smoothness = Math.Max(0, Math.Min(100, 100 - stdDev));
         double avgR = MeanOf(results, q => q.AlignShiftXValue);
         double avgG = MeanOf(results, q => q.AlignShiftYValue);
-        double avgB = MeanOf(results, q => q.AlignShiftZValue);
-        double first = MeanOf(results, q => q.FirstMetricValue);
-        double second = MeanOf(results, q => q.SecondMetricValue);
-        // The third and fourth readings are merged into one figure by averaging their per-frame
-        // mean, e.g. 4 and 6 count as 5.
-        double middle = MeanOf(results, q => (q.ThirdMetricValue + q.FourthMetricValue) / 2d);
-        double fifth = MeanOf(results, q => q.FifthMetricValue);
-        double sixth = MeanOf(results, q => q.SixthMetricValue);
-        double seventh = MeanOf(results, q => q.SeventhMetricValue);
-        double eighth = MeanOf(results, q => q.EighthMetricValue);
-        double ninth = MeanOf(results, q => q.NinthMetricValue);
+        double avgB = MeanOf(results, q => q.AlignResponseValue);
+        double first = MeanOf(results, q => q.SsimValue);
+        double second = MeanOf(results, q => q.GmsdGradientValue);
+        // The two delta-E readings (gradient and colour bars) are merged into one figure by
+        // averaging their per-frame mean, e.g. 4 and 6 count as 5.
+        double middle = MeanOf(results, q => (q.DeltaEGradientValue + q.DeltaEColorBarsValue) / 2d);
+        double fifth = MeanOf(results, q => q.MsSsimTextValue);
+        double sixth = MeanOf(results, q => q.BandingScoreValue);
+        double seventh = MeanOf(results, q => q.PsnrRValue);
+        double eighth = MeanOf(results, q => q.PsnrGValue);
+        double ninth = MeanOf(results, q => q.PsnrBValue);
         double colourGain = MeanOf(results, q => q.ColourGainValue);
         double colourOffset = MeanOf(results, q => q.ColourOffsetValue);
         // Invariant culture keeps the decimal point a dot whatever the machine locale, so

@@ -105,9 +105,9 @@ namespace Renvato
                     FSharpList< VdiTypes.FrameQuality > frameQualityList = this.qualityScores.contents;
                     // The newest score is at the head of the list. With no scores yet, 0 is
                     // reported rather than reading the head of an empty list.
-                    double lastQuality = frameQualityList.IsEmpty ? 0d : frameQualityList.Head.ssimRaw;
+                    double lastQuality = frameQualityList.IsEmpty ? 0d : frameQualityList.Head.OverallScoreValue;
 
-                    FSharpList< double > measurements = this.latencyState.latencyMeasurements;
+                    FSharpList< double > measurements = this.latencyState.latencies;
                     // The newest latency is at the head of the measurement list, and 0 stands in
                     // until the first measurement arrives.
                     double latestLatencyMs = measurements.IsEmpty ? 0d : measurements.Head;
@@ -121,7 +121,7 @@ namespace Renvato
                         // The curried printer takes elapsed seconds first and the configured
                         // duration second, which is the order the two integer holes of the format
                         // string must follow.
-                        FSharpFunc<int, int>.InvokeFast(new VdiTest.IntPairPrinter(pf), elapsedSeconds, this.config.durationSeconds);
+                        FSharpFunc<int, int>.InvokeFast(new VdiTest.IntPairPrinter(pf), elapsedSeconds, this.config.DurationSeconds);
                     }
                     FSharpAsync<Unit> computation1 = ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
                     // Reporting is wrapped in Delay, so the dispatch and publish happen when the
@@ -223,7 +223,7 @@ namespace Renvato
                 // Application state receives the dropped-frame count read at this moment. The
                 // published progress event carries no dropped-frame count.
                 State.store.Dispatch(State.Actions.NewVdiProgress(new State.VdiProgressAction(this.elapsed, this.lastFps, this.lastQuality, this.lastLatency, this.droppedFrames.contents)));
-                Renvato.Tests.Vdi.ProgressSink.Publish(Renvato.Tests.Vdi.ProgressSink.ProgressEvent.NewCapturing(this.elapsed, this.config.durationSeconds, this.lastFps, this.lastQuality, this.lastLatency));
+                Renvato.Tests.Vdi.ProgressSink.Publish(Renvato.Tests.Vdi.ProgressSink.ProgressEvent.NewCapturing(this.elapsed, this.config.DurationSeconds, this.lastFps, this.lastQuality, this.lastLatency));
                 // An interrupted input source is checked after the sample has already been
                 // dispatched and published, so the last tick before the interruption is still
                 // recorded.
@@ -313,6 +313,7 @@ namespace Renvato
             public FSharpRef< bool > captureFailed;
             public FSharpRef< int > captureTimeouts;
             public FSharpRef< int > captureCursorOnly;
+            public FSharpRef<FSharpOption<Rectangle>> region;
             public CaptureSession(Renvato.Tests.Vdi.Platform.ScreenCapture capture, VdiTest.DetectionResult detection, DateTime startTime, Channel<VdiTypes.CapturedFrame> deliveryChannel, CancellationTokenSource captureCts, Stopwatch captureClock, FSharpRef<int> droppedFrames, FSharpRef<bool> captureFailed, FSharpRef<int> captureTimeouts, FSharpRef<int> captureCursorOnly, FSharpRef<FSharpOption<Rectangle>> region)  
             {
                 this.capture = capture; this.detection = detection; this.startTime = startTime; this.deliveryChannel = deliveryChannel; this.captureCts = captureCts; this.captureClock = captureClock; this.droppedFrames = droppedFrames; this.captureFailed = captureFailed; this.captureTimeouts = captureTimeouts; this.captureCursorOnly = captureCursorOnly; this.region = region;
@@ -330,6 +331,9 @@ namespace Renvato
             public LatencyTracker.LatencyTrackerState latencyState;
             public Channel<VdiTypes.CapturedFrame> deliveryChannel;
             public Channel<VdiTest.ScoredFrameInput> qualityChannel;
+            public Rectangle contentRect;
+            public Rectangle initialRoi;
+            public FSharpRef<FSharpOption<Rectangle>> region;
             public FSharpRef<FSharpOption<VdiTest.DeliveryStats>> deliveryStats;
             public PipelineState(VdiTest.DetectionResult detection, Rectangle contentRect, Renvato.Tests.Vdi.ArucoDetector.FrameTracker frameTracker, FrameMetrics.FrameMetricsAccumulator frameMetricsAcc, LatencyTracker.LatencyTrackerState latencyState, Channel<VdiTypes.CapturedFrame> deliveryChannel, Channel<VdiTest.ScoredFrameInput> qualityChannel, Rectangle initialRoi, FSharpRef<FSharpOption<Rectangle>> region, FSharpRef<FSharpOption<VdiTest.DeliveryStats>> deliveryStats)  
             {
@@ -362,7 +366,7 @@ namespace Renvato
             internal static readonly VdiTest.QualitySelector Instance = new VdiTest.QualitySelector();
             public override double Invoke(VdiTypes.FrameQuality frameQuality)
             {
-                return frameQuality.ssimRaw;
+                return frameQuality.OverallScoreValue;
             }
         }
 

@@ -313,11 +313,11 @@ namespace Renvato
             /// <summary>
             /// Returning null here is how a Unit result is passed in C#, because FSharp.Core
             /// represents the single Unit value as null. The frame's Mat is released right away, so
-            /// nothing may read matData from this frame after the call.
+            /// nothing may read the image from this frame after the call.
             /// </summary>
             public override Unit Invoke(VdiTypes.CapturedFrame frame)
             {
-                frame.matData.Dispose();
+                frame.ImageValue.Dispose();
                 return null;
             }
         }
@@ -341,7 +341,7 @@ namespace Renvato
             /// </summary>
             public override Unit Invoke(ScoredFrameInput input)
             {
-                input.frame.matData.Dispose();
+                input.frame.ImageValue.Dispose();
                 return null;
             }
         }

@@ -121,7 +121,7 @@ namespace Renvato
     {
       // Without a secondary box the primary bounds are used alone. Otherwise the smallest
       // rectangle covering both is returned.
-      FSharpOption<Rectangle> secondary = result.SecondaryBounds;
+      FSharpOption<Rectangle> secondary = result.extraRegion;
       if (secondary != null)
       {
         return Rectangle.Union(result.Bounds, secondary.Value);
@@ -283,9 +283,9 @@ namespace Renvato
 
     internal static bool IsAcceptableQuality(QualityStats stats)
     {
-      // This is the same as contrast * 4 > baseline. Example: contrast 10 passes with baseline 39
-      // and fails with baseline 40.
-      return stats.contrast * 5 > stats.baseline + stats.contrast;
+      // This is the same as contrast * 4 > sharpness. Example: contrast 10 passes with sharpness 39
+      // and fails with sharpness 40.
+      return stats.contrast * 5 > stats.sharpness + stats.contrast;
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -301,7 +301,7 @@ namespace Renvato
     [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
     internal static FSharpAsync<Unit> CreateInputRunAsync(global::Renvato.Tests.Vdi.Platform.InputSimulator simulator, global::Renvato.Tests.Vdi.LatencyTracker.LatencyTrackerState tracker, DateTime startTime, Stopwatch stopwatch, CancellationToken token)
     {
-      return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(new InputRunWorkflow(simulator, tracker, startTime, stopwatch, token));
+      return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(FuncConvert.FromFunc<Unit, FSharpAsync<Unit>>(_ => FSharpAsync.AwaitTask(InputRunWorkflow(simulator, tracker, startTime, stopwatch, token))));
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -319,12 +319,12 @@ namespace Renvato
 
     internal static VdiTypes.VdiFrameMetrics ToFrameMetrics(global::Renvato.Tests.Vdi.FrameMetrics.FrameMetricsSummary summary)
     {
-      return new VdiTypes.VdiFrameMetrics(summary.framesPerSecond, summary.droppedFrames, summary.totalFrames, summary.duplicateFrames, summary.minFramesPerSecond, summary.maxFramesPerSecond, summary.sampleCount, summary.distinctFrameCount, summary.perSecondFrameCounts);
+      return new VdiTypes.VdiFrameMetrics(summary.framesPerSecond, summary.droppedFrames, summary.droppedPercent, summary.frameTimeStdDev, summary.minFramesPerSecond, summary.maxFramesPerSecond, summary.sampleCount, summary.distinctFrameCount, summary.perSecondFrameCounts);
     }
 
     internal static VdiTypes.VdiLatencyMetrics ToLatencyMetrics(global::Renvato.Tests.Vdi.LatencyTracker.LatencySummary summary)
     {
-      return new VdiTypes.VdiLatencyMetrics(summary.averageMs, summary.medianMs, summary.p95Ms, summary.maxMs, summary.sampleCount, summary.missedCount);
+      return new VdiTypes.VdiLatencyMetrics(summary.averageLatency, summary.jitter, summary.minLatency, summary.maxLatency, summary.sampleCount, summary.samples);
     }
 
     internal static void RunCountdown(CancellationToken token)
@@ -482,7 +482,7 @@ namespace Renvato
           FSharpOption<global::Renvato.Tests.Vdi.QrDecoder.QrPayload> payload = global::Renvato.Tests.Vdi.QrDecoder.TryDecode(image);
           if (payload != null)
           {
-            global::Renvato.Tests.Vdi.LatencyTracker.RecordDetection(tracker, payload.Value.Rank, timestamp);
+            global::Renvato.Tests.Vdi.LatencyTracker.RecordDetection(tracker, payload.Value.Counter, timestamp);
           }
         }
         finally
@@ -499,12 +499,12 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Fields are ordered baseline, contrast, sharpness, then frameCount. The first difference
+    /// Fields are ordered sharpness, contrast, exposure, then noise. The first difference
     /// decides.
     /// </summary>
     internal static int CompareQualityStats(QualityStats left, QualityStats right, Unit unit)
     {
-      int result = (left.baseline > right.baseline ? 1 : 0) - (left.baseline < right.baseline ? 1 : 0);
+      int result = (left.sharpness > right.sharpness ? 1 : 0) - (left.sharpness < right.sharpness ? 1 : 0);
       if (result != 0)
       {
         return result;
@@ -514,17 +514,17 @@ namespace Renvato
       {
         return result;
       }
-      result = (left.sharpness > right.sharpness ? 1 : 0) - (left.sharpness < right.sharpness ? 1 : 0);
+      result = (left.exposure > right.exposure ? 1 : 0) - (left.exposure < right.exposure ? 1 : 0);
       if (result != 0)
       {
         return result;
       }
-      return (left.frameCount > right.frameCount ? 1 : 0) - (left.frameCount < right.frameCount ? 1 : 0);
+      return (left.noise > right.noise ? 1 : 0) - (left.noise < right.noise ? 1 : 0);
     }
 
     internal static int CompareQualityStatsCore(QualityStats left, QualityStats right, Unit unit)
     {
-      int result = (left.baseline > right.baseline ? 1 : 0) - (left.baseline < right.baseline ? 1 : 0);
+      int result = (left.sharpness > right.sharpness ? 1 : 0) - (left.sharpness < right.sharpness ? 1 : 0);
       if (result != 0)
       {
         return result;
@@ -534,12 +534,12 @@ namespace Renvato
       {
         return result;
       }
-      result = (left.sharpness > right.sharpness ? 1 : 0) - (left.sharpness < right.sharpness ? 1 : 0);
+      result = (left.exposure > right.exposure ? 1 : 0) - (left.exposure < right.exposure ? 1 : 0);
       if (result != 0)
       {
         return result;
       }
-      return (left.frameCount > right.frameCount ? 1 : 0) - (left.frameCount < right.frameCount ? 1 : 0);
+      return (left.noise > right.noise ? 1 : 0) - (left.noise < right.noise ? 1 : 0);
     }
 
     internal static void WriteAlignmentLog(FSharpOption<StreamWriter> writer, int frameIndex, int attempt, VdiTypes.FrameQuality quality, global::Renvato.Tests.Vdi.QualityAnalyzer.AlignmentInfo alignment)

@@ -309,7 +309,8 @@ namespace Renvato.Sensors
 
             // Both battery sources are read up front; the Power percentage is preferred and the
             // battery record's chargePercent only fills in when that is missing or outside 0..100.
-            FSharpOption<Renvato.Windows.Battery.BattInfo> battery = Renvato.Windows.Battery.ReadBatteryInfo();
+            // The battery record comes from the Windows device API, so other systems have none.
+            FSharpOption<Renvato.Windows.Battery.BattInfo> battery = OperatingSystem.IsWindows() ? Renvato.Windows.Battery.ReadBatteryInfo() : null;
             FSharpOption<double> batteryPercent = Power.GetBatteryPercent();
 
             if (battery != null)

@@ -174,11 +174,11 @@ namespace Renvato.Windows
                 // and a list. Unions and options are turned into text here and parsed back on
                 // load.
                 FSharpList<DiskPatch> entries = ListModule.Map<PatchLedgerEntry, DiskPatch>(ToDiskPatchFunction.Instance, snapshot.patchLedger);
-                FSharpOption<DateTime> lastSearch = snapshot.lastSearchSuccessAt;
+                FSharpOption<DateTime> lastSearch = snapshot.LastSearchSuccessAt;
                 string lastSearchSuccessAt = lastSearch != null
                     ? lastSearch.Value.ToString("o", CultureInfo.InvariantCulture)
                     : string.Empty;
-                DiskSnapshot diskSnapshot = new DiskSnapshot(entries, lastSearchSuccessAt, InfoTypes.updateSourceToString(snapshot.updateSource), snapshot.collectedAt.ToString("o", CultureInfo.InvariantCulture));
+                DiskSnapshot diskSnapshot = new DiskSnapshot(entries, lastSearchSuccessAt, InfoTypes.updateSourceToString(snapshot.updateSource), snapshot.CollectedAt.ToString("o", CultureInfo.InvariantCulture));
                 // Path.GetDirectoryName returns null for a bare file name, and CreateDirectory
                 // then throws. The catch below absorbs that as well.
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -226,7 +226,7 @@ namespace Renvato.Windows
             // 60-minute duration gives true. Callers such as GetSnapshot and
             // GetFreshCachedSnapshot treat true as "usable", so renaming or inverting this must be
             // done together with them.
-            return LanguagePrimitives.HashCompare.GenericLessThanIntrinsic<TimeSpan>(now - snapshot.collectedAt, CacheDuration);
+            return LanguagePrimitives.HashCompare.GenericLessThanIntrinsic<TimeSpan>(now - snapshot.CollectedAt, CacheDuration);
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace Renvato.Windows
             // Search results come first, followed by history entries, in one ledger. The counts in
             // ToPatchesDigest run over both, so a history entry in a failed state adds to the
             // failed count.
-            WindowsUpdateSnapshot item = new WindowsUpdateSnapshot(Operators.op_Append<PatchLedgerEntry>(windowsUpdateSnapshot.patchLedger, source), windowsUpdateSnapshot.lastSearchSuccessAt, windowsUpdateSnapshot.updateSource, windowsUpdateSnapshot.collectedAt);
+            WindowsUpdateSnapshot item = new WindowsUpdateSnapshot(Operators.op_Append<PatchLedgerEntry>(windowsUpdateSnapshot.patchLedger, source), windowsUpdateSnapshot.LastSearchSuccessAt, windowsUpdateSnapshot.updateSource, windowsUpdateSnapshot.CollectedAt);
             // SaveSnapshot swallows every error, so a failure to write the cache never stops the
             // fresh snapshot from being returned.
             WindowsUpdate.SaveSnapshot(WindowsUpdate.SnapshotFilePath(), item);
@@ -455,7 +455,7 @@ namespace Renvato.Windows
         {
             // Both counts are always Some here, even when zero. None is reserved for the case
             // where no digest could be produced at all.
-            return new PatchesDigest(FSharpOption<int>.Some(WindowsUpdate.CountPending(a.patchLedger)), FSharpOption<int>.Some(WindowsUpdate.CountFailed(a.patchLedger)), a.lastSearchSuccessAt, a.updateSource);
+            return new PatchesDigest(FSharpOption<int>.Some(WindowsUpdate.CountPending(a.patchLedger)), FSharpOption<int>.Some(WindowsUpdate.CountFailed(a.patchLedger)), a.LastSearchSuccessAt, a.updateSource);
         }
 
         public static FSharpOption<PatchesDigest> TryGetPatchesDigest(bool allowQuery)
