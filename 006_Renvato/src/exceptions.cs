@@ -106,7 +106,7 @@ public sealed class MessageException : System.Exception,  IStructuralEquatable{
 }
 
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class UintListSearch{
+public static partial class UintListSearch{
     // Helper to convert int[] or uint[] to uint list
     internal static FSharpOption<FSharpList<uint>> ToUintList(object value) {
       unchecked {

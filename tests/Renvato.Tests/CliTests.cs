@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using Argu;
 using Renvato;
 using Xunit;
@@ -7,7 +10,7 @@ public class CliTests
     [Fact]
     public void ParsesASubcommandAndItsOption()
     {
-        var results = Program.CliParser.ParseCommandLine(new[] { "account", "--signin", "a@example.org" }, null, null, null);
+        var results = Renvato.Program.CliParser.ParseCommandLine(new[] { "account", "--signin", "a@example.org" }, null, null, null);
         var account = Assert.IsType<CommandTypes.CliArguments.Account>(Assert.Single(results.GetAllResults(null)));
         var signin = Assert.IsType<CommandTypes.AccountArgs.Signin>(Assert.Single(account.Item.GetAllResults(null)));
         Assert.Equal("a@example.org", signin.email);
@@ -16,7 +19,7 @@ public class CliTests
     [Fact]
     public void HelpRaisesTheUsageText()
     {
-        var e = Assert.Throws<ArguParseException>(() => Program.CliParser.ParseCommandLine(new[] { "--help" }, null, null, null));
+        var e = Assert.Throws<ArguParseException>(() => Renvato.Program.CliParser.ParseCommandLine(new[] { "--help" }, null, null, null));
         Assert.Equal(ErrorCode.HelpText, e.ErrorCode);
         Assert.Contains("USAGE: renvato", e.Message);
         Assert.Contains("boot-times", e.Message);
@@ -25,8 +28,24 @@ public class CliTests
     [Fact]
     public void UnknownOptionIsAnError()
     {
-        var e = Assert.Throws<ArguParseException>(() => Program.CliParser.ParseCommandLine(new[] { "drivers", "--bogus" }, null, null, null));
+        var e = Assert.Throws<ArguParseException>(() => Renvato.Program.CliParser.ParseCommandLine(new[] { "drivers", "--bogus" }, null, null, null));
         Assert.Equal(ErrorCode.CommandLine, e.ErrorCode);
         Assert.Contains("--bogus", e.Message);
+    }
+    [Fact]
+    public void TheProgramPrintsItsVersionAndRefusesABadOption()
+    {
+        (int code, string output) Run(string args)
+        {
+            var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" {args}") { RedirectStandardOutput = true };
+            using var p = Process.Start(psi);
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return (p.ExitCode, output);
+        }
+        Assert.Equal((0, "#-1293350915"), (Run("--version").code, Run("--version").output.Trim()));
+        var bad = Run("--bogus");
+        Assert.Equal(1, bad.code);
+        Assert.StartsWith("ERROR: unrecognized argument: '--bogus'.", bad.output);
     }
 }

@@ -5,6 +5,7 @@ using System.Security.Claims;
 using Renvato;
 using Xunit;
 
+[Collection("DataLayer")]
 public class DatabaseTests
 {
     [Fact]

@@ -7,6 +7,7 @@ using Renvato;
 using Xunit;
 using WarrantyModule = Renvato.Warranty.Warranty;
 
+[Collection("DataLayer")]
 public class SensorsCommandsTests
 {
     [Fact]

@@ -4,6 +4,7 @@ using Microsoft.FSharp.Collections;
 using Renvato;
 using Xunit;
 
+[Collection("DataLayer")]
 public class SoftwareDataTests
 {
     [Fact]

@@ -283,7 +283,7 @@ public static partial class BootstrapCommand {
 
             FSharpResult<Unit, string> reset;
             if (accountChanged) {
-                FSharpResult<int, string> query = PushSpoolData.TryQuery(StringTable.LookupString(-1293194880));
+                FSharpResult<int, string> query = TryQuery(StringTable.LookupString(-1293194880));
                 reset = query.IsError
                     ? FSharpResult<Unit, string>.NewError(query.ErrorValue)
                     : FSharpResult<Unit, string>.NewOk(null);

@@ -210,7 +210,7 @@ namespace Renvato
                     // Value<string> converts whatever token is present, so a non-string value is
                     // turned into text here rather than rejected. A conversion that throws falls
                     // into the catch below.
-                    primaryText = FSharpOption<string>.Some(Extensions.Value<string>(jToken));
+                    primaryText = FSharpOption<string>.Some(Newtonsoft.Json.Linq.Extensions.Value<string>(jToken));
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace Renvato
                 if (tokenOption != null)
                 {
                     jToken = tokenOption.Value;
-                    secondaryText = FSharpOption<string>.Some(Extensions.Value<string>(jToken));
+                    secondaryText = FSharpOption<string>.Some(Newtonsoft.Json.Linq.Extensions.Value<string>(jToken));
                 }
                 else
                 {
@@ -267,7 +267,7 @@ namespace Renvato
                     }
                     else
                     {
-                        string text = Extensions.Value<string>(jToken);
+                        string text = Newtonsoft.Json.Linq.Extensions.Value<string>(jToken);
                         optionalText = (!string.IsNullOrWhiteSpace(text)) ? FSharpOption<string>.Some(text) : null;
                     }
                 }

@@ -133,7 +133,7 @@ public static partial class BootstrapCommand {
         results.Add(ValidationResultToJson(action, result));
         JObject scheduleResult = new JObject();
         scheduleResult[StringTable.Lookup(-1293197696)] = new JValue(StringTable.Lookup(-1293213759));
-        scheduleResult[StringTable.Lookup(-1293214323)] = new JValue(entry.EntryId);
+        scheduleResult[StringTable.Lookup(-1293214323)] = new JValue(entry.id);
         scheduleResult[StringTable.Lookup(-1293247986)] = new JValue(true);
         results.Add(scheduleResult);
         JArray records = new JArray();

@@ -309,7 +309,15 @@ namespace Renvato
                 return FSharpResult<FSharpList<FSharpList<string>>, string>.NewError(reserved.ErrorValue);
             }
 
-            return BuildCommandLines(variables, context, label, tag, config, null);
+            // The tests are selected from the config; a given tag takes the label's place.
+            var selected = SelectTests(context, config);
+
+            if (selected.IsError)
+            {
+                return FSharpResult<FSharpList<FSharpList<string>>, string>.NewError(selected.ErrorValue);
+            }
+
+            return BuildCommandLines(variables, context, tag != null ? tag.Value : label, config, selected, null);
         }
 
         internal static FSharpResult<FSharpList<FSharpList<string>>, string> ParseActionInput(BootstrapActionInput input)
@@ -488,7 +496,7 @@ namespace Renvato
                 // Only when the parsed hour field is absent is the expression replaced by a
                 // template filled with this machine's minute slot. The machine id provider is
                 // invoked only on that path, so it is never called otherwise.
-                if (v.Value.hour2 is null)
+                if (v.Value.Hour is null)
                 {
                     return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293216629), new object[] { ComputeMinuteSlot(machineIdProvider.Invoke(null)) }, null));
                 }

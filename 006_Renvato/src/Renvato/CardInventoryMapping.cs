@@ -269,7 +269,7 @@ namespace Renvato
                 diagnostics.SkuValue,
                 diagnostics.BatteryValue != null
                     ? FSharpOption<ApiTypes.SnapshotBattery>.Some(
-                        new ApiTypes.SnapshotBattery(0, diagnostics.BatteryValue.Value.unb, 0, 0))
+                        new ApiTypes.SnapshotBattery(0, diagnostics.BatteryValue.Value.designCapacity, 0, 0))
                     : null,
                 diagnostics.ChassisTypeValue,
                 diagnostics.BootRomVersionValue,
@@ -294,13 +294,13 @@ namespace Renvato
                 null,
                 null,
                 null,
-                smart.upu,
-                smart.upv,
-                smart.upw,
-                smart.upx,
-                smart.upy,
-                smart.upz,
-                smart.uqa,
+                smart.firmwareRev,
+                smart.maxTransferMode,
+                smart.formFactor,
+                smart.rotationRate,
+                smart.driveLetter,
+                smart.model,
+                smart.interfaceType,
                 null);
 
         /// <summary>

@@ -9,18 +9,18 @@ namespace Renvato
   {
     internal static ApiTypes.SystemSnapshot NormalizeSystemSnapshot(ApiTypes.SystemSnapshot snapshot)
     {
-        string s = snapshot.Id;
-        FSharpOption<string> s0 = snapshot.Name;
-        FSharpOption<string> s1 = snapshot.Manufacturer;
-        FSharpOption<string> s2 = snapshot.Model;
+        string s = snapshot.id;
+        FSharpOption<string> s0 = snapshot.snapshot_id;
+        FSharpOption<string> s1 = snapshot.snapshot_type;
+        FSharpOption<string> s2 = snapshot.collected_at;
         ApiTypes.SystemSnapshotDetail detail;
-        FSharpOption<ApiTypes.SystemSnapshotDetail> detailOpt = snapshot.Detail;
+        FSharpOption<ApiTypes.SystemSnapshotDetail> detailOpt = snapshot.snapshot_detail;
         FSharpOption<ApiTypes.SystemSnapshotDetail> opt;
         if (detailOpt != null)
         {
             ApiTypes.SystemSnapshotDetail d = detailOpt.Value;
             detail = d;
-            FSharpOption<ApiTypes.SnapshotCardInventory> svstate = detail.CardInventory;
+            FSharpOption<ApiTypes.SnapshotCardInventory> svstate = detail.inventory;
             FSharpOption<ApiTypes.SnapshotCardInventory> option;
             if (svstate != null)
             {
@@ -33,7 +33,7 @@ namespace Renvato
             }
             // Only the card inventory is remapped; all other detail fields are passed on
             // unchanged.
-            opt = FSharpOption<ApiTypes.SystemSnapshotDetail>.Some(new ApiTypes.SystemSnapshotDetail(detail.SpdModules, detail.MemoryTimings, detail.NetworkAdapters, detail.Devices, detail.Records, detail.Extended, option));
+            opt = FSharpOption<ApiTypes.SystemSnapshotDetail>.Some(new ApiTypes.SystemSnapshotDetail(detail.memoryModules, detail.memoryTimings, detail.networkAdapters, detail.monitors, detail.drivers, detail.platformExtra, option));
         }
         else
         {
@@ -46,7 +46,7 @@ namespace Renvato
     {
         // Both string fields are emptied and entries and names are sorted, so two scans of the
         // same filters compare equal regardless of order or per-scan values.
-        return new ApiTypes.NetworkFilterSnapshot(String.Empty, String.Empty, snapshot.Profile, snapshot.State, ArrayModule.SortBy<ApiTypes.NetworkFilterEntry, Tuple<string, string, FSharpOption<string>, string>>(NetworkFilterTupleSelector.Instance, snapshot.Entries), ArrayModule.Sort<string>(snapshot.Names));
+        return new ApiTypes.NetworkFilterSnapshot(String.Empty, String.Empty, snapshot.platform, snapshot.elevated, ArrayModule.SortBy<ApiTypes.NetworkFilterEntry, Tuple<string, string, FSharpOption<string>, string>>(NetworkFilterTupleSelector.Instance, snapshot.entries), ArrayModule.Sort<string>(snapshot.warnings));
     }
     
     internal static ScanOutcome BuildNetworkFilterScanOutcome(DateTime sampledAt, CollectionProducers.NetworkFilterScanResult result)
@@ -164,7 +164,7 @@ namespace Renvato
     internal static FSharpResult<CollectorPush.CollectedPayload, CollectorPush.CollectorPushResult> ExecutePush(CollectorPush.CollectorPushDependencies deps, CollectorTypes.CollectorConfig config, bool forceExecution)
     {
         string s0 = "renvato-metrics-session";
-        bool _cpu = config.privacyOptions.collectProcessDetails;
+        bool _cpu = config.privacyOptions.tertiaryFlag;
         bool returnThrough = CollectorPush.IsReportDue(deps, s0, config.privacyOptions, forceExecution);
         var __pidA = deps.TryGetProcessInstanceCursor.Invoke(s0);
         var __pidB = deps.TryGetOperationCursor.Invoke(s0);
@@ -311,7 +311,7 @@ namespace Renvato
                     {
                         continue;
                     }
-                    byte[] outboxedChunk = ApiIngest.SerializePayload(kept);
+                    byte[] outboxedChunk = ApiIngest.EncodePayload(kept);
                     FSharpResult<Unit, string> __result = deps.AppendChunk2.Invoke(new Tuple<DateTime, PushSpoolData.NewChunk>(collectedAt, new PushSpoolData.NewChunk(configurationHashHex, CollectorPush.ParseCollectionTime(collectedAt, source), ApiIngest.CountPayloadRecords(kept), outboxedChunk)));
                     bool ok = __result.Tag != 1;
                     if (ok)

@@ -31,7 +31,7 @@ namespace Renvato
         return FSharpFunc<string, string>.InvokeFast<Unit>(
           new PartialLogger(printer),
           status.ChannelName,
-          status.ComputerName);
+          status.ErrorCode);
       }
     }
 
@@ -148,7 +148,7 @@ namespace Renvato
       }
 
       public override ApiTypes.CrashReport Invoke(BraveBex.CrashReport ev) =>
-        IngestMapping.buildApiCrashReport(fingerprint, driverHashByBasename, ev);
+        IngestMapping.ToApiCrashReport(fingerprint, driverHashByBasename, ev);
     }
 
     [global::System.Serializable]
@@ -167,7 +167,7 @@ namespace Renvato
 
         // Text without an offset is read as UTC and the result is converted to UTC, so local-time
         // text never shifts by the machine's zone. A null or unparseable value yields None.
-        if (DateTime.TryParse(c.recordedOn, null, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out utc))
+        if (DateTime.TryParse(c.change_date, null, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out utc))
         {
           return FSharpOption<DateTime>.Some(utc);
         }
@@ -225,7 +225,7 @@ namespace Renvato
       /// always false.
       /// </summary>
       public override InfoTypes.SystemInfo Invoke(bool useCache) =>
-        WindowsSystemInfo.SystemInfoCacheData(
+        WindowsSystemInfo.GetSystemInfo(
           new SystemInfoCache.GetOptions(useCache,
             false,
             SystemInfoCache.ClockProbe.Coarse));

@@ -265,7 +265,7 @@ namespace Renvato
             {
                 // Returns None when no upload state is found for the dataset key. Callers must
                 // handle the missing case instead of assuming a state exists.
-                return DatasetUploadStateData.zrx(a);
+                return CollectorPush.FindUploadState(a);
             }
         }
 
@@ -372,7 +372,7 @@ namespace Renvato
                 PushSpoolData.NewChunk chunk = a.Item2;
                 // The timestamp is stored together with the chunk. Appending returns a Result, so
                 // a failed spool write is reported to the caller instead of being thrown.
-                return PushSpoolData.aiqz(timestamp, chunk);
+                return PushSpoolData.AppendChunk(timestamp, chunk);
             }
         }
 
@@ -390,7 +390,7 @@ namespace Renvato
                 global::System.Int32 limit = a.Item2;
                 // The limit is the second tuple item and caps how many chunks one read returns for
                 // the given spool key.
-                return PushSpoolData.aira(spoolKey, limit);
+                return PushSpoolData.ReadChunks(spoolKey, limit);
             }
         }
 
@@ -425,7 +425,7 @@ namespace Renvato
             {
                 global::System.String spoolKey = a.Item1;
                 global::System.DateTime timestamp = a.Item2;
-                return PushSpoolData.airc(spoolKey, timestamp);
+                return PushSpoolData.DropStaleChunks(spoolKey, timestamp);
             }
         }
 
@@ -439,7 +439,7 @@ namespace Renvato
 
             public override global::System.Tuple<global::System.Int32, global::System.Int64> Invoke(global::System.String a)
             {
-                return PushSpoolData.aird(a);
+                return PushSpoolData.MeasureChunks(a);
             }
         }
 

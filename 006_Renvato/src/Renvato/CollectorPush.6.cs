@@ -258,7 +258,7 @@ public static partial class CollectorPush
         ApiTypes.ConfigObservation row = array[i];
         // Each observation is rendered as four fields joined by the same separator. Field order
         // here defines the text form, so reordering changes every rendered row.
-        array2[i] = row.tsy + ResourceDecoder.LookupString(-1293216637) + row.ttf + ResourceDecoder.LookupString(-1293216637) + row.ttb + ResourceDecoder.LookupString(-1293216637) + row.ttc;
+        array2[i] = row.probe_id + ResourceDecoder.LookupString(-1293216637) + row.principal + ResourceDecoder.LookupString(-1293216637) + row.status + ResourceDecoder.LookupString(-1293216637) + row.items;
       }
       // The count is taken from the observations themselves, so it always equals the number of
       // rendered rows.
@@ -351,7 +351,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atnr;
+      return a.FrametimeSumMs;
     }
   }
 
@@ -366,7 +366,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atns;
+      return a.CpuFrametimeSumMs;
     }
   }
 
@@ -381,7 +381,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atnt;
+      return a.GpuFrametimeSumMs;
     }
   }
 
@@ -456,7 +456,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atny;
+      return a.DisplayLatencySumMs;
     }
   }
 
@@ -486,7 +486,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atoa;
+      return a.InputLatencySumMs;
     }
   }
 
@@ -501,7 +501,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atnk;
+      return a.Framecount;
     }
   }
 
@@ -547,7 +547,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atnn;
+      return a.Hitch50Count;
     }
   }
 
@@ -562,7 +562,7 @@ public static partial class CollectorPush
 
     public override double Invoke(BraveBex.PresentMetrics a)
     {
-      return a.atno;
+      return a.Hitch100Count;
     }
   }
 
@@ -684,7 +684,7 @@ public static partial class CollectorPush
     {
       // Drops operation records whose identifier equals the looked-up marker string. Every other
       // record, including one with a different empty-looking value, is kept.
-      return !string.Equals(row.atja, ResourceDecoder.LookupString(-1293169436));
+      return !string.Equals(row.SubjectName, ResourceDecoder.LookupString(-1293169436));
     }
   }
 
@@ -718,7 +718,7 @@ public static partial class CollectorPush
     {
       // Uses the same marker string as the operation-record filter, so both filters drop the same
       // placeholder rows.
-      return !string.Equals(row.atoe, ResourceDecoder.LookupString(-1293169436));
+      return !string.Equals(row.ProcessName, ResourceDecoder.LookupString(-1293169436));
     }
   }
 
@@ -735,7 +735,7 @@ public static partial class CollectorPush
     {
       // Metrics rows with the marker identifier are excluded before mapping, so ToProcessMetric
       // never sees them.
-      return !string.Equals(row.ator, ResourceDecoder.LookupString(-1293169436));
+      return !string.Equals(row.ProcessName, ResourceDecoder.LookupString(-1293169436));
     }
   }
 

@@ -204,7 +204,7 @@ namespace Renvato
         serialNumber = null;
       }
       InfoTypes.SystemId systemId = new InfoTypes.SystemId(machineId, hostName, domainName, serialNumber);
-      return new InfoTypes.SystemInfo(info.Architecture2, info.osVersion, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.cpuName, info.cpuVendor, info.cpuThreadCount, info.cpuCoreCount, info.cpuClock, info.memoryTotal, info.memoryModules, info.memorySpeed, info.gpus, info.cpuTopology, info.cpuCaches, info.cpuFeatures, info.motherboard, info.bios, info.displays, info.storage, info.eccSupported, info.memoryType, info.networkAdapters, info.audioDevices, info.batteries, info.powerPlan, info.osName, info.osBuild, info.osInstallDate, info.osExtended, info.locale, info.patchesDigest, info.lastBootTime, info.timeZone, info.uptime, info.storageType, info.drivers, info.collectedAt);
+      return new InfoTypes.SystemInfo(info.Architecture2, info.platform, FSharpOption<InfoTypes.SystemId>.Some(systemId), info.IsVirtual, info.IsSecureBoot, info.IsPortable2, info.ServiceStatusValue, info.partStrings, info.gpuParts, info.storageParts, info.os, info.osBuild, info.cpuClock, info.cpuThreadCount, info.cpuCoreCount, info.cpuProcessorCount, info.cpuTopology, info.cpuCacheLevels, info.cpuFeatures, info.memorySize, info.memoryType, info.memoryTypeInferred, info.isUnifiedMemory, info.eccSupported, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb, info.networkAdapters, info.diagnostics, info.bootIntegrity, info.endpointSecurity, info.macSecurity, info.osExtended, info.memoryInfo, info.patchesDigest, info.rsrState, info.virtualization, info.vdiSession, info.storageType, info.gpuMemorySize, info.gpuCount);
     }
 
     /// <summary>
@@ -417,7 +417,7 @@ namespace Renvato
       {
         // A successful live status wins and is reported as not stale, with flags (false, true).
         FSharpOption<BraveBex.MetricsManagerStatusReply> liveStatus = dependencies.GetMetricsManagerStatus2.Invoke(null);
-        if ((object)liveStatus != null && liveStatus.Value.Success)
+        if ((object)liveStatus != null && liveStatus.Value.Running)
         {
           return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewOk(new Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>(false, true, FSharpOption<BraveBex.MetricsManagerStatusReply>.Some(liveStatus.Value)));
         }
@@ -428,13 +428,13 @@ namespace Renvato
         {
           return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(ResourceDecoder.LookupString(-1293194766));
         }
-        if (lastStatus.Value.Success)
+        if (lastStatus.Value.Running)
         {
           return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewOk(new Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>(true, true, lastStatus));
         }
         else
         {
-          return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(SanitizeText(lastStatus.Value.ErrorMessage));
+          return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(SanitizeText(lastStatus.Value.Message));
         }
       }
       CollectorConfig.EffectiveMonitoringConfig effective = CollectorConfig.ComputeEffectiveConfig(configs);
@@ -451,13 +451,13 @@ namespace Renvato
         // retention already equal the clamped effective values; the comparison pairs
         // CollectionIntervalSeconds with sampleCount and RetentionSeconds with intervalSeconds,
         // both through ClampCount, so e.g. sampleCount 0 compares as 1 and 500 as 300.
-        alreadyApplied = observed.Success && observed.CollectionIntervalSeconds == ClampCount(effective.sampleCount) && observed.RetentionSeconds == ClampCount(effective.intervalSeconds);
+        alreadyApplied = observed.Running && observed.CollectionIntervalSeconds == ClampCount(effective.sampleCount) && observed.RetentionSeconds == ClampCount(effective.intervalSeconds);
       }
       FSharpOption<BraveBex.MetricsManagerStatusReply> appliedStatus = dependencies.GetMetricsStatusForConfig.Invoke(effective);
       if ((object)appliedStatus != null)
       {
         BraveBex.MetricsManagerStatusReply reply = appliedStatus.Value;
-        if (reply.Success)
+        if (reply.Running)
         {
           // The first flag is true when the requested settings differed from what the live status
           // reported, so callers can tell a change was made; the second flag is always true on
@@ -466,7 +466,7 @@ namespace Renvato
         }
         else
         {
-          return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(SanitizeText(reply.ErrorMessage));
+          return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(SanitizeText(reply.Message));
         }
       }
       // Reached when the status call for the effective config returns nothing; it uses the same
@@ -508,7 +508,7 @@ namespace Renvato
       {
         processIdArray = Array.Empty<int>();
       }
-      DateTime firstSeen = ParseUtcTimestamp(dependencies, metrics.FirstSeen);
+      DateTime firstSeen = ParseUtcTimestamp(dependencies, metrics.StartTime);
       // Each record gets a new random id, so mapping the same metrics twice gives two distinct
       // ids.
       Guid metricGuid = Guid.NewGuid();
@@ -520,7 +520,7 @@ namespace Renvato
       // identifiers above.
       if (includePath)
       {
-        imagePath = metrics.ImagePath;
+        imagePath = metrics.ProcessPath;
       }
       else
       {
@@ -529,14 +529,14 @@ namespace Renvato
       string commandLine;
       if (includeCommandLine)
       {
-        commandLine = metrics.CommandLine;
+        commandLine = metrics.ProcessIcon;
       }
       else
       {
         commandLine = string.Empty;
       }
       string firstSeenText = firstSeen.ToString(ResourceDecoder.LookupString(-1293243366));
-      return new ApiTypes.ProcessMetric(metricId, collectedAt, processIdArray, metrics.ProcessName, imagePath, metrics.ProductName, metrics.FileVersion, commandLine, metrics.Architecture, (int)metrics.SessionId, metrics.UserName, metrics.ServiceName, metrics.GpuAdapterKindValue, metrics.HostedServiceValue, windowSeconds, metrics.CpuSecondsValue, metrics.CpuPeakValue, metrics.MemoryAverageBytesValue, metrics.DiskReadBytesValue, metrics.DiskWriteBytesValue, metrics.MemoryPeakBytesValue, metrics.GpuSecondsValue, metrics.GpuMemoryByteSecondsValue, metrics.HandleCountValue, metrics.ThreadCountValue, metrics.PageFaultsValue, metrics.IoOperationsValue, metrics.NetworkSentBytesValue, metrics.NetworkReceivedBytesValue, metrics.StartCountValue, metrics.ExitCountValue, metrics.CrashCountValue, firstSeenText, metrics.IsElevated, metrics.ForegroundDurationValue, metrics.AppUserModelId, SeqModule.ToArray<string>((IEnumerable<string>)metrics.ModuleNames), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricRSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricSSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricTSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricUSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricVSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricWSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricXSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricYSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricZSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOaSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricKSelector.Instance), metrics.UserInputDelayValue, share, GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricLSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricMSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricNSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricPSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricQSelector.Instance));
+      return new ApiTypes.ProcessMetric(metricId, collectedAt, processIdArray, metrics.ProcessName, imagePath, metrics.ProcessPublisher, metrics.ProcessVersion, commandLine, metrics.ProcessArchitecture, (int)metrics.ParentProcessId, metrics.ParentProcessName, metrics.GpuAdapter, metrics.GpuAdapterKind, metrics.HostedService, windowSeconds, metrics.WindowSeconds, metrics.CoverageSeconds, metrics.CpuMeasuredSeconds, metrics.CpuCoreSeconds, metrics.MemoryByteSeconds, metrics.MemoryPeakBytes, metrics.GpuPercentSeconds, metrics.GpuMemoryByteSeconds, metrics.HandleSeconds, metrics.ThreadSeconds, metrics.DiskReadBytes, metrics.DiskWriteBytes, metrics.NetworkSentBytes, metrics.NetworkReceivedBytes, metrics.HangCount, metrics.CrashCount, metrics.LimitCount, firstSeenText, metrics.IsForeground, metrics.ForegroundDurationSeconds, metrics.CpuSampleQuality, SeqModule.ToArray<string>((IEnumerable<string>)metrics.UncollectedMetrics), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricRSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricSSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricTSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricUSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricVSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricWSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricXSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricYSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricZSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOaSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricKSelector.Instance), metrics.UserInputDelayMs, share, GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricLSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricMSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricNSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricPSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricQSelector.Instance));
     }
 
     /// <summary>
@@ -548,13 +548,13 @@ namespace Renvato
       string imagePath;
       if (includePath)
       {
-        imagePath = instance.ImagePath;
+        imagePath = instance.ProcessPath;
       }
       else
       {
         imagePath = string.Empty;
       }
-      return new ApiTypes.ProcessInstance(instance.ProcessId, instance.InstanceKey, instance.ProcessName, imagePath, instance.StartTime, instance.EndTime, instance.ExitCode);
+      return new ApiTypes.ProcessInstance(instance.ProcessId, instance.CreationTimeFileTime, instance.ProcessName, imagePath, instance.ParentProcessId, instance.ParentCreationTimeFileTime, instance.ParentProcessName);
     }
   }
 }

@@ -51,6 +51,9 @@ public static partial class TestTypes
             public const int All_Reduced_Gpu = 7;
             public const int All_No_3d = 8;
             public const int All = 9;
+            public const int Bottleneck = 10;
+            public const int Diagnostic = 11;
+            public const int AppTest = 15;
         }
     }
 }

@@ -416,7 +416,7 @@ namespace Renvato {
       /// consistent view. If the exec fails, nothing is kept.
       /// </summary>
       public override Unit Invoke(SqliteConnection conn, SqliteTransaction transaction) {
-        ConfigObservationState[] existing = ConfigObservationStateData.read(conn, transaction);
+        ConfigObservationState[] existing = ReadObservationStates(conn, transaction);
         // The meta row is what makes `captured` true. Because this method writes that row in the
         // same batch, only the first run that commits sees false and skips the change log.
         bool captured = MetaStateData.read(conn, transaction, GetMetaKey()) != null;

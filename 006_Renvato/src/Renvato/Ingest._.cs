@@ -46,15 +46,13 @@ namespace Renvato {
         }
 
         internal static bool IsChannelIgnored(EventLogChannelStatus status) {
-            if (status.IsEnabled) {
+            if (string.IsNullOrEmpty(status.ErrorCode)) {
                 return false;
             }
-            // A disabled channel counts as ignored when no reason is given, or when the reason
-            // equals one specific value. Any other reason keeps it reported.
-            if (string.IsNullOrEmpty(status.DisabledReason)) {
-                return true;
-            }
-            return string.Equals(status.DisabledReason, ResourceDecoder.LookupString(-1293164974), StringComparison.Ordinal);
+            // The channel status carries no enabled flag or disabled reason, only an error code: a
+            // channel with no error is kept, and one whose error equals one specific value is
+            // ignored. Any other error keeps it reported.
+            return string.Equals(status.ErrorCode, ResourceDecoder.LookupString(-1293164974), StringComparison.Ordinal);
         }
 
         internal static Tuple<int, int, int> CountEventsForProcess(string processName, IEnumerable<EventLogs> logs) {
@@ -123,10 +121,10 @@ namespace Renvato {
             // This format version is a fixed constant written into every metadata record.
             double formatVersion = 6002;
             string origin = ResourceDecoder.LookupString(-1293165213);
-            string processorSlug = SystemInfoMapping.BuildSlug(info.processor.modelName, string.Empty);
-            string vendorSlug = info.processor.vendorName == null
-                ? string.Empty
-                : SystemInfoMapping.BuildSlug(info.processor.vendorName.Value, string.Empty);
+            // The system info carries the processor as its readable name only; there is no separate
+            // vendor name, so the vendor slug stays empty.
+            string processorSlug = SystemInfoMapping.BuildSlug(info.PartStrings.Cpu, string.Empty);
+            string vendorSlug = string.Empty;
 
             string gpuSlug = string.Empty;
             FSharpOption<InfoTypes.GpuPart> firstGpu = ListModule.TryHead(gpus);
@@ -146,7 +144,8 @@ namespace Renvato {
                 storageSlug = SystemInfoMapping.BuildSlug(firstStorage.Value.partName, string.Empty);
             }
 
-            double score = info.benchmarkScore;
+            // The system info holds no benchmark score; the metadata carries 0.
+            double score = 0d;
             FSharpOption<InfoTypes.SystemId> systemId = info.SystemIdentifier;
             // Each identifier defaults to an empty string when either the whole system id or that
             // one field is absent.
@@ -187,14 +186,14 @@ namespace Renvato {
             // Every report is mapped before filtering. The cache lookup uses the mapped Id, so the
             // filter only sees converted records.
             return Array.FindAll(mapped, report => {
-                FSharpOption<ApiTypes.CrashReport> cached = tryFindCached.Invoke(report.Id);
+                FSharpOption<ApiTypes.CrashReport> cached = tryFindCached.Invoke(report.id);
                 if (cached == null) {
                     return true;
                 }
                 // A report already in the cache is kept only when its status code ranks strictly
                 // higher than the cached one. Equal or lower statuses are dropped, so re-fetching
                 // the same report never overwrites a more advanced state.
-                return CrashReportCache.MapStatusCode(report.Status) > CrashReportCache.MapStatusCode(cached.Value.Status);
+                return CrashReportCache.MapStatusCode(report.decodeStatus) > CrashReportCache.MapStatusCode(cached.Value.decodeStatus);
             });
         }
 
@@ -355,7 +354,7 @@ namespace Renvato {
                 // Keys are lower-cased file names so that lookups from crash reports match
                 // regardless of case or directory. If two drivers share a file name,
                 // MapModule.OfArray keeps the later entry.
-                driverHashes[index] = new Tuple<string, string>(Path.GetFileName(driver.imagePath).ToLowerInvariant(), driver.rawHash);
+                driverHashes[index] = new Tuple<string, string>(Path.GetFileName(driver.imagePath).ToLowerInvariant(), driver.hash);
             }
             FSharpMap<string, string> driverMap = MapModule.OfArray(driverHashes);
 
@@ -373,7 +372,7 @@ namespace Renvato {
             // Cursors from the reply are saved only after the reports are cached. A failed cursor
             // save is logged and does not fail the result; the next request may then resume from
             // older positions.
-            Tuple<string, ulong>[] cursors = ExtractCursors(response);
+            Tuple<string, ulong>[] cursors = CollectionProducers.xsj(response);
             if (cursors.Length > 0) {
                 FSharpResult<Unit, string> saved = EventLogCursorData.SaveCursors(ResourceDecoder.LookupString(-1293361778), cursors);
                 if (saved.IsError) {
@@ -445,5 +444,16 @@ namespace Renvato {
             }
             return BuildCrashReportResult(source, reply, null);
         }
-    }
+    
+        /// <summary>
+        /// Maps one crash report of the service into the upload record (written from its callers):
+        /// the id is the name-based GUID of the source and the report's event id, so the same event
+        /// keeps its id across fetches, and the matched driver hash comes from ResolveCrashProcessName.
+        /// </summary>
+        internal static ApiTypes.CrashReport ToApiCrashReport(string source, FSharpMap<string, string> drivers, BraveBex.CrashReport r) {
+            ApiTypes.CrashFrame[] frames = r.Frames == null ? Array.Empty<ApiTypes.CrashFrame>() : r.Frames.Select(f => new ApiTypes.CrashFrame(f.Index, f.Module, f.Offset, f.Symbol, f.DebugId, f.Trust)).ToArray();
+            string[] bugcheckParams = r.BugcheckParams == null ? Array.Empty<string>() : r.BugcheckParams.ToArray();
+            return new ApiTypes.CrashReport(CombineText(source, r.SourceEventId), r.Kind, r.EventTimestamp, r.SourceEventId, r.Channel, r.RecordId, r.ProcessName, r.ProcessPath, r.ProcessVersion, r.ExceptionCode, r.FaultOffset, r.BugcheckCode, bugcheckParams, r.WerReportId, r.BlamedModuleName, r.BlamedModulePath, r.BlamedModuleVersion, r.BlamedModuleDebugId, r.BlamedModuleTimestamp, r.BlameKind, r.BlameClass, r.RootCauseType, r.RootCause, frames, r.HasDump, r.DumpPath, r.DumpSize, r.DecodeStatus, r.Managed, r.OsBuild, r.UptimeSeconds, r.DumpType, r.Xml, ResolveCrashProcessName(drivers, r), r.HostedService, r.HostedServiceDisplayName, r.PackageFullName, r.PackageRelativeAppId);
+        }
+}
 }

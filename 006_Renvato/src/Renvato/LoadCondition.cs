@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Core.Services;
+using LoadGen = Core.Services.LoadGen;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
@@ -37,7 +38,8 @@ namespace Renvato
       {
         try
         {
-          LoadGen.Worker.Run(fsharpList, 0.02, 0.2, -1, source.Token, LoadCondition.StatsSink.Instance);
+          // One load loop per core config, all waited for together (the worker has no list runner).
+          Task.WaitAll(fsharpList.Select(config => LoadGen.Worker.RunLoadAsync(config, 0.02, 0.2, -1, source.Token, LoadCondition.StatsSink.Instance)).ToArray<Task>());
         }
         catch (Exception ex)
         {

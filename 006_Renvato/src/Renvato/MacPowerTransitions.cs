@@ -55,9 +55,7 @@ public static partial class MacPowerTransitions
     internal static string EncodeCursor<T>(global::Renvato.MacPowerTransitions.CursorKind kind, DateTimeOffset at, T detail)
     {
         string label = kind.Tag == 1 ? ResourceDecoder.LookupString(-1293378191) : ResourceDecoder.LookupString(-1293247045);
-        string format = ResourceDecoder.LookupString(-1293378183);
-        object[] captures = new object[] { label, at.ToUnixTimeMilliseconds().ToString(CultureInfo.InvariantCulture), detail };
-        string text = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, T>>(format, captures, null));
+        string text = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, T>>(ResourceDecoder.LookupString(-1293378183), new object[] { label, at.ToUnixTimeMilliseconds().ToString(CultureInfo.InvariantCulture), detail }, null));
         byte[] bytes = Encoding.UTF8.GetBytes(text);
         // Base64url without padding: "+" becomes "-", "/" becomes "_", and trailing "=" is
         // removed.

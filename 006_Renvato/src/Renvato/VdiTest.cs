@@ -47,7 +47,7 @@ namespace Renvato
       {
         // Detection shares its timeout with the cache expiry default, so changing one changes the
         // other.
-        return CacheExpiryDefaults.CacheExpiry;
+        return CacheSettings.ExpiryWindow;
       }
     }
 

@@ -29,7 +29,7 @@ public static partial class WindowsSystemInfo
       uint bufferSize = 0;
       // The first call passes a zero pointer only to learn the buffer size; its result is ignored,
       // and a size of zero ends with None.
-      WindowsSystemInfo.dje_zPHJAYMET6G2USBZPLN9YQ_ejd(RelationCache, IntPtr.Zero,
+      WindowsSystemInfo.GetLogicalProcessorInformationEx(RelationCache, IntPtr.Zero,
         ref bufferSize);
       if (bufferSize == 0U)
       {
@@ -44,7 +44,7 @@ public static partial class WindowsSystemInfo
         {
           // The second call fills the buffer and may update bufferSize, so the walk below is
           // bounded by the size it returns.
-          if (WindowsSystemInfo.dje_zPHJAYMET6G2USBZPLN9YQ_ejd(RelationCache, ptr,
+          if (WindowsSystemInfo.GetLogicalProcessorInformationEx(RelationCache, ptr,
                 ref bufferSize))
           {
             int index = 0;
@@ -90,7 +90,7 @@ public static partial class WindowsSystemInfo
                     (FSharpFunc<InfoTypes.CacheLevel, int>)WindowsSystemInfo.CacheLevelSelector.Instance,
                     ListModule.Map(
                       (FSharpFunc<Tuple<int, FSharpList<Tuple<int, int>>>, InfoTypes.CacheLevel>)
-                      WindowsSystemInfo.CacheLevelBuilder.asvs,
+                      WindowsSystemInfo.CacheLevelBuilder.Instance,
                       ListModule.GroupBy((FSharpFunc<Tuple<int, int>, int>)WindowsSystemInfo.FirstItemSelector.Instance,
                         fsharpList))));
           }
@@ -124,7 +124,7 @@ public static partial class WindowsSystemInfo
       // dwLength must hold the struct size before the call, which is why the method is unsafe (it
       // needs sizeof).
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
-      if (WindowsSystemInfo.dje_z4BFQJ4U8MAGE3SQ_ejd(ref lpBuffer))
+      if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
         asRenvatoRingDuffGods =
             FSharpOption<int>.Some((int)((double)lpBuffer.aste / 1024.0 / 1024.0));
       else
@@ -142,7 +142,7 @@ public static partial class WindowsSystemInfo
 
   public static bool HasProductName() => ProductName != null;
 
-  public static string OsVersion => SystemEnvironment.CommonDataPath;
+  public static string OsVersion => SystemEnvironment.OsVersionText;
 
   public static FSharpOption<Domain> DomainInfo => SystemEnvironment.ComputerDomain;
 
@@ -276,7 +276,7 @@ public static partial class WindowsSystemInfo
     try
     {
       uint firmwareType = 0;
-      if (WindowsSystemInfo.dje_zCRNUG9ZEEV9U8NHZVT9FF_ejd(ref firmwareType))
+      if (WindowsSystemInfo.GetFirmwareType(ref firmwareType))
       {
         switch (firmwareType)
         {

@@ -333,9 +333,9 @@ namespace Renvato
         // emulation on Arm64 still skips x86-only CPUID and kernel queries.
         bool IS_ARM64 =
         (RuntimeInformation.ProcessArchitecture is
-        Architecture.Arm64
+        System.Runtime.InteropServices.Architecture.Arm64
          || RuntimeInformation.OSArchitecture is
-        Architecture.Arm64);
+        System.Runtime.InteropServices.Architecture.Arm64);
         FSharpList<string> cpuFeatures2;
         if (IS_ARM64)
         {
@@ -453,7 +453,7 @@ namespace Renvato
       }
     }
     /// <summary>
-    /// Fields are compared in order: Slot, then Capacity, Speed, ConfiguredSpeed and Voltage. The
+    /// Fields are compared in order: Slot, then Capacity, ConfiguredSpeed, TotalWidth and DataWidth. The
     /// first non-zero result decides, so Slot dominates the ordering.
     /// </summary>
     internal static int
@@ -481,7 +481,7 @@ namespace Renvato
         {
           int c3 = (LanguagePrimitives.HashCompare
           .GenericComparisonWithComparerIntrinsic(
-          LanguagePrimitives.GenericComparer, x.Speed, y.Speed));
+          LanguagePrimitives.GenericComparer, x.ConfiguredSpeed, y.ConfiguredSpeed));
           if (c3 < 0)
             return (c3);
           else if (c3 > 0)
@@ -490,7 +490,7 @@ namespace Renvato
           {
             int c4 = (LanguagePrimitives.HashCompare
             .GenericComparisonWithComparerIntrinsic(
-            LanguagePrimitives.GenericComparer, x.ConfiguredSpeed, y.ConfiguredSpeed));
+            LanguagePrimitives.GenericComparer, x.TotalWidth, y.TotalWidth));
             if (c4 < 0)
               return (c4);
             else if (c4 > 0)
@@ -498,7 +498,7 @@ namespace Renvato
             else
               return (LanguagePrimitives.HashCompare
               .GenericComparisonWithComparerIntrinsic(
-              LanguagePrimitives.GenericComparer, x.Voltage, y.Voltage));
+              LanguagePrimitives.GenericComparer, x.DataWidth, y.DataWidth));
           }
         }
       }
@@ -533,7 +533,7 @@ namespace Renvato
         {
           int c3 = (LanguagePrimitives.HashCompare
           .GenericComparisonWithComparerIntrinsic(
-          outerComparer, inner.Speed, outer.Speed));
+          outerComparer, inner.ConfiguredSpeed, outer.ConfiguredSpeed));
           if (c3 < 0)
             return (c3);
           else if (c3 > 0)
@@ -542,7 +542,7 @@ namespace Renvato
           {
             int c4 = (LanguagePrimitives.HashCompare
             .GenericComparisonWithComparerIntrinsic(
-            outerComparer, inner.ConfiguredSpeed, outer.ConfiguredSpeed));
+            outerComparer, inner.TotalWidth, outer.TotalWidth));
             if (c4 < 0)
               return (c4);
             else if (c4 > 0)
@@ -550,7 +550,7 @@ namespace Renvato
             else
               return (LanguagePrimitives.HashCompare
               .GenericComparisonWithComparerIntrinsic(
-              outerComparer, inner.Voltage, outer.Voltage));
+              outerComparer, inner.DataWidth, outer.DataWidth));
           }
         }
       }

@@ -635,7 +635,7 @@ namespace Renvato
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
-        internal FSharpOption<string> PartNumber
+        internal FSharpOption<string> Type
         {
           get
           {
@@ -653,7 +653,7 @@ namespace Renvato
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 3)]
-        internal FSharpOption<int> Frequency
+        internal FSharpOption<int> ConfiguredSpeed
         {
           get
           {
@@ -662,7 +662,7 @@ namespace Renvato
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 4)]
-        internal FSharpOption<int> Latency
+        internal FSharpOption<int> TotalWidth
         {
           get
           {
@@ -671,7 +671,7 @@ namespace Renvato
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 5)]
-        internal FSharpOption<int> Voltage
+        internal FSharpOption<int> DataWidth
         {
           get
           {

@@ -34,7 +34,7 @@ namespace Renvato
         /// Captures the refresh flag and service reply for a cached storage-parts lookup.
         /// </summary>
         [Serializable]
-        internal sealed class SystemInfoCacheRequest : FSharpFunc<Unit, Tuple<FSharpOption<FSharpList<InfoTypes.StoragePart>>, FSharpOption<SystemInfoCache.CacheEntry<FSharpOption<FSharpList<InfoTypes.StoragePart>>>>>>
+        internal sealed partial class SystemInfoCacheRequest : FSharpFunc<Unit, Tuple<FSharpOption<FSharpList<InfoTypes.StoragePart>>, FSharpOption<SystemInfoCache.CacheEntry<FSharpOption<FSharpList<InfoTypes.StoragePart>>>>>>
         {
             public bool forceRefresh;
             public FSharpOption<BraveBex.SystemInfoReply> l2ServiceValues;
@@ -72,7 +72,7 @@ namespace Renvato
         /// lookup.
         /// </summary>
         [Serializable]
-        internal sealed class SystemInfoLoadRequest : FSharpFunc<Unit, Tuple<InfoTypes.SystemInfoReadable, FSharpOption<SystemInfoCache.CacheEntry<InfoTypes.SystemInfoReadable>>>>
+        internal sealed partial class SystemInfoLoadRequest : FSharpFunc<Unit, Tuple<InfoTypes.SystemInfoReadable, FSharpOption<SystemInfoCache.CacheEntry<InfoTypes.SystemInfoReadable>>>>
         {
             public bool forceRefresh;
             public int cpuClock;
@@ -160,7 +160,7 @@ namespace Renvato
         }
 
         [Serializable]
-        internal sealed class PatchesDigestRequest : FSharpFunc<Unit, FSharpOption<InfoTypes.PatchesDigest>>
+        internal sealed partial class PatchesDigestRequest : FSharpFunc<Unit, FSharpOption<InfoTypes.PatchesDigest>>
         {
             public bool forceRefresh;
 
@@ -332,7 +332,7 @@ namespace Renvato
             }
         }
         [Serializable]
-        internal sealed class MicrocodeEntryReader : FSharpFunc<string, FSharpOption<InfoTypes.CpuMicrocodeEntry>>
+        internal sealed partial class MicrocodeEntryReader : FSharpFunc<string, FSharpOption<InfoTypes.CpuMicrocodeEntry>>
         {
             /// <summary>
             /// The registry key is held, not opened here, so its lifetime belongs to the caller.
@@ -405,7 +405,7 @@ namespace Renvato
 
             public override int Invoke(InfoTypes.SPDModule module)
             {
-                return module.slot;
+                return module.moduleIndex;
             }
         }
         [Serializable]
@@ -544,7 +544,7 @@ namespace Renvato
 
             public override int Invoke(ServiceMemoryModuleDetails details)
             {
-                return details.index;
+                return details.Slot;
             }
         }
         [Serializable]
@@ -587,7 +587,7 @@ namespace Renvato
             /// </summary>
             public override FSharpOption<InfoTypes.SPDModule> Invoke(ServiceMemoryModuleDetails details)
             {
-                if (!SetModule.Contains<int>(details.index, usedServiceIndexes))
+                if (!SetModule.Contains<int>(details.Slot, usedServiceIndexes))
                 {
                     return FSharpOption<InfoTypes.SPDModule>.Some(WindowsSystemInfo.ToSpdModule(details));
                 }
@@ -627,7 +627,7 @@ namespace Renvato
 
             public override int Invoke(ServiceMemoryModuleDetails details)
             {
-                return details.index;
+                return details.Slot;
             }
         }
         [Serializable]
@@ -642,7 +642,7 @@ namespace Renvato
 
             public override int Invoke(InfoTypes.SPDModule module)
             {
-                return module.slot;
+                return module.moduleIndex;
             }
         }
         [Serializable]
@@ -748,7 +748,7 @@ namespace Renvato
             {
                 if (WindowsSystemInfo.HasAnyTimingOverride(module))
                 {
-                    return FSharpOption<int>.Some(module.slot);
+                    return FSharpOption<int>.Some(module.moduleIndex);
                 }
                 else
                 {

@@ -4,8 +4,9 @@ using Microsoft.FSharp.Core;
 namespace Renvato;
 
 // The entry points of the system-info reader that its callers use (their bodies did not survive;
-// written from the callers). Linux reads through LinuxSystemInfo; the Windows and macOS readers of
-// this build do not compile yet, so those hosts report that no reader is available.
+// written from the callers). Linux reads through LinuxSystemInfo; the body that assembled the
+// Windows reader's parts did not survive and the macOS reader does not compile yet, so those hosts
+// report that no reader is available.
 public static partial class WindowsSystemInfo
 {
     public static InfoTypes.SystemInfo GetSystemInfo(SystemInfoCache.GetOptions options)

@@ -48,9 +48,9 @@ public static partial class WindowsSystemInfo
     internal static InfoTypes.MemoryProfileType ToMemoryProfileType(BraveBex.MemoryProfileModule.Types.ProfileType pt) =>
         pt switch
         {
-            BraveBex.MemoryProfileModule.Types.ProfileType.Xmp => InfoTypes.MemoryProfileType.Xmp,
-            BraveBex.MemoryProfileModule.Types.ProfileType.Epp => InfoTypes.MemoryProfileType.Epp,
-            BraveBex.MemoryProfileModule.Types.ProfileType.Amp => InfoTypes.MemoryProfileType.Amp,
+            BraveBex.MemoryProfileModule.Types.ProfileType.ProfileXmp => InfoTypes.MemoryProfileType.Xmp,
+            BraveBex.MemoryProfileModule.Types.ProfileType.ProfileEpp => InfoTypes.MemoryProfileType.Epp,
+            BraveBex.MemoryProfileModule.Types.ProfileType.ProfileAmp => InfoTypes.MemoryProfileType.Amp,
             _ => InfoTypes.MemoryProfileType.Jedec
         };
 
@@ -62,27 +62,27 @@ public static partial class WindowsSystemInfo
     /// </summary>
     internal static InfoTypes.MemoryProfile ConvertMemoryProfile(BraveBex.MemoryProfile p)
     {
-        var pt = ToMemoryProfileType(p.Type);
-        int speed = p.Speed;
-        double frequency = Math.Round((double)p.FrequencyMhz, 3);
-        double cl = Math.Round((double)p.ClCycles, 3);
-        FSharpOption<double> tRCD = p.TrcdCycles > 0f
-            ? FSharpOption<double>.Some(Math.Round((double)p.TrcdCycles, 3))
+        var pt = ToMemoryProfileType(p.ProfileType);
+        int speed = p.ProfileIndex;
+        double frequency = Math.Round((double)p.Frequency, 3);
+        double cl = Math.Round((double)p.CasLatency, 3);
+        FSharpOption<double> tRCD = p.TRCD > 0f
+            ? FSharpOption<double>.Some(Math.Round((double)p.TRCD, 3))
             : null;
-        FSharpOption<double> tRP = p.TrpCycles > 0f
-            ? FSharpOption<double>.Some(Math.Round((double)p.TrpCycles, 3))
+        FSharpOption<double> tRP = p.TRP > 0f
+            ? FSharpOption<double>.Some(Math.Round((double)p.TRP, 3))
             : null;
-        FSharpOption<double> tRAS = p.TrasCycles > 0f
-            ? FSharpOption<double>.Some(Math.Round((double)p.TrasCycles, 3))
+        FSharpOption<double> tRAS = p.TRAS > 0f
+            ? FSharpOption<double>.Some(Math.Round((double)p.TRAS, 3))
             : null;
-        FSharpOption<double> tRC = p.TrcCycles > 0f
-            ? FSharpOption<double>.Some(Math.Round((double)p.TrcCycles, 3))
+        FSharpOption<double> tRC = p.TRC > 0f
+            ? FSharpOption<double>.Some(Math.Round((double)p.TRC, 3))
             : null;
         FSharpOption<double> voltageOpt = p.Voltage > 0f
             ? FSharpOption<double>.Some(Math.Round((double)p.Voltage, 3))
             : null;
-        FSharpOption<int> commandRate = p.CommandRate > 0
-            ? FSharpOption<int>.Some(p.CommandRate)
+        FSharpOption<int> commandRate = p.Revision > 0
+            ? FSharpOption<int>.Some(p.Revision)
             : null;
 
         return new InfoTypes.MemoryProfile(
@@ -91,10 +91,10 @@ public static partial class WindowsSystemInfo
 
     internal static ServiceMemoryModuleDetails ToServiceModuleDetails(BraveBex.MemoryModuleInfo m) =>
         new ServiceMemoryModuleDetails(
-            m.Slot,
+            m.ModuleIndex,
             OptionalText(m.Type),
-            OptionalPositive(m.Capacity),
-            OptionalPositive(m.ConfiguredSpeed),
+            OptionalPositive(m.Size),
+            OptionalPositive(m.Speed),
             OptionalPositive(m.TotalWidth),
             OptionalPositive(m.DataWidth)
         );
@@ -120,9 +120,9 @@ public static partial class WindowsSystemInfo
         new SPDModule(
             m.Slot,
             m.Type,
-            wmi.FormFactor,  
-            wmi.TimingSpecs,
-            wmi.OtherSpecs,
+            wmi.format,  
+            wmi.manufacturer,
+            wmi.partNumber,
             wmi.maxFrequency,
             m.ConfiguredSpeed,
             m.TotalWidth,
@@ -153,14 +153,14 @@ public static partial class WindowsSystemInfo
         // slot yields a single entry and the map is built from unique keys.
         var poolForSlot = Microsoft.FSharp.Collections.MapModule.OfSeq<int, ServiceMemoryModuleDetails>(
             Microsoft.FSharp.Collections.SeqModule.Map<Tuple<int, IEnumerable<ServiceMemoryModuleDetails>>, Tuple<int, ServiceMemoryModuleDetails>>(
-                FirstModuleSelector.Instance,
-                Microsoft.FSharp.Collections.SeqModule.GroupBy<ServiceMemoryModuleDetails, int>(ModuleSlotSelector.Instance, sortedService)));
+                FuncConvert.FromFunc<Tuple<int, IEnumerable<ServiceMemoryModuleDetails>>, Tuple<int, ServiceMemoryModuleDetails>>(group => new Tuple<int, ServiceMemoryModuleDetails>(group.Item1, FirstServiceModuleSelector.Instance.Invoke(group))),
+                Microsoft.FSharp.Collections.SeqModule.GroupBy<ServiceMemoryModuleDetails, int>(ServiceModuleIndexSelector.Instance, sortedService)));
 
         return Microsoft.FSharp.Collections.ListModule.Map<SPDModule, SPDModule>(new ApplyDetailsByIndex(poolForSlot), sortedWmi);
     }
 
     internal static bool HasAnyTimingOverride(SPDModule m) =>
-        m.MemoryType != null || m.configuredSpeed != null || m.TotalWidthBits != null || m.DataWidthBits != null;
+        m.designation != null || m.configuredSpeed != null || m.totalWidth != null || m.DataWidthBits != null;
 
     /// <summary>
     /// Builds a module from service data alone, so the firmware-only fields stay empty; it counts
@@ -183,7 +183,7 @@ public static partial class WindowsSystemInfo
 
     internal static bool IsDefaultProfile(InfoTypes.MemoryProfile p)
     {
-        switch (p.Type.Tag)
+        switch (p.ProfileType.Tag)
         {
             case InfoTypes.MemoryProfileType.Tags.Xmp:
                 return true;
@@ -259,15 +259,15 @@ public static partial class WindowsSystemInfo
         int speedMatch;
         // Without a reference frequency no speed match is possible, although the other parts of
         // the score still count.
-        if (spd.Frequency == null)
+        if (spd.ClockFrequency == null)
         {
             speedMatch = 0;
         }
-        else if (AreClose(p.Frequency, spd.Frequency.Value))
+        else if (AreClose(p.Frequency, spd.ClockFrequency.Value))
         {
             speedMatch = 100;
         }
-        else if (dataRate != null && AreClose(dataRate.Value, spd.Frequency.Value))
+        else if (dataRate != null && AreClose(dataRate.Value, spd.ClockFrequency.Value))
         {
             speedMatch = 90;
         }
@@ -281,7 +281,7 @@ public static partial class WindowsSystemInfo
                 ? 50
                 : 0;
 
-        var latency = AreClose(p.Cl, spd.Cl) ? 20 : 0;
+        var latency = AreClose(p.CasLatency, spd.CasLatency) ? 20 : 0;
         var profileBonus = IsDefaultProfile(p) ? 10 : 0;
         return speedMatch + configured + latency + profileBonus;
     }
@@ -292,7 +292,7 @@ public static partial class WindowsSystemInfo
     {
         // Only fills in tRC when it is missing; an existing tRC or an absent input passes through
         // unchanged.
-        if (timings == null || modules == null || timings.Value.Trc != null)
+        if (timings == null || modules == null || timings.Value.TRC != null)
         {
             return timings;
         }
@@ -314,6 +314,6 @@ public static partial class WindowsSystemInfo
         // timing fields are copied over unchanged.
         var trc = (int)Math.Round(best.Value.Item3);
         return FSharpOption<InfoTypes.MemoryTimings>.Some(new InfoTypes.MemoryTimings(
-            t.Cl, t.Trcd, t.Trp, t.Tras, FSharpOption<int>.Some(trc), t.CommandRate, t.Frequency, t.Voltage));
+            t.CasLatency, t.TRCD, t.TRP, t.TRAS, FSharpOption<int>.Some(trc), t.CommandRate, t.ClockFrequency, t.ChannelCount));
     }
 }

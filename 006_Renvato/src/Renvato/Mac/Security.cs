@@ -10,7 +10,7 @@ namespace Renvato.Mac
     /// Collects firmware, boot and protection settings; every probe reports a missing value as None
     /// rather than throwing.
     /// </summary>
-    public static class Security
+    public static partial class Security
     {
         internal static FSharpList<string> CandidatePaths
         {

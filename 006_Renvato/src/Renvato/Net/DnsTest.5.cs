@@ -315,7 +315,7 @@ namespace Renvato.Net
     }
 
     [Serializable]
-    [CompilationMapping(SourceConstructFlags.SumType)]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class DnsTimingStats : IEquatable<DnsTimingStats>, IStructuralEquatable, IComparable<DnsTimingStats>, IComparable, IStructuralComparable
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -178,7 +178,7 @@ namespace Renvato.Net
                 var errorCount = Interlocked.Read(ref state.errorCount);
                 // Samples are copied to an immutable list so the computation works on a fixed view
                 // while the list may still be appended to.
-                var measured = TryComputeThroughput(SeqModule.ToList(samples), elapsed);
+                var measured = FindSteadyWindow(SeqModule.ToList(samples), elapsed, null);
 
                 long bytes;
                 TimeSpan duration;

@@ -217,7 +217,7 @@ namespace Renvato.Net
                 sent.contents++;
                 // Any retrying happens inside FetchWithRetryAsync, so one increment of sent can
                 // cover several network attempts.
-                FSharpAsync<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>> asyncResponse = SpeedCFTest.FetchWithRetryAsync(client, config.host2, config.label, null, config.verbosity);
+                FSharpAsync<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>> asyncResponse = SpeedCFTest.FetchWithRetryAsync(client, config.host2, config.label, null, config.maxRetries);
                 // The handler shares the loop's clock, so its timestamps are on the same scale as
                 // the duration check.
                 FSharpFunc<FSharpResult<Tuple<double, FSharpOption<CfMeta>>, string>, FSharpAsync<Unit>> binder = new ProbeResultHandler(config, received, samples, sampleTimestamps, extractedMeta, ProbeClock);

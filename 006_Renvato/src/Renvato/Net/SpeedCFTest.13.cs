@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using static Renvato.Api;
 
@@ -57,14 +58,14 @@ namespace Renvato.Net
                     // attempt record connection state, client and last error for the runner.
                     foreach (var address in resolved)
                     {
-                        await UdpConnector(port, connected, client, lastError, address);
+                        await FSharpAsync.StartAsTask(new UdpConnector(port, connected, client, lastError).Invoke(address), null, null);
                     }
 
-                    return await UdpTestRunner(host, username.Value, password.Value, connected, client, lastError);
+                    return await FSharpAsync.StartAsTask(new UdpTestRunner(host, username.Value, password.Value, connected, client, lastError).Invoke(null), null, null);
                 }
                 catch (Exception ex)
                 {
-                    return await UdpErrorResultAsync(ex);
+                    return await FSharpAsync.StartAsTask(UdpErrorResultAsync(ex), null, null);
                 }
             }
 

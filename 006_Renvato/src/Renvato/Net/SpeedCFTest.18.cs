@@ -154,7 +154,7 @@ namespace Renvato.Net
                 // milliseconds, and a stability flag. When it is absent, the two fallbacks below
                 // are used, and neither of them is marked stable.
                 FSharpOption<Tuple<long, TimeSpan, long, long, bool>> computed =
-                    TryComputeThroughput(SeqModule.ToList<ThroughputSample>(samples), elapsed);
+                    FindSteadyWindow(SeqModule.ToList<ThroughputSample>(samples), elapsed, null);
 
                 long bytes;
                 TimeSpan duration;
@@ -368,13 +368,12 @@ namespace Renvato.Net
                 // or the token is cancelled.
                 FSharpRef<FSharpOption<byte[]>> matched = new FSharpRef<FSharpOption<byte[]>>((FSharpOption<byte[]>)null);
                 FSharpAsync<Unit> loop = ExtraTopLevelOperators.DefaultAsyncBuilder.While(
-                    new MatchPendingCheck(cts, matched),
-                    ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(new ReceiveResponseLoop(udpClient, txId, cts, matched)));
+                    FuncConvert.FromFunc<Unit, bool>(_ => MatchPendingCheck(cts, matched)),
+                    ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(FuncConvert.FromFunc<Unit, FSharpAsync<Unit>>(_ => ReceiveResponseLoop(udpClient, txId, cts, matched))));
                 // The result is read from the cell only after the loop ends, so it stays empty if
                 // the time ran out before a reply with the matching transaction id arrived.
-                FSharpAsync<FSharpOption<byte[]>> result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpOption<byte[]>>(new MatchedResultAsync(matched));
-                FSharpFunc<Unit, FSharpAsync<FSharpOption<byte[]>>> continuation = new ReceiveResultWrapper(result);
-                return AsyncPrimitives.MakeAsync<FSharpOption<byte[]>>(new BindAsyncStep(loop, continuation));
+                FSharpAsync<FSharpOption<byte[]>> result = ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<FSharpOption<byte[]>>(FuncConvert.FromFunc<Unit, FSharpAsync<FSharpOption<byte[]>>>(_ => MatchedResultAsync(matched)));
+                return BindAsyncStep(loop, result);
             }
         }
 

@@ -62,7 +62,7 @@ namespace Renvato.Net
                     using (var stream = new UploadStream(bytesPerReq, state))
                     using (var content = new StreamContent(stream))
                     {
-                        await UploadBodyHandler(client, url, bytesPerReq, state, content);
+                        await FSharpAsync.StartAsTask(new UploadBodyHandler(client, url, bytesPerReq, state).Invoke(content), null, null);
                     }
                 }
                 catch (Exception)

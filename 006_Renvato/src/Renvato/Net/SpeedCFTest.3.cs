@@ -44,7 +44,7 @@ namespace Renvato.Net
             // samples must be non-empty; the cutoff is measured from the first sample's time, not
             // from zero.
             TimeSpan cutoff = samples[0].ElapsedValue + skip;
-            FSharpOption<int> found = ListModule.TryFindIndex(new MinimumDurationFilter2(cutoff), samples);
+            FSharpOption<int> found = ListModule.TryFindIndex(new SkipTimeFilter(cutoff), samples);
             // If no sample reaches the cutoff, the window starts at the first sample.
             int startIndex = found != null ? found.Value : 0;
             ThroughputSample first = samples[startIndex];

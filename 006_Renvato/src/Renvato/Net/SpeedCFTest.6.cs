@@ -612,7 +612,7 @@ namespace Renvato.Net
         
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         [Serializable]
-        internal sealed class UploadStream : Stream
+        internal sealed partial class UploadStream : Stream
         {
             internal long totalBytesToSend;
             internal UploadState state;

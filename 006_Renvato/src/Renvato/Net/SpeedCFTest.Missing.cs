@@ -8,7 +8,7 @@ namespace Renvato.Net
 {
     public static partial class SpeedCFTest
     {
-        public sealed class ByteTimePair<TBytes, TTime>
+        public sealed partial class ByteTimePair<TBytes, TTime>
         {
         }
 

@@ -168,7 +168,7 @@ namespace Renvato.Net
         internal static FSharpAsync<FSharpResult<TurnAllocation, FSharpResult<Tuple<string, string>, string>>> AllocateAsync(UdpClient arg1, string str, string arg1_0, string arg1_1, string arg1_2)
         {
             return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(
-                new AllocateAndVerifyStep(arg1, str, arg1_0, arg1_1, arg1_2));
+                FuncConvert.FromFunc<Unit, FSharpAsync<FSharpResult<TurnAllocation, FSharpResult<Tuple<string, string>, string>>>>(_ => AllocateAndVerifyStep(arg1, str, arg1_0, arg1_1, arg1_2)));
         }
 
         internal static FSharpAsync<FSharpResult<TurnAllocation, string>> RequestAllocationAsync(UdpClient arg1, string str, string arg1_0)
@@ -299,7 +299,7 @@ namespace Renvato.Net
         public static FSharpAsync<FSharpResult<UdpTestResult, string>> RunUdpTestAsync(TurnInfo a)
         {
             return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(
-                new RunUdpTestStep(a));
+                FuncConvert.FromFunc<Unit, FSharpAsync<FSharpResult<UdpTestResult, string>>>(_ => FSharpAsync.AwaitTask(RunUdpTestStep(a))));
         }
 
         /// <summary>

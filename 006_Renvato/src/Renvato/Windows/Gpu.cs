@@ -884,10 +884,10 @@ public static partial class Gpu {
         try
         {
             // A missing reply or an empty graphics list gives None.
-            if (reply != null && reply.Value.atuc != null && reply.Value.atuc.Count > 0)
+            if (reply != null && reply.Value.Graphics != null && reply.Value.Graphics.Count > 0)
             {
                 GraphicsInfoToSourcePart clo = GraphicsInfoToSourcePart.Instance;
-                RepeatedField<GraphicsInfo> graphics = reply.Value.atuc;
+                RepeatedField<GraphicsInfo> graphics = reply.Value.Graphics;
                 FSharpList<GpuSourcePart> fSharpList = SeqModule.ToList<GpuSourcePart>(SeqModule.Choose<GraphicsInfo, GpuSourcePart>(clo, SeqModule.Cast<GraphicsInfo>(graphics)));
                 if (fSharpList.TailOrNull == null)
                 {
@@ -1915,9 +1915,9 @@ public static partial class Gpu {
             FSharpOption<int> rank;
             // A negative rank from the service means no rank. Only 0 or above takes part in rank
             // matching.
-            if (info.atdl >= 0)
+            if (info.AdapterIndex >= 0)
             {
-                rank = FSharpOption<int>.Some(info.atdl);
+                rank = FSharpOption<int>.Some(info.AdapterIndex);
             }
             else
             {

@@ -113,9 +113,9 @@ namespace Renvato.Tests.Vdi
         {
             var completions = accumulator.samples;
             var frameCount = completions.Count;
-            // With two or more samples the distinct frame count comes from CountDistinctFrames;
+            // With two or more samples the expected frame count comes from CountExpectedFrames;
             // with zero or one it is simply the sample count.
-            var allFrames = (frameCount >= 2) ? CountDistinctFrames(completions, null) : frameCount;
+            var allFrames = (frameCount >= 2) ? CountExpectedFrames(completions, null) : frameCount;
             // Samples are kept in arrival order. The timestamps are sorted here because the
             // interval and per-second bucket code both assume ascending time.
             var sorted = SeqModule.ToList(SeqModule.Sort(SeqModule.Map(TimestampSelector.Instance, completions)));
@@ -124,7 +124,7 @@ namespace Renvato.Tests.Vdi
             // first and last timestamps. A zero or negative duration gives 0 instead of dividing
             // by zero.
             var fps = (durationSecs > 0.0) ? (frameCount / durationSecs) : 0.0;
-            // Example: 120 distinct frames and 90 samples give 30 dropped frames and a loss of
+            // Example: 120 expected frames and 90 samples give 30 dropped frames and a loss of
             // 25%. A negative difference is clamped to 0 dropped.
             var missing = allFrames - frameCount;
             var dropped = 0 < missing ? missing : 0;

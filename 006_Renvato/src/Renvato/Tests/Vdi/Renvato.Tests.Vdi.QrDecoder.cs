@@ -15,7 +15,7 @@ namespace Renvato.Tests.Vdi
   /// address.
   /// </summary>
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-  public static class QrDecoder
+  public static partial class QrDecoder
   {
     /// <summary>
     /// An immutable record. Equality, ordering and hashing cover all three fields.

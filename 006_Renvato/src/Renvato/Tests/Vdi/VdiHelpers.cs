@@ -7,10 +7,14 @@ namespace Renvato.Tests.Vdi
 {
     public static partial class FrameMetrics
     {
-        /// <summary>The number of distinct frame numbers among the samples.</summary>
-        internal static int CountDistinctFrames(List<Tuple<long, DateTime>> samples, Microsoft.FSharp.Core.Unit unitVar)
+        /// <summary>
+        /// The frames the counter ran through while sampling: highest frame number minus lowest,
+        /// plus one. Numbers skipped between samples are frames that were not captured.
+        /// </summary>
+        internal static int CountExpectedFrames(List<Tuple<long, DateTime>> samples, Microsoft.FSharp.Core.Unit unitVar)
         {
-            return SeqModule.Length(SeqModule.DistinctBy(FrameNumberSelector.Instance, samples));
+            FSharpList<long> numbers = SeqModule.ToList(SeqModule.Map(FrameNumberSelector.Instance, samples));
+            return (int)(SeqModule.Max(numbers) - SeqModule.Min(numbers) + 1L);
         }
     }
 

@@ -80,8 +80,8 @@ namespace Renvato.Tests.Vdi
         }
 
         /// <summary>
-        /// Min, max, mean and standard deviation (jitter) of the measured latencies; all zero when
-        /// none was measured.
+        /// Min, max, mean and 95th percentile (nearest rank; the field ToLatencyMetrics passes on as
+        /// P95Ms) of the measured latencies; all zero when none was measured.
         /// </summary>
         public static LatencySummary Summarize(LatencyTrackerState state)
         {
@@ -94,9 +94,9 @@ namespace Renvato.Tests.Vdi
             {
                 return new LatencySummary(0.0, 0.0, 0.0, 0.0, 0, values);
             }
-            double mean = values.Average();
-            double jitter = Math.Sqrt(values.Select(v => (v - mean) * (v - mean)).Average());
-            return new LatencySummary(values.Min(), values.Max(), mean, jitter, values.Length, values);
+            double[] sorted = values.OrderBy(v => v).ToArray();
+            double p95 = sorted[Math.Max(0, (int)Math.Ceiling(0.95 * sorted.Length) - 1)];
+            return new LatencySummary(sorted[0], sorted[sorted.Length - 1], values.Average(), p95, values.Length, values);
         }
     }
 }

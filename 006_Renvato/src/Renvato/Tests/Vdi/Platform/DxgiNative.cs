@@ -66,10 +66,18 @@ internal static unsafe class DxgiNative
     }
   }
 
+  /// <summary>None also where DXGI does not exist (not Windows): the capture then has no monitors.</summary>
   internal static FSharpOption<IntPtr> TryCreateFactory()
   {
-    int hr = CreateDXGIFactory1(ref Factory1Guid, out IntPtr factory);
-    return FromResult(hr, factory);
+    try
+    {
+      int hr = CreateDXGIFactory1(ref Factory1Guid, out IntPtr factory);
+      return FromResult(hr, factory);
+    }
+    catch (DllNotFoundException)
+    {
+      return null;
+    }
   }
 
   /// <summary>IDXGIFactory1::EnumAdapters1; None past the last adapter.</summary>
