@@ -55,4 +55,16 @@ public class BootstrapTests
         Assert.Equal("15 * * * *", stored.Tag.Value);
         Assert.Equal("test-1", JObject.Parse(stored.Rule)[Key(-1293193390)].Value<string>());
     }
+
+    [Fact]
+    public void CommandInputMissingAValueNamesIt()
+    {
+        string input = "{\"action\":{\"id\":\"a1\",\"name\":\"validate\",\"group\":\"g1\",\"revision\":2,\"parameters\":{\"" + Key(-1293193390) + "\":\"t1\"}},\"tier\":\"c1\",\"region\":\"eu\"}";
+
+        var result = BootstrapCommand.Execute(new StringReader(input));
+
+        Assert.Equal(1, result.ExitCode);
+        Assert.Contains(Key(-1293193397), result.OutputJson);
+        Assert.Equal(1, BootstrapCommand.Execute(new StringReader("not json")).ExitCode);
+    }
 }
