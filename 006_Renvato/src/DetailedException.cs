@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using Microsoft.FSharp.Core;
 
 [Serializable]
+[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
 public sealed class DetailedException : Exception, IStructuralEquatable
 {
     /// <summary>

@@ -174,7 +174,7 @@ namespace Renvato
         if (spooled is SpoolOutcome.Spooled stored)
           messages.Add(DescribeSpoolContents(deps, configurationHashHex));
         int lastStatus = statusCodes.Length > 0 ? statusCodes.First(code => HttpStatusIsFailure.Instance.Invoke(code)) : 0;
-        messages.Insert(0, PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("Service returned status {0}.", new object[] { lastStatus }, null)));
+        messages.Insert(0, "Service returned status " + lastStatus.ToString(CultureInfo.InvariantCulture) + ".");
         return new CollectorPushResult(spooled is SpoolOutcome.Spooled ? CollectorPushStatus.Queued : CollectorPushStatus.Rejected, string.Join(" ", messages), null, FSharpOption<ApiTypes.IngestPayload>.Some(p), accepted, rejected, c.upload, c.returnedThrough);
       }
       FSharpResult<Unit, string> committed = ArrayModule.Fold(new DatasetCommitStep(deps), FSharpResult<Unit, string>.NewOk(null), c.commits);

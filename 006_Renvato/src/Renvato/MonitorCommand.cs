@@ -121,6 +121,7 @@ namespace Renvato {
     }
 
     [Serializable]
+    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
     public sealed class MonitorException : Exception, IStructuralEquatable {
       internal string detail;
 

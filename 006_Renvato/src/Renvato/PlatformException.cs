@@ -9,6 +9,7 @@ namespace Renvato;
 /// thrown from different places compare equal when their Data0 matches.
 /// </summary>
 [Serializable]
+[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
 public class PlatformException : Exception, IStructuralEquatable
 {
   internal string detail;

@@ -10,9 +10,10 @@ public static partial class Program
 {
     /// <summary>
     /// The start of renvato: the hooks Program defines, error reporting, parsing with CliParser,
-    /// the account and licence checks, then one command through ExecuteCommand. self-update is
-    /// run here, before dispatch, as ExecuteCommand does not dispatch it; its JSON goes to the
-    /// output and its exit code is returned.
+    /// the account and licence checks, then one command through ExecuteCommand. self-update and
+    /// bootstrap (its action read as JSON from standard input) are run here, before dispatch, as
+    /// ExecuteCommand does not dispatch them; their JSON goes to the output and their exit code is
+    /// returned.
     /// </summary>
     [EntryPoint]
     public static int Main(string[] argv)
@@ -36,6 +37,12 @@ public static partial class Program
             SelfUpdateCommand.SelfUpdateExecutionResult result = SelfUpdateCommand.Execute(selfUpdate.Item);
             Console.Out.WriteLine(result.OutputJson);
             return result.ExitCode;
+        }
+        if (!parsed.IsEmpty && parsed.Tail.IsEmpty && parsed.Head.IsBootstrap)
+        {
+            BootstrapCommand.BootstrapExecutionResult bootstrap = BootstrapCommand.Execute(Console.In);
+            Console.Out.WriteLine(bootstrap.OutputJson);
+            return bootstrap.ExitCode;
         }
         try
         {

@@ -314,6 +314,7 @@ namespace Renvato.Sensors
 
         /// <summary>Raised when the sensor service cannot be probed on this platform.</summary>
         [Serializable]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
         public sealed partial class ProbeException : Exception, IStructuralEquatable
         {
             internal string reason;
