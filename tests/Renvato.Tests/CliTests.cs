@@ -32,20 +32,31 @@ public class CliTests
         Assert.Equal(ErrorCode.CommandLine, e.ErrorCode);
         Assert.Contains("--bogus", e.Message);
     }
+
+    static (int code, string output) Run(string args)
+    {
+        var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" {args}") { RedirectStandardOutput = true };
+        using var p = Process.Start(psi);
+        string output = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return (p.ExitCode, output);
+    }
+
     [Fact]
     public void TheProgramPrintsItsVersionAndRefusesABadOption()
     {
-        (int code, string output) Run(string args)
-        {
-            var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" {args}") { RedirectStandardOutput = true };
-            using var p = Process.Start(psi);
-            string output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return (p.ExitCode, output);
-        }
-        Assert.Equal((0, "#-1293350915"), (Run("--version").code, Run("--version").output.Trim()));
+        var version = Run("--version");
+        Assert.Equal((0, "#-1293350915"), (version.code, version.output.Trim()));
         var bad = Run("--bogus");
         Assert.Equal(1, bad.code);
         Assert.StartsWith("ERROR: unrecognized argument: '--bogus'.", bad.output);
+    }
+
+    [Fact]
+    public void TheTestCommandRunsItsQueueAndPrintsTheResult()
+    {
+        var run = Run("test -t memory");
+        Assert.Equal(0, run.code);
+        Assert.NotEmpty(run.output.Trim());
     }
 }

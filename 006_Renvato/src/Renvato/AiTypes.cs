@@ -3024,6 +3024,13 @@ namespace Renvato
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal static readonly AiTypes.AiHardwareKind NpuCase = new AiTypes.AiHardwareKind(2);
 
+            public static class Tags
+            {
+                public const int Cpu = 0;
+                public const int Gpu = 1;
+                public const int Npu = 2;
+            }
+
             [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(AiTypes.AiHardwareKind))]
             [DebuggerNonUserCode]
             internal AiHardwareKind(int tag)

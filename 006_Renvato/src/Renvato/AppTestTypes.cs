@@ -430,6 +430,19 @@ namespace Renvato
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       internal static readonly AppTestCategory _unique_Productivity = new AppTestCategory(0);
       
+      public static class Tags
+      {
+        public const int Productivity = 0;
+        public const int PhotoEditing = 1;
+        public const int VideoEditing = 2;
+        public const int Development = 3;
+        public const int Browsing = 4;
+        public const int DataScience = 5;
+        public const int Validation = 6;
+        public const int CreativeDesign = 7;
+        public const int MediaPlayback = 8;
+      }
+
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       [DebuggerNonUserCode]
       [CompilationMapping(SourceConstructFlags.UnionCase, 0)]

@@ -234,6 +234,18 @@ namespace Renvato
         return MonitorReadinessResult != null && this.Equals(MonitorReadinessResult);
       }
 
+      public static class Tags
+      {
+        public const int MonitorReady = 0;
+        public const int MonitorNotReady = 1;
+      }
+
+      // F# reflection builds case 0 through NewMonitorReady (the case name is Tags.MonitorReady).
+      public static BootstrapCommand.MonitorReadinessResult NewMonitorReady(bool a) => CreateReady(a);
+
+      // F# reflection builds case 1 through NewMonitorNotReady (the case name is Tags.MonitorNotReady).
+      public static BootstrapCommand.MonitorReadinessResult NewMonitorNotReady(string a, string b) => CreateNotReady(a, b);
+
       /// <summary>
       /// Case 0 of the union; the Tag property reports 0 for values built here.
       /// </summary>

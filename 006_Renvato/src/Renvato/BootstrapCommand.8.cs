@@ -34,6 +34,20 @@ namespace Renvato
       {
         this._tag = _tag;
       }
+      public static class Tags
+      {
+        public const int Warmed = 0;
+        public const int Skipped = 1;
+        public const int WarmupCancelled = 2;
+        public const int WarmupFailed = 3;
+      }
+
+      // F# reflection builds case 2 through NewWarmupCancelled (the case name is Tags.WarmupCancelled).
+      public static CollectorWarmupResult NewWarmupCancelled(string item) => Cancelled(item);
+
+      // F# reflection builds case 3 through NewWarmupFailed (the case name is Tags.WarmupFailed).
+      public static CollectorWarmupResult NewWarmupFailed(string item) => Failed(item);
+
       [DebuggerNonUserCode]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static CollectorWarmupResult Warmed

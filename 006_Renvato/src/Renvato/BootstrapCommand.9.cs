@@ -171,6 +171,19 @@ public static partial class BootstrapCommand
         {
         }
 
+        public static class Tags
+        {
+            public const int TimedOut = 0;
+            public const int ReadinessPollCancelled = 1;
+            public const int ReadinessPollFailed = 2;
+        }
+
+        // F# reflection builds case 1 through NewReadinessPollCancelled (the case name is Tags.ReadinessPollCancelled).
+        public static MonitorReadinessPollError NewReadinessPollCancelled(string item1) => Cancelled(item1);
+
+        // F# reflection builds case 2 through NewReadinessPollFailed (the case name is Tags.ReadinessPollFailed).
+        public static MonitorReadinessPollError NewReadinessPollFailed(string item1) => Failed(item1);
+
         [DebuggerNonUserCode]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static MonitorReadinessPollError TimedOut

@@ -230,7 +230,7 @@ namespace Renvato
     internal static string FormatAttemptLabel(int pending)
     {
         // Exactly 1 gives the singular label; any other count, including 0, gives "N processes".
-        return pending == 1 ? "process" : PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("{0} processes", new object[] { pending }, null));
+        return pending == 1 ? "process" : PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("%P() processes", new object[] { pending }, null));
     }
     
     internal static bool ShouldSpoolPayload(int[] ignoredStatusCodes, int index, ApiTypes.IngestPayload payload)
@@ -346,7 +346,7 @@ namespace Renvato
         var __tup = deps.ParseChunkCounts.Invoke(configurationHashHex);
         var pending = __tup.Item1;
         var pending_bytes = __tup.Item2;
-        return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, long>>("Process spool has {0} ({1} KB on disk).", new object[] { CollectorPush.FormatAttemptLabel(pending), (pending_bytes + 1023L) / 1024L }, null));
+        return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, long>>("Process spool has %P() (%P() KB on disk).", new object[] { CollectorPush.FormatAttemptLabel(pending), (pending_bytes + 1023L) / 1024L }, null));
     }
     
     internal static string DrainSpoolToAccount(CollectorPush.CollectorPushDependencies deps, string configurationHashHex, Account account)
@@ -409,7 +409,7 @@ namespace Renvato
                 }
                 else
                 {
-                    stopMessage = FSharpOption<string>.Some(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("Service returned status {0}.", new object[] { code }, null)));
+                    stopMessage = FSharpOption<string>.Some(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("Service returned status %P().", new object[] { code }, null)));
                     outcome = null;
                 }
             }
@@ -455,11 +455,11 @@ namespace Renvato
             if (__endsAtStopMessage != null)
             {
                 string message = __endsAtStopMessage.Value;
-                return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int>>("{0} Attempted {1}.", new object[] { message, pending }, null));
+                return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int>>("%P() Attempted %P().", new object[] { message, pending }, null));
             }
             else
             {
-                return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int, int>>("{0} Delivered {1}; Service returned persistent rejection for {2}.", new object[] { CollectorPush.FormatAttemptLabel(delivered), rejected, pending }, null));
+                return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int, int>>("%P() Delivered %P(); Service returned persistent rejection for %P().", new object[] { CollectorPush.FormatAttemptLabel(delivered), rejected, pending }, null));
             }
         }
     }

@@ -44,6 +44,19 @@ public static partial class CpuTest {
     [DebuggerNonUserCode]
     internal AffinityHandle() {
     }
+    public static class Tags
+    {
+        public const int WindowsAffinity = 0;
+        public const int LinuxAffinity = 1;
+        public const int Unpinned = 2;
+    }
+
+    // F# reflection builds case 0 through NewWindowsAffinity (the case name is Tags.WindowsAffinity).
+    public static CpuTest.AffinityHandle NewWindowsAffinity(nint item) => ForWindows(item);
+
+    // F# reflection builds case 1 through NewLinuxAffinity (the case name is Tags.LinuxAffinity).
+    public static CpuTest.AffinityHandle NewLinuxAffinity(byte[] originalMask) => ForLinux(originalMask);
+
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
     [DebuggerNonUserCode]
     public static CpuTest.AffinityHandle ForWindows(nint item) {

@@ -91,6 +91,22 @@ namespace Renvato
       [DebuggerNonUserCode]
       internal VersionEvent() { }
 
+      public static class Tags
+      {
+        public const int Install = 0;
+        public const int Uninstall = 1;
+        public const int VersionChange = 2;
+      }
+
+      // F# reflection builds case 0 through NewInstall (the case name is Tags.Install).
+      public static VersionEvent NewInstall(string version) => CreateInstall(version);
+
+      // F# reflection builds case 1 through NewUninstall (the case name is Tags.Uninstall).
+      public static VersionEvent NewUninstall(string version) => CreateUninstall(version);
+
+      // F# reflection builds case 2 through NewVersionChange (the case name is Tags.VersionChange).
+      public static VersionEvent NewVersionChange(string oldVersion, string newVersion) => CreateVersionChange(oldVersion, newVersion);
+
       [DebuggerNonUserCode]
       [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
       public static VersionEvent CreateInstall(string version) { return new Install(version); }

@@ -36,6 +36,16 @@ public static partial class MacPowerTransitions
         [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(MacPowerCommandFailure))]
         [DebuggerNonUserCode]
         internal MacPowerCommandFailure() { }
+        public static class Tags
+        {
+            public const int TimeoutCase = 0;
+            public const int OutputLimitExceededCase = 1;
+            public const int StartFailed = 2;
+        }
+
+        // F# reflection builds case 2 through NewStartFailed (the case name is Tags.StartFailed).
+        public static MacPowerCommandFailure NewStartFailed(string errorMessage) => CreateStartFailed(errorMessage);
+
         /// <summary>
         /// The Timeout case
         /// </summary>

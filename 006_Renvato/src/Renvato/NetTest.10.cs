@@ -18,6 +18,15 @@ public static partial class NetTest
     internal ServiceFailureFallback()
     {
     }
+    public static class Tags
+    {
+        public const int FallBack = 0;
+        public const int FailScheduledRun = 1;
+    }
+
+    // F# reflection builds case 1 through NewFailScheduledRun (the case name is Tags.FailScheduledRun).
+    internal static ServiceFailureFallback NewFailScheduledRun(string a) => CreateFailScheduledRun(a);
+
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static ServiceFailureFallback FallBack
@@ -331,6 +340,24 @@ public static partial class NetTest
     {
       this._tag = a;
     }
+    public static class Tags
+    {
+        public const int Proceed = 0;
+        public const int UseFailedResult = 1;
+        public const int Retry = 2;
+        public const int IsTimedOut = 3;
+        public const int Stop = 4;
+        public const int Hold = 5;
+        public const int Defer = 6;
+        public const int Ignore = 7;
+    }
+
+    // F# reflection builds case 1 through NewUseFailedResult (the case name is Tags.UseFailedResult).
+    internal static ServiceTracertDecision NewUseFailedResult(string a) => CreateUseFailed(a);
+
+    // F# reflection builds case 3 through NewIsTimedOut (the case name is Tags.IsTimedOut).
+    internal static ServiceTracertDecision NewIsTimedOut(string a) => CreateTimedOut(a);
+
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static ServiceTracertDecision Proceed

@@ -38,6 +38,18 @@ namespace Renvato
             {
                 this._tag = _tag;
             }
+            public static class Tags
+            {
+                public const int ServiceResult = 0;
+                public const int Reachable = 1;
+                public const int TimedOut2 = 2;
+                public const int Failed2 = 3;
+                public const int Cancelled2 = 4;
+            }
+
+            // F# reflection builds case 0 through NewServiceResult (the case name is Tags.ServiceResult).
+            internal static ServiceTracertResult NewServiceResult(NetTestResultData item) => CreateServiceResult(item);
+
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
             [DebuggerNonUserCode]
             internal static ServiceTracertResult CreateServiceResult(NetTestResultData item)

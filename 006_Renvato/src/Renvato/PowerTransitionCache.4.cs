@@ -329,6 +329,16 @@ public static partial class PowerTransitionCache
         {
         }
 
+        public static class Tags
+        {
+            public const int NoMatch = 0;
+            public const int UniqueMatch = 1;
+            public const int AmbiguousMatch = 2;
+        }
+
+        // F# reflection builds case 1 through NewUniqueMatch (the case name is Tags.UniqueMatch).
+        internal static ReconciliationMatch NewUniqueMatch(string item) => CreateUnique(item);
+
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.Diagnostics.DebuggerNonUserCode]
         internal static ReconciliationMatch NoMatch

@@ -9,7 +9,8 @@ namespace Renvato;
 public static partial class Program
 {
     /// <summary>
-    /// The start of renvato: the hooks Program defines, error reporting, parsing with CliParser,
+    /// The start of renvato: the hooks Program defines (TestRunnerInvoker starts a queued test run
+    /// when the store changes), error reporting, parsing with CliParser,
     /// the account and licence checks, then one command through ExecuteCommand. self-update and
     /// bootstrap (its action read as JSON from standard input) are run here, before dispatch, as
     /// ExecuteCommand does not dispatch them; their JSON goes to the output and their exit code is
@@ -21,6 +22,7 @@ public static partial class Program
         StartupHook.OnStartup(null, EventArgs.Empty);
         AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
         AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionForwarder.ForwardUnhandledException;
+        State.store.Subscribe(TestRunnerInvoker.Instance);
         using IDisposable sentry = SentrySdk.Init(SentryConfigNoStacktrace.ConfigureNoStacktrace);
         FSharpList<CommandTypes.CliArguments> parsed;
         try

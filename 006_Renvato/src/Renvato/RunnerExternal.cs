@@ -257,6 +257,17 @@ namespace Renvato
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
         public class ExternalResult : System.IEquatable<RunnerExternal.ExternalResult>, System.Collections.IStructuralEquatable, System.IComparable<RunnerExternal.ExternalResult>, System.IComparable, System.Collections.IStructuralComparable
         {
+            public static class Tags
+            {
+                public const int Completed = 0;
+                public const int Cancelled = 1;
+                public const int TimedOut = 2;
+                public const int Failed = 3;
+            }
+
+            // F# reflection builds case 0 through NewCompleted (the case name is Tags.Completed).
+            public static RunnerExternal.ExternalResult NewCompleted(string output) => CreateCompleted(output);
+
             [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
             [System.Diagnostics.DebuggerNonUserCode]
             public static RunnerExternal.ExternalResult CreateCompleted(string output)

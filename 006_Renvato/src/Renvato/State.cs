@@ -48,6 +48,7 @@ namespace Renvato
                     this.item = item;
                 }
 
+                [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
                 public string Item => item;
             }
         }
@@ -566,6 +567,25 @@ namespace Renvato
             public static Actions NewNetDnsProgress(NetDnsProgressAction item) => new Actions(Tags.NetDnsProgress, item);
             public static Actions NewNetTracertRound(NetTracertRoundAction item) => new Actions(Tags.NetTracertRound, item);
             public static Actions NewVdiProgress(VdiProgressAction item) => new Actions(Tags.VdiProgress, item);
+
+            // Each case's field for F# reflection (case n reads the properties marked Field, n).
+            [CompilationMapping(SourceConstructFlags.Field, Tags.AddEvent, 0)] public EventAction AddEventItem => (EventAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.TestStart, 0)] public TestStartAction TestStartItem => (TestStartAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.TestNext, 0)] public TestNextAction TestNextItem => (TestNextAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.TestEnd, 0)] public TestEndAction TestEndItem => (TestEndAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.StressEnd, 0)] public StressEndAction StressEndItem => (StressEndAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.StressResultSaved, 0)] public StressResultSavedAction StressResultSavedItem => (StressResultSavedAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.StressAllComplete, 0)] public StressAllCompleteAction StressAllCompleteItem => (StressAllCompleteAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.BatteryProgress, 0)] public BatteryProgressAction BatteryProgressItem => (BatteryProgressAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.BatteryScenarioComplete, 0)] public BatteryScenarioCompleteAction BatteryScenarioCompleteItem => (BatteryScenarioCompleteAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.BatteryResultSaved, 0)] public BatteryResultSavedAction BatteryResultSavedItem => (BatteryResultSavedAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.BatteryAbort, 0)] public string BatteryAbortItem => (string)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.NetProgress, 0)] public NetProgressAction NetProgressItem => (NetProgressAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.NetAllComplete, 0)] public NetAllCompleteAction NetAllCompleteItem => (NetAllCompleteAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.NetSpeedPhase, 0)] public NetSpeedPhaseAction NetSpeedPhaseItem => (NetSpeedPhaseAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.NetDnsProgress, 0)] public NetDnsProgressAction NetDnsProgressItem => (NetDnsProgressAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.NetTracertRound, 0)] public NetTracertRoundAction NetTracertRoundItem => (NetTracertRoundAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.VdiProgress, 0)] public VdiProgressAction VdiProgressItem => (VdiProgressAction)item;
         }
 
         internal static TestState EmptyTest => new TestState(null, null, null, null, null, null, false, false, null, null, null, null, Array.Empty<TestTypes.SubResult>(), null);

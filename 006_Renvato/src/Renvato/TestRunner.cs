@@ -989,6 +989,12 @@ public static partial class TestRunner
             _tag = tag;
         }
 
+        public static class Tags
+        {
+            public const int Standard = 0;
+            public const int Reduced = 1;
+        }
+
         [DebuggerNonUserCode]
         [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

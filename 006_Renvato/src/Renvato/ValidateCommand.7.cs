@@ -181,6 +181,22 @@ namespace Renvato
     [Serializable, StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto), DebuggerDisplay("{__DebugDisplay(),nq}"), CompilationMapping(SourceConstructFlags.SumType | SourceConstructFlags.NonPublicRepresentation)]
     internal abstract partial class InvocationOutcome : global::System.IEquatable<global::Renvato.ValidateCommand.InvocationOutcome>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::Renvato.ValidateCommand.InvocationOutcome>, global::System.IComparable, global::System.Collections.IStructuralComparable
     {
+      public static class Tags
+      {
+        public const int ResultSubmitted = 0;
+        public const int NetworkSubmitted = 1;
+        public const int InvocationFailed = 2;
+      }
+
+      // F# reflection builds case 0 through NewResultSubmitted (the case name is Tags.ResultSubmitted).
+      internal static global::Renvato.ValidateCommand.InvocationOutcome NewResultSubmitted(string item) => CreateResultSubmitted(item);
+
+      // F# reflection builds case 1 through NewNetworkSubmitted (the case name is Tags.NetworkSubmitted).
+      internal static global::Renvato.ValidateCommand.InvocationOutcome NewNetworkSubmitted(int submitted, int planned) => CreateNetworkSubmitted(submitted, planned);
+
+      // F# reflection builds case 2 through NewInvocationFailed (the case name is Tags.InvocationFailed).
+      internal static global::Renvato.ValidateCommand.InvocationOutcome NewInvocationFailed(global::Renvato.ValidateCommand.InvocationFailure item) => CreateInvocationFailed(item);
+
       [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
       [DebuggerNonUserCode]
       internal static global::Renvato.ValidateCommand.InvocationOutcome CreateResultSubmitted(string item)

@@ -44,6 +44,12 @@ namespace Renvato
       public static ValidationMode Case3 { get; } = new ValidationMode(3);
       public static ValidationMode Case4 { get; } = new ValidationMode(4);
 
+      // The cases under their Tags names, as F# reflection looks them up (get_<case>).
+      public static ValidationMode Validate => Case1;
+      public static ValidationMode Sustain => Case2;
+      public static ValidationMode Diagnostics => Case3;
+      public static ValidationMode Remote => Case4;
+
       public bool Equals(ValidationMode other) => other is not null && _tag == other._tag;
       public bool EqualsWithComparer(ValidationMode other, IEqualityComparer comparer) => Equals(other);
       public bool Equals(object obj, IEqualityComparer comparer) => Equals(obj as ValidationMode);

@@ -659,6 +659,26 @@ namespace Renvato
                 _tag = tag;
             }
 
+            public static class Tags
+            {
+                public const int InvalidUrl = 0;
+                public const int NotFound = 1;
+                public const int Unauthorized = 2;
+                public const int RateLimited = 3;
+                public const int Unavailable = 4;
+                public const int InvalidRepository = 5;
+                public const int NetworkFailure = 6;
+            }
+
+            // F# reflection builds case 0 through NewInvalidUrl (the case name is Tags.InvalidUrl).
+            public static ResolveError NewInvalidUrl(string Item) => CreateInvalidUrl(Item);
+
+            // F# reflection builds case 3 through NewRateLimited (the case name is Tags.RateLimited).
+            public static ResolveError NewRateLimited(FSharpOption<TimeSpan> retryAfter) => CreateRateLimited(retryAfter);
+
+            // F# reflection builds case 5 through NewInvalidRepository (the case name is Tags.InvalidRepository).
+            public static ResolveError NewInvalidRepository(string Item) => CreateInvalidRepository(Item);
+
             /// <summary>
             /// Cases that carry data are subclasses built fresh on each call, so two of them are
             /// equal by content but are not the same reference.

@@ -20,6 +20,18 @@ namespace Renvato.ExternalTests {
       [DebuggerNonUserCode]
       internal ScenarioRef() {
       }
+      public static class Tags
+      {
+        public const int ById = 0;
+        public const int ByIndex = 1;
+      }
+
+      // F# reflection builds case 0 through NewById (the case name is Tags.ById).
+      public static ScenarioRef NewById(string Item) => FromId(Item);
+
+      // F# reflection builds case 1 through NewByIndex (the case name is Tags.ByIndex).
+      public static ScenarioRef NewByIndex(int Item) => FromIndex(Item);
+
       [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
       [DebuggerNonUserCode]
       public static ScenarioRef FromId(string Item) {

@@ -194,6 +194,14 @@ namespace Renvato.Npu
                 _tag = tag;
             }
 
+            public static class Tags
+            {
+                public const int OpenVino = 0;
+                public const int Cpu = 1;
+                public const int Gpu = 2;
+                public const int Vitis = 3;
+            }
+
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -426,6 +434,12 @@ namespace Renvato.Npu
             internal ModelType(int tag)
             {
                 _tag = tag;
+            }
+
+            public static class Tags
+            {
+                public const int Encoder = 0;
+                public const int Decoder = 1;
             }
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
@@ -905,6 +919,12 @@ namespace Renvato.Npu
             internal Precision(int tag)
             {
                 _tag = tag;
+            }
+
+            public static class Tags
+            {
+                public const int Fp32 = 0;
+                public const int Fp16 = 1;
             }
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]

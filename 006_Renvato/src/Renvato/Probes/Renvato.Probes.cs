@@ -31,6 +31,23 @@ namespace Renvato.Probes
       this._tag = tag;
     }
 
+    public static class Tags
+    {
+      public const int Found = 0;
+      public const int Empty = 1;
+      public const int Failed = 2;
+      public const int Unsupported = 3;
+    }
+
+    // F# reflection builds case 0 through NewFound (the case name is Tags.Found).
+    public static ProbeOutcome NewFound(FSharpList<FSharpList<Tuple<string, string>>> item) => MakeFound(item);
+
+    // F# reflection builds case 2 through NewFailed (the case name is Tags.Failed).
+    public static ProbeOutcome NewFailed(string item) => MakeFailed(item);
+
+    // F# reflection builds case 3 through NewUnsupported (the case name is Tags.Unsupported).
+    public static ProbeOutcome NewUnsupported(string item) => MakeUnsupported(item);
+
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
     [DebuggerNonUserCode]
     public static ProbeOutcome MakeFound(FSharpList<FSharpList<Tuple<string, string>>> item)

@@ -461,6 +461,18 @@ namespace Renvato.Readiness
         [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
         public abstract class GateResult : IEquatable<GateResult>, IStructuralEquatable, IComparable<GateResult>, IComparable, IStructuralComparable
         {
+            public static class Tags
+            {
+                public const int Proceed = 0;
+                public const int SkipOccurrence = 1;
+            }
+
+            // F# reflection builds case 0 through NewProceed (the case name is Tags.Proceed).
+            public static GateResult NewProceed(Outcome outcome) => CreateProceed(outcome);
+
+            // F# reflection builds case 1 through NewSkipOccurrence (the case name is Tags.SkipOccurrence).
+            public static GateResult NewSkipOccurrence(string reason) => CreateSkipOccurrence(reason);
+
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
             [DebuggerNonUserCode]
             public static GateResult CreateProceed(Outcome outcome)

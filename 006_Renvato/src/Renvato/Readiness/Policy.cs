@@ -493,6 +493,16 @@ namespace Renvato.Readiness
             {
             }
 
+            public static class Tags
+            {
+                public const int Wait = 0;
+                public const int Start = 1;
+                public const int SkipLowBattery = 2;
+            }
+
+            // F# reflection builds case 1 through NewStart (the case name is Tags.Start).
+            public static global::Renvato.Readiness.Policy.Decision NewStart(global::Renvato.Readiness.Policy.Step item) => ForStep(item);
+
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static global::Renvato.Readiness.Policy.Decision Wait

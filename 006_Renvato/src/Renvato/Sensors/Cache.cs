@@ -208,6 +208,26 @@ public static partial class Cache
       this._tag = _tag;
     }
 
+    public static class Tags
+    {
+      public const int ServeCached = 0;
+      public const int AwaitInflight = 1;
+      public const int AwaitRecorderPublish = 2;
+      public const int RunProbe = 3;
+    }
+
+    // F# reflection builds case 0 through NewServeCached (the case name is Tags.ServeCached).
+    internal static Cache.Action NewServeCached(InfoTypes.Sensors item1, Cache.Source item2) => CreateServeCached(item1, item2);
+
+    // F# reflection builds case 1 through NewAwaitInflight (the case name is Tags.AwaitInflight).
+    internal static Cache.Action NewAwaitInflight(Task<InfoTypes.Sensors> item) => CreateAwaitInflight(item);
+
+    // F# reflection builds case 2 through NewAwaitRecorderPublish (the case name is Tags.AwaitRecorderPublish).
+    internal static Cache.Action NewAwaitRecorderPublish(Task<InfoTypes.Sensors> item) => CreateAwaitRecorderPublish(item);
+
+    // F# reflection builds case 3 through NewRunProbe (the case name is Tags.RunProbe).
+    internal static Cache.Action NewRunProbe(TaskCompletionSource<InfoTypes.Sensors> item1, DateTime _probeStartedAt) => CreateRunProbe(item1, _probeStartedAt);
+
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
     [DebuggerNonUserCode]
     internal static Cache.Action CreateServeCached(InfoTypes.Sensors item1, Cache.Source item2)
@@ -1024,6 +1044,15 @@ public static partial class Cache
     internal ProducerState()
     {
     }
+
+    public static class Tags
+    {
+      public const int Idle = 0;
+      public const int Active = 1;
+    }
+
+    // F# reflection builds case 1 through NewActive (the case name is Tags.Active).
+    public static Cache.ProducerState NewActive(DateTime _startedAt) => CreateActive(_startedAt);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     [DebuggerNonUserCode]

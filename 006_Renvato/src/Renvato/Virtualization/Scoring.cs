@@ -39,6 +39,13 @@ namespace Renvato.Virtualization
                 _tag = tag;
             }
 
+            public static class Tags
+            {
+                public const int Strong = 0;
+                public const int Moderate = 1;
+                public const int Weak = 2;
+            }
+
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static SignalStrength Strong

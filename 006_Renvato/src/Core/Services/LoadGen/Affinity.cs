@@ -137,6 +137,23 @@ public static partial class Affinity
             _tag = tag;
         }
 
+        public static class Tags
+        {
+            public const int WindowsThreadAffinity = 0;
+            public const int LinuxAffinity = 1;
+            public const int MacOSAffinity = 2;
+            public const int Empty = 3;
+        }
+
+        // F# reflection builds case 0 through NewWindowsThreadAffinity (the case name is Tags.WindowsThreadAffinity).
+        public static AffinityHandle NewWindowsThreadAffinity(nint originalMask) => ForWindows(originalMask);
+
+        // F# reflection builds case 1 through NewLinuxAffinity (the case name is Tags.LinuxAffinity).
+        public static AffinityHandle NewLinuxAffinity(byte[] originalMask) => FromLinux(originalMask);
+
+        // F# reflection builds case 2 through NewMacOSAffinity (the case name is Tags.MacOSAffinity).
+        public static AffinityHandle NewMacOSAffinity(int originalTag) => FromMacOS(originalTag);
+
         [DebuggerNonUserCode]
         [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static AffinityHandle ForWindows(nint originalMask)
