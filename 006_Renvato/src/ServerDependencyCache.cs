@@ -48,4 +48,16 @@ internal static partial class ServerDependencyCache
     /// </summary>
     [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     internal static int CacheVersion;
+
+    /// <summary>
+    /// The dependency records are built from the closures that stand next to their record types,
+    /// in the record's field order. The default status records, the cache lifetime and the two
+    /// filters are left at their defaults: their values are not in the tree.
+    /// </summary>
+    static ServerDependencyCache()
+    {
+        CrashCaptureDependencies = new global::Renvato.ServerCommand.CrashCaptureServerDependencies(global::Renvato.ServerCommand.CrashCaptureStatusProvider.Instance, global::Renvato.ServerCommand.CrashCaptureStatusSelector.Instance, global::Renvato.ServerCommand.HasCollectorConfigsCheck.Instance);
+        PowerTransitionDependencies = new global::Renvato.ServerCommand.PowerTransitionServerDependencies(global::Renvato.BootTimesConfig.BootTimeDependencies, global::Renvato.ServerCommand.OptionalStringProvider.Instance, global::Renvato.ServerCommand.PowerCaptureStatusProvider.Instance, global::Renvato.ServerCommand.PowerCaptureStatusByFlag.Instance, global::Renvato.ServerCommand.HasCollectorConfigsCheck2.Instance);
+        AiModelDependencies = global::Renvato.ServerCommand.DefaultDependencies;
+    }
 }

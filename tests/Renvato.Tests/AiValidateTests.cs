@@ -13,4 +13,12 @@ public class AiValidateTests
         Assert.True(result.IsError);
         Assert.True(result.ErrorValue.IsInvalidUrl);
     }
+
+    // ai --ailist writes the hardware kind union with the project's JSON settings; it reads back as the same case.
+    [Fact]
+    public void HardwareKindRoundTripsThroughProjectJsonSettings()
+    {
+        string json = Newtonsoft.Json.JsonConvert.SerializeObject(AiTypes.AiHardwareKind.Gpu, Extensions.SerializerSettings);
+        Assert.Equal(AiTypes.AiHardwareKind.Gpu, Newtonsoft.Json.JsonConvert.DeserializeObject<AiTypes.AiHardwareKind>(json, Extensions.SerializerSettings));
+    }
 }

@@ -53,6 +53,9 @@ public static partial class NetTest
     {
       [DebuggerNonUserCode] get => this is ServiceFailureFallback.FailScheduledRun;
     }
+    // F# reflection reads the case number from Tag.
+    public int Tag => CaseIndex;
+
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal int CaseIndex

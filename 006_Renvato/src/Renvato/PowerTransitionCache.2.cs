@@ -228,14 +228,11 @@ public static partial class PowerTransitionCache
       typeof(global::Renvato.PowerTransitionCache.MergeDecision))]
     [global::System.Diagnostics.DebuggerNonUserCode]
     internal MergeDecision() {}
-    /// <summary>Make an instance of the `Insert` case of the `MergeDecision` union type</summary>
-    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase,
-      0)]
     public static class Tags
     {
-        public const int Insert = 0;
-        public const int Replace = 1;
-        public const int Ignore = 2;
+      public const int Insert = 0;
+      public const int Replace = 1;
+      public const int Ignore = 2;
     }
 
     // F# reflection builds case 0 through NewInsert (the case name is Tags.Insert).
@@ -244,6 +241,9 @@ public static partial class PowerTransitionCache
     // F# reflection builds case 1 through NewReplace (the case name is Tags.Replace).
     public static PowerTransitionCache.MergeDecision NewReplace(uint item) => MakeReplace(item);
 
+    /// <summary>Make an instance of the `Insert` case of the `MergeDecision` union type</summary>
+    [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase,
+      0)]
     [global::System.Diagnostics.DebuggerNonUserCode]
     public static PowerTransitionCache.MergeDecision MakeInsert(uint item)
     { return new PowerTransitionCache.MergeDecision.Insert(item); }

@@ -403,6 +403,9 @@ public static partial class PowerTransitionCache
             }
         }
 
+        // F# reflection reads the case number from Tag.
+        public int Tag => CaseIndex;
+
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         internal int CaseIndex

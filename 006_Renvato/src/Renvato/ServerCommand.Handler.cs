@@ -22,11 +22,13 @@ public static partial class ServerCommand
     /// <summary>
     /// The server command (--key, --pid): serves the route table on 127.0.0.1 until the parent
     /// process (pid) exits or the host is stopped. The port is chosen by the system and written to
-    /// standard output, since nothing in the tree names one.
+    /// standard output, since nothing in the tree names one. The key is not used: the token gate
+    /// compares with State's apiToken, and no State action sets it, so the gate refuses every
+    /// request until one does.
     /// </summary>
     internal static string akpb(string key, string pid)
     {
-        using IHost host = CreateHost(key, 0);
+        using IHost host = CreateHost(0);
         host.Start();
         Console.WriteLine(ServerAddress(host));
         int parentPid;
@@ -60,7 +62,7 @@ public static partial class ServerCommand
     /// The web host: Kestrel on the IPv4 loopback only, HTTP/1.1, with the services, logging,
     /// configuration, CORS policy and error handler of ServerCommand around the route table.
     /// </summary>
-    public static IHost CreateHost(string key, int port)
+    public static IHost CreateHost(int port)
     {
         HttpHandler webApp = WebApp();
         return new HostBuilder()

@@ -262,6 +262,9 @@ namespace Renvato.Npu
                 }
             }
 
+            // F# reflection reads the case number from Tag.
+            public int Tag => CaseIndex;
+
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public int CaseIndex
@@ -471,6 +474,9 @@ namespace Renvato.Npu
                     return CaseIndex == 1;
                 }
             }
+
+            // F# reflection reads the case number from Tag.
+            public int Tag => CaseIndex;
 
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -956,6 +962,9 @@ namespace Renvato.Npu
                     return CaseIndex == 1;
                 }
             }
+
+            // F# reflection reads the case number from Tag.
+            public int Tag => CaseIndex;
 
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

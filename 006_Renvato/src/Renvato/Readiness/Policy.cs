@@ -574,6 +574,9 @@ namespace Renvato.Readiness
             /// The case numbers are Wait 0, Start 1 and SkipLowBattery 2. CompareTo, Equals and
             /// GetHashCode all rely on these numbers.
             /// </summary>
+            // F# reflection reads the case number from Tag.
+            public int Tag => CaseTag;
+
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public int CaseTag

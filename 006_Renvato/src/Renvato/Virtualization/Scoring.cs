@@ -121,6 +121,9 @@ namespace Renvato.Virtualization
                 }
             }
 
+            // F# reflection reads the case number from Tag.
+            public int Tag => Level;
+
             [DebuggerNonUserCode]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public int Level
