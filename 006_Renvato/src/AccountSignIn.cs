@@ -25,13 +25,20 @@ namespace Renvato
     public static partial class TaskSchedule
     {
         /// <summary>
-        /// Pushes what scheduled collectors hold before the account goes. Their push path
-        /// (CollectorPush dependencies) is not in this source tree, so this fails, and sign-out,
-        /// which treats the flush as best effort, goes ahead.
+        /// Pushes what scheduled collectors hold before the account goes: every stored collector
+        /// config is pushed, forced, with the default dependencies, as collector-push does for each;
+        /// each push first drains that config's spooled chunks to the account. No stored configs
+        /// means nothing to flush. A failed push throws: sign-out ignores it, uninstall reports it.
         /// </summary>
         public static void FlushCollectorsAndSpool()
         {
-            throw new InvalidOperationException("collector flush is not part of this build");
+            CollectorPush.CollectorPushDependencies deps = CollectorPush.CreateDefaultDependencies();
+            foreach (CollectorTypes.CollectorConfig config in deps.LoadCollectorConfigs.Invoke(null))
+            {
+                CollectorPush.CollectorPushResult result = CollectorPush.StartCollectorPush(deps, config, true);
+                if (result.status.Tag == CollectorPush.CollectorPushStatus.Failed.Tag)
+                    throw new InvalidOperationException(config.configId + ": " + result.message);
+            }
         }
     }
 }

@@ -32,6 +32,7 @@ internal static class HiddenText
     private static readonly Dictionary<int, (string Variable, string Default)> Addresses = new Dictionary<int, (string, string)>
     {
         [-1293352600] = ("RENVATO_SENTRY_DSN", ""), // error reporting; empty turns it off
+        [-1293340949] = ("RENVATO_SERVICE_ADDRESS", "http://localhost"), // gRPC channel address of the local service; the socket path picks the endpoint
     };
 
     internal static string Token(int key)

@@ -59,4 +59,12 @@ public class CliTests
         Assert.Equal(0, run.code);
         Assert.NotEmpty(run.output.Trim());
     }
+
+    [Fact]
+    public void ABootTimesUsageErrorIsPrintedNotThrown()
+    {
+        var run = Run("boot-times --json --limit 0");
+        Assert.Equal(1, run.code);
+        Assert.Contains("\"code\":\"invalid_limit\"", run.output);
+    }
 }

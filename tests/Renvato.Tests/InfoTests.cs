@@ -16,6 +16,6 @@ public class InfoTests
         Assert.True(info.Platform.IsLinux);
         Assert.Equal(Environment.ProcessorCount, info.CpuThreadCount.Value);
         Assert.Equal(Dns.GetHostName(), info.Id.Value.Hostname.Value);
-        Assert.Contains("\"IsLinux\":true", JsonConvert.SerializeObject(info));
+        Assert.Contains("\"Linux\"", JsonConvert.SerializeObject(info));
     }
 }

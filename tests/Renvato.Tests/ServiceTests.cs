@@ -20,6 +20,7 @@ public sealed class BraveBexServiceFixture : IAsyncLifetime
     private readonly string socketPath = Path.Combine(Path.GetTempPath(), "bravebex-" + Guid.NewGuid().ToString("N") + ".sock");
     private WebApplication app;
     public GrpcChannel Channel { get; private set; }
+    public string SocketPath => socketPath;
 
     public async Task InitializeAsync()
     {
@@ -50,7 +51,9 @@ public sealed class ServiceTests : IClassFixture<BraveBexServiceFixture>
     private static readonly bool IsRoot = Environment.UserName == "root";
     private readonly CallInvoker invoker;
 
-    public ServiceTests(BraveBexServiceFixture fixture) { invoker = fixture.Channel.CreateCallInvoker(); }
+    private readonly string socketPath;
+
+    public ServiceTests(BraveBexServiceFixture fixture) { invoker = fixture.Channel.CreateCallInvoker(); socketPath = fixture.SocketPath; }
 
     private static Method<TReq, TRes> M<TReq, TRes>(MethodType type, string name, MessageParser<TReq> req, MessageParser<TRes> res)
         where TReq : class, IMessage<TReq> where TRes : class, IMessage<TRes> =>
@@ -60,6 +63,17 @@ public sealed class ServiceTests : IClassFixture<BraveBexServiceFixture>
     private Task<TRes> Unary<TReq, TRes>(string name, TReq request, MessageParser<TReq> req, MessageParser<TRes> res)
         where TReq : class, IMessage<TReq> where TRes : class, IMessage<TRes> =>
         invoker.AsyncUnaryCall(M(MethodType.Unary, name, req, res), null, new CallOptions(), request).ResponseAsync;
+
+    [Fact]
+    public void RenvatoClientCallReachesTheServiceOverTheSocketFromItsVariable()
+    {
+        // The client reads the socket path from the variable whose name is hidden (its token).
+        Environment.SetEnvironmentVariable("#-1293340927", socketPath);
+        var result = Renvato.Sensors.L2Service.GetMetricsManagerStatusWithTimeout(TimeSpan.FromSeconds(5));
+        // The client's method names are hidden too, so the service answers with its Unimplemented status.
+        var failed = Assert.IsType<Renvato.Sensors.L2Service.MonitoringCallError.MonitoringFailed>(result.ErrorValue);
+        Assert.Contains("unimplemented", failed.Detail, StringComparison.OrdinalIgnoreCase);
+    }
 
     [Fact]
     public async Task ServiceStatusAnswersOverTheSocket()

@@ -10,6 +10,7 @@ namespace Renvato
     {
         [Serializable]
         [DebuggerDisplay("{DebugDisplay(),nq}")]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public sealed class Platform : IEquatable<Platform>, IStructuralEquatable, IComparable<Platform>, IComparable, IStructuralComparable
         {
             internal readonly int _tag;
@@ -22,6 +23,13 @@ namespace Renvato
             internal static readonly Platform uniqueWindows = new Platform(0);
             internal static readonly Platform uniqueMac = new Platform(1);
             internal static readonly Platform uniqueLinux = new Platform(2);
+
+            public static class Tags
+            {
+                public const int Windows = 0;
+                public const int Mac = 1;
+                public const int Linux = 2;
+            }
 
             /// <summary>
             /// Internal so callers obtain cases through Windows, Mac and Linux rather than

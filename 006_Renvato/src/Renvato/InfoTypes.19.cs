@@ -377,9 +377,18 @@ namespace Renvato
         /// A closed four-case union. Each case is one shared static instance, and equality,
         /// ordering and hashing use only _tag.
         /// </summary>
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public sealed class SecureBootState : IEquatable<SecureBootState>, IComparable<SecureBootState>, IComparable, IStructuralEquatable, IStructuralComparable
         {
             internal readonly int _tag;
+
+            public static class Tags
+            {
+                public const int SecureBootEnabled = 0;
+                public const int SecureBootDisabled = 1;
+                public const int SecureBootSetupMode = 2;
+                public const int SecureBootUnsupportedLegacyBios = 3;
+            }
 
             /// <summary>
             /// The constructor is internal, so outside code only sees the four cached instances.

@@ -239,6 +239,7 @@ namespace Renvato {
     }
 
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public sealed partial class CpuMitigationSummary : IEquatable<CpuMitigationSummary>, IStructuralEquatable, IComparable<CpuMitigationSummary>, IComparable, IStructuralComparable {
       /// <summary>
       /// The values 0 to 5 are the only tags created, one shared instance each. Ordering and the
@@ -251,6 +252,16 @@ namespace Renvato {
       internal static readonly CpuMitigationSummary _unique_Mixed = new CpuMitigationSummary(3);
       internal static readonly CpuMitigationSummary _unique_UnknownSummary = new CpuMitigationSummary(4);
       internal static readonly CpuMitigationSummary _unique_NotApplicable = new CpuMitigationSummary(5);
+
+      public static class Tags
+      {
+        public const int Default = 0;
+        public const int Reduced = 1;
+        public const int Disabled = 2;
+        public const int Mixed = 3;
+        public const int UnknownSummary = 4;
+        public const int NotApplicable = 5;
+      }
 
       /// <summary>
       /// Internal so that only the six shared instances exist outside this assembly.

@@ -59,5 +59,17 @@ public static partial class Program
             Console.Out.WriteLine(e.Detail);
             return 1;
         }
+        catch (BootTimesCommand.UsageException e)
+        {
+            // boot-times usage errors (bad --limit/--since, unknown --id) carry their text (JSON with --json).
+            Console.Out.WriteLine(e.UsageText);
+            return 1;
+        }
+        catch (ArguParseException e)
+        {
+            // A handler's own usage error (args.Raise, e.g. loadgen without --load) is shown as at parse time.
+            Console.Out.WriteLine(e.Message);
+            return 1;
+        }
     }
 }

@@ -22,12 +22,12 @@ public static partial class ServerCommand
     /// <summary>
     /// The server command (--key, --pid): serves the route table on 127.0.0.1 until the parent
     /// process (pid) exits or the host is stopped. The port is chosen by the system and written to
-    /// standard output, since nothing in the tree names one. The key is not used: the token gate
-    /// compares with State's apiToken, and no State action sets it, so the gate refuses every
-    /// request until one does.
+    /// standard output, since nothing in the tree names one. The key becomes State's apiToken, which
+    /// the token gate compares with each request's header.
     /// </summary>
     internal static string akpb(string key, string pid)
     {
+        State.store.Dispatch(State.Actions.NewSetApiToken(key));
         using IHost host = CreateHost(0);
         host.Start();
         Console.WriteLine(ServerAddress(host));

@@ -533,6 +533,7 @@ namespace Renvato
                 public const int NetDnsProgress = 17;
                 public const int NetTracertRound = 18;
                 public const int VdiProgress = 19;
+                public const int SetApiToken = 20;
             }
 
             internal readonly int _tag;
@@ -567,6 +568,7 @@ namespace Renvato
             public static Actions NewNetDnsProgress(NetDnsProgressAction item) => new Actions(Tags.NetDnsProgress, item);
             public static Actions NewNetTracertRound(NetTracertRoundAction item) => new Actions(Tags.NetTracertRound, item);
             public static Actions NewVdiProgress(VdiProgressAction item) => new Actions(Tags.VdiProgress, item);
+            public static Actions NewSetApiToken(string item) => new Actions(Tags.SetApiToken, item);
 
             // Each case's field for F# reflection (case n reads the properties marked Field, n).
             [CompilationMapping(SourceConstructFlags.Field, Tags.AddEvent, 0)] public EventAction AddEventItem => (EventAction)item;
@@ -586,6 +588,7 @@ namespace Renvato
             [CompilationMapping(SourceConstructFlags.Field, Tags.NetDnsProgress, 0)] public NetDnsProgressAction NetDnsProgressItem => (NetDnsProgressAction)item;
             [CompilationMapping(SourceConstructFlags.Field, Tags.NetTracertRound, 0)] public NetTracertRoundAction NetTracertRoundItem => (NetTracertRoundAction)item;
             [CompilationMapping(SourceConstructFlags.Field, Tags.VdiProgress, 0)] public VdiProgressAction VdiProgressItem => (VdiProgressAction)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.SetApiToken, 0)] public string SetApiTokenItem => (string)item;
         }
 
         internal static TestState EmptyTest => new TestState(null, null, null, null, null, null, false, false, null, null, null, null, Array.Empty<TestTypes.SubResult>(), null);
@@ -665,6 +668,8 @@ namespace Renvato
                     NetAllCompleteAction a = (NetAllCompleteAction)action.Item;
                     return WithNetwork(s, new NetworkState(false, null, false, a.result, a.error));
                 }
+                case Actions.Tags.SetApiToken:
+                    return new AppState(s.Test, s.stress, s.battery, s.ai, s.Network, s.settings, s.system, s.events, (string)action.Item);
                 default:
                     return s;
             }
