@@ -65,6 +65,12 @@ public static partial class Program
             Console.Out.WriteLine(e.UsageText);
             return 1;
         }
+        catch (MonitorCommand.MonitorException e)
+        {
+            // monitor's failed start/stop/status: its rendered text is the exception's detail.
+            Console.Out.WriteLine(e.Detail);
+            return 1;
+        }
         catch (ArguParseException e)
         {
             // A handler's own usage error (args.Raise, e.g. loadgen without --load) is shown as at parse time.
