@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
@@ -21,9 +20,9 @@ public static partial class ServerCommand
 {
     /// <summary>
     /// The server command (--key, --pid): serves the route table on 127.0.0.1 until the parent
-    /// process (pid) exits or the host is stopped. The port is chosen by the system and written to
-    /// standard output, since nothing in the tree names one. The key becomes State's apiToken, which
-    /// the token gate compares with each request's header.
+    /// process (pid) exits (Pid.StartExitMonitor) or the host is stopped. The port is chosen by the
+    /// system and written to standard output, since nothing in the tree names one. The key becomes
+    /// State's apiToken, which the token gate compares with each request's header.
     /// </summary>
     internal static string akpb(string key, string pid)
     {
@@ -33,7 +32,10 @@ public static partial class ServerCommand
         Console.WriteLine(ServerAddress(host));
         int parentPid;
         if (int.TryParse(pid, out parentPid))
-            WatchParent(host, parentPid);
+        {
+            IHostApplicationLifetime lifetime = host.Services.GetRequiredService<IHostApplicationLifetime>();
+            Pid.StartExitMonitor(parentPid, FuncConvert.FromAction(lifetime.StopApplication));
+        }
         host.WaitForShutdown();
         return null;
     }
@@ -98,30 +100,6 @@ public static partial class ServerCommand
         foreach (string address in addresses.Addresses)
             return address;
         return null;
-    }
-
-    /// <summary>Stops the host once the parent process is gone (or was never there).</summary>
-    internal static void WatchParent(IHost host, int parentPid)
-    {
-        IHostApplicationLifetime lifetime = host.Services.GetRequiredService<IHostApplicationLifetime>();
-        Task.Run(async () =>
-        {
-            while (!lifetime.ApplicationStopping.IsCancellationRequested)
-            {
-                try
-                {
-                    using Process parent = Process.GetProcessById(parentPid);
-                    if (parent.HasExited)
-                        break;
-                }
-                catch (ArgumentException)
-                {
-                    break;
-                }
-                await Task.Delay(1000);
-            }
-            lifetime.StopApplication();
-        });
     }
 
     internal static HttpHandler Compose(HttpHandler first, HttpHandler second) =>
