@@ -126,7 +126,7 @@ namespace Renvato
       DateTime since = (stored != null && stored.Value.lastSeen != null) ? stored.Value.lastSeen.Value : DateTime.MinValue;
       ApiTypes.ChangeLog[] logs = ChangeLogScan.ChangeLogScanInstance.Invoke(since);
       DateTime now = deps.GetCurrentTime.Invoke(null);
-      DatasetCommit[] commits = new DatasetCommit[] { new DatasetCommit(key, FreshnessPolicy.ComputeKeysHash(ToStringArray(logs)), now, FSharpOption<string>.Some(key)) };
+      DatasetCommit[] commits = new DatasetCommit[] { new DatasetCommit(key, FreshnessPolicy.HashSerializedItems(logs), now, FSharpOption<string>.Some(key)) };
       return new DueDatasetResult(new AppendChangeLogs(logs), Array.Empty<ApiTypes.DatasetCompletionReceipt>(), commits, Array.Empty<string>(), true);
     }
 
