@@ -21,12 +21,8 @@ namespace Renvato
         /// <summary>Repository files are only fetched from the hosts SafeHttp allows.</summary>
         internal static FSharpSet<string> AllowedDownloadHosts => SafeHttp.AllowedHosts;
 
-        /// <summary>A disk-full error: ERROR_HANDLE_DISK_FULL or ERROR_DISK_FULL on Windows, ENOSPC elsewhere.</summary>
-        internal static bool IsDiskFullError(IOException e)
-        {
-            int code = e.HResult & 0xFFFF;
-            return code == 39 || code == 112 || e.HResult == 28;
-        }
+        /// <summary>A disk-full error, as StorageProbe classifies it for this platform.</summary>
+        internal static bool IsDiskFullError(IOException e) => StorageProbe.ClassifyException(e).IsDiskFull;
 
         internal static bool IsSafePathChar(char c) => char.IsAsciiLetterOrDigit(c) || c == '-' || c == '_' || c == '.';
 
