@@ -167,14 +167,8 @@ namespace Renvato
     }
 
     /// <summary>Each variable goes in as its key followed by its value, in key order.</summary>
-    internal static void vrs(List<string> arguments, FSharpMap<string, string> variables)
-    {
-      foreach (KeyValuePair<string, string> variable in variables)
-      {
-        arguments.Add(variable.Key);
-        arguments.Add(variable.Value);
-      }
-    }
+    internal static void vrs(List<string> arguments, FSharpMap<string, string> variables) =>
+      ValidateCommand.AppendArguments(variables, arguments);
 
     /// <summary>The required value of the run section goes in after the section's flag.</summary>
     internal static FSharpResult<Unit, string> AppendConcurrencyOption(List<string> args, JObject section, FSharpResult<string, string> required, Unit unit)
