@@ -270,11 +270,7 @@ public static partial class QualityAnalyzer
         double psnrG = Psnr(refPixels, candPixels, 1);
         double psnrR = Psnr(refPixels, candPixels, 2);
 
-        Mat refCopy = expected.Clone();
-        Mat candCopy = candidate.Clone();
-        double[,] colourMatrix = ComputeColorMatrix(refCopy, candCopy);
-        refCopy.Dispose();
-        candCopy.Dispose();
+        double[,] colourMatrix = ComputeColorMatrix(expected, candidate);
         double colourGain = AverageDiagonal(colourMatrix);
         double colourOffset = AverageTranslation(colourMatrix);
         bool colourFitAccepted = IsNotIdentity(colourMatrix);
