@@ -159,8 +159,6 @@ namespace Renvato
           messages.Add(drained);
       }
       ApiTypes.IngestPayload p = c.payload;
-      ApiTypes.IngestPayload withoutReceipts = new ApiTypes.IngestPayload(p.metadata, p.collection, p.systemSnapshots, p.processMetrics, p.processInstances, p.operationRecords, p.operationAttributions, p.deviceSensors, p.agentHealth, p.eventLogs, p.changeLogs, p.installedSoftware, p.installedDrivers, p.patchLedger, p.cpuMitigationState, p.cpuMicrocodeHistory, p.endpointSecurityHistory, p.configObservations, p.networkMetrics, p.webCaptures, p.networkFilters, p.warranty, p.storageHealth, p.crashReports, p.powerTransitions, p.powerTransitionCollectionStatus, p.powerTransitionAnalysis, Array.Empty<ApiTypes.DatasetCompletionReceipt>());
-      ApiTypes.IngestPayload[] chunks = IngestPayloadChunker.IngestPayloadChunkerInstance.Invoke(withoutReceipts);
       ApiIngest.PayloadPushResult[] sent = ApiIngest.PushPayloadBatches(new AccountPost(deps, account), account, p, 8);
       int[] statusCodes = sent.Select(r => r.statusCode).ToArray();
       int accepted = statusCodes.Count(code => !HttpStatusIsFailure.Instance.Invoke(code));
@@ -168,6 +166,8 @@ namespace Renvato
       bool allTaken = statusCodes.All(code => !HttpStatusIsFailure.Instance.Invoke(code));
       if (!allTaken)
       {
+        ApiTypes.IngestPayload withoutReceipts = new ApiTypes.IngestPayload(p.metadata, p.collection, p.systemSnapshots, p.processMetrics, p.processInstances, p.operationRecords, p.operationAttributions, p.deviceSensors, p.agentHealth, p.eventLogs, p.changeLogs, p.installedSoftware, p.installedDrivers, p.patchLedger, p.cpuMitigationState, p.cpuMicrocodeHistory, p.endpointSecurityHistory, p.configObservations, p.networkMetrics, p.webCaptures, p.networkFilters, p.warranty, p.storageHealth, p.crashReports, p.powerTransitions, p.powerTransitionCollectionStatus, p.powerTransitionAnalysis, Array.Empty<ApiTypes.DatasetCompletionReceipt>());
+        ApiTypes.IngestPayload[] chunks = IngestPayloadChunker.IngestPayloadChunkerInstance.Invoke(withoutReceipts);
         SpoolOutcome spooled = AnyPayloadNeedsSpool(chunks, statusCodes) ? SpoolPayloads(deps, configurationHashHex, c.sampledAt, chunks, statusCodes) : SpoolOutcome.Nothing;
         if (spooled is SpoolOutcome.SpoolFailed failed)
           return new CollectorPushResult(CollectorPushStatus.Failed, SanitizeText(failed.issue), null, FSharpOption<ApiTypes.IngestPayload>.Some(p), accepted, rejected, c.upload, c.returnedThrough);
