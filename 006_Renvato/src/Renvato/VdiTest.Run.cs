@@ -111,9 +111,7 @@ namespace Renvato
         {
             int read = 0, scored = 0, colourFits = 0, failed = 0;
             while (WaitToReadSync(reader))
-            {
-                ScoredFrameInput input;
-                while (reader.TryRead(out input))
+                DrainChannel(reader, FuncConvert.FromAction<ScoredFrameInput>(input =>
                 {
                     read++;
                     try
@@ -121,7 +119,7 @@ namespace Renvato
                         if (referenceFrames.Length == 0)
                         {
                             failed++;
-                            continue;
+                            return;
                         }
                         Mat reference = referenceFrames[input.number % referenceFrames.Length];
                         // With a dump directory (the DumpFrames option) the frames scored are also
@@ -145,8 +143,7 @@ namespace Renvato
                     {
                         input.frame.ImageValue.Dispose();
                     }
-                }
-            }
+                }));
             return new QualityStats(read, scored, colourFits, failed);
         }
 
