@@ -173,9 +173,10 @@ namespace Renvato
                     }
                     foreach (TestTypes.SubResult sub in test.subResults)
                     {
-                        if (sub.group.Equals(TestTypes.Group.NetDns) && sub.extra != null)
+                        FSharpOption<string> extra = Export.DnsResultValueSelector.Instance.Invoke(sub);
+                        if (extra != null)
                         {
-                            var dns = JsonConvert.DeserializeObject<DnsTest.DnsBenchmarkResult>(sub.extra.Value, Extensions.SerializerSettings);
+                            var dns = JsonConvert.DeserializeObject<DnsTest.DnsBenchmarkResult>(extra.Value, Extensions.SerializerSettings);
                             servers.AddRange(dns.RawServers.Select(server => server.serverIp));
                         }
                     }
