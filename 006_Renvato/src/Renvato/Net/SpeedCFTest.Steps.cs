@@ -269,16 +269,9 @@ namespace Renvato.Net
         /// </summary>
         internal static byte[] BuildPermissionRequest(IPAddress peerIp, string username, string realm, string nonce, string password, byte[] txId)
         {
-            byte[] address = peerIp.GetAddressBytes();
-            byte[] mask = ArrayModule.Append(MagicCookie, txId);
-            byte[] peer = new byte[4 + address.Length];
-            peer[1] = address.Length == 4 ? (byte)1 : (byte)2;
-            peer[2] = 0x21;
-            peer[3] = 0x12;
-            for (int i = 0; i < address.Length; i++) peer[4 + i] = (byte)(address[i] ^ mask[i]);
             byte[] attributes = ArrayModule.Concat(new byte[][]
             {
-                EncodeAttribute(18, peer),
+                EncodeAttribute(18, XorPeerAddress(peerIp, 0, txId)),
                 EncodeAttribute(6, Encoding.UTF8.GetBytes(username)),
                 EncodeAttribute(20, Encoding.UTF8.GetBytes(realm)),
                 EncodeAttribute(21, Encoding.UTF8.GetBytes(nonce)),

@@ -105,8 +105,8 @@ namespace Renvato.Net
             return HMACSHA1.HashData(key, message);
         }
 
-        /// <summary>A Send indication: XOR-PEER-ADDRESS (18) of the peer and DATA (19).</summary>
-        internal static byte[] BuildAllocateRequest(IPAddress peerAddress, int peerPort, byte[] data, byte[] transactionId)
+        /// <summary>The value of an XOR-PEER-ADDRESS attribute: family, port and address masked with the magic cookie and transaction id.</summary>
+        internal static byte[] XorPeerAddress(IPAddress peerAddress, int peerPort, byte[] transactionId)
         {
             byte[] address = peerAddress.GetAddressBytes();
             byte[] mask = ArrayModule.Append(MagicCookie, transactionId);
@@ -116,7 +116,13 @@ namespace Renvato.Net
             peer[2] = (byte)(port >> 8);
             peer[3] = (byte)port;
             for (int i = 0; i < address.Length; i++) peer[4 + i] = (byte)(address[i] ^ mask[i]);
-            byte[] attributes = ArrayModule.Append(EncodeAttribute(18, peer), EncodeAttribute(19, data));
+            return peer;
+        }
+
+        /// <summary>A Send indication: XOR-PEER-ADDRESS (18) of the peer and DATA (19).</summary>
+        internal static byte[] BuildAllocateRequest(IPAddress peerAddress, int peerPort, byte[] data, byte[] transactionId)
+        {
+            byte[] attributes = ArrayModule.Append(EncodeAttribute(18, XorPeerAddress(peerAddress, peerPort, transactionId)), EncodeAttribute(19, data));
             return ArrayModule.Append(BuildMessageHeader(PacketKindSeven, (ushort)attributes.Length, transactionId), attributes);
         }
     }
