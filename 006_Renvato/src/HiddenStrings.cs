@@ -33,6 +33,7 @@ internal static class HiddenText
     {
         [-1293352600] = ("RENVATO_SENTRY_DSN", ""), // error reporting; empty turns it off
         [-1293340949] = ("RENVATO_SERVICE_ADDRESS", "http://localhost"), // gRPC channel address of the local service; the socket path picks the endpoint
+        [-1293205039] = ("RENVATO_RESULTS_ADDRESS", ""), // where Api.PostBodyText uploads a result; unset, an upload ends in its error path
     };
 
     internal static string Token(int key)

@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using Argu;
 using Renvato;
 using Xunit;
@@ -33,9 +36,10 @@ public class CliTests
         Assert.Contains("--bogus", e.Message);
     }
 
-    static (int code, string output) Run(string args)
+    static (int code, string output) Run(string args, string resultsAddress = null)
     {
         var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" {args}") { RedirectStandardOutput = true };
+        if (resultsAddress != null) psi.Environment["RENVATO_RESULTS_ADDRESS"] = resultsAddress;
         using var p = Process.Start(psi);
         string output = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
@@ -53,11 +57,29 @@ public class CliTests
     }
 
     [Fact]
-    public void TheTestCommandRunsItsQueueAndPrintsTheResult()
+    public void TheTestCommandRunsItsQueueAndUploadsTheResultWhereTheSettingPoints()
     {
-        var run = Run("test -t memory");
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        string address = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/results/";
+        port.Stop();
+        using var listener = new HttpListener();
+        listener.Prefixes.Add(address);
+        listener.Start();
+        var received = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+            context.Response.StatusCode = 201;
+            context.Response.Close();
+            return (context.Request.HttpMethod, body);
+        });
+        var run = Run("test -t memory --submit", address);
         Assert.Equal(0, run.code);
         Assert.NotEmpty(run.output.Trim());
+        Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
+        Assert.Equal("POST", received.Result.HttpMethod);
+        Assert.Contains("\"renvatoVersion\":6002", received.Result.body);
     }
 
     [Fact]
