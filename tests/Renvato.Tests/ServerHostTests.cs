@@ -1,43 +1,46 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Microsoft.Extensions.Hosting;
 using Xunit;
 
 namespace Renvato.Tests;
 
 public class ServerHostTests
 {
-    // The server listens on the loopback address only, and a route behind the session-token gate
-    // answers 401 to a request that carries no token or a wrong one.
+    // 'renvato --server <key> <pid>' hosts the routes on the loopback address, prints where, and a
+    // route behind the session-token gate answers 401 to a request without the key it was started with.
     [Fact]
-    public async Task ServerAnswersOnlyRequestsCarryingItsKey()
+    public async Task ServerStartedFromTheCommandLineAnswersOnlyRequestsCarryingItsKey()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-
-        using IHost host = ServerCommand.CreateHost(port);
-        await host.StartAsync();
+        var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" --server key {Environment.ProcessId}") { RedirectStandardOutput = true };
+        using var server = Process.Start(psi);
         try
         {
-            Assert.Equal($"http://127.0.0.1:{port}", ServerCommand.ServerAddress(host));
+            string address = null;
+            while (address == null)
+            {
+                string line = await server.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(30));
+                Assert.NotNull(line);
+                Match printed = Regex.Match(line, @"^http://127\.0\.0\.1:\d+$");
+                if (printed.Success) address = printed.Value;
+            }
             using var client = new HttpClient();
-            HttpResponseMessage response = await client.GetAsync($"http://127.0.0.1:{port}/get_server_state");
-            Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync(address + "/get_server_state")).StatusCode);
 
-            // The key the server command is started with is the token the gate compares with (the
-            // header's name is a hidden string).
-            State.store.Dispatch(State.Actions.NewSetApiToken("key"));
-            var request = new HttpRequestMessage(HttpMethod.Get, $"http://127.0.0.1:{port}/get_server_state");
+            // The header's name is a hidden string.
+            var request = new HttpRequestMessage(HttpMethod.Get, address + "/get_server_state");
             request.Headers.TryAddWithoutValidation("#-1293282010", "key");
-            Assert.NotEqual(HttpStatusCode.Unauthorized, (await client.SendAsync(request)).StatusCode);
+            HttpResponseMessage response = await client.SendAsync(request);
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Contains("\"test\":", await response.Content.ReadAsStringAsync());
         }
         finally
         {
-            await host.StopAsync();
+            server.Kill(true);
         }
     }
 }
