@@ -83,6 +83,17 @@ public class CliTests
     }
 
     [Fact]
+    public void LoadgenHoldsACoreNearItsLoadAndRefusesALoadAboveOne()
+    {
+        var run = Run("loadgen --coreload 0:0.5 --duration 2");
+        Assert.Equal(0, run.code);
+        var line = System.Text.RegularExpressions.Regex.Match(run.output, @"core 0: target 0\.50 measured (\d\.\d\d)");
+        Assert.True(line.Success, run.output);
+        Assert.InRange(double.Parse(line.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 0.15, 0.85);
+        Assert.Contains("Load must be between 0.0 and 1.0: 1.50", Run("loadgen --coreload 0:1.5").output);
+    }
+
+    [Fact]
     public void ABootTimesUsageErrorIsPrintedNotThrown()
     {
         var run = Run("boot-times --json --limit 0");
