@@ -36,7 +36,7 @@ public class CliTests
         Assert.Contains("--bogus", e.Message);
     }
 
-    static (int code, string output) Run(string args, string resultsAddress = null)
+    internal static (int code, string output) Run(string args, string resultsAddress = null)
     {
         var psi = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "renvato.dll")}\" {args}") { RedirectStandardOutput = true };
         if (resultsAddress != null) psi.Environment["RENVATO_RESULTS_ADDRESS"] = resultsAddress;

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using Newtonsoft.Json.Linq;
 using Renvato;
 using Renvato.Probes;
 using Renvato.Probes.Linux;
@@ -18,9 +19,9 @@ using Xunit;
 public class NetTests
 {
     /// <summary>
-    /// A TLS server on 127.0.0.1 with a self-signed certificate: every sample connects (TCP is
-    /// timed) and then fails the certificate check, so the target is reported failed in the TLS
-    /// phase and no facts are read.
+    /// 'net -t https --https-targets' against a TLS server on 127.0.0.1 with a self-signed
+    /// certificate: every sample connects (TCP is timed) and then fails the certificate check, so
+    /// the target is reported failed in the TLS phase and no facts are read.
     /// </summary>
     [Fact]
     public void HttpsTestReportsTlsFailureAgainstUntrustedLocalServer()
@@ -51,14 +52,15 @@ public class NetTests
         });
         try
         {
-            var result = HttpsTest.RunBenchmark(ListModule.OfArray(new[] { "127.0.0.1:" + port }), CancellationToken.None);
-            var target = ListModule.Head(result.targets);
-            Assert.Equal(port, target.port);
-            Assert.Equal("127.0.0.1", target.resolvedIp.Value);
-            Assert.NotNull(target.error);
-            Assert.Equal("tls", target.errorPhase.Value);
-            Assert.NotNull(target.cold.tcp);
-            Assert.Null(target.facts);
+            var run = CliTests.Run("net -t https --https-targets 127.0.0.1:" + port);
+            Assert.Equal(0, run.code);
+            var target = JObject.Parse((string)JObject.Parse(run.output)["Summary"])["targets"][0];
+            Assert.Equal(port, (int)target["port"]);
+            Assert.Equal("127.0.0.1", (string)target["resolvedIp"]);
+            Assert.NotNull((string)target["error"]);
+            Assert.Equal("tls", (string)target["errorPhase"]);
+            Assert.NotNull(target["cold"]["tcp"]);
+            Assert.Equal(JTokenType.Null, target["facts"].Type);
         }
         finally
         {

@@ -534,6 +534,7 @@ namespace Renvato
                 public const int NetTracertRound = 18;
                 public const int VdiProgress = 19;
                 public const int SetApiToken = 20;
+                public const int SetSettings = 21;
             }
 
             internal readonly int _tag;
@@ -569,6 +570,7 @@ namespace Renvato
             public static Actions NewNetTracertRound(NetTracertRoundAction item) => new Actions(Tags.NetTracertRound, item);
             public static Actions NewVdiProgress(VdiProgressAction item) => new Actions(Tags.VdiProgress, item);
             public static Actions NewSetApiToken(string item) => new Actions(Tags.SetApiToken, item);
+            public static Actions NewSetSettings(Settings item) => new Actions(Tags.SetSettings, item);
 
             // Each case's field for F# reflection (case n reads the properties marked Field, n).
             [CompilationMapping(SourceConstructFlags.Field, Tags.AddEvent, 0)] public EventAction AddEventItem => (EventAction)item;
@@ -589,6 +591,7 @@ namespace Renvato
             [CompilationMapping(SourceConstructFlags.Field, Tags.NetTracertRound, 0)] public NetTracertRoundAction NetTracertRoundItem => (NetTracertRoundAction)item;
             [CompilationMapping(SourceConstructFlags.Field, Tags.VdiProgress, 0)] public VdiProgressAction VdiProgressItem => (VdiProgressAction)item;
             [CompilationMapping(SourceConstructFlags.Field, Tags.SetApiToken, 0)] public string SetApiTokenItem => (string)item;
+            [CompilationMapping(SourceConstructFlags.Field, Tags.SetSettings, 0)] public Settings SetSettingsItem => (Settings)item;
         }
 
         internal static TestState EmptyTest => new TestState(null, null, null, null, null, null, false, false, null, null, null, null, Array.Empty<TestTypes.SubResult>(), null);
@@ -670,6 +673,8 @@ namespace Renvato
                 }
                 case Actions.Tags.SetApiToken:
                     return new AppState(s.Test, s.stress, s.battery, s.ai, s.Network, s.settings, s.system, s.events, (string)action.Item);
+                case Actions.Tags.SetSettings:
+                    return new AppState(s.Test, s.stress, s.battery, s.ai, s.Network, (Settings)action.Item, s.system, s.events, s.apiToken);
                 default:
                     return s;
             }
