@@ -42,20 +42,66 @@ public static partial class ServerCommand
 
     /// <summary>
     /// The top-level route list. No list of the whole table is in the tree: it is put together here
-    /// from the route values that are, fixed paths first and the fallback last (the list order is
-    /// the match priority), behind the session-token gate.
+    /// from the route values that are (each path match composed with the warbler the compiler
+    /// emitted after it), fixed paths first (the list order is the match priority), behind the
+    /// session-token gate. Reads that share a path with a bound route stand behind GET, as the
+    /// method split of the lost list kept them apart. Test, battery and AI have no path match left,
+    /// so they come last.
     /// </summary>
     internal static HttpHandler WebApp()
     {
+        HttpHandler[] reads = new HttpHandler[]
+        {
+            Compose(AlternateRouteInvoker.Instance, ComposedHandlerPairInvoker.Instance),
+            Compose(ApiRouteInvoker.Instance, ComposedHandlerTripleInvoker.Instance),
+            Compose(StaticRouteInvoker.Instance, ComposedHandlerQuadInvoker.Instance),
+            Compose(RouteDispatcher.SharedInstance, ComposedHandlerInvoker2.SharedInstance),
+            Compose(RouteDispatcherB.SharedInstance, ComposedHandlerInvokerB.SharedInstance),
+            Compose(RouteDispatcherC.SharedInstance, ComposedHandlerInvokerC.SharedInstance),
+            Compose(RouteDispatcher2.RouteDispatcherInstance, CompositeHandler.Instance),
+            Compose(RouteFirstHandler.Instance, ComposeFirstHandler.Instance),
+            Compose(RouteSecondHandler.Instance, ComposeSecondHandler.Instance),
+            Compose(RouteThirdHandler.Instance, ComposeThirdHandler.Instance),
+            Compose(RouteMatchOne.Instance, ComposedRouteOne.Instance),
+            Compose(RouteMatchTwo.Instance, ComposedRouteTwo.Instance),
+            Compose(RouteMatchThree.Instance, ComposedRouteThree.Instance),
+            Compose(RouteMatchFour.Instance, PipelineInvoker.SharedPipelineInvoker),
+            Compose(RouteDispatcher3.SharedRouteDispatcher, PipelineComposer.SharedPipelineComposer),
+            Compose(FallbackRouteDispatcher.SharedFallbackDispatcher, ConditionalPipelineInvoker.SharedConditionalInvoker),
+            Compose(AlternateRouteHandler3.Instance, ChainedPipeline.Instance),
+            Compose(RouteHandler6.Instance, ComposedHandler4.Instance),
+            Compose(FixedRouteHandler.Instance, NullRouteHandler.Instance),
+        };
         HttpHandler[] routes = new HttpHandler[]
         {
             Compose(RouteHandler.Instance, ComposeHandler.Instance),
             Compose(RouteFallbackHandler.Instance, ComposeFallbackHandler.Instance),
-            Deferred(BindPowerTransitionCapture), Deferred(BindSchedule), Deferred(BindCreateScheduledTest),
-            Deferred(BindTest), Deferred(BindBattery), Deferred(BindAi), Deferred(BindAiModelResolve),
-            Deferred(BindAiModelAdd), Deferred(BindIpLookup), Deferred(BindNetwork),
-            Deferred(BindGridList), Deferred(BindGridQuery), Deferred(BindGridSummary),
-            DefaultHandler3.Instance,
+            Compose(GetOnly.Instance, new ChoiceHandlerChain(ListModule.OfArray(reads))),
+            Compose(RouteHandler2.Instance, ChainHandler.Instance),
+            Compose(RouteHandlerTwo.Instance, ChainHandlerTwo.Instance),
+            Compose(RouteHandler3.Instance, ComposedHandler.Instance),
+            Compose(RouteHandler4.Instance, FallbackChooser.Instance),
+            Compose(AlternateRouteHandler2.Instance, AlternateChooser.Instance),
+            Compose(RoutedHandlerOne.Instance, ComposedHandlerA.Instance),
+            Compose(RoutedHandlerTwo.Instance, ComposedHandlerB.Instance),
+            Compose(PrimaryRouteDispatcher.PrimaryRouteDispatcherInstance, ChainedHandler.ChainedHandlerInstance),
+            Compose(SecondaryRouteDispatcher.SecondaryRouteDispatcherInstance, ChainDispatcher.ChainDispatcherInstance),
+            Compose(PatchesRouteMatcher.Instance, HandlerPipeline2.Instance),
+            Compose(CrashesRouteMatcher.Instance, CaptureHandlerPipeline.Instance),
+            Compose(CrashRouteHandler.CrashRouteInstance, ComposedRouteHandler2.ComposedRouteInstance),
+            Compose(SecondaryRouteHandler.SecondaryRouteInstance, SecondaryComposedHandler.SecondaryComposedInstance),
+            Compose(RouteHandlerFunc.RouteHandlerInstance, HandlerComposition.HandlerCompositionInstance),
+            Compose(ScheduleRouteHandler2.ScheduleRouteInstance, CreateTestChainHandler.CreateTestChainHandlerInstance),
+            Compose(RouteMatcher2.Instance, ChoiceHandler.Instance),
+            Compose(ModelRouteMatcher.Instance, AltChoiceHandler.Instance),
+            Compose(RouteDispatch.Instance, HandlerComposer.Instance),
+            Compose(RouteDispatchAlt.Instance, HandlerComposerAlt.Instance),
+            Compose(RouteDispatch2.Instance, ComposedHandler3.Instance),
+            Compose(RouteDispatchFallback.Instance, ComposedHandlerAlt2.Instance),
+            Compose(RoutePrimary.Instance, ComposedRouteHandler4.Instance),
+            Compose(RouteSecondary.Instance, ComposedRouteHandlerAlt.Instance),
+            Compose(RouteHandler5.Instance, ChainedHandler3.Instance),
+            Deferred(BindTest), Deferred(BindBattery), Deferred(BindAi),
         };
         return Compose(HandlerInvoker.Instance, new ChoiceHandlerChain(ListModule.OfArray(routes)));
     }

@@ -1,8 +1,9 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
 // sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
-// routes go through their dependencies, events go to DispatchEvent; the routes whose work is not
-// in the tree (power-transition history, tags, export, storage probe, stress/AI/network runs,
-// feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
+// routes go through their dependencies, events go to DispatchEvent (the grid factories and the
+// network, stress and event-queue reads are in ServerCommand.Handlers.Routes.cs); the routes whose
+// work is not in the tree (power-transition history, tags, export, storage probe, stress/AI/network
+// runs, feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
 // handlers use.
 using System;
 using System.Threading.Tasks;
@@ -61,8 +62,6 @@ namespace Renvato
     internal static HttpFuncResult HandleDefault(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleDefault), next, ctx);
     internal static HttpFuncResult InvokeDefaultHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(InvokeDefaultHandler), next, ctx);
     internal static HttpFuncResult ApplyFilter(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(ApplyFilter), next, ctx);
-    internal static HttpFuncResult ApplyCompositeFilterHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(ApplyCompositeFilterHandler), next, ctx);
-    internal static HttpFuncResult HandleFallback(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFallback), next, ctx);
     internal static HttpFuncResult HandleWithoutId(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleWithoutId), next, ctx);
     internal static HttpFuncResult HandleEmptyRoute(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleEmptyRoute), next, ctx);
     internal static HttpFuncResult HandleScopedById(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScopedById), next, ctx);
@@ -72,10 +71,6 @@ namespace Renvato
     internal static HttpFuncResult HandleGuidTags(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTags), next, ctx);
     internal static HttpFuncResult HandleGuidTagsRoute(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTagsRoute), next, ctx);
 
-    internal static HttpHandler CreateGridHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateGridHandler));
-    internal static HttpHandler CreateAltGridHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateAltGridHandler));
-    internal static HttpHandler GetIdleHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetIdleHandler));
-    internal static HttpHandler GetPassthroughHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetPassthroughHandler));
     internal static HttpHandler GetTagsPassHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsPassHandler));
     internal static HttpHandler CreateTagsHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsHandler));
     internal static HttpHandler CreateTagsAltHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsAltHandler));
@@ -133,7 +128,6 @@ namespace Renvato
     internal static HttpFuncResult CompressionFilters(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(CompressionFilters), next, ctx);
     internal static HttpFuncResult RetryFilters(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(RetryFilters), next, ctx);
     internal static HttpFuncResult publishBrowserRequestSessionHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(publishBrowserRequestSessionHandler), next, ctx);
-    internal static HttpFuncResult HandleNullRoute(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleNullRoute), next, ctx);
     internal static HttpFuncResult HandleFallbackRoute(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFallbackRoute), next, ctx);
     internal static HttpFuncResult HandleGuidBound(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBound), next, ctx);
     internal static HttpFuncResult HandleGuidRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidRoute), next, ctx);
