@@ -12,6 +12,7 @@ using HttpHandler = Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FShar
 
 // The server's routes behind their (hidden, so unrequestable) path matches: each is the handler the
 // route table composes after its path, run with the services the host registers.
+[Collection("DataLayer")]
 public class ServerRoutesTests
 {
     private static HttpHandler Route(string closure) =>
@@ -54,5 +55,20 @@ public class ServerRoutesTests
         var read = await Send(Route(closure), "GET", null);
         Assert.Equal(200, read.Status);
         Assert.Contains(expected, read.Body);
+    }
+
+    // The results route by id answers the stored run, or 404 with the reader's error when it finds
+    // none.
+    [Fact]
+    public async Task ResultByIdAnswersNotFoundWithTheReadersError()
+    {
+        SystemInfo.dataDirectory = Path.Combine(Path.GetTempPath(), "renvato-data-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(SystemInfo.dataDirectory);
+        Guid id = Guid.NewGuid();
+        var route = (HttpHandler)Activator.CreateInstance(typeof(ServerCommand).GetNestedType("GuidBoundHandler", System.Reflection.BindingFlags.NonPublic), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { id }, null);
+
+        var answer = await Send(route, "GET", null);
+        Assert.Equal(404, answer.Status);
+        Assert.StartsWith("{\"error\":", answer.Body);
     }
 }

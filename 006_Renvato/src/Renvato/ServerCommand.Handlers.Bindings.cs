@@ -79,7 +79,7 @@ namespace Renvato
     {
       public Guid guid;
       internal GuidChainHandler(Guid guid) { this.guid = guid; }
-      public override HttpFuncResult Invoke(HttpFunc next, HttpContext ctx) => NotServed("metrics", next, ctx);
+      public override HttpFuncResult Invoke(HttpFunc next, HttpContext ctx) => ServeStoredRun(AiData.getAiResult(guid.ToString()), a => AiTestToJson(a), next, ctx);
     }
 
     /// <summary>The feedback proxy built without a path.</summary>

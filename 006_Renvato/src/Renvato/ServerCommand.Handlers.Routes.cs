@@ -3,7 +3,8 @@
 // after its forwarders, as the first-commit factories of ServerCommand.4.cs do: the fourth and fifth
 // grid routes bind a GridRequest like BindGridSummary does, over the battery and AI grids. The three
 // reads answer GET on a path whose other method is a bound run or event (network, stress, events),
-// from the app state the store keeps for it.
+// from the app state the store keeps for it. The routes by id (routef, whose formats are hidden and
+// which the Giraffe stand-in lacks) read one stored run each.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
@@ -55,6 +56,21 @@ namespace Renvato
     {
       return Giraffe.Core.json(MapStressStatus(State.store.GetState().stress), next, ctx);
     }
+
+    /// <summary>
+    /// One stored run by id, as the grids' order has them (results, stress, battery, AI; the
+    /// network run has no reader by id): its JSON, or 404 with the reader's error.
+    /// </summary>
+    internal static HttpFuncResult ServeStoredRun<T>(FSharpResult<T, string> found, Func<T, object> toJson, HttpFunc next, HttpContext ctx)
+    {
+      if (found.IsError)
+        return Giraffe.Core.setStatusCode(404, FSharpFunc<HttpContext, HttpFuncResult>.FromConverter(c => Giraffe.Core.json(new JsonEnvelope<string>(found.ErrorValue), next, c)), ctx);
+      return Giraffe.Core.json(toJson(found.ResultValue), next, ctx);
+    }
+
+    internal static HttpFuncResult HandleGuidBound(Guid guid, HttpFunc next, HttpContext ctx) => ServeStoredRun(ResultData.FindResult(guid.ToString()), r => ResultToJson(r), next, ctx);
+    internal static HttpFuncResult HandleScopedById(Guid guid, HttpFunc next, HttpContext ctx) => ServeStoredRun(StressData.getStressResult(guid.ToString()), s => s, next, ctx);
+    internal static HttpFuncResult HandleGuidScoped(Guid guid, HttpFunc next, HttpContext ctx) => ServeStoredRun(BatteryData.getBatteryResult(guid.ToString()), b => BatteryTestToJson(b), next, ctx);
 
     /// <summary>Giraffe's GET filter: hands on to next for a GET request, else not handled.</summary>
     internal sealed class GetOnly : OptimizedClosures.FSharpFunc<HttpFunc, HttpContext, HttpFuncResult>

@@ -64,9 +64,7 @@ namespace Renvato
     internal static HttpFuncResult ApplyFilter(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(ApplyFilter), next, ctx);
     internal static HttpFuncResult HandleWithoutId(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleWithoutId), next, ctx);
     internal static HttpFuncResult HandleEmptyRoute(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleEmptyRoute), next, ctx);
-    internal static HttpFuncResult HandleScopedById(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScopedById), next, ctx);
     internal static HttpFuncResult HandleFilteredById(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFilteredById), next, ctx);
-    internal static HttpFuncResult HandleGuidScoped(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidScoped), next, ctx);
     internal static HttpFuncResult HandleTagsRequest(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleTagsRequest), next, ctx);
     internal static HttpFuncResult HandleGuidTags(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTags), next, ctx);
     internal static HttpFuncResult HandleGuidTagsRoute(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTagsRoute), next, ctx);
@@ -129,7 +127,6 @@ namespace Renvato
     internal static HttpFuncResult RetryFilters(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(RetryFilters), next, ctx);
     internal static HttpFuncResult publishBrowserRequestSessionHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(publishBrowserRequestSessionHandler), next, ctx);
     internal static HttpFuncResult HandleFallbackRoute(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFallbackRoute), next, ctx);
-    internal static HttpFuncResult HandleGuidBound(Guid guid, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBound), next, ctx);
     internal static HttpFuncResult HandleGuidRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidRoute), next, ctx);
     internal static HttpFuncResult HandleGuidBoundRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBoundRoute), next, ctx);
     internal static HttpFuncResult HandleGuidBranchRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBranchRoute), next, ctx);
