@@ -38,8 +38,6 @@ namespace Renvato
     internal static class LoginHandlerHolder { internal static readonly FSharpFunc<ApiTypes.LoginRequest, HttpHandler> Instance = new NotServedBinder<ApiTypes.LoginRequest>("login"); }
     internal static class SetTeamHandler { internal static readonly FSharpFunc<ServerTypes.SetTeamRequest, HttpHandler> SetTeamHandlerInstance = new NotServedBinder<ServerTypes.SetTeamRequest>("setTeam"); }
     internal static class ExportHandler { internal static readonly FSharpFunc<ServerTypes.ExportRequest, HttpHandler> ExportHandlerInstance = new NotServedBinder<ServerTypes.ExportRequest>("export"); }
-    internal static class TestHandlers { internal static readonly FSharpFunc<ServerTypes.TestRequest, HttpHandler> Instance = new NotServedBinder<ServerTypes.TestRequest>("test"); }
-    internal static class BatteryHandlers { internal static readonly FSharpFunc<ServerTypes.BatteryRequest, HttpHandler> BatteryRequestHandlerInstance = new NotServedBinder<ServerTypes.BatteryRequest>("battery"); }
 
     /// <summary>Binds the body as T: TryBindJson calls the error handler or the success handler.</summary>
     internal class JsonEndpoint<T> : OptimizedClosures.FSharpFunc<HttpFunc, HttpContext, HttpFuncResult>

@@ -1,7 +1,7 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
 // sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
 // routes go through their dependencies, events go to DispatchEvent; the routes whose work is not
-// in the tree (power-transition history, tags, export, storage probe, stress/AI/network runs,
+// in the tree (power-transition history, tags, export, IP lookup, schedule,
 // feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
 // handlers use.
 using System;
@@ -53,10 +53,6 @@ namespace Renvato
     internal static HttpFuncResult HandleCommandById(PowerTransitionServerDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCommandById), next, ctx);
     internal static HttpFuncResult HandlePowerTransitions(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitions), next, ctx);
     internal static HttpFuncResult HandleExportArchive(ServerTypes.ExportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleExportArchive), next, ctx);
-    internal static HttpFuncResult HandleStorageProbe(ServerTypes.StorageProbeRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStorageProbe), next, ctx);
-    internal static HttpFuncResult HandleStressRequest(ServerTypes.StressRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStressRequest), next, ctx);
-    internal static HttpFuncResult HandleAiRequest(ServerTypes.AiRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiRequest), next, ctx);
-    internal static HttpFuncResult HandleAiModelResolveRequest(ServerTypes.AiModelResolveRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiModelResolveRequest), next, ctx);
 
     internal static HttpFuncResult HandleDefault(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleDefault), next, ctx);
     internal static HttpFuncResult InvokeDefaultHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(InvokeDefaultHandler), next, ctx);
@@ -112,12 +108,10 @@ namespace Renvato
     }
 
     internal static HttpFuncResult HandlePowerTransitionsRefresh(PowerTransitionServerDependencies deps, ServerTypes.PowerTransitionsRefreshRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitionsRefresh), next, ctx);
-    internal static HttpFuncResult HandleAiModelAdd(AiModelResolutionDependencies deps, ServerTypes.AiModelAddRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiModelAdd), next, ctx);
     internal static HttpFuncResult HandleSoftwareRequest(ServerTypes.SoftwareRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleSoftwareRequest), next, ctx);
     internal static HttpFuncResult HandleCrashes(ServerTypes.CrashesRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCrashes), next, ctx);
     internal static HttpFuncResult HandleScheduleRequest(ApiTypes.ScheduleRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScheduleRequest), next, ctx);
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
-    internal static HttpFuncResult HandleNetworkRequest(ServerTypes.NetworkRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleNetworkRequest), next, ctx);
     internal static HttpFuncResult HandleOverviewReport(TransientReportTypes.SystemOverviewReportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleOverviewReport), next, ctx);
     internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => FSharpFunc<HttpFunc, HttpContext>.InvokeFast(DispatchEvent(evt), next, ctx);
     internal static HttpFuncResult HandleFeedbackProxy(FeedbackProxyDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFeedbackProxy), next, ctx);

@@ -535,6 +535,7 @@ namespace Renvato
                 public const int VdiProgress = 19;
                 public const int SetApiToken = 20;
                 public const int SetSettings = 21;
+                public const int StressStart = 22;
             }
 
             internal readonly int _tag;
@@ -571,6 +572,7 @@ namespace Renvato
             public static Actions NewVdiProgress(VdiProgressAction item) => new Actions(Tags.VdiProgress, item);
             public static Actions NewSetApiToken(string item) => new Actions(Tags.SetApiToken, item);
             public static Actions NewSetSettings(Settings item) => new Actions(Tags.SetSettings, item);
+            public static Actions StressStart { get; } = new Actions(Tags.StressStart, null);
 
             // Each case's field for F# reflection (case n reads the properties marked Field, n).
             [CompilationMapping(SourceConstructFlags.Field, Tags.AddEvent, 0)] public EventAction AddEventItem => (EventAction)item;
@@ -648,6 +650,10 @@ namespace Renvato
                     return WithStress(s, new StressState(st.isRunning, st.runningMethod, st.phaseProgress, st.runningGroup, st.elapsedSeconds, st.staggerActive, st.result, FSharpOption<Guid>.Some(((StressResultSavedAction)action.Item).id), st.cpu, st.temperature, st.gpu, st.currentPass));
                 case Actions.Tags.StressAllComplete:
                     return WithStress(s, new StressState(false, null, st.phaseProgress, null, st.elapsedSeconds, false, st.result, st.latestReportId, st.cpu, st.temperature, st.gpu, st.currentPass));
+                case Actions.Tags.StressStart:
+                    // The server's stress route starts a run: it shows running (the run's pollers
+                    // stop it once it no longer does) with no result yet.
+                    return WithStress(s, new StressState(true, st.runningMethod, 0, st.runningGroup, 0, false, null, st.latestReportId, st.cpu, st.temperature, st.gpu, st.currentPass));
                 case Actions.Tags.StressCancel:
                     return WithStress(s, new StressState(st.isRunning, st.runningMethod, st.phaseProgress, st.runningGroup, st.elapsedSeconds, true, st.result, st.latestReportId, st.cpu, st.temperature, st.gpu, st.currentPass));
                 case Actions.Tags.BatteryProgress:
