@@ -150,4 +150,16 @@ public class ServerRunRoutesTests
         Assert.False((bool)JObject.Parse(body)["ok"]);
         Assert.NotNull((string)JObject.Parse(body)["reason"]);
     }
+
+    // Scheduling goes to the Windows Task Scheduler; elsewhere its failure is answered as a 500
+    // with the scheduler's message.
+    [Fact]
+    public async Task ScheduleRouteReportsTheSchedulersFailureOffWindows()
+    {
+        if (OperatingSystem.IsWindows())
+            return;
+        var (status, body) = await Post("BindSchedule", "{\"task\":\"" + TaskScheduleWindows.sensorTaskName + "\",\"interval\":30}");
+        Assert.Equal(500, status);
+        Assert.NotNull((string)JObject.Parse(body)["error"]);
+    }
 }

@@ -3,7 +3,8 @@
 // ConfigurableTestStartDispatcher with the queue of TestSelection (or DiagnosticQueueProvider),
 // the stress, battery, AI and network routes start StressRunner, BatteryRunStep, AiRunStep and
 // RunTestsAsync in the background, the model routes run AiModelResolveComputation and
-// AddModelWorkflow, the storage probe route StorageProbe.isSupported. A started run answers with
+// AddModelWorkflow, the storage probe route StorageProbe.isSupported, the schedule route the Task
+// Scheduler calls of TaskScheduleWindows. A started run answers with
 // its status from the store (Map*Status); its progress shows on the server-state route.
 using System;
 using System.Threading.Tasks;
@@ -144,6 +145,27 @@ namespace Renvato
       bool continuous = request.continuous != null && request.continuous.Value;
       StartRun(new RunTestsAsync(ListModule.OfArray(request.tests), continuous, request.shouldSubmit, RequestTagsText(request.tagSerial, request.tagHostname, request.tagUsername, request.customName, request.tags)));
       return Giraffe.Core.json(State.store.GetState().Network, next, ctx);
+    }
+
+    /// <summary>
+    /// Schedules the sensor scan (the task named as TaskScheduleWindows names it) every interval
+    /// minutes, else the full test every interval days, and answers the request; the Task
+    /// Scheduler's failure (it needs Windows) is a 500 with its message.
+    /// </summary>
+    internal static HttpFuncResult HandleScheduleRequest(ApiTypes.ScheduleRequest request, HttpFunc next, HttpContext ctx)
+    {
+      try
+      {
+        if (string.Equals(request.task, TaskScheduleWindows.sensorTaskName))
+          TaskScheduleWindows.scheduleSensors(request.interval);
+        else
+          TaskScheduleWindows.scheduleTests(request.interval);
+      }
+      catch (Exception e)
+      {
+        return RespondError(500, e.Message, next, ctx);
+      }
+      return Giraffe.Core.json(request, next, ctx);
     }
 
     /// <summary>Whether the folder (the temp folder when none is given) takes a write-through file.</summary>

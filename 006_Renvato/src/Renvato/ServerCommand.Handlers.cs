@@ -1,7 +1,7 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
 // sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
 // routes go through their dependencies, events go to DispatchEvent; the routes whose work is not
-// in the tree (power-transition history, tags, export, IP lookup, schedule,
+// in the tree (power-transition history, tags, export, IP lookup,
 // feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
 // handlers use.
 using System;
@@ -110,7 +110,6 @@ namespace Renvato
     internal static HttpFuncResult HandlePowerTransitionsRefresh(PowerTransitionServerDependencies deps, ServerTypes.PowerTransitionsRefreshRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitionsRefresh), next, ctx);
     internal static HttpFuncResult HandleSoftwareRequest(ServerTypes.SoftwareRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleSoftwareRequest), next, ctx);
     internal static HttpFuncResult HandleCrashes(ServerTypes.CrashesRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCrashes), next, ctx);
-    internal static HttpFuncResult HandleScheduleRequest(ApiTypes.ScheduleRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScheduleRequest), next, ctx);
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
     internal static HttpFuncResult HandleOverviewReport(TransientReportTypes.SystemOverviewReportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleOverviewReport), next, ctx);
     internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => FSharpFunc<HttpFunc, HttpContext>.InvokeFast(DispatchEvent(evt), next, ctx);
