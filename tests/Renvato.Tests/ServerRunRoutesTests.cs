@@ -49,7 +49,7 @@ public class ServerRunRoutesTests
     }
 
     // A stress request shows the run started, runs its entry (a GPU stress that finds no device
-    // ends at once), saves the summary record (the store names it) and shows the run ended.
+    // ends at once), builds the summary record (the store names it) and shows the run ended.
     [Fact]
     public async Task StressRouteRunsItsEntriesAndSavesTheSummary()
     {
@@ -59,6 +59,13 @@ public class ServerRunRoutesTests
         Assert.True((bool)JObject.Parse(body)["isRunning"]);
         WaitFor(s => !s.stress.isRunning && s.stress.latestReportId != null);
         Assert.NotNull(State.store.GetState().stress.result);
+
+        // The next request answers with the last run's report id even though that stored run
+        // cannot be read back here (its SQL is hidden).
+        (status, body) = await Post("CreateStressRoute", "{\"tests\":[],\"duration\":1,\"executionMode\":\"sequential\",\"shouldSubmit\":false}");
+        Assert.Equal(200, status);
+        Assert.Equal(State.store.GetState().stress.latestReportId.Value.ToString(), (string)JObject.Parse(body)["resultId"]);
+        WaitFor(s => !s.stress.isRunning);
     }
 
     // A test request dispatches the run's start with the queue it names (a named group is the

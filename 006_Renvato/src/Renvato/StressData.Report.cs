@@ -10,11 +10,20 @@ namespace Renvato
     {
         public static FSharpResult<Stress, string> getStressResult(string id)
         {
-            FSharpList<object[]> rows = Database.Query<object[]>("SELECT * FROM " + StressTableName() + " WHERE id = $id",
-                FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("$id", id), FSharpList<Tuple<string, object>>.Empty));
-            return rows.IsEmpty
-                ? FSharpResult<Stress, string>.NewError("No stress result with id " + id)
-                : FSharpResult<Stress, string>.NewOk(StressRecordFactory.Instance.Invoke(rows.Head));
+            // A failed read is an Error as well (as BatteryData and AiData answer), so the stress
+            // status still answers when the stored run cannot be read.
+            try
+            {
+                FSharpList<object[]> rows = Database.Query<object[]>("SELECT * FROM " + StressTableName() + " WHERE id = $id",
+                    FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("$id", id), FSharpList<Tuple<string, object>>.Empty));
+                return rows.IsEmpty
+                    ? FSharpResult<Stress, string>.NewError("No stress result with id " + id)
+                    : FSharpResult<Stress, string>.NewOk(StressRecordFactory.Instance.Invoke(rows.Head));
+            }
+            catch (Exception ex)
+            {
+                return FSharpResult<Stress, string>.NewError(ex.Message);
+            }
         }
     }
 }
