@@ -1,9 +1,11 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
 // sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
-// routes go through their dependencies, events go to DispatchEvent (the grid factories and the
-// network, stress and event-queue reads are in ServerCommand.Handlers.Routes.cs); the routes whose
-// work is not in the tree (power-transition history, tags, export, storage probe, stress/AI/network
-// runs, feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
+// routes go through their dependencies, events go to DispatchEvent. The run routes are in
+// ServerCommand.Handlers.Runs.cs; power transitions, export, software, crashes, login and setTeam
+// in ServerCommand.Handlers.Data.cs; the grid factories, the network, stress and event-queue reads
+// and the reads by id in ServerCommand.Handlers.Routes.cs. The routes whose work is not in the
+// tree (tag updates, export archive, overview report, IP lookup, feedback proxy, the unnamed
+// filter chains) answer 501 with the JSON error shape the other
 // handlers use.
 using System;
 using System.Threading.Tasks;
@@ -54,10 +56,6 @@ namespace Renvato
     internal static HttpFuncResult HandleCommandById(PowerTransitionServerDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCommandById), next, ctx);
     internal static HttpFuncResult HandlePowerTransitions(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitions), next, ctx);
     internal static HttpFuncResult HandleExportArchive(ServerTypes.ExportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleExportArchive), next, ctx);
-    internal static HttpFuncResult HandleStorageProbe(ServerTypes.StorageProbeRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStorageProbe), next, ctx);
-    internal static HttpFuncResult HandleStressRequest(ServerTypes.StressRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStressRequest), next, ctx);
-    internal static HttpFuncResult HandleAiRequest(ServerTypes.AiRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiRequest), next, ctx);
-    internal static HttpFuncResult HandleAiModelResolveRequest(ServerTypes.AiModelResolveRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiModelResolveRequest), next, ctx);
 
     internal static HttpFuncResult HandleDefault(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleDefault), next, ctx);
     internal static HttpFuncResult InvokeDefaultHandler(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(InvokeDefaultHandler), next, ctx);
@@ -105,12 +103,9 @@ namespace Renvato
     }
 
     internal static HttpFuncResult HandlePowerTransitionsRefresh(PowerTransitionServerDependencies deps, ServerTypes.PowerTransitionsRefreshRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitionsRefresh), next, ctx);
-    internal static HttpFuncResult HandleAiModelAdd(AiModelResolutionDependencies deps, ServerTypes.AiModelAddRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiModelAdd), next, ctx);
     internal static HttpFuncResult HandleSoftwareRequest(ServerTypes.SoftwareRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleSoftwareRequest), next, ctx);
     internal static HttpFuncResult HandleCrashes(ServerTypes.CrashesRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCrashes), next, ctx);
-    internal static HttpFuncResult HandleScheduleRequest(ApiTypes.ScheduleRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScheduleRequest), next, ctx);
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
-    internal static HttpFuncResult HandleNetworkRequest(ServerTypes.NetworkRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleNetworkRequest), next, ctx);
     internal static HttpFuncResult HandleOverviewReport(TransientReportTypes.SystemOverviewReportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleOverviewReport), next, ctx);
     internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => FSharpFunc<HttpFunc, HttpContext>.InvokeFast(DispatchEvent(evt), next, ctx);
     internal static HttpFuncResult HandleFeedbackProxy(FeedbackProxyDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleFeedbackProxy), next, ctx);
