@@ -35,9 +35,6 @@ namespace Renvato
       public override HttpFuncResult Invoke(T request, HttpFunc next, HttpContext ctx) => NotServed(what, next, ctx);
     }
 
-    internal static class LoginHandlerHolder { internal static readonly FSharpFunc<ApiTypes.LoginRequest, HttpHandler> Instance = new NotServedBinder<ApiTypes.LoginRequest>("login"); }
-    internal static class SetTeamHandler { internal static readonly FSharpFunc<ServerTypes.SetTeamRequest, HttpHandler> SetTeamHandlerInstance = new NotServedBinder<ServerTypes.SetTeamRequest>("setTeam"); }
-    internal static class ExportHandler { internal static readonly FSharpFunc<ServerTypes.ExportRequest, HttpHandler> ExportHandlerInstance = new NotServedBinder<ServerTypes.ExportRequest>("export"); }
     internal static class TestHandlers { internal static readonly FSharpFunc<ServerTypes.TestRequest, HttpHandler> Instance = new NotServedBinder<ServerTypes.TestRequest>("test"); }
     internal static class BatteryHandlers { internal static readonly FSharpFunc<ServerTypes.BatteryRequest, HttpHandler> BatteryRequestHandlerInstance = new NotServedBinder<ServerTypes.BatteryRequest>("battery"); }
 

@@ -1,9 +1,10 @@
 // Handlers the server's route table calls and that were written nowhere, written from their call
 // sites. The grid, sensor-log, drivers and patches routes read local data, the capture-status
 // routes go through their dependencies, events go to DispatchEvent; the routes whose work is not
-// in the tree (power-transition history, tags, export, storage probe, stress/AI/network runs,
-// feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
-// handlers use.
+// in the tree (tag updates, export archive, overview report, storage probe, stress/AI/network
+// runs, feedback proxy, the unnamed filter chains) answer 501 with the JSON error shape the other
+// handlers use. Power transitions, export, software, crashes, login and setTeam are in
+// ServerCommand.Handlers.Data.cs.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
@@ -50,8 +51,6 @@ namespace Renvato
       return Giraffe.Core.json(rows.ResultValue, next, ctx);
     }
 
-    internal static HttpFuncResult HandleCommandById(PowerTransitionServerDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCommandById), next, ctx);
-    internal static HttpFuncResult HandlePowerTransitions(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitions), next, ctx);
     internal static HttpFuncResult HandleExportArchive(ServerTypes.ExportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleExportArchive), next, ctx);
     internal static HttpFuncResult HandleStorageProbe(ServerTypes.StorageProbeRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStorageProbe), next, ctx);
     internal static HttpFuncResult HandleStressRequest(ServerTypes.StressRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleStressRequest), next, ctx);
@@ -76,10 +75,6 @@ namespace Renvato
     internal static HttpHandler CreateAltGridHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateAltGridHandler));
     internal static HttpHandler GetIdleHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetIdleHandler));
     internal static HttpHandler GetPassthroughHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetPassthroughHandler));
-    internal static HttpHandler GetTagsPassHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsPassHandler));
-    internal static HttpHandler CreateTagsHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsHandler));
-    internal static HttpHandler CreateTagsAltHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsAltHandler));
-    internal static HttpHandler CreateTagsRouteThirdHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteThirdHandler));
 
     /// <summary>The power-transition capture status, read through the dependencies.</summary>
     internal static HttpFuncResult HandleCapture(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx)
@@ -111,10 +106,7 @@ namespace Renvato
       return Giraffe.Core.json(DriverData.GetInstalledDrivers(), next, ctx);
     }
 
-    internal static HttpFuncResult HandlePowerTransitionsRefresh(PowerTransitionServerDependencies deps, ServerTypes.PowerTransitionsRefreshRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitionsRefresh), next, ctx);
     internal static HttpFuncResult HandleAiModelAdd(AiModelResolutionDependencies deps, ServerTypes.AiModelAddRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleAiModelAdd), next, ctx);
-    internal static HttpFuncResult HandleSoftwareRequest(ServerTypes.SoftwareRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleSoftwareRequest), next, ctx);
-    internal static HttpFuncResult HandleCrashes(ServerTypes.CrashesRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCrashes), next, ctx);
     internal static HttpFuncResult HandleScheduleRequest(ApiTypes.ScheduleRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleScheduleRequest), next, ctx);
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
     internal static HttpFuncResult HandleNetworkRequest(ServerTypes.NetworkRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleNetworkRequest), next, ctx);
@@ -140,8 +132,6 @@ namespace Renvato
     internal static HttpFuncResult HandleGuidBoundRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBoundRoute), next, ctx);
     internal static HttpFuncResult HandleGuidBranchRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBranchRoute), next, ctx);
     internal static HttpHandler CreateAddModelHandler(ServerTypes.AiModelAddRequest request) => new AddModelHttpHandler(request);
-    internal static HttpHandler CreateTagsRouteHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteHandler));
-    internal static HttpHandler CreateTagsRouteAltHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteAltHandler));
     internal static HttpHandler GetTagsFallbackHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsFallbackHandler));
     internal static HttpHandler GetTagsEmptyHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsEmptyHandler));
     internal static HttpHandler GetTagsVerifyHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsVerifyHandler));
