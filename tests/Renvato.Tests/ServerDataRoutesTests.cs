@@ -14,13 +14,21 @@ namespace Renvato.Tests;
 [Collection("DataLayer")]
 public class ServerDataRoutesTests
 {
-    private static async Task<(int status, string body)> Run(HttpHandler handler, string requestBody = "")
+    private static async Task<(int status, string body)> Run(HttpHandler handler, string requestBody = "", string query = "")
     {
         var ctx = new DefaultHttpContext();
+        ctx.Request.QueryString = new QueryString(query);
         ctx.Request.Body = new MemoryStream(Encoding.UTF8.GetBytes(requestBody));
         ctx.Response.Body = new MemoryStream();
         await handler.Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>.FromConverter(c => Task.FromResult(FSharpOption<HttpContext>.Some(c)))).Invoke(ctx);
         return (ctx.Response.StatusCode, Encoding.UTF8.GetString(((MemoryStream)ctx.Response.Body).ToArray()));
+    }
+
+    private static void FreshDataDirectory()
+    {
+        SystemInfo.dataDirectory = Path.Combine(Path.GetTempPath(), "renvato-srv-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(SystemInfo.dataDirectory);
+        Database.init();
     }
 
     private static HttpHandler Route(string name) =>
@@ -67,5 +75,32 @@ public class ServerDataRoutesTests
         {
             V2Envelope.CurrentTeam = null;
         }
+    }
+
+    // The software route answers the stored inventory (after a sync, none being known yet).
+    [Fact]
+    public async Task SoftwareRouteAnswersTheStoredInventory()
+    {
+        FreshDataDirectory();
+        var none = Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty;
+        Database.ExecuteNonQuery("CREATE TABLE installed_software (hash TEXT, name TEXT, version TEXT, publisher TEXT, installDate TEXT, installPath TEXT, source TEXT, username TEXT)", none);
+        Database.ExecuteNonQuery("INSERT INTO installed_software (hash, name, version) VALUES ('h1', 'Editor', '1.0')", none);
+
+        var (status, body) = await Run(Route("CreateSoftwareRoute"), query: "?forceRefresh=false");
+        Assert.Equal(200, status);
+        Assert.Contains("Editor", body);
+    }
+
+    // The export route writes the stored runs to a workbook at the requested path.
+    [Fact]
+    public async Task ExportRouteWritesTheWorkbook()
+    {
+        FreshDataDirectory();
+        Database.ExecuteNonQuery("CREATE TABLE results (id TEXT)", Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty);
+        string path = Path.Combine(SystemInfo.dataDirectory, "export.xlsx");
+
+        var (status, _) = await Run(Route("CreateExportRoute"), "{\"path\":" + System.Text.Json.JsonSerializer.Serialize(path) + "}");
+        Assert.Equal(200, status);
+        Assert.True(new FileInfo(path).Length > 0);
     }
 }
