@@ -50,15 +50,8 @@ namespace Renvato
     /// <summary>Every stored run written to a workbook at the requested path.</summary>
     internal static HttpFuncResult HandleExport(ServerTypes.ExportRequest request, HttpFunc next, HttpContext ctx)
     {
-      try
-      {
-        Result[] results = ListModule.ToArray(ListModule.Map(FSharpFunc<object[], Result>.FromConverter(ResultData.ReadResult), Database.Query<object[]>("SELECT * FROM results", FSharpList<Tuple<string, object>>.Empty)));
-        Export.SaveResultsToWorkbook(results, request.path);
-      }
-      catch (Exception ex)
-      {
-        return ErrorResponse(500, ex.Message, next, ctx);
-      }
+      Result[] results = ListModule.ToArray(ListModule.Map(FSharpFunc<object[], Result>.FromConverter(ResultData.ReadResult), Database.Query<object[]>("SELECT * FROM results", FSharpList<Tuple<string, object>>.Empty)));
+      Export.SaveResultsToWorkbook(results, request.path);
       return Giraffe.Core.json(request, next, ctx);
     }
 
