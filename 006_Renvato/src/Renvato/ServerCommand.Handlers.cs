@@ -53,8 +53,6 @@ namespace Renvato
       return Giraffe.Core.json(rows.ResultValue, next, ctx);
     }
 
-    internal static HttpFuncResult HandleCommandById(PowerTransitionServerDependencies deps, string id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCommandById), next, ctx);
-    internal static HttpFuncResult HandlePowerTransitions(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitions), next, ctx);
     internal static HttpFuncResult HandleExportArchive(ServerTypes.ExportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleExportArchive), next, ctx);
 
     internal static HttpFuncResult HandleDefault(Unit u, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleDefault), next, ctx);
@@ -67,10 +65,6 @@ namespace Renvato
     internal static HttpFuncResult HandleGuidTags(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTags), next, ctx);
     internal static HttpFuncResult HandleGuidTagsRoute(Guid guid, ApiTypes.TagsRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidTagsRoute), next, ctx);
 
-    internal static HttpHandler GetTagsPassHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsPassHandler));
-    internal static HttpHandler CreateTagsHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsHandler));
-    internal static HttpHandler CreateTagsAltHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsAltHandler));
-    internal static HttpHandler CreateTagsRouteThirdHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteThirdHandler));
 
     /// <summary>The power-transition capture status, read through the dependencies.</summary>
     internal static HttpFuncResult HandleCapture(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx)
@@ -102,9 +96,6 @@ namespace Renvato
       return Giraffe.Core.json(DriverData.GetInstalledDrivers(), next, ctx);
     }
 
-    internal static HttpFuncResult HandlePowerTransitionsRefresh(PowerTransitionServerDependencies deps, ServerTypes.PowerTransitionsRefreshRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandlePowerTransitionsRefresh), next, ctx);
-    internal static HttpFuncResult HandleSoftwareRequest(ServerTypes.SoftwareRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleSoftwareRequest), next, ctx);
-    internal static HttpFuncResult HandleCrashes(ServerTypes.CrashesRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleCrashes), next, ctx);
     internal static HttpFuncResult HandleIpLookup(ServerTypes.IpLookupRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleIpLookup), next, ctx);
     internal static HttpFuncResult HandleOverviewReport(TransientReportTypes.SystemOverviewReportRequest request, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleOverviewReport), next, ctx);
     internal static HttpFuncResult ServeEvent(State.Event evt, HttpFunc next, HttpContext ctx) => FSharpFunc<HttpFunc, HttpContext>.InvokeFast(DispatchEvent(evt), next, ctx);
@@ -126,8 +117,6 @@ namespace Renvato
     internal static HttpFuncResult HandleGuidBoundRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBoundRoute), next, ctx);
     internal static HttpFuncResult HandleGuidBranchRoute(Guid id, HttpFunc next, HttpContext ctx) => NotServed(nameof(HandleGuidBranchRoute), next, ctx);
     internal static HttpHandler CreateAddModelHandler(ServerTypes.AiModelAddRequest request) => new AddModelHttpHandler(request);
-    internal static HttpHandler CreateTagsRouteHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteHandler));
-    internal static HttpHandler CreateTagsRouteAltHandler(Guid guid, Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(CreateTagsRouteAltHandler));
     internal static HttpHandler GetTagsFallbackHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsFallbackHandler));
     internal static HttpHandler GetTagsEmptyHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsEmptyHandler));
     internal static HttpHandler GetTagsVerifyHandler(Tuple<HttpFunc, HttpContext> args) => NotServedHandler(nameof(GetTagsVerifyHandler));
