@@ -577,7 +577,9 @@ public static partial class TestRunner
             value9 = null;
         }
 
-        Result unsetResult = new Result(Guid.NewGuid(), DateTime.UtcNow, string.Empty, false, null, value, null, text, 6002,
+        // The run's custom name (--customname) is the name of the result's notes.
+        FSharpOption<string> customName = State.store.GetState().Test.CustomName;
+        Result unsetResult = new Result(Guid.NewGuid(), DateTime.UtcNow, string.Empty, false, null, value, customName == null ? null : FSharpOption<Notes>.Some(new Notes(customName, null)), text, 6002,
             FSharpOption<TestMetadata>.Some(metadata), systemInfo.GpuParts, systemInfo.StorageParts, group_results2, array, value7, systemInfo,
             State.store.GetState().Test.Limits, isPrivate, value8, value9);
         Result value10 = new Result(unsetResult.id, unsetResult.date, string.Empty, false, unsetResult.submissionError, value,

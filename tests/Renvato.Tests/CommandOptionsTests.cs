@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Xunit;
+
+// The command-line handlers' options, through the program as it starts.
+public class CommandOptionsTests
+{
+    /// <summary>
+    /// 'net -t dns' runs as a test queue: the custom name and --tag go with the result that
+    /// --submit posts, and -o json prints the run's DNS sub-result.
+    /// </summary>
+    [Fact]
+    public void NetRunsItsTestAsAQueueAndSubmitsTheNamedTaggedResult()
+    {
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        string address = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/results/";
+        port.Stop();
+        using var listener = new HttpListener();
+        listener.Prefixes.Add(address);
+        listener.Start();
+        var received = Task.Run(async () =>
+        {
+            var context = await listener.GetContextAsync();
+            string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+            context.Response.StatusCode = 201;
+            context.Response.Close();
+            return body;
+        });
+        var run = CliTests.Run("net -t dns -n mynet --tag site=lab --submit -o json", address);
+        Assert.Equal(0, run.code);
+        Assert.Contains("\"Group\":\"NetDns\"", run.output);
+        Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
+        Assert.Contains("mynet", received.Result);
+        Assert.Contains("\"site\":\"lab\"", received.Result);
+    }
+
+    /// <summary>'net -o csv' writes the report with its header line; -H leaves the header out.</summary>
+    [Fact]
+    public void NetCsvReportHeaderFollowsNoHeaders()
+    {
+        Assert.StartsWith("#-1293410561", CliTests.Run("net -t dns -o csv").output);
+        Assert.DoesNotContain("#-1293410561", CliTests.Run("net -t dns -o csv -H").output);
+    }
+}
