@@ -45,4 +45,22 @@ public class CommandOptionsTests
         Assert.StartsWith("#-1293410561", CliTests.Run("net -t dns -o csv").output);
         Assert.DoesNotContain("#-1293410561", CliTests.Run("net -t dns -o csv -H").output);
     }
+
+    /// <summary>'test -o json' prints the JSON report; without -o the text report is printed.</summary>
+    [Fact]
+    public void TestPrintsJsonOnlyWhenAskedFor()
+    {
+        Assert.StartsWith("{", CliTests.Run("test -t os -o json").output);
+        Assert.StartsWith("#-1293315455", CliTests.Run("test -t os").output);
+    }
+
+    /// <summary>'ai --aihardwarefilter' keeps the targets of the kinds named and refuses an unknown kind.</summary>
+    [Fact]
+    public void AiKeepsOnlyTheFilteredHardwareKinds()
+    {
+        string cpuOnly = CliTests.Run("ai --aihardwarefilter #-1293263443").output;
+        Assert.Contains("\"kind3\": \"cpu\"", cpuOnly);
+        Assert.DoesNotContain("\"kind3\": \"gpu\"", cpuOnly);
+        Assert.Contains("ai: unknown hardware tpu", CliTests.Run("ai --aihardwarefilter tpu").output);
+    }
 }

@@ -430,9 +430,10 @@ namespace Renvato
       if (testResult == null)
         throw new Exception(StringTable.LookupString(-1293315015));
 
+      // JSON output is the JSON report; the human (default) output is the text report.
       switch (GetArgValue(args, CommandTypes.TestArgs.Tags.TestOutput, CommandTypes.OutputType.Human).Tag)
       {
-        case CommandTypes.OutputType.Tags.Human:
+        case CommandTypes.OutputType.Tags.Json:
           return ToJson(testResult.Value);
         case CommandTypes.OutputType.Tags.Csv:
           return Export.BuildCsvRows(new Result[] { testResult.Value }, includeHeaders);
