@@ -125,14 +125,14 @@ namespace Renvato
             if (outputResult != null)
             {
                 var output = outputResult;
-                // Output types other than Json and Plain fall out of the switch and use the table,
+                // Output types other than Json and Csv fall out of the switch and use the table,
                 // as does the case where no output option is given.
                 switch (output.Value.Tag)
                 {
                     case CommandTypes.OutputType.Tags.Json:
                         return ExportJson(software);
-                    case CommandTypes.OutputType.Tags.Human:
-                        // The no-headers flag is read only for plain output; the other formats
+                    case CommandTypes.OutputType.Tags.Csv:
+                        // The no-headers flag is read only for CSV output; the other formats
                         // ignore it.
                         var noHeadersResult = args.TryGetResult(ArgumentCase("Software_No_Headers"), FSharpOption<ParseSource>.None);
                         bool noHeaders = noHeadersResult != null;
