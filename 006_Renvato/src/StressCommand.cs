@@ -62,7 +62,7 @@ public static class StressCommand {
         var teamContextJson = TryLastArgument<string>(args, "TeamContext");
         Renvato.V2Envelope.CurrentTeam = teamContextJson != null ? Renvato.V2Envelope.ParseTeamContext(teamContextJson.Value) : null;
         var customName = TryLastArgument<string>(args, "CustomName");
-        var tags = ArgumentValues(args, "Tag")
+        var tags = ArgumentValues(args, "KeyValueArgs")
             .Select(values => Tuple.Create((string)values[0], (string)values[1]))
             .ToList();
         FSharpOption<FSharpMap<string, string>> metadata;

@@ -15,6 +15,15 @@ public class CommandOptionsTests
     [Fact]
     public void NetRunsItsTestAsAQueueAndSubmitsTheNamedTaggedResult()
     {
+        var (output, body) = RunAndReceive("net -t dns -n mynet --tag site=lab --submit -o json");
+        Assert.Contains("\"Group\":\"NetDns\"", output);
+        Assert.Contains("mynet", body);
+        Assert.Contains("\"site\":\"lab\"", body);
+    }
+
+    /// <summary>Runs the program with the results address at a 127.0.0.1 listener; gives its output and the body posted.</summary>
+    private static (string output, string body) RunAndReceive(string args)
+    {
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();
         string address = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/results/";
@@ -30,12 +39,10 @@ public class CommandOptionsTests
             context.Response.Close();
             return body;
         });
-        var run = CliTests.Run("net -t dns -n mynet --tag site=lab --submit -o json", address);
+        var run = CliTests.Run(args, address);
         Assert.Equal(0, run.code);
-        Assert.Contains("\"Group\":\"NetDns\"", run.output);
         Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
-        Assert.Contains("mynet", received.Result);
-        Assert.Contains("\"site\":\"lab\"", received.Result);
+        return (run.output, received.Result);
     }
 
     /// <summary>'net -o csv' writes the report with its header line; -H leaves the header out.</summary>
