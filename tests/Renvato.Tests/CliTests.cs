@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using Argu;
 using Renvato;
 using Xunit;
@@ -59,27 +56,9 @@ public class CliTests
     [Fact]
     public void TheTestCommandRunsItsQueueAndUploadsTheResultWhereTheSettingPoints()
     {
-        var port = new TcpListener(IPAddress.Loopback, 0);
-        port.Start();
-        string address = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/results/";
-        port.Stop();
-        using var listener = new HttpListener();
-        listener.Prefixes.Add(address);
-        listener.Start();
-        var received = Task.Run(async () =>
-        {
-            var context = await listener.GetContextAsync();
-            string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-            context.Response.StatusCode = 201;
-            context.Response.Close();
-            return (context.Request.HttpMethod, body);
-        });
-        var run = Run("test -t memory --submit", address);
-        Assert.Equal(0, run.code);
-        Assert.NotEmpty(run.output.Trim());
-        Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
-        Assert.Equal("POST", received.Result.HttpMethod);
-        Assert.Contains("\"renvatoVersion\":6002", received.Result.body);
+        var (output, body) = CommandOptionsTests.RunAndReceive("test -t memory --submit");
+        Assert.NotEmpty(output.Trim());
+        Assert.Contains("\"renvatoVersion\":6002", body);
     }
 
     [Fact]

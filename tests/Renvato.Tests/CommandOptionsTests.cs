@@ -22,7 +22,7 @@ public class CommandOptionsTests
     }
 
     /// <summary>Runs the program with the results address at a 127.0.0.1 listener; gives its output and the body posted.</summary>
-    private static (string output, string body) RunAndReceive(string args)
+    internal static (string output, string body) RunAndReceive(string args)
     {
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();
