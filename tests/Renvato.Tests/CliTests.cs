@@ -87,10 +87,11 @@ public class CliTests
     {
         var run = Run("loadgen --coreload 0:0.5 --duration 2");
         Assert.Equal(0, run.code);
-        var line = System.Text.RegularExpressions.Regex.Match(run.output, @"core 0: target 0\.50 measured (\d\.\d\d)");
+        var line = System.Text.RegularExpressions.Regex.Match(run.output, @"Samples\s+0\s+50\.0%\s+(\d+\.\d)%");
         Assert.True(line.Success, run.output);
-        Assert.InRange(double.Parse(line.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 0.15, 0.85);
+        Assert.InRange(double.Parse(line.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 15, 85);
         Assert.Contains("Load must be between 0.0 and 1.0: 1.50", Run("loadgen --coreload 0:1.5").output);
+        Assert.StartsWith("Invalid core numbers detected: 4096.", Run("loadgen --coreload 4096:0.5").output);
     }
 
     [Fact]

@@ -17,8 +17,8 @@ public static partial class LoadGenCommand
         }
 
         /// <summary>
-        /// Keeps the latest statistics of the core. With live output on, writes one line per core
-        /// at most once per output interval.
+        /// Keeps the latest statistics of the core. With live output on, writes one summary row per core
+        /// (FormatStatsSummary) at most once per output interval.
         /// </summary>
         internal void adix(Core.Services.LoadGen.Controller.CoreStats coreStats)
         {
@@ -31,7 +31,7 @@ public static partial class LoadGenCommand
                     lastOutputTime = now;
                     foreach (var entry in stats)
                     {
-                        Console.WriteLine($"core {entry.Key}: target {entry.Value.TargetLoad:F2} actual {entry.Value.ActualLoad:F2} samples {entry.Value.SampleCount}");
+                        Console.WriteLine(FormatStatsSummary(entry.Value));
                     }
                 }
             }
