@@ -34,7 +34,7 @@ public class SelfUpdateTests
     {
         bool applied = false;
         var result = SelfUpdateCommand.RunSelfUpdate(
-            Dependencies("{\"updateAvailable\":true,\"updateRequired\":false,\"message\":\"m-1\"}", "{\"version\":\"m-2\"}", (v, t) => applied = true),
+            Dependencies("{\"#-1293343157\":true,\"#-1293342302\":false,\"#-1293221371\":\"m-1\"}", "{\"version\":\"m-2\"}", (v, t) => applied = true),
             "http://127.0.0.1:1/");
         Assert.Equal("self_update_failed", result.Status);
         Assert.True(result.UpdateAvailable);
@@ -49,7 +49,7 @@ public class SelfUpdateTests
         Assert.Null(ProbeManifestData.GetHash());
         const string manifest = "{\"version\":\"m-1\"}";
         var result = SelfUpdateCommand.RunSelfUpdate(
-            Dependencies("{\"updateAvailable\":false,\"updateRequired\":false,\"message\":\"m-1\"}", manifest, (v, t) => ProbeManifestData.ReplaceCachedManifest(v, t)),
+            Dependencies("{\"#-1293343157\":false,\"#-1293342302\":false,\"#-1293221371\":\"m-1\"}", manifest, (v, t) => ProbeManifestData.ReplaceCachedManifest(v, t)),
             "http://127.0.0.1:1/");
         Assert.False(result.UpdateAvailable);
         Assert.Equal("m-1", ProbeManifestData.GetHash().Value);

@@ -231,7 +231,7 @@ namespace Renvato
       {
         return CommandLinesResult.NewError(duration.ErrorValue);
       }
-      if (duration.ResultValue < 1 || duration.ResultValue > 30)
+      if (duration.ResultValue < 1 || duration.ResultValue > MediumLimit())
       {
         return CommandLinesResult.NewError(ResourceDecoder.LookupString(-1293208232));
       }

@@ -137,7 +137,8 @@ namespace Renvato
 
     /// <summary>
     /// Runs the validation in this process (ValidateCommand) and reads its result line, the line
-    /// ParseRuntimeDirective recognises.
+    /// ParseRuntimeDirective recognises; without one it fails as a failed run does
+    /// (FailFromProcessResult: the first output line, else the fixed message).
     /// </summary>
     internal static FSharpResult<ValidationRuntimeResult, string> RunValidation(ValidationRuntimeAction action)
     {
@@ -155,8 +156,7 @@ namespace Renvato
           return FSharpResult<ValidationRuntimeResult, string>.NewOk(result.Value);
         }
       }
-      FSharpOption<string> first = FindMatchingLine(output);
-      return FSharpResult<ValidationRuntimeResult, string>.NewError(first != null ? first.Value : output);
+      return FailFromProcessResult<ValidationRuntimeResult>(new BootstrapProcessResult(output), null);
     }
 
     public static BootstrapDependencies CreateDependencies()

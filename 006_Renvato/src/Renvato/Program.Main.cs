@@ -31,8 +31,14 @@ public static partial class Program
         }
         catch (ArguParseException e)
         {
-            Console.Out.WriteLine(e.Message);
-            return e.ErrorCode == ErrorCode.HelpText ? 0 : 1;
+            if (e.ErrorCode == ErrorCode.HelpText)
+            {
+                Console.Out.WriteLine(e.Message);
+                return 0;
+            }
+            // A parse error of boot-times --json is answered as its JSON error (PickOrFallback).
+            Console.Out.WriteLine(PickOrFallback(BootTimesCommand.HasJsonFlag(argv), "invalid_arguments", e.Message));
+            return 1;
         }
         if (!parsed.IsEmpty && parsed.Tail.IsEmpty && parsed.Head is CommandTypes.CliArguments.SelfUpdate selfUpdate)
         {

@@ -6,22 +6,28 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Microsoft.FSharp.Core;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Renvato;
 
 // Members SelfUpdateCommand.cs calls that had no body in the tree, written from their callers.
 // The check-in endpoint's own path was a hidden string that is not in the tree, so both check-ins
-// post to the base URL the command resolves (--endpoint or its default).
+// post to the base URL the command resolves (--endpoint or its default), with the body
+// BuildCheckInJson makes (the request and this installation's store object).
 public static partial class SelfUpdateCommand
 {
+    /// <summary>
+    /// The check-in answer, read through TryGetBool/TryGetString under the names SerializeResult
+    /// writes: a missing switch counts as false, a missing or empty message as none.
+    /// </summary>
     internal static FSharpResult<CheckInResponse, string> ParseCheckInResponse(string text)
     {
         try
         {
-            var response = JsonConvert.DeserializeObject<CheckInResponse>(text, Extensions.SerializerSettings);
-            return response == null
-                ? FSharpResult<CheckInResponse, string>.NewError("empty check-in response")
-                : FSharpResult<CheckInResponse, string>.NewOk(response);
+            var json = JObject.Parse(text);
+            var updateAvailable = TryGetBool(json, ResourceDecoder.LookupString(-1293343157));
+            var updateRequired = TryGetBool(json, ResourceDecoder.LookupString(-1293342302));
+            return FSharpResult<CheckInResponse, string>.NewOk(new CheckInResponse(updateAvailable != null && updateAvailable.Value, updateRequired != null && updateRequired.Value, TryGetString(json, ResourceDecoder.LookupString(-1293221371))));
         }
         catch (Exception ex)
         {
@@ -44,7 +50,7 @@ public static partial class SelfUpdateCommand
         try
         {
             using var client = SafeHttp.CreateClient(TimeSpan.FromSeconds(30.0));
-            var body = new StringContent(JsonConvert.SerializeObject(request, Extensions.SerializerSettings), Encoding.UTF8, "application/json");
+            var body = new StringContent(BuildCheckInJson(request, BuildStoreJson(), null).ToString(Formatting.None), Encoding.UTF8, "application/json");
             using var response = client.PostAsync(baseUrl, body).GetAwaiter().GetResult();
             var text = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
             return response.IsSuccessStatusCode

@@ -581,7 +581,7 @@ public static partial class SelfUpdateCommand
         }
 
         return new SelfUpdateExecutionResult(
-            string.Equals(result.status, "self_update_failed") ? 1 : 0,
+            ExitCodeFor(result),
             SerializeResult(result));
     }
 
