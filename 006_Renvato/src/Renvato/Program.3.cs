@@ -602,8 +602,8 @@ public static partial class Program
     }
 
     /// <summary>
-    /// Registration failures are swallowed, so a bad or empty key leaves the schema library in its
-    /// default mode and the command still runs.
+    /// The schema library's licence registration is not in this build (that package is not used),
+    /// so there is nothing to register and the command runs as it would with a bad or empty key.
     /// </summary>
     internal static void ApplyLicenseKey(string a)
     {
