@@ -318,9 +318,9 @@ namespace Renvato
       }
       else if (appTestSuites.Length > 0)
       {
-        queueTests = scheduled
-          ? TestRunner.BuildCpuQueueWithAlternate(cpuUnits, Array.Empty<string>(), appTestSuites)
-          : TestRunner.BuildCpuQueue(cpuUnits, Array.Empty<string>(), appTestSuites);
+        // With no category list the CPU unit set and the scheduled choice add nothing: the queue
+        // is the app units alone.
+        queueTests = TestRunner.BuildAppQueue(appTestSuites);
       }
       else
       {
@@ -394,10 +394,7 @@ namespace Renvato
       }
       else if (appTestSuites.Length > 0)
       {
-        if (scheduled)
-          TestRunner.SetPendingQueue(FuncConvert.FromFunc<FSharpx.Collections.Queue<TestTypes.Unit>>(() => TestRunner.BuildCpuQueueWithAlternate(cpuUnits, Array.Empty<string>(), appTestSuites)));
-        else
-          TestRunner.SetPendingQueue(FuncConvert.FromFunc<FSharpx.Collections.Queue<TestTypes.Unit>>(() => TestRunner.BuildCpuQueue(cpuUnits, Array.Empty<string>(), appTestSuites)));
+        TestRunner.SetPendingQueue(FuncConvert.FromFunc<FSharpx.Collections.Queue<TestTypes.Unit>>(() => TestRunner.BuildAppQueue(appTestSuites)));
       }
       else
       {
@@ -436,7 +433,7 @@ namespace Renvato
         case CommandTypes.OutputType.Tags.Json:
           return ToJson(testResult.Value);
         case CommandTypes.OutputType.Tags.Csv:
-          return Export.BuildCsvRows(new Result[] { testResult.Value }, includeHeaders);
+          return ExportResult(testResult.Value, includeHeaders);
         default:
           return FormatTextReport(testResult.Value);
       }

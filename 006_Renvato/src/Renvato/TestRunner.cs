@@ -346,7 +346,7 @@ public static partial class TestRunner
             11 => FSharpx.Collections.Queue.ofList(ListModule.Append(
                     ListModule.Filter(UnitFilter.Instance, CpuTest.AllTests),
                     ListModule.Append(GpuTest.CoreTestUnits, ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits)))),
-            _ => FSharpx.Collections.Queue.ofList(FSharpList<Unit>.Empty)
+            _ => CreateEmptyQueue<Unit>()
         };
     }
 

@@ -198,7 +198,7 @@ namespace Renvato
           {
             return FSharpResult<ValidationExecutionResult, string>.NewError(started.ErrorValue);
           }
-          return FSharpResult<ValidationExecutionResult, string>.NewOk(new ValidationExecutionResult(ResourceDecoder.LookupString(-1293195706), ResourceDecoder.LookupString(-1293305621) + started.ResultValue, FSharpOption<string>.Some(started.ResultValue), FSharpList<string>.Empty));
+          return FSharpResult<ValidationExecutionResult, string>.NewOk(CreateExecutionResult(ResourceDecoder.LookupString(-1293195706), ResourceDecoder.LookupString(-1293305621) + started.ResultValue, FSharpOption<string>.Some(started.ResultValue), FSharpList<string>.Empty));
         default:
           return FSharpResult<ValidationExecutionResult, string>.NewError(ResourceDecoder.LookupString(-1293219206) + FormatValidationMode(config.mode) + ResourceDecoder.LookupString(-1293195406));
       }
