@@ -581,7 +581,7 @@ public static partial class SelfUpdateCommand
         }
 
         return new SelfUpdateExecutionResult(
-            ExitCodeFor(result),
+            string.Equals(result.status, "self_update_failed") ? 1 : 0,
             SerializeResult(result));
     }
 
