@@ -27,15 +27,6 @@ namespace Renvato
     internal static class StringRouteBinder { internal static readonly FSharpFunc<string, HttpHandler> Instance = ParsingErrorRoute.Instance; }
     internal static class BatteryRoutePath { internal static readonly FSharpFunc<string, HttpHandler> Instance = ParsingErrorRoute.Instance; }
 
-    /// <summary>A bound request whose work is not in this build: 501 named after the route.</summary>
-    internal sealed class NotServedBinder<T> : OptimizedClosures.FSharpFunc<T, HttpFunc, HttpContext, HttpFuncResult>
-    {
-      public string what;
-      internal NotServedBinder(string what) { this.what = what; }
-      public override HttpFuncResult Invoke(T request, HttpFunc next, HttpContext ctx) => NotServed(what, next, ctx);
-    }
-
-
     /// <summary>Binds the body as T: TryBindJson calls the error handler or the success handler.</summary>
     internal class JsonEndpoint<T> : OptimizedClosures.FSharpFunc<HttpFunc, HttpContext, HttpFuncResult>
     {

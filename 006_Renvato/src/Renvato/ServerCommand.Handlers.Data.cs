@@ -18,12 +18,6 @@ namespace Renvato
 {
   public static partial class ServerCommand
   {
-    /// <summary>status with {"error": message}, the error shape the other handlers use.</summary>
-    internal static HttpFuncResult ErrorResponse(int status, string message, HttpFunc next, HttpContext ctx)
-    {
-      return Giraffe.Core.setStatusCode(status, FSharpFunc<HttpContext, HttpFuncResult>.FromConverter(c => Giraffe.Core.json(new JsonEnvelope<string>(message), next, c)), ctx);
-    }
-
     /// <summary>The power-transition list, collected as the boot-times command does (with analysis).</summary>
     internal static async HttpFuncResult HandlePowerTransitions(PowerTransitionServerDependencies deps, HttpFunc next, HttpContext ctx)
     {
@@ -43,7 +37,7 @@ namespace Renvato
     {
       FSharpOption<ServerTypes.PowerTransitionDetailResponse> detail = BootTimesCommand.GetTransitionDetail(deps.BootTimesDependencies, id, true);
       if (detail == null)
-        return ErrorResponse(404, "No boot time record with ID " + id, next, ctx);
+        return RespondError(404, "No boot time record with ID " + id, next, ctx);
       return Giraffe.Core.json(detail.Value, next, ctx);
     }
 
@@ -75,7 +69,7 @@ namespace Renvato
     {
       FSharpResult<ApiTypes.CrashReport[], string> fetched = IngestMapping.FetchCrashReports(request.forceRefresh, Environment.MachineName, null);
       if (fetched.IsError)
-        return ErrorResponse(500, fetched.ErrorValue, next, ctx);
+        return RespondError(500, fetched.ErrorValue, next, ctx);
       return Giraffe.Core.json(CrashReportCache.GetRecentReports(), next, ctx);
     }
 
@@ -87,10 +81,10 @@ namespace Renvato
     {
       FSharpResult<Tuple<string, FSharpOption<CognitoHelper.License>, DateTime>, string> licence = CognitoHelper.getProAccountLicense(request.jwt, CognitoHelper.PoolType.Primary);
       if (licence.IsError)
-        return ErrorResponse(401, licence.ErrorValue, next, ctx);
+        return RespondError(401, licence.ErrorValue, next, ctx);
       FSharpResult<Account, string> stored = AccountData.rqm(request.jwt, request.refreshToken);
       if (stored.IsError)
-        return ErrorResponse(500, stored.ErrorValue, next, ctx);
+        return RespondError(500, stored.ErrorValue, next, ctx);
       return Giraffe.Core.json(stored.ResultValue, next, ctx);
     }
 

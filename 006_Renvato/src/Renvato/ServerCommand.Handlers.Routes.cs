@@ -64,7 +64,7 @@ namespace Renvato
     internal static HttpFuncResult ServeStoredRun<T>(FSharpResult<T, string> found, Func<T, object> toJson, HttpFunc next, HttpContext ctx)
     {
       if (found.IsError)
-        return Giraffe.Core.setStatusCode(404, FSharpFunc<HttpContext, HttpFuncResult>.FromConverter(c => Giraffe.Core.json(new JsonEnvelope<string>(found.ErrorValue), next, c)), ctx);
+        return RespondError(404, found.ErrorValue, next, ctx);
       return Giraffe.Core.json(toJson(found.ResultValue), next, ctx);
     }
 

@@ -21,18 +21,8 @@ namespace Renvato
 {
   public static partial class ServerCommand
   {
-    internal static class TestHandlers { internal static readonly FSharpFunc<ServerTypes.TestRequest, HttpHandler> Instance = new TestRequestHandler(); }
-    internal static class BatteryHandlers { internal static readonly FSharpFunc<ServerTypes.BatteryRequest, HttpHandler> BatteryRequestHandlerInstance = new BatteryRequestHandler(); }
-
-    internal sealed class TestRequestHandler : OptimizedClosures.FSharpFunc<ServerTypes.TestRequest, HttpFunc, HttpContext, HttpFuncResult>
-    {
-      public override HttpFuncResult Invoke(ServerTypes.TestRequest request, HttpFunc next, HttpContext ctx) => HandleTestRequest(request, next, ctx);
-    }
-
-    internal sealed class BatteryRequestHandler : OptimizedClosures.FSharpFunc<ServerTypes.BatteryRequest, HttpFunc, HttpContext, HttpFuncResult>
-    {
-      public override HttpFuncResult Invoke(ServerTypes.BatteryRequest request, HttpFunc next, HttpContext ctx) => HandleBatteryRequest(request, next, ctx);
-    }
+    internal static class TestHandlers { internal static readonly FSharpFunc<ServerTypes.TestRequest, HttpHandler> Instance = new DataBinder<ServerTypes.TestRequest>(HandleTestRequest); }
+    internal static class BatteryHandlers { internal static readonly FSharpFunc<ServerTypes.BatteryRequest, HttpHandler> BatteryRequestHandlerInstance = new DataBinder<ServerTypes.BatteryRequest>(HandleBatteryRequest); }
 
     /// <summary>{"error": reason} with the status code.</summary>
     internal static HttpFuncResult RespondError(int statusCode, string reason, HttpFunc next, HttpContext ctx)
