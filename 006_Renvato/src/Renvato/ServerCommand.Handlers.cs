@@ -5,8 +5,8 @@
 // in ServerCommand.Handlers.Data.cs; the grid factories, the network, stress and event-queue reads
 // and the reads by id in ServerCommand.Handlers.Routes.cs. The routes whose work is not in the
 // tree (tag updates, export archive, overview report, IP lookup, feedback proxy, the unnamed
-// filter chains) answer 501 with the JSON error shape the other
-// handlers use.
+// filter chains, the by-id routes whose kind the tree does not say) answer 501 with the JSON
+// error shape the other handlers use.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
