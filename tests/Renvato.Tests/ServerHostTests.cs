@@ -37,6 +37,11 @@ public class ServerHostTests
             HttpResponseMessage response = await client.SendAsync(request);
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Contains("\"test\":", await response.Content.ReadAsStringAsync());
+
+            // A path no route matches is not found (no bound route takes it as a run request).
+            var stray = new HttpRequestMessage(HttpMethod.Post, address + "/no-such-route") { Content = new StringContent("{}") };
+            stray.Headers.TryAddWithoutValidation("#-1293282010", "key");
+            Assert.Equal(HttpStatusCode.NotFound, (await client.SendAsync(stray)).StatusCode);
         }
         finally
         {

@@ -45,8 +45,9 @@ public static partial class ServerCommand
     /// from the route values that are (each path match composed with the warbler the compiler
     /// emitted after it), fixed paths first (the list order is the match priority), behind the
     /// session-token gate. Reads that share a path with a bound route stand behind GET, as the
-    /// method split of the lost list kept them apart. Test, battery and AI have no path match left,
-    /// so they come last.
+    /// method split of the lost list kept them apart. Test, battery and AI have no path match left
+    /// (their warblers, e.g. HandlerInvoker2 for AI, have no route before them), so they stay out:
+    /// without a path, BindTest would take every request no route matched and start a test run.
     /// </summary>
     internal static HttpHandler WebApp()
     {
@@ -101,7 +102,6 @@ public static partial class ServerCommand
             Compose(RoutePrimary.Instance, ComposedRouteHandler4.Instance),
             Compose(RouteSecondary.Instance, ComposedRouteHandlerAlt.Instance),
             Compose(RouteHandler5.Instance, ChainedHandler3.Instance),
-            Deferred(BindTest), Deferred(BindBattery), Deferred(BindAi),
         };
         return Compose(HandlerInvoker.Instance, new ChoiceHandlerChain(ListModule.OfArray(routes)));
     }
