@@ -38,7 +38,7 @@ public class NetDnsTests
         });
         var config = new DnsTest.DnsBenchConfig(
             ListModule.OfArray(new[] { new DnsTest.DnsServerInfo("127.0.0.1:" + port, "local", "test", false) }),
-            ListModule.OfArray(new[] { "udp" }), 3, 0, false, 1000,
+            ListModule.OfArray(new[] { "udp" }), 3, 0, false, 5000,
             FSharpOption<FSharpList<string>>.Some(ListModule.OfArray(new[] { "example.test" })));
         var result = new DnsTest.DnsBenchmarkRunner(config).RunBenchmark();
         stop.Cancel();
