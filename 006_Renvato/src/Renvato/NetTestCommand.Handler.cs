@@ -44,18 +44,13 @@ namespace Renvato
       V2Envelope.CurrentValidation = validationTestId == null && validationRunId == null ? null : FSharpOption<V2Envelope.ValidationContext>.Some(new V2Envelope.ValidationContext(string.Empty, string.Empty, validationTestId, validationRunId));
 
       // Tags as the test command gathers them: each --tag in order, then the asked-for serial
-      // number, host and user.
-      FSharpMap<string, string> tags = MapModule.OfSeq(results.GetAllResults(null).Where(a => a.Tag == CommandTypes.NetArgs.Tags.KeyValueArg).Select(a => FSharpValue.GetUnionFields(a, typeof(CommandTypes.NetArgs), null).Item2).Select(f => Tuple.Create((string)f[0], (string)f[1])));
-      FSharpOption<string> serial = results.TryGetResult(ArgFlag("SerialNumber"), null) != null ? WindowsSystemInfo.GetPreferredValue() : null;
-      if (serial != null) tags = tags.Add(StringTable.LookupString(-1293239517), serial.Value);
-      FSharpOption<string> host = results.TryGetResult(ArgFlag("HostName"), null) != null ? SystemInfo.GetHostName() : null;
-      if (host != null) tags = tags.Add(StringTable.LookupString(-1293239530), host.Value);
-      FSharpOption<string> user = results.TryGetResult(ArgFlag("UserName"), null) != null ? SystemInfo.GetLoggedOnUser() : null;
-      if (user != null) tags = tags.Add(StringTable.LookupString(-1293239551), user.Value);
+      // number, host and user (ServerCommand.BuildSystemInfoMap).
+      FSharpMap<string, string> given = MapModule.OfSeq(results.GetAllResults(null).Where(a => a.Tag == CommandTypes.NetArgs.Tags.KeyValueArg).Select(a => FSharpValue.GetUnionFields(a, typeof(CommandTypes.NetArgs), null).Item2).Select(f => Tuple.Create((string)f[0], (string)f[1])));
+      FSharpOption<FSharpMap<string, string>> tags = ServerCommand.BuildSystemInfoMap(FSharpOption<bool>.Some(results.TryGetResult(ArgFlag("SerialNumber"), null) != null), FSharpOption<bool>.Some(results.TryGetResult(ArgFlag("HostName"), null) != null), FSharpOption<bool>.Some(results.TryGetResult(ArgFlag("UserName"), null) != null), null, given.IsEmpty ? null : FSharpOption<FSharpMap<string, string>>.Some(given));
 
       var units = netTypes.Select(t => new TestTypes.Unit(t.Tag == CommandTypes.NetTestTypes.Tags.Speed ? TestTypes.Group.NetSpeed : t.Tag == CommandTypes.NetTestTypes.Tags.Dns ? TestTypes.Group.NetDns : TestTypes.Group.NetTracert, TestTypeToString(t), 0)).ToArray();
       bool submit = HasSubmitFlag(results);
-      State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(FSharpx.Collections.Queue.ofList(ListModule.OfArray(units)), GetTestSources(results), null, null, null, results.TryGetResult<string>(ArgField<string>("CustomName"), null), submit, submit, tags.IsEmpty ? null : FSharpOption<FSharpMap<string, string>>.Some(tags), null, null, null)));
+      State.store.Dispatch(State.Actions.NewTestStart(new State.TestStartAction(FSharpx.Collections.Queue.ofList(ListModule.OfArray(units)), GetTestSources(results), null, null, null, results.TryGetResult<string>(ArgField<string>("CustomName"), null), submit, submit, tags, null, null, null)));
       Result result = OptionModule.GetValue(State.store.GetState().Test.result);
 
       FSharpOption<CommandTypes.OutputType> output = results.TryGetResult<CommandTypes.OutputType>(ArgField<CommandTypes.OutputType>("TestOutput"), null);

@@ -60,16 +60,8 @@ public static partial class VdiTestReporter
     /// </summary>
     private static void SaveAndSubmit(VdiArgs[] given, VdiTypes.VdiResult result)
     {
-        FSharpMap<string, string> tags = MapModule.OfSeq(given.OfType<VdiArgs.VdiTag>().Select(t => Tuple.Create(t.key, t.value)));
-        FSharpOption<string> serial = given.Any(a => a.IsVdiSerialNumber) ? WindowsSystemInfo.GetPreferredValue() : null;
-        if (serial != null)
-            tags = tags.Add(StringTable.LookupString(-1293239517), serial.Value);
-        FSharpOption<string> host = given.Any(a => a.IsVdiHostName) ? SystemInfo.GetHostName() : null;
-        if (host != null)
-            tags = tags.Add(StringTable.LookupString(-1293239530), host.Value);
-        FSharpOption<string> user = given.Any(a => a.IsVdiUserName) ? SystemInfo.GetLoggedOnUser() : null;
-        if (user != null)
-            tags = tags.Add(StringTable.LookupString(-1293239551), user.Value);
+        FSharpMap<string, string> tagged = MapModule.OfSeq(given.OfType<VdiArgs.VdiTag>().Select(t => Tuple.Create(t.key, t.value)));
+        FSharpOption<FSharpMap<string, string>> tags = ServerCommand.BuildSystemInfoMap(FSharpOption<bool>.Some(given.Any(a => a.IsVdiSerialNumber)), FSharpOption<bool>.Some(given.Any(a => a.IsVdiHostName)), FSharpOption<bool>.Some(given.Any(a => a.IsVdiUserName)), null, tagged.IsEmpty ? null : FSharpOption<FSharpMap<string, string>>.Some(tagged));
         VdiArgs.VdiCustomName customName = given.OfType<VdiArgs.VdiCustomName>().LastOrDefault();
 
         InfoTypes.SystemInfo system = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(true, false, SystemInfoCache.ClockProbe.Precise));
@@ -79,7 +71,7 @@ public static partial class VdiTestReporter
         Guid id = Guid.NewGuid();
         Func<bool, FSharpOption<string>, VdiTestRecord> record = (submitted, error) => new VdiTestRecord(
             id, result.Date, result.DurationSeconds, string.Empty, submitted, error, string.Empty,
-            tags.IsEmpty ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject(tags, Formatting.None, Extensions.SerializerSettings)),
+            tags == null ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject(tags.Value, Formatting.None, Extensions.SerializerSettings)),
             platform, 6002, customName == null ? null : FSharpOption<string>.Some(customName.customName),
             result.FrameMetrics.EffectiveFps, result.FrameMetrics.DroppedFrameCount, result.FrameMetrics.DroppedFramePercent, result.FrameMetrics.FrameJitterMs,
             result.QualityMetrics.OverallScore, result.QualityMetrics.SsimValue, result.QualityMetrics.DeltaEMean,
