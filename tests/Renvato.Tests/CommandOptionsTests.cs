@@ -61,13 +61,13 @@ public class CommandOptionsTests
         Assert.StartsWith("#-1293315455", CliTests.Run("test -t os").output);
     }
 
-    /// <summary>'ai --aihardwarefilter' keeps the targets of the kinds named and refuses an unknown kind.</summary>
+    /// <summary>'ai -l -o json --aihardwarefilter' lists the targets of the kinds named and refuses an unknown kind.</summary>
     [Fact]
     public void AiKeepsOnlyTheFilteredHardwareKinds()
     {
-        string cpuOnly = CliTests.Run("ai --aihardwarefilter #-1293263443").output;
+        string cpuOnly = CliTests.Run("ai -l -o json --aihardwarefilter #-1293263443").output;
         Assert.Contains("\"kind3\": \"cpu\"", cpuOnly);
         Assert.DoesNotContain("\"kind3\": \"gpu\"", cpuOnly);
-        Assert.Contains("ai: unknown hardware tpu", CliTests.Run("ai --aihardwarefilter tpu").output);
+        Assert.Contains("ai: unknown hardware tpu", CliTests.Run("ai -l --aihardwarefilter tpu").output);
     }
 }
