@@ -429,15 +429,21 @@ public static class Export {
         return rows;
     }
 
+    /// <summary>
+    /// The workbook's column names, one key a column in the CSV row order: the result id, then the
+    /// twelve system columns (InfoCommand's CSV and labels reuse them), then the scores.
+    /// </summary>
+    internal static readonly int[] WorkbookHeaderKeys = new int[] {
+        -1293416810, -1293416803, -1293165042, -1293243959, -1293416720, -1293416736, -1293416722, -1293416766,
+        -1293261893, -1293416910, -1293416903, -1293416920, -1293416958, -1293416846, -1293416860, -1293416876,
+        -1293416892, -1293416005, -1293416017, -1293416061, -1293415944, -1293415978, -1293415999, -1293416133,
+        -1293416166, -1293416073, -1293416112, -1293416272, -1293416274, -1293416208, -1293416235, -1293416389
+    };
+
     public static void SaveResultsToWorkbook(Result[] results, string path) {
         XLWorkbook workbook = new XLWorkbook();
         IXLWorksheet sheet = workbook.Worksheets.Add(ResourceDecoder.LookupString(-1293416770));
-        int[] headerKeys = new int[] {
-            -1293416810, -1293416803, -1293165042, -1293243959, -1293416720, -1293416736, -1293416722, -1293416766,
-            -1293261893, -1293416910, -1293416903, -1293416920, -1293416958, -1293416846, -1293416860, -1293416876,
-            -1293416892, -1293416005, -1293416017, -1293416061, -1293415944, -1293415978, -1293415999, -1293416133,
-            -1293416166, -1293416073, -1293416112, -1293416272, -1293416274, -1293416208, -1293416235, -1293416389
-        };
+        int[] headerKeys = WorkbookHeaderKeys;
         // Headers go in row 1 and data starts in row 2. The header list and the column numbers
         // below must stay in step, thirty-two each.
         for (int column = 0; column < headerKeys.Length; column++) {
