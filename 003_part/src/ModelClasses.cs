@@ -42,6 +42,11 @@ internal sealed record SnapshotKey
         this.total = total;
         this.error = error;
     }
+
+    internal IReadOnlyDictionary<string, string> GetFilters() => Result;
+    internal DateTimeOffset? GetSince() => data;
+    internal int GetMaxEntries() => total;
+    internal bool IncludesAttribution() => error != 0;
 }
 
 /// <summary>

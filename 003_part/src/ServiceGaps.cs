@@ -1,7 +1,7 @@
 // Types and members 003's files call and that no 003 file defines, each written from its callers
 // (DiagnosticsService.cs above all). What reads Windows (event log, registry, ETW, WMI, WFP,
-// Authenticode, the sensor SDK) is real code; on Linux it throws and the calling handler takes its
-// own error path.
+// Authenticode, performance counters) is real code; on Linux it throws and the calling handler takes
+// its own error path. DynamicBinder, the vendor sensor SDK's provider, is a stand-in (see its comment).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,6 +45,7 @@ internal sealed class RetryCoordinator
     private readonly ProcessorKind[] kinds;
     private RetryCoordinator(ProcessorKind[] kinds) { this.kinds = kinds; }
     internal static RetryCoordinator Create(ProcessorKind[] kinds) => new RetryCoordinator(kinds);
+    internal IReadOnlyList<ProcessorKind> GetKinds() => kinds;
 }
 
 /// <summary>Reads the machine's sensors; GetSensorData and GetSensors call it.</summary>
@@ -54,7 +55,7 @@ public abstract class CacheBase
     public abstract MetricsMessage ReadSensorReadings();
 }
 
-/// <summary>Sensor provider off x64: Windows performance counters.</summary>
+/// <summary>Sensor provider off x64: Windows performance counters (the processor's, and the engines of the kinds its coordinator samples).</summary>
 public sealed partial class CounterCache
 {
     private Dictionary<string, PerformanceCounter> CreateCounters() => new Dictionary<string, PerformanceCounter>
@@ -63,10 +64,45 @@ public sealed partial class CounterCache
         ["freq"] = new PerformanceCounter("Processor Information", "Processor Frequency", "_Total"),
     };
 
+    private Dictionary<string, CounterSample> engineSamples = new Dictionary<string, CounterSample>();
+
+    /// <summary>
+    /// Utilization since the last read of each adapter's engines of the sampled kinds. The engines are the
+    /// "GPU Engine" instances (pid_<pid>_luid_<high>_<low>_phys_<n>_eng_<n>_engtype_<type>, one an engine and
+    /// process): a GPU's 3D engines, and the compute engines of an adapter with no 3D engine (an NPU).
+    /// An engine read for the first time counts 0.
+    /// </summary>
+    private IEnumerable<(ProcessorKind Kind, string Adapter, float Value)> ReadEngines()
+    {
+        if (!PerformanceCounterCategory.Exists("GPU Engine")) return Array.Empty<(ProcessorKind, string, float)>();
+        Dictionary<string, CounterSample> previous = engineSamples;
+        engineSamples = new PerformanceCounterCategory("GPU Engine").ReadCategory()["Utilization Percentage"].Values.Cast<InstanceData>().ToDictionary(d => d.InstanceName, d => d.Sample);
+        static string Adapter(string engine) => System.Text.RegularExpressions.Regex.Match(engine, "luid_0x[0-9A-Fa-f]+_0x[0-9A-Fa-f]+").Value;
+        HashSet<string> gpus = engineSamples.Keys.Where(e => e.EndsWith("engtype_3D", StringComparison.OrdinalIgnoreCase)).Select(Adapter).ToHashSet();
+        return coordinator.GetKinds().SelectMany(kind => engineSamples
+            .Where(e => kind == ProcessorKind.Gpu ? e.Key.EndsWith("engtype_3D", StringComparison.OrdinalIgnoreCase) : e.Key.EndsWith("engtype_Compute", StringComparison.OrdinalIgnoreCase) && !gpus.Contains(Adapter(e.Key)))
+            .GroupBy(e => Adapter(e.Key))
+            .Select(g => (kind, g.Key, g.Sum(e => previous.TryGetValue(e.Key, out CounterSample before) ? CounterSample.Calculate(before, e.Value) : 0f))))
+            .ToList();
+    }
+
+    /// <summary>The processor (utilization, frequency) and each sampled GPU or NPU adapter (utilization) as the client's devices.</summary>
     public override ItemListMessage2 ReadSensors()
     {
-        _ = counters.Value;
-        return new ItemListMessage2();
+        MetricsMessage cpu = ReadSensorReadings();
+        ItemListMessage2 reply = new ItemListMessage2();
+        DeviceSensorsEntry processor = new DeviceSensorsEntry { DeviceClass = DeviceKind.Processor };
+        processor.Utilization.Add(new SensorEntry { Name = "Processor", Value = (float)cpu.CpuUsage, MaxValue = 100f, Unit = "%", Type = SensorKind.UtilizationCpuPackage });
+        processor.Clocks.Add(new SensorEntry { Name = "Processor", Value = (float)cpu.CpuFreq, Unit = "MHz", Type = SensorKind.ClockCpu });
+        reply.Devices.Add(processor);
+        foreach ((ProcessorKind kind, string adapter, float value) in ReadEngines())
+        {
+            string name = GpuAdapterRegistry.GetAdapterNames(adapter).Item1;
+            DeviceSensorsEntry device = new DeviceSensorsEntry { DeviceClass = kind == ProcessorKind.Gpu ? DeviceKind.DisplayAdapter : DeviceKind.Npu };
+            device.Utilization.Add(new SensorEntry { Name = name.Length > 0 ? name : adapter, Value = value, MaxValue = 100f, Unit = "%", Type = kind == ProcessorKind.Gpu ? SensorKind.UtilizationGpu : SensorKind.UtilizationNpu });
+            reply.Devices.Add(device);
+        }
+        return reply;
     }
 
     public override MetricsMessage ReadSensorReadings()
@@ -77,7 +113,10 @@ public sealed partial class CounterCache
     }
 }
 
-/// <summary>Sensor provider on x64: binds the vendor sensor SDK (cpuidsdk64.dll, Windows only).</summary>
+/// <summary>
+/// Sensor provider on x64: a stand-in for the vendor sensor SDK (cpuidsdk64.dll, a native library that
+/// can't be had here). It only binds the library and answers empty messages; what the SDK reads is not in the tree.
+/// </summary>
 public sealed class DynamicBinder : CacheBase
 {
     [DllImport("cpuidsdk64.dll", EntryPoint = "QueryInterface")]
@@ -273,18 +312,29 @@ internal static class CrashCaptureSettings
 internal sealed class PowerTransitionReport
 {
     private readonly IReadOnlyList<StatusReport> events;
-    internal PowerTransitionReport(IReadOnlyList<StatusReport> events) { this.events = events; }
+    private readonly bool includeAttribution;
+    internal PowerTransitionReport(IReadOnlyList<StatusReport> events, bool includeAttribution) { this.events = events; this.includeAttribution = includeAttribution; }
     internal string GetSummary() => events.Count + " power transition events";
-    internal IEnumerable<PackageManifest> GetTransitions() => Array.Empty<PackageManifest>();
-    internal IEnumerable<string> GetAttributions() => events.Select(e => e.TimeCreated + " " + e.Message);
+
+    /// <summary>One transition an event: its source (channel/record id), its time and its event id (the action).</summary>
+    internal IEnumerable<PackageManifest> GetTransitions() => events.Select(e => new PackageManifest(e.Channel + "/" + e.RecordId, e.TimeCreated, default, null, null, e.EventId.ToString(),
+        null, null, null, null, null, null, null, null, null, 0, 0, null, null, null, 0, 0UL, Array.Empty<FileEntry>(), Array.Empty<DependencyRef>(), Array.Empty<string>()));
+
+    internal IEnumerable<string> GetAttributions() => includeAttribution ? events.Select(e => e.TimeCreated + " " + e.Message) : Enumerable.Empty<string>();
 }
 
 internal static class PowerTransitionReader
 {
+    /// <summary>
+    /// The filters are cursors (event log channel, the record id read last); with no since, from the start of the log.
+    /// At most the key's max entries (500 when it gives none).
+    /// </summary>
     internal static PowerTransitionReport Read(SnapshotKey key, CancellationToken token)
     {
-        EventLogSnapshot snapshot = EventLogReader.Read(new EventLogQuery(Array.Empty<EventLogPosition>(), 500, false, DateTimeOffset.UtcNow.AddDays(-7)), token);
-        return new PowerTransitionReport(snapshot.Events.Where(e => e.Channel == "System" && e.Provider == "Microsoft-Windows-Kernel-Power").ToList());
+        List<EventLogPosition> positions = key.GetFilters().Select(f => new EventLogPosition { Channel = f.Key, NextRecordId = ulong.TryParse(f.Value, out ulong id) ? id : 0UL }).ToList();
+        EventLogSnapshot snapshot = EventLogReader.Read(new EventLogQuery(positions, 500, false, key.GetSince() ?? DateTimeOffset.UnixEpoch), token);
+        return new PowerTransitionReport(snapshot.Events.Where(e => e.Channel == "System" && e.Provider == "Microsoft-Windows-Kernel-Power")
+            .Take(key.GetMaxEntries() > 0 ? key.GetMaxEntries() : 500).ToList(), key.IncludesAttribution());
     }
 }
 
@@ -416,12 +466,60 @@ internal static class WfpProviderReader
     [DllImport("fwpuclnt.dll")]
     private static extern uint FwpmEngineClose0(IntPtr engineHandle);
 
+    [DllImport("fwpuclnt.dll")]
+    private static extern uint FwpmProviderCreateEnumHandle0(IntPtr engineHandle, IntPtr enumTemplate, out IntPtr enumHandle);
+
+    [DllImport("fwpuclnt.dll")]
+    private static extern uint FwpmProviderEnum0(IntPtr engineHandle, IntPtr enumHandle, uint numEntriesRequested, out IntPtr entries, out uint numEntriesReturned);
+
+    [DllImport("fwpuclnt.dll")]
+    private static extern uint FwpmProviderDestroyEnumHandle0(IntPtr engineHandle, IntPtr enumHandle);
+
+    [DllImport("fwpuclnt.dll")]
+    private static extern void FwpmFreeMemory0(ref IntPtr p);
+
+    /// <summary>FWPM_PROVIDER0.</summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+    private struct Provider
+    {
+        public Guid ProviderKey;
+        public string Name;
+        public string Description;
+        public uint Flags;
+        public ByteBlob ProviderData;
+        public string ServiceName;
+    }
+
+    /// <summary>FWP_BYTE_BLOB.</summary>
+    private struct ByteBlob
+    {
+        public uint Size;
+        public IntPtr Data;
+    }
+
+    /// <summary>The engine's providers, a page at a time until a page comes back short.</summary>
     internal static ItemList CollectProviderReport()
     {
         uint rc = FwpmEngineOpen0(null, 10u, IntPtr.Zero, IntPtr.Zero, out IntPtr engine);
         if (rc != 0) return new ItemList { ErrorMessage = "FwpmEngineOpen0 failed: " + rc };
+        ItemList list = new ItemList();
+        rc = FwpmProviderCreateEnumHandle0(engine, IntPtr.Zero, out IntPtr enumHandle);
+        if (rc != 0) list.ErrorMessage = "FwpmProviderCreateEnumHandle0 failed: " + rc;
+        uint count = rc == 0 ? 100u : 0u;
+        while (count == 100u)
+        {
+            rc = FwpmProviderEnum0(engine, enumHandle, 100u, out IntPtr entries, out count);
+            if (rc != 0) { list.ErrorMessage = "FwpmProviderEnum0 failed: " + rc; break; }
+            for (int i = 0; i < count; i++)
+            {
+                Provider p = Marshal.PtrToStructure<Provider>(Marshal.ReadIntPtr(entries, i * IntPtr.Size));
+                list.Benchmarks.Add(new TextMessage2 { Name = p.Name ?? string.Empty, Description = p.Description ?? string.Empty, ProviderKey = p.ProviderKey.ToString() });
+            }
+            FwpmFreeMemory0(ref entries);
+        }
+        if (enumHandle != IntPtr.Zero) FwpmProviderDestroyEnumHandle0(engine, enumHandle);
         FwpmEngineClose0(engine);
-        return new ItemList();
+        return list;
     }
 }
 
