@@ -170,12 +170,27 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Runs one validation action: its input is checked first (all problems in one error), then
-    /// an action with a schedule is run and stored as a schedule, any other is run once.
+    /// Runs one action. The action names the first commit checks choose test scheduling
+    /// (ParseActionInput's), collector install (BuildCollectorConfig's) and monitor readiness
+    /// (the third feature type of BootstrapDesiredState.TryReadFeatureFlag). Any other action is a
+    /// validation: its input is checked first (all problems in one error), then an action with a
+    /// schedule is run and stored as a schedule, any other is run once.
     /// </summary>
     public static BootstrapExecutionResult RunAction(BootstrapDependencies dependencies, BootstrapActionInput input)
     {
       DateTime startedAt = dependencies.GetTimestampFn.Invoke(null);
+      if (string.Equals(input.Action2.name, ResourceDecoder.LookupString(-1293264003)))
+      {
+        return ReportChain(dependencies, input, startedAt, ScheduleTests(input));
+      }
+      if (string.Equals(input.Action2.name, ResourceDecoder.LookupString(-1293264199)))
+      {
+        return ReportChain(dependencies, input, startedAt, InstallCollector(input));
+      }
+      if (string.Equals(input.Action2.name, ResourceDecoder.LookupString(-1293264019)))
+      {
+        return ReportChain(dependencies, input, startedAt, AwaitMonitor(input));
+      }
       FSharpResult<ValidationRuntimeAction, string> parsed = ValidateBootstrapInput(input, null);
       if (parsed.IsError)
       {
