@@ -151,10 +151,9 @@ public static partial class SystemInfo
     }
 
     /// <summary>
-    /// Shared data folder, ending with a separator (the database path is appended to it).
+    /// Shared data folder: the storage root GetDataFilePath uses, ending with a separator (the database path is appended to it).
     /// </summary>
-    public static string dataDirectory { get; set; } =
-        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "renvato") + Path.DirectorySeparatorChar;
+    public static string dataDirectory { get; set; } = StorageRoot + Path.DirectorySeparatorChar;
 }
 
 /// <summary>
