@@ -30,11 +30,12 @@ internal static class AiCommand
     internal static string ResolveRunCommand(ParseResults<CommandTypes.AiArgs> args)
     {
         CommandTypes.AiArgs[] given = args.GetAllResults(null).ToArray();
+        Func<string, string[]> split = list => list.Split(',').Select(name => name.Trim()).Where(name => name.Length > 0).ToArray();
         FSharpList<AiTypes.AiHardwareTarget> targets = AiHardware.GetTargetsForSystem(SystemInfo.ReadSystemInfo(true, false));
         CommandTypes.AiArgs.AiHardwareFilter filter = given.OfType<CommandTypes.AiArgs.AiHardwareFilter>().LastOrDefault();
         if (filter != null)
         {
-            int[] kinds = filter.hardware.Split(',').Select(name => name.Trim()).Where(name => name.Length > 0)
+            int[] kinds = split(filter.hardware)
                 .Select(name => (AiTypes.ParseHardwareKind(name) ?? throw new Program.CommandException("ai: unknown hardware " + name)).Value.Tag).ToArray();
             targets = ListModule.Filter(FuncConvert.FromFunc<AiTypes.AiHardwareTarget, bool>(target => kinds.Contains(target.KindValue.Tag)), targets);
         }
@@ -63,7 +64,7 @@ internal static class AiCommand
         FSharpList<AiTypes.AiModelDef> modelDefs = AiModelData.AppendBuiltInModels(manifest.IsOk ? manifest.ResultValue.ModelsValue : FSharpList<AiTypes.AiModelDef>.Empty);
         CommandTypes.AiArgs.AiModels models = given.OfType<CommandTypes.AiArgs.AiModels>().LastOrDefault();
         CommandTypes.AiArgs.AiBackends backends = given.OfType<CommandTypes.AiArgs.AiBackends>().LastOrDefault();
-        Func<string, string[]> split = list => list.Split(',').Select(name => name.Trim()).Where(name => name.Length > 0).ToArray();
+        string[] backendNames = backends == null ? null : split(backends.backends);
         string[] modelIds = models != null ? split(models.models) : modelDefs.Select(m => m.IdValue).ToArray();
         string platform = AiRuntimes.GetCurrentRuntimeId();
         Func<string, string, bool> runnable = (modelId, backend) =>
@@ -76,7 +77,7 @@ internal static class AiCommand
         FSharpList<AiTestRunner.CellSelection> selections = ListModule.OfSeq(
             from target in targets
             from backend in backendsOf(target)
-            where backends == null || split(backends.backends).Contains(backend)
+            where backendNames == null || backendNames.Contains(backend)
             from modelId in modelIds
             where runnable(modelId, backend)
             select new AiTestRunner.CellSelection(modelId, backend, AiTypes.KindToString(target.KindValue), target.IndexValue));
