@@ -26,9 +26,9 @@ namespace Redux
         // The reducer runs before any subscriber is called, so every subscriber sees the new
         // state; an exception from the reducer leaves state unchanged and notifies no one.
         this.state = FSharpFunc<S, A>.InvokeFast<S>(this.reducer, this.state, action);
-        // A subscriber that subscribes or unsubscribes during this loop changes the list being
-        // enumerated, and List<T> then throws InvalidOperationException.
-        foreach ( FSharpFunc<S, Unit> current in this.subscriptions )
+        // The loop runs over a copy of the list, so a subscriber that subscribes or unsubscribes
+        // during this loop takes effect from the next dispatch.
+        foreach ( FSharpFunc<S, Unit> current in this.subscriptions.ToArray() )
         {
           current.Invoke(
             this.state);
