@@ -124,7 +124,26 @@ internal sealed partial class AppMetadataReader : IAsyncDisposable
             }
 
             lock (syncRoot)
+            {
                 RemoveCacheEntry(cacheKey);
+                while (entriesByKey.Count >= maxEntries)
+                {
+                    var oldest = keyOrder.First!;
+                    keyOrder.RemoveFirst();
+                    _ = entriesByKey.Remove(oldest.Value);
+                }
+
+                var node = keyOrder.AddLast(cacheKey);
+                entriesByKey.Add(
+                    cacheKey,
+                    new CacheEntry()
+                    {
+                        Item = result,
+                        ExpiryTicks = ComputeExpiry(clock.GetTicks(), entryTtlTicks),
+                        Node = node,
+                    }
+                );
+            }
             return result;
         }
         catch (OperationCanceledException) when (shutdown.IsCancellationRequested)
@@ -199,7 +218,19 @@ internal sealed partial class AppMetadataReader : IAsyncDisposable
         }
 
         if (completionSource != null)
-            _ = CompleteFetchAsync(key, cacheKey, loadTask, completionSource);
+        {
+            var fetchTask = CompleteFetchAsync(key, cacheKey, loadTask, completionSource);
+            lock (tasksLock)
+                activeTasks.Add(fetchTask);
+            _ = fetchTask.ContinueWith(
+                t =>
+                {
+                    lock (tasksLock)
+                        activeTasks.Remove(t);
+                },
+                TaskScheduler.Default
+            );
+        }
         // The caller's token only stops this caller's wait. The shared load keeps running for
         // other waiters.
         return await loadTask.WaitAsync(cancellationToken).ConfigureAwait(false);
