@@ -807,7 +807,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                     {
                         // Each output line is parsed as it arrives and streamed at once; lines
                         // that parse to null are skipped, and a null read means end of output.
-                        while (!process.HasExited && !timeoutSource.Token.IsCancellationRequested)
+                        while (!timeoutSource.Token.IsCancellationRequested)
                         {
                             var line = await process.StandardOutput.ReadLineAsync(timeoutSource.Token);
                             if (line == null)
