@@ -1104,9 +1104,9 @@ public sealed partial class DriverInventory
 				// that is byte 24 of each entry.
 				uint imageSize = (uint)Marshal.ReadInt32(entry, IntPtr.Size * 3);
 				byte[] nameBytes = new byte[256];
-				// The name is a fixed 256-byte ASCII field that starts eight bytes after the size
-				// slot. It is padded with NULs, and TrimEnd removes them.
-				Marshal.Copy(IntPtr.Add(entry, IntPtr.Size * 3 + 8), nameBytes, 0, 256);
+				// The name is a fixed 256-byte ASCII field that starts sixteen bytes after the start
+				// of the size slot. It is padded with NULs, and TrimEnd removes them.
+				Marshal.Copy(IntPtr.Add(entry, IntPtr.Size * 3 + 16), nameBytes, 0, 256);
 				string fullName = Encoding.ASCII.GetString(nameBytes).TrimEnd(new char[1]);
 				string baseName = GetDriverBaseName(fullName);
 				if (!string.IsNullOrEmpty(baseName))
@@ -1116,10 +1116,10 @@ public sealed partial class DriverInventory
 					// earlier one.
 					sizes[baseName] = imageSize / 1024;
 				}
-				// This is the entry stride. On 64-bit it is 8*4 + 8 + 256 = 296 bytes, and on
-				// 32-bit it is 4*4 + 8 + 256 = 280 bytes. It must match the reads above, or every
+				// This is the entry stride. On 64-bit it is 8*3 + 16 + 256 = 296 bytes, and on
+				// 32-bit it is 4*3 + 16 + 256 = 284 bytes. It must match the reads above, or every
 				// later entry is misread.
-				offset += IntPtr.Size * 4 + 8 + 256;
+				offset += IntPtr.Size * 3 + 16 + 256;
 			}
 			return true;
 		}
