@@ -291,9 +291,9 @@ namespace Google.Protobuf.FSharp.WellKnownTypes {
     }
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     internal void MergeFrom(Struct other) {
-      // Entries of other are added one by one. A key that is already present makes Add throw, so
-      // the two maps must not share keys.
-      fieldMap.Add(other.fieldMap);
+      // Entries of other are added one by one. A key that is already present takes the value from
+      // other.
+      fieldMap.MergeFrom(other.fieldMap);
       _UnknownFields = global::Google.Protobuf.UnknownFieldSet.MergeFrom(UnknownFields, other.UnknownFields);
     }
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
