@@ -7,15 +7,15 @@ public static class ArchitectureChecker
   /// </summary>
   public static FSharpOption<string> GetArchitectureLabel(global::System.Runtime.InteropServices.Architecture arch, int workBeginnerWindowsBuildMin)
   {
-    // Any architecture other than Arm64 returns the x64-only message at once, before the build
+    // Any architecture other than X64 returns the x64-only message at once, before the build
     // number is looked at.
-    if (arch != global::System.Runtime.InteropServices.Architecture.Arm64)
+    if (arch != global::System.Runtime.InteropServices.Architecture.X64)
     {
       return FSharpOption<string>.Some(@"Current Renvato package is x64-only on Windows. ARM-family devices are unsupported.");
     }
     else if (workBeginnerWindowsBuildMin >= 13)
     {
-      // Only Arm64 with a build value of 13 or more returns no message.
+      // Only X64 with a build value of 13 or more returns no message.
       return null;
     }
     else
