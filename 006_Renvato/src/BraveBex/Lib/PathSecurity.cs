@@ -13,6 +13,15 @@ namespace BraveBex.Lib
       var relative = basePath + fileToLoad;
       // Resolving to a full path makes the check independent of ".." segments in the input.
       var u_result = Path.GetFullPath(relative);
+      // A given basePath must contain the resolved path; without one there is no base to check.
+      if (!string.IsNullOrEmpty(basePath))
+      {
+        var u_base = Path.GetFullPath(basePath);
+        if (!u_base.EndsWith(Path.DirectorySeparatorChar.ToString()))
+          u_base += Path.DirectorySeparatorChar;
+        if (!u_result.StartsWith(u_base, System.StringComparison.Ordinal))
+          return false;
+      }
       return File.Exists(u_result);
     }
   }
