@@ -323,8 +323,9 @@ internal static partial class RecordComparers {
         }
         num = num7 + (genericHashSafe_4 + ((num << 6) + (num >> 2)));
         // RecordedAt and Id go into the hash here. The comparer-based equality methods below never
-        // check them, so two records that are equal under those methods can still get different
-        // hashes.
+        // check them, but NetworkTest.Equals(NetworkTest, IEqualityComparer) checks them, with
+        // TestTypeList, ChecksumText and SubmittedFlag, before it calls into those methods, so
+        // records that are equal under it hash the same.
         num =
             -1640531527
             + (
@@ -531,7 +532,8 @@ internal static partial class RecordComparers {
     /// <summary>
     /// Entry point of the comparer-based equality. It starts with the identity and connection
     /// fields, then the mean and median latencies, then the metric and sensor stages. TestId,
-    /// ChecksumText, SubmittedFlag, RecordedAt and Id are never checked in this chain.
+    /// ChecksumText, SubmittedFlag, RecordedAt and Id are never checked in this chain; its caller,
+    /// NetworkTest.Equals(NetworkTest, IEqualityComparer), checks them first.
     /// </summary>
     internal static bool EqualsIdentityFields(
         NetworkTest left,
