@@ -91,6 +91,9 @@ namespace Renvato
             }
         }
 
+        // Shared client: it stays alive while a returned response body is still being read.
+        private static readonly HttpClient downloadHttpClient = new HttpClient { Timeout = TimeSpan.FromMinutes(30.0) };
+
         // Wrap the HttpResponseMessage creation in async
         private static async Task<FSharpResult<HttpResponseMessage, string>> fetchWithProgress(
             string url,
@@ -98,7 +101,7 @@ namespace Renvato
         {
             try
             {
-                using (var httpClient = new HttpClient { Timeout = TimeSpan.FromMinutes(30.0) })
+                var httpClient = downloadHttpClient;
                 {
                     // ResponseHeadersRead returns once the headers arrive, so the body is streamed
                     // to disk rather than buffered in memory; the 30-minute timeout bounds each
