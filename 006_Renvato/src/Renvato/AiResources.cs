@@ -386,13 +386,13 @@ public static partial class AiResources
       }
       if(f.Value.StartsWith("exact:")){
         g = f.Value;
-        // The prefix "exact:" is six characters, but Substring(5) keeps everything from index 5,
-        // so the segment i still starts with the colon. For example, "exact:abc" yields ":abc",
-        // and that is what IsSafePathSegment and BuildArtifactPath receive.
-        i = g.Substring(5);
+        // The prefix "exact:" is six characters, so Substring(6) keeps everything after the
+        // colon. For example, "exact:abc" yields "abc", which IsSafePathSegment checks; the path
+        // gets "-abc", as GetArtifactPath names the "exact" file of quantisation abc.
+        i = g.Substring(6);
         if(AiResources.IsSafePathSegment(i))
         {
-          return FSharpResult<FSharpList<string>, string>.NewOk(FSharpList<string>.Cons(AiResources.BuildArtifactPath(a, "exact", i, b), FSharpList<string>.Empty));
+          return FSharpResult<FSharpList<string>, string>.NewOk(FSharpList<string>.Cons(AiResources.BuildArtifactPath(a, "exact", "-" + i, b), FSharpList<string>.Empty));
         }else{
           return FSharpResult<FSharpList<string>, string>.NewError("Refusing to clear files outside the Renvato app data folder");
         }
