@@ -434,7 +434,7 @@ namespace Renvato {
             var onBattery = ReadAcConnected();
             // A portable machine needs both a detected battery and a charge reading above zero.
             var isPortable = hasPowerSource && sensors.batteryPercent > 0.0;
-            return new Recommendations(chargePercent, onBattery, hasPowerSource, isPortable, platformCode,
+            return new Recommendations(chargePercent, hasPowerSource, onBattery, isPortable, platformCode,
                 FSharpOption<bool>.Some(isWifi));
         }
 
