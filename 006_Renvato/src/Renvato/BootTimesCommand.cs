@@ -613,9 +613,9 @@ namespace Renvato
             }
 
             buffer.AppendLine();
-            // The header names eight columns, but each data row below writes seven cells.
-            buffer.AppendLine("| Time | Source | Transition | Status | State | Action | Delay | Total |");
-            buffer.AppendLine("| --- | --- | --- | --- | --- | --- | --- | --- |");
+            // The header names seven columns, matching the seven cells each data row below writes.
+            buffer.AppendLine("| Time | Source | Transition | Action | Duration | Tag | ID |");
+            buffer.AppendLine("| --- | --- | --- | --- | --- | --- | --- |");
 
             foreach (var row in records)
             {
