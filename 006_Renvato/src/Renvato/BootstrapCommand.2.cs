@@ -108,7 +108,8 @@ namespace Renvato
         /// </summary>
         internal static bool ValidationActionsEqual(ValidationRuntimeAction first, ValidationRuntimeAction second, IEqualityComparer comparer, Unit unit)
         {
-            bool payloadsEqual = LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<JObject>(comparer, first.Response2, second.Response2)
+            bool payloadsEqual = LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<JObject>(comparer, first.Request2, second.Request2)
+                && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<JObject>(comparer, first.Response2, second.Response2)
                 && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<JObject>(comparer, first.Settings2, second.Settings2)
                 && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpMap<string, string>>(comparer, first.Tags2, second.Tags2);
             if (payloadsEqual && 
