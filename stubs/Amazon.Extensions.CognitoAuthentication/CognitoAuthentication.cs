@@ -64,12 +64,14 @@ namespace Amazon.Extensions.CognitoAuthentication
         public string ClientID { get; }
         public CognitoUserPool UserPool { get; }
         public CognitoUserSession SessionTokens { get; set; }
+        internal string ClientSecret { get; }
 
-        public CognitoUser(string userID, string clientID, CognitoUserPool pool, AmazonCognitoIdentityProviderClient provider)
+        public CognitoUser(string userID, string clientID, CognitoUserPool pool, AmazonCognitoIdentityProviderClient provider, string clientSecret = null)
         {
             UserID = userID;
             ClientID = clientID;
             UserPool = pool;
+            ClientSecret = clientSecret;
         }
 
         /// <summary>Always refused: there is no identity service to renew the session.</summary>

@@ -15,7 +15,7 @@ public static partial class CognitoHelper
     {
         Console.Write("Password: ");
         string password = Console.ReadLine() ?? string.Empty;
-        CognitoUser user = new CognitoUser(email, GetClientId(PoolType.Primary), GetUserPool(PoolType.Primary), IdentityProviderClient);
+        CognitoUser user = new CognitoUser(email, GetClientId(PoolType.Primary), GetUserPool(PoolType.Primary), IdentityProviderClient, GetClientSecret(PoolType.Primary));
         AuthFlowResponse response = FSharpAsync.RunSynchronously(FSharpAsync.AwaitTask(user.StartWithSrpAuthAsync(new InitiateSrpAuthRequest { Password = password })), null, null);
         return [response.AuthenticationResult.IdToken, response.AuthenticationResult.RefreshToken];
     }

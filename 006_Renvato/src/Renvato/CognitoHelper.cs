@@ -667,7 +667,8 @@ public static partial class CognitoHelper
             {
                 var userPool = GetPoolSettings(poolType).Item1;
                 var clientId = GetPoolSettings(poolType).Item2;
-                var cognitoUser = new CognitoUser(username, clientId, userPool, IdentityProviderClient);
+                var clientSecret = GetPoolSettings(poolType).Item3;
+                var cognitoUser = new CognitoUser(username, clientId, userPool, IdentityProviderClient, clientSecret);
                 var sessionTokens = cognitoUser;
                 var currentIdToken = idToken;
                 accessToken = string.Empty;
