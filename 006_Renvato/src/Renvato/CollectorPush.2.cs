@@ -480,7 +480,7 @@ namespace Renvato
         if (leaseRaw.Tag != 0)
         {
             string issue = leaseRaw.ErrorValue;
-            return new CollectorPush.CollectorPushResult(CollectorPush.CollectorPushStatus.Completed, CollectorPush.SanitizeText(issue), null, null, 0, 0, false, false);
+            return new CollectorPush.CollectorPushResult(CollectorPush.CollectorPushStatus.Failed, CollectorPush.SanitizeText(issue), null, null, 0, 0, false, false);
         }
         // A false lease result means another run holds the key, so this returns without pushing.
         if (!leaseRaw.ResultValue)
