@@ -739,10 +739,15 @@ public static partial class CpuTest {
       // The native probe receives a bool rather than the thread count, so every value other than 1
       // selects the same multi-thread mode.
       bool singleThread = threads == 1UL;
-      double result = CpuTest.ProbeSingleThread(workload, singleThread);
-      // The handle is restored straight after the probe and before formatting, so the rest of the
-      // process runs with its prior affinity. With Unpinned there is nothing to restore.
-      CpuTest.SetThreadAffinity(affHandle);
+      double result;
+      try {
+        result = CpuTest.ProbeSingleThread(workload, singleThread);
+      }
+      finally {
+        // The handle is restored straight after the probe and before formatting, so the rest of the
+        // process runs with its prior affinity. With Unpinned there is nothing to restore.
+        CpuTest.SetThreadAffinity(affHandle);
+      }
       double rounded = Math.Round(result, 0);
       // InvariantCulture keeps the output free of locale-specific group or decimal separators. For
       // example, 1234.6 becomes "1235" on every system.
@@ -841,7 +846,14 @@ public static partial class CpuTest {
       // Array.Parallel.map returns its results in input order and blocks until every worker has
       // finished. An exception thrown by any worker comes out of this call and ends in the catch
       // below.
-      scores = Microsoft.FSharp.Collections.ArrayModule.Parallel.Map<int, double>(transform, inputs);
+      try {
+        scores = Microsoft.FSharp.Collections.ArrayModule.Parallel.Map<int, double>(transform, inputs);
+      }
+      finally {
+        // Affinity is restored only after every worker has finished, so none of them runs under the
+        // restored mask.
+        CpuTest.SetThreadAffinity(affHandle);
+      }
       total = 0.0;
       index = 0;
       // With zero workers the loop never runs and total stays 0.0, so the result is "0" rather
@@ -851,9 +863,6 @@ public static partial class CpuTest {
         total += scores[index];
         index++;
       }
-      // Affinity is restored only after every worker has finished, so none of them runs under the
-      // restored mask.
-      CpuTest.SetThreadAffinity(affHandle);
       double rounded = Math.Round(total, 0);
       res = rounded.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
