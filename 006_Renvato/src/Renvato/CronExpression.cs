@@ -114,7 +114,7 @@ namespace Renvato
             var period = hour < 12 ? "am" : "pm";
             // Hour 0 becomes 12 am, hour 12 becomes 12 pm, and hour 13 becomes 1 pm.
             var h12 = hour % 12 == 0 ? 12 : hour % 12;
-            return $"{h12}{minute:D2} {period}";
+            return $"{h12}:{minute:D2} {period}";
         }
 
         internal static string OrdinalSuffix(int n)
