@@ -302,7 +302,7 @@ public static partial class Database
             text2 = "file:" + text + "?cache=shared&immutable=1";
         }
 
-        return new SqliteConnection(text2);
+        return new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = text2 }.ToString());
     }
 
     /// <summary>
