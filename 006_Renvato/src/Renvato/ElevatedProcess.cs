@@ -63,9 +63,9 @@ namespace Renvato
                 allowedNames = FSharpList<string>.Cons(".sh", FSharpList<string>.Empty);
             }
 
-            // The whole file name is lowercased and compared for an exact match with each list
+            // The file extension is lowercased and compared for an exact match with each list
             // entry. Directory parts of the path play no role in the name check.
-            string commandName = Path.GetFileName(exePath).ToLowerInvariant();
+            string commandName = Path.GetExtension(exePath).ToLowerInvariant();
 
             bool allowed = false;
             foreach (string name in allowedNames)
