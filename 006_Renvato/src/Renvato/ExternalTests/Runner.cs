@@ -275,9 +275,9 @@ public static partial class Runner
                 if (i < f.Groups.Count)
                 {
                     double s;
-                    // double.TryParse here uses the current culture, so a decimal separator that
-                    // differs from the culture's makes the parse fail and no value is returned.
-                    if (double.TryParse(f.Groups[i].Value, out s))
+                    // double.TryParse here uses the invariant culture, so a dot is always read as
+                    // the decimal separator, whatever the machine's culture is.
+                    if (double.TryParse(f.Groups[i].Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out s))
                     {
                         return FSharpOption<double>.Some(s);
                     }
