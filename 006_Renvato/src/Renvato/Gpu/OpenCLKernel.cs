@@ -24,7 +24,7 @@ public static class OpenCLKernel
 
         public override string KernelSource =>
             """
-            __kernel void init() {
+            __kernel void once() {
 
             }
             """;
