@@ -445,11 +445,11 @@ namespace Renvato
                 string capsLine = Array.Find(lines, line => line.StartsWith("USED CAPS:"));
                 if (capsLine != null)
                 {
-                    extra.contents = FSharpOption<string>.Some(capsLine.Substring(9));
+                    extra.contents = FSharpOption<string>.Some(capsLine.Substring(10));
 
                     FrameTimingsObj gpuDevices = Json.deserializeEx<FrameTimingsObj>(
                         JsonConfig.create(null, null, null, null, null, null),
-                        string.Concat("{ \"devices\": ", capsLine.Substring(9), " }"));
+                        string.Concat("{ \"timings\": ", capsLine.Substring(10), " }"));
 
                     FSharpList<FrameTimings> timings = gpuDevices.timings;
                     if (timings.IsEmpty)
