@@ -111,7 +111,7 @@ namespace Renvato
 
         internal static FSharpOption<Condition> SetCondition(string sqlCol, string paramPrefix, JObject jobj, string condType)
         {
-            var v = TextOf(jobj["filter"]);
+            var v = TextOf(jobj["dateFrom"]);
             switch (condType)
             {
                 case "equals":
@@ -123,9 +123,9 @@ namespace Renvato
                 case "greaterThan":
                     return Result(sqlCol + " > " + paramPrefix, Param(paramPrefix, v));
                 case "inRange":
-                    // A missing filterTo becomes the empty string, which then serves as the upper
+                    // A missing dateTo becomes the empty string, which then serves as the upper
                     // bound.
-                    var hi = TextOf(jobj["filterTo"]);
+                    var hi = TextOf(jobj["dateTo"]);
                     return Result($"{sqlCol} >= {paramPrefix}Low AND {sqlCol} <= {paramPrefix}High",
                                   Param(paramPrefix + "Low", v),
                                   Param(paramPrefix + "High", hi));
