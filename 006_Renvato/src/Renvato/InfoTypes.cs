@@ -397,8 +397,9 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Covers power, usage, frequency, maxFrequency and queueLength. Temperature is not among them,
-    /// so two sensors that differ only in temperature compare as unequal yet test as equal.
+    /// Covers power, usage, frequency, maxFrequency and queueLength. Temperature is compared by
+    /// the caller, CpuSensor.Equals, before this is called, so equality covers the same fields
+    /// as the ordering.
     /// </summary>
     internal static bool CpuSensorsEqual(CpuSensor @this, CpuSensor obj, Unit unitVar)
     {
@@ -503,9 +504,8 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Covers the three float readings, the optional reading and the limiter reasons. DeviceIndex
-    /// and VendorNumber are not compared, so sensors on different devices with the same readings
-    /// test as equal.
+    /// Covers the three float readings, the optional reading and the limiter reasons. DeviceId
+    /// and VendorNumber are compared by the caller, GpuSensor.Equals, before this is called.
     /// </summary>
     internal static bool GpuSensorsEqual(GpuSensor @this, GpuSensor obj, Unit unitVar)
     {
@@ -533,8 +533,8 @@ namespace Renvato
 
     /// <summary>
     /// A positive n is returned as is, so a caller that has already decided on an earlier key
-    /// short-circuits here. A negative n does not short-circuit; the comparison then continues with
-    /// the rates and totals.
+    /// short-circuits here; a zero n continues with the rates and totals. A caller returns a
+    /// negative result itself before calling (NetworkSensor.CompareTo passes 0).
     /// </summary>
     internal static int CompareNetworkSensorsFrom(NetworkSensor @this, NetworkSensor obj, int n, Unit unitVar)
     {
@@ -595,8 +595,8 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Covers SendRate, the two totals and LinkSpeed. ReceiveRate is not compared, so equality here
-    /// is looser than ordering by CompareNetworkSensorsFrom.
+    /// Covers SendRate, the two totals and LinkSpeed. ReceiveRate is compared by the caller,
+    /// NetworkSensor.Equals, before this is called, so equality matches the ordering keys.
     /// </summary>
     internal static bool NetworkSensorsEqual(NetworkSensor @this, NetworkSensor obj, Unit unitVar)
     {
