@@ -342,9 +342,9 @@ namespace Renvato.Linux
       {
         speedLevel = null;
       }
-      // Revision is read as a decimal integer. Text in another form leaves it None while the other
+      // Revision is read as a hex integer. Text in another form leaves it None while the other
       // fields stay set.
-      return new Gpu.SysfsGpu(name, driver, vramMb, speedLevel, Gpu.ReadFileInt(Path.Combine(devicePath, ResourceDecoder.LookupString(-1293362023))));
+      return new Gpu.SysfsGpu(name, driver, vramMb, speedLevel, Gpu.ReadHexFile(Path.Combine(devicePath, ResourceDecoder.LookupString(-1293362023))));
     }
     [Microsoft.FSharp.Core.CompilationArgumentCounts(new int[] { 1, 1 })]
     public static Gpu.SysfsGpu FindGpuByIds(int vendorId, int deviceId)
