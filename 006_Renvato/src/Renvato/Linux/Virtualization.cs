@@ -158,8 +158,8 @@ namespace Renvato.Linux {
       addDmiSignal(signals, FingerprintField.Product, "sys_class_dmi.board_name", safeRead("/sys/class/dmi/id/board_name"));
       addDmiSignal(signals, FingerprintField.BiosVendor, "sys_class_dmi.bios_vendor", safeRead("/sys/class/dmi/id/bios_vendor"));
       addDmiSignal(signals, FingerprintField.Bios, "sys_class_dmi.bios_version", safeRead("/sys/class/dmi/id/bios_version"));
-      addDmiSignal(signals, FingerprintField.Manufacturer, "sys_class_dmi.chassis_asset_tag", safeRead("/sys/class/dmi/id/chassis_asset_tag"));
-      addDmiSignal(signals, FingerprintField.ChassisAssetTag, "sys_class_dmi.chassis_type", safeRead("/sys/class/dmi/id/chassis_type"));
+      addDmiSignal(signals, FingerprintField.ChassisAssetTag, "sys_class_dmi.chassis_asset_tag", safeRead("/sys/class/dmi/id/chassis_asset_tag"));
+      addDmiSignal(signals, FingerprintField.Manufacturer, "sys_class_dmi.chassis_type", safeRead("/sys/class/dmi/id/chassis_type"));
       // The vendor and product are read again and trimmed for the composite match, which compares
       // both together. A pair can match even when neither value matches on its own.
       var sys = safeRead("/sys/class/dmi/id/sys_vendor").Trim();
