@@ -26,7 +26,7 @@ public static partial class LinuxSystemInfo
     {
         var processPath = Environment.ProcessPath;
         // Environment.ProcessPath can be null, in which case this throws.
-        return !processPath.StartsWith("dotnet", StringComparison.Ordinal);
+        return !Path.GetFileName(processPath).StartsWith("dotnet", StringComparison.Ordinal);
     }
 
     public static string GetAppDataDirectory()
@@ -94,10 +94,10 @@ public static partial class LinuxSystemInfo
 
     public static FSharpOption<string> GetBoardVendor()
     {
-        // The structured fallback for this field takes the reply's serial number text, not a
-        // vendor field, and passes it through the vendor filter.
+        // This field is the machine's serial number (SystemId.Serial): the file is the DMI product
+        // serial, and the structured fallback takes the reply's serial number text.
         return ResolveSystemInfoField(
-            "/sys/devices/virtual/dmi/id/product_name",
+            "/sys/devices/virtual/dmi/id/product_serial",
             VendorNameFilter.VendorNameFilterInstance,
             FileTextReader.FileTextReaderInstance,
             SystemInfoReplyFactory.SystemInfoReplyFactoryInstance,
