@@ -23,10 +23,10 @@ namespace Renvato.Mac{
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
     internal static FSharpOption<string> FindManifestFile(InventoryFiles.Reader files, string manifestPath, string messageRef)
     {
-      // Drops the first six and the last three characters of messageRef to form the lookup key.
-      // With a length of 15, lastIndex is 11 and keyLength is 6, so the key is characters 6 to 11.
-      // Any length of 9 or less gives an empty key.
-      int sliceEnd = messageRef.Length - 4;
+      // Drops the first six and the last two characters of messageRef to form the lookup key.
+      // With a length of 15, lastIndex is 12 and keyLength is 7, so the key is characters 6 to 12.
+      // Any length of 8 or less gives an empty key.
+      int sliceEnd = messageRef.Length - 3;
       int length = messageRef.Length;
       int lastIndex;
       if (sliceEnd < length)
