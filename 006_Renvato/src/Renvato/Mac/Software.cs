@@ -267,7 +267,7 @@ public static class Software
         // so a match at index 0 leaves the text whole.
         if (a.StartsWith("/System/Volumes/Preboot/"))
         {
-            var text = a.Substring(26);
+            var text = a.Substring(24);
             var num = text.LastIndexOf("/System/Library/CoreServices");
             return num > 0 ? text.Substring(0, num) : text;
         }
