@@ -393,9 +393,9 @@ namespace Renvato.Mac {
           FSharpOption<string> fSharpOption = sPController;
           string value = fSharpOption.Value;
           FSharpOption<string> linkWidth;
-          // Argument order looks crossed: the LinkSpeed text feeds the first, link-width slot and
-          // the LinkWidth text the second. Keep it matched to the NvmePcieInfo constructor, whose
-          // first parameter is width.
+          // The LinkSpeed text gives the PCIe generation (ParseOsTier) and the LinkWidth text the
+          // lane count. The record's first slot, named linkWidth, is read by CreateStoragePart as
+          // pcieGen and the second, linkSpeed, as pcieLanes, so this order is the right one.
           FSharpOption<int> obj = ((linkWidth = a.LinkSpeedValue) == null) ? null : VersionParser.ParseOsTier(linkWidth.Value);
           FSharpOption<string> linkSpeed;
           FSharpOption<int> obj2 = ((linkSpeed = a.LinkWidthValue) == null) ? null : ParseIntegerText(linkSpeed.Value);
