@@ -65,7 +65,7 @@ namespace Renvato
                     while (stopWatch.ElapsedMilliseconds < 500L)
                     {
                         sum += reps;
-                        for (int copy = 0; copy <= reps; copy++)
+                        for (int copy = 0; copy < reps; copy++)
                         {
                             CopyMemory(output, input, GetBufferSize());
                         }
