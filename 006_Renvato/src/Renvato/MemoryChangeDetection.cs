@@ -126,7 +126,7 @@ namespace Renvato
             FSharpOption<string> rateText =
                 (object)commandRate != null ? FSharpOption<string>.Some(formatRate.Invoke(commandRate.Value)) : ((FSharpOption<string>)null);
             string text = rateText != null ? rateText.Value : string.Empty;
-            return string.Format("CAS {0} tRCD-tRP-tRAS {1}-{2}-{3} rate {4} clockMHz {5}", summary, str, sample.timing.tRcd, sample.timing.tRp, sample.timing.tRas, text, str2);
+            return string.Format("{0} CAS {1} tRCD-tRP-tRAS {2}-{3}-{4} rate {5} clockMHz {6}", summary, str, sample.timing.tRcd, sample.timing.tRp, sample.timing.tRas, text, str2);
         }
 
         /// <summary>
