@@ -1410,10 +1410,11 @@ namespace Renvato.Net
             internal static extern nint TraceGetResult(nint trace);
 
             /// <summary>
-            /// The return value uses the default boolean marshalling, which reads a four-byte
-            /// value.
+            /// The return value is marshalled as a one-byte boolean to match the native return
+            /// type.
             /// </summary>
             [DllImport("nb.dll", EntryPoint = "trace_is_running", CallingConvention = CallingConvention.Cdecl)]
+            [return: MarshalAs(UnmanagedType.I1)]
             internal static extern bool TraceIsRunning(nint trace);
 
             [DllImport("nb.dll", EntryPoint = "trace_stop", CallingConvention = CallingConvention.Cdecl)]
