@@ -385,7 +385,7 @@ namespace Renvato
             {
                 double num;
                 FSharpOption<double> option;
-                if (double.TryParse(array[2], out num) && num > 0.0)
+                if (double.TryParse(array[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num) && num > 0.0)
                 {
                     option = FSharpOption<double>.Some(num);
                 }
