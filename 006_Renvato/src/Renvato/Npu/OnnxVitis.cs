@@ -80,7 +80,7 @@ namespace Renvato.Npu
                 }
                 else
                 {
-                    PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, Unit>>(Console.Error, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>(@"RenvaTo: NPU target %s, but cache file missing (we'll pre-bake a fast-path and ship it next update): %s")).Invoke(text);
+                    FSharpFunc<string, string>.InvokeFast<Unit>(PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, Unit>>>(Console.Error, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<string, string>>(@"RenvaTo: NPU target %s, but cache file missing (we'll pre-bake a fast-path and ship it next update): %s")), info.name, text);
                 }
             }
             else
