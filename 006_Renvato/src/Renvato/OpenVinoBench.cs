@@ -54,7 +54,7 @@ public static class OpenVinoBench
     /// </summary>
     public static FSharpList<string> BuildArguments(string utilityPath, string modelPath, int niter, int streams)
     {
-        return FSharpList<string>.Cons("-m", FSharpList<string>.Cons(utilityPath, FSharpList<string>.Cons("-d", FSharpList<string>.Cons("CPU", FSharpList<string>.Cons("-m", FSharpList<string>.Cons(modelPath, FSharpList<string>.Cons("-t", FSharpList<string>.Cons(Convert.ToString(niter, CultureInfo.InvariantCulture), FSharpList<string>.Cons("-nstreams", FSharpList<string>.Cons(Convert.ToString(streams, CultureInfo.InvariantCulture), FSharpList<string>.Cons("-nthreads", FSharpList<string>.Cons("0", FSharpList<string>.Empty))))))))))));
+        return FSharpList<string>.Cons("-m", FSharpList<string>.Cons(utilityPath, FSharpList<string>.Cons("-d", FSharpList<string>.Cons("CPU", FSharpList<string>.Cons("-m", FSharpList<string>.Cons(modelPath, FSharpList<string>.Cons("-niter", FSharpList<string>.Cons(Convert.ToString(niter, CultureInfo.InvariantCulture), FSharpList<string>.Cons("-nstreams", FSharpList<string>.Cons(Convert.ToString(streams, CultureInfo.InvariantCulture), FSharpList<string>.Cons("-nthreads", FSharpList<string>.Cons("0", FSharpList<string>.Empty))))))))))));
     }
 
     public static FSharpResult<FSharpList<AiTypes.AiWorkloadResult>, string> ParseWorkloadResults(int spec, string output)
