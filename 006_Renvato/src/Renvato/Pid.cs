@@ -39,9 +39,10 @@ public static class Pid
         // at once, then every 10000 ms.
         if (pid > 1)
         {
-            // The timer is never stopped here, so onExit keeps firing every ten seconds after the
-            // process has gone.
-            ExitTimer = FSharpOption<Timer>.Some(new Timer(new TimerCallback(new ProcessExitWatcher(pid, onExit).CheckProcessAlive), null, 0, 10000));
+            // The watcher stops its own timer once the process has gone, so onExit runs once.
+            ProcessExitWatcher watcher = new ProcessExitWatcher(pid, onExit);
+            watcher.timer = new Timer(new TimerCallback(watcher.CheckProcessAlive), null, 0, 10000);
+            ExitTimer = FSharpOption<Timer>.Some(watcher.timer);
             return;
         }
     }
@@ -51,6 +52,8 @@ public static class Pid
     {
         public int pid;
         public FSharpFunc<Unit, Unit> onExit;
+        public Timer timer;
+        private int exited;
 
         public ProcessExitWatcher(int pid, FSharpFunc<Unit, Unit> onExit)
         {
@@ -68,7 +71,11 @@ public static class Pid
             }
             catch (Exception)
             {
-                onExit.Invoke(null);
+                if (Interlocked.Exchange(ref exited, 1) == 0)
+                {
+                    onExit.Invoke(null);
+                }
+                timer?.Dispose();
             }
         }
     }
