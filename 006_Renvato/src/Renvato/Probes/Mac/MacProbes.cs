@@ -175,6 +175,12 @@ namespace Renvato.Probes.Mac {
       // Empty segments are dropped, so "a//b/" gives [a; b]. A spec value that is empty or only
       // slashes gives an empty key path, which the check further down reports as Unsupported.
       FSharpList<string> keyPath = ListModule.OfArray(GetSpecValue(spec, ResourceDecoder.LookupString(-1293248015)).Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries));
+      string fullPath;
+      try {
+        fullPath = System.IO.Path.GetFullPath(path);
+      } catch (Exception) {
+        fullPath = path;
+      }
       string home = session.homeDirectory;
       bool noHome;
       if (home != null)
@@ -199,11 +205,11 @@ namespace Renvato.Probes.Mac {
       } else
         underHome = false;
       // The checks run in a fixed order: key path, location, existence, link check, then load. A
-      // missing key path is Unsupported even when the file is absent. A path with this prefix is
-      // rejected unless it resolves under the home directory.
+      // missing key path is Unsupported even when the file is absent. A path with this prefix,
+      // as written or once resolved, is rejected unless it resolves under the home directory.
       if (keyPath.TailOrNull == null)
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293348272));
-      else if (path.StartsWith(ResourceDecoder.LookupString(-1293360075)) && !underHome)
+      else if ((path.StartsWith(ResourceDecoder.LookupString(-1293360075)) || fullPath.StartsWith(ResourceDecoder.LookupString(-1293360075))) && !underHome)
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293348280));
       else if (!System.IO.File.Exists(path))
         return ProbeOutcome.Empty;
