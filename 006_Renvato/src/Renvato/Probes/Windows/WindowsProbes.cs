@@ -316,7 +316,7 @@ namespace Renvato.Probes.Windows {
                string condition = LookupOrEmpty(spec, global::ResourceDecoder.LookupString(-1293248078));
                // An empty or absent condition adds nothing, giving "SELECT a,b FROM C". Otherwise
                // the text is appended as given, after "WHERE ".
-               string conditions = (condition == "" ? "" : ("WHERE " + condition));
+               string conditions = (condition == "" ? "" : (" WHERE " + condition));
                string fields = string.Join(",", fieldList);
                string qry = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>>, Microsoft.FSharp.Core.Unit, string, string>("SELECT %s FROM %s%s")).Invoke(fields).Invoke(className).Invoke(conditions);
                // At most 501 instances are read from the query sequence. Truncate stops
