@@ -248,9 +248,9 @@ namespace Renvato.Readiness
         {
             global::Renvato.Power.PowerSource source = o.source;
             global::Renvato.Power.PowerSource acPower = global::Renvato.Power.PowerSource.AcPower;
-            // This returns true only when the source equals AcPower and a level is present below
-            // 20. A missing level gives false, and so does any other source.
-            if (source.EqualsCore(acPower, LanguagePrimitives.GenericEqualityComparer))
+            // This returns true only when the source is not AcPower and a level is present below
+            // 20. A missing level gives false, and so does AcPower.
+            if (!source.EqualsCore(acPower, LanguagePrimitives.GenericEqualityComparer))
             {
                 FSharpOption<double> level = o.BatteryLevel;
                 if (level != null)
