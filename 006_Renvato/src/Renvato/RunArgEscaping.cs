@@ -14,7 +14,7 @@ public static class RunArgEscaping
         const string pfx = "control/args ";
         if (!args.StartsWith(pfx))
             return args;
-        string rest = args.Substring(6).Trim();
+        string rest = args.Substring(pfx.Length).Trim();
         // Surrounding quotes are removed only when both ends have one.
         if (rest.Length >= 2 && rest[0] == '"' && rest[rest.Length - 1] == '"')
             rest = rest.Substring(1, rest.Length - 2);
