@@ -38,10 +38,10 @@ namespace Renvato
         public static void ConfigureLogging(ILoggingBuilder loggingBuilder) { loggingBuilder.ClearProviders(); loggingBuilder.AddConsole(); }
 
         /// <summary>
-        /// The null file provider is set before the JSON file is added. The settings file is
+        /// A file provider rooted at the application base directory is set before the JSON file is added. The settings file is
         /// optional, so a missing file does not stop startup.
         /// </summary>
-        public static void ConfigureAppConfiguration(IConfigurationBuilder bldr) { bldr.SetFileProvider(new NullFileProvider()); bldr.AddJsonFile("appsettings.json", true); }
+        public static void ConfigureAppConfiguration(IConfigurationBuilder bldr) { bldr.SetFileProvider(new PhysicalFileProvider(AppContext.BaseDirectory)); bldr.AddJsonFile("appsettings.json", true); }
 
         /// <summary>
         /// This walks the list until the empty node, which has a null tail. It returns true on the
