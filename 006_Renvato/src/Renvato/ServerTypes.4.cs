@@ -39,7 +39,7 @@ namespace Renvato
     /// Equality under a supplied comparer. It stops at the first unequal field, checking cheap
     /// integer and boolean fields before the option fields. Phase, CurrentTest and IsRunning are
     /// not compared here, so two reports that differ only in those fields are equal under this
-    /// method.
+    /// method; Equals(NetworkStatusResponse, IEqualityComparer) checks them before calling it.
     /// </summary>
     internal static bool NetworkStatusEqualsWithComparer(NetworkStatusResponse @this, NetworkStatusResponse obj, IEqualityComparer comp, Unit unitVar)
     {
@@ -230,8 +230,9 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Comparer equality for entitlements. It begins at skuCode, so description and providerName
-    /// are not compared by this overload even though they feed the hash.
+    /// Comparer equality for entitlements. It begins at skuCode; displayName and providerName,
+    /// which feed the hash, are compared by Equals(WarrantyEntitlementResponse, IEqualityComparer)
+    /// before it calls this.
     /// </summary>
     internal static bool WarrantyEntitlementEqualsWithComparer(
       WarrantyEntitlementResponse @this,
@@ -265,7 +266,7 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Equality without a comparer. Unlike the comparer overload, it also compares description and
+    /// Equality without a comparer. Unlike the comparer overload, it also compares displayName and
     /// providerName.
     /// </summary>
     internal static bool WarrantyEntitlementEquals(
