@@ -48,9 +48,8 @@ namespace Renvato
             var text = body;
             if (noHeaders)
                 return text;
-            // The header lists five columns, but each line holds seven comma-separated values, so
-            // header and rows do not line up one to one.
-            return "Name, Type, MD5 Hash, Path, Installation Date\n" + "\n" + text;
+            // The header lists the seven comma-separated values of each line, in the same order.
+            return "Name, Version, Publisher, Installation Date, Path, Source, Username\n" + "\n" + text;
         }
 
         internal static string FormatTable(FSharpOption<FSharpList<InstalledSoftware>> software)
@@ -59,11 +58,11 @@ namespace Renvato
                 return "";
             var present = software;
             var items = present.Value;
-            // Widths by column: Name 40, Version 12, Computer Name 20, Type 10, Installation Date
+            // Widths by column: Name 40, Version 12, Publisher 20, Installed 10, Path
             // 30. With four single-space gaps a row is 116 characters wide, before the row format
             // adds anything.
             var colWidths = new[] { 40, 12, 20, 10, 30 };
-            var headers = new[] { "Name", "Version", "Computer Name", "Type", "Installation Date" };
+            var headers = new[] { "Name", "Version", "Publisher", "Installed", "Path" };
             // The dash line has the same widths and single-space joins as the rows, so it stays
             // aligned with them.
             var dashes = Enumerable.ToArray(Enumerable.Select(colWidths, width => new string('-', width)));
