@@ -56,8 +56,9 @@ namespace Renvato
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         internal static FileOptions SequentialScanOptions()
         {
-            // This flag value is FileOptions.SequentialScan. It hints that reads will move through
-            // the file in order.
+            // 0x20000000 is not a named FileOptions value but the platform's no-buffering flag
+            // (FILE_FLAG_NO_BUFFERING), which FileStream accepts: on Windows the probe's write
+            // bypasses the cache, as the storage test's own passes do; elsewhere it is ignored.
             return (FileOptions)0x20000000;
         }
 
