@@ -109,9 +109,9 @@ public static partial class StorageTest
                 // that one run does not overlap the next on the same path.
                 var rr_r = RunDiskSpdCase(path, false, false);
                 FSharpAsync.RunSynchronously(FSharpAsync.Sleep(1000), null, null);
-                var wr_r = RunDiskSpdCase(path, false, true);
+                var wr_r = RunDiskSpdCase(path, true, false);
                 FSharpAsync.RunSynchronously(FSharpAsync.Sleep(1000), null, null);
-                var rs_r = RunDiskSpdCase(path, true, false);
+                var rs_r = RunDiskSpdCase(path, false, true);
                 FSharpAsync.RunSynchronously(FSharpAsync.Sleep(1000), null, null);
                 var ws_r = RunDiskSpdCase(path, true, true);
 
