@@ -692,7 +692,8 @@ namespace Renvato {
     /// <summary>
     /// Checks the private and public profiles, UAC, SmartScreen, Defender, ASR and
     /// controlled-folder fields through the supplied comparer. The domain profile and the product
-    /// fields take no part here. Neither argument is null-checked.
+    /// fields are checked by the caller, Equals(WindowsSecuritySection, IEqualityComparer), before
+    /// it calls this. Neither argument is null-checked.
     /// </summary>
     internal static bool WindowsSecuritySectionEqualsWith(TransientReportTypes.WindowsSecuritySection left, TransientReportTypes.WindowsSecuritySection right, IEqualityComparer comparer, Unit unit) {
       bool privateEqual = LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<TransientReportTypes.FirewallProfile>>(comparer, left.firewallPrivateProfile, right.firewallPrivateProfile);
