@@ -117,13 +117,13 @@ public static partial class VdiTest {
     internal static Tuple<byte, byte, byte> SampleCenterPixel(Mat mat)
     {
         int col = mat.Cols / 2;
-        int row = mat.Rows / 4;
+        int row = mat.Rows / 2;
         int step = mat.Step;
         byte[] pixels = new byte[3];
-        // Sample position: row is a quarter of the height and the byte offset is (Cols/2)/4*3, so
-        // for a 1920x1080 frame this reads row 270, byte 720, the pixel at column 240 if each
-        // pixel is three bytes, not the centre.
-        IntPtr ptr = mat.DataPointer + row * step + col / 4 * 3;
+        // Sample position: row is half the height and the byte offset is (Cols/2)*3, so for a
+        // 1920x1080 frame this reads row 540, byte 2880, the centre pixel at column 960 if each
+        // pixel is three bytes.
+        IntPtr ptr = mat.DataPointer + row * step + col * 3;
         // Three raw bytes are copied in memory order; with Emgu.CV's usual BGR layout the first
         // byte is blue, and the tuple keeps that order.
         Marshal.Copy(ptr, pixels, 0, 3);
