@@ -456,8 +456,8 @@ namespace Renvato
     internal static Rectangle GetSearchRegion(Rectangle markerBounds, Rectangle frameBounds)
     {
       // Marker size scales with frame width against an 800-pixel reference. Example: an 1600-wide
-      // marker box gives 68*1600/800 = 136, so the padding is 136 + 32 = 168 pixels on every side.
-      float markerSize = 68f * (float)markerBounds.Width / 800f;
+      // frame gives 68*1600/800 = 136, so the padding is 136 + 32 = 168 pixels on every side.
+      float markerSize = 68f * (float)frameBounds.Width / 800f;
       int padding = (int)Math.Ceiling((double)markerSize) + 32;
       Rectangle padded = InflateByMargin(markerBounds, padding);
       FSharpOption<Rectangle> extended = global::Renvato.Tests.Vdi.ArucoDetector.ComputeSearchRegion(markerBounds, frameBounds.Width, frameBounds.Height);
