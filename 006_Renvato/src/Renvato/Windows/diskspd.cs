@@ -106,7 +106,7 @@ public static partial class DiskSpd
         PrintFormatToString<FSharpFunc<Outcome, string>>(
 
             new PrintfFormat<FSharpFunc<Outcome, string>, Unit, string, string, Outcome>(
-           "{ netBytesPerSecond = %f;\n  iops = %d;\n  cpu = %b;\n  name = %s }"
+           "%+A"
             )).Invoke(this);
     }
 
@@ -622,7 +622,7 @@ public static class Firewall
   [DebuggerNonUserCode]
   internal static string GetFirewallNamespace()
   {
-    return "MSFT_NetFirewallProfile";
+    return "root\\StandardCimv2";
   }
 
 
@@ -787,14 +787,14 @@ public static class Firewall
     {
       IEnumerable<CimInstance> cimInstances = 
       
-      CimHelpers.CimQuery.QueryInstances(GetFirewallNamespace(), "root\\SecurityCenter2", "MSFT_NetFirewallProfile");
+      CimHelpers.CimQuery.QueryInstances(GetFirewallNamespace(), "WQL", "SELECT * FROM MSFT_NetFirewallProfile");
 
       // The instances are materialised once so that the three lookups below scan the same list
       // instead of re-running the query.
       FSharpList<CimInstance> list = 
       SeqModule.ToList(
       SeqModule.Cast<CimInstance>(cimInstances));
-      result = new Tuple<FSharpOption<FirewallProfileState>, FSharpOption<FirewallProfileState>, FSharpOption<FirewallProfileState>>(FindProfileState(list, "Domain Profile"), FindProfileState(list, "Private Profile"), FindProfileState(list, "Public Profile"));
+      result = new Tuple<FSharpOption<FirewallProfileState>, FSharpOption<FirewallProfileState>, FSharpOption<FirewallProfileState>>(FindProfileState(list, "Domain"), FindProfileState(list, "Private"), FindProfileState(list, "Public"));
     }
     catch (Exception)
     {
