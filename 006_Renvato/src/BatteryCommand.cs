@@ -103,14 +103,14 @@ public static class BatteryCommand {
             return ResourceDecoder.LookupString(-1293192720) + error;
         }
         global::Renvato.TestTypes.BatteryTestResult batteryResult = testResult.ResultValue;
+        // The run is saved locally, and submitted when asked, in JSON and text mode alike.
+        var report = ReportBatteryResult(stopThreshold, submit, batteryResult, null);
         // The raw result is serialized as-is, so JSON consumers get the full record, not the
         // formatted summary.
         if (isJson) {
             return global::Microsoft.FSharpLu.Json.Compact.serialize<object>((object)batteryResult);
         }
-        // JSON output returns before this call, so only text-mode runs are saved locally or
-        // submitted.
-        return ReportBatteryResult(stopThreshold, submit, batteryResult, null);
+        return report;
     }
 
     /// <summary>

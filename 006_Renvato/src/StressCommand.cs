@@ -85,7 +85,8 @@ public static class StressCommand {
         var merged = Renvato.Readiness.Gate.MergeReports(readiness, metadata);
         var mergedJson = merged != null ? FSharpOption<string>.Some(JsonConvert.SerializeObject((object)merged.Value)) : null;
         var result = Renvato.StressTest.Run(group, duration, gpuId);
-        return human ? FormatStressReport(stressName, gpuId, duration, submit, schedule, mergedJson, result, null) : Microsoft.FSharpLu.Json.Compact.serialize<Renvato.TestTypes.StressResult>(result);
+        var report = FormatStressReport(stressName, gpuId, duration, submit, schedule, mergedJson, result, null);
+        return human ? report : Microsoft.FSharpLu.Json.Compact.serialize<Renvato.TestTypes.StressResult>(result);
     }
 
     public static string ExecuteStress(ParseResults<Renvato.CommandTypes.StressArgs> args) {

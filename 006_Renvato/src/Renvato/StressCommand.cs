@@ -99,13 +99,13 @@ namespace Renvato
             // run stress test
             var result = StressTest.run(stressGroup, duration, gpuId);
 
+            // printResult saves and submits the run, so it runs for JSON output too.
+            string report = printResult(stressTestName, gpuId, duration, shouldSubmit, tagsJson, result);
             if (isJson)
                 // export test results as json
                 return Compact.serialize(result);
 
-            // The JSON path returns before printResult, so JSON output is never saved locally and
-            // never submitted, even when submit is requested.
-            return printResult(stressTestName, gpuId, duration, shouldSubmit, tagsJson, result);
+            return report;
         }
 
         private static string printResult(string stressTestName, string gpuId, int duration, bool shouldSubmit, FSharpOption<string> tagsJson, TestTypes.StressResult result)
