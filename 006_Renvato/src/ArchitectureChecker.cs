@@ -21,7 +21,7 @@ public static class ArchitectureChecker
     else
     {
       // The number printed is the constant 13, not the build that was passed in.
-      return FSharpOption<string>.Some(global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>(@"Current Renvato package requires Windows 10 Build 13 or newer. Detected Windows 10 Build {0}.")).Invoke(13));
+      return FSharpOption<string>.Some(global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>(@"Current Renvato package requires Windows 10 Build 13 or newer. Detected Windows 10 Build %d.")).Invoke(13));
     }
   }
 }

@@ -98,7 +98,7 @@ public static class VirtualizationProbe2
           var value = v.Value;
           // The signal key is "process-name: " plus the lower-cased name, e.g. "process-name:
           // vmtoolsd", while the raw name is kept as the evidence text.
-          processNameSignals.Add(new global::Renvato.Virtualization.Scoring.Signal<global::Renvato.VirtualizationTypes.VdiVendor>(global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<string, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(@"process-name: {0}")).Invoke(process.ProcessName.ToLowerInvariant()), process.ProcessName, global::Renvato.Virtualization.Scoring.SignalStrength.Weak, FSharpOption<global::Renvato.VirtualizationTypes.VdiVendor>.Some(value)));
+          processNameSignals.Add(new global::Renvato.Virtualization.Scoring.Signal<global::Renvato.VirtualizationTypes.VdiVendor>(global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<string, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(@"process-name: %s")).Invoke(process.ProcessName.ToLowerInvariant()), process.ProcessName, global::Renvato.Virtualization.Scoring.SignalStrength.Weak, FSharpOption<global::Renvato.VirtualizationTypes.VdiVendor>.Some(value)));
         }
       }
       catch (global::System.Exception)
