@@ -161,8 +161,8 @@ public sealed class ApplicationFailure : global::System.Exception, global::Syste
   {
     get
     {
-      // The message is the "%O" formatting of this exception, not the Detail string alone.
-      return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<ApplicationFailure, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<ApplicationFailure, string>, global::Microsoft.FSharp.Core.Unit, string, string, ApplicationFailure>(@"%O")).Invoke(this);
+      // The message is the Detail string, or the base message when Detail is null.
+      return detail ?? base.Message;
     }
   }
 
