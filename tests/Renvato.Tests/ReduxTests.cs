@@ -29,4 +29,19 @@ public class ReduxTests
         Assert.Equal(new[] { 42 }, seen);
         Assert.Equal(84, store.GetState());
     }
+
+    [Fact]
+    public void ASubscriberThatUnsubscribesDuringDispatchDoesNotStopTheOthers()
+    {
+        var add = FuncConvert.FromFunc<int, int, int>((s, a) => s + a);
+        Redux.Types.IStore<int, int> store = new Redux.Store.f<int, int>(add, 0);
+        var seen = new List<string>();
+        FSharpFunc<Unit, bool> unsubscribeOnce = null;
+        unsubscribeOnce = store.Subscribe(FuncConvert.FromAction<int>(s => { seen.Add("once " + s); unsubscribeOnce.Invoke(null); }));
+        store.Subscribe(FuncConvert.FromAction<int>(s => seen.Add("always " + s)));
+
+        Assert.Equal(1, store.Dispatch(1));
+        Assert.Equal(2, store.Dispatch(2));
+        Assert.Equal(new[] { "once 1", "always 1", "always 3" }, seen);
+    }
 }
