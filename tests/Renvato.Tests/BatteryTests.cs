@@ -25,4 +25,25 @@ public class BatteryTests
             BatteryTestRunner.CurrentSensorReader = saved;
         }
     }
+
+    // A machine with a battery that is plugged in gets the fixable "on AC" problem, not the
+    // hard "no battery" compliance error.
+    [Fact]
+    public void BatteryOnAcPowerIsAFixableProblemNotNonCompliance()
+    {
+        var sensors = new InfoTypes.Sensors(FSharpList<InfoTypes.CpuSensor>.Empty, FSharpList<InfoTypes.GpuSensor>.Empty, null,
+            50000, 45000, 10, 80d, 0, false, null, 0d, null);
+        var saved = BatteryTestRunner.CurrentSensorReader;
+        BatteryTestRunner.CurrentSensorReader = new BatteryTestRunner.SensorReader(FSharpFunc<Unit, InfoTypes.Sensors>.FromConverter(_ => sensors));
+        try
+        {
+            var recommendations = BatteryTestRunner.GetRecommendations(50);
+            Assert.True(recommendations.IsOk);
+            Assert.Single(recommendations.ResultValue);
+        }
+        finally
+        {
+            BatteryTestRunner.CurrentSensorReader = saved;
+        }
+    }
 }
