@@ -36,6 +36,27 @@ public class AppTestRunnerTests
     }
 
     [Fact]
+    public void RunSuite_reads_a_decimal_metric_the_same_in_every_culture()
+    {
+        // The tool prints a dot as its decimal separator; a culture that takes the dot as a group
+        // separator must not turn 12.5 into 125.
+        string suite = Suite.Replace("score=42", "score=12.5").Replace(@"score=(\\d+)", @"score=([\\d.]+)");
+        var source = Runner.ValidateSource.CreateFilePath(WriteSuite(suite));
+        var saved = System.Globalization.CultureInfo.CurrentCulture;
+        try
+        {
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var result = FSharpAsync.RunSynchronously(Runner.RunSuiteAsyncWithToken(source, CancellationToken.None), null, null);
+            Assert.True(result.IsOk, result.IsOk ? null : result.ErrorValue);
+            Assert.Equal(12.5d, result.ResultValue.TestResults[0].Measurements["score"]);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = saved;
+        }
+    }
+
+    [Fact]
     public void RunSuite_without_tests_ends_in_an_error()
     {
         var source = Runner.ValidateSource.CreateFilePath(WriteSuite(Suite.Substring(0, Suite.IndexOf(@"""tests""")) + @"""tests"":[]}}"));
