@@ -1,4 +1,8 @@
+using System.Globalization;
+using System.Reflection;
 using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Renvato;
 using Renvato.Net;
 using Xunit;
 
@@ -16,5 +20,26 @@ public class NetTraceTests
         var round = ListModule.Head(tracer.CollectRounds(null));
         Assert.True(round.ReachedTarget);
         Assert.Equal("127.0.0.1", ListModule.Head(round.Hops).HostName.Value);
+    }
+
+    /// <summary>
+    /// A stored hop line "ttl,address,latency,loss" keeps its latency of 12.5 ms when the system
+    /// locale writes decimals with a comma (the line itself is always written with a dot).
+    /// </summary>
+    [Fact]
+    public void HopLineLatencyReadsTheSameUnderACommaDecimalLocale()
+    {
+        var parse = typeof(NetTest).GetMethod("ParseHopLine", BindingFlags.NonPublic | BindingFlags.Static);
+        CultureInfo saved = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            var hop = (FSharpOption<NetTest.TracertHop>)parse.Invoke(null, new object[] { "1,127.0.0.1,12.5,0.0ms" });
+            Assert.Equal(12.5, hop.Value.rttMs.Value);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = saved;
+        }
     }
 }
