@@ -25,6 +25,25 @@ public class SensorsCommandsTests
     }
 
     [Fact]
+    public void SoftwareCsvHeaderNamesTheValuesOfEachLineInOrder()
+    {
+        SystemInfo.dataDirectory = Path.Combine(Path.GetTempPath(), "renvato-swcsv-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(SystemInfo.dataDirectory);
+        Database.init();
+        var none = FSharpList<Tuple<string, object>>.Empty;
+        Database.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS installed_software (hash TEXT, name TEXT, version TEXT, publisher TEXT, installDate TEXT, installPath TEXT, source TEXT, username TEXT)", none);
+        Database.ExecuteNonQuery("INSERT INTO installed_software VALUES ('h9', 'Spreadsheet', '2.1', 'Acme', '2024-05-01', '/opt/sheet', 'dpkg', 'alice')", none);
+
+        var args = new ArgumentParser<CommandTypes.SoftwareArgs>(null, null, null, null, null).ParseCommandLine(new[] { "-o", "csv" }, null, null, null);
+        string[] lines = SoftwareCommand.Execute(args).Split('\n');
+        string[] header = lines[0].Split(", ");
+        string[] row = Array.Find(lines, l => l.StartsWith("Spreadsheet,")).Split(", ");
+        Assert.Equal(row.Length, header.Length);
+        Assert.Equal("Publisher", header[Array.IndexOf(row, "Acme")]);
+        Assert.Equal("Path", header[Array.IndexOf(row, "/opt/sheet")]);
+    }
+
+    [Fact]
     public void DriversCommandPrintsTheStoredDriversAsJsonWhenNoServiceAnswers()
     {
         SystemInfo.dataDirectory = Path.Combine(Path.GetTempPath(), "renvato-drvcmd-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
