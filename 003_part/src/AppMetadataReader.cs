@@ -124,26 +124,7 @@ internal sealed partial class AppMetadataReader : IAsyncDisposable
             }
 
             lock (syncRoot)
-            {
-                RemoveCacheEntry(cacheKey);
-                while (entriesByKey.Count >= maxEntries)
-                {
-                    var oldest = keyOrder.First!;
-                    keyOrder.RemoveFirst();
-                    _ = entriesByKey.Remove(oldest.Value);
-                }
-
-                var node = keyOrder.AddLast(cacheKey);
-                entriesByKey.Add(
-                    cacheKey,
-                    new CacheEntry()
-                    {
-                        Item = result,
-                        ExpiryTicks = ComputeExpiry(clock.GetTicks(), entryTtlTicks),
-                        Node = node,
-                    }
-                );
-            }
+                StoreCacheEntry(cacheKey, result, ComputeExpiry(clock.GetTicks(), entryTtlTicks));
             return result;
         }
         catch (OperationCanceledException) when (shutdown.IsCancellationRequested)
@@ -157,31 +138,35 @@ internal sealed partial class AppMetadataReader : IAsyncDisposable
             // the TTL passes.
             var failed = new AppIdentity(cacheKey, -1, timestampTicks);
             lock (syncRoot)
-            {
-                RemoveCacheEntry(cacheKey);
-                // Evicts from the front of keyOrder, the least recently used end, until there is
-                // room. With maxEntries of 4096 and 4096 entries, exactly one is removed before
-                // the add.
-                while (entriesByKey.Count >= maxEntries)
-                {
-                    var oldest = keyOrder.First!;
-                    keyOrder.RemoveFirst();
-                    _ = entriesByKey.Remove(oldest.Value);
-                }
-
-                var node = keyOrder.AddLast(cacheKey);
-                entriesByKey.Add(
-                    cacheKey,
-                    new CacheEntry()
-                    {
-                        Item = failed,
-                        ExpiryTicks = ComputeExpiry(timestampTicks, entryTtlTicks),
-                        Node = node,
-                    }
-                );
-            }
+                StoreCacheEntry(cacheKey, failed, ComputeExpiry(timestampTicks, entryTtlTicks));
             return failed;
         }
+    }
+
+    // Stores item as the newest entry under cacheKey; the caller holds syncRoot.
+    private void StoreCacheEntry(string cacheKey, AppIdentity item, long expiryTicks)
+    {
+        RemoveCacheEntry(cacheKey);
+        // Evicts from the front of keyOrder, the least recently used end, until there is
+        // room. With maxEntries of 4096 and 4096 entries, exactly one is removed before
+        // the add.
+        while (entriesByKey.Count >= maxEntries)
+        {
+            var oldest = keyOrder.First!;
+            keyOrder.RemoveFirst();
+            _ = entriesByKey.Remove(oldest.Value);
+        }
+
+        var node = keyOrder.AddLast(cacheKey);
+        entriesByKey.Add(
+            cacheKey,
+            new CacheEntry()
+            {
+                Item = item,
+                ExpiryTicks = expiryTicks,
+                Node = node,
+            }
+        );
     }
 
     private async Task<AppIdentity> GetEntryAsync(
