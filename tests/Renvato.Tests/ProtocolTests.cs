@@ -45,4 +45,14 @@ public class ProtocolTests
         // One tag byte, one length byte, seven characters.
         Assert.Equal(9, onlyName.ToByteArray().Length);
     }
+
+    [Fact]
+    public void SmartReadingsOfTwoDriveLettersAreNotEqual()
+    {
+        var c = new StorageSmartData(null, 10, 5, 100, 200, 0, 300, 98f, 0, "C:", "1.0", "SATA-600", "2.5", 0, "SSD 1TB", "SCSI");
+        var d = new StorageSmartData(null, 10, 5, 100, 200, 0, 300, 98f, 0, "D:", "1.0", "SATA-600", "2.5", 0, "SSD 1TB", "SCSI");
+
+        Assert.False(c.Equals(d));
+        Assert.False(((System.Collections.IStructuralEquatable)c).Equals(d, LanguagePrimitives.GenericEqualityComparer));
+    }
 }

@@ -26,7 +26,7 @@ namespace Renvato.Protocol
 			hash = -1640531527 + ((value.DeviceNominalFormFactorValue == null ? 0 : value.DeviceNominalFormFactorValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.MaxTransferModeValue == null ? 0 : value.MaxTransferModeValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.FirmwareRevValue == null ? 0 : value.FirmwareRevValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			hash = -1640531527 + ((value.ModelValue == null ? 0 : value.ModelValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+			hash = -1640531527 + ((value.DriveLetterValue == null ? 0 : value.DriveLetterValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.DiskStatusValue ^ (int)(value.DiskStatusValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			// Floats go through the F# generic hash with the comparer rather than
 			// float.GetHashCode(), so the hash follows the same float rules the comparer uses
@@ -38,17 +38,16 @@ namespace Renvato.Protocol
 			hash = -1640531527 + (((int)value.HostWritesValue ^ (int)(value.HostWritesValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.PowerOnCountValue ^ (int)(value.PowerOnCountValue >> 32)) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (((int)value.DetectedPowerOnHoursValue ^ (int)(value.DetectedPowerOnHoursValue >> 32)) + ((hash << 6) + (hash >> 2)));
-			// UnknownFields is hashed, but StorageSmartDataEquals never compares it. Two values
-			// that compare equal can therefore get different hashes if their unknown fields
-			// differ.
+			// UnknownFields is hashed too. StorageSmartDataEquals does not compare it, but
+			// StorageSmartData.Equals does before calling it, so equal values hash alike.
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.UnknownFieldsValue) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
 		/// <summary>
-		/// Compares only the fields from TemperatureValue back to DisplayNameText. The counters
-		/// from DataUnitsWrittenValue through DetectedPowerOnHoursValue, and UnknownFields, take no
-		/// part, although the hash includes them. TemperatureValue uses float ==, so NaN never
+		/// Compares only the fields from LifeValue to InterfaceTypeValue. The counters from
+		/// NandWritesValue back to DetectedPowerOnHoursValue, and UnknownFields, are compared by
+		/// StorageSmartData.Equals before it calls this. LifeValue uses float ==, so NaN never
 		/// equals itself and a reading of NaN makes the whole result false.
 		/// </summary>
 		internal static bool StorageSmartDataEquals(StorageSmartData left, StorageSmartData right, Unit unit)
@@ -56,7 +55,7 @@ namespace Renvato.Protocol
 			// The cheap numeric checks come first so the && chain can stop before any string
 			// comparison. String.Equals treats two nulls as equal and null versus any string as
 			// unequal.
-			return left.LifeValue == right.LifeValue && left.DiskStatusValue == right.DiskStatusValue && global::System.String.Equals(left.ModelValue, right.ModelValue) && global::System.String.Equals(left.FirmwareRevValue, right.FirmwareRevValue) && global::System.String.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue) && global::System.String.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue) && left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue && global::System.String.Equals(left.ModelValue, right.ModelValue) && global::System.String.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue);
+			return left.LifeValue == right.LifeValue && left.DiskStatusValue == right.DiskStatusValue && global::System.String.Equals(left.DriveLetterValue, right.DriveLetterValue) && global::System.String.Equals(left.FirmwareRevValue, right.FirmwareRevValue) && global::System.String.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue) && global::System.String.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue) && left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue && global::System.String.Equals(left.ModelValue, right.ModelValue) && global::System.String.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue);
 		}
 
 		/// <summary>

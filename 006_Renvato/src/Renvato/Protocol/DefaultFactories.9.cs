@@ -138,7 +138,7 @@ namespace Renvato.Protocol
     // Temperature uses Equals so that an unreadable drive temperature stored as NaN matches.
     // Strings go through object.Equals, which treats two nulls as equal and a null against a
     // string as unequal.
-    return (left.LifeValue.Equals(right.LifeValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.FirmwareRevValue, right.FirmwareRevValue)) && (object.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue)) && (object.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue)) && (left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue));
+    return (left.LifeValue.Equals(right.LifeValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.DriveLetterValue, right.DriveLetterValue)) && (object.Equals(left.FirmwareRevValue, right.FirmwareRevValue)) && (object.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue)) && (object.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue)) && (left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue));
     }
 
     internal static bool DeviceSensorsEquals(global::BraveBex.DeviceSensors left, global::BraveBex.DeviceSensors right, global::Microsoft.FSharp.Core.Unit unit)
