@@ -18,4 +18,14 @@ public class InfoTests
         Assert.Equal(Dns.GetHostName(), info.Id.Value.Hostname.Value);
         Assert.Contains("\"Linux\"", JsonConvert.SerializeObject(info));
     }
+
+    [Fact]
+    public void FreeSpaceOfAPartitionIsTheMegabytesDfReports()
+    {
+        if (!OperatingSystem.IsLinux())
+            return;
+        var read = typeof(Linux.Storage).GetMethod("GetSizeMegabytes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        long expected = new System.IO.DriveInfo("/").AvailableFreeSpace >> 20;
+        Assert.InRange((int)read.Invoke(null, new object[] { "/" }), expected - 256, expected + 256);
+    }
 }

@@ -63,7 +63,7 @@ public static class Storage
                 {
                     try
                     {
-                        return (int)(LanguagePrimitives.ParseInt64(parts[3]) / 1024L / 1024L);
+                        return (int)LanguagePrimitives.ParseInt64(parts[3]);
                     }
                     catch
                     {
