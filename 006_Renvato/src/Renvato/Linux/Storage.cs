@@ -471,7 +471,7 @@ public static class Storage
         // four stay None.
         if (tran != null && string.Equals(tran.Value, "NVMe") && device.name3 != null)
         {
-            var values = ReadDeviceIntValues(device.name3.Value);
+            var values = ReadDeviceIntValues(Path.GetFileName(device.name3.Value));
             if (values != null)
             {
                 linkValue = values.Value.Item1;
@@ -482,7 +482,7 @@ public static class Storage
         }
 
         // Without a device name there is no sysfs lookup and no fallback to the lsblk rev either.
-        FSharpOption<string> revision = device.name3 != null ? ResolveDevicePath(device.name3.Value, device.revision) : null;
+        FSharpOption<string> revision = device.name3 != null ? ResolveDevicePath(Path.GetFileName(device.name3.Value), device.revision) : null;
 
         // Media type and storage kind are both chosen by rota alone. Their non-rotational values
         // use the same string.
