@@ -28,4 +28,11 @@ public class InfoTests
         long expected = new System.IO.DriveInfo("/").AvailableFreeSpace >> 20;
         Assert.InRange((int)read.Invoke(null, new object[] { "/" }), expected - 256, expected + 256);
     }
+
+    [Fact]
+    public void ChassisCodesOfARaidEnclosureAndAConvertibleAreServerAndConvertible()
+    {
+        Assert.True(MotherboardInfo.ChassisFromCode(22).Value.IsServer);
+        Assert.True(MotherboardInfo.ChassisFromCode(31).Value.IsConvertible);
+    }
 }

@@ -61,10 +61,11 @@ public static class MotherboardInfo
       case 17:
       case 18:
       case 19:
+      case 21:
         {
           return FSharpOption<InfoTypes.ChassisType>.Some(InfoTypes.ChassisType.Server);
         }
-      case 21:
+      case 30:
         {
           return FSharpOption<InfoTypes.ChassisType>.Some(InfoTypes.ChassisType.Convertible);
         }
@@ -77,7 +78,6 @@ public static class MotherboardInfo
           return FSharpOption<InfoTypes.ChassisType>.Some(InfoTypes.ChassisType.Server);
         }
       case 29:
-      case 30:
       case 31:
         {
           return FSharpOption<InfoTypes.ChassisType>.Some(InfoTypes.ChassisType.Tablet);
