@@ -80,4 +80,14 @@ public class SensorsCommandsTests
         Assert.IsType<WarrantyModule.CollectOutcome.Fresh>(forced);
         Assert.Same(platformRecord, WarrantyModule.GetOutcomeWarranty(forced));
     }
+
+    [Fact]
+    public void MacPublisherIsAppleForAppleSourcesAndTheSignerForAnIdentifiedDeveloper()
+    {
+        var resolve = typeof(Renvato.Mac.Software).GetMethod("ResolvePublisher", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        string Publisher(string source, string signer) => (string)resolve.Invoke(null, new object[] { new Renvato.Mac.Software.spApplicationDataType("Editor", null, null, null,
+            FSharpOption<string>.Some(source), FSharpOption<string[]>.Some(new[] { signer, "Apple Root CA" }), null) });
+        Assert.Equal("Apple", Publisher("apple", "Software Signing"));
+        Assert.Equal("Developer ID Application: Acme", Publisher("identified_developer_id", "Developer ID Application: Acme"));
+    }
 }

@@ -276,8 +276,8 @@ public static class Software
     }
 
     /// <summary>
-    /// The checks run in a fixed order and the first hit wins. An "identified_developer_id" source
-    /// comes before any signer list, so a change in order changes which publisher is reported.
+    /// The checks run in a fixed order and the first hit wins. An "apple" source comes before any
+    /// signer list, so a change in order changes which publisher is reported.
     /// </summary>
     internal static string ResolvePublisher(spApplicationDataType a)
     {
@@ -285,7 +285,7 @@ public static class Software
         FSharpOption<string[]> signed_by;
         string[] value;
         string value2;
-        if (a.obtained_from is { Value: "identified_developer_id" })
+        if (a.obtained_from is { Value: "apple" })
         {
             return "Apple";
         }
