@@ -396,16 +396,16 @@ namespace Renvato.Windows
             return item;
         }
 
-        public static WindowsUpdateSnapshot GetSnapshot(bool allowQuery)
+        public static WindowsUpdateSnapshot GetSnapshot(bool forceRefresh)
         {
             DateTime utcNow = DateTime.UtcNow;
             string path = WindowsUpdate.SnapshotFilePath();
             FSharpOption<WindowsUpdateSnapshot> cached = WindowsUpdate.LoadSnapshot(path);
-            // A cached snapshot is returned only when querying is not allowed and the cache is
-            // still within its duration. With allowQuery set, the update service is always
+            // A cached snapshot is returned only when no refresh is forced and the cache is
+            // still within its duration. With forceRefresh set, the update service is always
             // queried, even if a recent cache exists. A missing, unreadable or stale cache also
             // falls through to a live query, which may throw.
-            if (!allowQuery && cached != null && WindowsUpdate.IsExpired(cached.Value, utcNow))
+            if (!forceRefresh && cached != null && WindowsUpdate.IsExpired(cached.Value, utcNow))
             {
                 return cached.Value;
             }
@@ -458,14 +458,14 @@ namespace Renvato.Windows
             return new PatchesDigest(FSharpOption<int>.Some(WindowsUpdate.CountPending(a.patchLedger)), FSharpOption<int>.Some(WindowsUpdate.CountFailed(a.patchLedger)), a.LastSearchSuccessAt, a.updateSource);
         }
 
-        public static FSharpOption<PatchesDigest> TryGetPatchesDigest(bool allowQuery)
+        public static FSharpOption<PatchesDigest> TryGetPatchesDigest(bool forceRefresh)
         {
             FSharpOption<PatchesDigest> result;
             try
             {
                 // Any failure, including a missing update service, ends as None, so the caller
                 // never sees an exception from this path.
-                result = FSharpOption<PatchesDigest>.Some(WindowsUpdate.ToPatchesDigest(WindowsUpdate.GetSnapshot(allowQuery)));
+                result = FSharpOption<PatchesDigest>.Some(WindowsUpdate.ToPatchesDigest(WindowsUpdate.GetSnapshot(forceRefresh)));
             }
             catch (Exception)
             {
