@@ -34,4 +34,15 @@ public class DataLayerTests
         Assert.False(AccountData.IsAutoRefreshEnabled);
         Assert.True(AccountData.RefreshPrimaryAccount().IsError);
     }
+
+    [Fact]
+    public void SavedUploadStateKeepsItsHashInTheHashColumnAndItsDatasetInTheNameColumn()
+    {
+        UseFreshDataDirectory();
+        Database.init();
+        var none = Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty;
+        Database.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS DatasetUploadState (hash TEXT, name TEXT, lastModified TEXT)", none);
+        Assert.True(DatasetUploadStateData.SaveUploadState(new DatasetUploadStateData.UploadState("software", "3f2a", DateTime.UtcNow)).IsOk);
+        Assert.Equal(new object[] { "3f2a", "software" }, Database.Query<object[]>("SELECT hash, name FROM DatasetUploadState", none).Head);
+    }
 }

@@ -147,7 +147,7 @@ namespace Renvato
     /// commit), or None.</summary>
     internal static FSharpOption<DatasetUploadStateData.UploadState> FindUploadState(string datasetName)
     {
-      FSharpList<object[]> rows = Database.Query<object[]>("SELECT hash, name, lastModified FROM DatasetUploadState WHERE hash = @hash ORDER BY lastModified DESC LIMIT 1", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@hash", datasetName), FSharpList<Tuple<string, object>>.Empty));
+      FSharpList<object[]> rows = Database.Query<object[]>("SELECT name, hash, lastModified FROM DatasetUploadState WHERE name = @name ORDER BY lastModified DESC LIMIT 1", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@name", datasetName), FSharpList<Tuple<string, object>>.Empty));
       return rows.IsEmpty ? null : FSharpOption<DatasetUploadStateData.UploadState>.Some(DatasetUploadStateData.ParseUploadState(rows.Head));
     }
 

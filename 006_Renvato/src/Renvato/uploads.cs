@@ -291,7 +291,7 @@ SQL Error:
         try {
             Database.ExecuteNonQuery(
                 @"INSERT INTO DatasetUploadState (hash, name, lastModified) VALUES (@hash, @name, @lastModified)",
-                FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@hash", state.datasetName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@name", state.status), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@lastModified", state.uploadedAt.ToString("o")), FSharpList<Tuple<string, object>>.Empty)))
+                FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@hash", state.status), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@name", state.datasetName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("@lastModified", state.uploadedAt.ToString("o")), FSharpList<Tuple<string, object>>.Empty)))
             );
             result = FSharpResult<UploadState, string>.NewOk(state);
         }
