@@ -45,4 +45,15 @@ public class DataLayerTests
         Assert.True(DatasetUploadStateData.SaveUploadState(new DatasetUploadStateData.UploadState("software", "3f2a", DateTime.UtcNow)).IsOk);
         Assert.Equal(new object[] { "3f2a", "software" }, Database.Query<object[]>("SELECT hash, name FROM DatasetUploadState", none).Head);
     }
+
+    [Fact]
+    public void StoredCollectorConfigIsDeletedByItsIdAndKind()
+    {
+        UseFreshDataDirectory();
+        Database.init();
+        var none = Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty;
+        Database.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS collector_configs (id TEXT, kind TEXT)", none);
+        Database.ExecuteNonQuery("INSERT INTO collector_configs (id, kind) VALUES ('cfg-1', 'apps')", none);
+        Assert.Equal(1, CollectorConfigData.InsertTwoFields("cfg-1", "apps"));
+    }
 }

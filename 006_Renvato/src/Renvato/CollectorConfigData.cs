@@ -162,7 +162,7 @@ namespace Renvato
       int affected;
       try
       {
-        string sql = string.Concat("DELETE FROM ", " WHERE id=@id AND kind=@kind");
+        string sql = string.Concat("DELETE FROM collector_configs", " WHERE id=@id AND kind=@kind");
         Tuple<string, object> idParameter = new Tuple<string, object>("id", id);
         Tuple<string, object> kindParameter = new Tuple<string, object>("kind", kind);
         string updatedAtName = "updatedAt";
