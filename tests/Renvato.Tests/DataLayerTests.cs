@@ -56,4 +56,15 @@ public class DataLayerTests
         Database.ExecuteNonQuery("INSERT INTO collector_configs (id, kind) VALUES ('cfg-1', 'apps')", none);
         Assert.Equal(1, CollectorConfigData.InsertTwoFields("cfg-1", "apps"));
     }
+
+    [Fact]
+    public void ChangeLogRowReadsBackWithItsMajorNumber()
+    {
+        UseFreshDataDirectory();
+        Database.init();
+        Database.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS ChangeLog (created_UTC TEXT, cocDate TEXT, checkSum INTEGER, sizeKB INTEGER, sql TEXT, message TEXT, identifier TEXT)", Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty);
+        var row = ChangeLogData.BuildOperationFourParams(new ChangeLog(DateTime.UtcNow, "v", 9, 1, "title", "body", "writer")).Item2;
+        Database.ExecuteNonQuery("INSERT INTO ChangeLog (created_UTC, cocDate, checkSum, sizeKB, sql, message, identifier) VALUES (@created_UTC, @cocDate, @checkSum, @sizeKB, @sql, @message, @identifier)", row);
+        Assert.Equal(9, Assert.Single(ChangeLogData.GetChangeLogsSince(DateTime.MinValue)).Major);
+    }
 }

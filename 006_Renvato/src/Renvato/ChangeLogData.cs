@@ -69,10 +69,9 @@ namespace Renvato
       try
       {
         // The list is built head-first with Cons, so columns reach Database.ExecuteNonQuery in exactly the
-        // order written. The checkSum value is 0 here; each sibling method differs only in this
-        // constant (1 to 6). MajorNumber is never written, so it does not survive a round trip
-        // through these methods.
-        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 0), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        // order written. The checkSum column holds MajorNumber, the slot CreateChangeLogFromValues
+        // reads it back from.
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         // Ok returns the same instance that was passed in. No value read back from the database is
         // merged into it.
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
@@ -93,8 +92,8 @@ namespace Renvato
     {
       try
       {
-        // This list is identical to the insert path except that checkSum is 1.
-        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 1), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        // This list is identical to the insert path.
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -113,8 +112,8 @@ namespace Renvato
     {
       try
       {
-        // This list is identical to the insert path except that checkSum is 2.
-        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 2), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        // This list is identical to the insert path.
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -133,8 +132,8 @@ namespace Renvato
     {
       try
       {
-        // This list is identical to the insert path except that checkSum is 3.
-        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 3), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+        // This list is identical to the insert path.
+        Database.ExecuteNonQuery("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
         return FSharpResult<ChangeLog, string>.NewOk(change_log);
       }
       catch (Exception ex)
@@ -151,13 +150,13 @@ namespace Renvato
 
     /// <summary>
     /// Only builds the table name and column values. Nothing is written until the pair is passed to
-    /// Database.ExecuteNonQuery, as ExecuteOperationFour does. checkSum is 4.
+    /// Database.ExecuteNonQuery, as ExecuteOperationFour does.
     /// </summary>
     public static Tuple<string, FSharpList<Tuple<string, object>>> BuildOperationFourParams(ChangeLog change_log)
     {
       // The timestamp uses the round-trip "o" format. Example: 2020-01-02T03:04:05.0000000Z for a
       // UTC value.
-      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 4), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
     }
 
     public static FSharpResult<ChangeLog, string> ExecuteOperationFour(ChangeLog change_log)
@@ -185,12 +184,11 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Same layout as the other builders, with checkSum 5. This one is internal, unlike the other
-    /// builders.
+    /// Same layout as the other builders. This one is internal, unlike the other builders.
     /// </summary>
     internal static Tuple<string, FSharpList<Tuple<string, object>>> BuildOperationFiveParams(ChangeLog change_log)
     {
-      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 5), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
     }
 
     public static FSharpResult<ChangeLog, string> ExecuteOperationFive(ChangeLog change_log)
@@ -216,12 +214,12 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Same layout with checkSum 6. No method in this class executes it; callers pass the pair to
+    /// Same layout. No method in this class executes it; callers pass the pair to
     /// the database themselves.
     /// </summary>
     public static Tuple<string, FSharpList<Tuple<string, object>>> BuildOperationSixParams(ChangeLog change_log)
     {
-      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", 6), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
+      return new Tuple<string, FSharpList<Tuple<string, object>>>("ChangeLog", FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("created_UTC", change_log.StampedAt.ToString("o")), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("cocDate", change_log.VersionName), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("checkSum", change_log.MajorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sizeKB", change_log.MinorNumber), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("sql", change_log.TitleText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("message", change_log.BodyText), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>("identifier", change_log.WriterName), FSharpList<Tuple<string, object>>.Empty))))))));
     }
   }
 }
