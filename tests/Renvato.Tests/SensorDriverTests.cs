@@ -29,4 +29,10 @@ public class SensorDriverTests
         Assert.Equal(50.0, Renvato.Sensors.Cache.GetOrProbe(probe).Cpu.Head.Temp);
         Assert.Equal(1, probes);
     }
+
+    [Fact]
+    public void SnapshotWithACpuReadingIsValid()
+    {
+        Assert.True(Renvato.Sensors.Service.IsSnapshotValid(CpuSample(40)));
+    }
 }

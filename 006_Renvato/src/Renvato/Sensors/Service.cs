@@ -382,9 +382,9 @@ namespace Renvato.Sensors
             Cache.GetOrProbe(FuncConvert.FromFunc<Unit, InfoTypes.Sensors>(_ => BuildSensors(false)));
 
         /// <summary>
-        /// Returns the result of Snapshot.IsEmpty directly.
+        /// A snapshot is valid when Snapshot.IsEmpty finds a reading in it.
         /// </summary>
-        public static bool IsSnapshotValid(InfoTypes.Sensors sensors) => Snapshot.IsEmpty(sensors);
+        public static bool IsSnapshotValid(InfoTypes.Sensors sensors) => !Snapshot.IsEmpty(sensors);
 
         /// <summary>
         /// Expects wifi to be Some; the caller checks for null first. Missing numeric fields become
