@@ -146,4 +146,19 @@ public class NetTests
         Assert.Equal("/dev/sda1", LinuxParsers.FindMountDevice("proc /proc proc rw 0 0\n/dev/sda1 / ext4 rw 0 0\n", "/").Value);
         Assert.Null(LinuxParsers.FindMountDevice("/dev/sda1 / ext4 rw 0 0\n", "/boot"));
     }
+
+    /// <summary>
+    /// The authenticated TURN allocate request: its MESSAGE-INTEGRITY is the HMAC-SHA1 (key
+    /// MD5("user:realm:pass")) of the message before it, whose header length counts that attribute,
+    /// so a server checking the request as sent finds the same value.
+    /// </summary>
+    [Fact]
+    public void TurnAllocateIntegrityCoversTheHeaderAsSent()
+    {
+        var build = typeof(Renvato.Net.SpeedCFTest).GetMethod("BuildAuthenticatedRequest", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        var request = (byte[])build.Invoke(null, new object[] { "user", "realm", "nonce", "pass", new byte[12] });
+        byte[] key = MD5.HashData(System.Text.Encoding.UTF8.GetBytes("user:realm:pass"));
+        byte[] expected = HMACSHA1.HashData(key, request[..^24]);
+        Assert.Equal(expected, request[^20..]);
+    }
 }

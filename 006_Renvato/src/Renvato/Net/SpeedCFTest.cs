@@ -28,10 +28,10 @@ namespace Renvato.Net
             arg1 = ArrayModule.Concat(new byte[][] { arg1_2, arg1_3, arg1_4, arg1_5 });
             // Casting to ushort wraps silently if the attributes exceed 65535 bytes, so the header
             // length would then be wrong.
-            ushort tlvLength = (ushort)arg1.Length;
-            // This first header states only the attribute length because the integrity hash is
-            // computed over this header plus the attributes, before the integrity attribute
-            // exists.
+            ushort tlvLength = (ushort)(arg1.Length + 24);
+            // The integrity hash is computed over this header plus the attributes, before the
+            // integrity attribute exists, but (RFC 5389) with a length that already counts that
+            // 24-byte attribute, as the sent header states it.
             byte[] arg1_9 = BuildMessageHeader(PacketKindOne, tlvLength, arg2);
             byte[] str = ArrayModule.Append(arg1_9, arg1);
             // The hash has to be taken over the first header and the attributes. If they are
@@ -40,8 +40,8 @@ namespace Renvato.Net
             byte[] computedHash = ComputeMessageIntegrity(c1, c1_0, c1_2, str);
             str2 = EncodeAttribute(8, computedHash);
             ushort attrLength = (ushort)(arg1.Length + str2.Length);
-            // The header is rebuilt so that its length also covers the integrity attribute. The
-            // attributes themselves are unchanged, so the hash computed above still applies.
+            // The header is rebuilt with the integrity attribute's actual size, which is the 24
+            // bytes counted above, so the sent header and attributes are the bytes the hash covers.
             byte[] arg1_15 = BuildMessageHeader(PacketKindOne, attrLength, arg2);
             // Final layout is the rebuilt header, then the attributes, then the integrity
             // attribute.
