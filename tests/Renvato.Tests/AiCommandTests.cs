@@ -12,4 +12,13 @@ public class AiCommandTests
         var run = CliTests.Run("ai -m m1 -n name -T k=v");
         Assert.Equal((1, "the AI benchmark run is not part of this build"), (run.code, run.output.Trim()));
     }
+
+    /// <summary>The OpenVINO run's inferences per second are its iteration count over its total time, here with four streams.</summary>
+    [Fact]
+    public void OpenVinoInferenceRateIsCountOverTotalTime()
+    {
+        string output = "Count: 600 iterations\nLatency: 25.00 ms\nNSTREAMS: 4\nexecution time using async infer 600 inferences in 10000.00 ms\n";
+        var inferences = Microsoft.FSharp.Collections.ListModule.Head(Renvato.OpenVinoBench.ParseWorkloadResults(1, output).ResultValue);
+        Assert.Equal(("inferences", 60.0), (inferences.Kind, inferences.AvgTs));
+    }
 }

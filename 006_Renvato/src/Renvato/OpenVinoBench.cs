@@ -128,12 +128,13 @@ public static class OpenVinoBench
         double totalMs = result;
         double value;
 
-        // Inferences per second come from the iteration count and the latency, not from the
-        // measured total time. For example, 600 iterations at 25 ms latency give 600 / 0.025 =
-        // 24000. A missing count or a zero latency yields 0 rather than dividing by zero.
-        if (latency > 0 && totalIters > 0)
+        // Inferences per second come from the iteration count and the measured total time, not
+        // from the per-inference latency, which overlaps across streams. For example, 600
+        // iterations in 10000 ms give 600 / 10 = 60. A missing count or a zero total time yields
+        // 0 rather than dividing by zero.
+        if (totalMs > 0 && totalIters > 0)
         {
-            value = totalIters / (latency / 1000.0);
+            value = totalIters / (totalMs / 1000.0);
         }
         else
         {
