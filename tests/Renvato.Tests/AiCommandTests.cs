@@ -21,4 +21,13 @@ public class AiCommandTests
         var inferences = Microsoft.FSharp.Collections.ListModule.Head(Renvato.OpenVinoBench.ParseWorkloadResults(1, output).ResultValue);
         Assert.Equal(("inferences", 60.0), (inferences.Kind, inferences.AvgTs));
     }
+
+    /// <summary>The OpenVINO run's throughput is the async-infer line's inference count over that line's total time.</summary>
+    [Fact]
+    public void OpenVinoThroughputIsInferencesPerSecond()
+    {
+        string output = "Count: 600 iterations\nLatency: 25.00 ms\nNSTREAMS: 4\nexecution time using async infer 600 inferences in 10000.00 ms\n";
+        var throughput = Microsoft.FSharp.Collections.ListModule.Last(Renvato.OpenVinoBench.ParseWorkloadResults(1, output).ResultValue);
+        Assert.Equal(("throughput", 60.0), (throughput.Kind, throughput.AvgTs));
+    }
 }

@@ -111,7 +111,7 @@ public static class OpenVinoBench
 
         // Group 1 of the async-infer match is the inference count, not a rate; the pattern only
         // matches digits, so this parse cannot throw.
-        double throughput = double.Parse(m.Groups[1].Value, NumberStyles.Float, ParseCulture);
+        double inferenceCount = double.Parse(m.Groups[1].Value, NumberStyles.Float, ParseCulture);
 
         double result;
         // The total time may be a string like "1.2.3" that the regex accepts but that cannot be
@@ -126,6 +126,9 @@ public static class OpenVinoBench
         }
 
         double totalMs = result;
+        // The throughput is that count over the same line's total time, per second; a total time
+        // of 0 yields 0.
+        double throughput = totalMs > 0 ? inferenceCount / (totalMs / 1000.0) : 0;
         double value;
 
         // Inferences per second come from the iteration count and the measured total time, not
@@ -143,8 +146,8 @@ public static class OpenVinoBench
 
         double ips = value;
         // Always two results in this order: "inferences", which carries the count and the rate,
-        // then "throughput", which carries streams, group 1 and the total milliseconds. Each
-        // sample list holds only the single headline value.
+        // then "throughput", which carries streams, group 1's rate and the total milliseconds.
+        // Each sample list holds only the single headline value.
         return FSharpResult<FSharpList<AiTypes.AiWorkloadResult>, string>.NewOk(FSharpList<AiTypes.AiWorkloadResult>.Cons(new AiTypes.AiWorkloadResult("inferences", totalIters, 0, 0, spec, ips, 0, FSharpList<double>.Cons(ips, FSharpList<double>.Empty)), FSharpList<AiTypes.AiWorkloadResult>.Cons(new AiTypes.AiWorkloadResult("throughput", 0, nStreams, 0, spec, throughput, totalMs, FSharpList<double>.Cons(throughput, FSharpList<double>.Empty)), FSharpList<AiTypes.AiWorkloadResult>.Empty)));
     }
 
