@@ -261,11 +261,13 @@ public static class OpenCLKernel {
             "kernels/compute_sp_v1.cl";
 
         /// <summary>
-        /// Runs numIterations rounds of dependent multiply-adds on one float. setValue seeds the
-        /// chain so the result depends on input.
+        /// Each work item runs numIterations (4096, the count RunBenchmark's score takes per work
+        /// item) rounds of dependent multiply-adds on one float and writes it to its own element
+        /// of ptr. setValue seeds the chain so the result depends on input. The arguments are the
+        /// buffer and the float that EnqueueKernel binds, in that order.
         /// </summary>
         public override string KernelSource =>
-            "__kernel void compute_sp_v1 (float setValue, unsigned int numIterations) { // index of logical processor\n  unsigned int gid;\n  // dummy variable with variable user input to prevent too much optimization by JIT compiler\n      float v = 0 + setValue;\n        \n      for (unsigned int i=1; i < numIterations; i++) {\n    v = v * \n (0.0000000001f * v + i) +\n (0.00000000001f * v + i) +\n (0.000000000001f * v + i) +\n (0.0000000000001f * v + i) +\n (0.00000000000001f * v + i) +\n (0.000000000000001f * v + i) +\n (0.0000000000000001f * v + i) +\n (0.00000000000000001f * v + i) +\n (0.000000000000000001f * v + i) +\n (0.0000000000000000001f * v + i) +\n (0.00000000000000000001f * v + i) +\n (0.000000000000000000001f * v + i) +\n (0.0000000000000000000001f * v + i) +\n (0.00000000000000000000001f * v + i);}\n return;\n}";
+            "__kernel void compute_sp_v1 (__global float* ptr, float setValue) { // index of logical processor\n  unsigned int gid = get_global_id(0);\n  unsigned int numIterations = 4096;\n  // dummy variable with variable user input to prevent too much optimization by JIT compiler\n      float v = 0 + setValue;\n        \n      for (unsigned int i=1; i < numIterations; i++) {\n    v = v * \n (0.0000000001f * v + i) +\n (0.00000000001f * v + i) +\n (0.000000000001f * v + i) +\n (0.0000000000001f * v + i) +\n (0.00000000000001f * v + i) +\n (0.000000000000001f * v + i) +\n (0.0000000000000001f * v + i) +\n (0.00000000000000001f * v + i) +\n (0.000000000000000001f * v + i) +\n (0.0000000000000000001f * v + i) +\n (0.00000000000000000001f * v + i) +\n (0.000000000000000000001f * v + i) +\n (0.0000000000000000000001f * v + i) +\n (0.00000000000000000000001f * v + i);}\n ptr[gid] = v;\n return;\n}";
 
         public override string KernelName =>
             "compute_sp_v1";
