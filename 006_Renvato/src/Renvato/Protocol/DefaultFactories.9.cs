@@ -135,7 +135,7 @@ namespace Renvato.Protocol
 
     internal static bool StorageSmartDataEquals2(global::BraveBex.StorageSmartData left, global::BraveBex.StorageSmartData right, global::Microsoft.FSharp.Core.Unit unit)
     {
-    // Temperature uses Equals so that an unreadable drive temperature stored as NaN matches.
+    // The life value uses Equals so that an unreadable reading stored as NaN matches.
     // Strings go through object.Equals, which treats two nulls as equal and a null against a
     // string as unequal.
     return (left.LifeValue.Equals(right.LifeValue)) && (left.DiskStatusValue == right.DiskStatusValue) && (object.Equals(left.DriveLetterValue, right.DriveLetterValue)) && (object.Equals(left.FirmwareRevValue, right.FirmwareRevValue)) && (object.Equals(left.MaxTransferModeValue, right.MaxTransferModeValue)) && (object.Equals(left.DeviceNominalFormFactorValue, right.DeviceNominalFormFactorValue)) && (left.NominalMediaRotationRateValue == right.NominalMediaRotationRateValue) && (object.Equals(left.ModelValue, right.ModelValue)) && (object.Equals(left.InterfaceTypeValue, right.InterfaceTypeValue));
