@@ -55,4 +55,12 @@ public class ProtocolTests
         Assert.False(c.Equals(d));
         Assert.False(((System.Collections.IStructuralEquatable)c).Equals(d, LanguagePrimitives.GenericEqualityComparer));
     }
+
+    [Fact]
+    public void ProcessRequestsOfTwoSinceTimesAreNotEqual()
+    {
+        ProcessMetricsRequest Req(string since) => new ProcessMetricsRequest(null, 60, since, FSharpValueOption<ProcessMetadataOptions>.ValueNone, default, "", 0, false, "", 0, false);
+
+        Assert.False(((System.Collections.IStructuralEquatable)Req("a")).Equals(Req("b"), LanguagePrimitives.GenericEqualityComparer));
+    }
 }

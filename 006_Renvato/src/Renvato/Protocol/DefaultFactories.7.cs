@@ -217,21 +217,21 @@ namespace Renvato.Protocol
 			FSharpValueOption<ProcessMetadataOptions> metadataOptions = value.MetadataOptions;
 			hash = -1640531527 + (metadataOptions.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + ((value.SinceTimestamp == null ? 0 : value.SinceTimestamp.GetHashCode()) + ((hash << 6) + (hash >> 2)));
-			// ProcessIdValue is added directly as an int.
+			// TimeWindowSeconds is added directly as an int.
 			hash = -1640531527 + (value.TimeWindowSeconds + ((hash << 6) + (hash >> 2)));
 			hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comparer, value.Unknown) + ((hash << 6) + (hash >> 2)));
 			return hash;
 		}
 
 		/// <summary>
-		/// UnknownFields is hashed in ProcessMetricsRequestHash but not compared here. The process
-		/// name and the metadata option are checked first. The option's Equals takes the other side
-		/// boxed as object, and it compares ValueNone equal only to ValueNone.
+		/// UnknownFields is hashed in ProcessMetricsRequestHash but not compared here. The since
+		/// timestamp and the metadata option are checked first. The option's Equals takes the other
+		/// side boxed as object, and it compares ValueNone equal only to ValueNone.
 		/// </summary>
 		internal static bool ProcessMetricsRequestEquals(ProcessMetricsRequest left, ProcessMetricsRequest right, IEqualityComparer comparer, Unit unit)
 		{
 			FSharpValueOption<ProcessMetadataOptions> leftOptions = left.MetadataOptions;
-			return global::System.String.Equals(left.MetadataOptions, right.MetadataOptions) && leftOptions.Equals((object)right.MetadataOptions, comparer) && left.EventInclusion == right.EventInclusion && global::System.String.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch) && left.ProcessInstanceSequence == right.ProcessInstanceSequence && left.IncludeProcessInstances == right.IncludeProcessInstances && global::System.String.Equals(left.OperationEpoch, right.OperationEpoch) && left.OperationSequence == right.OperationSequence && left.IncludeOperations == right.IncludeOperations;
+			return global::System.String.Equals(left.SinceTimestamp, right.SinceTimestamp) && leftOptions.Equals((object)right.MetadataOptions, comparer) && left.EventInclusion == right.EventInclusion && global::System.String.Equals(left.ProcessInstanceEpoch, right.ProcessInstanceEpoch) && left.ProcessInstanceSequence == right.ProcessInstanceSequence && left.IncludeProcessInstances == right.IncludeProcessInstances && global::System.String.Equals(left.OperationEpoch, right.OperationEpoch) && left.OperationSequence == right.OperationSequence && left.IncludeOperations == right.IncludeOperations;
 		}
 
 		/// <summary>
