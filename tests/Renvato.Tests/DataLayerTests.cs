@@ -58,6 +58,13 @@ public class DataLayerTests
     }
 
     [Fact]
+    public void CollectorConfigKeepsItsKindThroughARecord()
+    {
+        var config = new CollectorTypes.CollectorConfig("cfg-1", CollectorTypes.CollectorKind.Standard, true, "team", null, "action", null, 3, 10, 120, 1, new CollectorTypes.CollectorDatasetFlags(false), CollectorTypes.DefaultPrivacyFlags, Microsoft.FSharp.Collections.MapModule.Empty<string, string>(), true, null, DateTime.UtcNow);
+        Assert.Equal(CollectorTypes.CollectorKind.Standard, CollectorConfigData.ToCollectorConfig(CollectorConfigData.ToConfigRecord(config)).ResultValue.Kind);
+    }
+
+    [Fact]
     public void ChangeLogRowReadsBackWithItsMajorNumber()
     {
         UseFreshDataDirectory();

@@ -352,9 +352,9 @@ namespace Renvato
     }
     public static CollectorConfigRecord ToConfigRecord(CollectorTypes.CollectorConfig config)
     {
-      // The kind is always written as "apps", whatever the config held. createdAt is stored in UTC
+      // The kind is written as the text ParseCollectorKind reads back. createdAt is stored in UTC
       // so that ToDateTime reads it back unchanged.
-      return new CollectorConfigRecord(config.configId, "apps", config.isEnabled, config.teamId, config.bootstrapConfigId, config.bootstrapActionId, config.bootstrapRunId, config.revision, config.sampleSize, config.retentionDays, config.maxAttempts, CollectorConfigData.DatasetFlagsToJson(config.datasetOptions), CollectorConfigData.PrivacyFlagsToJson(config.privacyOptions), CollectorConfigData.StringMapToJson(config.tags), config.isActive, config.notes, config.createdAt.ToUniversalTime());
+      return new CollectorConfigRecord(config.configId, CollectorTypes.CollectorKindToString(config.kind), config.isEnabled, config.teamId, config.bootstrapConfigId, config.bootstrapActionId, config.bootstrapRunId, config.revision, config.sampleSize, config.retentionDays, config.maxAttempts, CollectorConfigData.DatasetFlagsToJson(config.datasetOptions), CollectorConfigData.PrivacyFlagsToJson(config.privacyOptions), CollectorConfigData.StringMapToJson(config.tags), config.isActive, config.notes, config.createdAt.ToUniversalTime());
     }
     /// <summary>
     /// The four reader classes are identical apart from their names. Each one delegates to
