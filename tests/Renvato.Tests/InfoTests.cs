@@ -30,6 +30,13 @@ public class InfoTests
     }
 
     [Fact]
+    public void SizeGivenInPlainBytesParsesToThoseBytes()
+    {
+        var parse = typeof(Linux.Storage).GetMethod("ParseSizeBytes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        Assert.Equal(512L, parse.Invoke(null, new object[] { "512B" }));
+    }
+
+    [Fact]
     public void ChassisCodesOfARaidEnclosureAndAConvertibleAreServerAndConvertible()
     {
         Assert.True(MotherboardInfo.ChassisFromCode(22).Value.IsServer);

@@ -26,10 +26,9 @@ public static class Storage
             ["G"] = 1073741824L,
             ["T"] = 1099511627776L
         };
-        // The suffix is required, so a bare number or one ending only in "B" fails to match and
-        // yields 0. For example, "4.5M" becomes 4.5 × 1048576 = 4718592, and the cast truncates
-        // any fraction.
-        var m = Regex.Match(size.Trim(), @"^([0-9.]+)\s*([KMGT])B?$", RegexOptions.IgnoreCase);
+        // A bare number or one ending only in "B" is plain bytes, so "512B" gives 512. For example,
+        // "4.5M" becomes 4.5 × 1048576 = 4718592, and the cast truncates any fraction.
+        var m = Regex.Match(size.Trim(), @"^([0-9.]+)\s*([KMGT]?)B?$", RegexOptions.IgnoreCase);
         if (m.Success)
         {
             double value = Double.Parse(m.Groups[1].Value.Replace("_", string.Empty), NumberStyles.Float, CultureInfo.InvariantCulture);
@@ -351,8 +350,7 @@ public static class Storage
         {
             string value = discGranularity.Value.Trim();
             // These two exact values mean no discard. Anything else counts as supported only if it
-            // parses to a positive size: "4K" gives 4096, so true, while "512B" does not match the
-            // size pattern, so it gives 0 and false.
+            // parses to a positive size: "4K" gives 4096 and "512B" gives 512, so both are true.
             if (string.Equals(value, StringTable.LookupString(-1293270135)) || string.Equals(value, StringTable.LookupString(-1293369006)))
             {
                 return FSharpOption<bool>.Some(false);
