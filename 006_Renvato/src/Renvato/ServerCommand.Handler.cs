@@ -150,9 +150,4 @@ public static partial class ServerCommand
 
     internal static HttpHandler Compose(HttpHandler first, HttpHandler second) =>
         FSharpFunc<HttpHandler, HttpHandler>.InvokeFast(Giraffe.Core.op_GreaterEqualsGreater, first, second);
-
-    /// <summary>A handler built per request from (next, ctx), as the Bind* route values are.</summary>
-    internal static HttpHandler Deferred(Func<Tuple<HttpFunc, HttpContext>, HttpHandler> build) =>
-        FSharpFunc<HttpFunc, HttpFunc>.FromConverter(next => FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>.FromConverter(ctx =>
-            build(new Tuple<HttpFunc, HttpContext>(next, ctx)).Invoke(next).Invoke(ctx)));
 }
