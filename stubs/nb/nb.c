@@ -1,5 +1,5 @@
-/* Stand-in for the native benchmark library that 006 loads as "nb.dll" (DllImport).
- * Only the entry points 006 calls, with the layouts its C# declarations give.
+/* Stand-in for the native benchmark library that Renvato loads as "nb.dll" (DllImport).
+ * Only the entry points Renvato calls, with the layouts its C# declarations give.
  * CPU, memory and storage probes do real timed work here; GPU, Vulkan and NPU probes report
  * no device the way their callers read it; the DNS benchmark (n1-n7) queries the servers it is
  * given over UDP/TCP; the trace (trace_*) sends UDP probes with rising TTL and reads the ICMP

@@ -1,4 +1,4 @@
-// Tests of the boot-time analysis in 006_Renvato: Analysis.Analyze over cached power-transition
+// Tests of the boot-time analysis in Renvato: Analysis.Analyze over cached power-transition
 // records (scenario and measurement names are the hidden-text tokens the code compares).
 using System;
 using System.Linq;

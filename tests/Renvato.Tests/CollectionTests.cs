@@ -1,4 +1,4 @@
-// Tests of the collection types in 006_Renvato.
+// Tests of the collection types in Renvato.
 using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -1,4 +1,4 @@
-// Tests of the collector push (006_Renvato CollectorPush).
+// Tests of the collector push (Renvato CollectorPush).
 using System;
 using System.Reflection;
 using Microsoft.FSharp.Collections;

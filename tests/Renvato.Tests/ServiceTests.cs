@@ -14,7 +14,7 @@ using Microsoft.AspNetCore.Builder;
 using Xunit;
 using BB = bravebex::Program;
 
-/// <summary>The BraveBex service (003) started in-process on a temporary Unix socket.</summary>
+/// <summary>The BraveBex service (BraveBexService) started in-process on a temporary Unix socket.</summary>
 public sealed class BraveBexServiceFixture : IAsyncLifetime
 {
     private readonly string socketPath = Path.Combine(Path.GetTempPath(), "bravebex-" + Guid.NewGuid().ToString("N") + ".sock");

@@ -1,5 +1,5 @@
 /// <summary>
-/// Stands in for 003's hidden-string table accessors (LookupTables2.GetString/doh/Decode). The
+/// Stands in for BraveBexService's hidden-string table accessors (LookupTables2.GetString/doh/Decode). The
 /// hidden texts are not decoded: each accessor returns a neutral token made from the key alone.
 /// </summary>
 public static class LookupTables2

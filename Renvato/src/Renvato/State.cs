@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using Redux;
 
 // The app store: state records, actions and the reducer, held in one Redux store
-// (002_Redux). Written from its callers; only the fields they read and the actions they
+// (Redux). Written from its callers; only the fields they read and the actions they
 // dispatch are here.
 namespace Renvato
 {

@@ -1,4 +1,4 @@
-// Reflection data of 003's hand-written messages: the FileDescriptorProto of proto/bravebex_wire.proto
+// Reflection data of BraveBexService's hand-written messages: the FileDescriptorProto of proto/bravebex_wire.proto
 // (protoc output, as protoc-generated reflection classes embed it), bound to the C# types by name.
 using System;
 using Google.Protobuf.Reflection;

@@ -1,5 +1,5 @@
-// Types that 003's declarations name (interface signatures, fields, base classes) and that no 003
-// file defines. Nothing in 003 reads or writes their members, so they carry none.
+// Types that BraveBexService's declarations name (interface signatures, fields, base classes) and that no BraveBexService
+// file defines. Nothing in BraveBexService reads or writes their members, so they carry none.
 using System;
 
 internal sealed class InspectionResult { }

@@ -1,7 +1,7 @@
 // The push spool module was missing: written from its callers in CollectorPush (SpoolPayloads,
 // DrainSpoolToAccount and the spool closures in CollectorPush.5.cs). Unsent payload chunks wait in
 // a SQLite table in the data directory until a later run delivers them. The browser spool of
-// 004_RenvatoBrowserSpool is a different queue (observations and captures), not this one.
+// RenvatoBrowserSpool is a different queue (observations and captures), not this one.
 using System;
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;

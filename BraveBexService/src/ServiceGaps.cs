@@ -1,4 +1,4 @@
-// Types and members 003's files call and that no 003 file defines, each written from its callers
+// Types and members BraveBexService's files call and that no BraveBexService file defines, each written from its callers
 // (DiagnosticsService.cs above all). What reads Windows (event log, registry, ETW, WMI, WFP,
 // Authenticode, performance counters) is real code; on Linux it throws and the calling handler takes
 // its own error path. DynamicBinder, the vendor sensor SDK's provider, is a stand-in (see its comment).
