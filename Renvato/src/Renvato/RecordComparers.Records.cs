@@ -2,7 +2,7 @@ using System.Collections;
 using Microsoft.FSharp.Core;
 using Renvato;
 
-// Comparison helpers of AiTest, BatteryTest, ChangeLog, VdiTestRecord and the x3v event record
+// Comparison helpers of AiTest, BatteryTest, ChangeLog, VdiTestRecord and the EventTimestamp record
 // whose bodies did not survive: the whole record, field by field, through RecordOps. A helper
 // handed the result of the leading fields returns it when it already decides the order.
 internal static partial class RecordComparers
