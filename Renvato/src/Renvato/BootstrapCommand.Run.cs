@@ -170,7 +170,7 @@ namespace Renvato
     }
 
     /// <summary>
-    /// Runs one action. The action names the first commit checks choose test scheduling
+    /// Runs one action. Three action names are checked first; they choose test scheduling
     /// (ParseActionInput's), collector install (BuildCollectorConfig's) and monitor readiness
     /// (the third feature type of BootstrapDesiredState.TryReadFeatureFlag). Any other action is a
     /// validation: its input is checked first (all problems in one error), then an action with a
