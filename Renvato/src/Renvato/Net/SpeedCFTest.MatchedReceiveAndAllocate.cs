@@ -70,7 +70,7 @@ public static partial class SpeedCFTest {
     // A fresh transaction id per request keeps replies to earlier attempts from matching this one.
     var txId = GenerateTransactionId();
     var request = BuildAuthenticatedRequest(username, realm, nonce, password, txId);
-    var response = SendAndReceiveAsync(udpClient, request, txId, 5000);
+    var response = SendAndReceiveAsync(udpClient, request, txId, ProbeTimeoutMs);
     return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(
       response,
       FuncConvert.FromFunc<FSharpOption<byte[]>, FSharpAsync<AllocationOutcome>>(
@@ -81,7 +81,7 @@ public static partial class SpeedCFTest {
     FSharpOption<byte[]> matched,
     string realm,
     string nonce) {
-    // None means no matching reply arrived within the 5000 timeout.
+    // None means no matching reply arrived within ProbeTimeoutMs.
     if (matched is null) {
       return ExtraTopLevelOperators.DefaultAsyncBuilder.Return(
         AllocationOutcome.NewError(FSharpResult<Tuple<string, string>, string>.NewError(":(")));
