@@ -325,25 +325,25 @@ public static partial class TestRunner
         // queue.
         return group.Tag switch
         {
-            0 => FSharpx.Collections.Queue.ofList(CpuTest.AllTests),
-            1 => FSharpx.Collections.Queue.ofList(GpuTest.CoreTestUnits),
-            2 => FSharpx.Collections.Queue.ofList(NpuTest.DefaultSteps),
-            3 => FSharpx.Collections.Queue.ofList(StorageTest.DefaultUnits),
-            4 => FSharpx.Collections.Queue.ofList(MemoryTest.DefaultUnits),
-            5 => FSharpx.Collections.Queue.ofList(OsTest.AllUnits),
-            6 => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
+            Group.Tags.Cpu => FSharpx.Collections.Queue.ofList(CpuTest.AllTests),
+            Group.Tags.Gpu => FSharpx.Collections.Queue.ofList(GpuTest.CoreTestUnits),
+            Group.Tags.Npu => FSharpx.Collections.Queue.ofList(NpuTest.DefaultSteps),
+            Group.Tags.Storage => FSharpx.Collections.Queue.ofList(StorageTest.DefaultUnits),
+            Group.Tags.Memory => FSharpx.Collections.Queue.ofList(MemoryTest.DefaultUnits),
+            Group.Tags.Os => FSharpx.Collections.Queue.ofList(OsTest.AllUnits),
+            Group.Tags.All_No_Gpu => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
                     ListModule.Append(NpuTest.DefaultSteps, ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits)))),
-            7 => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
+            Group.Tags.All_Reduced_Gpu => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
                     ListModule.Append(NpuTest.DefaultSteps, ListModule.Append(GpuTest.StressTestUnits,
                         ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits))))),
-            8 => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
+            Group.Tags.All_No_3d => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
                     ListModule.Append(NpuTest.DefaultSteps, ListModule.Append(GpuTest.ExtendedTestUnits,
                         ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits))))),
-            9 => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
+            Group.Tags.All => FSharpx.Collections.Queue.ofList(ListModule.Append(CpuTest.AllTests,
                     ListModule.Append(NpuTest.DefaultSteps, ListModule.Append(GpuTest.CoreTestUnits,
                         ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits))))),
-            10 => FSharpx.Collections.Queue.ofList(GpuTest.SoakTestUnits),
-            11 => FSharpx.Collections.Queue.ofList(ListModule.Append(
+            Group.Tags.Bottleneck => FSharpx.Collections.Queue.ofList(GpuTest.SoakTestUnits),
+            Group.Tags.Diagnostic => FSharpx.Collections.Queue.ofList(ListModule.Append(
                     ListModule.Filter(UnitFilter.Instance, CpuTest.AllTests),
                     ListModule.Append(GpuTest.CoreTestUnits, ListModule.Append(MemoryTest.DefaultUnits, StorageTest.DefaultUnits)))),
             _ => FSharpx.Collections.Queue.ofList(FSharpList<Unit>.Empty)
@@ -723,51 +723,51 @@ public static partial class TestRunner
         SubResult[] array;
         switch (value.group.Tag)
         {
-            case 1:
+            case Group.Tags.Gpu:
                 array = GpuTest.SelectSubResults(value);
                 break;
-            case 2:
+            case Group.Tags.Npu:
                 array = NpuTest.RunBenchmarkSuite(value, token);
                 break;
-            case 3:
+            case Group.Tags.Storage:
                 array = StorageTest.DispatchUnit(value);
                 break;
-            case 4:
+            case Group.Tags.Memory:
                 array = MemoryTest.SelectResults(value);
                 break;
-            case 5:
+            case Group.Tags.Os:
                 array = OsTest.RunOsTestByName(value);
                 break;
-            case 6:
+            case Group.Tags.All_No_Gpu:
                 array = CpuTest.SelectSubResults(value);
                 break;
-            case 7:
+            case Group.Tags.All_Reduced_Gpu:
                 array = CpuTest.SelectSubResults(value);
                 break;
-            case 8:
+            case Group.Tags.All_No_3d:
                 array = CpuTest.SelectSubResults(value);
                 break;
-            case 9:
+            case Group.Tags.All:
                 array = CpuTest.SelectSubResults(value);
                 break;
-            case 10:
+            case Group.Tags.Bottleneck:
                 array = GpuTest.SelectSubResults(value);
                 break;
-            case 11:
+            case Group.Tags.Diagnostic:
                 array = CpuTest.SelectSubResults(value);
                 break;
-            case 12:
+            case Group.Tags.NetTracert:
                 // The network tests ignore the run's token. OptionModule.GetValue throws if a test
                 // returns None.
                 array = OptionModule.GetValue(NetTest.RunTracert(CancellationToken.None)).SubResults;
                 break;
-            case 13:
+            case Group.Tags.NetSpeed:
                 array = OptionModule.GetValue(NetTest.RunSpeedTest(CancellationToken.None)).SubResults;
                 break;
-            case 14:
+            case Group.Tags.NetDns:
                 array = OptionModule.GetValue(NetTest.RunDnsTest(CancellationToken.None)).SubResults;
                 break;
-            case 15:
+            case Group.Tags.AppTest:
                 array = AppTest.RunUnit(value, token);
                 break;
             default:

@@ -6,13 +6,13 @@ namespace Renvato {
   [CompilationMapping(SourceConstructFlags.Module)]
   public static partial class TestTypes {
     /// <summary>
-    /// Tags 12 to 14 are the network groups; every other tag returns false.
+    /// The tracert, speed and DNS groups are the network groups; every other group returns false.
     /// </summary>
     public static bool isNetworkGroup(TestTypes.Group group) {
       switch (group.Tag) {
-        case 12:
-        case 13:
-        case 14:
+        case Group.Tags.NetTracert:
+        case Group.Tags.NetSpeed:
+        case Group.Tags.NetDns:
           {
             break;
           }
