@@ -133,10 +133,10 @@ public static class BatteryCommand {
         string systemLabel;
         // Tags 0 and 2 get their own labels. Every other tag shares the default label.
         switch (systemInfo.Platform.Tag) {
-            case 0:
+            case InfoTypes.Platform.Tags.Windows:
                 systemLabel = ResourceDecoder.LookupString(-1293199744);
                 break;
-            case 2:
+            case InfoTypes.Platform.Tags.Linux:
                 systemLabel = ResourceDecoder.LookupString(-1293198633);
                 break;
             default:

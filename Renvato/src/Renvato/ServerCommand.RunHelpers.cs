@@ -73,13 +73,13 @@ namespace Renvato
       string text;
       switch (platform.Tag)
       {
-      case 0:
+      case InfoTypes.Platform.Tags.Windows:
         text = ResourceDecoder.LookupString(-1293199744);
         break;
-      case 1:
+      case InfoTypes.Platform.Tags.Mac:
         text = ResourceDecoder.LookupString(-1293198615);
         break;
-      case 2:
+      case InfoTypes.Platform.Tags.Linux:
         text = ResourceDecoder.LookupString(-1293198633);
         break;
       default:

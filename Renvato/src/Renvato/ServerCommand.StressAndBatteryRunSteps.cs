@@ -125,13 +125,13 @@ namespace Renvato
                 string platform;
                 switch (systemInfo.contents.Platform.Tag)
                 {
-                    case 0:
+                    case InfoTypes.Platform.Tags.Windows:
                         platform = ResourceDecoder.LookupString(-1293199744);
                         break;
-                    case 2:
+                    case InfoTypes.Platform.Tags.Linux:
                         platform = ResourceDecoder.LookupString(-1293198633);
                         break;
-                    case 1:
+                    case InfoTypes.Platform.Tags.Mac:
                     default:
                         platform = ResourceDecoder.LookupString(-1293198615);
                         break;

@@ -488,10 +488,10 @@ public static partial class TestRunner
         string text;
         switch (systemInfo.Platform.Tag)
         {
-            case 0:
+            case InfoTypes.Platform.Tags.Windows:
                 text = ResourceDecoder.LookupString(-1293199744);
                 break;
-            case 2:
+            case InfoTypes.Platform.Tags.Linux:
                 text = ResourceDecoder.LookupString(-1293198633);
                 break;
             default:
