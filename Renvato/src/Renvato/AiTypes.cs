@@ -25,17 +25,17 @@ namespace Renvato
         {
             switch (kind.Tag)
             {
-                case 0:
+                case AiTypes.AiHardwareKind.Tags.Cpu:
                     {
                         return LookupString(-1293263443);
                     }
 
-                case 1:
+                case AiTypes.AiHardwareKind.Tags.Gpu:
                     {
                         return LookupString(-1293263461);
                     }
 
-                case 2:
+                case AiTypes.AiHardwareKind.Tags.Npu:
                     {
                         return LookupString(-1293263487);
                     }

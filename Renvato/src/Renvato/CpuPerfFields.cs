@@ -7,21 +7,21 @@ namespace Renvato
   public static class CpuPerfFields
   {
     /// <summary>
-    /// Same as FormatSummary except tag 4, which uses a shorter text for the single-row fields.
+    /// Same as FormatSummary except UnknownSummary (tag 4), which uses a shorter text for the single-row fields.
     /// </summary>
     public static string FormatSummaryCompact(InfoTypes.CpuMitigationSummary summary)
     {
       switch (summary.Tag)
       {
-        case 1:
+        case InfoTypes.CpuMitigationSummary.Tags.Reduced:
           return ResourceDecoder.LookupString(-1293182990);
-        case 2:
+        case InfoTypes.CpuMitigationSummary.Tags.Disabled:
           return ResourceDecoder.LookupString(-1293196879);
-        case 3:
+        case InfoTypes.CpuMitigationSummary.Tags.Mixed:
           return ResourceDecoder.LookupString(-1293182980);
-        case 4:
+        case InfoTypes.CpuMitigationSummary.Tags.UnknownSummary:
           return ResourceDecoder.LookupString(-1293182145);
-        case 5:
+        case InfoTypes.CpuMitigationSummary.Tags.NotApplicable:
           return ResourceDecoder.LookupString(-1293221003);
         default:
           return ResourceDecoder.LookupString(-1293198020);

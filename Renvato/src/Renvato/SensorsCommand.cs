@@ -254,7 +254,7 @@ namespace Renvato {
           // tag 1 to CSV, and every other tag goes to text.
           switch (sensorOutput._format.Tag)
           {
-            case 2:
+            case CommandTypes.OutputType.Tags.Json:
               // When anything follows the output switch, JSON is not used and the code falls
               // through to text.
               if (list.TailOrNull.TailOrNull == null)
@@ -262,7 +262,7 @@ namespace Renvato {
                 return SerializeSensorLogJson();
               }
               break;
-            case 1:
+            case CommandTypes.OutputType.Tags.Csv:
               if (list.TailOrNull.TailOrNull != null)
               {
                 FSharpList<CommandTypes.SensorArgs> tailOrNull = list.TailOrNull;

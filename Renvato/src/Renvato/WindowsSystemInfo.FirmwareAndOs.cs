@@ -338,8 +338,8 @@ public static partial class WindowsSystemInfo
   }
 
   /// <summary>
-  /// A known boot mode always wins. Only when it is None is the mode inferred: secure boot tags 0
-  /// to 2 imply Uefi, and any other tag implies Legacy.
+  /// A known boot mode always wins. Only when it is None is the mode inferred: secure boot enabled,
+  /// disabled or in setup mode (tags 0 to 2) implies Uefi, and any other tag implies Legacy.
   /// </summary>
   internal static FSharpOption<InfoTypes.BootMode> ResolveBootMode(
     FSharpOption<InfoTypes.BootMode> bootMode,
@@ -351,9 +351,9 @@ public static partial class WindowsSystemInfo
       {
         switch (secureBootState.Value.Tag)
         {
-          case 0:
-          case 1:
-          case 2:
+          case InfoTypes.SecureBootState.Tags.SecureBootEnabled:
+          case InfoTypes.SecureBootState.Tags.SecureBootDisabled:
+          case InfoTypes.SecureBootState.Tags.SecureBootSetupMode:
             return FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
           default:
             return FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
