@@ -41,13 +41,13 @@ namespace Renvato
             // happened.
             switch (result.Tag)
             {
-                case 1:
+                case RunnerExternal.ExternalResult.Tags.Cancelled:
                     return ResourceDecoder.LookupString(-1293182191);
 
-                case 2:
+                case RunnerExternal.ExternalResult.Tags.TimedOut:
                     return ResourceDecoder.LookupString(-1293182191);
 
-                case 3:
+                case RunnerExternal.ExternalResult.Tags.Failed:
                     return ResourceDecoder.LookupString(-1293182191);
 
                 default:
@@ -64,17 +64,17 @@ namespace Renvato
             // timeout gives one marker and a failure gives another.
             switch (result.Tag)
             {
-                case 1:
+                case RunnerExternal.ExternalResult.Tags.Cancelled:
                     // A null FSharpOption is F# None. Callers must check for it before reading
                     // Value.
                     return null;
 
-                case 2:
+                case RunnerExternal.ExternalResult.Tags.TimedOut:
                     // Timeout and failure come back as Some of a marker string, not None. Callers
                     // must compare the text to tell them from real parsed output.
                     return Microsoft.FSharp.Core.FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293374327));
 
-                case 3:
+                case RunnerExternal.ExternalResult.Tags.Failed:
                     return Microsoft.FSharp.Core.FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293182191));
 
                 default:

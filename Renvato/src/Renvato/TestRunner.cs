@@ -504,13 +504,13 @@ public static partial class TestRunner
         {
             switch (source.Value.Tag)
             {
-                case 1:
+                case State.TestSources.Tags.Guided:
                     value = string.Concat(ResourceDecoder.LookupString(-1293330148), ((State.TestSources.Guided)source.Value).item);
                     break;
-                case 2:
+                case State.TestSources.Tags.User:
                     value = ResourceDecoder.LookupString(-1293247986);
                     break;
-                case 3:
+                case State.TestSources.Tags.Scheduled:
                     value = ResourceDecoder.LookupString(-1293264093);
                     break;
                 default:

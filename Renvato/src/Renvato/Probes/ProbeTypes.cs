@@ -57,11 +57,11 @@ namespace Renvato.Probes
             // match the cases that GetOutcomeDetail unwraps.
             switch (outcome.Tag)
             {
-                case 1:
+                case ProbeOutcome.Tags.Empty:
                     return ResourceDecoder.LookupString(-1293345908);
-                case 2:
+                case ProbeOutcome.Tags.Failed:
                     return ResourceDecoder.LookupString(-1293214965);
-                case 3:
+                case ProbeOutcome.Tags.Unsupported:
                     return ResourceDecoder.LookupString(-1293251676);
                 default:
                     return ResourceDecoder.LookupString(-1293196382);
@@ -78,9 +78,9 @@ namespace Renvato.Probes
             // Unsupported case. If the tag numbering changes, these casts throw.
             switch (outcome.Tag)
             {
-                case 2:
+                case ProbeOutcome.Tags.Failed:
                     return ((ProbeOutcome.Failed)outcome).item;
-                case 3:
+                case ProbeOutcome.Tags.Unsupported:
                     return ((ProbeOutcome.Unsupported)outcome).item;
                 default:
                     return string.Empty;
