@@ -253,12 +253,12 @@ namespace Renvato {
     }
 
     internal static string MemoryProfileTypeName(InfoTypes.MemoryProfileType profileType) {
-      // Unknown tags fall back to the same name as tag 0.
+      // Unknown tags fall back to the same name as Jedec.
       return profileType.Tag switch {
-        0 => ResourceDecoder.LookupString(-1293165207),
-        1 => ResourceDecoder.LookupString(-1293165227),
-        2 => ResourceDecoder.LookupString(-1293165245),
-        3 => ResourceDecoder.LookupString(-1293165239),
+        InfoTypes.MemoryProfileType.Tags.Jedec => ResourceDecoder.LookupString(-1293165207),
+        InfoTypes.MemoryProfileType.Tags.Xmp => ResourceDecoder.LookupString(-1293165227),
+        InfoTypes.MemoryProfileType.Tags.Epp => ResourceDecoder.LookupString(-1293165245),
+        InfoTypes.MemoryProfileType.Tags.Amp => ResourceDecoder.LookupString(-1293165239),
         _ => ResourceDecoder.LookupString(-1293165207),
       };
     }

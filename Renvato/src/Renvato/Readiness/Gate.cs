@@ -57,9 +57,9 @@ namespace Renvato.Readiness
         {
             switch (source.Tag)
             {
-                case 0:
+                case PowerSource.Tags.ADAPTER:
                     return ResourceDecoder.LookupString(-1293264079);
-                case 2:
+                case PowerSource.Tags.UNSPEC:
                     return ResourceDecoder.LookupString(-1293239290);
                 default:
                     return ResourceDecoder.LookupString(-1293189326);
