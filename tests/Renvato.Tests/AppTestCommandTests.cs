@@ -3,7 +3,7 @@ using Argu;
 using Renvato;
 using Xunit;
 
-// Needs the handler cluster (Program.3.cs, AccountSignIn.cs) in the build.
+// The apptests command runs a suite and prints each test with its metrics; uninstall removes the runner's leftover temp folder.
 [Collection("apptest temp folder")]
 public class AppTestCommandTests
 {
