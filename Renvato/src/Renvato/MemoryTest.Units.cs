@@ -1,5 +1,5 @@
 // MemoryTest's unit list, default latency sizes and helper run (missing; written from their
-// callers in Manifest.cs). A unit runs its native test id in the helper process, as the CPU units do.
+// callers in MemoryTest.cs). A unit runs its native test id in the helper process, as the CPU units do.
 using System.Globalization;
 using Microsoft.FSharp.Collections;
 
