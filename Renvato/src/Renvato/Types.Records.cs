@@ -76,7 +76,7 @@ namespace Renvato
   }
 
   /// <summary>
-  /// The comparison helpers of EventEntry (Types.cs): the whole entry, field by field.
+  /// The comparison helpers of EventEntry (EventEntryAndEventLogCursor.cs): the whole entry, field by field.
   /// </summary>
   internal static partial class LogComparers
   {
