@@ -1,4 +1,4 @@
-// Comparison, equality and hash helpers of ServerTypes.TestRequest, each delegating to RecordOps (Types.Records.cs) over all fields.
+// Comparison, equality and hash helpers of ServerTypes.TestRequest, each delegating to RecordOps (RecordOpsAndLogComparers.cs) over all fields.
 using Microsoft.FSharp.Core;
 
 namespace Renvato
