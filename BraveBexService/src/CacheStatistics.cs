@@ -76,9 +76,9 @@ internal sealed partial class CacheStatistics : IEquatable<CacheStatistics>
 	{
 		StringBuilder stringBuilder = new StringBuilder(LookupTables2.doh(1103051070));
 		stringBuilder.Append(LookupTables2.doh(1103098324));
-		// Spacing rule: a space goes before the closing brace only when hga reports that members
+		// Spacing rule: a space goes before the closing brace only when PrintMembers reports that members
 		// were written.
-		if (hga(stringBuilder))
+		if (PrintMembers(stringBuilder))
 		{
 			stringBuilder.Append(' ');
 		}
@@ -110,7 +110,7 @@ internal sealed partial class CacheStatistics : IEquatable<CacheStatistics>
 	{
 		// Every field that Equals compares feeds the hash, so equal records always hash the same;
 		// unchecked multiplication may wrap, which is fine for a hash.
-		return ((((((((((((EqualityComparer<Type>.Default.GetHashCode(hga()) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(benchmarkName)) * -1521134295 + EqualityComparer<ServiceState>.Default.GetHashCode(result)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(elapsedMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(timeOverheadMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(gpuUsagePeakPercentage)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(gpuMemoryPeakBytes)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processorTimeMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(cpuUsagePeakPercentage)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processMemoryPeakBytes)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processMemoryNonPagedPeakBytes)) * -1521134295 + EqualityComparer<DateTimeOffset?>.Default.GetHashCode(startedAt)) * -1521134295 + EqualityComparer<DateTimeOffset?>.Default.GetHashCode(endedAt)) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(benchmarkErrorText);
+		return ((((((((((((EqualityComparer<Type>.Default.GetHashCode(EqualityContract()) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(benchmarkName)) * -1521134295 + EqualityComparer<ServiceState>.Default.GetHashCode(result)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(elapsedMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(timeOverheadMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(gpuUsagePeakPercentage)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(gpuMemoryPeakBytes)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processorTimeMilliseconds)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(cpuUsagePeakPercentage)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processMemoryPeakBytes)) * -1521134295 + EqualityComparer<long>.Default.GetHashCode(processMemoryNonPagedPeakBytes)) * -1521134295 + EqualityComparer<DateTimeOffset?>.Default.GetHashCode(startedAt)) * -1521134295 + EqualityComparer<DateTimeOffset?>.Default.GetHashCode(endedAt)) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(benchmarkErrorText);
 	}
 
 	public override bool Equals(object obj)
@@ -122,9 +122,9 @@ internal sealed partial class CacheStatistics : IEquatable<CacheStatistics>
 	{
 		if ((object)this != other)
 		{
-			// The hga() check makes an instance of another runtime type unequal even when all
+			// The EqualityContract() check makes an instance of another runtime type unequal even when all
 			// fields match. Both timestamps are nullable, so null equals only null.
-			if (other != null && hga() == other.hga() && EqualityComparer<string>.Default.Equals(benchmarkName, other.benchmarkName) && EqualityComparer<ServiceState>.Default.Equals(result, other.result) && EqualityComparer<long>.Default.Equals(elapsedMilliseconds, other.elapsedMilliseconds) && timeOverheadMilliseconds == other.timeOverheadMilliseconds && EqualityComparer<long>.Default.Equals(gpuUsagePeakPercentage, other.gpuUsagePeakPercentage) && EqualityComparer<long>.Default.Equals(gpuMemoryPeakBytes, other.gpuMemoryPeakBytes) && EqualityComparer<long>.Default.Equals(processorTimeMilliseconds, other.processorTimeMilliseconds) && EqualityComparer<long>.Default.Equals(cpuUsagePeakPercentage, other.cpuUsagePeakPercentage) && EqualityComparer<long>.Default.Equals(processMemoryPeakBytes, other.processMemoryPeakBytes) && EqualityComparer<long>.Default.Equals(processMemoryNonPagedPeakBytes, other.processMemoryNonPagedPeakBytes) && EqualityComparer<DateTimeOffset?>.Default.Equals(startedAt, other.startedAt) && EqualityComparer<DateTimeOffset?>.Default.Equals(endedAt, other.endedAt))
+			if (other != null && EqualityContract() == other.EqualityContract() && EqualityComparer<string>.Default.Equals(benchmarkName, other.benchmarkName) && EqualityComparer<ServiceState>.Default.Equals(result, other.result) && EqualityComparer<long>.Default.Equals(elapsedMilliseconds, other.elapsedMilliseconds) && timeOverheadMilliseconds == other.timeOverheadMilliseconds && EqualityComparer<long>.Default.Equals(gpuUsagePeakPercentage, other.gpuUsagePeakPercentage) && EqualityComparer<long>.Default.Equals(gpuMemoryPeakBytes, other.gpuMemoryPeakBytes) && EqualityComparer<long>.Default.Equals(processorTimeMilliseconds, other.processorTimeMilliseconds) && EqualityComparer<long>.Default.Equals(cpuUsagePeakPercentage, other.cpuUsagePeakPercentage) && EqualityComparer<long>.Default.Equals(processMemoryPeakBytes, other.processMemoryPeakBytes) && EqualityComparer<long>.Default.Equals(processMemoryNonPagedPeakBytes, other.processMemoryNonPagedPeakBytes) && EqualityComparer<DateTimeOffset?>.Default.Equals(startedAt, other.startedAt) && EqualityComparer<DateTimeOffset?>.Default.Equals(endedAt, other.endedAt))
 			{
 				return EqualityComparer<string>.Default.Equals(benchmarkErrorText, other.benchmarkErrorText);
 			}

@@ -78,8 +78,8 @@ internal readonly partial struct PerformanceSample : IEquatable<PerformanceSampl
 	{
 		StringBuilder stringBuilder = new StringBuilder(LookupTables2.doh(1103056617));
 		stringBuilder.Append(LookupTables2.doh(1103098324));
-		// A space goes before the closing brace only when hhv reports that it wrote members.
-		if (this.hhv(stringBuilder))
+		// A space goes before the closing brace only when PrintMembers reports that it wrote members.
+		if (PrintMembers(stringBuilder))
 		{
 			stringBuilder.Append(' ');
 		}

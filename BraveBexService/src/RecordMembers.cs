@@ -122,12 +122,12 @@ internal sealed partial class ThreadInfo
         return true;
     }
 
-    private Type GetEqualityContract() => typeof(ThreadInfo);
+    private Type EqualityContract() => typeof(ThreadInfo);
 }
 
 internal sealed partial class CacheStatistics
 {
-    private bool hga(StringBuilder builder)
+    private bool PrintMembers(StringBuilder builder)
     {
         builder.Append("BenchmarkName = ").Append(benchmarkName);
         builder.Append(", Result = ").Append(result);
@@ -145,24 +145,24 @@ internal sealed partial class CacheStatistics
         return true;
     }
 
-    private Type hga() => typeof(CacheStatistics);
+    private Type EqualityContract() => typeof(CacheStatistics);
 }
 
 internal sealed partial class ScopedKey
 {
-    private bool hgy(StringBuilder builder)
+    private bool PrintMembers(StringBuilder builder)
     {
         builder.Append("Scope = ").Append(scope);
         builder.Append(", Key = ").Append(key);
         return true;
     }
 
-    private Type hgy() => typeof(ScopedKey);
+    private Type EqualityContract() => typeof(ScopedKey);
 }
 
 public readonly partial struct WindowKey
 {
-    private bool cru(StringBuilder builder)
+    private bool PrintMembers(StringBuilder builder)
     {
         builder.Append("Handle = ").Append(_handle);
         builder.Append(", ProcessId = ").Append(_processId);
@@ -177,7 +177,7 @@ public readonly partial struct WindowKey
 
 internal readonly partial struct ThroughputSample
 {
-    private bool hjq(StringBuilder builder)
+    private bool PrintMembers(StringBuilder builder)
     {
         builder.Append("CpuSpeed = ").Append(cpuSpeed);
         builder.Append(", RamSize = ").Append(ramSize);
@@ -190,7 +190,7 @@ internal readonly partial struct ThroughputSample
 
 internal readonly partial struct PerformanceSample
 {
-    private bool hhv(StringBuilder builder)
+    private bool PrintMembers(StringBuilder builder)
     {
         builder.Append("BenchmarkName = ").Append(benchmarkName);
         builder.Append(", TimeMetricText = ").Append(timeMetricText);

@@ -28,8 +28,8 @@ internal sealed partial class ScopedKey : IEquatable<ScopedKey>
 	{
 		StringBuilder stringBuilder = new StringBuilder(LookupTables2.doh(1103044692));
 		stringBuilder.Append(LookupTables2.doh(1103098324));
-		// A space goes before the closing brace only when hgy reports that it wrote members.
-		if (hgy(stringBuilder))
+		// A space goes before the closing brace only when PrintMembers reports that it wrote members.
+		if (PrintMembers(stringBuilder))
 		{
 			stringBuilder.Append(' ');
 		}
@@ -59,7 +59,7 @@ internal sealed partial class ScopedKey : IEquatable<ScopedKey>
 	{
 		// Scope and key are combined in order, so swapping their values gives a different hash in
 		// general.
-		return (EqualityComparer<Type>.Default.GetHashCode(hgy()) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(scope)) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(key);
+		return (EqualityComparer<Type>.Default.GetHashCode(EqualityContract()) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(scope)) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(key);
 	}
 
 	public override bool Equals(object obj)
@@ -71,9 +71,9 @@ internal sealed partial class ScopedKey : IEquatable<ScopedKey>
 	{
 		if ((object)this != other)
 		{
-			// The hgy() type check keeps a ScopedKey from equaling an instance of another runtime
+			// The EqualityContract() type check keeps a ScopedKey from equaling an instance of another runtime
 			// type.
-			if (other != null && hgy() == other.hgy() && EqualityComparer<string>.Default.Equals(scope, other.scope))
+			if (other != null && EqualityContract() == other.EqualityContract() && EqualityComparer<string>.Default.Equals(scope, other.scope))
 			{
 				return EqualityComparer<string>.Default.Equals(key, other.key);
 			}

@@ -717,7 +717,7 @@ public sealed partial class CallbackTraceEvent
 
 public readonly partial struct LongTriple
 {
-    private bool awy(System.Text.StringBuilder sb)
+    private bool PrintMembers(System.Text.StringBuilder sb)
     {
         sb.Append("First = ").Append(_first).Append(", Second = ").Append(_second).Append(", Third = ").Append(_third);
         return true;

@@ -171,7 +171,7 @@ internal sealed partial class ThreadInfo : IEquatable<ThreadInfo>
     {
         // The hash covers exactly the members Equals compares. Keep both lists in step when adding
         // a field, or equal instances could hash differently.
-        int hash = EqualityComparer<Type>.Default.GetHashCode(GetEqualityContract());
+        int hash = EqualityComparer<Type>.Default.GetHashCode(EqualityContract());
         hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(id);
         hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(name);
         hash = hash * -1521134295 + EqualityComparer<ulong>.Default.GetHashCode(number);
@@ -210,7 +210,7 @@ internal sealed partial class ThreadInfo : IEquatable<ThreadInfo>
         return (object)this == other
             || (
                 (object)other != null
-                && GetEqualityContract() == other.GetEqualityContract()
+                && EqualityContract() == other.EqualityContract()
                 && EqualityComparer<string>.Default.Equals(id, other.id)
                 && EqualityComparer<string>.Default.Equals(name, other.name)
                 && EqualityComparer<ulong>.Default.Equals(number, other.number)

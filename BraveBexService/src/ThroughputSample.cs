@@ -30,8 +30,8 @@ internal readonly partial struct ThroughputSample : IEquatable<ThroughputSample>
 	{
 		StringBuilder stringBuilder = new StringBuilder(LookupTables2.doh(1103048538));
 		stringBuilder.Append(LookupTables2.doh(1103098324));
-		// A space goes before the closing brace only when hjq reports that it wrote members.
-		if (hjq(stringBuilder))
+		// A space goes before the closing brace only when PrintMembers reports that it wrote members.
+		if (PrintMembers(stringBuilder))
 		{
 			stringBuilder.Append(' ');
 		}

@@ -29,13 +29,13 @@ public readonly partial struct WindowKey : IEquatable<WindowKey>
 
     /// <summary>
     /// Builds a brace-delimited text form. The extra space before the closing brace is added only
-    /// when cru reports that it appended members.
+    /// when PrintMembers reports that it appended members.
     /// </summary>
     public override string ToString()
     {
         var builder = new StringBuilder(LookupTables2.doh(1103051252));
         builder.Append(LookupTables2.doh(1103098324));
-        if (cru(builder))
+        if (PrintMembers(builder))
         {
             builder.Append(' ');
         }

@@ -1122,9 +1122,9 @@ public readonly partial struct LongTriple : IEquatable<LongTriple> {
 	{
 		StringBuilder stringBuilder = new StringBuilder(LookupTables2.doh(1103051289));
 		stringBuilder.Append(LookupTables2.doh(1103098324));
-		// A space is added before the closing brace only when awy reports that it appended
+		// A space is added before the closing brace only when PrintMembers reports that it appended
 		// members. An empty body thus renders without a trailing space.
-		if (awy(stringBuilder))
+		if (PrintMembers(stringBuilder))
 		{
 			stringBuilder.Append(' ');
 		}
