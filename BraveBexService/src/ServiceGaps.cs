@@ -662,11 +662,6 @@ public sealed partial class PowerTransitions : Google.Protobuf.IMessage<PowerTra
     }
 }
 
-public sealed partial class ListItem
-{
-    public static Google.Protobuf.MessageParser<ListItem> iik => Parser;
-}
-
 internal sealed partial class FileModuleResolver
 {
     private static string DefaultRewrite(string path) => path;

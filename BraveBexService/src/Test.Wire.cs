@@ -7,9 +7,7 @@ public sealed partial class TaggedEnumMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[5];
 
-    public string imz { get => tag_; set => this.tag_ = value; }
     public string Message { get => tag_; set => this.tag_ = value; }
-    public MessagePayload ina { get => kind_; set => this.kind_ = value; }
     public MessagePayload Category { get => kind_; set => this.kind_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
@@ -114,9 +112,7 @@ public sealed partial class IntPairMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[8];
 
-    public int inp { get => first_; set => this.first_ = value; }
     public int DurationSeconds { get => first_; set => this.first_ = value; }
-    public int inq { get => second_; set => this.second_ = value; }
     public int IntervalSeconds { get => second_; set => this.second_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -53,8 +53,8 @@ public sealed partial class TaggedEnumMessage : IMessage<TaggedEnumMessage>, IMe
         {
             return true;
         }
-        if (imz != other.imz) return false;
-        if (ina != other.ina) return false;
+        if (Message != other.Message) return false;
+        if (Category != other.Category) return false;
         return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -63,8 +63,8 @@ public sealed partial class TaggedEnumMessage : IMessage<TaggedEnumMessage>, IMe
     public override int GetHashCode()
     {
         int hash = 1;
-        if (imz.Length != 0) hash ^= imz.GetHashCode();
-        if (ina != 0) hash ^= ina.GetHashCode();
+        if (Message.Length != 0) hash ^= Message.GetHashCode();
+        if (Category != 0) hash ^= Category.GetHashCode();
         if (_unknownFields != null)
         {
             hash ^= _unknownFields.GetHashCode();
@@ -91,13 +91,13 @@ public sealed partial class TaggedEnumMessage : IMessage<TaggedEnumMessage>, IMe
     public int CalculateSize()
     {
         int size = 0;
-        if (imz.Length != 0)
+        if (Message.Length != 0)
         {
-            size += 1 + CodedOutputStream.ComputeStringSize(imz);
+            size += 1 + CodedOutputStream.ComputeStringSize(Message);
         }
-        if (ina != 0)
+        if (Category != 0)
         {
-            size += 1 + CodedOutputStream.ComputeEnumSize((int)ina);
+            size += 1 + CodedOutputStream.ComputeEnumSize((int)Category);
         }
         if (_unknownFields != null)
         {
@@ -114,13 +114,13 @@ public sealed partial class TaggedEnumMessage : IMessage<TaggedEnumMessage>, IMe
         {
             return;
         }
-        if (other.imz.Length != 0)
+        if (other.Message.Length != 0)
         {
-            imz = other.imz;
+            Message = other.Message;
         }
-        if (other.ina != 0)
+        if (other.Category != 0)
         {
-            ina = other.ina;
+            Category = other.Category;
         }
         _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -483,8 +483,8 @@ public sealed partial class IntPairMessage : IMessage<IntPairMessage>, IMessage,
         {
             return true;
         }
-        if (inp != other.inp) return false;
-        if (inq != other.inq) return false;
+        if (DurationSeconds != other.DurationSeconds) return false;
+        if (IntervalSeconds != other.IntervalSeconds) return false;
         return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -493,8 +493,8 @@ public sealed partial class IntPairMessage : IMessage<IntPairMessage>, IMessage,
     public override int GetHashCode()
     {
         int hash = 1;
-        if (inp != 0) hash ^= inp.GetHashCode();
-        if (inq != 0) hash ^= inq.GetHashCode();
+        if (DurationSeconds != 0) hash ^= DurationSeconds.GetHashCode();
+        if (IntervalSeconds != 0) hash ^= IntervalSeconds.GetHashCode();
         if (_unknownFields != null)
         {
             hash ^= _unknownFields.GetHashCode();
@@ -521,13 +521,13 @@ public sealed partial class IntPairMessage : IMessage<IntPairMessage>, IMessage,
     public int CalculateSize()
     {
         int size = 0;
-        if (inp != 0)
+        if (DurationSeconds != 0)
         {
-            size += 1 + CodedOutputStream.ComputeInt32Size(inp);
+            size += 1 + CodedOutputStream.ComputeInt32Size(DurationSeconds);
         }
-        if (inq != 0)
+        if (IntervalSeconds != 0)
         {
-            size += 1 + CodedOutputStream.ComputeInt32Size(inq);
+            size += 1 + CodedOutputStream.ComputeInt32Size(IntervalSeconds);
         }
         if (_unknownFields != null)
         {
@@ -544,13 +544,13 @@ public sealed partial class IntPairMessage : IMessage<IntPairMessage>, IMessage,
         {
             return;
         }
-        if (other.inp != 0)
+        if (other.DurationSeconds != 0)
         {
-            inp = other.inp;
+            DurationSeconds = other.DurationSeconds;
         }
-        if (other.inq != 0)
+        if (other.IntervalSeconds != 0)
         {
-            inq = other.inq;
+            IntervalSeconds = other.IntervalSeconds;
         }
         _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }

@@ -7,7 +7,6 @@ public sealed partial class FlagMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[0];
 
-    public bool ide { get => flag_; set => this.flag_ = value; }
     public bool Success { get => flag_; set => this.flag_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
@@ -116,11 +115,8 @@ public sealed partial class TextMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[3];
 
-    public string idv { get => name_; set => this.name_ = value; }
     public string Version { get => name_; set => this.name_ = value; }
-    public Detail idw { get => detail_; set => this.detail_ = value; }
     public Detail Status { get => detail_; set => this.detail_ = value; }
-    public string idx { get => text_; set => this.text_ = value; }
     public string StatusDetail { get => text_; set => this.text_ = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -59,7 +59,7 @@ public sealed partial class FlagMessage : Google.Protobuf.IMessage<FlagMessage>,
 		{
 			return true;
 		}
-		if (ide != other.ide)
+		if (Success != other.Success)
 		{
 			return false;
 		}
@@ -75,9 +75,9 @@ public sealed partial class FlagMessage : Google.Protobuf.IMessage<FlagMessage>,
 		// The hash starts at 1, and each non-default field is XORed in. Default values add
 		// nothing, which matches their absence on the wire.
 		int num = 1;
-		if (ide)
+		if (Success)
 		{
-			num ^= ide.GetHashCode();
+			num ^= Success.GetHashCode();
 		}
 		if (_unknownFields != null)
 		{
@@ -109,7 +109,7 @@ public sealed partial class FlagMessage : Google.Protobuf.IMessage<FlagMessage>,
 	public int CalculateSize()
 	{
 		int num = 0;
-		if (ide)
+		if (Success)
 		{
 			// A true bool costs 2 bytes, one tag byte and one varint byte. False is the default
 			// and is omitted, so an all-default message sizes to 0.
@@ -131,9 +131,9 @@ public sealed partial class FlagMessage : Google.Protobuf.IMessage<FlagMessage>,
 		{
 			return;
 		}
-		if (other.ide)
+		if (other.Success)
 		{
-			ide = other.ide;
+			Success = other.Success;
 		}
 		// Unknown fields from both sides are combined, not replaced, so passthrough data from
 		// either message is kept.
@@ -245,7 +245,7 @@ public sealed partial class ItemListMessage : Google.Protobuf.IMessage<ItemListM
 	/// Tag 34 is field number 4 shifted left by three, with wire type 2 (length-delimited), since
 	/// 4*8+2 = 34. Changing it breaks compatibility with peers that already encode this list.
 	/// </summary>
-	private static readonly global::Google.Protobuf.FieldCodec<ListItem> _itemsCodec = global::Google.Protobuf.FieldCodec.ForMessage(34u, ListItem.iik);
+	private static readonly global::Google.Protobuf.FieldCodec<ListItem> _itemsCodec = global::Google.Protobuf.FieldCodec.ForMessage(34u, ListItem.Parser);
 
 	private string name_ = string.Empty;
 
@@ -701,15 +701,15 @@ public sealed partial class TextMessage : Google.Protobuf.IMessage<TextMessage>,
 		{
 			return true;
 		}
-		if (idv != other.idv)
+		if (Version != other.Version)
 		{
 			return false;
 		}
-		if (idw != other.idw)
+		if (Status != other.Status)
 		{
 			return false;
 		}
-		if (idx != other.idx)
+		if (StatusDetail != other.StatusDetail)
 		{
 			return false;
 		}
@@ -721,17 +721,17 @@ public sealed partial class TextMessage : Google.Protobuf.IMessage<TextMessage>,
 	public override int GetHashCode()
 	{
 		int num = 1;
-		if (idv.Length != 0)
+		if (Version.Length != 0)
 		{
-			num ^= idv.GetHashCode();
+			num ^= Version.GetHashCode();
 		}
-		if ((int)idw != 0)
+		if ((int)Status != 0)
 		{
-			num ^= idw.GetHashCode();
+			num ^= Status.GetHashCode();
 		}
-		if (idx.Length != 0)
+		if (StatusDetail.Length != 0)
 		{
-			num ^= idx.GetHashCode();
+			num ^= StatusDetail.GetHashCode();
 		}
 		if (_unknownFields != null)
 		{
@@ -759,20 +759,20 @@ public sealed partial class TextMessage : Google.Protobuf.IMessage<TextMessage>,
 	public int CalculateSize()
 	{
 		int num = 0;
-		if (idv.Length != 0)
+		if (Version.Length != 0)
 		{
-			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeStringSize(idv);
+			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeStringSize(Version);
 		}
 		// The enum is tested through its integer value. Zero is the proto3 default and is never
 		// written, whatever name it carries.
-		if ((int)idw != 0)
+		if ((int)Status != 0)
 		{
 			// An enum is sized as an int32 varint, so negative enum values cost 10 bytes.
-			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeEnumSize((int)idw);
+			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeEnumSize((int)Status);
 		}
-		if (idx.Length != 0)
+		if (StatusDetail.Length != 0)
 		{
-			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeStringSize(idx);
+			num += 1 + global::Google.Protobuf.CodedOutputStream.ComputeStringSize(StatusDetail);
 		}
 		if (_unknownFields != null)
 		{
@@ -789,17 +789,17 @@ public sealed partial class TextMessage : Google.Protobuf.IMessage<TextMessage>,
 		{
 			return;
 		}
-		if (other.idv.Length != 0)
+		if (other.Version.Length != 0)
 		{
-			idv = other.idv;
+			Version = other.Version;
 		}
-		if ((int)other.idw != 0)
+		if ((int)other.Status != 0)
 		{
-			idw = other.idw;
+			Status = other.Status;
 		}
-		if (other.idx.Length != 0)
+		if (other.StatusDetail.Length != 0)
 		{
-			idx = other.idx;
+			StatusDetail = other.StatusDetail;
 		}
 		_unknownFields = global::Google.Protobuf.UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
 	}
