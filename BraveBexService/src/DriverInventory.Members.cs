@@ -96,9 +96,9 @@ internal readonly record struct KeyValueEntry<TKey, TValue>(TKey Key, TValue Val
 /// <summary>File checks DriverInventory uses: existence, path resolution, and opening.</summary>
 internal static class FileAccessHelper
 {
-	internal static bool kiw(string path, object options) => File.Exists(path);
+	internal static bool FileExists(string path, object options) => File.Exists(path);
 
-	internal static string fwj(string path, object options) => File.Exists(path) ? Path.GetFullPath(path) : null;
+	internal static string ResolveExistingPath(string path, object options) => File.Exists(path) ? Path.GetFullPath(path) : null;
 
-	internal static FileStream fwj(string path, FileMode mode, FileAccess access, FileShare share, object options) => new FileStream(path, mode, access, share);
+	internal static FileStream OpenFile(string path, FileMode mode, FileAccess access, FileShare share, object options) => new FileStream(path, mode, access, share);
 }

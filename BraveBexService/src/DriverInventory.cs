@@ -618,7 +618,7 @@ public sealed partial class DriverInventory
 	internal static DriverMetadata BuildDriverMetadata(string imagePath)
 	{
 		string filePath = ResolveDriverFile(imagePath);
-		if (filePath == null || !FileAccessHelper.kiw(filePath, null))
+		if (filePath == null || !FileAccessHelper.FileExists(filePath, null))
 		{
 			return null;
 		}
@@ -890,7 +890,7 @@ public sealed partial class DriverInventory
 		}
 		try
 		{
-			string resolved = FileAccessHelper.fwj(path, null);
+			string resolved = FileAccessHelper.ResolveExistingPath(path, null);
 			if (resolved == null)
 			{
 				return null;
@@ -984,12 +984,12 @@ public sealed partial class DriverInventory
 		}
 		try
 		{
-			if (!FileAccessHelper.kiw(filePath, null))
+			if (!FileAccessHelper.FileExists(filePath, null))
 			{
 				return (fileSizeBytes: null, fileModifiedAt: null, fileVersion: null, fileDescription: null, productCompany: null, productName: null, fileMissing: true);
 			}
 			long length;
-			using (FileStream fileStream = FileAccessHelper.fwj(filePath, FileMode.Open, FileAccess.Read, FileShare.Read, null))
+			using (FileStream fileStream = FileAccessHelper.OpenFile(filePath, FileMode.Open, FileAccess.Read, FileShare.Read, null))
 			{
 				if (fileStream == null)
 				{

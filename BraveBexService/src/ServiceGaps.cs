@@ -706,8 +706,8 @@ internal sealed partial class ChannelFactory
 
 public sealed partial class CallbackTraceEvent
 {
-    private int auk() => GetInt32At(0);
-    private int aul() => GetInt32At(4);
+    private int FirstPayloadField() => GetInt32At(0);
+    private int SecondPayloadField() => GetInt32At(4);
 }
 
 public readonly partial struct LongTriple

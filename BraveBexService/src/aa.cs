@@ -198,8 +198,8 @@ public sealed partial class CallbackTraceEvent : TraceEvent
 		// Prefix opens the element, and the two attributes follow in the same order as the payload
 		// names.
 		Prefix(sb);
-		XmlAttrib(sb, LookupTables2.doh(1103098856), auk());
-		XmlAttrib(sb, LookupTables2.doh(1103098872), aul());
+		XmlAttrib(sb, LookupTables2.doh(1103098856), FirstPayloadField());
+		XmlAttrib(sb, LookupTables2.doh(1103098872), SecondPayloadField());
 		sb.Append(LookupTables2.doh(1103098760));
 		return sb;
 	}
@@ -227,9 +227,9 @@ public sealed partial class CallbackTraceEvent : TraceEvent
 		switch (index)
 		{
 		case 0:
-			return auk();
+			return FirstPayloadField();
 		case 1:
-			return aul();
+			return SecondPayloadField();
 		default:
 			return null;
 		}
