@@ -7,9 +7,7 @@ public sealed partial class NameValueMessage
 
     Google.Protobuf.Reflection.MessageDescriptor Google.Protobuf.IMessage.Descriptor => ProtoDescriptors.Descriptor.MessageTypes[16];
 
-    public string jgd { get => name; set => this.name = value; }
     public string Name { get => name; set => this.name = value; }
-    public string jge { get => value; set => this.value = value; }
     public string Value { get => value; set => this.value = value; }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -55,11 +55,11 @@ public sealed partial class NameValueMessage : IMessage<NameValueMessage>, IMess
 		{
 			return true;
 		}
-		if (this.jgd != other.jgd)
+		if (this.Name != other.Name)
 		{
 			return false;
 		}
-		if (jge != other.jge)
+		if (Value != other.Value)
 		{
 			return false;
 		}
@@ -71,13 +71,13 @@ public sealed partial class NameValueMessage : IMessage<NameValueMessage>, IMess
 	public override int GetHashCode()
 	{
 		int num = 1;
-		if (this.jgd.Length != 0)
+		if (this.Name.Length != 0)
 		{
-			num ^= this.jgd.GetHashCode();
+			num ^= this.Name.GetHashCode();
 		}
-		if (jge.Length != 0)
+		if (Value.Length != 0)
 		{
-			num ^= jge.GetHashCode();
+			num ^= Value.GetHashCode();
 		}
 		if (unknownFields != null)
 		{
@@ -105,13 +105,13 @@ public sealed partial class NameValueMessage : IMessage<NameValueMessage>, IMess
 	public int CalculateSize()
 	{
 		int num = 0;
-		if (this.jgd.Length != 0)
+		if (this.Name.Length != 0)
 		{
-			num += 1 + CodedOutputStream.ComputeStringSize(this.jgd);
+			num += 1 + CodedOutputStream.ComputeStringSize(this.Name);
 		}
-		if (jge.Length != 0)
+		if (Value.Length != 0)
 		{
-			num += 1 + CodedOutputStream.ComputeStringSize(jge);
+			num += 1 + CodedOutputStream.ComputeStringSize(Value);
 		}
 		if (unknownFields != null)
 		{
@@ -128,13 +128,13 @@ public sealed partial class NameValueMessage : IMessage<NameValueMessage>, IMess
 		{
 			return;
 		}
-		if (other.jgd.Length != 0)
+		if (other.Name.Length != 0)
 		{
-			this.jgd = other.jgd;
+			this.Name = other.Name;
 		}
-		if (other.jge.Length != 0)
+		if (other.Value.Length != 0)
 		{
-			jge = other.jge;
+			Value = other.Value;
 		}
 		unknownFields = UnknownFieldSet.MergeFrom(unknownFields, other.unknownFields);
 	}

@@ -54,7 +54,6 @@ public sealed partial class SensorSettings
     public float UpperLimit { get => upperLimit_; set => this.upperLimit_ = value; }
     public float Weight { get => weight_; set => this.weight_ = value; }
     public int Interval { get => interval_; set => this.interval_ = value; }
-    public static Google.Protobuf.MessageParser<SensorSettings> ivw => _parser;
     public static partial class Types { public enum SensorCategory { Unknown = 0 } }
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)

@@ -163,7 +163,7 @@ public sealed partial class BatchMessage2 : IMessage<BatchMessage2>, IMessage, I
     }
 
     private static readonly MessageParser<BatchMessage2> _parser = new MessageParser<BatchMessage2>(() => new BatchMessage2());
-    private static readonly FieldCodec<SensorSettings> _repeated_settings_codec = FieldCodec.ForMessage(50, SensorSettings.ivw);
+    private static readonly FieldCodec<SensorSettings> _repeated_settings_codec = FieldCodec.ForMessage(50, SensorSettings.Parser);
 
     [DebuggerNonUserCode]
     [GeneratedCode("protoc", null)]
