@@ -1,5 +1,5 @@
-// The private helpers DiagnosticsService's handlers call (the decompiler gave most of them one
-// name, IsCallAllowed, told apart by their parameters), written from those calls.
+// The private helpers DiagnosticsService's handlers call: the caller check, and the conversions
+// between the wire messages and the readers' queries and results.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -27,7 +27,7 @@ public sealed partial class DiagnosticsService
         return BitConverter.ToUInt32(cred, 4) == 0u;
     }
 
-    private static TextMessage IsCallAllowed(bool isAdmin, Architecture architecture, bool checksPassed, string detail)
+    private static TextMessage BuildServiceStatus(bool isAdmin, Architecture architecture, bool checksPassed, string detail)
     {
         Detail status = !isAdmin ? Detail.Unauthorized
             : architecture != Architecture.X64 ? Detail.NoSupportedSensors
@@ -74,13 +74,13 @@ public sealed partial class DiagnosticsService
         return trimmed.Length == 0 ? null : trimmed;
     }
 
-    private static EventLogQuery IsCallAllowed(EventLogRequest request, DateTimeOffset now)
+    private static EventLogQuery ToEventLogQuery(EventLogRequest request, DateTimeOffset now)
     {
         DateTimeOffset since = DateTimeOffset.TryParse(request.InitialSinceTimestamp, out DateTimeOffset parsed) ? parsed : now.AddDays(-1);
         return new EventLogQuery(request.Positions.ToList(), request.MaxEventsPerLog > 0 ? request.MaxEventsPerLog : 100, request.IncludeXml, since);
     }
 
-    private static ItemBatch IsCallAllowed(EventLogSnapshot snapshot)
+    private static ItemBatch ToItemBatch(EventLogSnapshot snapshot)
     {
         ItemBatch batch = new ItemBatch { Partial = snapshot.Partial };
         batch.Events.AddRange(snapshot.Events);
@@ -91,14 +91,14 @@ public sealed partial class DiagnosticsService
     private static ChannelStatusMessage ToChannelStatus(EventLogChannelStatus c) =>
         new ChannelStatusMessage { Channel = c.Channel, NextRecordId = c.NextRecordId, HasMore = c.HasMore, CursorReset = c.CursorReset, ErrorCode = c.ErrorCode ?? string.Empty };
 
-    private static CrashReportQuery IsCallAllowed(BatchMessage request, DateTimeOffset now)
+    private static CrashReportQuery ToCrashReportQuery(BatchMessage request, DateTimeOffset now)
     {
         DateTimeOffset since = request.InitialSinceTimestamp > 0 ? DateTimeOffset.FromUnixTimeMilliseconds(request.InitialSinceTimestamp) : now.AddDays(-7);
         return new CrashReportQuery(request.Positions.ToList(), request.MaxReports > 0 ? request.MaxReports : 50, request.IncludeFrames, since);
     }
 
     /// <summary>Crash reports are the Application log's "Application Error" and "Windows Error Reporting" events.</summary>
-    private static CrashReportSnapshot IsCallAllowed(CrashReportQuery query, CancellationToken token)
+    private static CrashReportSnapshot ReadCrashReports(CrashReportQuery query, CancellationToken token)
     {
         EventLogSnapshot log = EventLogReader.Read(new EventLogQuery(query.Positions, 1000, false, query.Since), token);
         List<CrashReportMessage> reports = log.Events
@@ -109,7 +109,7 @@ public sealed partial class DiagnosticsService
         return new CrashReportSnapshot(reports, log.Channels, log.Partial);
     }
 
-    private static CrashReports IsCallAllowed(CrashReportSnapshot snapshot)
+    private static CrashReports ToCrashReports(CrashReportSnapshot snapshot)
     {
         CrashReports reply = new CrashReports();
         reply.Reports.AddRange(snapshot.Reports);
@@ -120,7 +120,7 @@ public sealed partial class DiagnosticsService
     private const string LocalDumpsKey = @"SOFTWARE\Microsoft\Windows\Windows Error Reporting\LocalDumps";
 
     /// <summary>Crash capture is Windows Error Reporting's LocalDumps registry key: query, switch on or off.</summary>
-    private static CrashCaptureSettings.CaptureState IsCallAllowed(CrashCaptureRequestMode mode)
+    private static CrashCaptureSettings.CaptureState ApplyCrashCapture(CrashCaptureRequestMode mode)
     {
         using Microsoft.Win32.RegistryKey machine = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64);
         if (mode == CrashCaptureRequestMode.Disabled)
@@ -139,23 +139,23 @@ public sealed partial class DiagnosticsService
         return new CrashCaptureSettings.CaptureState("Enabled", folder, count, false);
     }
 
-    private static Device IsCallAllowed(CrashCaptureSettings.CaptureState state) =>
+    private static Device ToCrashCaptureDevice(CrashCaptureSettings.CaptureState state) =>
         new Device { State = state.State, DumpFolder = state.DumpFolder, DumpCount = state.DumpCount, FleetOwned = state.FleetOwned };
 
     private sealed record PowerTransitionRequestModel(IReadOnlyList<NameValueMessage> Filters, long SinceUnixMilliseconds, int MaxEntries, int IncludeAttribution);
 
-    private static PowerTransitionRequestModel IsCallAllowed(StatsSnapshot request) =>
+    private static PowerTransitionRequestModel ToPowerTransitionRequest(StatsSnapshot request) =>
         new PowerTransitionRequestModel(request.Values.ToList(), request.Timestamp, request.SampleCount, request.ErrorCount);
 
-    private static SessionSnapshot IsCallAllowed(PackageManifest manifest) =>
+    private static SessionSnapshot ToTransitionLine(PackageManifest manifest) =>
         new SessionSnapshot { Field1 = manifest.OsName ?? string.Empty, Field2 = manifest.OsVersion ?? string.Empty, Field5 = manifest.Source ?? string.Empty };
 
     private static string ToAttributionLine(string attribution) => attribution;
 
-    private static PowerTransitionCaptureStatus IsCallAllowed(PowerTransitionCapture.CaptureState state) =>
+    private static PowerTransitionCaptureStatus ToCaptureStatus(PowerTransitionCapture.CaptureState state) =>
         new PowerTransitionCaptureStatus { ErrorCode = state.State, ErrorMessage = state.Error };
 
-    private static SummaryMessage IsCallAllowed(Func<SummaryMessage> provider)
+    private static SummaryMessage ReadSummary(Func<SummaryMessage> provider)
     {
         try
         {
@@ -167,7 +167,7 @@ public sealed partial class DiagnosticsService
         }
     }
 
-    private static RecordMessage2 IsCallAllowed(LookupKey snapshot, string message)
+    private static RecordMessage2 ToMetricsStatus(LookupKey snapshot, string message)
     {
         ConnectionResult status = snapshot.Status;
         return new RecordMessage2

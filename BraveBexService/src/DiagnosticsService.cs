@@ -83,9 +83,9 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         _utcNow = utcNow ?? (() => DateTimeOffset.UtcNow);
         _logger = logger ?? NullLogger<DiagnosticsService>.Instance;
         // When no delegates are supplied, crash reading and capture control fall back to the
-        // class's own IsCallAllowed overloads.
-        _readCrashReports = readCrashReports ?? IsCallAllowed;
-        _crashCaptureControl = crashCaptureControl ?? IsCallAllowed;
+        // class's own ReadCrashReports and ApplyCrashCapture.
+        _readCrashReports = readCrashReports ?? ReadCrashReports;
+        _crashCaptureControl = crashCaptureControl ?? ApplyCrashCapture;
         _readPowerTransitions = readPowerTransitions ?? ((query, token) => PowerTransitionReader.Read(query, token));
         if (powerTransitionCapture != null)
         {
@@ -110,7 +110,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         try
         {
             var isAdmin = IsCallAllowed(context);
-            var body = IsCallAllowed(isAdmin, RuntimeInformation.ProcessArchitecture,
+            var body = BuildServiceStatus(isAdmin, RuntimeInformation.ProcessArchitecture,
                 PipeHostService.ChecksPassed, null);
             return Task.FromResult(body);
         }
@@ -165,12 +165,12 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             return Task.FromResult(new ItemBatch());
         }
         context.CancellationToken.ThrowIfCancellationRequested();
-        var query = IsCallAllowed(request, _utcNow());
+        var query = ToEventLogQuery(request, _utcNow());
         try
         {
             var payload = _readEventLogs(query, context.CancellationToken);
             context.CancellationToken.ThrowIfCancellationRequested();
-            return Task.FromResult(IsCallAllowed(payload));
+            return Task.FromResult(ToItemBatch(payload));
         }
         catch (OperationCanceledException) when (context.CancellationToken.IsCancellationRequested)
         {
@@ -185,7 +185,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             context.CancellationToken.ThrowIfCancellationRequested();
             // The fallback lists both channels as unavailable with zero counts, so the client
             // still receives a well-formed snapshot instead of an empty batch.
-            return Task.FromResult(IsCallAllowed(new EventLogSnapshot(
+            return Task.FromResult(ToItemBatch(new EventLogSnapshot(
                 Array.Empty<StatusReport>(),
                 new ReadOnlyArray<EventLogChannelStatus>(new EventLogChannelStatus[]
                     {
@@ -212,10 +212,10 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         }
         try
         {
-            var query = IsCallAllowed(request, _utcNow());
+            var query = ToCrashReportQuery(request, _utcNow());
             var crashReports = _readCrashReports(query, context.CancellationToken);
             context.CancellationToken.ThrowIfCancellationRequested();
-            return Task.FromResult(IsCallAllowed(crashReports));
+            return Task.FromResult(ToCrashReports(crashReports));
         }
         catch (OperationCanceledException) when (context.CancellationToken.IsCancellationRequested)
         {
@@ -245,7 +245,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         }
         try
         {
-            return Task.FromResult(IsCallAllowed(_crashCaptureControl(CrashCaptureRequestMode.Query)));
+            return Task.FromResult(ToCrashCaptureDevice(_crashCaptureControl(CrashCaptureRequestMode.Query)));
         }
         catch (Exception ex)
         {
@@ -273,7 +273,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             {
                 mode = request.IncludeUserModeCrashDumps ? CrashCaptureRequestMode.UserModeDumpsOnly : CrashCaptureRequestMode.Disabled;
             }
-            return Task.FromResult(IsCallAllowed(_crashCaptureControl(mode)));
+            return Task.FromResult(ToCrashCaptureDevice(_crashCaptureControl(mode)));
         }
         catch (Exception ex)
         {
@@ -288,7 +288,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         {
             return Task.FromResult(new PowerTransitions());
         }
-        var requestModel = IsCallAllowed(request);
+        var requestModel = ToPowerTransitionRequest(request);
         // Ordinal keys with TryAdd: when a filter name repeats, the first value wins and later
         // duplicates are ignored.
         Dictionary<string, string> stringDictionary = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -320,7 +320,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         {
             SummaryText = payload.GetSummary()
         };
-        response.TransitionLines.AddRange(payload.GetTransitions().Select<PackageManifest, SessionSnapshot>(IsCallAllowed));
+        response.TransitionLines.AddRange(payload.GetTransitions().Select<PackageManifest, SessionSnapshot>(ToTransitionLine));
         response.AttributionLines.AddRange(payload.GetAttributions().Select(ToAttributionLine));
         return Task.FromResult(response);
     }
@@ -333,7 +333,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         }
         try
         {
-            return Task.FromResult(IsCallAllowed(_powerTransitionCapture(null)));
+            return Task.FromResult(ToCaptureStatus(_powerTransitionCapture(null)));
         }
         catch (Exception ex)
         {
@@ -354,7 +354,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         }
         try
         {
-            return Task.FromResult(IsCallAllowed(_powerTransitionCapture(request.EnableCapture)));
+            return Task.FromResult(ToCaptureStatus(_powerTransitionCapture(request.EnableCapture)));
         }
         catch (Exception ex)
         {
@@ -466,7 +466,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             return Task.FromResult(new SummaryMessage());
         }
         Func<SummaryMessage> warrantyProvider = Adapters.ReadWarrantyInfo;
-        return Task.FromResult(IsCallAllowed(warrantyProvider));
+        return Task.FromResult(ReadSummary(warrantyProvider));
     }
 
     public override Task<ConfigDocument> GetDevices(EmptyMessage request, ServerCallContext context)
@@ -534,7 +534,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                 var snapshot = _serviceState.GetSnapshot();
                 // The message is based on the status read before the start, so an already-running
                 // pipeline is reported differently from one just started.
-                return IsCallAllowed(snapshot, status.IsRunning()
+                return ToMetricsStatus(snapshot, status.IsRunning()
                     ? LookupTables2.GetString(1103059660)
                     : result.IsRunning() ? LookupTables2.GetString(1103059745) : "Failed to start metrics manager.");
             }
@@ -545,7 +545,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             catch
             {
                 var snapshot = _serviceState.GetSnapshot();
-                return IsCallAllowed(snapshot, "Failed to start metrics manager.");
+                return ToMetricsStatus(snapshot, "Failed to start metrics manager.");
             }
         }
     }
@@ -577,7 +577,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                     _etwLifecycle.Publish(UpdateInfo.FromWindow(appliedWindow));
                 }
                 var snapshot = _serviceState.GetSnapshot();
-                return IsCallAllowed(snapshot, alreadyRunningWithWindow && result.IsRunning()
+                return ToMetricsStatus(snapshot, alreadyRunningWithWindow && result.IsRunning()
                     ? LookupTables2.GetString(1103059660)
                     : result.IsRunning() ? LookupTables2.GetString(1103059745) : "Failed to start metrics manager.");
             }
@@ -588,7 +588,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             catch
             {
                 var snapshot = _serviceState.GetSnapshot();
-                return IsCallAllowed(snapshot, "Failed to start metrics manager.");
+                return ToMetricsStatus(snapshot, "Failed to start metrics manager.");
             }
         }
     }
@@ -612,12 +612,12 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                 // the failure text is returned instead.
                 _etwLifecycle.Publish();
                 var snapshot = _serviceState.GetSnapshot();
-                return IsCallAllowed(snapshot, wasRunning ? "Metrics pipeline stopped (ETW tracing ended)." : "Stopped");
+                return ToMetricsStatus(snapshot, wasRunning ? "Metrics pipeline stopped (ETW tracing ended)." : "Stopped");
             }
             catch
             {
                 var snapshot = _serviceState.GetSnapshot();
-                return IsCallAllowed(snapshot, "Failed to stop the background pipeline gracefully.");
+                return ToMetricsStatus(snapshot, "Failed to stop the background pipeline gracefully.");
             }
         }
     }
@@ -631,7 +631,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         try
         {
             LookupKey snapshot = _serviceState.GetSnapshot();
-            return Task.FromResult(IsCallAllowed(
+            return Task.FromResult(ToMetricsStatus(
                 snapshot,
                 snapshot.Status.IsRunning() ? "Running" : "Stopped"));
         }
