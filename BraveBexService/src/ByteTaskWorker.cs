@@ -491,18 +491,18 @@ public sealed partial class FlagMessage2 : IMessage<FlagMessage2>, IMessage, IEq
 
 internal sealed record SegmentKey(long Start, uint ProcessId, int Index, int Size, string Name, uint Flags);
 
-public sealed partial class CounterCache : CacheBase
+public sealed partial class CounterSensorProvider : SensorProvider
 {
     private readonly Lazy<Dictionary<string, PerformanceCounter>> counters;
-    private readonly RetryCoordinator coordinator;
-    public CounterCache() : this(RetryCoordinator.Create(new[] { ProcessorKind.Npu, ProcessorKind.Gpu }))
+    private readonly ProcessorKindSet sampledKinds;
+    public CounterSensorProvider() : this(ProcessorKindSet.Create(new[] { ProcessorKind.Npu, ProcessorKind.Gpu }))
     {
     }
     private DateTime lastSample = DateTime.MinValue;
     private readonly TimeSpan sampleInterval = TimeSpan.FromSeconds(1);
-    internal CounterCache(RetryCoordinator a)
+    internal CounterSensorProvider(ProcessorKindSet kinds)
     {
-        coordinator = a;
+        sampledKinds = kinds;
         counters = new Lazy<Dictionary<string, PerformanceCounter>>(CreateCounters);
     }
 }

@@ -169,7 +169,7 @@ public sealed partial class DiagnosticsService
 
     private static RecordMessage2 ToMetricsStatus(LookupKey snapshot, string message)
     {
-        ConnectionResult status = snapshot.Status;
+        MetricsStatus status = snapshot.Status;
         return new RecordMessage2
         {
             Running = status.IsRunning(),

@@ -24,7 +24,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
 
     private static int _sharedCounter;
 
-    private readonly CacheBase _sensorProvider;
+    private readonly SensorProvider _sensorProvider;
     private readonly bool _supportsSensors;
     private readonly ProcessController _serviceState;
     private readonly ILogger<DiagnosticsService> _logger;
@@ -102,7 +102,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         // Sensor, system-info and device queries depend on the provider chosen here; off x64,
         // system info and devices always return empty messages.
         _supportsSensors = PipeHostService.IsX64Process;
-        _sensorProvider = _supportsSensors ? new DynamicBinder() : new CounterCache();
+        _sensorProvider = _supportsSensors ? new DynamicBinder() : new CounterSensorProvider();
     }
 
     public override Task<TextMessage> GetServiceStatus(EmptyMessage request, ServerCallContext context)
@@ -465,7 +465,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
         {
             return Task.FromResult(new SummaryMessage());
         }
-        Func<SummaryMessage> warrantyProvider = Adapters.ReadWarrantyInfo;
+        Func<SummaryMessage> warrantyProvider = WarrantyInfoReader.ReadWarrantyInfo;
         return Task.FromResult(ReadSummary(warrantyProvider));
     }
 
@@ -518,7 +518,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             try
             {
                 var status = _serviceState.GetStatus();
-                ConnectionResult result;
+                MetricsStatus result;
                 // A running pipeline is left alone and its current settings are kept; otherwise it
                 // is started with a normalized five-minute duration and five-second interval.
                 if (status.IsRunning())
@@ -528,7 +528,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                 else
                 {
                     result = await _serviceState.StartAsync(
-                        ProcessId2.Normalize(new ProcessId2(TimeSpan.FromMinutes(5), TimeSpan.FromSeconds(5))),
+                        MetricsWindow.Normalize(new MetricsWindow(TimeSpan.FromMinutes(5), TimeSpan.FromSeconds(5))),
                         context.CancellationToken).ConfigureAwait(false);
                 }
                 var snapshot = _serviceState.GetSnapshot();
@@ -563,7 +563,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
             try
             {
                 var status = _serviceState.GetStatus();
-                var window = ProcessId2.Normalize(new ProcessId2(
+                var window = MetricsWindow.Normalize(new MetricsWindow(
                     TimeSpan.FromSeconds(request.DurationSeconds),
                     TimeSpan.FromSeconds(request.IntervalSeconds)));
                 // Captured before StartAsync so the reply can tell "already running with this

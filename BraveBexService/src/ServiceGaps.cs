@@ -40,23 +40,23 @@ public enum Detail { Unknown = 0, Ready = 1, Unauthorized = 2, NoSupportedSensor
 /// <summary>Traceroute error kinds on the wire (values of the client's TracertErrorCode).</summary>
 public enum MessagePayload { Error = 0, InvalidRequest = 2, Failed = 3, TimedOut = 4, Busy = 5 }
 
-internal sealed class RetryCoordinator
+internal sealed class ProcessorKindSet
 {
     private readonly ProcessorKind[] kinds;
-    private RetryCoordinator(ProcessorKind[] kinds) { this.kinds = kinds; }
-    internal static RetryCoordinator Create(ProcessorKind[] kinds) => new RetryCoordinator(kinds);
+    private ProcessorKindSet(ProcessorKind[] kinds) { this.kinds = kinds; }
+    internal static ProcessorKindSet Create(ProcessorKind[] kinds) => new ProcessorKindSet(kinds);
     internal IReadOnlyList<ProcessorKind> GetKinds() => kinds;
 }
 
 /// <summary>Reads the machine's sensors; GetSensorData and GetSensors call it.</summary>
-public abstract class CacheBase
+public abstract class SensorProvider
 {
     public abstract ItemListMessage2 ReadSensors();
     public abstract MetricsMessage ReadSensorReadings();
 }
 
-/// <summary>Sensor provider off x64: Windows performance counters (the processor's, and the engines of the kinds its coordinator samples).</summary>
-public sealed partial class CounterCache
+/// <summary>Sensor provider off x64: Windows performance counters (the processor's, and the engines of the kinds it samples).</summary>
+public sealed partial class CounterSensorProvider
 {
     private Dictionary<string, PerformanceCounter> CreateCounters() => new Dictionary<string, PerformanceCounter>
     {
@@ -79,7 +79,7 @@ public sealed partial class CounterCache
         engineSamples = new PerformanceCounterCategory("GPU Engine").ReadCategory()["Utilization Percentage"].Values.Cast<InstanceData>().ToDictionary(d => d.InstanceName, d => d.Sample);
         static string Adapter(string engine) => System.Text.RegularExpressions.Regex.Match(engine, "luid_0x[0-9A-Fa-f]+_0x[0-9A-Fa-f]+").Value;
         HashSet<string> gpus = engineSamples.Keys.Where(e => e.EndsWith("engtype_3D", StringComparison.OrdinalIgnoreCase)).Select(Adapter).ToHashSet();
-        return coordinator.GetKinds().SelectMany(kind => engineSamples
+        return sampledKinds.GetKinds().SelectMany(kind => engineSamples
             .Where(e => kind == ProcessorKind.Gpu ? e.Key.EndsWith("engtype_3D", StringComparison.OrdinalIgnoreCase) : e.Key.EndsWith("engtype_Compute", StringComparison.OrdinalIgnoreCase) && !gpus.Contains(Adapter(e.Key)))
             .GroupBy(e => Adapter(e.Key))
             .Select(g => (kind, g.Key, g.Sum(e => previous.TryGetValue(e.Key, out CounterSample before) ? CounterSample.Calculate(before, e.Value) : 0f))))
@@ -117,7 +117,7 @@ public sealed partial class CounterCache
 /// Sensor provider on x64: a stand-in for the vendor sensor SDK (cpuidsdk64.dll, a native library that
 /// can't be had here). It only binds the library and answers empty messages; what the SDK reads is not in the tree.
 /// </summary>
-public sealed class DynamicBinder : CacheBase
+public sealed class DynamicBinder : SensorProvider
 {
     [DllImport("cpuidsdk64.dll", EntryPoint = "QueryInterface")]
     private static extern IntPtr QueryInterface(uint interfaceId);
@@ -148,7 +148,7 @@ public sealed class UpdateInfo
     public TimeSpan Duration { get; init; }
     public TimeSpan Interval { get; init; }
     public bool Running { get; init; }
-    internal static UpdateInfo FromWindow(ProcessId2 window) => new UpdateInfo { Duration = window.Duration, Interval = window.Interval, Running = true };
+    internal static UpdateInfo FromWindow(MetricsWindow window) => new UpdateInfo { Duration = window.Duration, Interval = window.Interval, Running = true };
 }
 
 /// <summary>Publishes the metrics pipeline's lifecycle as events (EventSource: ETW on Windows, EventPipe elsewhere).</summary>
@@ -168,37 +168,37 @@ public sealed class DefaultSink : EventSource, IEventSink
 }
 
 /// <summary>Window of the metrics pipeline: how long to run and how often to sample.</summary>
-internal sealed record ProcessId2(TimeSpan Duration, TimeSpan Interval)
+internal sealed record MetricsWindow(TimeSpan Duration, TimeSpan Interval)
 {
-    internal static ProcessId2 Normalize(ProcessId2 w)
+    internal static MetricsWindow Normalize(MetricsWindow w)
     {
         TimeSpan interval = w.Interval < TimeSpan.FromSeconds(1) ? TimeSpan.FromSeconds(1) : w.Interval;
         TimeSpan duration = w.Duration < interval ? interval : w.Duration;
-        return new ProcessId2(duration, interval);
+        return new MetricsWindow(duration, interval);
     }
 }
 
-internal sealed record ConnectionResult(bool Running, ProcessId2 Window, DateTimeOffset? StartedAt)
+internal sealed record MetricsStatus(bool Running, MetricsWindow Window, DateTimeOffset? StartedAt)
 {
     internal bool IsRunning() => Running;
-    internal ProcessId2 GetWindow() => Window;
+    internal MetricsWindow GetWindow() => Window;
 }
 
-internal sealed record LookupKey(ConnectionResult Status);
+internal sealed record LookupKey(MetricsStatus Status);
 
 /// <summary>The metrics pipeline: a kernel ETW session sampling process metrics for the window.</summary>
 public sealed class ProcessController
 {
     private readonly object gate = new object();
-    private ConnectionResult status = new ConnectionResult(false, null, null);
+    private MetricsStatus status = new MetricsStatus(false, null, null);
     private Microsoft.Diagnostics.Tracing.Session.TraceEventSession session;
     private CancellationTokenSource stop;
 
-    internal ConnectionResult GetStatus() { lock (gate) return status; }
+    internal MetricsStatus GetStatus() { lock (gate) return status; }
 
     internal LookupKey GetSnapshot() => new LookupKey(GetStatus());
 
-    internal Task<ConnectionResult> StartAsync(ProcessId2 window, CancellationToken token)
+    internal Task<MetricsStatus> StartAsync(MetricsWindow window, CancellationToken token)
     {
         lock (gate)
         {
@@ -210,7 +210,7 @@ public sealed class ProcessController
             session.EnableKernelProvider(Microsoft.Diagnostics.Tracing.Parsers.KernelTraceEventParser.Keywords.Process);
             stop = new CancellationTokenSource(window.Duration);
             stop.Token.Register(() => { lock (gate) { StopSession(); status = status with { Running = false }; } });
-            status = new ConnectionResult(true, window, DateTimeOffset.UtcNow);
+            status = new MetricsStatus(true, window, DateTimeOffset.UtcNow);
             return Task.FromResult(status);
         }
     }
@@ -417,7 +417,7 @@ internal static class ProgramScanner
 }
 
 /// <summary>Warranty facts from WMI (Win32_ComputerSystemProduct, Win32_BIOS).</summary>
-internal static class Adapters
+internal static class WarrantyInfoReader
 {
     internal static SummaryMessage ReadWarrantyInfo()
     {
