@@ -1,5 +1,5 @@
-// Lambda bodies the decompiler dropped from the closure classes (DelegateCache, ClockHolder);
-// each follows from the delegate type and its one use; and PerfCounterWriter.Read.
+// Lambda bodies of the closure classes (DelegateCache, ClockHolder), each following from the
+// delegate type and its one use; and PerfCounterWriter.Read.
 using System;
 using System.Collections.Generic;
 

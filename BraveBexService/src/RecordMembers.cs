@@ -1,6 +1,5 @@
-// Members the compiler writes for a record and the decompiler left out: PrintMembers (under the
-// name each ToString calls) and the equality contract. PrintMembers lists the record's members
-// as "Name = value", comma-separated, as a record's ToString does.
+// Record members: PrintMembers, which each ToString calls, and the equality contract. PrintMembers
+// lists the record's members as "Name = value", comma-separated, as a record's ToString does.
 using System;
 using System.Text;
 

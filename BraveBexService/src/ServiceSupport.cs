@@ -1,7 +1,7 @@
-// Types and members BraveBexService's files call and that no BraveBexService file defines, each written from its callers
-// (DiagnosticsService.cs above all). What reads Windows (event log, registry, ETW, WMI, WFP,
-// Authenticode, performance counters) is real code; on Linux it throws and the calling handler takes
-// its own error path. DynamicBinder, the vendor sensor SDK's provider, is a stand-in (see its comment).
+// Types and members the service's handlers call (DiagnosticsService.cs above all). What reads Windows
+// (event log, registry, ETW, WMI, WFP, Authenticode, performance counters) is real code; on Linux it
+// throws and the calling handler takes its own error path. DynamicBinder, the vendor sensor SDK's
+// provider, is a stand-in (see its comment).
 using System;
 using System.Collections;
 using System.Collections.Generic;
