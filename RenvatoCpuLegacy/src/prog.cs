@@ -10,11 +10,11 @@ namespace Renvato.CpuLegacy
 {
     public static class Scalar
     {
-        public static double RunFloatBenchmark(int ms, ulong mode)
+        public static double RunFloatBenchmark(int ms, ulong workers)
         {
-            // mode is the worker count and is capped at the logical processor count. A mode of 0
-            // gives no workers and a sum of 0.
-            var cores = (int)Math.Min(mode, (ulong)Environment.ProcessorCount);
+            // workers is capped at the logical processor count; a count of 0 gives no workers and a
+            // sum of 0.
+            var cores = (int)Math.Min(workers, (ulong)Environment.ProcessorCount);
             var results = Enumerable.Range(0, cores)
                 .AsParallel()
                 .AsOrdered()
@@ -41,9 +41,9 @@ namespace Renvato.CpuLegacy
             return results.Sum();
         }
 
-        public static double RunIntegerBenchmark(int ms, ulong mode)
+        public static double RunIntegerBenchmark(int ms, ulong workers)
         {
-            var cores = (int)Math.Min(mode, (ulong)Environment.ProcessorCount);
+            var cores = (int)Math.Min(workers, (ulong)Environment.ProcessorCount);
             var results = Enumerable.Range(0, cores)
                 .AsParallel()
                 .AsOrdered()
@@ -76,10 +76,10 @@ namespace Renvato.CpuLegacy
         // One worker per requested core (capped like Scalar); each fills two 260-float buffers from
         // the two curves and runs the SSE or AdvSimd multiply chain, and the rates are summed.
         // Without either instruction set the score is -1.
-        public static double simd(int ms, ulong mode)
+        public static double RunVectorBenchmark(int ms, ulong workers)
         {
             if (!Sse.IsSupported && !System.Runtime.Intrinsics.Arm.AdvSimd.IsSupported) return -1;
-            var cores = (int)Math.Min(mode, (ulong)Environment.ProcessorCount);
+            var cores = (int)Math.Min(workers, (ulong)Environment.ProcessorCount);
             return Enumerable.Range(0, cores)
                 .AsParallel()
                 .Select(_ =>
@@ -189,23 +189,23 @@ public static partial class Program
 
     public static int Main(string[] args)
     {
-        int pid = 0;
+        int benchmark = 0;
         int ms = 6000;
-        ulong mode = 1;
-        int? timeout = null;
+        ulong workers = 1;
+        int? parentPid = null;
 
         for (int i = 0; i < args.Length; i++)
         {
             switch(args[i])
             {
                 case "-f":
-                case "-filter": if (i + 1 < args.Length) { pid = int.Parse(args[i + 1]); i++; } break;
+                case "-filter": if (i + 1 < args.Length) { benchmark = int.Parse(args[i + 1]); i++; } break;
                 case "-t":
                 case "-time": if (i + 1 < args.Length) { ms = int.Parse(args[i + 1]); i++; } break;
                 case "-l":
-                case "-mode": if (i + 1 < args.Length) { mode = ulong.Parse(args[i + 1]); i++; } break;
+                case "-mode": if (i + 1 < args.Length) { workers = ulong.Parse(args[i + 1]); i++; } break;
                 case "-x":
-                case "-timeout": if (i + 1 < args.Length) { timeout = int.Parse(args[i + 1]); i++; } break;
+                case "-timeout": if (i + 1 < args.Length) { parentPid = int.Parse(args[i + 1]); i++; } break;
             }
         }
 
@@ -213,14 +213,14 @@ public static partial class Program
         ms = Math.Min(ms, 300000);
         
         // The -timeout value is the process id to watch, not a duration.
-        if (timeout.HasValue) StartParentWatch(timeout.Value);
+        if (parentPid.HasValue) StartParentWatch(parentPid.Value);
 
-        if (pid == 0)
+        if (benchmark == 0)
         {
-            var exe = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) 
+            var usage = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) 
                 ? "<message (Windows)>" 
                 : "<message>";
-            Console.Error.WriteLine(exe);
+            Console.Error.WriteLine(usage);
             return 1;
         }
 
@@ -228,15 +228,15 @@ public static partial class Program
         {
             // Pinning happens only when exactly one core is requested. With more workers on a
             // single core, the per-core rates would be split.
-            var oldAffinity = mode == 0x01UL ? GetAffinity() : null;
+            var oldAffinity = workers == 0x01UL ? GetAffinity() : null;
             
             // The -filter value picks the benchmark (1 integer, 2 float, 3 vector), and any other
             // nonzero value scores -1. Integer and float run twice and keep the higher score.
-            double score = pid switch
+            double score = benchmark switch
             {
-                1 => Math.Max(Renvato.CpuLegacy.Scalar.RunIntegerBenchmark(ms, mode), Renvato.CpuLegacy.Scalar.RunIntegerBenchmark(ms, mode)),
-                2 => Math.Max(Renvato.CpuLegacy.Scalar.RunFloatBenchmark(ms, mode), Renvato.CpuLegacy.Scalar.RunFloatBenchmark(ms, mode)),
-                3 => Renvato.CpuLegacy.Simd.simd(ms, mode),
+                1 => Math.Max(Renvato.CpuLegacy.Scalar.RunIntegerBenchmark(ms, workers), Renvato.CpuLegacy.Scalar.RunIntegerBenchmark(ms, workers)),
+                2 => Math.Max(Renvato.CpuLegacy.Scalar.RunFloatBenchmark(ms, workers), Renvato.CpuLegacy.Scalar.RunFloatBenchmark(ms, workers)),
+                3 => Renvato.CpuLegacy.Simd.RunVectorBenchmark(ms, workers),
                 _ => -1
             };
 
