@@ -13,7 +13,7 @@ using Newtonsoft.Json.Linq;
 namespace Renvato
 {
     // The parts of the artifact download pipeline that did not survive, written from their callers
-    // (AiResources.cs, .2 and .4 to .9, ServerCommand.11): the cache layout and presence checks,
+    // (the other AiResources pieces, ServerCommand.MappersAndResponders.cs): the cache layout and presence checks,
     // the path rules, the entry points of the single-file and repository downloads and the bodies
     // of the closures whose classes survived without them.
     public static partial class AiResources

@@ -1,5 +1,5 @@
 // The first part of ApiTypes.Metadata (its fields, constructor and first ten properties) was
-// missing; ApiTypes.17.cs holds the rest. Field types follow the constructor's callers.
+// missing; ApiTypes.MetadataAndNetworkAdapter.cs holds the rest. Field types follow the constructor's callers.
 using System;
 using Microsoft.FSharp.Core;
 

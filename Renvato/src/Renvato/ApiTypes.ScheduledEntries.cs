@@ -1,5 +1,5 @@
 // ScheduledTestEntry's field declarations and the ScheduledCollectionEntry record were missing;
-// written from ApiTypes.30.cs and the compare/hash helpers in ApiTypes.cs.
+// written from ApiTypes.ScheduledTestAndValidationEntries.cs and the compare/hash helpers in ApiTypes.cs.
 using System;
 using System.Collections;
 using Microsoft.FSharp.Core;

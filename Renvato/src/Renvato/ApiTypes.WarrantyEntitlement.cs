@@ -1,5 +1,5 @@
 // The first part of ApiTypes.WarrantyEntitlement (fields, constructor, properties) was missing;
-// ApiTypes.40.cs holds the rest. Fields follow Warranty.MapEntitlement's constructor call.
+// ApiTypes.WebCaptureAndEntry.cs holds the rest. Fields follow Warranty.MapEntitlement's constructor call.
 using System;
 using Microsoft.FSharp.Core;
 

@@ -105,7 +105,7 @@ namespace Renvato
     }
 
     /// <summary>A validation action as BuildRuntimeAction reads it; equality and hashing are the
-    /// helpers of BootstrapCommand.2.cs.</summary>
+    /// helpers of BootstrapCommand.DesiredStateAndWarmup.cs.</summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class ValidationRuntimeAction : IEquatable<ValidationRuntimeAction>, IStructuralEquatable

@@ -1,7 +1,7 @@
 // The rest of the CollectorPushDependencies record (its fields and constructor) and the default
-// dependency set: CollectorPush.3.cs held only the last fourteen properties. Written from the
-// members CollectorPush*.cs read off the record and from the default closures in CollectorPush.4.cs
-// and CollectorPush.5.cs, one closure per field.
+// dependency set: CollectorPush.Records.cs held only the last fourteen properties. Written from the
+// members CollectorPush*.cs read off the record and from the default closures in CollectorPush.DependencyQueries.cs
+// and CollectorPush.DependencyScans.cs, one closure per field.
 using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

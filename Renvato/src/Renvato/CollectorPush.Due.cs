@@ -1,6 +1,6 @@
 // The dataset-due part of CollectorPush was missing: the per-dataset result, the freshness and
 // upload-state checks around each scan, and the small scan helpers the scan steps in
-// CollectorPush.5.cs/CollectorPush.6.cs call. Written from those callers, BuildIngestBatch and
+// CollectorPush.DependencyScans.cs/CollectorPush.ScanSteps.cs call. Written from those callers, BuildIngestBatch and
 // DatasetPolicyDefaults.
 using System;
 using Microsoft.FSharp.Collections;

@@ -132,7 +132,7 @@ internal sealed class QuotedColumnTypeSqlGenerator : Microsoft.EntityFrameworkCo
 }
 
 /// <summary>
-/// Where RenvatoDbContext keeps results.db. Written from Program.5.cs, its only caller.
+/// Where RenvatoDbContext keeps results.db. Written from RenvatoDbContext.cs, its only caller.
 /// </summary>
 public static partial class SystemInfo
 {

@@ -1,5 +1,5 @@
-// The pieces of FeedbackPollCommand that the server's feedback proxy uses (ServerCommand.10/15 and
-// ServerCommand.cs), written from those callers: the device identity sent with a poll, the query
+// The pieces of FeedbackPollCommand that the server's feedback proxy uses (ServerCommand.ServerDependencies.cs,
+// ServerCommand.NetworkRunSteps.cs and ServerCommand.cs), written from those callers: the device identity sent with a poll, the query
 // built from it, the platform name, plain HTTP GET/POST with a bearer token, and the switch that
 // would turn polling on (the feedback service is not part of this build, so it refuses).
 using System;

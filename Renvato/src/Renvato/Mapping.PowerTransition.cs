@@ -1,5 +1,5 @@
 // Mapping.aenw, called by Collection.ProcessPage: one service transition as a cache record stamped
-// with the run's fingerprint. Fields follow the record-to-upload mapping in Ingest._.cs read
+// with the run's fingerprint. Fields follow the record-to-upload mapping in IngestMapping.cs read
 // backwards; the record fields that have no service field (revision, parser version, detail,
 // limit) are left at zero/None, and the expiry is the 24-month look-back after the transition.
 using System;

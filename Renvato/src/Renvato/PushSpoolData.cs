@@ -1,5 +1,5 @@
 // The push spool module was missing: written from its callers in CollectorPush (SpoolPayloads,
-// DrainSpoolToAccount and the spool closures in CollectorPush.5.cs). Unsent payload chunks wait in
+// DrainSpoolToAccount and the spool closures in CollectorPush.DependencyScans.cs). Unsent payload chunks wait in
 // a SQLite table in the data directory until a later run delivers them. The browser spool of
 // RenvatoBrowserSpool is a different queue (observations and captures), not this one.
 using System;

@@ -1,4 +1,4 @@
-// Pieces of the AI model resolve path (ServerCommand.23) and the add path (ServerCommand.22) that
+// Pieces of the AI model resolve path (ServerCommand.ModelResolveSteps.cs) and the add path (ServerCommand.ArtifactProbe.cs) that
 // their callers name and that were written nowhere, written from those callers and from the
 // sibling closures of the add path (ProbeResultBinder, ProbeBindContinuation, ResolveRepositoryClosure).
 using System;

@@ -1,6 +1,6 @@
 // Pieces of the AI model add/resolve path and the profile sync that their callers name and that
 // were written nowhere, written from those callers. DefaultDependencies reads the shared manifest
-// through AiManifestLoader (AiRuntimes.LoadManifest, which ServerCommand.23 calls as well).
+// through AiManifestLoader (AiRuntimes.LoadManifest, which ServerCommand.ModelResolveSteps.cs calls as well).
 using System;
 using Microsoft.FSharp.Core;
 

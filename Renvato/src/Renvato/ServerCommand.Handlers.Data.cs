@@ -1,6 +1,7 @@
 // The server's handlers that read or change stored data, written from their callers
-// (ServerCommand.16/19 for power transitions, 5 for login/setTeam/export, 34 for software, 35 for
-// crashes, 43-45 for the tags routes) over the data layers the commands use: BootTimesCommand for
+// (ServerCommand.GridHandlers.cs and .PowerTransitionResponders.cs for power transitions,
+// .RouteFactories.cs for login/setTeam/export, .SoftwareAndDriversRoutes.cs for software,
+// .PatchesAndCrashesRoutes.cs for crashes, .TagsRoutes.cs and the two pieces after it for the tags routes) over the data layers the commands use: BootTimesCommand for
 // power transitions, Export.SaveResultsToWorkbook, SoftwareData/SyncInstalledSoftware,
 // FetchCrashReports/CrashReportCache, the licence check (getProAccountLicense) and
 // AccountData.rqm for login, V2Envelope.CurrentTeam for setTeam.

@@ -1,6 +1,7 @@
 // Route pieces of the server's table that were written nowhere, written from the closures that call
-// them (ServerCommand.41-43, 46). A warbler factory returns the closure the compiler emitted right
-// after its forwarders, as the first-commit factories of ServerCommand.4.cs do: the fourth and fifth
+// them (ServerCommand.GridQueryRoutes.cs, .GridAltRoutes.cs,
+// .TagsRoutes.cs and .KindedRouteHandlers.cs). A warbler factory returns the closure the compiler emitted right
+// after its forwarders, as the factories of ServerCommand.RouteFilters.cs do: the fourth and fifth
 // grid routes bind a GridRequest like BindGridSummary does, over the battery and AI grids. The three
 // reads answer GET on a path whose other method is a bound run or event (network, stress, events),
 // from the app state the store keeps for it. The routes by id (routef, whose formats are hidden and

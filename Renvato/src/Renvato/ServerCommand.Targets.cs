@@ -1,4 +1,4 @@
-// Two members of ServerCommand called from Program.4.cs and written from those callers: the
+// Two members of ServerCommand called from ServerCommand.RouteClosures.cs and written from those callers: the
 // availability of one AI runtime on one hardware target for a model, and the handler behind the
 // server-state route (the app state as JSON).
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// One stored stress run by id (missing; written from its caller in ServerCommand.2.cs, over the
+// One stored stress run by id (missing; written from its caller in ServerCommand.StatusMapping.cs, over the
 // row reader StressData.StressRecordFactory that StressData.cs keeps for it).
 using System;
 using Microsoft.FSharp.Collections;

@@ -3,7 +3,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
 // The device-guard reader of UintListSearch that WindowsSystemInfo.GetVirtualizationSupport calls
-// (written from that caller and the Contains* helpers in exceptions.cs).
+// (written from that caller and the Contains* helpers in MessageExceptionAndUintListSearch.cs).
 public static partial class UintListSearch
 {
     /// <summary>

@@ -6,8 +6,8 @@ using Newtonsoft.Json.Linq;
 
 namespace Renvato
 {
-  // The steps of a validation run that ValidateCommand.3/.4 call and that were written nowhere
-  // (written from their callers, the records they pass and the closures of ValidateCommand.10):
+  // The steps of a validation run that ValidateCommand.Validate.cs and .BaselineCells.cs call and that were written nowhere
+  // (written from their callers, the records they pass and the closures of ValidateCommand.Closures.cs):
   // building the plan and run requests, running the plan's tests through the test runner with a
   // retry, recording and reporting outcomes, and the real dependencies (the web API calls through
   // Api's fetch helpers, the change log as history document, the current executable as test

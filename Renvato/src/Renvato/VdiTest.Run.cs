@@ -1,7 +1,8 @@
 // Members of VdiTest that the files of this module call but that were written nowhere: marker
 // detection with its timeout, the alignment log line, the quality scoring loop, the Invoke of two
 // closures, and the test run that ties the closures and building blocks together. Written from
-// their callers and the closure states in VdiTest.3/.4/.fs.cs.
+// their callers and the closure states in VdiTest.SamplingAndProgress.cs, VdiTest.CurriedPrinters.cs and
+// VdiTest.DetectionRecordsAndCaptureScopes.cs.
 using System;
 using System.Diagnostics;
 using System.Drawing;

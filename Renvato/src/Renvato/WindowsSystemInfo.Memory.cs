@@ -7,8 +7,8 @@ namespace Renvato;
 // The memory-status members of WindowsSystemInfo that the sensor snapshot and MemoryPressure read,
 // kept in a file of their own so they build while the rest of the Windows reader does not yet
 // (GlobalMemoryStatusEx moved here from WindowsSystemInfo.cs, the two readers from
-// WindowsSystemInfo.2.cs; the struct's fields, lost, follow the Win32 MEMORYSTATUSEX layout under
-// the names WindowsSystemInfo.4.cs compares them by).
+// WindowsSystemInfo.FirmwareAndOs.cs; the struct's fields, lost, follow the Win32 MEMORYSTATUSEX layout under
+// the names WindowsSystemInfo.NativeStructsAndModuleDetails.cs compares them by).
 public static partial class WindowsSystemInfo
 {
   [DllImport("kernel32.dll", SetLastError = true)]

@@ -7,7 +7,7 @@ namespace Renvato;
 
 // The two members of WindowsSystemInfo that the data store and the system-info module read on
 // every platform, kept in a file of their own so they build while the rest of the Windows reader
-// does not yet (moved here unchanged from WindowsSystemInfo.cs and WindowsSystemInfo.2.cs).
+// does not yet (moved here unchanged from WindowsSystemInfo.cs and WindowsSystemInfo.FirmwareAndOs.cs).
 public static partial class WindowsSystemInfo
 {
     [DllImport("kernel32.dll")]

@@ -1,5 +1,5 @@
 // The OpenCL module's mutable state (the holder OpenCL's properties read and write) and its device
-// setup, written from their callers in tests-8.cs (these were missing).
+// setup, written from their callers in OpenCL.cs (these were missing).
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using OpenCL.Net;
