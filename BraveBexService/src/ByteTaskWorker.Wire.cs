@@ -25,7 +25,7 @@ public sealed partial class RecordMessage4
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
         if (id_.Length != 0) { output.WriteTag(1, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(id_); }
-        if ((int)metadata_ != 0) { output.WriteTag(2, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)metadata_); }
+        if (metadata_ != 0) { output.WriteTag(2, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)metadata_); }
         if (success_ != false) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Varint); output.WriteBool(success_); }
         if (startTime_ != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Varint); output.WriteInt64(startTime_); }
         if (endTime_ != 0) { output.WriteTag(5, Google.Protobuf.WireFormat.WireType.Varint); output.WriteInt64(endTime_); }

@@ -431,7 +431,7 @@ public sealed partial class DiagnosticsService : MonitorServiceDescriptors.Monit
                         DeviceClass = (int)e.GetDeviceClass(),
                         InfName = e.GetInfName(),
                         DriverDescription = e.DriverDescription,
-                        SignatureStatus = (int)e.GetSignatureStatus(),
+                        SignatureStatus = e.GetSignatureStatus(),
                         FileSize = e.GetFileSize() ?? 0L,
                         DriverDate = e.GetDriverDate()?.ToString("o", CultureInfo.InvariantCulture) ?? string.Empty,
                         Signer = e.GetSigner() ?? string.Empty,

@@ -15,7 +15,7 @@ public sealed partial class MetricDefinition
         if (_minValue != 0) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(_minValue); }
         if (_maxValue != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(_maxValue); }
         if (_unit.Length != 0) { output.WriteTag(5, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(_unit); }
-        if ((int)_type != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)_type); }
+        if (_type != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)_type); }
         _unknownFields?.WriteTo(ref output);
     }
 

@@ -15,7 +15,7 @@ public sealed partial class Measurement
         if (minValue_ != 0) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(minValue_); }
         if (maxValue_ != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(maxValue_); }
         if (unit_.Length != 0) { output.WriteTag(5, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(unit_); }
-        if ((int)type_ != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type_); }
+        if (type_ != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type_); }
         _unknownFields?.WriteTo(ref output);
     }
 
@@ -58,7 +58,7 @@ public sealed partial class SensorSettings
 
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
-        if ((int)category_ != 0) { output.WriteTag(1, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)category_); }
+        if (category_ != 0) { output.WriteTag(1, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)category_); }
         if (index_ != 0) { output.WriteTag(2, Google.Protobuf.WireFormat.WireType.Varint); output.WriteInt32(index_); }
         if (scale_ != 0) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(scale_); }
         if (offset_ != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(offset_); }

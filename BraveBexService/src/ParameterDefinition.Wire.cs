@@ -15,7 +15,7 @@ public sealed partial class ParameterDefinition
         if (minValue != 0) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(minValue); }
         if (maxValue != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(maxValue); }
         if (unit.Length != 0) { output.WriteTag(5, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(unit); }
-        if ((int)type != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type); }
+        if (type != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type); }
         unknownFields?.WriteTo(ref output);
     }
 

@@ -15,7 +15,7 @@ public sealed partial class SensorReading2
         if (minValue_ != 0) { output.WriteTag(3, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(minValue_); }
         if (maxValue_ != 0) { output.WriteTag(4, Google.Protobuf.WireFormat.WireType.Fixed32); output.WriteFloat(maxValue_); }
         if (unit_.Length != 0) { output.WriteTag(5, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(unit_); }
-        if ((int)type_ != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type_); }
+        if (type_ != 0) { output.WriteTag(6, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)type_); }
         _unknownFields?.WriteTo(ref output);
     }
 

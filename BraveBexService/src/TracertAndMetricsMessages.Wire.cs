@@ -13,7 +13,7 @@ public sealed partial class TaggedEnumMessage
     void Google.Protobuf.IBufferMessage.InternalWriteTo(ref Google.Protobuf.WriteContext output)
     {
         if (tag_.Length != 0) { output.WriteTag(1, Google.Protobuf.WireFormat.WireType.LengthDelimited); output.WriteString(tag_); }
-        if ((int)kind_ != 0) { output.WriteTag(2, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)kind_); }
+        if (kind_ != 0) { output.WriteTag(2, Google.Protobuf.WireFormat.WireType.Varint); output.WriteEnum((int)kind_); }
         _unknownFields?.WriteTo(ref output);
     }
 
