@@ -6,7 +6,7 @@ public static partial class DesiredStateSerializer
     /// The bootstrap-status command: the bootstrap status as JSON, written with the same settings as
     /// SerializeDesiredState; a status that cannot be read stops the command with its reason.
     /// </summary>
-    internal static string lgm()
+    internal static string BootstrapStatusJson()
     {
         var status = Renvato.BootstrapDesiredState.GetBootstrapStatus();
         if (status.IsError)

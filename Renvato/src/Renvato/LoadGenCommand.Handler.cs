@@ -21,7 +21,7 @@ public static partial class LoadGenCommand
     /// statistics go through StatsCollector; the end gives each core's summary row
     /// (FormatStatsSummary), or with --output json the LoadGenResult.
     /// </summary>
-    internal static string adiu(ParseResults<CommandTypes.LoadGenArgs> args)
+    internal static string RunLoadGen(ParseResults<CommandTypes.LoadGenArgs> args)
     {
         double[] loads = args.GetAllResults(null).OfType<CommandTypes.LoadGenArgs.Load>().Select(l => l._load).ToArray();
         FSharpList<string> coreArgs = ListModule.OfSeq(args.GetAllResults(null).OfType<CommandTypes.LoadGenArgs.CoreLoad>().Select(c => c._coreLoad));

@@ -16,7 +16,7 @@ namespace Renvato
         /// headers, or the table), largest CPU share first. With no reply the report takes the
         /// formatters' no-data path (MissingValue).
         /// </summary>
-        internal static string aeuh(ParseResults<CommandTypes.MetricsArgs> args)
+        internal static string RunMetrics(ParseResults<CommandTypes.MetricsArgs> args)
         {
             CommandTypes.MetricsArgs[] all = args.GetAllResults(null).ToArray();
             CommandTypes.MetricsArgs.Since since = all.OfType<CommandTypes.MetricsArgs.Since>().LastOrDefault();

@@ -19,7 +19,7 @@ namespace Renvato
     /// sub-results as JSON. HTTPS has no test group: it runs on its own and prints its result data
     /// as JSON.
     /// </summary>
-    public static string agqm(ParseResults<CommandTypes.NetArgs> results)
+    public static string RunNet(ParseResults<CommandTypes.NetArgs> results)
     {
       if (results.TryGetResult(ArgFlag("AgentAccount"), null) != null) AccountData.RefreshOrThrow();
       FSharpOption<string> testTypes = results.TryGetResult<string>(ArgField<string>("TestTypes"), null);

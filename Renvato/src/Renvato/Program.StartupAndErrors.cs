@@ -831,7 +831,7 @@ public static partial class Program
                     e = TestCommand.Execute(test.Item);
                     break;
                 case CommandTypes.CliArguments.Net net:
-                    e = NetTestCommand.agqm(net.Item);
+                    e = NetTestCommand.RunNet(net.Item);
                     break;
                 case CommandTypes.CliArguments.Stress stress:
                     e = StressCommand.ExecuteStress(stress.Item);
@@ -846,7 +846,7 @@ public static partial class Program
                     e = AiCommand.ResolveRunCommand(ai.Item);
                     break;
                 case CommandTypes.CliArguments.LoadGen loadGen:
-                    e = LoadGenCommand.adiu(loadGen.Item);
+                    e = LoadGenCommand.RunLoadGen(loadGen.Item);
                     break;
                 case CommandTypes.CliArguments.Info info:
                     e = InfoCommand.GetSystemInfoOutput(info.Item);
@@ -855,7 +855,7 @@ public static partial class Program
                     e = SensorsCommand.RunSensors(sensors.Item);
                     break;
                 case CommandTypes.CliArguments.Metrics metrics:
-                    e = MetricsCommand.aeuh(metrics.Item);
+                    e = MetricsCommand.RunMetrics(metrics.Item);
                     break;
                 case CommandTypes.CliArguments.Monitor monitor:
                     e = MonitorCommand.RunMonitor(monitor.Item);
@@ -876,16 +876,16 @@ public static partial class Program
                     e = FeedbackPollCommand.ExecuteCommand(feedbackPoll.Item);
                     break;
                 case CommandTypes.CliArguments.RunExternal runExternal:
-                    e = RunExternalCommand.ajcx(runExternal.Item);
+                    e = RunExternalCommand.RunExternal(runExternal.Item);
                     break;
                 case CommandTypes.CliArguments.Server server:
-                    e = ServerCommand.akpb(server.key, server.pid);
+                    e = ServerCommand.RunServer(server.key, server.pid);
                     break;
                 case CommandTypes.CliArguments.AppTests appTests:
                     e = AppTestCommand.ExecuteAppTest(appTests.Item);
                     break;
                 case CommandTypes.CliArguments.VdiTest vdiTest:
-                    e = VdiTestReporter.ljw(vdiTest.Item);
+                    e = VdiTestReporter.RunVdiTest(vdiTest.Item);
                     break;
                 case CommandTypes.CliArguments.Validate validate:
                     e = Program.ParseValidateArguments(validate.Item, null);
@@ -905,10 +905,10 @@ public static partial class Program
                             e = UninstallCommand.RunUninstall(StringTable.LookupString(-1293350915));
                             break;
                         case 24:
-                            e = CommandUsageWriter.lcd();
+                            e = CommandUsageWriter.UsageText();
                             break;
                         case 25:
-                            e = DesiredStateSerializer.lgm();
+                            e = DesiredStateSerializer.BootstrapStatusJson();
                             break;
                         default:
                             handled = false;

@@ -16,7 +16,7 @@ namespace Renvato
         /// stress load for that many milliseconds; with neither the process exits with code 1.
         /// The output is signed with AppendSha256Signature for the caller.
         /// </summary>
-        internal static string ajcx(ParseResults<CommandTypes.ExternalArgs> args)
+        internal static string RunExternal(ParseResults<CommandTypes.ExternalArgs> args)
         {
             CommandTypes.ExternalArgs[] all = args.GetAllResults(null).ToArray();
             CommandTypes.ExternalArgs.ExtTest test = all.OfType<CommandTypes.ExternalArgs.ExtTest>().LastOrDefault();

@@ -24,7 +24,7 @@ public static partial class ServerCommand
     /// system and written to standard output, since nothing in the tree names one. The key becomes
     /// State's apiToken, which the token gate compares with each request's header.
     /// </summary>
-    internal static string akpb(string key, string pid)
+    internal static string RunServer(string key, string pid)
     {
         State.store.Dispatch(State.Actions.NewSetApiToken(key));
         using IHost host = CreateHost(0);

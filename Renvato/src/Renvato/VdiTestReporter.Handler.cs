@@ -16,7 +16,7 @@ public static partial class VdiTestReporter
     /// stores the run (and submits it when asked) and prints the result in the chosen format.
     /// Reference capture is not in this source tree.
     /// </summary>
-    internal static string ljw(ParseResults<VdiArgs> args)
+    internal static string RunVdiTest(ParseResults<VdiArgs> args)
     {
         ApplyArguments(args);
         VdiArgs[] given = args.GetAllResults(null).ToArray();
