@@ -1,7 +1,8 @@
 // The parts of Collection whose bodies did not survive, written from their callers in
 // Collection.cs: the module's defaults, the coordinator's constructor and its collect entry point
-// (xib: one run at a time, a recent result reused within PrimaryDelay unless forced), the two run
-// bookkeeping steps (xhc, xhd), the paging loop body and the status recorder.
+// (CollectAsync: one run at a time, a recent result reused within PrimaryDelay unless forced),
+// the two run bookkeeping steps (KeepRunResult, ClearRunInFlight), the paging loop body and the
+// status recorder.
 using System;
 using System.Threading.Tasks;
 using Microsoft.FSharp.Control;
@@ -39,7 +40,7 @@ public static partial class Collection
 		/// Joins the run in flight if there is one; else answers the last result when it is younger
 		/// than PrimaryDelay and force is off; else starts a new run.
 		/// </summary>
-		internal FSharpAsync<Collection.CollectionResult> xib(Collection.CollectionReason reason, bool force)
+		internal FSharpAsync<Collection.CollectionResult> CollectAsync(Collection.CollectionReason reason, bool force)
 		{
 			Task<Collection.CollectionResult> task;
 			Guid token = Guid.Empty;
@@ -73,7 +74,7 @@ public static partial class Collection
 	}
 
 	/// <summary>Keeps the result of the run that token names, while it is still the run in flight.</summary>
-	internal static void xhc(Collection.Coordinator coordinator, Guid token, Collection.CollectionResult result)
+	internal static void KeepRunResult(Collection.Coordinator coordinator, Guid token, Collection.CollectionResult result)
 	{
 		lock (coordinator.syncRoot)
 		{
@@ -85,7 +86,7 @@ public static partial class Collection
 	}
 
 	/// <summary>Ends the run that token names, so the next call starts or reuses anew.</summary>
-	internal static void xhd(Collection.Coordinator coordinator, Guid token, Unit unit)
+	internal static void ClearRunInFlight(Collection.Coordinator coordinator, Guid token, Unit unit)
 	{
 		lock (coordinator.syncRoot)
 		{

@@ -744,7 +744,7 @@ public static partial class Collection
 	{
 		// Every caller of CollectAsync shares one lazily created coordinator, and so one set of
 		// dependencies.
-		return SharedCoordinator.Value.xib(reason, force);
+		return SharedCoordinator.Value.CollectAsync(reason, force);
 	}
 
 	internal static int CompareResults(Collection.CollectionResult left, Collection.CollectionResult right, Microsoft.FSharp.Core.Unit unit)
@@ -1147,8 +1147,8 @@ public static partial class Collection
 
 		public override Microsoft.FSharp.Core.Unit Invoke(Collection.CollectionResult result)
 		{
-			Collection.xhc(coordinator, token, result);
-			Collection.xhd(coordinator, token, null);
+			Collection.KeepRunResult(coordinator, token, result);
+			Collection.ClearRunInFlight(coordinator, token, null);
 			// TrySetResult, not SetResult, so a second completion of the same source is ignored
 			// instead of throwing.
 			completion.TrySetResult(result);
@@ -1175,7 +1175,7 @@ public static partial class Collection
 
 		public override Microsoft.FSharp.Core.Unit Invoke(Exception ex)
 		{
-			Collection.xhd(coordinator, token, null);
+			Collection.ClearRunInFlight(coordinator, token, null);
 			completion.TrySetException(ex);
 			return null;
 		}
@@ -1200,7 +1200,7 @@ public static partial class Collection
 
 		public override Microsoft.FSharp.Core.Unit Invoke(System.OperationCanceledException cancelled)
 		{
-			Collection.xhd(coordinator, token, null);
+			Collection.ClearRunInFlight(coordinator, token, null);
 			// The task is cancelled with the token carried by the exception, so awaiters see which
 			// token caused it.
 			completion.TrySetCanceled(cancelled.CancellationToken);
