@@ -1505,7 +1505,7 @@ namespace Renvato {
       internal static readonly CrashReportTupleConverter Instance = new CrashReportTupleConverter();
 
       public override Tuple<string, ulong>[] Invoke(BraveBex.CrashReportReply reply) {
-        return CollectionProducers.xsj(reply);
+        return CollectionProducers.CrashReplyCursors(reply);
       }
     }
 
@@ -2461,7 +2461,7 @@ namespace Renvato {
       internal static readonly CrashReportMapperInvoker Instance = new CrashReportMapperInvoker();
 
       public override ApiTypes.CrashReport Invoke(string source, BraveBex.CrashReport report) {
-        return CollectionProducers.xsi(source, report);
+        return CollectionProducers.MapCrashReportWithoutDrivers(source, report);
       }
     }
 

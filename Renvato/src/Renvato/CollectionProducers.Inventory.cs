@@ -59,7 +59,7 @@ namespace Renvato
     public static InventoryScanResult<ApiTypes.InstalledDriver> ScanInstalledDriversShared(bool force) => ScanInstalledDrivers(force);
   
     /// <summary>One crash report mapped without a driver list (no matched driver hash).</summary>
-    public static ApiTypes.CrashReport xsi(string source, BraveBex.CrashReport report) => IngestMapping.ToApiCrashReport(source, MapModule.Empty<string, string>(), report);
+    public static ApiTypes.CrashReport MapCrashReportWithoutDrivers(string source, BraveBex.CrashReport report) => IngestMapping.ToApiCrashReport(source, MapModule.Empty<string, string>(), report);
 
     /// <summary>The recent crash reports (IngestMapping.FetchCrashReports keeps the read
     /// positions itself, so no cursors are left to acknowledge); a failed fetch is an incomplete

@@ -152,7 +152,7 @@ namespace Renvato
       reply != null && reply.Value.InstalledSoftware.Count > 0 ? FSharpOption<RepeatedField<BraveBex.SoftwareInfo>>.Some(reply.Value.InstalledSoftware) : null;
 
     /// <summary>The event-log cursors a crash reply hands back: channel name and next record id.</summary>
-    public static Tuple<string, ulong>[] xsj(BraveBex.CrashReportReply reply)
+    public static Tuple<string, ulong>[] CrashReplyCursors(BraveBex.CrashReportReply reply)
     {
       Tuple<string, ulong>[] cursors = new Tuple<string, ulong>[reply.Channels.Count];
       for (int index = 0; index < cursors.Length; index++)

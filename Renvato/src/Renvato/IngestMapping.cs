@@ -372,7 +372,7 @@ namespace Renvato {
             // Cursors from the reply are saved only after the reports are cached. A failed cursor
             // save is logged and does not fail the result; the next request may then resume from
             // older positions.
-            Tuple<string, ulong>[] cursors = CollectionProducers.xsj(response);
+            Tuple<string, ulong>[] cursors = CollectionProducers.CrashReplyCursors(response);
             if (cursors.Length > 0) {
                 FSharpResult<Unit, string> saved = EventLogCursorData.SaveCursors(ResourceDecoder.LookupString(-1293361778), cursors);
                 if (saved.IsError) {
