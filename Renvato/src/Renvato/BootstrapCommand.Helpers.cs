@@ -47,7 +47,7 @@ namespace Renvato
     /// Lower-cases the text and turns every run of characters other than letters, digits, '-'
     /// and '_' into one '_', so it can stand in a test name or label.
     /// </summary>
-    internal static string vsk(string text)
+    internal static string ToLabelText(string text)
     {
       StringBuilder builder = new StringBuilder(text.Length);
       bool lastReplaced = false;
@@ -167,7 +167,7 @@ namespace Renvato
     }
 
     /// <summary>Each variable goes in as its key followed by its value, in key order.</summary>
-    internal static void vrs(List<string> arguments, FSharpMap<string, string> variables) =>
+    internal static void AppendVariables(List<string> arguments, FSharpMap<string, string> variables) =>
       ValidateCommand.AppendArguments(variables, arguments);
 
     /// <summary>The required value of the run section goes in after the section's flag.</summary>
@@ -189,7 +189,7 @@ namespace Renvato
     /// Merges the variables: the config's own, or the defaults when it has none, then the section
     /// variables over them, and the machine id under its own key.
     /// </summary>
-    internal static FSharpResult<FSharpMap<string, string>, string> vxr(string machineId, string context, FSharpMap<string, string> defaultVariables, JObject config, FSharpMap<string, string> sectionVariables, FSharpResult<FSharpMap<string, string>, string> variablesResult, Unit unit)
+    internal static FSharpResult<FSharpMap<string, string>, string> MergeTestVariables(string machineId, string context, FSharpMap<string, string> defaultVariables, JObject config, FSharpMap<string, string> sectionVariables, FSharpResult<FSharpMap<string, string>, string> variablesResult, Unit unit)
     {
       FSharpMap<string, string> variables = variablesResult.ResultValue.IsEmpty ? defaultVariables : variablesResult.ResultValue;
       FSharpMap<string, string> merged = MapModule.Fold(AddToStringMap.SharedInstance, variables, sectionVariables);
@@ -224,7 +224,7 @@ namespace Renvato
     /// One row per listed interval (DurationRowAppender), each with the duration in minutes
     /// (1 to 30, 5 when absent).
     /// </summary>
-    internal static CommandLinesResult vxj(FSharpMap<string, string> variables, string context, string label, JObject config, Unit unit)
+    internal static CommandLinesResult BuildIntervalRows(FSharpMap<string, string> variables, string context, string label, JObject config, Unit unit)
     {
       FSharpResult<int, string> duration = ReadIntOrDefault(ResourceDecoder.LookupString(-1293208223), 5, config);
       if (duration.IsError)

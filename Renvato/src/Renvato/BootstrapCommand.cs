@@ -115,7 +115,7 @@ namespace Renvato
             arguments.Add(ResourceDecoder.LookupString(-1293205014));
 
             AppendSelectedName(arguments, config);
-            vrs(arguments, chosenVariables);
+            AppendVariables(arguments, chosenVariables);
 
             AppendJsonArgument(arguments, extra);
 
@@ -166,7 +166,7 @@ namespace Renvato
                 }
             }
 
-            return vxj(variables, context, label, config, null);
+            return BuildIntervalRows(variables, context, label, config, null);
         }
 
         internal static Regex IdentifierPattern => BootstrapTables.TrailingPatternRegex;
@@ -381,7 +381,7 @@ namespace Renvato
         {
             var source = identifier == null ? string.Empty : identifier;
 
-            var compact = vsk(source.Replace(ResourceDecoder.LookupString(-1293244178), string.Empty));
+            var compact = ToLabelText(source.Replace(ResourceDecoder.LookupString(-1293244178), string.Empty));
 
             string prefixCandidate;
 
@@ -396,7 +396,7 @@ namespace Renvato
 
             var prefix = prefixCandidate;
 
-            var suffix = vsk(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int>>(ResourceDecoder.LookupString(-1293216411), new object[] { kind, index }, null)));
+            var suffix = ToLabelText(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, int>>(ResourceDecoder.LookupString(-1293216411), new object[] { kind, index }, null)));
 
             // The budget is 96 minus the prefix, two separator characters and the suffix. For
             // example, an 8-character prefix and a 10-character suffix leave 76 for the
@@ -405,7 +405,7 @@ namespace Renvato
 
             var descriptionText = description == null ? string.Empty : description;
 
-            var compactDescription = vsk(descriptionText);
+            var compactDescription = ToLabelText(descriptionText);
 
             var middle = TruncateMiddle(remaining, compactDescription);
 
@@ -434,7 +434,7 @@ namespace Renvato
         /// </summary>
         internal static string BuildLabel(string first, string second, int index)
         {
-            var label = vsk(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, int>>(ResourceDecoder.LookupString(-1293216427), new object[] { first, second, index }, null))).Trim(new char[] { '_' });
+            var label = ToLabelText(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, int>>(ResourceDecoder.LookupString(-1293216427), new object[] { first, second, index }, null))).Trim(new char[] { '_' });
 
             if (string.IsNullOrWhiteSpace(label))
             {
@@ -569,7 +569,7 @@ namespace Renvato
                 return FSharpResult<FSharpMap<string, string>, string>.NewError(variablesResult.ErrorValue);
             }
 
-            return vxr(machineId, context, defaultVariables, config, sectionVariables, variablesResult, null);
+            return MergeTestVariables(machineId, context, defaultVariables, config, sectionVariables, variablesResult, null);
         }
 
         internal static FSharpResult<FSharpList<ScheduledTestCreation>, string> BuildScheduledTests(string schedule, string machineId, FSharpMap<string, string> defaultVariables, string context, JObject config)
