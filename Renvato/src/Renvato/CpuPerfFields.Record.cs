@@ -9,9 +9,9 @@ namespace Renvato
     /// </summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
-    public sealed class qx<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15>
+    public sealed class PerfFieldsRecord<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15>
     {
-        public qx(T1 baseClockMhz, T2 l1CacheKb, T3 l2CacheKb, T4 l3CacheKb, T5 eCoreCount, T6 isaFeatures, T7 maxRatedClockMhz, T8 microcodeRevision, T9 mitigationSummary, T10 pCoreCount, T11 eccSupported, T12 isUnifiedMemory, T13 pagefileConfiguredMb, T14 pagefileUsedPeakMb, T15 swapTotalMb)
+        public PerfFieldsRecord(T1 baseClockMhz, T2 l1CacheKb, T3 l2CacheKb, T4 l3CacheKb, T5 eCoreCount, T6 isaFeatures, T7 maxRatedClockMhz, T8 microcodeRevision, T9 mitigationSummary, T10 pCoreCount, T11 eccSupported, T12 isUnifiedMemory, T13 pagefileConfiguredMb, T14 pagefileUsedPeakMb, T15 swapTotalMb)
         {
             this.baseClockMhz = baseClockMhz;
             this.l1CacheKb = l1CacheKb;

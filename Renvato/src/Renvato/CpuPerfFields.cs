@@ -41,7 +41,7 @@ namespace Renvato
       return size != null ? size.Value : 0;
     }
 
-    public static qx<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int> BuildPerfFields(
+    public static PerfFieldsRecord<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int> BuildPerfFields(
       InfoTypes.SystemInfo info)
     {
       // With no CPU details, every numeric field falls back to 0, the feature list to an empty
@@ -59,8 +59,8 @@ namespace Renvato
       string microcodeRevision = cpu != null && cpu.microcodeRevision != null ? cpu.microcodeRevision.Value : string.Empty;
       string mitigationSummary = cpu != null ? CpuPerfFields.FormatSummaryCompact(cpu.mitigationSummary) : string.Empty;
       // The constructor's argument order is not the order of the locals, so check each position
-      // against the qx parameters before reordering.
-      return new qx<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int>(baseClockMhz, l1Size, l2Size, l3Size, eCoreCount, isaFeatures, maxRatedClockMhz, microcodeRevision, mitigationSummary, coreCount, info.eccSupported, info.isUnifiedMemory, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb);
+      // against the PerfFieldsRecord parameters before reordering.
+      return new PerfFieldsRecord<int, int, int, int, int, string[], int, string, string, int, FSharpOption<bool>, FSharpOption<bool>, int, int, int>(baseClockMhz, l1Size, l2Size, l3Size, eCoreCount, isaFeatures, maxRatedClockMhz, microcodeRevision, mitigationSummary, coreCount, info.eccSupported, info.isUnifiedMemory, info.pagefileConfiguredMb, info.pagefileUsedPeakMb, info.swapTotalMb);
     }
 
     [Serializable]
