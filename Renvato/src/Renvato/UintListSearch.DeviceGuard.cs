@@ -10,7 +10,7 @@ public static partial class UintListSearch
     /// The device-guard reading: the VBS status, whether HVCI (service 2) and Credential Guard
     /// (service 1) run, and whether mode-based execution control (property 7) is available.
     /// </summary>
-    internal static Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>> lev(
+    internal static Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>> ReadDeviceGuard(
         object vbsStatus, object servicesRunning, object availableProperties)
     {
         FSharpOption<int> status = vbsStatus == null ? null : FSharpOption<int>.Some(Convert.ToInt32(vbsStatus));

@@ -479,8 +479,8 @@ public static partial class WindowsSystemInfo
   }
 
   /// <summary>
-  /// The tuple order follows what UintListSearch.lev returns. When there is no instance or an
-  /// exception occurs, all four parts are None, never a partial tuple.
+  /// The tuple order follows what UintListSearch.ReadDeviceGuard returns. When there is no
+  /// instance or an exception occurs, all four parts are None, never a partial tuple.
   /// </summary>
   internal static Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>
     GetVirtualizationSupport()
@@ -504,7 +504,7 @@ public static partial class WindowsSystemInfo
         var cimInstance = fsharpOption2.Value;
         fsharpOption1 =
             FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
-              .Some(UintListSearch.lev(
+              .Some(UintListSearch.ReadDeviceGuard(
                         WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997992)),
                         WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997920)),
                         WindowsSystemInfo.GetCimPropertyValue(cimInstance, ResourceDecoder.LookupString(-1292997950))));
