@@ -25,7 +25,7 @@ namespace Renvato
         /// <summary>
         /// Whether the directory is there (body written from PathCheck, its caller).
         /// </summary>
-        internal static bool antk(string path)
+        internal static bool DirectoryExists(string path)
         {
             return Directory.Exists(path);
         }

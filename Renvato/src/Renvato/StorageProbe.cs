@@ -952,7 +952,7 @@ namespace Renvato
 
             internal bool PathExists()
             {
-                return StorageProbe.antk(this.path);
+                return StorageProbe.DirectoryExists(this.path);
             }
 
             public PathCheck(string path)
