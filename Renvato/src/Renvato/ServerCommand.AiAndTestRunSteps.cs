@@ -330,7 +330,7 @@ namespace Renvato
                 // releases it on exit. It does not pass tests, shouldSubmit or resultDatas into
                 // the loop.
                 if (this.isContinuous)
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Using(SleepInhibitor.anah(SleepInhibitor.Reason.SystemIdle, true), new ServerCommand.SleepInhibitedRun(this.cts, this.sensorTask, this.sensorCancelToken));
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Using(SleepInhibitor.KeepAwake(SleepInhibitor.Reason.SystemIdle, true), new ServerCommand.SleepInhibitedRun(this.cts, this.sensorTask, this.sensorCancelToken));
                 else
                     return ServerCommand.RunNetTestsOnce(this.tests, this.shouldSubmit, this.tags, this.cts, this.sensorTask, this.sensorCancelToken, this.resultDatas, null);
             }

@@ -35,7 +35,7 @@ namespace Renvato
     private static extern uint SetThreadExecutionState(uint flags);
 
     /// <summary>Holds the system awake (and the display too when keepDisplay) until disposed.</summary>
-    public static Handle anah(Reason reason, bool keepDisplay)
+    public static Handle KeepAwake(Reason reason, bool keepDisplay)
     {
       Handle handle = new Handle();
       if (OperatingSystem.IsWindows())
