@@ -205,7 +205,7 @@ namespace Renvato
           // When the expected property is absent, the JSON is only re-serialised compactly and no
           // columns are applied.
           if (jtoken != null)
-            ServerCommand.akpw(resourceType, vals, jtoken, (string) null);
+            ServerCommand.AddMissingColumns(resourceType, vals, jtoken, (string) null);
           return ((JToken) jobject).ToString(Formatting.None);
         }
 

@@ -218,7 +218,7 @@ namespace Renvato
     /// Puts the column pairs (name, value) of ApplyDetailColumns on each object under the token
     /// (the token itself, or each element of an array); properties already present are kept.
     /// </summary>
-    internal static void akpw(string resourceType, Microsoft.FSharp.Collections.FSharpList<Tuple<string, string>> columns, Newtonsoft.Json.Linq.JToken token, string parent)
+    internal static void AddMissingColumns(string resourceType, Microsoft.FSharp.Collections.FSharpList<Tuple<string, string>> columns, Newtonsoft.Json.Linq.JToken token, string parent)
     {
       foreach (Newtonsoft.Json.Linq.JToken item in token is Newtonsoft.Json.Linq.JArray array ? array : new Newtonsoft.Json.Linq.JArray(token))
         if (item is Newtonsoft.Json.Linq.JObject row)
