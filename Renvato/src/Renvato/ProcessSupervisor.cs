@@ -14,7 +14,7 @@ namespace Renvato;
 [CompilationMapping(SourceConstructFlags.Module)]
 internal static class ProcessSupervisor
 {
-    internal static void aioe()
+    internal static void EndChildProcesses()
     {
         if (!Directory.Exists("/proc"))
         {

@@ -549,7 +549,7 @@ public static partial class Program
         {
             try
             {
-                ProcessSupervisor.aioe();
+                ProcessSupervisor.EndChildProcesses();
             }
             catch (global::System.Exception)
             {
@@ -593,7 +593,7 @@ public static partial class Program
     {
         try
         {
-            ProcessSupervisor.aioe();
+            ProcessSupervisor.EndChildProcesses();
         }
         catch (global::System.Exception)
         {
