@@ -14,7 +14,7 @@ namespace Renvato.Probes.Windows
     /// Opens the spec's key under the hive. With a value name it reports that value, otherwise
     /// every value of the key. A missing key finds nothing.
     /// </summary>
-    internal static ProbeOutcome aiig(ProbeSpec probe, FSharpOption<RegistryHive> hive, Unit unit){
+    internal static ProbeOutcome ReadRegistryKey(ProbeSpec probe, FSharpOption<RegistryHive> hive, Unit unit){
       if(!OperatingSystem.IsWindows())
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293345699));
       string keyPath = GetSpecSetting(probe, ResourceDecoder.LookupString(-1293248971));

@@ -34,7 +34,7 @@ namespace Renvato.Probes.Windows
 
     /// <summary>
     /// An unknown hive returns unsupported with the raw value appended. Otherwise the probe runs
-    /// through aiig.
+    /// through ReadRegistryKey.
     /// </summary>
     public static ProbeOutcome RunRegistryProbe(ProbeSpec probe, FSharpOption<PolicyExport> data){
       string value = GetSpecSetting(probe, ResourceDecoder.LookupString(-1293248818));
@@ -43,7 +43,7 @@ namespace Renvato.Probes.Windows
       }
       else
         return ProbeOutcome.MakeUnsupported(ResourceDecoder.LookupString(-1293345699) + value);
-      return aiig(probe, hive, null);
+      return ReadRegistryKey(probe, hive, null);
     }
 
     internal static string GetSpecSetting(ProbeSpec probe, string prop){
