@@ -2663,7 +2663,7 @@ public static partial class Collection
 
 		public override System.Tuple<string, string>[] Invoke(Microsoft.FSharp.Core.Unit unit)
 		{
-			return PowerTransitionCache.ahik<string>(ResourceDecoder.LookupString(-1293245393));
+			return PowerTransitionCache.LoadEntries<string>(ResourceDecoder.LookupString(-1293245393));
 		}
 	}
 
@@ -2696,7 +2696,7 @@ public static partial class Collection
 
 		public override Microsoft.FSharp.Core.Unit Invoke(string source)
 		{
-			PowerTransitionCache.ahim<string, string>(ResourceDecoder.LookupString(-1293245393), source);
+			PowerTransitionCache.RemoveEntry<string, string>(ResourceDecoder.LookupString(-1293245393), source);
 			return null;
 		}
 	}

@@ -26,7 +26,7 @@ namespace Renvato
                 // Hands the whole array of name and count pairs to the cache in one call. The
                 // value returned is always null, which is how F# represents unit on the C# side,
                 // so callers must not test it for an object.
-                PowerTransitionCache.ahii(a);
+                PowerTransitionCache.MarkPushed(a);
                 return null;
             }
         }

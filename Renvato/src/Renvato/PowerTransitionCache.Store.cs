@@ -50,7 +50,7 @@ public static partial class PowerTransitionCache
     }
 
     /// <summary>The entries saved under a store key, as (name, value) pairs.</summary>
-    internal static Tuple<string, T>[] ahik<T>(string storeKey)
+    internal static Tuple<string, T>[] LoadEntries<T>(string storeKey)
     {
         lock (StoreGate)
         {
@@ -78,7 +78,7 @@ public static partial class PowerTransitionCache
     }
 
     /// <summary>Drops one name's entry under a store key.</summary>
-    internal static void ahim<T, U>(string storeKey, T name)
+    internal static void RemoveEntry<T, U>(string storeKey, T name)
     {
         lock (StoreGate)
         {
@@ -90,7 +90,7 @@ public static partial class PowerTransitionCache
     }
 
     /// <summary>Notes the (id, revision) pairs that were pushed.</summary>
-    internal static void ahii(Tuple<string, uint>[] pushed)
+    internal static void MarkPushed(Tuple<string, uint>[] pushed)
     {
         lock (StoreGate)
         {
