@@ -70,16 +70,16 @@ public static partial class OpenVINO
     }
 
     /// <summary>Throughput in TOPS of the model on the NPU with half-precision inputs.</summary>
-    internal static Saturation.TopsOutcome agxd(InfoTypes.NpuModelInfo model, double seconds) =>
+    internal static Saturation.TopsOutcome MeasureHalfTops(InfoTypes.NpuModelInfo model, double seconds) =>
         MeasureTops(model, seconds, true);
 
-    /// <summary>As agxd with single-precision inputs.</summary>
-    internal static Saturation.TopsOutcome agxf(InfoTypes.NpuModelInfo model, double seconds) =>
+    /// <summary>As MeasureHalfTops with single-precision inputs.</summary>
+    internal static Saturation.TopsOutcome MeasureFloatTops(InfoTypes.NpuModelInfo model, double seconds) =>
         MeasureTops(model, seconds, false);
 
-    internal static double[] agxe(string modelPath, double seconds) => MeasureLatencies(modelPath, seconds, true);
+    internal static double[] MeasureHalfLatencies(string modelPath, double seconds) => MeasureLatencies(modelPath, seconds, true);
 
-    internal static double[] agxg(string modelPath, double seconds) => MeasureLatencies(modelPath, seconds, false);
+    internal static double[] MeasureFloatLatencies(string modelPath, double seconds) => MeasureLatencies(modelPath, seconds, false);
 
     internal static Saturation.TopsOutcome MeasureTops(InfoTypes.NpuModelInfo model, double seconds, bool half)
     {
@@ -102,7 +102,7 @@ public static partial class OpenVINO
         FSharpOption<CompiledModel> compiled = CompileOnNpu(modelPath);
         if (compiled == null)
             return Array.Empty<double>();
-        FSharpFunc<Unit, Unit> run = (half ? agxn(compiled.Value, new Random(), new List<Tuple<InferRequest, Tensor>>(), 1) : agxl(compiled.Value, new Random(), new List<Tuple<InferRequest, Tensor>>(), 1))[0];
+        FSharpFunc<Unit, Unit> run = (half ? GrowHalfRequestPool(compiled.Value, new Random(), new List<Tuple<InferRequest, Tensor>>(), 1) : GrowFloatRequestPool(compiled.Value, new Random(), new List<Tuple<InferRequest, Tensor>>(), 1))[0];
         List<double> latencies = new List<double>();
         Stopwatch total = Stopwatch.StartNew();
         while (total.Elapsed.TotalSeconds < seconds)
@@ -121,12 +121,12 @@ public static partial class OpenVINO
     /// Grows the shared pool to count requests, each with its own random half-precision input, and
     /// returns one blocking runner per request.
     /// </summary>
-    internal static FSharpFunc<Unit, Unit>[] agxn(CompiledModel compiledModel, Random random, List<Tuple<InferRequest, Tensor>> pool, int count) =>
+    internal static FSharpFunc<Unit, Unit>[] GrowHalfRequestPool(CompiledModel compiledModel, Random random, List<Tuple<InferRequest, Tensor>> pool, int count) =>
         FillPool(compiledModel, pool, count, () => CreateRandomHalfInputTensor(random, null))
             .Select(p => (FSharpFunc<Unit, Unit>)new InferRequestRunner(p.Item1)).ToArray();
 
-    /// <summary>As agxn with single-precision inputs.</summary>
-    internal static FSharpFunc<Unit, Unit>[] agxl(CompiledModel compiledModel, Random random, List<Tuple<InferRequest, Tensor>> pool, int count) =>
+    /// <summary>As GrowHalfRequestPool with single-precision inputs.</summary>
+    internal static FSharpFunc<Unit, Unit>[] GrowFloatRequestPool(CompiledModel compiledModel, Random random, List<Tuple<InferRequest, Tensor>> pool, int count) =>
         FillPool(compiledModel, pool, count, () => CreateRandomFloatInputTensor(random, null))
             .Select(p => (FSharpFunc<Unit, Unit>)new InferRequestWaiter(p.Item1)).ToArray();
 

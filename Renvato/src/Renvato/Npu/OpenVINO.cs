@@ -12,9 +12,9 @@ public static partial class OpenVINO {
             FSharpOption<InfoTypes.NpuModelInfo> primary = primaryModel;
             if (secondaryModel != null) {
                 FSharpOption<InfoTypes.NpuModelInfo> secondary = secondaryModel;
-                // The primary model is passed whole with 10.0, while only acli of the secondary is
-                // passed, with 5.0.
-                return new Tuple<Saturation.TopsOutcome, double[]>(agxd(primary.Value, 10.0), agxe(secondary.Value._onnxPath, 5.0));
+                // The primary model is passed whole with 10.0, while only the ONNX path of the
+                // secondary is passed, with 5.0.
+                return new Tuple<Saturation.TopsOutcome, double[]>(MeasureHalfTops(primary.Value, 10.0), MeasureHalfLatencies(secondary.Value._onnxPath, 5.0));
             }
         }
         // If either option is None, both parts are empty: EmptyOutcome and a zero-length array.
@@ -26,9 +26,9 @@ public static partial class OpenVINO {
             FSharpOption<InfoTypes.NpuModelInfo> primary = primaryModel;
             if (secondaryModel != null) {
                 FSharpOption<InfoTypes.NpuModelInfo> secondary = secondaryModel;
-                // Same shape as ScoreModelPair, but through agxf and agxg instead of agxd and
-                // agxe.
-                return new Tuple<Saturation.TopsOutcome, double[]>(agxf(primary.Value, 10.0), agxg(secondary.Value._onnxPath, 5.0));
+                // Same shape as ScoreModelPair, but through MeasureFloatTops and
+                // MeasureFloatLatencies instead of MeasureHalfTops and MeasureHalfLatencies.
+                return new Tuple<Saturation.TopsOutcome, double[]>(MeasureFloatTops(primary.Value, 10.0), MeasureFloatLatencies(secondary.Value._onnxPath, 5.0));
             }
         }
         return new Tuple<Saturation.TopsOutcome, double[]>(Saturation.EmptyOutcome, Array.Empty<double>());
@@ -81,10 +81,10 @@ public static partial class OpenVINO {
         }
 
         /// <summary>
-        /// Turns a count into that many closures through agxn, with the pool shared by reference.
+        /// Turns a count into that many closures through GrowHalfRequestPool, with the pool shared by reference.
         /// </summary>
         public override FSharpFunc<Unit, Unit>[] Invoke(int count) {
-            return OpenVINO.agxn(compiledModel, random, pool, count);
+            return OpenVINO.GrowHalfRequestPool(compiledModel, random, pool, count);
         }
     }
 
@@ -120,10 +120,10 @@ public static partial class OpenVINO {
         }
 
         /// <summary>
-        /// Same as RequestPoolBuilder but goes through agxl.
+        /// Same as RequestPoolBuilder but goes through GrowFloatRequestPool.
         /// </summary>
         public override FSharpFunc<Unit, Unit>[] Invoke(int count) {
-            return OpenVINO.agxl(compiledModel, random, pool, count);
+            return OpenVINO.GrowFloatRequestPool(compiledModel, random, pool, count);
         }
     }
 
