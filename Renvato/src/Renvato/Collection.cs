@@ -1583,7 +1583,7 @@ public static partial class Collection
 						{
 							// Each record is stamped with this run's fingerprint, so cached rows
 							// can be told apart by the system they came from.
-							dstArray[index] = Mapping.aenw(fingerprint, srcArray[index]);
+							dstArray[index] = Mapping.ToCacheRecord(fingerprint, srcArray[index]);
 						}
 						PowerTransitionCache.PowerTransitionRecord[] records = dstArray;
 						// Records are saved before any cursor is saved in FinishPage. If the run

@@ -1,7 +1,8 @@
-// Mapping.aenw, called by Collection.ProcessPage: one service transition as a cache record stamped
-// with the run's fingerprint. Fields follow the record-to-upload mapping in IngestMapping.cs read
-// backwards; the record fields that have no service field (revision, parser version, detail,
-// limit) are left at zero/None, and the expiry is the 24-month look-back after the transition.
+// Mapping.ToCacheRecord, called by Collection.ProcessPage: one service transition as a cache
+// record stamped with the run's fingerprint. Fields follow the record-to-upload mapping in
+// IngestMapping.cs read backwards; the record fields that have no service field (revision, parser
+// version, detail, limit) are left at zero/None, and the expiry is the 24-month look-back after
+// the transition.
 using System;
 using Microsoft.FSharp.Core;
 
@@ -9,7 +10,7 @@ namespace Renvato;
 
 public static partial class Mapping
 {
-    internal static PowerTransitionCache.PowerTransitionRecord aenw(string fingerprint, BraveBex.PowerTransition transition)
+    internal static PowerTransitionCache.PowerTransitionRecord ToCacheRecord(string fingerprint, BraveBex.PowerTransition transition)
     {
         FSharpOption<DateTime> startTime = transition.StartedAtUnixMs.IsNone ? null : FSharpOption<DateTime>.Some(FromUnixMilliseconds(transition.StartedAtUnixMs.Item));
         FSharpOption<DateTime> endTime = transition.EndedAtUnixMs.IsNone ? null : FSharpOption<DateTime>.Some(FromUnixMilliseconds(transition.EndedAtUnixMs.Item));
