@@ -20,7 +20,7 @@ public static partial class LoadGenCommand
         /// Keeps the latest statistics of the core. With live output on, writes one summary row per core
         /// (FormatStatsSummary) at most once per output interval.
         /// </summary>
-        internal void adix(Core.Services.LoadGen.Controller.CoreStats coreStats)
+        internal void Record(Core.Services.LoadGen.Controller.CoreStats coreStats)
         {
             lock (lockObj)
             {

@@ -807,7 +807,7 @@ public static partial class LoadGenCommand
 
         public override Unit Invoke(Core.Services.LoadGen.Controller.CoreStats stats)
         {
-            collector.adix(stats);
+            collector.Record(stats);
 
             return null;
         }
