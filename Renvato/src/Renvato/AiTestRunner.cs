@@ -44,7 +44,7 @@ namespace Renvato
     }
 
     /// <summary>Runs the selected cells: cancelled when the token is, else failed (no runner here).</summary>
-    public static AiRunOutcome sdn(FSharpList<CellSelection> selections, string source, FSharpOption<string> tags, int iterationCount, CancellationToken token)
+    public static AiRunOutcome RunSelectedCells(FSharpList<CellSelection> selections, string source, FSharpOption<string> tags, int iterationCount, CancellationToken token)
     {
       if (token.IsCancellationRequested)
       {

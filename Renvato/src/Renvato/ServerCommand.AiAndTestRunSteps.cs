@@ -80,7 +80,7 @@ namespace Renvato
                 // The test runs synchronously inside Invoke with the run token. Only a completed
                 // outcome can lead to an upload; a cancelled or failed outcome ends the flow with
                 // no record written.
-                var outcome = AiTestRunner.sdn(this.selections, ResourceDecoder.LookupString(-1293240486), this.tags, this.iterationCount, this.cts.Token);
+                var outcome = AiTestRunner.RunSelectedCells(this.selections, ResourceDecoder.LookupString(-1293240486), this.tags, this.iterationCount, this.cts.Token);
                 var outcomeCase = outcome;
                 if (outcomeCase is AiTestRunner.AiRunOutcome._AiCancelled)
                 {
