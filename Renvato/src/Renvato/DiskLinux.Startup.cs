@@ -12,18 +12,18 @@ using FSharp.Json;
 /// startup class did not survive; written from DiskLinux. A missing or failing lsblk gives no
 /// devices, so the root disk reads as ("", false).
 /// </summary>
-internal static class bn {
-    internal static readonly string xq = ReadLsblk();
-    internal static readonly JsonConfig xr = JsonConfig.create(null, null, null, null, FSharpOption<bool>.Some(true), null);
-    internal static readonly DiskLinux.ObjectRecord xs = Parse(xq, xr);
-    internal static readonly DiskLinux.blockDeviceParent[] xt = xs.blockDevices ?? Array.Empty<DiskLinux.blockDeviceParent>();
-    internal static readonly FSharpOption<DiskLinux.blockDeviceParent> xu =
-        ArrayModule.TryFind(FSharpFunc<DiskLinux.blockDeviceParent, bool>.FromConverter(d => d.mountPointValue != null && d.mountPointValue.Value == "/"), xt);
-    internal static readonly FSharpOption<DiskLinux.blockDeviceParent> xv =
-        xu ?? ArrayModule.TryFind(DiskLinux.HasMatchingChildren.Instance, xt);
-    internal static readonly Tuple<string, bool> xp =
-        xv == null ? new Tuple<string, bool>(string.Empty, false)
-                   : new Tuple<string, bool>(xv.Value.modelValue == null ? string.Empty : xv.Value.modelValue.Value.Trim(), xv.Value.rotationalValue);
+internal static class DiskLinuxValues {
+    internal static readonly string RawDiskOutput = ReadLsblk();
+    internal static readonly JsonConfig JsonSettings = JsonConfig.create(null, null, null, null, FSharpOption<bool>.Some(true), null);
+    internal static readonly DiskLinux.ObjectRecord RootObject = Parse(RawDiskOutput, JsonSettings);
+    internal static readonly DiskLinux.blockDeviceParent[] BlockDevices = RootObject.blockDevices ?? Array.Empty<DiskLinux.blockDeviceParent>();
+    internal static readonly FSharpOption<DiskLinux.blockDeviceParent> OptionalBlockDevice =
+        ArrayModule.TryFind(FSharpFunc<DiskLinux.blockDeviceParent, bool>.FromConverter(d => d.mountPointValue != null && d.mountPointValue.Value == "/"), BlockDevices);
+    internal static readonly FSharpOption<DiskLinux.blockDeviceParent> SelectedBlockDevice =
+        OptionalBlockDevice ?? ArrayModule.TryFind(DiskLinux.HasMatchingChildren.Instance, BlockDevices);
+    internal static readonly Tuple<string, bool> RootDisk =
+        SelectedBlockDevice == null ? new Tuple<string, bool>(string.Empty, false)
+                                    : new Tuple<string, bool>(SelectedBlockDevice.Value.modelValue == null ? string.Empty : SelectedBlockDevice.Value.modelValue.Value.Trim(), SelectedBlockDevice.Value.rotationalValue);
 
     private static string ReadLsblk() {
         try {

@@ -7,16 +7,16 @@ using FSharp.Json;
 
 /// <summary>
 /// Static entry point for the benchmark agent; the value is the root disk's model paired with
-/// whether it is rotational, and every property here defers to bn for its value.
+/// whether it is rotational, and every property here defers to DiskLinuxValues for its value.
 /// </summary>
 public static class DiskLinux {
-    public static Tuple<string, bool> getRootDisk => bn.xp;
-    internal static string RawDiskOutput => bn.xq;
-    internal static JsonConfig JsonSettings => bn.xr;
-    internal static ObjectRecord RootObject => bn.xs;
-    internal static blockDeviceParent[] BlockDevices => bn.xt;
-    internal static FSharpOption<blockDeviceParent> OptionalBlockDevice => bn.xu;
-    internal static FSharpOption<blockDeviceParent> SelectedBlockDevice => bn.xv;
+    public static Tuple<string, bool> getRootDisk => DiskLinuxValues.RootDisk;
+    internal static string RawDiskOutput => DiskLinuxValues.RawDiskOutput;
+    internal static JsonConfig JsonSettings => DiskLinuxValues.JsonSettings;
+    internal static ObjectRecord RootObject => DiskLinuxValues.RootObject;
+    internal static blockDeviceParent[] BlockDevices => DiskLinuxValues.BlockDevices;
+    internal static FSharpOption<blockDeviceParent> OptionalBlockDevice => DiskLinuxValues.OptionalBlockDevice;
+    internal static FSharpOption<blockDeviceParent> SelectedBlockDevice => DiskLinuxValues.SelectedBlockDevice;
 
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class ObjectRecord {
