@@ -238,7 +238,7 @@ namespace Renvato
     }
 
     /// <summary>
-    /// This class and AiTestFromRecord both delegate to rsv, so the two build identical results.
+    /// This class and AiTestFromRecord both delegate to ReadAiTest, so the two build identical results.
     /// Instances hold no state and can be shared.
     /// </summary>
     [Serializable]
