@@ -287,7 +287,7 @@ namespace BraveBex {
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCode]
-    public static pb::MessageParser<global::BraveBex.ServiceStatusReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.nyo; } }
+    public static pb::MessageParser<global::BraveBex.ServiceStatusReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyMessageParser; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int ServiceVersionFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.nyp; } }
@@ -528,7 +528,7 @@ namespace BraveBex {
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     [global::System.Diagnostics.DebuggerNonUserCode]
-    public static pb::MessageParser<global::BraveBex.SetCrashCaptureRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.obx; } }
+    public static pb::MessageParser<global::BraveBex.SetCrashCaptureRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestMessageParser; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     public static int EnableFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.oby; } }

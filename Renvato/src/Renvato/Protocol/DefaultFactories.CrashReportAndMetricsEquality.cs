@@ -69,14 +69,14 @@ namespace Renvato.Protocol
             internal static readonly DefaultFactories.CrashReportParserFactory Instance = new DefaultFactories.CrashReportParserFactory();
 
             /// <summary>
-            /// The Unit argument is ignored. The parser comes from DefaultFactories.oly each time
-            /// the function is invoked.
+            /// The Unit argument is ignored. The parser comes from
+            /// DefaultFactories.CreateCrashReportParser each time the function is invoked.
             /// </summary>
             public override Google.Protobuf.MessageParser<BraveBex.CrashReport> Invoke(Microsoft.FSharp.Core.Unit arg)
             {
-                // Whether a cached or a new parser comes back depends on oly. Nothing here caches
-                // the result.
-                return DefaultFactories.oly();
+                // Whether a cached or a new parser comes back depends on CreateCrashReportParser.
+                // Nothing here caches the result.
+                return DefaultFactories.CreateCrashReportParser();
             }
         }
 

@@ -62,10 +62,10 @@ namespace Renvato.Protocol
             internal static readonly HealthCounterParserFactory HealthCounterParserFactoryInstance = new HealthCounterParserFactory();
 
             /// <summary>
-            /// Returns whatever okb produces. This wrapper only defers the call until the function
-            /// is invoked.
+            /// Returns whatever CreateHealthCounterParser produces. This wrapper only defers the call
+            /// until the function is invoked.
             /// </summary>
-            public override MessageParser<BraveBex.HealthCounter> Invoke(Unit _x) => DefaultFactories.okb();
+            public override MessageParser<BraveBex.HealthCounter> Invoke(Unit _x) => DefaultFactories.CreateHealthCounterParser();
         }
 
         [Serializable]
@@ -129,9 +129,9 @@ namespace Renvato.Protocol
             internal static readonly MonitoringHealthParserFactory MonitoringHealthParserFactoryInstance = new MonitoringHealthParserFactory();
 
             /// <summary>
-            /// Returns whatever okc produces, deferred until the function is invoked.
+            /// Returns whatever CreateMonitoringHealthParser produces, deferred until the function is invoked.
             /// </summary>
-            public override MessageParser<BraveBex.MonitoringHealth> Invoke(Unit _x) => DefaultFactories.okc();
+            public override MessageParser<BraveBex.MonitoringHealth> Invoke(Unit _x) => DefaultFactories.CreateMonitoringHealthParser();
         }
 
         [Serializable]
@@ -605,9 +605,9 @@ namespace Renvato.Protocol
             internal static readonly ProcessMetricsQualityParserFactory ProcessMetricsQualityParserFactoryInstance = new ProcessMetricsQualityParserFactory();
 
             /// <summary>
-            /// Returns whatever okd produces, deferred until the function is invoked.
+            /// Returns whatever CreateProcessMetricsQualityParser produces, deferred until the function is invoked.
             /// </summary>
-            public override MessageParser<BraveBex.ProcessMetricsQuality> Invoke(Unit _x) => DefaultFactories.okd();
+            public override MessageParser<BraveBex.ProcessMetricsQuality> Invoke(Unit _x) => DefaultFactories.CreateProcessMetricsQualityParser();
         }
 
         [Serializable]

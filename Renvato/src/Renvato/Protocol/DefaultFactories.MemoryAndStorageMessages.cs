@@ -57,15 +57,15 @@ namespace Renvato.Protocol {
                 new BraveBex.MemoryTimingInfo(null, 0f, 0, 0, 0, 0, 0, 0f, 0);
         }
         /// <summary>
-        /// Returns whatever DefaultFactories.okq() gives. It adds no caching of its own, so calling
-        /// Invoke more than once calls okq() each time.
+        /// Returns whatever DefaultFactories.CreateMemoryTimingInfoParser() gives. It adds no caching
+        /// of its own, so calling Invoke more than once calls CreateMemoryTimingInfoParser() each time.
         /// </summary>
         [Serializable]
         internal sealed class MemoryTimingInfoParserFactory : FSharpFunc<Unit, Google.Protobuf.MessageParser<BraveBex.MemoryTimingInfo>> {
             internal MemoryTimingInfoParserFactory() { }
             internal static readonly MemoryTimingInfoParserFactory Instance = new MemoryTimingInfoParserFactory();
             public override Google.Protobuf.MessageParser<BraveBex.MemoryTimingInfo> Invoke(Unit a) {
-                return DefaultFactories.okq();
+                return DefaultFactories.CreateMemoryTimingInfoParser();
             }
         }
         /// <summary>
@@ -156,14 +156,14 @@ namespace Renvato.Protocol {
                 new BraveBex.MemoryProfile(null, BraveBex.MemoryProfileModule.Types.ProfileType.ProfileJedec, 0, 0f, 0f, 0f, 0f, 0f, 0f, 0f, 0);
         }
         /// <summary>
-        /// Delegates to DefaultFactories.okr() on every Invoke, with no caching here.
+        /// Delegates to DefaultFactories.CreateMemoryProfileParser() on every Invoke, with no caching here.
         /// </summary>
         [Serializable]
         internal sealed class MemoryProfileParserFactory : FSharpFunc<Unit, Google.Protobuf.MessageParser<BraveBex.MemoryProfile>> {
             internal MemoryProfileParserFactory() { }
             internal static readonly MemoryProfileParserFactory Instance = new MemoryProfileParserFactory();
             public override Google.Protobuf.MessageParser<BraveBex.MemoryProfile> Invoke(Unit a) {
-                return DefaultFactories.okr();
+                return DefaultFactories.CreateMemoryProfileParser();
             }
         }
         [Serializable]
@@ -263,14 +263,14 @@ namespace Renvato.Protocol {
                 new BraveBex.SPDModuleInfo(null, 0, string.Empty, string.Empty, string.Empty, 0, new Google.Protobuf.Collections.RepeatedField<BraveBex.MemoryProfile>());
         }
         /// <summary>
-        /// Delegates to DefaultFactories.oks() on every Invoke.
+        /// Delegates to DefaultFactories.CreateSPDModuleInfoParser() on every Invoke.
         /// </summary>
         [Serializable]
         internal sealed class SpdModuleInfoParserFactory : FSharpFunc<Unit, Google.Protobuf.MessageParser<BraveBex.SPDModuleInfo>> {
             internal SpdModuleInfoParserFactory() { }
             internal static readonly SpdModuleInfoParserFactory Instance = new SpdModuleInfoParserFactory();
             public override Google.Protobuf.MessageParser<BraveBex.SPDModuleInfo> Invoke(Unit a) {
-                return DefaultFactories.oks();
+                return DefaultFactories.CreateSPDModuleInfoParser();
             }
         }
         [Serializable]
@@ -358,14 +358,14 @@ namespace Renvato.Protocol {
                 new BraveBex.StorageSmartData(null, 0L, 0L, 0L, 0L, 0L, 0L, 0f, 0L, string.Empty, string.Empty, string.Empty, string.Empty, 0L, string.Empty, string.Empty);
         }
         /// <summary>
-        /// Delegates to DefaultFactories.okt() on every Invoke.
+        /// Delegates to DefaultFactories.CreateStorageSmartDataParser() on every Invoke.
         /// </summary>
         [Serializable]
         internal sealed class StorageSmartDataParserFactory : FSharpFunc<Unit, Google.Protobuf.MessageParser<BraveBex.StorageSmartData>> {
             internal StorageSmartDataParserFactory() { }
             internal static readonly StorageSmartDataParserFactory Instance = new StorageSmartDataParserFactory();
             public override Google.Protobuf.MessageParser<BraveBex.StorageSmartData> Invoke(Unit a) {
-                return DefaultFactories.okt();
+                return DefaultFactories.CreateStorageSmartDataParser();
             }
         }
         [Serializable]
@@ -498,14 +498,14 @@ namespace Renvato.Protocol {
                 new BraveBex.SensorDataReply(null, new Google.Protobuf.Collections.RepeatedField<BraveBex.DeviceSensors>());
         }
         /// <summary>
-        /// Delegates to DefaultFactories.oku() on every Invoke.
+        /// Delegates to DefaultFactories.CreateSensorDataReplyParser() on every Invoke.
         /// </summary>
         [Serializable]
         internal sealed class SensorDataReplyParserFactory : FSharpFunc<Unit, Google.Protobuf.MessageParser<BraveBex.SensorDataReply>> {
             internal SensorDataReplyParserFactory() { }
             internal static readonly SensorDataReplyParserFactory Instance = new SensorDataReplyParserFactory();
             public override Google.Protobuf.MessageParser<BraveBex.SensorDataReply> Invoke(Unit a) {
-                return DefaultFactories.oku();
+                return DefaultFactories.CreateSensorDataReplyParser();
             }
         }
         [Serializable]

@@ -632,7 +632,7 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.CollectorStatus> GetCollectorStatusParser() { return CollectorStatusParser.Value; }
         internal static MessageParser<global::BraveBex.CoreInfo> NewCoreInfoParser() { return CoreInfoParser.Value; }
         internal static MessageParser<global::BraveBex.CrashCaptureStatusRequest> CreateCrashCaptureStatusRequestParser() { return CrashCaptureStatusRequestParser.Value; }
-        internal static MessageParser<global::BraveBex.CrashReport> oly() { return CrashReportParser.Value; }
+        internal static MessageParser<global::BraveBex.CrashReport> CreateCrashReportParser() { return CrashReportParser.Value; }
         internal static MessageParser<global::BraveBex.CrashReportReply> CreateCrashReportReplyParser() { return CrashReportReplyParser.Value; }
         internal static MessageParser<global::BraveBex.CrashReportRequest> CreateCrashReportRequestParser() { return CrashReportRequestParser.Value; }
         internal static MessageParser<global::BraveBex.DeviceSensors> NewDeviceSensorsParser() { return DeviceSensorsParser.Value; }
@@ -640,13 +640,13 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.EventLogReply> GetEventLogReplyParser() { return EventLogReplyParser.Value; }
         internal static MessageParser<global::BraveBex.EventLogRequest> CreateEventLogRequestParser() { return EventLogRequestParser.Value; }
         internal static MessageParser<global::BraveBex.GraphicsInfo> NewGraphicsInfoParser() { return GraphicsInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.HealthCounter> okb() { return HealthCounterParser.Value; }
+        internal static MessageParser<global::BraveBex.HealthCounter> CreateHealthCounterParser() { return HealthCounterParser.Value; }
         internal static MessageParser<global::BraveBex.InstalledDriversReply> CreateInstalledDriversReplyParser() { return InstalledDriversReplyParser.Value; }
         internal static MessageParser<global::BraveBex.InstalledSoftwareReply> CreateInstalledSoftwareReplyParser() { return InstalledSoftwareReplyParser.Value; }
         internal static MessageParser<global::BraveBex.MemoryModuleInfo> NewMemoryModuleInfoParser() { return MemoryModuleInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.MemoryProfile> okr() { return MemoryProfileParser.Value; }
-        internal static MessageParser<global::BraveBex.MemoryTimingInfo> okq() { return MemoryTimingInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.MonitoringHealth> okc() { return MonitoringHealthParser.Value; }
+        internal static MessageParser<global::BraveBex.MemoryProfile> CreateMemoryProfileParser() { return MemoryProfileParser.Value; }
+        internal static MessageParser<global::BraveBex.MemoryTimingInfo> CreateMemoryTimingInfoParser() { return MemoryTimingInfoParser.Value; }
+        internal static MessageParser<global::BraveBex.MonitoringHealth> CreateMonitoringHealthParser() { return MonitoringHealthParser.Value; }
         internal static MessageParser<global::BraveBex.OperationAttribution> CreateOperationAttributionParser() { return OperationAttributionParser.Value; }
         internal static MessageParser<global::BraveBex.OperationRecord> CreateOperationRecordParser() { return OperationRecordParser.Value; }
         internal static MessageParser<global::BraveBex.PowerSensor> NewPowerSensorParser() { return PowerSensorParser.Value; }
@@ -655,15 +655,15 @@ namespace Renvato.Protocol
         internal static MessageParser<global::BraveBex.PowerTransitionReply> CreatePowerTransitionReplyParser() { return PowerTransitionReplyParser.Value; }
         internal static MessageParser<global::BraveBex.PowerTransitionRequest> CreatePowerTransitionRequestParser() { return PowerTransitionRequestParser.Value; }
         internal static MessageParser<global::BraveBex.PowerTransitionSourceStatus> CreatePowerTransitionSourceStatusParser() { return PowerTransitionSourceStatusParser.Value; }
-        internal static MessageParser<global::BraveBex.ProcessMetricsQuality> okd() { return ProcessMetricsQualityParser.Value; }
+        internal static MessageParser<global::BraveBex.ProcessMetricsQuality> CreateProcessMetricsQualityParser() { return ProcessMetricsQualityParser.Value; }
         internal static MessageParser<global::BraveBex.ProcessorInfo> NewProcessorInfoParser() { return ProcessorInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.SPDModuleInfo> oks() { return SPDModuleInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.SensorDataReply> oku() { return SensorDataReplyParser.Value; }
-        internal static MessageParser<global::BraveBex.ServiceStatusReply> nyo => ServiceStatusReplyParser.Value;
-        internal static MessageParser<global::BraveBex.SetCrashCaptureRequest> obx => SetCrashCaptureRequestParser.Value;
+        internal static MessageParser<global::BraveBex.SPDModuleInfo> CreateSPDModuleInfoParser() { return SPDModuleInfoParser.Value; }
+        internal static MessageParser<global::BraveBex.SensorDataReply> CreateSensorDataReplyParser() { return SensorDataReplyParser.Value; }
+        internal static MessageParser<global::BraveBex.ServiceStatusReply> ServiceStatusReplyMessageParser => ServiceStatusReplyParser.Value;
+        internal static MessageParser<global::BraveBex.SetCrashCaptureRequest> SetCrashCaptureRequestMessageParser => SetCrashCaptureRequestParser.Value;
         internal static MessageParser<global::BraveBex.SetPowerTransitionCaptureRequest> CreateSetPowerTransitionCaptureRequestParser() { return SetPowerTransitionCaptureRequestParser.Value; }
         internal static MessageParser<global::BraveBex.SoftwareInfo> CreateSoftwareInfoParser() { return SoftwareInfoParser.Value; }
-        internal static MessageParser<global::BraveBex.StorageSmartData> okt() { return StorageSmartDataParser.Value; }
+        internal static MessageParser<global::BraveBex.StorageSmartData> CreateStorageSmartDataParser() { return StorageSmartDataParser.Value; }
         internal static MessageParser<global::BraveBex.SystemInfoReply> NewSystemInfoReplyParser() { return SystemInfoReplyParser.Value; }
         internal static MessageParser<global::BraveBex.TemperatureSensor> NewTemperatureSensorParser() { return TemperatureSensorParser.Value; }
         internal static MessageParser<global::BraveBex.UtilizationSensor> NewUtilizationSensorParser() { return UtilizationSensorParser.Value; }
