@@ -12,212 +12,212 @@ namespace Renvato.Protocol
         /// the first access to Value and then reused, so every caller of MemoryModuleInfoLazy.Value
         /// shares one MemoryModuleInfo, and mutating it changes what all later callers see.
         /// </summary>
-        internal static Lazy<MemoryModuleInfo> MemoryModuleInfoLazy => mfn;
+        internal static Lazy<MemoryModuleInfo> MemoryModuleInfoLazy => memoryModuleInfoLazy;
         /// <summary>
         /// A MessageParser throws InvalidProtocolBufferException on malformed or truncated input,
         /// so callers parsing untrusted bytes must handle that rather than expect a null result.
         /// </summary>
-        internal static Lazy<MessageParser<MemoryModuleInfo>> MemoryModuleInfoParser => mfo;
+        internal static Lazy<MessageParser<MemoryModuleInfo>> MemoryModuleInfoParser => memoryModuleInfoParser;
         /// <summary>
         /// Protobuf field numbers identify fields on the wire. Changing the value behind any
         /// FieldNumber property breaks compatibility with data already serialized or sent by peers,
         /// even if the property name stays the same.
         /// </summary>
-        internal static Lazy<int> MemoryModuleInfoFieldNumber1 => mfp;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber2 => mfq;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber3 => mfr;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber4 => mfs;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber5 => mft;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber6 => mfu;
-        internal static Lazy<int> MemoryModuleInfoFieldNumber7 => mfv;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber1 => memoryModuleInfoFieldNumber1;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber2 => memoryModuleInfoFieldNumber2;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber3 => memoryModuleInfoFieldNumber3;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber4 => memoryModuleInfoFieldNumber4;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber5 => memoryModuleInfoFieldNumber5;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber6 => memoryModuleInfoFieldNumber6;
+        internal static Lazy<int> MemoryModuleInfoFieldNumber7 => memoryModuleInfoFieldNumber7;
 
         /// <summary>
         /// The MemoryTimingInfo group repeats the MemoryModuleInfo layout: a shared default
         /// instance, a parser, and one field-number property for each of its eight fields.
         /// </summary>
-        internal static Lazy<MemoryTimingInfo> MemoryTimingInfoLazy => mfw;
-        internal static Lazy<MessageParser<MemoryTimingInfo>> MemoryTimingInfoParser => mfx;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber1 => mfy;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber2 => mfz;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber3 => mga;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber4 => mgb;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber5 => mgc;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber6 => mgd;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber7 => mge;
-        internal static Lazy<int> MemoryTimingInfoFieldNumber8 => mgf;
+        internal static Lazy<MemoryTimingInfo> MemoryTimingInfoLazy => memoryTimingInfoLazy;
+        internal static Lazy<MessageParser<MemoryTimingInfo>> MemoryTimingInfoParser => memoryTimingInfoParser;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber1 => memoryTimingInfoFieldNumber1;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber2 => memoryTimingInfoFieldNumber2;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber3 => memoryTimingInfoFieldNumber3;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber4 => memoryTimingInfoFieldNumber4;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber5 => memoryTimingInfoFieldNumber5;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber6 => memoryTimingInfoFieldNumber6;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber7 => memoryTimingInfoFieldNumber7;
+        internal static Lazy<int> MemoryTimingInfoFieldNumber8 => memoryTimingInfoFieldNumber8;
 
         /// <summary>
         /// MemoryProfile has the longest field-number run of the memory messages, with ten fields,
         /// so new fields continue from FieldNumber10.
         /// </summary>
-        internal static Lazy<MemoryProfile> MemoryProfileLazy => mgg;
-        internal static Lazy<MessageParser<MemoryProfile>> MemoryProfileParser => mgh;
-        internal static Lazy<int> MemoryProfileFieldNumber1 => mgi;
-        internal static Lazy<int> MemoryProfileFieldNumber2 => mgj;
-        internal static Lazy<int> MemoryProfileFieldNumber3 => mgk;
-        internal static Lazy<int> MemoryProfileFieldNumber4 => mgl;
-        internal static Lazy<int> MemoryProfileFieldNumber5 => mgm;
-        internal static Lazy<int> MemoryProfileFieldNumber6 => mgn;
-        internal static Lazy<int> MemoryProfileFieldNumber7 => mgo;
-        internal static Lazy<int> MemoryProfileFieldNumber8 => mgp;
-        internal static Lazy<int> MemoryProfileFieldNumber9 => mgq;
-        internal static Lazy<int> MemoryProfileFieldNumber10 => mgr;
+        internal static Lazy<MemoryProfile> MemoryProfileLazy => memoryProfileLazy;
+        internal static Lazy<MessageParser<MemoryProfile>> MemoryProfileParser => memoryProfileParser;
+        internal static Lazy<int> MemoryProfileFieldNumber1 => memoryProfileFieldNumber1;
+        internal static Lazy<int> MemoryProfileFieldNumber2 => memoryProfileFieldNumber2;
+        internal static Lazy<int> MemoryProfileFieldNumber3 => memoryProfileFieldNumber3;
+        internal static Lazy<int> MemoryProfileFieldNumber4 => memoryProfileFieldNumber4;
+        internal static Lazy<int> MemoryProfileFieldNumber5 => memoryProfileFieldNumber5;
+        internal static Lazy<int> MemoryProfileFieldNumber6 => memoryProfileFieldNumber6;
+        internal static Lazy<int> MemoryProfileFieldNumber7 => memoryProfileFieldNumber7;
+        internal static Lazy<int> MemoryProfileFieldNumber8 => memoryProfileFieldNumber8;
+        internal static Lazy<int> MemoryProfileFieldNumber9 => memoryProfileFieldNumber9;
+        internal static Lazy<int> MemoryProfileFieldNumber10 => memoryProfileFieldNumber10;
 
         /// <summary>
         /// The SPDModuleInfo field numbers follow the same stability rule as the memory messages:
         /// the name suffix counts the properties, and the wire value comes from the backing field.
         /// </summary>
-        internal static Lazy<SPDModuleInfo> SPDModuleInfoLazy => mgs;
-        internal static Lazy<MessageParser<SPDModuleInfo>> SPDModuleInfoParser => mgt;
-        internal static Lazy<int> SPDModuleInfoFieldNumber1 => mgu;
-        internal static Lazy<int> SPDModuleInfoFieldNumber2 => mgv;
-        internal static Lazy<int> SPDModuleInfoFieldNumber3 => mgw;
-        internal static Lazy<int> SPDModuleInfoFieldNumber4 => mgx;
-        internal static Lazy<int> SPDModuleInfoFieldNumber5 => mgy;
-        internal static Lazy<int> SPDModuleInfoFieldNumber6 => mgz;
+        internal static Lazy<SPDModuleInfo> SPDModuleInfoLazy => sPDModuleInfoLazy;
+        internal static Lazy<MessageParser<SPDModuleInfo>> SPDModuleInfoParser => sPDModuleInfoParser;
+        internal static Lazy<int> SPDModuleInfoFieldNumber1 => sPDModuleInfoFieldNumber1;
+        internal static Lazy<int> SPDModuleInfoFieldNumber2 => sPDModuleInfoFieldNumber2;
+        internal static Lazy<int> SPDModuleInfoFieldNumber3 => sPDModuleInfoFieldNumber3;
+        internal static Lazy<int> SPDModuleInfoFieldNumber4 => sPDModuleInfoFieldNumber4;
+        internal static Lazy<int> SPDModuleInfoFieldNumber5 => sPDModuleInfoFieldNumber5;
+        internal static Lazy<int> SPDModuleInfoFieldNumber6 => sPDModuleInfoFieldNumber6;
 
         /// <summary>
         /// A FieldCodec encodes one element of a repeated field. Its tag must match the field
         /// number of the repeated field it serves, or the elements are written under the wrong
         /// field.
         /// </summary>
-        internal static Lazy<FieldCodec<MemoryProfile>> MemoryProfileFieldCodec => mha;
+        internal static Lazy<FieldCodec<MemoryProfile>> MemoryProfileFieldCodec => memoryProfileFieldCodec;
 
         /// <summary>
         /// StorageSmartData carries fifteen field-number properties, the largest set in this class.
         /// </summary>
-        internal static Lazy<StorageSmartData> StorageSmartDataLazy => mhb;
-        internal static Lazy<MessageParser<StorageSmartData>> StorageSmartDataParser => mhc;
-        internal static Lazy<int> StorageSmartDataFieldNumber1 => mhd;
-        internal static Lazy<int> StorageSmartDataFieldNumber2 => mhe;
-        internal static Lazy<int> StorageSmartDataFieldNumber3 => mhf;
-        internal static Lazy<int> StorageSmartDataFieldNumber4 => mhg;
-        internal static Lazy<int> StorageSmartDataFieldNumber5 => mhh;
-        internal static Lazy<int> StorageSmartDataFieldNumber6 => mhi;
-        internal static Lazy<int> StorageSmartDataFieldNumber7 => mhj;
-        internal static Lazy<int> StorageSmartDataFieldNumber8 => mhk;
-        internal static Lazy<int> StorageSmartDataFieldNumber9 => mhl;
-        internal static Lazy<int> StorageSmartDataFieldNumber10 => mhm;
-        internal static Lazy<int> StorageSmartDataFieldNumber11 => mhn;
-        internal static Lazy<int> StorageSmartDataFieldNumber12 => mho;
-        internal static Lazy<int> StorageSmartDataFieldNumber13 => mhp;
-        internal static Lazy<int> StorageSmartDataFieldNumber14 => mhq;
-        internal static Lazy<int> StorageSmartDataFieldNumber15 => mhr;
+        internal static Lazy<StorageSmartData> StorageSmartDataLazy => storageSmartDataLazy;
+        internal static Lazy<MessageParser<StorageSmartData>> StorageSmartDataParser => storageSmartDataParser;
+        internal static Lazy<int> StorageSmartDataFieldNumber1 => storageSmartDataFieldNumber1;
+        internal static Lazy<int> StorageSmartDataFieldNumber2 => storageSmartDataFieldNumber2;
+        internal static Lazy<int> StorageSmartDataFieldNumber3 => storageSmartDataFieldNumber3;
+        internal static Lazy<int> StorageSmartDataFieldNumber4 => storageSmartDataFieldNumber4;
+        internal static Lazy<int> StorageSmartDataFieldNumber5 => storageSmartDataFieldNumber5;
+        internal static Lazy<int> StorageSmartDataFieldNumber6 => storageSmartDataFieldNumber6;
+        internal static Lazy<int> StorageSmartDataFieldNumber7 => storageSmartDataFieldNumber7;
+        internal static Lazy<int> StorageSmartDataFieldNumber8 => storageSmartDataFieldNumber8;
+        internal static Lazy<int> StorageSmartDataFieldNumber9 => storageSmartDataFieldNumber9;
+        internal static Lazy<int> StorageSmartDataFieldNumber10 => storageSmartDataFieldNumber10;
+        internal static Lazy<int> StorageSmartDataFieldNumber11 => storageSmartDataFieldNumber11;
+        internal static Lazy<int> StorageSmartDataFieldNumber12 => storageSmartDataFieldNumber12;
+        internal static Lazy<int> StorageSmartDataFieldNumber13 => storageSmartDataFieldNumber13;
+        internal static Lazy<int> StorageSmartDataFieldNumber14 => storageSmartDataFieldNumber14;
+        internal static Lazy<int> StorageSmartDataFieldNumber15 => storageSmartDataFieldNumber15;
 
         /// <summary>
         /// SensorDataReply exposes only one field number. The DeviceSensors codec that follows
         /// encodes repeated DeviceSensors elements.
         /// </summary>
-        internal static Lazy<SensorDataReply> SensorDataReplyLazy => mhs;
-        internal static Lazy<MessageParser<SensorDataReply>> SensorDataReplyParser => mht;
-        internal static Lazy<int> SensorDataReplyFieldNumber1 => mhu;
+        internal static Lazy<SensorDataReply> SensorDataReplyLazy => sensorDataReplyLazy;
+        internal static Lazy<MessageParser<SensorDataReply>> SensorDataReplyParser => sensorDataReplyParser;
+        internal static Lazy<int> SensorDataReplyFieldNumber1 => sensorDataReplyFieldNumber1;
         /// <summary>
         /// As a FieldCodec, this writes a DeviceSensors element when an instance is present. An
         /// empty repeated field writes no elements at all.
         /// </summary>
-        internal static Lazy<FieldCodec<global::BraveBex.DeviceSensors>> DeviceSensorsFieldCodec => mhv;
+        internal static Lazy<FieldCodec<global::BraveBex.DeviceSensors>> DeviceSensorsFieldCodec => deviceSensorsFieldCodec;
 
         /// <summary>
         /// DeviceSensors has ten field numbers. Seven typed sensor codecs follow it, one for each
         /// repeated sensor list.
         /// </summary>
-        internal static Lazy<global::BraveBex.DeviceSensors> DeviceSensorsLazy => mhw;
-        internal static Lazy<MessageParser<global::BraveBex.DeviceSensors>> DeviceSensorsParser => mhx;
-        internal static Lazy<int> DeviceSensorsFieldNumber1 => mhy;
-        internal static Lazy<int> DeviceSensorsFieldNumber2 => mhz;
-        internal static Lazy<int> DeviceSensorsFieldNumber3 => mia;
-        internal static Lazy<int> DeviceSensorsFieldNumber4 => mib;
-        internal static Lazy<int> DeviceSensorsFieldNumber5 => mic;
-        internal static Lazy<int> DeviceSensorsFieldNumber6 => mid;
-        internal static Lazy<int> DeviceSensorsFieldNumber7 => mie;
-        internal static Lazy<int> DeviceSensorsFieldNumber8 => mif;
-        internal static Lazy<int> DeviceSensorsFieldNumber9 => mig;
-        internal static Lazy<int> DeviceSensorsFieldNumber10 => mih;
+        internal static Lazy<global::BraveBex.DeviceSensors> DeviceSensorsLazy => deviceSensorsLazy;
+        internal static Lazy<MessageParser<global::BraveBex.DeviceSensors>> DeviceSensorsParser => deviceSensorsParser;
+        internal static Lazy<int> DeviceSensorsFieldNumber1 => deviceSensorsFieldNumber1;
+        internal static Lazy<int> DeviceSensorsFieldNumber2 => deviceSensorsFieldNumber2;
+        internal static Lazy<int> DeviceSensorsFieldNumber3 => deviceSensorsFieldNumber3;
+        internal static Lazy<int> DeviceSensorsFieldNumber4 => deviceSensorsFieldNumber4;
+        internal static Lazy<int> DeviceSensorsFieldNumber5 => deviceSensorsFieldNumber5;
+        internal static Lazy<int> DeviceSensorsFieldNumber6 => deviceSensorsFieldNumber6;
+        internal static Lazy<int> DeviceSensorsFieldNumber7 => deviceSensorsFieldNumber7;
+        internal static Lazy<int> DeviceSensorsFieldNumber8 => deviceSensorsFieldNumber8;
+        internal static Lazy<int> DeviceSensorsFieldNumber9 => deviceSensorsFieldNumber9;
+        internal static Lazy<int> DeviceSensorsFieldNumber10 => deviceSensorsFieldNumber10;
 
         /// <summary>
         /// The seven codecs must keep pace with the sensor messages declared below. If a sensor
         /// kind is added without its codec, its list has no element encoder here.
         /// </summary>
-        internal static Lazy<FieldCodec<TemperatureSensor>> TemperatureSensorFieldCodec => mii;
-        internal static Lazy<FieldCodec<PowerSensor>> PowerSensorFieldCodec => mij;
-        internal static Lazy<FieldCodec<UtilizationSensor>> UtilizationSensorFieldCodec => mik;
-        internal static Lazy<FieldCodec<VoltageSensor>> VoltageSensorFieldCodec => mil;
-        internal static Lazy<FieldCodec<FanSensor>> FanSensorFieldCodec => mim;
-        internal static Lazy<FieldCodec<ClockSensor>> ClockSensorFieldCodec => min;
-        internal static Lazy<FieldCodec<PerfLimiterSensor>> PerfLimiterSensorFieldCodec => mio;
+        internal static Lazy<FieldCodec<TemperatureSensor>> TemperatureSensorFieldCodec => temperatureSensorFieldCodec;
+        internal static Lazy<FieldCodec<PowerSensor>> PowerSensorFieldCodec => powerSensorFieldCodec;
+        internal static Lazy<FieldCodec<UtilizationSensor>> UtilizationSensorFieldCodec => utilizationSensorFieldCodec;
+        internal static Lazy<FieldCodec<VoltageSensor>> VoltageSensorFieldCodec => voltageSensorFieldCodec;
+        internal static Lazy<FieldCodec<FanSensor>> FanSensorFieldCodec => fanSensorFieldCodec;
+        internal static Lazy<FieldCodec<ClockSensor>> ClockSensorFieldCodec => clockSensorFieldCodec;
+        internal static Lazy<FieldCodec<PerfLimiterSensor>> PerfLimiterSensorFieldCodec => perfLimiterSensorFieldCodec;
 
         /// <summary>
         /// Each sensor message from here on (temperature, power, utilization, voltage, fan, clock
         /// and perf limiter) exposes exactly six field numbers. Keeping that parallel shape makes
         /// the groups easy to check against one another.
         /// </summary>
-        internal static Lazy<TemperatureSensor> TemperatureSensorLazy => mip;
-        internal static Lazy<MessageParser<TemperatureSensor>> TemperatureSensorParser => miq;
-        internal static Lazy<int> TemperatureSensorFieldNumber1 => mir;
-        internal static Lazy<int> TemperatureSensorFieldNumber2 => mis;
-        internal static Lazy<int> TemperatureSensorFieldNumber3 => mit;
-        internal static Lazy<int> TemperatureSensorFieldNumber4 => miu;
-        internal static Lazy<int> TemperatureSensorFieldNumber5 => miv;
-        internal static Lazy<int> TemperatureSensorFieldNumber6 => miw;
+        internal static Lazy<TemperatureSensor> TemperatureSensorLazy => temperatureSensorLazy;
+        internal static Lazy<MessageParser<TemperatureSensor>> TemperatureSensorParser => temperatureSensorParser;
+        internal static Lazy<int> TemperatureSensorFieldNumber1 => temperatureSensorFieldNumber1;
+        internal static Lazy<int> TemperatureSensorFieldNumber2 => temperatureSensorFieldNumber2;
+        internal static Lazy<int> TemperatureSensorFieldNumber3 => temperatureSensorFieldNumber3;
+        internal static Lazy<int> TemperatureSensorFieldNumber4 => temperatureSensorFieldNumber4;
+        internal static Lazy<int> TemperatureSensorFieldNumber5 => temperatureSensorFieldNumber5;
+        internal static Lazy<int> TemperatureSensorFieldNumber6 => temperatureSensorFieldNumber6;
 
-        internal static Lazy<PowerSensor> PowerSensorLazy => mix;
-        internal static Lazy<MessageParser<PowerSensor>> PowerSensorParser => miy;
-        internal static Lazy<int> PowerSensorFieldNumber1 => miz;
-        internal static Lazy<int> PowerSensorFieldNumber2 => mja;
-        internal static Lazy<int> PowerSensorFieldNumber3 => mjb;
-        internal static Lazy<int> PowerSensorFieldNumber4 => mjc;
-        internal static Lazy<int> PowerSensorFieldNumber5 => mjd;
-        internal static Lazy<int> PowerSensorFieldNumber6 => mje;
+        internal static Lazy<PowerSensor> PowerSensorLazy => powerSensorLazy;
+        internal static Lazy<MessageParser<PowerSensor>> PowerSensorParser => powerSensorParser;
+        internal static Lazy<int> PowerSensorFieldNumber1 => powerSensorFieldNumber1;
+        internal static Lazy<int> PowerSensorFieldNumber2 => powerSensorFieldNumber2;
+        internal static Lazy<int> PowerSensorFieldNumber3 => powerSensorFieldNumber3;
+        internal static Lazy<int> PowerSensorFieldNumber4 => powerSensorFieldNumber4;
+        internal static Lazy<int> PowerSensorFieldNumber5 => powerSensorFieldNumber5;
+        internal static Lazy<int> PowerSensorFieldNumber6 => powerSensorFieldNumber6;
 
-        internal static Lazy<UtilizationSensor> UtilizationSensorLazy => mjf;
-        internal static Lazy<MessageParser<UtilizationSensor>> UtilizationSensorParser => mjg;
-        internal static Lazy<int> UtilizationSensorFieldNumber1 => mjh;
-        internal static Lazy<int> UtilizationSensorFieldNumber2 => mji;
-        internal static Lazy<int> UtilizationSensorFieldNumber3 => mjj;
-        internal static Lazy<int> UtilizationSensorFieldNumber4 => mjk;
-        internal static Lazy<int> UtilizationSensorFieldNumber5 => mjl;
-        internal static Lazy<int> UtilizationSensorFieldNumber6 => mjm;
+        internal static Lazy<UtilizationSensor> UtilizationSensorLazy => utilizationSensorLazy;
+        internal static Lazy<MessageParser<UtilizationSensor>> UtilizationSensorParser => utilizationSensorParser;
+        internal static Lazy<int> UtilizationSensorFieldNumber1 => utilizationSensorFieldNumber1;
+        internal static Lazy<int> UtilizationSensorFieldNumber2 => utilizationSensorFieldNumber2;
+        internal static Lazy<int> UtilizationSensorFieldNumber3 => utilizationSensorFieldNumber3;
+        internal static Lazy<int> UtilizationSensorFieldNumber4 => utilizationSensorFieldNumber4;
+        internal static Lazy<int> UtilizationSensorFieldNumber5 => utilizationSensorFieldNumber5;
+        internal static Lazy<int> UtilizationSensorFieldNumber6 => utilizationSensorFieldNumber6;
 
-        internal static Lazy<VoltageSensor> VoltageSensorLazy => mjn;
-        internal static Lazy<MessageParser<VoltageSensor>> VoltageSensorParser => mjo;
-        internal static Lazy<int> VoltageSensorFieldNumber1 => mjp;
-        internal static Lazy<int> VoltageSensorFieldNumber2 => mjq;
-        internal static Lazy<int> VoltageSensorFieldNumber3 => mjr;
-        internal static Lazy<int> VoltageSensorFieldNumber4 => mjs;
-        internal static Lazy<int> VoltageSensorFieldNumber5 => mjt;
-        internal static Lazy<int> VoltageSensorFieldNumber6 => mju;
+        internal static Lazy<VoltageSensor> VoltageSensorLazy => voltageSensorLazy;
+        internal static Lazy<MessageParser<VoltageSensor>> VoltageSensorParser => voltageSensorParser;
+        internal static Lazy<int> VoltageSensorFieldNumber1 => voltageSensorFieldNumber1;
+        internal static Lazy<int> VoltageSensorFieldNumber2 => voltageSensorFieldNumber2;
+        internal static Lazy<int> VoltageSensorFieldNumber3 => voltageSensorFieldNumber3;
+        internal static Lazy<int> VoltageSensorFieldNumber4 => voltageSensorFieldNumber4;
+        internal static Lazy<int> VoltageSensorFieldNumber5 => voltageSensorFieldNumber5;
+        internal static Lazy<int> VoltageSensorFieldNumber6 => voltageSensorFieldNumber6;
 
-        internal static Lazy<FanSensor> FanSensorLazy => mjv;
-        internal static Lazy<MessageParser<FanSensor>> FanSensorParser => mjw;
-        internal static Lazy<int> FanSensorFieldNumber1 => mjx;
-        internal static Lazy<int> FanSensorFieldNumber2 => mjy;
-        internal static Lazy<int> FanSensorFieldNumber3 => mjz;
-        internal static Lazy<int> FanSensorFieldNumber4 => mka;
-        internal static Lazy<int> FanSensorFieldNumber5 => mkb;
-        internal static Lazy<int> FanSensorFieldNumber6 => mkc;
+        internal static Lazy<FanSensor> FanSensorLazy => fanSensorLazy;
+        internal static Lazy<MessageParser<FanSensor>> FanSensorParser => fanSensorParser;
+        internal static Lazy<int> FanSensorFieldNumber1 => fanSensorFieldNumber1;
+        internal static Lazy<int> FanSensorFieldNumber2 => fanSensorFieldNumber2;
+        internal static Lazy<int> FanSensorFieldNumber3 => fanSensorFieldNumber3;
+        internal static Lazy<int> FanSensorFieldNumber4 => fanSensorFieldNumber4;
+        internal static Lazy<int> FanSensorFieldNumber5 => fanSensorFieldNumber5;
+        internal static Lazy<int> FanSensorFieldNumber6 => fanSensorFieldNumber6;
 
-        internal static Lazy<ClockSensor> ClockSensorLazy => mkd;
-        internal static Lazy<MessageParser<ClockSensor>> ClockSensorParser => mke;
-        internal static Lazy<int> ClockSensorFieldNumber1 => mkf;
-        internal static Lazy<int> ClockSensorFieldNumber2 => mkg;
-        internal static Lazy<int> ClockSensorFieldNumber3 => mkh;
-        internal static Lazy<int> ClockSensorFieldNumber4 => mki;
-        internal static Lazy<int> ClockSensorFieldNumber5 => mkj;
-        internal static Lazy<int> ClockSensorFieldNumber6 => mkk;
+        internal static Lazy<ClockSensor> ClockSensorLazy => clockSensorLazy;
+        internal static Lazy<MessageParser<ClockSensor>> ClockSensorParser => clockSensorParser;
+        internal static Lazy<int> ClockSensorFieldNumber1 => clockSensorFieldNumber1;
+        internal static Lazy<int> ClockSensorFieldNumber2 => clockSensorFieldNumber2;
+        internal static Lazy<int> ClockSensorFieldNumber3 => clockSensorFieldNumber3;
+        internal static Lazy<int> ClockSensorFieldNumber4 => clockSensorFieldNumber4;
+        internal static Lazy<int> ClockSensorFieldNumber5 => clockSensorFieldNumber5;
+        internal static Lazy<int> ClockSensorFieldNumber6 => clockSensorFieldNumber6;
 
-        internal static Lazy<PerfLimiterSensor> PerfLimiterSensorLazy => mkl;
-        internal static Lazy<MessageParser<PerfLimiterSensor>> PerfLimiterSensorParser => mkm;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber1 => mkn;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber2 => mko;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber3 => mkp;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber4 => mkq;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber5 => mkr;
-        internal static Lazy<int> PerfLimiterSensorFieldNumber6 => mks;
+        internal static Lazy<PerfLimiterSensor> PerfLimiterSensorLazy => perfLimiterSensorLazy;
+        internal static Lazy<MessageParser<PerfLimiterSensor>> PerfLimiterSensorParser => perfLimiterSensorParser;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber1 => perfLimiterSensorFieldNumber1;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber2 => perfLimiterSensorFieldNumber2;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber3 => perfLimiterSensorFieldNumber3;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber4 => perfLimiterSensorFieldNumber4;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber5 => perfLimiterSensorFieldNumber5;
+        internal static Lazy<int> PerfLimiterSensorFieldNumber6 => perfLimiterSensorFieldNumber6;
 
         /// <summary>
         /// Only the default-instance accessor is exposed for ProcessMetricsRequest. No parser or
         /// field numbers for it are provided in this class.
         /// </summary>
-        internal static Lazy<ProcessMetricsRequest> ProcessMetricsRequestLazy => mkt;
+        internal static Lazy<ProcessMetricsRequest> ProcessMetricsRequestLazy => processMetricsRequestLazy;
     }
 }
