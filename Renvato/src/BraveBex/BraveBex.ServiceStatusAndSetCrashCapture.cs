@@ -282,7 +282,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     internal static global::BraveBex.ServiceStatusReply DefaultValue {
-      get { return global::Renvato.Protocol.DefaultFactories.nyn; }
+      get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyDefaultValue; }
     }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -290,13 +290,13 @@ namespace BraveBex {
     public static pb::MessageParser<global::BraveBex.ServiceStatusReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyMessageParser; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static int ServiceVersionFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.nyp; } }
+    public static int ServiceVersionFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyServiceVersionFieldNumber; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static int StateFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.nyq; } }
+    public static int StateFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyStateFieldNumber; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static int MessageFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.nyr; } }
+    public static int MessageFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.ServiceStatusReplyMessageFieldNumber; } }
   }
 
   [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
@@ -523,7 +523,7 @@ namespace BraveBex {
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
     internal static global::BraveBex.SetCrashCaptureRequest DefaultValue {
-      get { return global::Renvato.Protocol.DefaultFactories.obw; }
+      get { return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestDefaultValue; }
     }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
@@ -531,10 +531,10 @@ namespace BraveBex {
     public static pb::MessageParser<global::BraveBex.SetCrashCaptureRequest> Parser { get { return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestMessageParser; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static int EnableFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.oby; } }
+    public static int EnableFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestEnableFieldNumber; } }
 
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    public static int FleetFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.obz; } }
+    public static int FleetFieldNumber { get { return global::Renvato.Protocol.DefaultFactories.SetCrashCaptureRequestFleetFieldNumber; } }
   }
 
   #endregion

@@ -714,8 +714,8 @@ namespace Renvato.Protocol
         internal static global::BraveBex.SecurityPolicyReply SecurityPolicyReplyDefaultValue => SecurityPolicyReplyDefault.Value;
         internal static global::BraveBex.SensorDataReply SensorDataReplyDefaultValue => SensorDataReplyLazy.Value;
         internal static global::BraveBex.SensorReply SensorReplyDefaultValue => SensorReplyDefault.Value;
-        internal static global::BraveBex.ServiceStatusReply nyn => ServiceStatusReplyDefault.Value;
-        internal static global::BraveBex.SetCrashCaptureRequest obw => SetCrashCaptureRequestMessage.Value;
+        internal static global::BraveBex.ServiceStatusReply ServiceStatusReplyDefaultValue => ServiceStatusReplyDefault.Value;
+        internal static global::BraveBex.SetCrashCaptureRequest SetCrashCaptureRequestDefaultValue => SetCrashCaptureRequestMessage.Value;
         internal static global::BraveBex.SetPowerTransitionCaptureRequest SetPowerTransitionCaptureRequestDefaultValue => SetPowerTransitionCaptureRequestMessage.Value;
         internal static global::BraveBex.SoftwareInfo SoftwareInfoDefaultValue => SoftwareInfo.Value;
         internal static global::BraveBex.StorageSmartData StorageSmartDataDefaultValue => StorageSmartDataLazy.Value;
@@ -1159,11 +1159,11 @@ namespace Renvato.Protocol
         internal static int WarrantyInfoReplySourceVersionFieldNumber => 2;
         internal static int WarrantyInfoReplyUnavailableReasonFieldNumber => 8;
         internal static int WarrantyInfoReplyVendorLastRefreshedFieldNumber => 5;
-        internal static int nyp => 1;
-        internal static int nyq => 2;
-        internal static int nyr => 3;
-        internal static int oby => 1;
-        internal static int obz => 2;
+        internal static int ServiceStatusReplyServiceVersionFieldNumber => 1;
+        internal static int ServiceStatusReplyStateFieldNumber => 2;
+        internal static int ServiceStatusReplyMessageFieldNumber => 3;
+        internal static int SetCrashCaptureRequestEnableFieldNumber => 1;
+        internal static int SetCrashCaptureRequestFleetFieldNumber => 2;
         internal static FieldCodec<string> DeviceReplyRepeatedCpuNamesCodec => DeviceNamesCodec.Value;
         internal static FieldCodec<int> DeviceReplyRepeatedCpuCoresCodec => DeviceIdsCodec.Value;
         internal static FieldCodec<int> DeviceReplyRepeatedCpuThreadsCodec => DeviceFlagsCodec.Value;
