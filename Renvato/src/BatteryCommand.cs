@@ -20,10 +20,10 @@ public static class BatteryCommand {
     public static string DescribeStopReason(global::Renvato.TestTypes.StopReason stopReason, int stopThreshold, global::Microsoft.FSharp.Core.FSharpOption<int> maxSamples) {
         switch (stopReason.Tag) {
             case 1: {
-                    if ((object)maxSamples != null) {
+                    if (maxSamples != null) {
                         var d = maxSamples.Value;
-                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293201665), new object[] {
-                            (object)d
+                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293201665), new object[] {
+                            d
                         }, null));
                     }
                     return ResourceDecoder.LookupString(-1293201724);
@@ -39,8 +39,8 @@ public static class BatteryCommand {
                     return ResourceDecoder.LookupString(-1293201815) + _WorkloadFailed_reason;
                 }
             default: {
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293201767), new object[] {
-                        (object)stopThreshold
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293201767), new object[] {
+                        stopThreshold
                     }, null));
                 }
         }
@@ -77,7 +77,7 @@ public static class BatteryCommand {
         if (recommendationsResult.Tag != 0) {
             var error = recommendationsResult.ErrorValue;
             if (isJson) {
-                return global::Microsoft.FSharpLu.Json.Compact.serialize<object>((object)new ResultMessage<string, bool>(error, false));
+                return global::Microsoft.FSharpLu.Json.Compact.serialize<object>(new ResultMessage<string, bool>(error, false));
             }
             return ResourceDecoder.LookupString(-1293201855) + error;
         }
@@ -85,10 +85,10 @@ public static class BatteryCommand {
         // Recommendations are printed only in text mode, so JSON output stays a single document on
         // stdout.
         if (!recommendations.IsEmpty && !isJson) {
-            string names = global::Microsoft.FSharp.Core.StringModule.Concat(ResourceDecoder.LookupString(-1293192793), (global::System.Collections.Generic.IEnumerable<string>)recommendations);
+            string names = global::Microsoft.FSharp.Core.StringModule.Concat(ResourceDecoder.LookupString(-1293192793), recommendations);
             global::System.IO.TextWriter @out = global::System.Console.Out;
             global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> printFormat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, string>(ResourceDecoder.LookupString(-1293192813), new object[] {
-                (object)names
+                names
             }, null);
             global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.Unit>(@out, printFormat);
         }
@@ -98,7 +98,7 @@ public static class BatteryCommand {
         if (testResult.Tag != 0) {
             var error = testResult.ErrorValue;
             if (isJson) {
-                return global::Microsoft.FSharpLu.Json.Compact.serialize<object>((object)new ResultMessage<string, bool>(error, false));
+                return global::Microsoft.FSharpLu.Json.Compact.serialize<object>(new ResultMessage<string, bool>(error, false));
             }
             return ResourceDecoder.LookupString(-1293192720) + error;
         }
@@ -108,7 +108,7 @@ public static class BatteryCommand {
         // The raw result is serialized as-is, so JSON consumers get the full record, not the
         // formatted summary.
         if (isJson) {
-            return global::Microsoft.FSharpLu.Json.Compact.serialize<object>((object)batteryResult);
+            return global::Microsoft.FSharpLu.Json.Compact.serialize<object>(batteryResult);
         }
         return report;
     }
@@ -119,10 +119,10 @@ public static class BatteryCommand {
     /// </summary>
     internal static string FormatScenarioSummary<T>(T label, global::Renvato.TestTypes.BatteryScenarioMetrics metrics) {
         return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<T, int, double, double>>(ResourceDecoder.LookupString(-1293192724), new object[] {
-            (object)label,
-            (object)metrics.durationSeconds,
-            (object)metrics.avgPowerWatts,
-            (object)metrics.energyConsumedWh
+            label,
+            metrics.durationSeconds,
+            metrics.avgPowerWatts,
+            metrics.energyConsumedWh
         }, null));
     }
 
@@ -145,7 +145,7 @@ public static class BatteryCommand {
         }
         // A fresh Guid is made per report, so saving the same result twice gives two distinct
         // tests. Sensors are stored as a compact JSON string using the shared serializer settings.
-        global::Renvato.BatteryTest batteryTest = new global::Renvato.BatteryTest(global::System.Guid.NewGuid(), c.Date, c.SampleCount, stopThreshold, c.CycleCount2, c.EndBatteryLevel, false, null, ResourceDecoder.LookupString(-1293240486), null, systemLabel, 6002, c.Metrics, c.Scenarios, c.DesignCapacity, c.FullChargeCapacity, c.Retries, JsonConvert.SerializeObject((object)c.Sensors, Formatting.None, global::Renvato.Extensions.SerializerSettings), systemInfo, StopReasonModule.toWire(c.StopCause), c.MaxSamples);
+        global::Renvato.BatteryTest batteryTest = new global::Renvato.BatteryTest(global::System.Guid.NewGuid(), c.Date, c.SampleCount, stopThreshold, c.CycleCount2, c.EndBatteryLevel, false, null, ResourceDecoder.LookupString(-1293240486), null, systemLabel, 6002, c.Metrics, c.Scenarios, c.DesignCapacity, c.FullChargeCapacity, c.Retries, JsonConvert.SerializeObject(c.Sensors, Formatting.None, global::Renvato.Extensions.SerializerSettings), systemInfo, StopReasonModule.toWire(c.StopCause), c.MaxSamples);
         // The run is saved locally before any upload is tried, so a failed or skipped submit still
         // leaves a stored record.
         BatteryData.SaveBatteryTest(batteryTest);
@@ -163,14 +163,14 @@ public static class BatteryCommand {
             if (status >= 200 && status < 300)
                 BatteryData.MarkTestCompleted(batteryTest.testId, true, null);
             else
-                BatteryData.MarkTestCompleted(batteryTest.testId, false, FSharpOption<string>.Some(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293239131), new object[] {
-                    (object)status
+                BatteryData.MarkTestCompleted(batteryTest.testId, false, FSharpOption<string>.Some(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293239131), new object[] {
+                    status
                 }, null))));
         }
         catch (Exception ex) {
             // Non-Exception throwables arrive wrapped in RuntimeWrappedException. Unwrapping them
             // first lets the type checks below see the real error.
-            object obj = ((ex is global::System.Runtime.CompilerServices.RuntimeWrappedException) ? ((object)((global::System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException) : ((object)ex));
+            object obj = ((ex is global::System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex);
             var ex2 = (Exception)obj;
             string syncStatus;
             if (ex2 is global::System.Net.Http.HttpRequestException) {
@@ -195,20 +195,20 @@ public static class BatteryCommand {
         double minutes = c.SampleCount / 60.0;
         string text;
         if (minutes < 1.0) {
-            text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192904), new object[] {
-                (object)c.SampleCount
+            text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192904), new object[] {
+                c.SampleCount
             }, null));
         }
         else {
             if (minutes < 60.0) {
-                text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192913), new object[] {
-                    (object)minutes
+                text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192913), new object[] {
+                    minutes
                 }, null));
             }
             else {
                 var hours = minutes / 60.0;
-                text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192954), new object[] {
-                    (object)hours
+                text = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192954), new object[] {
+                    hours
                 }, null));
             }
         }
@@ -218,7 +218,7 @@ public static class BatteryCommand {
         // and 60 of 50 is capped at 100.0. When DesignCapacity is 0 the score is 100 rather than a division
         // by zero.
         if (c.DesignCapacity > 0) {
-            score = Math.Min(100.0, (double)c.FullChargeCapacity / (double)c.DesignCapacity * 100.0);
+            score = Math.Min(100.0, c.FullChargeCapacity / (double)c.DesignCapacity * 100.0);
         }
         else {
             score = 100.0;
@@ -226,28 +226,28 @@ public static class BatteryCommand {
         var battityScore = score;
         // The stop-reason text is built with the same threshold the test ran with.
         var stopReason = DescribeStopReason(c.StopCause, stopThreshold, c.MaxSamples);
-        string text2 = ResourceDecoder.LookupString(-1293192837) + ResourceDecoder.LookupString(-1293192876) + elapsedDuration + ResourceDecoder.LookupString(-1293250727) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, string>>(ResourceDecoder.LookupString(-1293192891), new object[] {
-            (object)c.CycleCount2,
-            (object)c.EndBatteryLevel,
-            (object)stopReason
+        string text2 = ResourceDecoder.LookupString(-1293192837) + ResourceDecoder.LookupString(-1293192876) + elapsedDuration + ResourceDecoder.LookupString(-1293250727) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, string>>(ResourceDecoder.LookupString(-1293192891), new object[] {
+            c.CycleCount2,
+            c.EndBatteryLevel,
+            stopReason
         }, null));
-        string text3 = ResourceDecoder.LookupString(-1293193076) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192963), new object[] {
-            (object)c.Metrics.TimeToEmptyMinutes
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193014), new object[] {
-            (object)c.Metrics.AvgPowerWatts
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193175), new object[] {
-            (object)c.Metrics.TotalEnergyWh
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193204), new object[] {
-            (object)c.Metrics.MinutesPerWh
+        string text3 = ResourceDecoder.LookupString(-1293193076) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192963), new object[] {
+            c.Metrics.TimeToEmptyMinutes
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193014), new object[] {
+            c.Metrics.AvgPowerWatts
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193175), new object[] {
+            c.Metrics.TotalEnergyWh
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293193204), new object[] {
+            c.Metrics.MinutesPerWh
         }, null));
-        string text4 = ResourceDecoder.LookupString(-1293193135) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293193143), new object[] {
-            (object)c.DesignCapacity
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192276), new object[] {
-            (object)c.FullChargeCapacity
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192204), new object[] {
-            (object)battityScore
-        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>((global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192240), new object[] {
-            (object)c.Retries
+        string text4 = ResourceDecoder.LookupString(-1293193135) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293193143), new object[] {
+            c.DesignCapacity
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192276), new object[] {
+            c.FullChargeCapacity
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, double>(ResourceDecoder.LookupString(-1293192204), new object[] {
+            battityScore
+        }, null)) + global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, global::Microsoft.FSharp.Core.Unit, string, string, int>(ResourceDecoder.LookupString(-1293192240), new object[] {
+            c.Retries
         }, null));
         // The six scenarios are always listed in this fixed order, one summary line each.
         var output = text2 + text3 + text4 + ResourceDecoder.LookupString(-1293192241) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192411), c.Scenarios.Idle) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293201563), c.Scenarios.WebBrowsing) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192432), c.Scenarios.VideoPlayback) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192443), c.Scenarios.CpuLoadLight) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192322), c.Scenarios.CpuLoadMedium) + FormatScenarioSummary<string>(ResourceDecoder.LookupString(-1293192368), c.Scenarios.CpuLoadHeavy);

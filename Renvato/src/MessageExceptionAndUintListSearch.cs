@@ -26,7 +26,7 @@ public sealed class MessageException : System.Exception,  IStructuralEquatable{
       if(this!=null){
         int hash=0;
         int seed=-1640531527;
-        string text=((MessageException)this).ErrorText;
+        string text= this.ErrorText;
         int textHash;
         if(text==null) {
           textHash=0;
@@ -54,7 +54,7 @@ public sealed class MessageException : System.Exception,  IStructuralEquatable{
           return false;
         } else {
           if(other is MessageException) {
-            return string.Equals(((MessageException)this).ErrorText,((MessageException)other).ErrorText);
+            return string.Equals(this.ErrorText,((MessageException)other).ErrorText);
           } else {
             return false;
           }
@@ -85,7 +85,7 @@ public sealed class MessageException : System.Exception,  IStructuralEquatable{
           return false;
         } else {
           if(other is MessageException) {
-            return string.Equals(((MessageException)this).ErrorText,((MessageException)other).ErrorText);
+            return string.Equals(this.ErrorText,((MessageException)other).ErrorText);
           } else {
             return false;
           }

@@ -36,9 +36,9 @@ internal static class PlistValueOperations
             case 4:
                 return string.CompareOrdinal(((PlistValue.PData)x).item, ((PlistValue.PData)y).item);
             case 5:
-                return ((PlistValue.PArray)x).item.CompareTo((object)((PlistValue.PArray)y).item, LanguagePrimitives.GenericComparer);
+                return ((PlistValue.PArray)x).item.CompareTo(((PlistValue.PArray)y).item, LanguagePrimitives.GenericComparer);
             case 6:
-                return ((PlistValue.PDict)x).item.CompareTo((object)((PlistValue.PDict)y).item, LanguagePrimitives.GenericComparer);
+                return ((PlistValue.PDict)x).item.CompareTo(((PlistValue.PDict)y).item, LanguagePrimitives.GenericComparer);
             default:
                 return string.CompareOrdinal(((PlistValue.PString)x).item, ((PlistValue.PString)y).item);
         }
@@ -63,9 +63,9 @@ internal static class PlistValueOperations
             case 4:
                 return string.CompareOrdinal(((PlistValue.PData)x).item, ((PlistValue.PData)y).item);
             case 5:
-                return ((PlistValue.PArray)x).item.CompareTo((object)((PlistValue.PArray)y).item, comparer);
+                return ((PlistValue.PArray)x).item.CompareTo(((PlistValue.PArray)y).item, comparer);
             case 6:
-                return ((PlistValue.PDict)x).item.CompareTo((object)((PlistValue.PDict)y).item, comparer);
+                return ((PlistValue.PDict)x).item.CompareTo(((PlistValue.PDict)y).item, comparer);
             default:
                 return string.CompareOrdinal(((PlistValue.PString)x).item, ((PlistValue.PString)y).item);
         }

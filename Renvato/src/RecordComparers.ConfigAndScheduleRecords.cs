@@ -148,18 +148,18 @@ static partial class RecordComparers
         int kindSeed = -1640531527;
         string text = record.KindValue;
         int kindHash;
-        if (text == ((string)null))
+        if (text == null)
           kindHash = 0;
         else 
-          kindHash = ((object)text).GetHashCode();
+          kindHash = text.GetHashCode();
         hash = kindSeed + (kindHash + ((hash << 6) + (hash >> 2)));
         int categorySeed = -1640531527;
         text = record.CategoryValue;
         int categoryHash;
-        if (text == ((string)null))
+        if (text == null)
           categoryHash = 0;
         else 
-          categoryHash = ((object)text).GetHashCode();
+          categoryHash = text.GetHashCode();
         hash = categorySeed + (categoryHash + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + (record.SizeValue + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<
@@ -168,10 +168,10 @@ static partial class RecordComparers
         int locationSeed = -1640531527;
         text = record.LocationValue;
         int locationHash;
-        if (text == ((string)null))
+        if (text == null)
           locationHash = 0;
         else 
-          locationHash = ((object)text).GetHashCode();
+          locationHash = text.GetHashCode();
         hash = locationSeed + (locationHash + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<
           string
@@ -179,10 +179,10 @@ static partial class RecordComparers
         int nameSeed = -1640531527;
         text = record.NameValue;
         int nameHash;
-        if (text == ((string)null))
+        if (text == null)
           nameHash = 0;
         else 
-          nameHash = ((object)text).GetHashCode();
+          nameHash = text.GetHashCode();
         hash = nameSeed + (nameHash + ((hash << 6) + (hash >> 2)));
         return hash;
       }
@@ -529,26 +529,26 @@ static partial class RecordComparers
         int ruleSeed = -1640531527;
         string text = record.Rule;
         int ruleHash;
-        if (text == ((string)null))
+        if (text == null)
           ruleHash = 0;
         else 
-          ruleHash = ((object)text).GetHashCode();
+          ruleHash = text.GetHashCode();
         hash = ruleSeed + (ruleHash + ((hash << 6) + (hash >> 2)));
         int targetSeed = -1640531527;
         text = record.Target;
         int targetHash;
-        if (text == ((string)null))
+        if (text == null)
           targetHash = 0;
         else 
-          targetHash = ((object)text).GetHashCode();
+          targetHash = text.GetHashCode();
         hash = targetSeed + (targetHash + ((hash << 6) + (hash >> 2)));
         int scheduleSeed = -1640531527;
         text = record.Schedule;
         int scheduleHash;
-        if (text == ((string)null))
+        if (text == null)
           scheduleHash = 0;
         else 
-          scheduleHash = ((object)text).GetHashCode();
+          scheduleHash = text.GetHashCode();
         hash = scheduleSeed + (scheduleHash + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + (record.Priority + ((hash << 6) + (hash >> 2)));
         hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<
@@ -557,18 +557,18 @@ static partial class RecordComparers
         int environmentSeed = -1640531527;
         text = record.Environment;
         int environmentHash;
-        if (text == ((string)null))
+        if (text == null)
           environmentHash = 0;
         else 
-          environmentHash = ((object)text).GetHashCode();
+          environmentHash = text.GetHashCode();
         hash = environmentSeed + (environmentHash + ((hash << 6) + (hash >> 2)));
         int nameSeed = -1640531527;
         text = record.Name;
         int nameHash;
-        if (text == ((string)null))
+        if (text == null)
           nameHash = 0;
         else 
-          nameHash = ((object)text).GetHashCode();
+          nameHash = text.GetHashCode();
         hash = nameSeed + (nameHash + ((hash << 6) + (hash >> 2)));
         return hash;
       }

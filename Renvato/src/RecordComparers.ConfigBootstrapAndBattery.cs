@@ -537,7 +537,7 @@ internal static partial class RecordComparers
     InfoTypes.SystemInfo rightInfo = right.systemInfo;
     // Defers to SystemInfo's own structural CompareTo with the generic comparer, so its field
     // order decides ties here.
-    int result2 = leftInfo.CompareTo((object)rightInfo, LanguagePrimitives.GenericComparer);
+    int result2 = leftInfo.CompareTo(rightInfo, LanguagePrimitives.GenericComparer);
     if (result2 < 0) {
       return result2;
     }
@@ -561,7 +561,7 @@ internal static partial class RecordComparers
   internal static int CompareBatteryTestMetrics(BatteryTest left, BatteryTest right, Unit unitVar) {
     TestTypes.BatteryMetrics leftMetrics = left.batteryMetrics;
     TestTypes.BatteryMetrics rightMetrics = right.batteryMetrics;
-    int result = leftMetrics.CompareTo((object)rightMetrics, LanguagePrimitives.GenericComparer);
+    int result = leftMetrics.CompareTo(rightMetrics, LanguagePrimitives.GenericComparer);
     if (result < 0) {
       return result;
     }
@@ -570,7 +570,7 @@ internal static partial class RecordComparers
     }
     TestTypes.BatteryScenarioResults leftScenario = left.scenarioData;
     TestTypes.BatteryScenarioResults rightScenario = right.scenarioData;
-    int result1 = leftScenario.CompareTo((object)rightScenario, LanguagePrimitives.GenericComparer);
+    int result1 = leftScenario.CompareTo(rightScenario, LanguagePrimitives.GenericComparer);
     if (result1 < 0) {
       return result1;
     }

@@ -22,32 +22,32 @@ internal static partial class RecordComparers
         // (hash >> 2). The constant is 0x9E3779B9 read as a signed int. Additions wrap on overflow
         // because C# arithmetic is unchecked by default, so large field hashes never throw. For
         // example, starting from 0 with a field hash of 5, the first step gives -1640531522.
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedSubResult[]>>(comparer, result.IteratedTestValue) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedGroupResults>>(comparer, result.IteratedGroupValue) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedSubResult[]>>(comparer, result.IteratedTestValue) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestTypes.IteratedGroupResults>>(comparer, result.IteratedGroupValue) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((result.shouldCompare ? 1 : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, result.tags) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpMap<global::System.String, global::System.String>>>(comparer, result.tags) + (hash << 6) + (hash >> 2)));
         // SystemInfoValue and GroupResultsValue are dereferenced directly, so a null value here
         // throws instead of hashing to 0.
         hash = (-1640531527 + (result.system.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.AppTestTypes.SuiteResult>>>(comparer, result.ApplicationTestResultList) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, result.testResults) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.AppTestTypes.SuiteResult>>>(comparer, result.ApplicationTestResultList) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Renvato.TestTypes.SubResult[]>(comparer, result.testResults) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (result.GroupResultsValue.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, result.storageParts) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, result.gpuParts) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, result.testMetadata) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.StoragePart>>>(comparer, result.storageParts) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.InfoTypes.GpuPart>>>(comparer, result.gpuParts) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TestMetadata>>(comparer, result.testMetadata) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (result.renvatoVersion + (hash << 6) + (hash >> 2)));
         // A null string adds 0 rather than throwing. This uses String.GetHashCode, which is
         // randomised per process, so the hash must not be persisted or compared across runs.
-        hash = (-1640531527 + ((((object)result.RenvatoAppName != null) ? ((object)result.RenvatoAppName).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Notes>>(comparer, result.CustomNameValue) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)result.SourceText != null) ? ((object)result.SourceText).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, result.submissionError) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)result.RenvatoAppName != null) ? result.RenvatoAppName.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.Notes>>(comparer, result.CustomNameValue) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)result.SourceText != null) ? result.SourceText.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, result.submissionError) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((result.SubmittedFlag ? 1 : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)result.ChecksumValue != null) ? ((object)result.ChecksumValue).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)result.ChecksumValue != null) ? result.ChecksumValue.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
         // DateTime hashing depends on the tick value and kind. This matches the DateTime.Equals
         // check in EqualsResult, which compares ticks only.
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, result.date) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, result.id) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, result.date) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, result.id) + (hash << 6) + (hash >> 2)));
         return hash;
     }
 
@@ -743,7 +743,7 @@ internal static partial class RecordComparers
     internal static int HashStress(global::System.Collections.IEqualityComparer comparer, global::Renvato.Stress stress, global::Microsoft.FSharp.Core.Unit unit)
     {
         int hash = 0;
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.components) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.components) + (hash << 6) + (hash >> 2)));
         // hostInfo and sensorReadings are dereferenced, so null values throw here.
         hash = (-1640531527 + (stress.hostInfo.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.sensorReadings.GetHashCode(comparer) + (hash << 6) + (hash >> 2)));
@@ -753,19 +753,19 @@ internal static partial class RecordComparers
         hash = (-1640531527 + (stress.peakFreq + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.peakPower + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.peakTemp + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int32>>(comparer, stress.failureTime) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.Int32>>(comparer, stress.failureTime) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((stress.passed ? 1 : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.appVersion + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.appName != null) ? ((object)stress.appName).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.optionalTags) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.source != null) ? ((object)stress.source).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.submissionError) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.appName != null) ? stress.appName.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.optionalTags) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.source != null) ? stress.source.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::System.String>>(comparer, stress.submissionError) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + ((stress.submitted ? 1 : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.checksumText != null) ? ((object)stress.checksumText).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((((object)stress.devices != null) ? ((object)stress.devices).GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.checksumText != null) ? stress.checksumText.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + ((((object)stress.devices != null) ? stress.devices.GetHashCode() : 0) + (hash << 6) + (hash >> 2)));
         hash = (-1640531527 + (stress.duration + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, stress.timestamp) + (hash << 6) + (hash >> 2)));
-        hash = (-1640531527 + ((int)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, stress.id) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.DateTime>(comparer, stress.timestamp) + (hash << 6) + (hash >> 2)));
+        hash = (-1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Guid>(comparer, stress.id) + (hash << 6) + (hash >> 2)));
         return hash;
     }
 

@@ -476,7 +476,7 @@ internal static partial class RecordComparers
       Renvato.InfoTypes.SystemInfo m = b.system;
       // SystemInfoValue is dereferenced to call CompareTo, so it must be non-null on a. A null on
       // b is left to that CompareTo to handle.
-      e = l.CompareTo((object)m, genericComparer);
+      e = l.CompareTo(m, genericComparer);
       if (e < 0)
       {
         return e;
@@ -542,7 +542,7 @@ internal static partial class RecordComparers
       Renvato.TestTypes.GroupResults l = a.GroupResultsValue;
       Renvato.TestTypes.GroupResults m = b.GroupResultsValue;
       // GroupResultsValue on a must be non-null for this CompareTo call.
-      f = l.CompareTo((object)m, genericComparer);
+      f = l.CompareTo(m, genericComparer);
       if (f < 0)
       {
         return f;
@@ -704,7 +704,7 @@ internal static partial class RecordComparers
     {
       Renvato.InfoTypes.SystemInfo l = b.system;
       Renvato.InfoTypes.SystemInfo m = c.system;
-      f = l.CompareTo((object)m, a);
+      f = l.CompareTo(m, a);
       if (f < 0)
       {
         return f;
@@ -766,7 +766,7 @@ internal static partial class RecordComparers
     {
       Renvato.TestTypes.GroupResults l = b.GroupResultsValue;
       Renvato.TestTypes.GroupResults m = c.GroupResultsValue;
-      g = l.CompareTo((object)m, a);
+      g = l.CompareTo(m, a);
       if (g < 0)
       {
         return g;

@@ -67,7 +67,7 @@ internal static class CertificateCatalog
     // The collection is built on the first read of Value, not during static initialisation, so a
     // failure in the provider appears at that first read. The default System.Lazy mode runs the
     // factory once across threads and caches its result.
-    CertificateCatalog.LazyCertificates = Microsoft.FSharp.Control.LazyExtensions.Create<System.Security.Cryptography.X509Certificates.X509Certificate2Collection>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Security.Cryptography.X509Certificates.X509Certificate2Collection>) (Renvato.SignatureVerifier.Windows.CertificateCollectionProvider.Instance));
+    CertificateCatalog.LazyCertificates = Microsoft.FSharp.Control.LazyExtensions.Create<System.Security.Cryptography.X509Certificates.X509Certificate2Collection>(Renvato.SignatureVerifier.Windows.CertificateCollectionProvider.Instance);
   }
 }
 
@@ -108,7 +108,7 @@ internal static class DatasetFreshness
     };
     // Building a set drops any repeated string, so the four lookups give at most four keys, and
     // membership does not depend on their order.
-    DatasetFreshness.LookupKeys = new Microsoft.FSharp.Collections.FSharpSet<string>((System.Collections.Generic.IEnumerable<string>) FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258041), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258036), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258179), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258224), FSharpList<string>.Empty)))));
+    DatasetFreshness.LookupKeys = new Microsoft.FSharp.Collections.FSharpSet<string>(FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258041), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258036), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258179), FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293258224), FSharpList<string>.Empty)))));
   }
 }
 
@@ -137,7 +137,7 @@ internal static class DnsBenchDefaults
   {
     // The server list starts empty and the string list holds a single entry. No
     // CancellationTokenSource is attached, so this default carries no way to cancel a run.
-    DnsBenchDefaults.DefaultDnsBench = new Renvato.Net.DnsTest.DnsBenchConfig(FSharpList<Renvato.Net.DnsTest.DnsServerInfo>.Empty, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293268890), FSharpList<string>.Empty), 100, 10, false, 5000, (Microsoft.FSharp.Core.FSharpOption<FSharpList<string>>) null);
+    DnsBenchDefaults.DefaultDnsBench = new Renvato.Net.DnsTest.DnsBenchConfig(FSharpList<Renvato.Net.DnsTest.DnsServerInfo>.Empty, FSharpList<string>.Cons(ResourceDecoder.LookupString(-1293268890), FSharpList<string>.Empty), 100, 10, false, 5000, null);
   }
 }
 
@@ -169,6 +169,6 @@ internal static class SysfsGpuDefaults
   {
     // Every field is null, so consumers must treat each name, count and reading as absent until
     // real sysfs data replaces this record.
-    SysfsGpuDefaults.DefaultSysfsGpu = new Renvato.Linux.Gpu.SysfsGpu((Microsoft.FSharp.Core.FSharpOption<string>) null, (Microsoft.FSharp.Core.FSharpOption<string>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null, (Microsoft.FSharp.Core.FSharpOption<int>) null);
+    SysfsGpuDefaults.DefaultSysfsGpu = new Renvato.Linux.Gpu.SysfsGpu(null, null, null, null, null);
   }
 }

@@ -83,7 +83,7 @@ public static class StressCommand {
         if (customName != null && customName.Value.Length > 0)
             metadata = WithEntry(metadata, ResourceDecoder.LookupString(-1293239440), customName.Value);
         var merged = Renvato.Readiness.Gate.MergeReports(readiness, metadata);
-        var mergedJson = merged != null ? FSharpOption<string>.Some(JsonConvert.SerializeObject((object)merged.Value)) : null;
+        var mergedJson = merged != null ? FSharpOption<string>.Some(JsonConvert.SerializeObject(merged.Value)) : null;
         var result = Renvato.StressTest.Run(group, duration, gpuId);
         var report = FormatStressReport(stressName, gpuId, duration, submit, schedule, mergedJson, result, null);
         return human ? report : Microsoft.FSharpLu.Json.Compact.serialize<Renvato.TestTypes.StressResult>(result);

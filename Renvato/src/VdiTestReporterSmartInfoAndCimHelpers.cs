@@ -105,9 +105,9 @@ public static partial class VdiTestReporter
       la.SampleCount.ToString(null, culture),
       PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, int>>(ResourceDecoder.LookupString(-1293311023), new object[2]
       {
-        (object) range.Item1,
-        (object) range.Item2
-      }, (Type[]) null))
+         range.Item1,
+         range.Item2
+      },  null))
     });
     if (includeHeader)
       return string.Concat(ResourceDecoder.LookupString(-1293311039), ResourceDecoder.LookupString(-1293250727), row);
@@ -129,30 +129,30 @@ public static partial class VdiTestReporter
     int num2 = valueTuple.Item2;
     string selectedFps = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, int, int>>(ResourceDecoder.LookupString(-1293311325), new object[3]
     {
-      (object) result.DurationSeconds,
-      (object) num1,
-      (object) num2
-    }, (Type[]) null));
+       result.DurationSeconds,
+       num1,
+       num2
+    }, null));
     StringBuilder stringBuilder = new StringBuilder(ResourceDecoder.LookupString(-1293311273));
     stringBuilder.AppendLine();
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293311288), new object[1]
     {
-      (object) fm.EffectiveFps
-    }, (Type[]) null)));
+       fm.EffectiveFps
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, double>>(ResourceDecoder.LookupString(-1293311443), new object[2]
     {
-      (object) fm.DroppedFrameCount,
-      (object) fm.DroppedFramePercent
-    }, (Type[]) null)));
+       fm.DroppedFrameCount,
+       fm.DroppedFramePercent
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293311365), new object[1]
     {
-      (object) fm.FrameJitterMs
-    }, (Type[]) null)));
+       fm.FrameJitterMs
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<double, double>>(ResourceDecoder.LookupString(-1293311393), new object[2]
     {
-      (object) fm.MinFps,
-      (object) fm.MaxFps
-    }, (Type[]) null)));
+       fm.MinFps,
+       fm.MaxFps
+    }, null)));
     string str1 = stringBuilder.ToString();
     // Each section gets a new builder so str1, str4 and str5 can be placed on their own in the
     // final format.
@@ -160,28 +160,28 @@ public static partial class VdiTestReporter
     stringBuilder.AppendLine();
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310467), new object[1]
     {
-      (object) qm.OverallScore
-    }, (Type[]) null)));
+       qm.OverallScore
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310528), new object[1]
     {
-      (object) qm.SsimValue
-    }, (Type[]) null)));
+       qm.SsimValue
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310682), new object[1]
     {
-      (object) qm.GmsdGradient
-    }, (Type[]) null)));
+       qm.GmsdGradient
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310713), new object[1]
     {
-      (object) qm.DeltaEMean
-    }, (Type[]) null)));
+       qm.DeltaEMean
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310620), new object[1]
     {
-      (object) qm.MsSsimText
-    }, (Type[]) null)));
+       qm.MsSsimText
+    }, null)));
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310651), new object[1]
     {
-      (object) qm.BandingScore
-    }, (Type[]) null)));
+       qm.BandingScore
+    }, null)));
     if (!string.IsNullOrEmpty(qm.ColourCalibration))
       stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310806) + qm.ColourCalibration);
     if (!string.IsNullOrEmpty(qm.AlignmentSummary))
@@ -192,20 +192,20 @@ public static partial class VdiTestReporter
     if (qm.FramesRejected > 0)
       str2 = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293310725), new object[1]
       {
-        (object) qm.FramesRejected
-      }, (Type[]) null));
+         qm.FramesRejected
+      }, null));
     else
       str2 = string.Empty;
     string str3 = str2;
     stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, string>>(ResourceDecoder.LookupString(-1293310766), new object[2]
     {
-      (object) qm.PerFrameScores.Length,
-      (object) str3
-    }, (Type[]) null)));
+       qm.PerFrameScores.Length,
+       str3
+    }, null)));
     // The extra diagnostic line is written only in verbose mode and only when a perceptual VMAF
     // value exists. It uses string.Format with the invariant culture rather than printf.
     if (VdiLog.IsEnabled && !string.IsNullOrEmpty(qm.ColourCalibration))
-      stringBuilder.AppendLine(string.Format((IFormatProvider) CultureInfo.InvariantCulture, ResourceDecoder.LookupString(-1293310927), (object) qm.SsimValue, (object) qm.DeltaEMean, (object) qm.GmsdGradient, (object) qm.MsSsimText, (object) qm.BandingScore, (object) qm.ColourCalibration, (object) qm.AlignShiftX, (object) qm.AlignShiftY, (object) qm.AlignResponse));
+      stringBuilder.AppendLine(string.Format(CultureInfo.InvariantCulture, ResourceDecoder.LookupString(-1293310927), qm.SsimValue, qm.DeltaEMean, qm.GmsdGradient, qm.MsSsimText, qm.BandingScore, qm.ColourCalibration, qm.AlignShiftX, qm.AlignShiftY, qm.AlignResponse));
     string str4 = stringBuilder.ToString();
     string str5;
     // With no frames carrying latency the average and median would mean nothing, so a fixed text
@@ -216,21 +216,21 @@ public static partial class VdiTestReporter
       stringBuilder.AppendLine();
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310047), new object[1]
       {
-        (object) latencyMetrics.AverageMsValue
-      }, (Type[]) null)));
+         latencyMetrics.AverageMsValue
+      }, null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, double>(ResourceDecoder.LookupString(-1293310075), new object[1]
       {
-        (object) latencyMetrics.P95Ms
-      }, (Type[]) null)));
+         latencyMetrics.P95Ms
+      }, null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<double, double>>(ResourceDecoder.LookupString(-1293309975), new object[2]
       {
-        (object) latencyMetrics.MinMs,
-        (object) latencyMetrics.MaxMs
-      }, (Type[]) null)));
+         latencyMetrics.MinMs,
+         latencyMetrics.MaxMs
+      }, null)));
       stringBuilder.AppendLine(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293310180), new object[1]
       {
-        (object) latencyMetrics.SampleCount
-      }, (Type[]) null)));
+         latencyMetrics.SampleCount
+      }, null)));
       stringBuilder.AppendLine(ResourceDecoder.LookupString(-1293310081));
       str5 = stringBuilder.ToString();
     }
@@ -238,11 +238,11 @@ public static partial class VdiTestReporter
       str5 = ResourceDecoder.LookupString(-1293310326);
     return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, string, string>>(ResourceDecoder.LookupString(-1293310368), new object[4]
     {
-      (object) selectedFps,
-      (object) str1,
-      (object) str4,
-      (object) str5
-    }, (Type[]) null));
+       selectedFps,
+       str1,
+       str4,
+       str5
+    }, null));
   }
 }
 
@@ -276,28 +276,28 @@ public static class SmartInfoConverter
   {
     // Zero is read as "not reported", so a real zero (for example 0 media errors or 0 unsafe
     // shutdowns) becomes None and cannot be told apart from a missing value.
-    return x == 0L ? (FSharpOption<long>) null : FSharpOption<long>.Some(x);
+    return x == 0L ? null : FSharpOption<long>.Some(x);
   }
 
   internal static FSharpOption<string> OptionOfText(string s)
   {
     // Null, empty and whitespace-only text all become None, so consumers never see a blank model,
     // serial or firmware string. Non-blank text is kept as is, without trimming.
-    return string.IsNullOrWhiteSpace(s) ? (FSharpOption<string>) null : FSharpOption<string>.Some(s);
+    return string.IsNullOrWhiteSpace(s) ? null : FSharpOption<string>.Some(s);
   }
 
   internal static FSharpOption<double> OptionOfNonZeroFloat(float x)
   {
     // The float is widened to double, which keeps its binary value rather than its decimal text:
     // 0.1f becomes 0.10000000149011612. As with the integer fields, 0 gives None.
-    return x == 0f ? (FSharpOption<double>) null : FSharpOption<double>.Some((double) x);
+    return x == 0f ? null : FSharpOption<double>.Some((double) x);
   }
 
   internal static FSharpOption<int> OptionOfNonZeroInt(long x)
   {
     // Narrowing cast: in a default unchecked build a value outside the int range wraps silently
     // instead of throwing, so bus type and disk status codes above 2,147,483,647 come out wrong.
-    return x == 0L ? (FSharpOption<int>) null : FSharpOption<int>.Some((int) x);
+    return x == 0L ? null : FSharpOption<int>.Some((int) x);
   }
 }
 

@@ -42,10 +42,10 @@ namespace BraveBex {
     }
 
     public int GetHashCode(scg::IEqualityComparer comp) {
-      if ((this as ServiceStatusReply) == null) {
+      if (this == null) {
         return 0;
       } else {
-        global::BraveBex.ServiceStatusReply _this = (global::BraveBex.ServiceStatusReply)this;
+        global::BraveBex.ServiceStatusReply _this = this;
         int num = 0;
         // Fields are folded in reverse declaration order, Message first and UnknownFields last, so
         // reordering these lines changes every hash value. -1640531527 is the signed form of
@@ -66,12 +66,12 @@ namespace BraveBex {
     }
 
     public bool Equals(global::BraveBex.ServiceStatusReply obj, scg::IEqualityComparer comp) {
-      if ((this as ServiceStatusReply) == null) {
-        return (object)obj == null;
-      } else if ((object)obj == null) {
+      if (this == null) {
+        return obj == null;
+      } else if (obj == null) {
         return false;
       } else {
-        global::BraveBex.ServiceStatusReply _this = (global::BraveBex.ServiceStatusReply)this;
+        global::BraveBex.ServiceStatusReply _this = this;
         // Unknown fields are compared first and take part in equality, so a message parsed from
         // bytes carrying extra tags is not equal to one built with the same known fields.
         return prim.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, _this.UnknownFieldsValue, obj.UnknownFieldsValue)
@@ -83,7 +83,7 @@ namespace BraveBex {
 
     public bool Equals(object obj, scg::IEqualityComparer comp) {
       global::BraveBex.ServiceStatusReply other = obj as global::BraveBex.ServiceStatusReply;
-      if ((object)other != null) {
+      if (other != null) {
         return this.Equals(other, comp);
       }
       return false;
@@ -121,7 +121,7 @@ namespace BraveBex {
 
       // Unknown fields are written last, after the known fields, and only when a set exists. A
       // null set adds no bytes.
-      if (!((object)this.UnknownFieldsValue == null)) {
+      if (!(UnknownFieldsValue == null)) {
         this.UnknownFieldsValue.WriteTo(ref output);
       }
     }
@@ -148,7 +148,7 @@ namespace BraveBex {
 
 
 
-      if (!((object)this.UnknownFieldsValue == null)) {
+      if (!(UnknownFieldsValue == null)) {
         num += this.UnknownFieldsValue.CalculateSize();
       }
       return num;
@@ -206,27 +206,27 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext ctx) {
-      ((global::BraveBex.ServiceStatusReply)this).InternalMergeFrom(ref ctx);
+            this.InternalMergeFrom(ref ctx);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext ctx) {
-      ((global::BraveBex.ServiceStatusReply)this).InternalWriteTo(ref ctx);
+            this.InternalWriteTo(ref ctx);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     global::BraveBex.ServiceStatusReply pb::IDeepCloneable<global::BraveBex.ServiceStatusReply>.Clone() {
-      return ((global::BraveBex.ServiceStatusReply)this).Clone();
+      return this.Clone();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IMessage<global::BraveBex.ServiceStatusReply>.MergeFrom(global::BraveBex.ServiceStatusReply other) {
-      ((global::BraveBex.ServiceStatusReply)this).MergeFrom(other);
+            this.MergeFrom(other);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     int pb::IMessage.CalculateSize() {
-      return ((global::BraveBex.ServiceStatusReply)this).CalculateSize();
+      return this.CalculateSize();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
@@ -248,12 +248,12 @@ namespace BraveBex {
     pbr::MessageDescriptor pb::IMessage.Descriptor { get { return global::Renvato.Protocol.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[51]; } }
 
     public bool Equals(global::BraveBex.ServiceStatusReply obj) {
-      if ((this as ServiceStatusReply) == null) {
-        return (object)obj == null;
-      } else if ((object)obj == null) {
+      if (this == null) {
+        return obj == null;
+      } else if (obj == null) {
         return false;
       } else {
-        global::BraveBex.ServiceStatusReply _this = (global::BraveBex.ServiceStatusReply)this;
+        global::BraveBex.ServiceStatusReply _this = this;
         return prim.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_this.UnknownFieldsValue, obj.UnknownFieldsValue)
           && global::System.String.Equals(_this.ServiceVersionValue, obj.ServiceVersionValue)
           && _this.StateValue == obj.StateValue
@@ -263,7 +263,7 @@ namespace BraveBex {
 
     public sealed override bool Equals(object obj) {
       global::BraveBex.ServiceStatusReply other = obj as global::BraveBex.ServiceStatusReply;
-      if ((object)other != null) {
+      if (other != null) {
         return this.Equals(other);
       }
       return false;
@@ -326,10 +326,10 @@ namespace BraveBex {
     }
 
     public int GetHashCode(scg::IEqualityComparer comp) {
-      if ((this as SetCrashCaptureRequest) == null) {
+      if (this == null) {
         return 0;
       } else {
-        global::BraveBex.SetCrashCaptureRequest _this = (global::BraveBex.SetCrashCaptureRequest)this;
+        global::BraveBex.SetCrashCaptureRequest _this = this;
         int num = 0;
         // Same fold as the reply hash: Fleet, then Enable, then UnknownFields, with each bool
         // counted as 0 or 1.
@@ -345,12 +345,12 @@ namespace BraveBex {
     }
 
     public bool Equals(global::BraveBex.SetCrashCaptureRequest obj, scg::IEqualityComparer comp) {
-      if ((this as SetCrashCaptureRequest) == null) {
-        return (object)obj == null;
-      } else if ((object)obj == null) {
+      if (this == null) {
+        return obj == null;
+      } else if (obj == null) {
         return false;
       } else {
-        global::BraveBex.SetCrashCaptureRequest _this = (global::BraveBex.SetCrashCaptureRequest)this;
+        global::BraveBex.SetCrashCaptureRequest _this = this;
         return prim.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, _this.UnknownFieldsValue, obj.UnknownFieldsValue)
           && _this.EnableFlag == obj.EnableFlag
           && _this.FleetFlag == obj.FleetFlag;
@@ -359,7 +359,7 @@ namespace BraveBex {
 
     public bool Equals(object obj, scg::IEqualityComparer comp) {
       global::BraveBex.SetCrashCaptureRequest other = obj as global::BraveBex.SetCrashCaptureRequest;
-      if ((object)other != null) {
+      if (other != null) {
         return this.Equals(other, comp);
       }
       return false;
@@ -387,7 +387,7 @@ namespace BraveBex {
 
 
 
-      if (!((object)this.UnknownFieldsValue == null)) {
+      if (!(UnknownFieldsValue == null)) {
         this.UnknownFieldsValue.WriteTo(ref output);
       }
     }
@@ -407,7 +407,7 @@ namespace BraveBex {
 
 
 
-      if (!((object)this.UnknownFieldsValue == null)) {
+      if (!(UnknownFieldsValue == null)) {
         num += this.UnknownFieldsValue.CalculateSize();
       }
       return num;
@@ -451,27 +451,27 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext ctx) {
-      ((global::BraveBex.SetCrashCaptureRequest)this).InternalMergeFrom(ref ctx);
+            this.InternalMergeFrom(ref ctx);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext ctx) {
-      ((global::BraveBex.SetCrashCaptureRequest)this).InternalWriteTo(ref ctx);
+            this.InternalWriteTo(ref ctx);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     global::BraveBex.SetCrashCaptureRequest pb::IDeepCloneable<global::BraveBex.SetCrashCaptureRequest>.Clone() {
-      return ((global::BraveBex.SetCrashCaptureRequest)this).Clone();
+      return this.Clone();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     void pb::IMessage<global::BraveBex.SetCrashCaptureRequest>.MergeFrom(global::BraveBex.SetCrashCaptureRequest other) {
-      ((global::BraveBex.SetCrashCaptureRequest)this).MergeFrom(other);
+            this.MergeFrom(other);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
     int pb::IMessage.CalculateSize() {
-      return ((global::BraveBex.SetCrashCaptureRequest)this).CalculateSize();
+      return this.CalculateSize();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
@@ -491,12 +491,12 @@ namespace BraveBex {
     pbr::MessageDescriptor pb::IMessage.Descriptor { get { return global::Renvato.Protocol.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[59]; } }
 
     public bool Equals(global::BraveBex.SetCrashCaptureRequest obj) {
-      if ((this as SetCrashCaptureRequest) == null) {
-        return (object)obj == null;
-      } else if ((object)obj == null) {
+      if (this == null) {
+        return obj == null;
+      } else if (obj == null) {
         return false;
       } else {
-        global::BraveBex.SetCrashCaptureRequest _this = (global::BraveBex.SetCrashCaptureRequest)this;
+        global::BraveBex.SetCrashCaptureRequest _this = this;
         return prim.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_this.UnknownFieldsValue, obj.UnknownFieldsValue)
           && _this.EnableFlag == obj.EnableFlag
           && _this.FleetFlag == obj.FleetFlag;
@@ -505,7 +505,7 @@ namespace BraveBex {
 
     public sealed override bool Equals(object obj) {
       global::BraveBex.SetCrashCaptureRequest other = obj as global::BraveBex.SetCrashCaptureRequest;
-      if ((object)other != null) {
+      if (other != null) {
         return this.Equals(other);
       }
       return false;

@@ -276,7 +276,7 @@ public sealed class CollectorStatus : IEquatable<CollectorStatus>, IStructuralEq
     }
 
     // Unknown fields are appended after all known fields, in the order they were captured.
-    if ((object) this._UnknownFields != null)
+    if (_UnknownFields != null)
       this._UnknownFields.WriteTo(ref output);
   }
 
@@ -320,7 +320,7 @@ public sealed class CollectorStatus : IEquatable<CollectorStatus>, IStructuralEq
       num = num + 1 + pb::CodedOutputStream.ComputeInt64Size(this.Retries);
     if (!string.Equals(this.LastAttemptTimestamp, DefaultFactories.CollectorStatusDefault.Value.LastAttemptTimestamp))
       num = num + 1 + pb::CodedOutputStream.ComputeStringSize(this.LastAttemptTimestamp);
-    if ((object) this._UnknownFields != null)
+    if (_UnknownFields != null)
       num += this._UnknownFields.CalculateSize();
     return num;
   }
@@ -457,14 +457,14 @@ public sealed class CollectorStatus : IEquatable<CollectorStatus>, IStructuralEq
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   void pb::IMessage.MergeFrom(pb::CodedInputStream input)
-    => input.ReadRawMessage((pb::IMessage) this);
+    => input.ReadRawMessage(this);
 
   /// <summary>
   /// Stream-based writing likewise goes through InternalWriteTo.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   void pb::IMessage.WriteTo(pb::CodedOutputStream output)
-    => output.WriteRawMessage((pb::IMessage) this);
+    => output.WriteRawMessage(this);
 
   /// <summary>
   /// This index must equal this message's position among the message types of the file descriptor.

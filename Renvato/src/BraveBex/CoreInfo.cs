@@ -210,17 +210,17 @@ namespace BraveBex
                 // The tag is the field number shifted left by three, with wire type 0 (varint).
                 // Field 1 gives 8, field 2 gives 16 and field 3 gives 24. These values must match
                 // the cases in InternalMergeFrom.
-                output.WriteRawTag((byte)8);
+                output.WriteRawTag(8);
                 output.WriteInt32(this.CoreIndexValue);
             }
             if (this.CoreThreadsValue != Renvato.Protocol.DefaultFactories.CoreInfoDefault.Value.CoreThreadsValue)
             {
-                output.WriteRawTag((byte)16);
+                output.WriteRawTag(16);
                 output.WriteInt32(this.CoreThreadsValue);
             }
             if (this.CoreTypeValue != Renvato.Protocol.DefaultFactories.CoreInfoDefault.Value.CoreTypeValue)
             {
-                output.WriteRawTag((byte)24);
+                output.WriteRawTag(24);
                 output.WriteInt32(this.CoreTypeValue);
             }
             // Unknown fields are written after the known ones, so fields that came from a newer

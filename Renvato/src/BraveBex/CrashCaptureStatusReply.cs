@@ -149,7 +149,7 @@ namespace BraveBex {
       }
   // Unknown fields are written after the known ones, so they keep their original bytes. A null
   // store writes nothing.
-  if (((object) this.UnknownFieldsStore != null)) {
+  if ((UnknownFieldsStore != null)) {
     this.UnknownFieldsStore.WriteTo(ref output);
   }
     }
@@ -177,7 +177,7 @@ namespace BraveBex {
         // A bool is one tag byte plus one varint byte, whatever its value.
         size += 1 + 1;
       }
-  if (((object) this.UnknownFieldsStore != null)) {
+  if ((UnknownFieldsStore != null)) {
     size += this.UnknownFieldsStore.CalculateSize();
   }
       return size;

@@ -87,7 +87,7 @@ namespace BraveBex {
     internal void InternalWriteTo(ref pb::WriteContext output) {
   // The request body consists only of preserved unknown fields. An empty request, whose store is
   // null, encodes to zero bytes.
-  if (((object) this.UnknownFieldsStore != null)) {
+  if ((UnknownFieldsStore != null)) {
     this.UnknownFieldsStore.WriteTo(ref output);
   }
     }
@@ -96,7 +96,7 @@ namespace BraveBex {
     internal int CalculateSize() {
       int size = 0;
   // Must agree with InternalWriteTo: zero when the store is null.
-  if (((object) this.UnknownFieldsStore != null)) {
+  if ((UnknownFieldsStore != null)) {
     size += this.UnknownFieldsStore.CalculateSize();
   }
       return size;

@@ -125,7 +125,7 @@ namespace BraveBex
             {
                 // Tag 24 is field 3 shifted left three bits, with varint wire type 0 (3 << 3 | 0 =
                 // 24).
-                output.WriteRawTag((byte)24);
+                output.WriteRawTag(24);
                 output.WriteBool(IsPartial);
             }
             if (UnknownFields != null)
@@ -153,8 +153,8 @@ namespace BraveBex
         {
             // Lists are appended, not replaced, so merging two replies concatenates their reports
             // and channels, duplicates included.
-            this.ReportList.Add((scg::IEnumerable<global::BraveBex.CrashReport>)other.ReportList);
-            this.ChannelList.Add((scg::IEnumerable<global::BraveBex.EventLogChannelStatus>)other.ChannelList);
+            this.ReportList.Add(other.ReportList);
+            this.ChannelList.Add(other.ChannelList);
             // A default (false) value in the other reply never overwrites this one, so once a
             // merge sets the flag to true, later merges cannot clear it.
             if (other.IsPartial != global::Renvato.Protocol.DefaultFactories.CrashReportReplyDefault.Value.IsPartial)
@@ -217,10 +217,10 @@ namespace BraveBex
         /// InternalWriteTo, so there is one parse path and one write path.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        void pb::IMessage.MergeFrom(pb::CodedInputStream input) => input.ReadRawMessage((pb::IMessage)this);
+        void pb::IMessage.MergeFrom(pb::CodedInputStream input) => input.ReadRawMessage(this);
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        void pb::IMessage.WriteTo(pb::CodedOutputStream output) => output.WriteRawMessage((pb::IMessage)this);
+        void pb::IMessage.WriteTo(pb::CodedOutputStream output) => output.WriteRawMessage(this);
 
         public bool Equals(global::BraveBex.CrashReportReply obj)
         {

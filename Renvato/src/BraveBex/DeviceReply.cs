@@ -309,11 +309,11 @@ namespace BraveBex
       // Lists are appended, never replaced. A scalar is copied from other only when it differs
       // from the default, so a default value in other never clears a value already set here.
       DeviceReply defaults = global::Renvato.Protocol.DefaultFactories.DeviceReplyDefault.Value;
-      cpuNames_.Add((scg::IEnumerable<string>)other.cpuNames_);
-      cpuCores_.Add((scg::IEnumerable<int>)other.cpuCores_);
-      cpuThreads_.Add((scg::IEnumerable<int>)other.cpuThreads_);
-      gpuNames_.Add((scg::IEnumerable<string>)other.gpuNames_);
-      gpuMemory_.Add((scg::IEnumerable<int>)other.gpuMemory_);
+      cpuNames_.Add(other.cpuNames_);
+      cpuCores_.Add(other.cpuCores_);
+      cpuThreads_.Add(other.cpuThreads_);
+      gpuNames_.Add(other.gpuNames_);
+      gpuMemory_.Add(other.gpuMemory_);
       if (other.memorySize_ != defaults.memorySize_) {
         MemorySize = other.memorySize_;
       }

@@ -218,7 +218,7 @@ public sealed class DeviceSensors : pb::IMessage<DeviceSensors>, pb::IBufferMess
     this.clocks.WriteTo(ref output, DefaultFactories.ClockSensorFieldCodec.Value);
     this.perfLimiters.WriteTo(ref output, DefaultFactories.PerfLimiterSensorFieldCodec.Value);
     // Reference test; null means no unknown fields were kept.
-    if (!((object) this.unknownFields == null)) {
+    if (!(unknownFields == null)) {
       this.unknownFields.WriteTo(ref output);
     }
   }
@@ -244,7 +244,7 @@ public sealed class DeviceSensors : pb::IMessage<DeviceSensors>, pb::IBufferMess
     num += this.fans.CalculateSize(DefaultFactories.FanSensorFieldCodec.Value);
     num += this.clocks.CalculateSize(DefaultFactories.ClockSensorFieldCodec.Value);
     num += this.perfLimiters.CalculateSize(DefaultFactories.PerfLimiterSensorFieldCodec.Value);
-    if (!((object) this.unknownFields == null)) {
+    if (!(unknownFields == null)) {
       num += this.unknownFields.CalculateSize();
     }
     return num;

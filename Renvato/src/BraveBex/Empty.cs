@@ -29,7 +29,7 @@ public sealed class Empty : global::System.IEquatable<global::BraveBex.Empty>, g
   /// therefore hash alike.
   /// </summary>
   public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-    if (((object)this) != null) {
+    if (this != null) {
       int h = 0;
       // Single mixing step with h starting at 0, so the shift terms add nothing here.
       h = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.UnknownFieldsStore) + ((h << 6) + (h >> 2));
@@ -42,18 +42,18 @@ public sealed class Empty : global::System.IEquatable<global::BraveBex.Empty>, g
   /// instance.
   /// </summary>
   public bool Equals(global::BraveBex.Empty obj, global::System.Collections.IEqualityComparer comp) {
-    if (((object)this) != null) {
-      if (!((object)obj == null)) {
+    if (this != null) {
+      if (!(obj == null)) {
         return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.UnknownFieldsStore, obj.UnknownFieldsStore);
       } else return false;
-    } else return ((object)obj == null);
+    } else return (obj == null);
   }
   /// <summary>
   /// Any object that is not an Empty, including null, compares unequal.
   /// </summary>
   public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) {
     var tmpobj = obj as global::BraveBex.Empty;
-    if (!((object)tmpobj == null)) {
+    if (!(tmpobj == null)) {
       return this.Equals(tmpobj, comp);
     } else return false;
   }
@@ -139,15 +139,15 @@ public sealed class Empty : global::System.IEquatable<global::BraveBex.Empty>, g
   /// decide.
   /// </summary>
   public bool Equals(global::BraveBex.Empty obj) {
-    if (((object)this) != null) {
-      if (!((object)obj == null)) {
+    if (this != null) {
+      if (!(obj == null)) {
         return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.UnknownFieldsStore, obj.UnknownFieldsStore);
       } else return false;
-    } else return ((object)obj == null);
+    } else return (obj == null);
   }
   public sealed override bool Equals(object obj) {
     var tmpobj = obj as global::BraveBex.Empty;
-    if (!((object)tmpobj == null)) {
+    if (!(tmpobj == null)) {
       return this.Equals(tmpobj);
     } else return false;
   }

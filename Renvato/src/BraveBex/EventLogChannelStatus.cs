@@ -50,7 +50,7 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
   public override string ToString() { return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.EventLogChannelStatus,string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.EventLogChannelStatus,string>,global::Microsoft.FSharp.Core.Unit,string,string>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this); }
 
   public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-    if (((object)this) != null) {
+    if (this != null) {
       int h = 0;
       // Fields are folded in from last to first. Each step adds the constant, the field's hash and
       // shifted copies of the running value, so reordering these lines changes every hash.
@@ -71,8 +71,8 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
   /// first difference.
   /// </summary>
   public bool Equals(global::BraveBex.EventLogChannelStatus obj, global::System.Collections.IEqualityComparer comp) {
-    if (((object)this) != null) {
-      if (!((object)obj == null)) {
+    if (this != null) {
+      if (!(obj == null)) {
         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.UnknownFieldsStore, obj.UnknownFieldsStore)) {
           if (global::System.String.Equals(this.ChannelName, obj.ChannelName)) {
             if (this.NextRecordIdValue == obj.NextRecordIdValue) {
@@ -85,13 +85,13 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
           } else return false;
         } else return false;
       } else return false;
-    } else return ((object)obj == null);
+    } else return (obj == null);
   }
   public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) {
-    var tmpthis = this as global::BraveBex.EventLogChannelStatus;
+    var tmpthis = this;
     // A non-matching type, or null, gives false before any field is compared.
     var tmpobj = obj as global::BraveBex.EventLogChannelStatus;
-    if (!((object)tmpobj == null)) {
+    if (!(tmpobj == null)) {
       return tmpthis.Equals(tmpobj, comp);
     } else return false;
   }
@@ -232,17 +232,17 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   global::BraveBex.EventLogChannelStatus global::Google.Protobuf.IDeepCloneable<global::BraveBex.EventLogChannelStatus>.Clone() {
-    global::BraveBex.EventLogChannelStatus thiss = this as global::BraveBex.EventLogChannelStatus;
+    global::BraveBex.EventLogChannelStatus thiss = this;
     return thiss.Clone();
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   void global::Google.Protobuf.IMessage<global::BraveBex.EventLogChannelStatus>.MergeFrom(global::BraveBex.EventLogChannelStatus other) {
-    global::BraveBex.EventLogChannelStatus thiss = this as global::BraveBex.EventLogChannelStatus;
+    global::BraveBex.EventLogChannelStatus thiss = this;
     thiss.MergeFrom(other);
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   int global::Google.Protobuf.IMessage.CalculateSize() {
-    global::BraveBex.EventLogChannelStatus thiss = this as global::BraveBex.EventLogChannelStatus;
+    global::BraveBex.EventLogChannelStatus thiss = this;
     return thiss.CalculateSize();
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -263,8 +263,8 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
   /// equality-relation semantics.
   /// </summary>
   public bool Equals(global::BraveBex.EventLogChannelStatus obj) {
-    if (((object)this) != null) {
-      if (!((object)obj == null)) {
+    if (this != null) {
+      if (!(obj == null)) {
         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this.UnknownFieldsStore, obj.UnknownFieldsStore)) {
           if (global::System.String.Equals(this.ChannelName, obj.ChannelName)) {
             if (this.NextRecordIdValue == obj.NextRecordIdValue) {
@@ -277,11 +277,11 @@ public sealed class EventLogChannelStatus : global::System.IEquatable<global::Br
           } else return false;
         } else return false;
       } else return false;
-    } else return ((object)obj == null);
+    } else return (obj == null);
   }
   public sealed override bool Equals(object obj) {
     var tmpobj = obj as global::BraveBex.EventLogChannelStatus;
-    if (!((object)tmpobj == null)) {
+    if (!(tmpobj == null)) {
       return this.Equals(tmpobj);
     } else return false;
   }

@@ -149,7 +149,7 @@ namespace BraveBex
         // example, 4294967297 (2^32 + 1) gives 1 ^ 1 = 0, the same hash input as record 0.
         hash0 = -1640531527 + (((int)this.RecordNumber ^ (int)(this.RecordNumber >> 32)) + ((hash0 << 6) + (hash0 >> 2)));
         // A null channel counts as 0 here rather than throwing.
-        hash0 = -1640531527 + ((this.channel == null ? 0 : ((object)this.channel).GetHashCode()) + ((hash0 << 6) + (hash0 >> 2)));
+        hash0 = -1640531527 + ((this.channel == null ? 0 : channel.GetHashCode()) + ((hash0 << 6) + (hash0 >> 2)));
         hash0 = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, this._unknownFields) + ((hash0 << 6) + (hash0 >> 2)));
         return hash0;
       }
@@ -186,7 +186,7 @@ namespace BraveBex
           return false;
       }
       else
-        return (object)obj == null;
+        return obj == null;
     }
     /// <summary>
     /// A non-position argument, including null, gives false instead of throwing.
@@ -213,13 +213,13 @@ namespace BraveBex
       if (!string.Equals(this.channel, Renvato.Protocol.DefaultFactories.EventLogPositionDefault.Value.channel))
       {
         // Tag 10 = (field 1 << 3) | wire type 2, the length-delimited form used for strings.
-        output.WriteRawTag((byte)10);
+        output.WriteRawTag(10);
         output.WriteString(this.channel);
       }
       if (this.RecordNumber != Renvato.Protocol.DefaultFactories.EventLogPositionDefault.Value.RecordNumber)
       {
         // Tag 16 = (field 2 << 3) | wire type 0, a varint.
-        output.WriteRawTag((byte)16);
+        output.WriteRawTag(16);
         output.WriteUInt64(this.RecordNumber);
       }
       // Unknown fields go after the known ones so that fields read but not understood are sent on
@@ -305,12 +305,12 @@ namespace BraveBex
     [global::System.Diagnostics.DebuggerNonUserCode]
     void global::Google.Protobuf.IMessage.MergeFrom(CodedInputStream input)
     {
-      input.ReadRawMessage((global::Google.Protobuf.IMessage) this);
+      input.ReadRawMessage(this);
     }
     [global::System.Diagnostics.DebuggerNonUserCode]
     void global::Google.Protobuf.IMessage.WriteTo(CodedOutputStream output)
     {
-      output.WriteRawMessage((global::Google.Protobuf.IMessage) this);
+      output.WriteRawMessage(this);
     }
     global::Google.Protobuf.Reflection.MessageDescriptor global::Google.Protobuf.IMessage.Descriptor
     {
@@ -343,7 +343,7 @@ namespace BraveBex
           return false;
       }
       else
-        return (object)obj == null;
+        return obj == null;
     }
     public override bool Equals(object obj)
     {
@@ -517,7 +517,7 @@ namespace BraveBex
           return false;
       }
       else
-        return (object)obj == null;
+        return obj == null;
     }
     public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
     {
@@ -543,7 +543,7 @@ namespace BraveBex
       {
         // Tag 24 = (field 3 << 3) | wire type 0. Only a value that differs from the default is
         // written.
-        output.WriteRawTag((byte)24);
+        output.WriteRawTag(24);
         output.WriteBool(this.partial);
       }
       if (this._unknownFields == null)
@@ -565,8 +565,8 @@ namespace BraveBex
     [global::System.Diagnostics.DebuggerNonUserCode]
     internal void MergeFrom(EventLogReply other)
     {
-      this.events.Add((global::System.Collections.Generic.IEnumerable<EventLogs>) other.events);
-      this.ChannelList.Add((global::System.Collections.Generic.IEnumerable<EventLogChannelStatus>) other.ChannelList);
+      this.events.Add(other.events);
+      this.ChannelList.Add(other.ChannelList);
       if (other.partial != Renvato.Protocol.DefaultFactories.EventLogReplyDefault.Value.partial)
         this.Partial = other.partial;
       this._UnknownFields = global::Google.Protobuf.UnknownFieldSet.MergeFrom(this._unknownFields, other._unknownFields);
@@ -630,12 +630,12 @@ namespace BraveBex
     [global::System.Diagnostics.DebuggerNonUserCode]
     void global::Google.Protobuf.IMessage.MergeFrom(CodedInputStream input)
     {
-      input.ReadRawMessage((global::Google.Protobuf.IMessage) this);
+      input.ReadRawMessage(this);
     }
     [global::System.Diagnostics.DebuggerNonUserCode]
     void global::Google.Protobuf.IMessage.WriteTo(CodedOutputStream output)
     {
-      output.WriteRawMessage((global::Google.Protobuf.IMessage) this);
+      output.WriteRawMessage(this);
     }
     global::Google.Protobuf.Reflection.MessageDescriptor global::Google.Protobuf.IMessage.Descriptor
     {
@@ -671,7 +671,7 @@ namespace BraveBex
           return false;
       }
       else
-        return (object)obj == null;
+        return obj == null;
     }
     public override bool Equals(object obj)
     {

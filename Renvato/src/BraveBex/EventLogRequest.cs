@@ -103,7 +103,7 @@ namespace BraveBex {
       if (this == null) {
         return obj == null;
       }
-      else if ((object)obj == null) {
+      else if (obj == null) {
         return false;
       }
       else {
@@ -279,7 +279,7 @@ namespace BraveBex {
       if (this == null) {
         return obj == null;
       }
-      else if ((object)obj == null) {
+      else if (obj == null) {
         return false;
       }
       else {

@@ -88,7 +88,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
   public global::BraveBex.SensorType Type { get { return this.SensorKind; } set { this.SensorKind = value; } }
 
   public override string ToString() {
-    return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.FanSensor,string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.FanSensor,string>,global::Microsoft.FSharp.Core.Unit,string,string,global::BraveBex.FanSensor>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(((global::BraveBex.FanSensor)this));
+    return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.FanSensor,string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.FanSensor,string>,global::Microsoft.FSharp.Core.Unit,string,string,global::BraveBex.FanSensor>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
   }
 
   /// <summary>
@@ -150,7 +150,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
 
   public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) {
     {
-      global::BraveBex.FanSensor _this = (global::BraveBex.FanSensor)this;
+      global::BraveBex.FanSensor _this = this;
       {
         global::BraveBex.FanSensor _that = obj as global::BraveBex.FanSensor;
         if ((null != _that)) {
@@ -311,25 +311,25 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
   }
   [global::System.Diagnostics.DebuggerNonUserCode]
   void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext ctx) {
-    ((global::BraveBex.FanSensor)this).InternalMergeFrom(ref ctx);
+            this.InternalMergeFrom(ref ctx);
   }
   [global::System.Diagnostics.DebuggerNonUserCode]
   void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext ctx) {
-    ((global::BraveBex.FanSensor)this).InternalWriteTo(ref ctx);
+            this.InternalWriteTo(ref ctx);
   }
 
   [global::System.Diagnostics.DebuggerNonUserCode]
   global::BraveBex.FanSensor pb::IDeepCloneable<global::BraveBex.FanSensor>.Clone() {
-    return ((global::BraveBex.FanSensor)this).Clone();
+    return this.Clone();
   }
 
   [global::System.Diagnostics.DebuggerNonUserCode]
   void pb::IMessage<global::BraveBex.FanSensor>.MergeFrom(global::BraveBex.FanSensor other) {
-    ((global::BraveBex.FanSensor)this).MergeFrom(other);
+            this.MergeFrom(other);
   }
   [global::System.Diagnostics.DebuggerNonUserCode]
   int pb::IMessage.CalculateSize() {
-    return ((global::BraveBex.FanSensor)this).CalculateSize();
+    return this.CalculateSize();
   }
 
   [global::System.Diagnostics.DebuggerNonUserCode]
@@ -373,7 +373,7 @@ public sealed class FanSensor : pb::IMessage<FanSensor>
 
   public sealed override bool Equals(object obj) {
     {
-      global::BraveBex.FanSensor _this = (global::BraveBex.FanSensor)this;
+      global::BraveBex.FanSensor _this = this;
       {
         global::BraveBex.FanSensor _that = obj as global::BraveBex.FanSensor;
         if ((null != _that)) {

@@ -124,7 +124,7 @@ namespace BraveBex {
       this.drivers.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.DriverInfoCodec.Value);
       var tmp = this.unknownFields;
       // Null means no unknown data was kept, and nothing extra is written.
-      if ((object)tmp != null) {
+      if (tmp != null) {
         tmp.WriteTo(ref output);
       }
     }
@@ -141,7 +141,7 @@ namespace BraveBex {
       // the length prefixes will not match the bytes written.
       num += this.drivers.CalculateSize(global::Renvato.Protocol.DefaultFactories.DriverInfoCodec.Value);
       var tmp = this.unknownFields;
-      if ((object)tmp != null) {
+      if (tmp != null) {
         num += tmp.CalculateSize();
       }
       return num;
@@ -156,7 +156,7 @@ namespace BraveBex {
     internal void MergeFrom(InstalledDriversReply other) {
       // Merging appends the other message's drivers and never replaces them, so merging the same
       // reply twice duplicates every entry.
-      this.drivers.Add((scg::IEnumerable<global::BraveBex.DriverInfo>)other.drivers);
+      this.drivers.Add(other.drivers);
       this._UnknownFields = pb::UnknownFieldSet.MergeFrom(this.unknownFields, other.unknownFields);
     }
 

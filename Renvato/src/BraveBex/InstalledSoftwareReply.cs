@@ -121,7 +121,7 @@ namespace BraveBex {
       this.software.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.SoftwareInfoCodec.Value);
       var tmp = this.unknownFields;
       // A null unknown set adds no bytes.
-      if ((object)tmp != null) {
+      if (tmp != null) {
         tmp.WriteTo(ref output);
       }
     }
@@ -138,7 +138,7 @@ namespace BraveBex {
       // the bytes actually written.
       num += this.software.CalculateSize(global::Renvato.Protocol.DefaultFactories.SoftwareInfoCodec.Value);
       var tmp = this.unknownFields;
-      if ((object)tmp != null) {
+      if (tmp != null) {
         num += tmp.CalculateSize();
       }
       return num;
@@ -153,7 +153,7 @@ namespace BraveBex {
     internal void MergeFrom(InstalledSoftwareReply other) {
       // The other message's entries are appended to this one's, so merging the same message twice
       // leaves duplicate entries.
-      this.software.Add((scg::IEnumerable<global::BraveBex.SoftwareInfo>)other.software);
+      this.software.Add(other.software);
       this._UnknownFields = pb::UnknownFieldSet.MergeFrom(this.unknownFields, other.unknownFields);
     }
 

@@ -204,7 +204,7 @@ namespace BraveBex {
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
       // this can be null only when the method is called non-virtually, for example from F# code,
       // so that case is handled explicitly.
-      if ((object) this == null) {
+      if (this == null) {
         return 0;
       }
       return global::Renvato.Protocol.DefaultFactories.MemoryProfileHash(comp, this, null);
@@ -214,34 +214,34 @@ namespace BraveBex {
     /// Determines whether the specified object is equal to the current object.
     /// </summary>
     public bool Equals(MemoryProfile obj) {
-      if ((object) this == null) {
-        return (object) obj == null;
+      if (this == null) {
+        return obj == null;
       }
       // Unknown fields take part in equality. Two profiles with identical known fields but
       // different preserved unknown data therefore compare as unequal.
-      if ((object) obj == null || !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_UnknownFields, obj._UnknownFields)) {
+      if (obj == null || !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_UnknownFields, obj._UnknownFields)) {
         return false;
       }
       return global::Renvato.Protocol.DefaultFactories.MemoryProfileEquals2(this, obj, null);
     }
 
     public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) {
-      global::BraveBex.MemoryProfile self = (global::BraveBex.MemoryProfile) this;
+      global::BraveBex.MemoryProfile self = this;
       global::BraveBex.MemoryProfile other = obj as global::BraveBex.MemoryProfile;
       // A null obj or an object of a different type is never equal to this profile.
-      if ((object) other == null) {
+      if (other == null) {
         return false;
       }
       return self.Equals(other, comp);
     }
 
     public bool Equals(global::BraveBex.MemoryProfile obj, global::System.Collections.IEqualityComparer comp) {
-      if ((object) this == null) {
-        return (object) obj == null;
+      if (this == null) {
+        return obj == null;
       }
       // This overload applies comp to the unknown fields and checks ProfileType directly before
       // comparing the remaining fields.
-      if ((object) obj == null || !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, _UnknownFields, obj._UnknownFields)) {
+      if (obj == null || !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, _UnknownFields, obj._UnknownFields)) {
         return false;
       }
       if (ProfileType != obj.ProfileType || !global::Renvato.Protocol.DefaultFactories.MemoryProfileEquals(this, obj, null)) {
@@ -462,40 +462,40 @@ namespace BraveBex {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
-      ((global::BraveBex.MemoryProfile) this).InternalMergeFrom(ref input);
+            this.InternalMergeFrom(ref input);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      ((global::BraveBex.MemoryProfile) this).InternalWriteTo(ref output);
+            this.InternalWriteTo(ref output);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     global::BraveBex.MemoryProfile pb::IDeepCloneable<MemoryProfile>.Clone() {
-      return ((global::BraveBex.MemoryProfile) this).Clone();
+      return this.Clone();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IMessage<MemoryProfile>.MergeFrom(global::BraveBex.MemoryProfile other) {
-      ((global::BraveBex.MemoryProfile) this).MergeFrom(other);
+            this.MergeFrom(other);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     int pb::IMessage.CalculateSize() {
-      return ((global::BraveBex.MemoryProfile) this).CalculateSize();
+      return this.CalculateSize();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IMessage.MergeFrom(pb::CodedInputStream input) {
       // Stream-based reading is routed through ReadRawMessage, which calls back into the
       // IBufferMessage InternalMergeFrom.
-      input.ReadRawMessage((global::Google.Protobuf.IMessage) this);
+      input.ReadRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IMessage.WriteTo(pb::CodedOutputStream output) {
       // Stream-based writing is likewise routed through the buffer path, in InternalWriteTo.
-      output.WriteRawMessage((global::Google.Protobuf.IMessage) this);
+      output.WriteRawMessage(this);
     }
 
     pbr::MessageDescriptor pb::IMessage.Descriptor {

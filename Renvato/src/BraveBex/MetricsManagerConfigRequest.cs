@@ -59,7 +59,7 @@ public sealed class MetricsManagerConfigRequest : global::System.IEquatable<Metr
     return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new global::Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<BraveBex.MetricsManagerConfigRequest,System.String>,global::Microsoft.FSharp.Core.Unit,string,string,BraveBex.MetricsManagerConfigRequest>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
   }
   public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-    if ((object) this == null)
+    if (this == null)
       return 0;
     var struct_hcomb = 0;
     // Each step mixes the field into the running value with shifts and the constant -1640531527;
@@ -73,9 +73,9 @@ public sealed class MetricsManagerConfigRequest : global::System.IEquatable<Metr
   }
   public sealed override int GetHashCode() => GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
   public bool Equals(MetricsManagerConfigRequest obj, global::System.Collections.IEqualityComparer comp) {
-    if ((object) this == null)
-      return (object) obj == null;
-    if ((object) obj == null)
+    if (this == null)
+      return obj == null;
+    if (obj == null)
       return false;
     // Unknown fields take part in equality, so two messages with the same known values but
     // different unknown data are not equal.
@@ -201,9 +201,9 @@ public sealed class MetricsManagerConfigRequest : global::System.IEquatable<Metr
   /// </summary>
   pbr::MessageDescriptor pb::IMessage.Descriptor => global::Renvato.Protocol.DefaultFactories.DescriptorHolder.Value.Value.MessageTypes[1];
   public bool Equals(MetricsManagerConfigRequest obj) {
-    if ((object) this == null)
-      return (object) obj == null;
-    if ((object) obj == null)
+    if (this == null)
+      return obj == null;
+    if (obj == null)
       return false;
     if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(this._UnknownFields, obj._UnknownFields)) return false;
     if (this.DataRetentionSeconds != obj.DataRetentionSeconds) return false;

@@ -245,7 +245,7 @@ namespace BraveBex {
   [fsc::CompilationMapping(fsc::SourceConstructFlags.Module)]
   public static class MetricsManagerStatusReplyModule {
     public static MetricsManagerStatusReply empty() {
-      return new MetricsManagerStatusReply(null, false, string.Empty, (global::BraveBex.MetricsManagerState)0, 0, 0, new pbc::RepeatedField<global::BraveBex.CollectorStatus>(), fsc::FSharpValueOption<global::BraveBex.MonitoringHealth>.ValueNone, false);
+      return new MetricsManagerStatusReply(null, false, string.Empty, 0, 0, 0, new pbc::RepeatedField<global::BraveBex.CollectorStatus>(), fsc::FSharpValueOption<global::BraveBex.MonitoringHealth>.ValueNone, false);
     }
     public static pb::MessageParser<MetricsManagerStatusReply> Parser { get { return global::Renvato.Protocol.DefaultFactories.MetricsManagerStatusReplyParser.Value; } }
   }
@@ -663,7 +663,7 @@ namespace BraveBex {
   [fsc::CompilationMapping(fsc::SourceConstructFlags.Module)]
   public static class EventLogsModule {
     public static EventLogs empty() {
-      return new EventLogs(null, (global::BraveBex.EventLogsModule.Types.EventType)0, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, 0, string.Empty, string.Empty);
+      return new EventLogs(null, 0, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, 0, string.Empty, string.Empty);
     }
     public static pb::MessageParser<EventLogs> Parser { get { return global::Renvato.Protocol.DefaultFactories.EventLogsParser.Value; } }
     public static class Types {

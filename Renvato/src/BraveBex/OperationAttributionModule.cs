@@ -260,7 +260,7 @@ namespace BraveBex
 			[global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags)1)]
 			public sealed class AttributedCreationTimeFileTime : global::System.IEquatable<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime>, global::System.IComparable, global::System.Collections.IStructuralComparable
 			{
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				internal readonly string item;
 
 				[global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)1632, typeof(global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime))]
@@ -293,7 +293,7 @@ namespace BraveBex
 				}
 
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				public int Tag
 				{
 					[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -308,12 +308,12 @@ namespace BraveBex
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
 				internal object __DebugDisplay()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
 				}
 
 				public override string ToString()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
 				}
 
 				public int CompareTo(global::BraveBex.OperationAttributionModule.Types.AttributedCreationTimeFileTime obj)
@@ -461,7 +461,7 @@ namespace BraveBex
 			[global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags)1)]
 			public sealed class AttributedProcessId : global::System.IEquatable<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId>, global::System.IComparable, global::System.Collections.IStructuralComparable
 			{
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				internal readonly int item;
 
 				[global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)1632, typeof(global::BraveBex.OperationAttributionModule.Types.AttributedProcessId))]
@@ -490,7 +490,7 @@ namespace BraveBex
 				}
 
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				public int Tag
 				{
 					[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -504,12 +504,12 @@ namespace BraveBex
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
 				internal object __DebugDisplay()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
 				}
 
 				public override string ToString()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedProcessId>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedProcessId, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedProcessId>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
 				}
 
 				public int CompareTo(global::BraveBex.OperationAttributionModule.Types.AttributedProcessId obj)
@@ -640,7 +640,7 @@ namespace BraveBex
 			[global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags)1)]
 			public sealed class AttributedWaitMs : global::System.IEquatable<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs>, global::System.IComparable, global::System.Collections.IStructuralComparable
 			{
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				internal readonly double item;
 
 				[global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)1632, typeof(global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs))]
@@ -669,7 +669,7 @@ namespace BraveBex
 				}
 
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				public int Tag
 				{
 					[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -683,12 +683,12 @@ namespace BraveBex
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
 				internal object __DebugDisplay()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
 				}
 
 				public override string ToString()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
 				}
 
 				public int CompareTo(global::BraveBex.OperationAttributionModule.Types.AttributedWaitMs obj)
@@ -858,7 +858,7 @@ namespace BraveBex
 			[global::Microsoft.FSharp.Core.CompilationMapping((global::Microsoft.FSharp.Core.SourceConstructFlags)1)]
 			public sealed class AttributedWaitWithinDurationMs : global::System.IEquatable<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs>, global::System.Collections.IStructuralEquatable, global::System.IComparable<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs>, global::System.IComparable, global::System.Collections.IStructuralComparable
 			{
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				internal readonly double item;
 
 				[global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)1632, typeof(global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs))]
@@ -887,7 +887,7 @@ namespace BraveBex
 				}
 
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-				[global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+				[global::System.Diagnostics.DebuggerBrowsable(0)]
 				public int Tag
 				{
 					[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -901,12 +901,12 @@ namespace BraveBex
 				[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
 				internal object __DebugDisplay()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
 				}
 
 				public override string ToString()
 				{
-					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+					return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
 				}
 
 				public int CompareTo(global::BraveBex.OperationAttributionModule.Types.AttributedWaitWithinDurationMs obj)

@@ -663,7 +663,7 @@ public sealed class OperationRecord : global::System.IEquatable<OperationRecord>
       output.WriteUInt64(this.SubjectBytes.Value);
     }
     // A null unknown set means nothing extra was read, so nothing more is written.
-    if ((object)this._UnknownFields == null) return;
+    if (_UnknownFields == null) return;
     this._UnknownFields.WriteTo(ref output);
   }
   /// <summary>
@@ -764,7 +764,7 @@ public sealed class OperationRecord : global::System.IEquatable<OperationRecord>
       size += 2 + pb::CodedOutputStream.ComputeUInt64Size(this.SubjectBytes.Value);
     }
     // With no unknown fields the running total is already the full size.
-    if ((object)this._UnknownFields == null) return size;
+    if (_UnknownFields == null) return size;
     size += this._UnknownFields.CalculateSize();
     return size;
   }

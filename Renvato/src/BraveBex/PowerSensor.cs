@@ -356,12 +356,12 @@ namespace BraveBex {
     void pb::IMessage.MergeFrom(pb::CodedInputStream input) {
       // Routes through ReadRawMessage so parsing goes through the IBufferMessage.InternalMergeFrom
       // path.
-      input.ReadRawMessage((pb::IMessage) this);
+      input.ReadRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     void pb::IMessage.WriteTo(pb::CodedOutputStream output) {
-      output.WriteRawMessage((pb::IMessage) this);
+      output.WriteRawMessage(this);
     }
 
     /// <summary>

@@ -141,7 +141,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Uses (a > b) - (a < b) rather than a - b, so the result is always -1, 0 or 1 and cannot
@@ -161,7 +161,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this;
+      var this_as_sy = this;
       // The null test runs on the cast value, so a non-null object of another type throws here
       // instead of comparing.
       if((((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)obj) is null) == false)
@@ -174,8 +174,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         // Reached only if the method is invoked with a null receiver. A null wrapper hashes to 0.
         return 0;
@@ -201,15 +201,15 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         // Two null references are equal, and null never equals an instance.
-        return (((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.StartedAtUnixMs other_as_sy = obj;
           // Equality depends on the wrapped Item alone. It agrees with CompareTo returning 0 and
           // with the hash above.
           return this_as_sy.Item == other_as_sy.Item;
@@ -283,7 +283,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Three-way comparison that avoids overflow from subtraction.
@@ -297,7 +297,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj;
@@ -308,8 +308,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -331,14 +331,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.EndedAtUnixMs other_as_sy = obj;
           return this_as_sy.Item == other_as_sy.Item;
         } else {
           return false;
@@ -407,7 +407,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.SourceDurationMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.SourceDurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.SourceDurationMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Three-way comparison that avoids overflow from subtraction.
@@ -421,7 +421,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.SourceDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj;
@@ -432,8 +432,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -454,14 +454,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.SourceDurationMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.SourceDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.SourceDurationMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.SourceDurationMs other_as_sy = obj;
           return this_as_sy.Item == other_as_sy.Item;
         } else {
           return false;
@@ -529,7 +529,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Three-way comparison that avoids overflow from subtraction.
@@ -543,7 +543,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj;
@@ -554,8 +554,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -576,14 +576,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.TimeToUsableMs other_as_sy = obj;
           return this_as_sy.Item == other_as_sy.Item;
         } else {
           return false;
@@ -651,7 +651,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.SettleDurationMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.SettleDurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.SettleDurationMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Three-way comparison that avoids overflow from subtraction.
@@ -665,7 +665,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.SettleDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj;
@@ -676,8 +676,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -698,14 +698,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.SettleDurationMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.SettleDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.SettleDurationMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.SettleDurationMs other_as_sy = obj;
           return this_as_sy.Item == other_as_sy.Item;
         } else {
           return false;
@@ -773,7 +773,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // Three-way comparison that avoids overflow from subtraction.
@@ -787,7 +787,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj;
@@ -798,8 +798,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -820,14 +820,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs other_as_sy = (global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs)obj;
+          global::BraveBex.PowerTransitionModule.Types.InactiveDurationMs other_as_sy = obj;
           return this_as_sy.Item == other_as_sy.Item;
         } else {
           return false;
@@ -896,7 +896,7 @@ public static class PowerTransitionModule {
       return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<global::BraveBex.PowerTransitionModule.Types.CleanTransition,string>,Unit,string,string,global::BraveBex.PowerTransitionModule.Types.CleanTransition>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
     public int CompareTo(global::BraveBex.PowerTransitionModule.Types.CleanTransition obj) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)this;
+      var this_as_sy = this;
       if((obj is null) == false)
       {
         // false orders before true. Mapping to 0 and 1 gives a result of -1, 0 or 1.
@@ -911,7 +911,7 @@ public static class PowerTransitionModule {
       return this.CompareTo((global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj);
     }
     public int CompareTo(object obj, global::System.Collections.IComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)this;
+      var this_as_sy = this;
       if((((global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj) is null) == false)
       {
         global::BraveBex.PowerTransitionModule.Types.CleanTransition other_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj;
@@ -923,8 +923,8 @@ public static class PowerTransitionModule {
       }
     }
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.CleanTransition)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
         return 0;
       } else {
@@ -946,14 +946,14 @@ public static class PowerTransitionModule {
       return GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
     }
     public bool Equals(global::BraveBex.PowerTransitionModule.Types.CleanTransition obj, global::System.Collections.IEqualityComparer comp) {
-      var this_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)this;
-      if(((global::BraveBex.PowerTransitionModule.Types.CleanTransition)this) is null)
+      var this_as_sy = this;
+      if(this is null)
       {
-        return (((global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj) is null);
+        return (obj is null);
       } else {
-        if((((global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj) is null) == false)
+        if((obj is null) == false)
         {
-          global::BraveBex.PowerTransitionModule.Types.CleanTransition other_as_sy = (global::BraveBex.PowerTransitionModule.Types.CleanTransition)obj;
+          global::BraveBex.PowerTransitionModule.Types.CleanTransition other_as_sy = obj;
           // Equal only when both flags match, which agrees with CompareTo returning 0.
           return this_as_sy.Item == other_as_sy.Item;
         } else {

@@ -106,10 +106,10 @@ namespace BraveBex {
                 internal object __DebugDisplay() {
                     // The debugger display and ToString use different format resources, so the two
                     // texts may differ.
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
                 }
                 public override string ToString() {
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.DurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.DurationMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.DurationMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
                 }
                 public int CompareTo(PowerTransitionPhaseModule.Types.DurationMs obj) {
                     // The receiver of an instance call is never null in C#, so this branch always
@@ -269,10 +269,10 @@ namespace BraveBex {
                 [System.Runtime.CompilerServices.SpecialName]
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
                 internal object __DebugDisplay() {
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
                 }
                 public override string ToString() {
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.EndedOffsetMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.EndedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.EndedOffsetMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
                 }
                 public int CompareTo(PowerTransitionPhaseModule.Types.EndedOffsetMs obj) {
                     if (this != null) {
@@ -405,10 +405,10 @@ namespace BraveBex {
                 [System.Runtime.CompilerServices.SpecialName]
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
                 internal object __DebugDisplay() {
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this);
                 }
                 public override string ToString() {
-                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.StartedOffsetMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+                    return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<PowerTransitionPhaseModule.Types.StartedOffsetMs, string>, Microsoft.FSharp.Core.Unit, string, string, PowerTransitionPhaseModule.Types.StartedOffsetMs>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
                 }
                 public int CompareTo(PowerTransitionPhaseModule.Types.StartedOffsetMs obj) {
                     if (this != null) {

@@ -95,7 +95,7 @@ namespace BraveBex {
 
     /// <summary>Gets a hash code value for the object.</summary>
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
-        if((object)this == null) {
+        if(this == null) {
           return 0;
         }
         else {
@@ -124,10 +124,10 @@ namespace BraveBex {
 
     /// <summary>Checks that this instance is equal to obj with the given equality comparer.</summary>
     public bool Equals(PowerTransitionRequest obj, global::System.Collections.IEqualityComparer comp) {
-    if((object)this == null) {
-      return ((object)obj == null);
+    if(this == null) {
+      return (obj == null);
     }
-    else if((object)obj == null) {
+    else if(obj == null) {
       return false;
     }
     else {
@@ -329,10 +329,10 @@ namespace BraveBex {
 
     /// <summary>Checks that this instance is equal to obj. Called from Equals(object)</summary>
     public bool Equals(PowerTransitionRequest obj) {
-    if((object)this == null) {
-      return ((object)obj == null);
+    if(this == null) {
+      return (obj == null);
     }
-    else if((object)obj == null) {
+    else if(obj == null) {
       return false;
     }
     else {

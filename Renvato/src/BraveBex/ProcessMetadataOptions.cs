@@ -200,29 +200,29 @@ public sealed class ProcessMetadataOptions : global::System.IEquatable<ProcessMe
       // Each set flag costs two bytes: one tag byte (every tag up to 40 fits in a single varint
       // byte) and one byte for the bool. This must stay in step with the conditions in
       // InternalWriteTo, or the precomputed size will not match the bytes written.
-      num = checked ((int) (num + 1 + 1));
+      num = checked (num + 1 + 1);
     }
     if (this.includePublisher != global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsDefault.Value.includePublisher)
     {
-      num = checked ((int) (num + 1 + 1));
+      num = checked (num + 1 + 1);
     }
     if (this.includeVersion != global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsDefault.Value.includeVersion)
     {
-      num = checked ((int) (num + 1 + 1));
+      num = checked (num + 1 + 1);
     }
     if (this.includeArchitecture != global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsDefault.Value.includeArchitecture)
     {
-      num = checked ((int) (num + 1 + 1));
+      num = checked (num + 1 + 1);
     }
     if (this.includeIcon != global::Renvato.Protocol.DefaultFactories.ProcessMetadataOptionsDefault.Value.includeIcon)
     {
-      num = checked ((int) (num + 1 + 1));
+      num = checked (num + 1 + 1);
     }
     if (!(this.unknownFields is null))
     {
       // Unknown fields are counted last. The checked arithmetic throws OverflowException instead
       // of wrapping if the total passes int.MaxValue.
-      num = checked ((int) (num + this.unknownFields.CalculateSize()));
+      num = checked (num + this.unknownFields.CalculateSize());
     }
     return num;
   }

@@ -65,7 +65,7 @@ namespace BraveBex
             this.ProcessorCountValue = processorCount;
         }
 
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)0)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
         public global::Google.Protobuf.UnknownFieldSet _UnknownFields
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -83,7 +83,7 @@ namespace BraveBex
         /// The list properties have no setters. Callers change them in place, and replacing a list
         /// is possible only through the constructor or the internal fields.
         /// </summary>
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
         public global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessMetrics> Processes
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -92,7 +92,7 @@ namespace BraveBex
                 return this.ProcessItems;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)2)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
         public global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.EventLogs> Events
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -101,7 +101,7 @@ namespace BraveBex
                 return this.EventItems;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)3)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 3)]
         public global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality> Quality
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -115,7 +115,7 @@ namespace BraveBex
                 this.QualityValue = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)4)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 4)]
         public global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.ProcessInstance> ProcessInstances
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -124,7 +124,7 @@ namespace BraveBex
                 return this.ProcessInstanceItems;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)5)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 5)]
         public string ProcessInstanceStreamEpoch
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -138,7 +138,7 @@ namespace BraveBex
                 this.ProcessInstanceEpochText = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)6)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 6)]
         public ulong ProcessInstanceNextSequence
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -152,7 +152,7 @@ namespace BraveBex
                 this.ProcessInstanceSequenceValue = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)7)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 7)]
         public bool ProcessInstanceCursorReset
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -166,7 +166,7 @@ namespace BraveBex
                 this.ProcessInstanceResetFlag = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)8)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 8)]
         public bool ProcessInstanceGap
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -180,7 +180,7 @@ namespace BraveBex
                 this.ProcessInstanceGapFlag = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)9)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 9)]
         public global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationRecord> OperationRecords
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -189,7 +189,7 @@ namespace BraveBex
                 return this.OperationRecordItems;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)10)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 10)]
         public global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.OperationAttribution> OperationAttributions
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -198,7 +198,7 @@ namespace BraveBex
                 return this.OperationAttributionItems;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)11)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 11)]
         public string OperationStreamEpoch
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -212,7 +212,7 @@ namespace BraveBex
                 this.OperationEpochText = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)12)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 12)]
         public ulong OperationNextSequence
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -226,7 +226,7 @@ namespace BraveBex
                 this.OperationSequenceValue = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)13)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 13)]
         public bool OperationCursorReset
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -240,7 +240,7 @@ namespace BraveBex
                 this.OperationResetFlag = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)14)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 14)]
         public bool OperationGap
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -254,7 +254,7 @@ namespace BraveBex
                 this.OperationGapFlag = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)15)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 15)]
         public float DeviceUserInputDelayMs
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -268,7 +268,7 @@ namespace BraveBex
                 this.DeviceInputDelay = value;
             }
         }
-        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)16)]
+        [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 16)]
         public uint ProcessorCount
         {
             [global::System.Diagnostics.DebuggerNonUserCode]
@@ -293,12 +293,12 @@ namespace BraveBex
             // The hash and equality logic live in DefaultFactories. Equal replies must hash
             // equally, so any change to which fields count toward equality must be made in both
             // places.
-            return this == null ? 0 : global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyHash(comp, this, (global::Microsoft.FSharp.Core.Unit)null);
+            return this == null ? 0 : global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyHash(comp, this, null);
         }
         public sealed override int GetHashCode() => this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         public bool Equals(global::BraveBex.ProcessMetricsReply obj, global::System.Collections.IEqualityComparer comp)
         {
-            return this == null ? obj == null : obj != null && global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyEquals(this, obj, comp, (global::Microsoft.FSharp.Core.Unit)null);
+            return this == null ? obj == null : obj != null && global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyEquals(this, obj, comp, null);
         }
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
         {
@@ -362,8 +362,8 @@ namespace BraveBex
             if (!currentQuality.Equals(quality, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
             {
                 // Tag 26 is field 3, length-delimited.
-                output.WriteRawTag((byte)26);
-                output.WriteMessage((global::Google.Protobuf.IMessage)this.QualityValue.Value);
+                output.WriteRawTag(26);
+                output.WriteMessage(QualityValue.Value);
             }
             this.ProcessInstanceItems.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.ProcessInstanceCodec.Value);
             // Scalars equal to the value held in the shared default instance are skipped, in line
@@ -371,63 +371,63 @@ namespace BraveBex
             // distinguishable on the wire from one never set.
             if (!string.Equals(this.ProcessInstanceEpochText, global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceEpochText))
             {
-                output.WriteRawTag((byte)42);
+                output.WriteRawTag(42);
                 output.WriteString(this.ProcessInstanceEpochText);
             }
             if (this.ProcessInstanceSequenceValue != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceSequenceValue)
             {
-                output.WriteRawTag((byte)48);
+                output.WriteRawTag(48);
                 output.WriteUInt64(this.ProcessInstanceSequenceValue);
             }
             if (this.ProcessInstanceResetFlag != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceResetFlag)
             {
-                output.WriteRawTag((byte)56);
+                output.WriteRawTag(56);
                 output.WriteBool(this.ProcessInstanceResetFlag);
             }
             if (this.ProcessInstanceGapFlag != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceGapFlag)
             {
-                output.WriteRawTag((byte)64);
+                output.WriteRawTag(64);
                 output.WriteBool(this.ProcessInstanceGapFlag);
             }
             this.OperationRecordItems.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.OperationRecordCodec.Value);
             this.OperationAttributionItems.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.OperationAttributionCodec.Value);
             if (!string.Equals(this.OperationEpochText, global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.OperationEpochText))
             {
-                output.WriteRawTag((byte)90);
+                output.WriteRawTag(90);
                 output.WriteString(this.OperationEpochText);
             }
             if (this.OperationSequenceValue != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.OperationSequenceValue)
             {
-                output.WriteRawTag((byte)96);
+                output.WriteRawTag(96);
                 output.WriteUInt64(this.OperationSequenceValue);
             }
             if (this.OperationResetFlag != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.OperationResetFlag)
             {
-                output.WriteRawTag((byte)104);
+                output.WriteRawTag(104);
                 output.WriteBool(this.OperationResetFlag);
             }
             if (this.OperationGapFlag != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.OperationGapFlag)
             {
-                output.WriteRawTag((byte)112);
+                output.WriteRawTag(112);
                 output.WriteBool(this.OperationGapFlag);
             }
             // The comparison uses float !=, so NaN always compares unequal and is always written.
             // Negative zero compares equal to 0 and is skipped.
             if (this.DeviceInputDelay != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.DeviceInputDelay)
             {
-                output.WriteRawTag((byte)125);
+                output.WriteRawTag(125);
                 output.WriteFloat(this.DeviceInputDelay);
             }
             if (this.ProcessorCountValue != global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessorCountValue)
             {
-                output.WriteRawTag((byte)128, (byte)1);
+                output.WriteRawTag(128, 1);
                 output.WriteUInt32(this.ProcessorCountValue);
             }
             // A null unknown-field set means there is nothing to write. The flag is 1 for null and
             // 0 otherwise, and only 0 triggers the write.
             global::Google.Protobuf.UnknownFieldSet _UnknownFields = this.UnknownFields;
             int unknownFieldFlag;
-            if (_UnknownFields == (global::System.Object)null)
+            if (_UnknownFields == null)
             {
                 unknownFieldFlag = 1;
             }
@@ -454,7 +454,7 @@ namespace BraveBex
             {
                 // The 1 is the single-byte tag 26. ComputeMessageSize already includes the length
                 // prefix.
-                __size += 1 + global::Google.Protobuf.CodedOutputStream.ComputeMessageSize((Google.Protobuf.IMessage)this.QualityValue.Value);
+                __size += 1 + global::Google.Protobuf.CodedOutputStream.ComputeMessageSize(QualityValue.Value);
             }
             __size += this.ProcessInstanceItems.CalculateSize(global::Renvato.Protocol.DefaultFactories.ProcessInstanceCodec.Value);
             if (!string.Equals(this.ProcessInstanceEpochText, global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceEpochText))
@@ -501,7 +501,7 @@ namespace BraveBex
             }
             global::Google.Protobuf.UnknownFieldSet _UnknownFields = this.UnknownFields;
             int unknownFieldFlag;
-            if (_UnknownFields == (global::System.Object)null)
+            if (_UnknownFields == null)
             {
                 unknownFieldFlag = 1;
             }
@@ -523,8 +523,8 @@ namespace BraveBex
         [global::System.Diagnostics.DebuggerNonUserCode]
         internal void MergeFrom(global::BraveBex.ProcessMetricsReply other)
         {
-            this.ProcessItems.Add((global::System.Collections.Generic.IEnumerable<global::BraveBex.ProcessMetrics>)other.ProcessItems);
-            this.EventItems.Add((global::System.Collections.Generic.IEnumerable<global::BraveBex.EventLogs>)other.EventItems);
+            this.ProcessItems.Add(other.ProcessItems);
+            this.EventItems.Add(other.EventItems);
             if (!other.QualityValue.Equals(Microsoft.FSharp.Core.FSharpValueOption<ProcessMetricsQuality>.ValueNone, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
             {
                 // Tag 0 is ValueNone. An empty quality is created first so the incoming value
@@ -532,11 +532,11 @@ namespace BraveBex
                 int qualityTag = this.QualityValue.Tag;
                 if (qualityTag == 0)
                 {
-                    Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((global::Google.Protobuf.UnknownFieldSet)null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
+                    Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality(null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
                 }
                 ((global::Google.Protobuf.IMessage<global::BraveBex.ProcessMetricsQuality>)this.QualityValue.Value).MergeFrom(other.QualityValue.Value);
             }
-            this.ProcessInstanceItems.Add((global::System.Collections.Generic.IEnumerable<global::BraveBex.ProcessInstance>)other.ProcessInstanceItems);
+            this.ProcessInstanceItems.Add(other.ProcessInstanceItems);
             if (!string.Equals(other.ProcessInstanceEpochText, global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.ProcessInstanceEpochText))
             {
                 this.ProcessInstanceStreamEpoch = other.ProcessInstanceEpochText;
@@ -553,8 +553,8 @@ namespace BraveBex
             {
                 ProcessInstanceGap = other.ProcessInstanceGapFlag;
             }
-            this.OperationRecordItems.Add((global::System.Collections.Generic.IEnumerable<global::BraveBex.OperationRecord>)other.OperationRecordItems);
-            this.OperationAttributionItems.Add((global::System.Collections.Generic.IEnumerable<global::BraveBex.OperationAttribution>)other.OperationAttributionItems);
+            this.OperationRecordItems.Add(other.OperationRecordItems);
+            this.OperationAttributionItems.Add(other.OperationAttributionItems);
             if (!string.Equals(other.OperationEpochText, global::Renvato.Protocol.DefaultFactories.ProcessMetricsReply.Value.OperationEpochText))
             {
                 this.OperationStreamEpoch = other.OperationEpochText;
@@ -621,9 +621,9 @@ namespace BraveBex
                                 // arguments as MergeFrom: a null string, Stopped, false, 0 and an
                                 // empty string list. The two sites must stay in step, or merging
                                 // and parsing will start from different bases.
-                                Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality((global::Google.Protobuf.UnknownFieldSet)null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
+                                Quality = global::Microsoft.FSharp.Core.FSharpValueOption<global::BraveBex.ProcessMetricsQuality>.NewValueSome(new global::BraveBex.ProcessMetricsQuality(null, global::BraveBex.MetricsManagerState.Stopped, false, 0, new global::Google.Protobuf.Collections.RepeatedField<string>(), false, false, false, false));
                             }
-                            input.ReadMessage((global::Google.Protobuf.IMessage)this.QualityValue.Value);
+                            input.ReadMessage(QualityValue.Value);
                             continue;
                         }
                     case 34 - 10:
@@ -720,9 +720,9 @@ namespace BraveBex
         /// InternalWriteTo by way of IBufferMessage, so the wire logic exists in only one place.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCode]
-        void global::Google.Protobuf.IMessage.MergeFrom(global::Google.Protobuf.CodedInputStream input) => input.ReadRawMessage((Google.Protobuf.IMessage)this);
+        void global::Google.Protobuf.IMessage.MergeFrom(global::Google.Protobuf.CodedInputStream input) => input.ReadRawMessage(this);
         [global::System.Diagnostics.DebuggerNonUserCode]
-        void global::Google.Protobuf.IMessage.WriteTo(global::Google.Protobuf.CodedOutputStream output) => output.WriteRawMessage((Google.Protobuf.IMessage)this);
+        void global::Google.Protobuf.IMessage.WriteTo(global::Google.Protobuf.CodedOutputStream output) => output.WriteRawMessage(this);
         /// <summary>
         /// Index 36 selects this message's entry in the file descriptor's message list. It has to
         /// follow any reordering of messages in the schema.
@@ -731,7 +731,7 @@ namespace BraveBex
 
         public bool Equals(global::BraveBex.ProcessMetricsReply obj)
         {
-            return this == null ? obj == null : obj != null && global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyEquals(this, obj, (global::Microsoft.FSharp.Core.Unit)null);
+            return this == null ? obj == null : obj != null && global::Renvato.Protocol.DefaultFactories.ProcessMetricsReplyEquals(this, obj, null);
         }
         public sealed override bool Equals(object obj)
         {

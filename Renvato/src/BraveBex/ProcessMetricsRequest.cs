@@ -190,7 +190,7 @@ namespace BraveBex
             if (Metadata.IsSome)
             {
                 output.WriteRawTag(26);
-                output.WriteMessage((IMessage)Metadata.Value);
+                output.WriteMessage(Metadata.Value);
             }
             if (Inclusion != defaults.Inclusion)
             {
@@ -255,7 +255,7 @@ namespace BraveBex
             }
             if (Metadata.IsSome)
             {
-                size += 1 + CodedOutputStream.ComputeMessageSize((IMessage)Metadata.Value);
+                size += 1 + CodedOutputStream.ComputeMessageSize(Metadata.Value);
             }
             if (Inclusion != defaults.Inclusion)
             {
@@ -373,7 +373,7 @@ namespace BraveBex
                         {
                             MetadataOptions = FSharpValueOption<ProcessMetadataOptions>.NewValueSome(new ProcessMetadataOptions(null, false, false, false, false, false));
                         }
-                        input.ReadMessage((IMessage)Metadata.Value);
+                        input.ReadMessage(Metadata.Value);
                         break;
                     case 32:
                         // The enum is cast without checking, so a number this build does not know

@@ -79,7 +79,7 @@ namespace BraveBex {
         public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
             // Only reachable if called through a null reference without a virtual dispatch, and
             // then the hash is 0.
-            if(((object)(this)) == null) {
+            if(this == null) {
                 return 0;
             } else {
                 int hashes = 0;
@@ -92,7 +92,7 @@ namespace BraveBex {
                 hashes = unchecked((-1640531527 + Cores) + ((hashes << 6) + (hashes >> 2)));
                 { string __temp_expr_5 = this.Name;
                     // A null Name adds 0, so a null Name and another null Name hash the same.
-                    hashes = unchecked((-1640531527 + ((object)(__temp_expr_5) != null ? ((object)(__temp_expr_5)).GetHashCode() : 0)) + ((hashes << 6) + (hashes >> 2))); }
+                    hashes = unchecked((-1640531527 + ((object)(__temp_expr_5) != null ? __temp_expr_5.GetHashCode() : 0)) + ((hashes << 6) + (hashes >> 2))); }
                 hashes = unchecked((-1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, this._UnknownFields)) + ((hashes << 6) + (hashes >> 2)));
                 return hashes;
             }
@@ -101,7 +101,7 @@ namespace BraveBex {
             return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         public bool Equals(ProcessorInfo obj, global::System.Collections.IEqualityComparer comp) {
-            if(((object)(this)) == null) {
+            if(this == null) {
                 return (obj == null);
             } else {
                 // Unknown fields are compared first, so unrecognised data kept from parsing makes
@@ -146,7 +146,7 @@ namespace BraveBex {
             }
             // Unknown fields read during parsing are written back after the known ones, so data
             // from a newer schema survives a read-and-write round trip.
-            if((((object)(this._UnknownFields)) != null)) {
+            if((this._UnknownFields != null)) {
                 this._UnknownFields.WriteTo(ref output);
             }
         }
@@ -169,7 +169,7 @@ namespace BraveBex {
             if((this.ProcessorIndex != ProcessorInfoModule.DefaultValue.ProcessorIndex)) {
                 size += 1 + global::Google.Protobuf.CodedOutputStream.ComputeInt32Size(this.ProcessorIndex);
             }
-            if((((object)(this._UnknownFields)) != null)) {
+            if((this._UnknownFields != null)) {
                 size += this._UnknownFields.CalculateSize();
             }
             return size;
@@ -264,12 +264,12 @@ namespace BraveBex {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         void global::Google.Protobuf.IMessage.MergeFrom(global::Google.Protobuf.CodedInputStream input) {
             // Routes through the buffer-based parse path, which ends in InternalMergeFrom.
-            input.ReadRawMessage((global::Google.Protobuf.IMessage)(this));
+            input.ReadRawMessage(this);
         }
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         void global::Google.Protobuf.IMessage.WriteTo(global::Google.Protobuf.CodedOutputStream output) {
             // Routes through the buffer-based write path, which ends in InternalWriteTo.
-            output.WriteRawMessage((global::Google.Protobuf.IMessage)(this));
+            output.WriteRawMessage(this);
         }
         global::Google.Protobuf.Reflection.MessageDescriptor global::Google.Protobuf.IMessage.Descriptor {
             // Looks the descriptor up by position in the shared file's message list, so reordering

@@ -180,7 +180,7 @@ public sealed class SPDModuleInfo : global::System.IEquatable<SPDModuleInfo>, gl
       MaxFrequency = other.MaxFrequency;
     }
     // Merging the same source twice duplicates its profiles.
-    profiles_.Add((scg::IEnumerable<global::BraveBex.MemoryProfile>)other.profiles_);
+    profiles_.Add(other.profiles_);
     _UnknownFields = global::Google.Protobuf.UnknownFieldSet.MergeFrom(_UnknownFields, other._UnknownFields);
   }
 

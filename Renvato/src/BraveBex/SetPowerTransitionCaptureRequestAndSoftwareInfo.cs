@@ -39,7 +39,7 @@ namespace BraveBex {
     public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
       // This branch is reached only when the method is invoked on a null reference through a
       // non-virtual call; an ordinary instance call never takes it.
-      if (((object)this) == null) {
+      if (this == null) {
         return 0;
       } else {
         int num = 0;
@@ -59,10 +59,10 @@ namespace BraveBex {
     }
 
     public bool Equals(global::BraveBex.SetPowerTransitionCaptureRequest obj, global::System.Collections.IEqualityComparer comp) {
-      if (((object)this) == null) {
-        return ((object)obj) == null;
+      if (this == null) {
+        return obj == null;
       } else {
-        if (!(((object)obj) == null)) {
+        if (!(obj == null)) {
           // Unknown fields are compared first through the supplied comparer; a mismatch there
           // makes the messages unequal even when EnabledFlag matches.
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(comp, _unknownFields, obj._unknownFields)) {
@@ -84,7 +84,7 @@ namespace BraveBex {
         // Matching null "this" against a non-null argument returns false, so null is never equal
         // to a real message through this overload.
         case global::BraveBex.SetPowerTransitionCaptureRequest _ when
-        ((object)this) == null:
+        this == null:
           return false;
         
         case global::BraveBex.SetPowerTransitionCaptureRequest x:
@@ -211,10 +211,10 @@ namespace BraveBex {
     }
 
     public bool Equals(global::BraveBex.SetPowerTransitionCaptureRequest obj) {
-      if (((object)this) == null) {
-        return ((object)obj) == null;
+      if (this == null) {
+        return obj == null;
       } else {
-        if (!(((object)obj) == null)) {
+        if (!(obj == null)) {
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_unknownFields, obj._unknownFields)) {
             return EnabledFlag == obj.EnabledFlag;
           } else {
@@ -335,7 +335,7 @@ namespace BraveBex {
           return false;
         
         case global::BraveBex.SoftwareInfo _ when
-        ((object)this) == null:
+        this == null:
           return false;
         
         case global::BraveBex.SoftwareInfo x:
@@ -536,10 +536,10 @@ namespace BraveBex {
     }
 
     public bool Equals(global::BraveBex.SoftwareInfo obj) {
-      if (((object)this) == null) {
-        return ((object)obj) == null;
+      if (this == null) {
+        return obj == null;
       } else {
-        if (!(((object)obj) == null)) {
+        if (!(obj == null)) {
           // Unknown fields are compared first, then the seven strings in field order; the first
           // mismatch returns false.
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Google.Protobuf.UnknownFieldSet>(_unknownFields, obj._unknownFields)) {

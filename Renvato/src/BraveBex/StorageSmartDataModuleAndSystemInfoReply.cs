@@ -293,14 +293,14 @@ namespace BraveBex
       if (!string.Equals(this.serialNumberText, global::Renvato.Protocol.DefaultFactories.SystemInfoReplyDefault.Value.serialNumberText))
       {
         // 10 is field 1 with wire type 2 (1*8+2).
-        output.WriteRawTag((byte)10);
+        output.WriteRawTag(10);
         output.WriteString(this.serialNumberText);
       }
 
       if (!string.Equals(this.smbiosUuidText, global::Renvato.Protocol.DefaultFactories.SystemInfoReplyDefault.Value.smbiosUuidText))
       {
         // 18 is field 2 with wire type 2 (2*8+2).
-        output.WriteRawTag((byte)18);
+        output.WriteRawTag(18);
         output.WriteString(this.smbiosUuidText);
       }
       // The repeated message fields are written in field-number order (3, 4, 5, 6) so the output
@@ -318,8 +318,8 @@ namespace BraveBex
       {
         // 58 is field 7 with wire type 2 (7*8+2). WriteMessage writes the length prefix before the
         // nested bytes.
-        output.WriteRawTag((byte)58);
-        output.WriteMessage((global::Google.Protobuf.IMessage)this.memoryTimingsValue.Value);
+        output.WriteRawTag(58);
+        output.WriteMessage(memoryTimingsValue.Value);
       }
 
       this.spdModuleList.WriteTo(ref output, global::Renvato.Protocol.DefaultFactories.SpdModuleInfoListCodec.Value);
@@ -352,7 +352,7 @@ namespace BraveBex
       global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo> arg0 = this.memoryTimingsValue;
       global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo> arg1 = global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo>.ValueNone;
       if (!arg0.Equals(arg1, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
-        value = value + (1 + global::Google.Protobuf.CodedOutputStream.ComputeMessageSize((global::Google.Protobuf.IMessage)this.memoryTimingsValue.Value));
+        value = value + (1 + global::Google.Protobuf.CodedOutputStream.ComputeMessageSize(memoryTimingsValue.Value));
       value = value + this.spdModuleList.CalculateSize(global::Renvato.Protocol.DefaultFactories.SpdModuleInfoListCodec.Value);
       global::Google.Protobuf.UnknownFieldSet unknownFields = this.unknownFieldSet;
       int isMissing;
@@ -378,10 +378,10 @@ namespace BraveBex
         this.SmbiosUuid = other.smbiosUuidText;
       // Repeated fields concatenate on merge, with this list's entries first and the other's
       // after.
-      this.processorList.Add((global::System.Collections.Generic.IEnumerable<ProcessorInfo>)other.processorList);
-      this.graphicsList.Add((global::System.Collections.Generic.IEnumerable<GraphicsInfo>)other.graphicsList);
-      this.memoryModuleList.Add((global::System.Collections.Generic.IEnumerable<MemoryModuleInfo>)other.memoryModuleList);
-      this.storageList.Add((global::System.Collections.Generic.IEnumerable<StorageSmartData>)other.storageList);
+      this.processorList.Add(other.processorList);
+      this.graphicsList.Add(other.graphicsList);
+      this.memoryModuleList.Add(other.memoryModuleList);
+      this.storageList.Add(other.storageList);
       global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo> arg0 = other.memoryTimingsValue;
       global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo> arg1 = global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo>.ValueNone;
       if (!arg0.Equals(arg1, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
@@ -393,7 +393,7 @@ namespace BraveBex
         ((global::Google.Protobuf.IMessage<MemoryTimingInfo>)this.memoryTimingsValue.Value).MergeFrom(other.memoryTimingsValue.Value);
       }
 
-      this.spdModuleList.Add((global::System.Collections.Generic.IEnumerable<SPDModuleInfo>)other.spdModuleList);
+      this.spdModuleList.Add(other.spdModuleList);
       // The static UnknownFieldSet.MergeFrom accepts null on either side and returns the combined
       // set, which is stored back.
       this._UnknownFields = global::Google.Protobuf.UnknownFieldSet.MergeFrom(this.unknownFieldSet, other.unknownFieldSet);
@@ -405,7 +405,7 @@ namespace BraveBex
       // ReadTag returns 0 only at the end of the current message or limit, which ends the loop.
       // Each tag is (field number << 3) | wire type 2, length-delimited. For example, field 1
       // gives 1*8+2 = 10, and field 8 gives 8*8+2 = 66.
-      for (uint choice = input.ReadTag(); choice != (uint)0; choice = input.ReadTag())
+      for (uint choice = input.ReadTag(); choice != 0; choice = input.ReadTag())
       {
         // Each nested switch subtracts one expected tag value and tests for 0, so a tag matches
         // exactly one case. The order is 10, 18, 26, 34, 42, 50, 58, 66, and anything else falls
@@ -486,7 +486,7 @@ namespace BraveBex
                                                   // of replacing it.
                                                   if (this.memoryTimingsValue.IsNone)
                                                     this.MemoryTimings = global::Microsoft.FSharp.Core.FSharpValueOption<MemoryTimingInfo>.NewValueSome(MemoryTimingInfoModule.empty());
-                                                  input.ReadMessage((global::Google.Protobuf.IMessage)this.memoryTimingsValue.Value);
+                                                  input.ReadMessage(memoryTimingsValue.Value);
                                                   continue;
                                                 }
 
@@ -563,7 +563,7 @@ namespace BraveBex
     {
       // ReadRawMessage drives the buffer-based InternalMergeFrom, so stream and span parsing share
       // one code path.
-      input.ReadRawMessage((global::Google.Protobuf.IMessage)this);
+      input.ReadRawMessage(this);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCode]
@@ -571,7 +571,7 @@ namespace BraveBex
     {
       // WriteRawMessage routes through InternalWriteTo, so both write paths produce identical
       // bytes.
-      output.WriteRawMessage((global::Google.Protobuf.IMessage)this);
+      output.WriteRawMessage(this);
     }
 
     global::Google.Protobuf.Reflection.MessageDescriptor global::Google.Protobuf.IMessage.Descriptor

@@ -132,7 +132,7 @@ namespace BraveBex {
     public bool Equals(TemperatureSensor obj, global::System.Collections.IEqualityComparer comp) {
       if (null != this) {
         if (null != obj) {
-          TemperatureSensor objTyped = (TemperatureSensor)obj;
+          TemperatureSensor objTyped = obj;
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _UnknownFields, objTyped._UnknownFields)) {
             if (global::System.String.Equals(Name, objTyped.Name)) {
               if (Value == objTyped.Value) {

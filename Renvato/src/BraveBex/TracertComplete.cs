@@ -77,7 +77,7 @@ namespace BraveBex {
     public bool Equals(TracertComplete obj, global::System.Collections.IEqualityComparer comp) {
       if (null != this) {
         if (null != obj) {
-          TracertComplete objTyped = (TracertComplete)obj;
+          TracertComplete objTyped = obj;
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _UnknownFields, objTyped._UnknownFields)) {
             if (Success == objTyped.Success) {
               return true;

@@ -60,7 +60,7 @@ namespace BraveBex {
         int num = 0;
         string json = this.Json;
         // A null Json hashes as 0, the same as a string whose own hash is 0.
-        int hashWithComparerIntrinsic = -1640531527 + (((json != null) ? ((object)json).GetHashCode() : 0) + ((num <<  6) + (num >>  2)));
+        int hashWithComparerIntrinsic = -1640531527 + (((json != null) ? json.GetHashCode() : 0) + ((num <<  6) + (num >>  2)));
         int hashWithComparerIntrinsic1 = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this._UnknownFields) + ((hashWithComparerIntrinsic <<  6) + (hashWithComparerIntrinsic >>  2)));
         return hashWithComparerIntrinsic1;
       }

@@ -177,37 +177,37 @@ namespace BraveBex {
       VoltageSensor defaults = DefaultFactories.VoltageSensorLazy.Value;
       if ((!string.Equals(this.Name, defaults.Name))) {
         // Tag 10 is field 1 with wire type 2, which is length-delimited: (1 << 3) | 2.
-        output.WriteRawTag((byte)10);
+        output.WriteRawTag(10);
         output.WriteString(this.Name);
       }
       if ((this.Value != defaults.Value)) {
         // Tag 21 is field 2 with wire type 5, a fixed 32-bit value: (2 << 3) | 5.
-        output.WriteRawTag((byte)21);
+        output.WriteRawTag(21);
         output.WriteFloat(this.Value);
       }
       if ((this.MinValue != defaults.MinValue)) {
         // Tag 29 is field 3 as a fixed 32-bit value: (3 << 3) | 5.
-        output.WriteRawTag((byte)29);
+        output.WriteRawTag(29);
         output.WriteFloat(this.MinValue);
       }
       if ((this.MaxValue != defaults.MaxValue)) {
         // Tag 37 is field 4 as a fixed 32-bit value: (4 << 3) | 5.
-        output.WriteRawTag((byte)37);
+        output.WriteRawTag(37);
         output.WriteFloat(this.MaxValue);
       }
       if ((!string.Equals(this.Unit, defaults.Unit))) {
         // Tag 42 is field 5, length-delimited: (5 << 3) | 2.
-        output.WriteRawTag((byte)42);
+        output.WriteRawTag(42);
         output.WriteString(this.Unit);
       }
       if ((this.Type != defaults.Type)) {
         // Tag 48 is field 6 with wire type 0, a varint: (6 << 3) | 0.
-        output.WriteRawTag((byte)48);
+        output.WriteRawTag(48);
         output.WriteEnum((int)this.Type);
       }
 
       // Unknown fields are written last, after all known fields, and only when a set exists.
-      if ((object)this._UnknownFields != null) {
+      if (_UnknownFields != null) {
         this._UnknownFields.WriteTo(ref output);
       }
     }
@@ -238,7 +238,7 @@ namespace BraveBex {
         a = a + 1 + CodedOutputStream.ComputeEnumSize((int)this.Type);
       }
 
-      if ((object)this._UnknownFields != null) {
+      if (_UnknownFields != null) {
         a = a + this._UnknownFields.CalculateSize();
       }
       return a;

@@ -4,7 +4,7 @@ namespace YoLo {
   public static class Option {
     public static T? toNullable<T>(global::Microsoft.FSharp.Core.FSharpOption<T> option) where T : struct {
       // None (null in compiled F#) gives no deadline.
-      return option == null ? (T?)null : option.Value;
+      return option == null ? null : option.Value;
     }
   }
 }

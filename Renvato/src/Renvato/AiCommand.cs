@@ -86,7 +86,7 @@ internal static class AiCommand
         CommandTypes.AiArgs.AiCustomName customName = given.OfType<CommandTypes.AiArgs.AiCustomName>().LastOrDefault();
         FSharpOption<FSharpMap<string, string>> tags = Readiness.Gate.MergeReports(readiness, ServerCommand.BuildSystemInfoMap(FSharpOption<bool>.Some(given.Any(a => a.IsAiSerialNumber)), FSharpOption<bool>.Some(given.Any(a => a.IsAiHostName)), FSharpOption<bool>.Some(given.Any(a => a.IsAiUserName)), customName == null ? null : FSharpOption<string>.Some(customName.customName), tagged.IsEmpty ? null : FSharpOption<FSharpMap<string, string>>.Some(tagged)));
         string source = given.Any(a => a.IsAiScheduled) ? ResourceDecoder.LookupString(-1293247986) : ResourceDecoder.LookupString(-1293240486);
-        AiTestRunner.AiRunOutcome outcome = AiTestRunner.RunSelectedCells(selections, source, tags == null ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject((object)tags.Value)), 1, CancellationToken.None);
+        AiTestRunner.AiRunOutcome outcome = AiTestRunner.RunSelectedCells(selections, source, tags == null ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject(tags.Value)), 1, CancellationToken.None);
         if (outcome is AiTestRunner.AiRunOutcome.AiFailed failed)
             throw new Program.CommandException(failed.item);
         AiTest saved = ((AiTestRunner.AiRunOutcome.AiCompleted)outcome).item;

@@ -381,7 +381,7 @@ namespace Renvato
                 this.dest.Write(this.buffer, 0, c);
                 // The running total is widened to long so files larger than 2 GB do not overflow
                 // the count.
-                this.copied.contents = this.copied.contents + ((long)c);
+                this.copied.contents = this.copied.contents + c;
                 // Progress is updated after the write, so a reported byte count never runs ahead
                 // of what has reached the destination.
                 this.ticker.UpdateFromTotal(this.copied.contents, this.totalBytes);

@@ -305,9 +305,9 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     /// </summary>
     public int CompareTo(AiTest obj)
     {
-        if (this == (AiTest)null)
+        if (this == null)
         {
-            if (obj == (AiTest)null)
+            if (obj == null)
             {
                 return 0;
             }
@@ -322,7 +322,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     {
         // The text form comes from a format string stored as a resource and applied to the whole
         // record. Editing that resource changes every printed AiTest.
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<AiTest, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<AiTest, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<AiTest, string>, global::Microsoft.FSharp.Core.Unit, string, string, AiTest>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<AiTest, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<AiTest, string>, global::Microsoft.FSharp.Core.Unit, string, string, AiTest>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
 
     public int CompareTo(object obj)
@@ -339,9 +339,9 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
         global::Renvato.AiTest a = (global::Renvato.AiTest)obj;
         // A null left side sorts before any non-null right side, and two nulls compare equal. Line
         // 327 places a non-null instance after null, keeping the order antisymmetric.
-        if (this == (AiTest)null)
+        if (this == null)
         {
-            if ((AiTest)obj != (AiTest)null)
+            if ((AiTest)obj != null)
             {
                 return -1;
             }
@@ -349,7 +349,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
             return 0;
         }
 
-        if ((AiTest)obj == (AiTest)null)
+        if ((AiTest)obj == null)
         {
             return 1;
         }
@@ -404,12 +404,12 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     /// </summary>
     public bool Equals(AiTest? obj, global::System.Collections.IEqualityComparer comp)
     {
-        if (this == (AiTest)null)
+        if (this == null)
         {
-            return !((AiTest)obj != (AiTest)null);
+            return !(obj != null);
         }
 
-        if ((AiTest)obj == (AiTest)null)
+        if (obj == null)
         {
             return false;
         }
@@ -441,7 +441,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
             return false;
         }
 
-        return ((global::Renvato.AiTest)obj2).Equals(ai, comp);
+        return obj2.Equals(ai, comp);
     }
 
     /// <summary>
@@ -450,12 +450,12 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     /// </summary>
     public bool Equals(AiTest? obj)
     {
-        if (this == (AiTest)null)
+        if (this == null)
         {
-            return !((AiTest)obj != (AiTest)null);
+            return !(obj != null);
         }
 
-        if ((AiTest)obj == (AiTest)null)
+        if (obj == null)
         {
             return false;
         }
@@ -480,7 +480,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     public sealed override bool Equals(object? obj)
     {
         global::Renvato.AiTest ai = obj as global::Renvato.AiTest;
-        if (ai == (AiTest)null)
+        if (ai == null)
         {
             return false;
         }
@@ -494,7 +494,7 @@ public sealed class AiTest : global::System.IEquatable<AiTest>, global::System.C
     /// </summary>
     public int GetHashCode(global::System.Collections.IEqualityComparer comp)
     {
-        if (this == (AiTest)null)
+        if (this == null)
         {
             return 0;
         }

@@ -563,7 +563,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.FilesValue.CompareTo((object)y.FilesValue, LanguagePrimitives.GenericComparer);
+            return x.FilesValue.CompareTo(y.FilesValue, LanguagePrimitives.GenericComparer);
         }
 
         internal static int CompareArtifactSourcesWith(IComparer comp, AiTypes.AiArtifactSource x, AiTypes.AiArtifactSource y, Unit unitVar0)
@@ -609,7 +609,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.FilesValue.CompareTo((object)y.FilesValue, comp);
+            return x.FilesValue.CompareTo(y.FilesValue, comp);
         }
 
         /// <summary>
@@ -782,7 +782,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.ArtifactsValue.CompareTo((object)y.ArtifactsValue, LanguagePrimitives.GenericComparer);
+            return x.ArtifactsValue.CompareTo(y.ArtifactsValue, LanguagePrimitives.GenericComparer);
         }
 
         internal static int CompareModelDefsWith(IComparer comp, AiTypes.AiModelDef x, AiTypes.AiModelDef y, Unit unitVar0)
@@ -848,7 +848,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.ArtifactsValue.CompareTo((object)y.ArtifactsValue, comp);
+            return x.ArtifactsValue.CompareTo(y.ArtifactsValue, comp);
         }
 
         internal static int HashModelDef(IEqualityComparer comp, AiTypes.AiModelDef x, Unit unitVar0)
@@ -878,7 +878,7 @@ namespace Renvato
                 return num;
             }
 
-            num = x.RuntimesValue.CompareTo((object)y.RuntimesValue, LanguagePrimitives.GenericComparer);
+            num = x.RuntimesValue.CompareTo(y.RuntimesValue, LanguagePrimitives.GenericComparer);
             if (num < 0)
             {
                 return num;
@@ -888,7 +888,7 @@ namespace Renvato
                 return num;
             }
 
-            num = x.ModelsValue.CompareTo((object)y.ModelsValue, LanguagePrimitives.GenericComparer);
+            num = x.ModelsValue.CompareTo(y.ModelsValue, LanguagePrimitives.GenericComparer);
             if (num < 0)
             {
                 return num;
@@ -898,7 +898,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.LlamaCppArchitecturesValue.CompareTo((object)y.LlamaCppArchitecturesValue, LanguagePrimitives.GenericComparer);
+            return x.LlamaCppArchitecturesValue.CompareTo(y.LlamaCppArchitecturesValue, LanguagePrimitives.GenericComparer);
         }
 
         /// <summary>
@@ -919,7 +919,7 @@ namespace Renvato
                     return num;
                 }
 
-                num = x.RuntimesValue.CompareTo((object)y.RuntimesValue, comp);
+                num = x.RuntimesValue.CompareTo(y.RuntimesValue, comp);
                 if (num < 0)
                 {
                     return num;
@@ -929,7 +929,7 @@ namespace Renvato
                     return num;
                 }
 
-                num = x.ModelsValue.CompareTo((object)y.ModelsValue, comp);
+                num = x.ModelsValue.CompareTo(y.ModelsValue, comp);
                 if (num < 0)
                 {
                     return num;
@@ -939,7 +939,7 @@ namespace Renvato
                     return num;
                 }
 
-                return x.LlamaCppArchitecturesValue.CompareTo((object)y.LlamaCppArchitecturesValue, comp);
+                return x.LlamaCppArchitecturesValue.CompareTo(y.LlamaCppArchitecturesValue, comp);
             }
 
             return 1;
@@ -1178,7 +1178,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.AvgTsValuesValue.CompareTo((object)y.AvgTsValuesValue, LanguagePrimitives.GenericComparer);
+            return x.AvgTsValuesValue.CompareTo(y.AvgTsValuesValue, LanguagePrimitives.GenericComparer);
         }
 
         internal static int CompareWorkloadResultCounts(AiTypes.AiWorkloadResult x, AiTypes.AiWorkloadResult y, Unit unitVar0)
@@ -1288,7 +1288,7 @@ namespace Renvato
                 return num;
             }
 
-            return x.AvgTsValuesValue.CompareTo((object)y.AvgTsValuesValue, comp);
+            return x.AvgTsValuesValue.CompareTo(y.AvgTsValuesValue, comp);
         }
 
         internal static int CompareWorkloadResultsWith(IComparer comp, AiTypes.AiWorkloadResult x, AiTypes.AiWorkloadResult y, Unit unitVar0)
@@ -1580,7 +1580,7 @@ namespace Renvato
                 return num;
             }
 
-            num = x.WorkloadsValue.CompareTo((object)y.WorkloadsValue, LanguagePrimitives.GenericComparer);
+            num = x.WorkloadsValue.CompareTo(y.WorkloadsValue, LanguagePrimitives.GenericComparer);
             if (num < 0)
             {
                 return num;
@@ -1823,7 +1823,7 @@ namespace Renvato
                 return num;
             }
 
-            num = x.WorkloadsValue.CompareTo((object)y.WorkloadsValue, comp);
+            num = x.WorkloadsValue.CompareTo(y.WorkloadsValue, comp);
             if (num < 0)
             {
                 return num;
@@ -3385,7 +3385,7 @@ namespace Renvato
                     int num2;
                     if (text1 != null)
                     {
-                        num2 = ((object)text1).GetHashCode();
+                        num2 = text1.GetHashCode();
                     }
                     else
                     {
@@ -3398,7 +3398,7 @@ namespace Renvato
                     int num3;
                     if (text1 != null)
                     {
-                        num3 = ((object)text1).GetHashCode();
+                        num3 = text1.GetHashCode();
                     }
                     else
                     {
@@ -4492,7 +4492,7 @@ namespace Renvato
                     int num3;
                     if (text1 != null)
                     {
-                        num3 = ((object)text1).GetHashCode();
+                        num3 = text1.GetHashCode();
                     }
                     else
                     {
@@ -4509,7 +4509,7 @@ namespace Renvato
                     int num5;
                     if (text1 != null)
                     {
-                        num5 = ((object)text1).GetHashCode();
+                        num5 = text1.GetHashCode();
                     }
                     else
                     {

@@ -250,7 +250,7 @@ public static partial class Analysis {
         // The half width is never below the workload's noise floor. For example, durations 100,
         // 110, 120, 130, 1000 give median 120 and MAD 10, so the scaled MAD is 14.826. With a
         // floor of 250 the band is -130 to 370. The lower bound may go negative.
-        double halfWidth = Math.Max(scaledMad, (double)Analysis.GetNoiseFloorMs(workloadType));
+        double halfWidth = Math.Max(scaledMad, Analysis.GetNoiseFloorMs(workloadType));
         // The stored MAD is the scaled value before the floor is applied, so it can be narrower
         // than the band's actual half width.
         return FSharpOption<Analysis.TypicalBand>.Some(new Analysis.TypicalBand(center, center - halfWidth, center + halfWidth, scaledMad));
@@ -301,7 +301,7 @@ public static partial class Analysis {
         }
         else
         {
-            positiveFraction = (double)ArrayModule.Length<double>(ArrayModule.Filter<double>(Analysis.PositiveTest.Shared, nonZero)) / (double)nonZero.Length;
+            positiveFraction = ArrayModule.Length<double>(ArrayModule.Filter<double>(Analysis.PositiveTest.Shared, nonZero)) / (double)nonZero.Length;
         }
         // Three conditions must all hold. The shift must exceed 15% of the first point's duration,
         // must reach the workload floor, and at least 70% of the non-zero deltas must be positive.
@@ -325,7 +325,7 @@ public static partial class Analysis {
         {
             return Array.Empty<Analysis.EvidenceObservation>();
         }
-        double workloadFloor = (double)Analysis.GetNoiseFloorMs(workloadType);
+        double workloadFloor = Analysis.GetNoiseFloorMs(workloadType);
         return ArrayModule.Choose<Tuple<int, Analysis.TimedDuration>, Analysis.EvidenceObservation>(new Analysis.StepObservationFactory(ordered, workloadFloor), ArrayModule.MapIndexed<Analysis.TimedDuration, Tuple<int, Analysis.TimedDuration>>(Analysis.IndexedDurationPair.Shared, ordered));
     }
 
@@ -851,7 +851,7 @@ public static partial class Analysis {
             baselineValues[num] = baseline[num].durationMs2;
         }
         double priorMedian = Analysis.Median(baselineValues);
-        double floor = (double)Analysis.GetNoiseFloorMs(workloadType);
+        double floor = Analysis.GetNoiseFloorMs(workloadType);
         // A recent point counts as raised only if it is more than 15% above the baseline median
         // and also at least the floor above it. For example, with a median of 1000 and a floor of
         // 250, 1160 fails (a gain of 160 is below the floor) while 1300 passes.
@@ -1046,7 +1046,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.AnalysisCacheKey obj)
         {
-            return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+            return CompareTo(obj, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -1571,7 +1571,7 @@ public static partial class Analysis {
                     {
                         return num;
                     }
-                    num = resultCacheKey.CompareTo((object)obj.resultCacheKey, LanguagePrimitives.GenericComparer);
+                    num = resultCacheKey.CompareTo(obj.resultCacheKey, LanguagePrimitives.GenericComparer);
                     if (num != 0)
                     {
                         return num;
@@ -1619,7 +1619,7 @@ public static partial class Analysis {
                     {
                         return num;
                     }
-                    num = resultCacheKey.CompareTo((object)result.resultCacheKey, comp);
+                    num = resultCacheKey.CompareTo(result.resultCacheKey, comp);
                     if (num != 0)
                     {
                         return num;
@@ -1781,7 +1781,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.EvidenceObservation other)
         {
-            return CompareTo((object)other, LanguagePrimitives.GenericComparer);
+            return CompareTo(other, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -1801,7 +1801,7 @@ public static partial class Analysis {
                     {
                         return num;
                     }
-                    return latestObservation.CompareTo((object)typedOther.latestObservation, comp);
+                    return latestObservation.CompareTo(typedOther.latestObservation, comp);
                 }
                 return 1;
             }
@@ -1960,7 +1960,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.ExplanationEvidence obj)
         {
-            return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+            return CompareTo(obj, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -2149,7 +2149,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.ModeAnalysis obj)
         {
-            return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+            return CompareTo(obj, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -2174,7 +2174,7 @@ public static partial class Analysis {
                     {
                         return num;
                     }
-                    num = modeSummary.CompareTo((object)typedOther.modeSummary, comp);
+                    num = modeSummary.CompareTo(typedOther.modeSummary, comp);
                     if (num != 0)
                     {
                         return num;
@@ -2590,7 +2590,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.PointVerdict obj)
         {
-            return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+            return CompareTo(obj, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -2744,7 +2744,7 @@ public static partial class Analysis {
 
         public int CompareTo(Analysis.TimedDuration other)
         {
-            return CompareTo((object)other, LanguagePrimitives.GenericComparer);
+            return CompareTo(other, LanguagePrimitives.GenericComparer);
         }
 
         public int CompareTo(object obj)
@@ -2759,7 +2759,7 @@ public static partial class Analysis {
             {
                 if (typedOther != null)
                 {
-                    int num = sourceRecord.CompareTo((object)typedOther.sourceRecord, comp);
+                    int num = sourceRecord.CompareTo(typedOther.sourceRecord, comp);
                     if (num != 0)
                     {
                         return num;
@@ -3144,9 +3144,9 @@ public static partial class Analysis {
         {
             return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<int, string>>(ResourceDecoder.LookupString(-1293197851), new object[2]
             {
-                (object)Encoding.UTF8.GetByteCount(value),
-                (object)value
-            }, (Type[])null));
+                Encoding.UTF8.GetByteCount(value),
+                value
+            }, null));
         }
     }
 

@@ -1800,7 +1800,7 @@ public static partial class Api
             {
                 if (obj != null)
                 {
-                    var urlsOrder = UrlList.CompareTo((object)obj.UrlList, LanguagePrimitives.GenericComparer);
+                    var urlsOrder = UrlList.CompareTo(obj.UrlList, LanguagePrimitives.GenericComparer);
                     if (urlsOrder < 0)
                     {
                         return urlsOrder;
@@ -1841,7 +1841,7 @@ public static partial class Api
             {
                 if (other != null)
                 {
-                    var urlsOrder = UrlList.CompareTo((object)other.UrlList, comp);
+                    var urlsOrder = UrlList.CompareTo(other.UrlList, comp);
                     if (urlsOrder < 0)
                     {
                         return urlsOrder;

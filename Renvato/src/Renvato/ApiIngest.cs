@@ -419,7 +419,7 @@ namespace Renvato
 
       public int CompareTo(ApiIngest.PayloadPushResult obj)
       {
-        return !(this as object == null) ? (!(obj as object == null) ? ApiIngest.CompareWithGenericComparer(this, obj, null) : 1) : (!(obj as object == null) ? -1 : 0);
+        return !(this == null) ? (!(obj == null) ? ApiIngest.CompareWithGenericComparer(this, obj, null) : 1) : (!(obj == null) ? -1 : 0);
       }
 
       public int CompareTo(object obj)
@@ -430,7 +430,7 @@ namespace Renvato
       public int CompareTo(object obj, IComparer comp)
       {
         ApiIngest.PayloadPushResult right = (ApiIngest.PayloadPushResult) obj;
-        return !(this as object == null) ? (!(right as object == null) ? ApiIngest.CompareFieldwise(this, right, null) : 1) : (!(right as object == null) ? -1 : 0);
+        return !(this == null) ? (!(right == null) ? ApiIngest.CompareFieldwise(this, right, null) : 1) : (!(right == null) ? -1 : 0);
       }
 
       public int GetHashCode(IEqualityComparer comp)
@@ -457,8 +457,8 @@ namespace Renvato
       public bool FieldsEqual(ApiIngest.PayloadPushResult obj, IEqualityComparer comp)
       {
         if (this != null)
-          return (object) obj != null && this.index == obj.index && (this.statusCode == obj.statusCode && (this.recordCount == obj.recordCount && this.byteCount == obj.byteCount));
-        return (object) obj == null;
+          return obj != null && this.index == obj.index && (this.statusCode == obj.statusCode && (this.recordCount == obj.recordCount && this.byteCount == obj.byteCount));
+        return obj == null;
       }
 
       public bool Equals(object obj, IEqualityComparer comp)
@@ -470,8 +470,8 @@ namespace Renvato
       public bool Equals(ApiIngest.PayloadPushResult obj)
       {
         if (this != null)
-          return (object) obj != null && this.index == obj.index && (this.statusCode == obj.statusCode && (this.recordCount == obj.recordCount && this.byteCount == obj.byteCount));
-        return (object) obj == null;
+          return obj != null && this.index == obj.index && (this.statusCode == obj.statusCode && (this.recordCount == obj.recordCount && this.byteCount == obj.byteCount));
+        return obj == null;
       }
 
       public sealed override bool Equals(object obj)

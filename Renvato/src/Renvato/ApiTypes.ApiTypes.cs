@@ -233,109 +233,109 @@ namespace Renvato
             /// Backing fields are hidden from the debugger's variable view. The public accessors
             /// below show the same values.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string idValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly uint recordRevisionValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string occurredAtValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string anchorTypeValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string subjectKindValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string subjectNameValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string subjectPublisherValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string subjectVersionValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string subjectPathValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string artifactExtValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string artifactPathValue;
 
             /// <summary>
             /// duration_ms is the only timing that is always present. The other timings are
             /// optional and may be absent independently of each other.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly double durationMsValue;
 
             /// <summary>
             /// In FSharp.Core an absent option value (None) is represented as null. Code reading
             /// these optional fields from C# must therefore check for null before using Value.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> modulesLoadedMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> firstForegroundMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> cpuQuiesceMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> firstPresentMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string terminalMilestoneValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> processExitMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> subjectCpuMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<double> captureWindowMsValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<int> subjectProcessIdValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<string> subjectCreationTimeFileTimeValue;
 
             /// <summary>
             /// The byte count is unsigned 64-bit, so it cannot hold a negative value.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly global::Microsoft.FSharp.Core.FSharpOption<ulong> subjectBytesValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string milestonesJsonValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string sourcePlatformValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string sourceProviderValue;
 
             /// <summary>
             /// parser_version is unsigned, so it is ordered by the same overflow-free comparison
             /// used for record_revision.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly uint parserVersionValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string qualityValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string completenessValue;
 
-            [global::System.Diagnostics.DebuggerBrowsable((global::System.Diagnostics.DebuggerBrowsableState)0)]
+            [global::System.Diagnostics.DebuggerBrowsable(0)]
             internal readonly string retentionReasonValue;
 
             /// <summary>

@@ -141,48 +141,48 @@ namespace Renvato
         // The format is resolved at runtime through the lookup, and all three records use the same
         // key.
         PrintfFormat<FSharpFunc<ApiTypes.AgentHealthCollector, string>, Unit, string, string, ApiTypes.AgentHealthCollector> objA = new PrintfFormat<FSharpFunc<ApiTypes.AgentHealthCollector, string>, Unit, string, string, ApiTypes.AgentHealthCollector>(ResourceDecoder.LookupString(-1293266506));
-        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.AgentHealthCollector, string>>(objA).Invoke((ApiTypes.AgentHealthCollector)this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.AgentHealthCollector, string>>(objA).Invoke(this);
       }
 
       public int CompareTo(ApiTypes.AgentHealthCollector obj)
       {
         // A null record sorts before any non-null one, and two nulls compare as 0.
-        return this != null ? obj != null ? ApiTypes.CompareHealthSummary((ApiTypes.AgentHealthCollector)this, (ApiTypes.AgentHealthCollector)obj, null) : 1 : obj != null ? -1 : 0;
+        return this != null ? obj != null ? ApiTypes.CompareHealthSummary(this, obj, null) : 1 : obj != null ? -1 : 0;
       }
 
       public int CompareTo(object obj)
       {
         // The cast throws InvalidCastException when obj is another type. A null obj passes the
         // cast and sorts first.
-        return ((IComparable<ApiTypes.AgentHealthCollector>) this).CompareTo((ApiTypes.AgentHealthCollector) obj);
+        return this.CompareTo((ApiTypes.AgentHealthCollector) obj);
       }
 
       public int CompareTo(object obj, IComparer comp)
       {
         ApiTypes.AgentHealthCollector agentHealthCollector = (ApiTypes.AgentHealthCollector) obj;
         if (this != null)
-          return (object) (ApiTypes.AgentHealthCollector) obj != null ? ApiTypes.CompareHealthSummaryPlain((ApiTypes.AgentHealthCollector) this, agentHealthCollector, null) : 1;
-        return (object) agentHealthCollector != null ? -1 : 0;
+          return (ApiTypes.AgentHealthCollector)obj != null ? ApiTypes.CompareHealthSummaryPlain(this, agentHealthCollector, null) : 1;
+        return agentHealthCollector != null ? -1 : 0;
       }
 
       public int GetHashCode(IEqualityComparer comp)
       {
         // The hash helper receives no comparer, so the result is the same for every comp.
-        return this != null ? ApiTypes.ComputeCollectorHash((ApiTypes.AgentHealthCollector) this, null) : 0;
+        return this != null ? ApiTypes.ComputeCollectorHash(this, null) : 0;
       }
 
       public sealed override int GetHashCode()
       {
         // Routed through the structural overload with F#'s generic equality comparer, so the plain
         // hash agrees with structural Equals.
-        return ((IStructuralEquatable) this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       public bool Equals(ApiTypes.AgentHealthCollector obj, IEqualityComparer comp)
       {
         // comp is not used here. Names and states are compared ordinally and the counts exactly,
         // field by field in declaration order.
-        return this != null ? obj != null && string.Equals((string) collectorName, (string) obj.collectorName) && string.Equals((string) collectorState, (string) obj.collectorState) && attemptCount == obj.attemptCount && successCount == obj.successCount && consecutiveFailureCount == obj.consecutiveFailureCount && activeWorkMs == obj.activeWorkMs && scheduleDelayMs == obj.scheduleDelayMs && skippedTickCount == obj.skippedTickCount : obj == null;
+        return this != null ? obj != null && string.Equals(collectorName, obj.collectorName) && string.Equals(collectorState, obj.collectorState) && attemptCount == obj.attemptCount && successCount == obj.successCount && consecutiveFailureCount == obj.consecutiveFailureCount && activeWorkMs == obj.activeWorkMs && scheduleDelayMs == obj.scheduleDelayMs && skippedTickCount == obj.skippedTickCount : obj == null;
       }
 
       public bool Equals(object obj, IEqualityComparer comp)
@@ -190,12 +190,12 @@ namespace Renvato
         ApiTypes.AgentHealthCollector objA = this;
         ApiTypes.AgentHealthCollector agentHealthCollector;
         // Returns false for null or any other type instead of throwing.
-        return (object) (agentHealthCollector = obj as ApiTypes.AgentHealthCollector) != null && objA.Equals((ApiTypes.AgentHealthCollector) agentHealthCollector, comp);
+        return (agentHealthCollector = obj as ApiTypes.AgentHealthCollector) != null && objA.Equals(agentHealthCollector, comp);
       }
 
       public bool Equals(ApiTypes.AgentHealthCollector obj)
       {
-        return this != null ? obj != null && string.Equals((string) collectorName, (string) obj.collectorName) && string.Equals((string) collectorState, (string) obj.collectorState) && attemptCount == obj.attemptCount && successCount == obj.successCount && consecutiveFailureCount == obj.consecutiveFailureCount && activeWorkMs == obj.activeWorkMs && scheduleDelayMs == obj.scheduleDelayMs && skippedTickCount == obj.skippedTickCount : obj == null;
+        return this != null ? obj != null && string.Equals(collectorName, obj.collectorName) && string.Equals(collectorState, obj.collectorState) && attemptCount == obj.attemptCount && successCount == obj.successCount && consecutiveFailureCount == obj.consecutiveFailureCount && activeWorkMs == obj.activeWorkMs && scheduleDelayMs == obj.scheduleDelayMs && skippedTickCount == obj.skippedTickCount : obj == null;
       }
 
       public sealed override bool Equals(object obj)
@@ -203,7 +203,7 @@ namespace Renvato
         ApiTypes.AgentHealthCollector objA = this;
         ApiTypes.AgentHealthCollector agentHealthCollector;
         // Returns false for null or any other type. Otherwise it defers to the typed Equals.
-        return (object) (agentHealthCollector = obj as ApiTypes.AgentHealthCollector) != null && objA.Equals(agentHealthCollector);
+        return (agentHealthCollector = obj as ApiTypes.AgentHealthCollector) != null && objA.Equals(agentHealthCollector);
       }
     }
 
@@ -329,7 +329,7 @@ namespace Renvato
       public override string ToString()
       {
         PrintfFormat<FSharpFunc<ApiTypes.ChangeLog, string>, Unit, string, string, ApiTypes.ChangeLog> objA = new PrintfFormat<FSharpFunc<ApiTypes.ChangeLog, string>, Unit, string, string, ApiTypes.ChangeLog>(ResourceDecoder.LookupString(-1293266506));
-        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.ChangeLog, string>>(objA).Invoke((ApiTypes.ChangeLog)this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.ChangeLog, string>>(objA).Invoke(this);
       }
 
       public int CompareTo(ApiTypes.ChangeLog obj)
@@ -338,10 +338,10 @@ namespace Renvato
         {
           if (obj != null)
           {
-            int num = string.CompareOrdinal((string) changeId, (string) obj.changeId);
+            int num = string.CompareOrdinal(changeId, obj.changeId);
             // A negative ordinal result on id ends the comparison here. A zero or positive result
             // is handed on with num, so the helper decides the final order in those cases.
-            return num < 0 ? num : ApiTypes.CompareChangeLogsFromOrder((ApiTypes.ChangeLog) this, obj, num, null);
+            return num < 0 ? num : ApiTypes.CompareChangeLogsFromOrder(this, obj, num, null);
           }
           return 1;
         }
@@ -352,7 +352,7 @@ namespace Renvato
       {
         // The cast throws InvalidCastException when obj is not a ChangeLog. A null obj sorts
         // first.
-        return ((IComparable<ApiTypes.ChangeLog>) this).CompareTo((ApiTypes.ChangeLog) obj);
+        return this.CompareTo((ApiTypes.ChangeLog) obj);
       }
 
       public int CompareTo(object obj, IComparer comp)
@@ -362,44 +362,44 @@ namespace Renvato
         {
           if ((ApiTypes.ChangeLog) obj != null)
           {
-            int num = string.CompareOrdinal((string) changeId, (string) changeLog.changeId);
+            int num = string.CompareOrdinal(changeId, changeLog.changeId);
             // Same as CompareTo(ChangeLog), except that the caller's comp is passed on for the
             // remaining fields.
-            return num < 0 ? num : ApiTypes.CompareChangeLogsFromWithComparer(comp, (ApiTypes.ChangeLog) this, changeLog, num, null);
+            return num < 0 ? num : ApiTypes.CompareChangeLogsFromWithComparer(comp, this, changeLog, num, null);
           }
           return 1;
         }
-        return (object) changeLog != null ? -1 : 0;
+        return changeLog != null ? -1 : 0;
       }
 
       public int GetHashCode(IEqualityComparer comp)
       {
-        return this != null ? ApiTypes.ChangeLogHashCode(comp, (ApiTypes.ChangeLog) this, null) : 0;
+        return this != null ? ApiTypes.ChangeLogHashCode(comp, this, null) : 0;
       }
 
       public sealed override int GetHashCode()
       {
-        return ((IStructuralEquatable) this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       public bool Equals(ApiTypes.ChangeLog obj, IEqualityComparer comp)
       {
         // Unlike Equals(ChangeLog), the whole comparison, id included, is left to the helper with
         // comp.
-        return this != null ? ApiTypes.ChangeLogsEqualWithComparer((ApiTypes.ChangeLog) this, obj, comp, null) : obj == null;
+        return this != null ? ApiTypes.ChangeLogsEqualWithComparer(this, obj, comp, null) : obj == null;
       }
 
       public bool Equals(object obj, IEqualityComparer comp)
       {
         ApiTypes.ChangeLog objA = this;
         ApiTypes.ChangeLog changeLog;
-        return (object) (changeLog = obj as ApiTypes.ChangeLog) != null && objA.Equals((ApiTypes.ChangeLog) changeLog, comp);
+        return (changeLog = obj as ApiTypes.ChangeLog) != null && objA.Equals(changeLog, comp);
       }
 
       public bool Equals(ApiTypes.ChangeLog obj)
       {
         if (this != null)
-          return obj != null && string.Equals((string) changeId, (string) obj.changeId) && ApiTypes.ChangeLogsEqual((ApiTypes.ChangeLog) this, obj, null);
+          return obj != null && string.Equals(changeId, obj.changeId) && ApiTypes.ChangeLogsEqual(this, obj, null);
         return obj == null;
       }
 
@@ -407,7 +407,7 @@ namespace Renvato
       {
         ApiTypes.ChangeLog objA = this;
         ApiTypes.ChangeLog changeLog;
-        return (object) (changeLog = obj as ApiTypes.ChangeLog) != null && objA.Equals(changeLog);
+        return (changeLog = obj as ApiTypes.ChangeLog) != null && objA.Equals(changeLog);
       }
     }
 
@@ -520,7 +520,7 @@ namespace Renvato
       public override string ToString()
       {
         PrintfFormat<FSharpFunc<ApiTypes.CollectionContext, string>, Unit, string, string, ApiTypes.CollectionContext> objA = new PrintfFormat<FSharpFunc<ApiTypes.CollectionContext, string>, Unit, string, string, ApiTypes.CollectionContext>(ResourceDecoder.LookupString(-1293266506));
-        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.CollectionContext, string>>(objA).Invoke((ApiTypes.CollectionContext)this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.CollectionContext, string>>(objA).Invoke(this);
       }
 
       public int CompareTo(ApiTypes.CollectionContext obj)
@@ -532,15 +532,15 @@ namespace Renvato
             // Fields are compared in declaration order, bootstrap_run_id first and then
             // bootstrap_action_id, and the helper handles the rest. Under F# generic comparison,
             // None sorts before any Some.
-            int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, (FSharpOption<string>) OptionalFilterText, (FSharpOption<string>) obj.OptionalFilterText);
+            int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, OptionalFilterText, obj.OptionalFilterText);
             if (num1 < 0)
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, (FSharpOption<string>) OptionalSortKey, (FSharpOption<string>) obj.OptionalSortKey);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, OptionalSortKey, obj.OptionalSortKey);
             if (num2 > 0)
               return num2;
-            return num2 < 0 ? num2 : ApiTypes.CompareCollectionContexts((ApiTypes.CollectionContext) this, obj, null);
+            return num2 < 0 ? num2 : ApiTypes.CompareCollectionContexts(this, obj, null);
           }
           return 1;
         }
@@ -551,7 +551,7 @@ namespace Renvato
       {
         // The cast throws InvalidCastException when obj is not a CollectionContext. A null obj
         // sorts first.
-        return ((IComparable<ApiTypes.CollectionContext>) this).CompareTo((ApiTypes.CollectionContext) obj);
+        return this.CompareTo((ApiTypes.CollectionContext) obj);
       }
 
       public int CompareTo(object obj, IComparer comp)
@@ -563,29 +563,29 @@ namespace Renvato
           {
             // Same order as CompareTo(CollectionContext), but it uses the caller's comp instead of
             // GenericComparer.
-            int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, (FSharpOption<string>) OptionalFilterText, (FSharpOption<string>) collectionContext.OptionalFilterText);
+            int num1 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, OptionalFilterText, collectionContext.OptionalFilterText);
             if (num1 < 0)
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, (FSharpOption<string>) OptionalSortKey, (FSharpOption<string>) collectionContext.OptionalSortKey);
+            int num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, OptionalSortKey, collectionContext.OptionalSortKey);
             if (num2 > 0)
               return num2;
-            return num2 < 0 ? num2 : ApiTypes.CompareCollectionContextsWithComparer(comp, (ApiTypes.CollectionContext) this, collectionContext, null);
+            return num2 < 0 ? num2 : ApiTypes.CompareCollectionContextsWithComparer(comp, this, collectionContext, null);
           }
           return 1;
         }
-        return (object) collectionContext != null ? -1 : 0;
+        return collectionContext != null ? -1 : 0;
       }
 
       public int GetHashCode(IEqualityComparer comp)
       {
-        return this != null ? ApiTypes.HashCollectionContext(comp, (ApiTypes.CollectionContext) this, null) : 0;
+        return this != null ? ApiTypes.HashCollectionContext(comp, this, null) : 0;
       }
 
       public sealed override int GetHashCode()
       {
-        return ((IStructuralEquatable) this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       public bool Equals(ApiTypes.CollectionContext obj, IEqualityComparer comp)
@@ -593,7 +593,7 @@ namespace Renvato
         // The two arrays are compared element by element under F# structural equality. Two records
         // holding distinct but equal arrays are therefore equal.
         if (this != null)
-          return obj != null && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, (FSharpOption<string>) OptionalFilterText, (FSharpOption<string>) obj.OptionalFilterText) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, (FSharpOption<string>) OptionalSortKey, (FSharpOption<string>) obj.OptionalSortKey) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, (FSharpOption<string>) OptionalGroupKey, (FSharpOption<string>) obj.OptionalGroupKey) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, (FSharpOption<int>) OptionalPageSize, (FSharpOption<int>) obj.OptionalPageSize) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, TagList, obj.TagList) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, LabelList, obj.LabelList) && string.Equals((string) NoteText, (string) obj.NoteText);
+          return obj != null && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, OptionalFilterText, obj.OptionalFilterText) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, OptionalSortKey, obj.OptionalSortKey) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, OptionalGroupKey, obj.OptionalGroupKey) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, OptionalPageSize, obj.OptionalPageSize) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, TagList, obj.TagList) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, LabelList, obj.LabelList) && string.Equals(NoteText, obj.NoteText);
         // A null receiver equals only null.
         return obj == null;
       }
@@ -602,7 +602,7 @@ namespace Renvato
       {
         ApiTypes.CollectionContext objA = this;
         ApiTypes.CollectionContext collectionContext;
-        return (object) (collectionContext = obj as ApiTypes.CollectionContext) != null && objA.Equals((ApiTypes.CollectionContext) collectionContext, comp);
+        return (collectionContext = obj as ApiTypes.CollectionContext) != null && objA.Equals(collectionContext, comp);
       }
     }
   }

@@ -179,7 +179,7 @@ public static partial class ApiTypes
       // The format text is fetched by numeric id from ResourceDecoder and turned into a printer
       // that takes this frame as its only argument. The id must keep naming a format that accepts
       // a whole CrashFrame.
-      return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.ApiTypes.CrashFrame, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.ApiTypes.CrashFrame, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.ApiTypes.CrashFrame, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.ApiTypes.CrashFrame>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+      return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.ApiTypes.CrashFrame, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Renvato.ApiTypes.CrashFrame, string>, global::Microsoft.FSharp.Core.Unit, string, string, global::Renvato.ApiTypes.CrashFrame>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
     }
 
     public int CompareTo(global::Renvato.ApiTypes.CrashFrame obj) {

@@ -740,7 +740,7 @@ public static partial class ApiTypes
                 }
                 else
                 {
-                    num3 = ((object)text).GetHashCode();
+                    num3 = text.GetHashCode();
                 }
                 // The shifts and additions rely on int overflow wrapping. In a checked context
                 // they can throw.
@@ -754,7 +754,7 @@ public static partial class ApiTypes
                 }
                 else
                 {
-                    num5 = ((object)text).GetHashCode();
+                    num5 = text.GetHashCode();
                 }
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                 int num6 = -1640531527;
@@ -766,7 +766,7 @@ public static partial class ApiTypes
                 }
                 else
                 {
-                    num7 = ((object)text).GetHashCode();
+                    num7 = text.GetHashCode();
                 }
                 num = num6 + (num7 + ((num << 6) + (num >> 2)));
                 int num8 = -1640531527;
@@ -778,7 +778,7 @@ public static partial class ApiTypes
                 }
                 else
                 {
-                    num9 = ((object)text).GetHashCode();
+                    num9 = text.GetHashCode();
                 }
                 num = num8 + (num9 + ((num << 6) + (num >> 2)));
                 // Equal entries have identical string fields, so they always get the same hash, as

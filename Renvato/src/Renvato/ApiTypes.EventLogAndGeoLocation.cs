@@ -169,13 +169,13 @@ namespace Renvato
       /// This uses F#'s generic equality comparer. Equal records must keep equal hashes when fields
       /// are added to Equals.
       /// </summary>
-      public sealed override int GetHashCode() => this.GetHashCode((global::System.Collections.IEqualityComparer) LanguagePrimitives.GenericEqualityComparer);
+      public sealed override int GetHashCode() => this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
 
       /// <summary>
       /// The null rules are the same as in Equals(EventLog): null equals only null, and a non-null
       /// instance never equals null.
       /// </summary>
-      public bool Equals(EventLog obj, global::System.Collections.IEqualityComparer comp) => this == null ? object.ReferenceEquals((object) null, (object) obj) : obj != null && ApiTypes.EventLogsEqual(this, obj, null);
+      public bool Equals(EventLog obj, global::System.Collections.IEqualityComparer comp) => this == null ? object.ReferenceEquals(null, obj) : obj != null && ApiTypes.EventLogsEqual(this, obj, null);
 
       /// <summary>
       /// Any argument that is not an EventLog, null included, gives false.
@@ -193,7 +193,7 @@ namespace Renvato
       public bool Equals(EventLog obj)
       {
         if (this == null)
-          return object.ReferenceEquals((object) null, (object) obj);
+          return object.ReferenceEquals(null, obj);
         // timestamp is compared as text. Two spellings of the same instant are therefore unequal.
         if (obj == null || !string.Equals(this.logId, obj.logId) || !string.Equals(this.processName, obj.processName) || !string.Equals(this.processPath2, obj.processPath2) || !string.Equals(this.eventTime, obj.eventTime))
           return false;
@@ -475,7 +475,7 @@ namespace Renvato
       /// This uses the same F# generic equality comparer that Equals(object) relies on, which keeps
       /// equal records hashing alike.
       /// </summary>
-      public sealed override int GetHashCode() => this.GetHashCode((global::System.Collections.IEqualityComparer) LanguagePrimitives.GenericEqualityComparer);
+      public sealed override int GetHashCode() => this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
 
       /// <summary>
       /// Each field is compared through comp, so floating-point NaN handling follows the comparer
@@ -484,8 +484,8 @@ namespace Renvato
       public bool Equals(GeoLocation obj, global::System.Collections.IEqualityComparer comp)
       {
         if (this != null)
-          return obj != null && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.continentName, ((GeoLocation) obj).continentName) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.countryName, ((GeoLocation) obj).countryName) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.regionName, ((GeoLocation) obj).regionName) && ApiTypes.EqualGeoLocations(this, obj, comp, null);
-        return object.ReferenceEquals((object) null, (object) obj);
+          return obj != null && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.continentName, obj.continentName) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.countryName, obj.countryName) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.regionName, obj.regionName) && ApiTypes.EqualGeoLocations(this, obj, comp, null);
+        return object.ReferenceEquals(null, obj);
       }
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -502,7 +502,7 @@ namespace Renvato
       {
         if (this != null)
           return obj != null && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.continentName, obj.continentName) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.countryName, obj.countryName) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.regionName, obj.regionName) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.regionCodeValue, obj.regionCodeValue) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.cityName, obj.cityName) && ApiTypes.EqualGeoLocationsNanAware(this, obj, null);
-        return object.ReferenceEquals((object) null, (object) obj);
+        return object.ReferenceEquals(null, obj);
       }
 
       /// <summary>

@@ -426,7 +426,7 @@ public static partial class ApiTypes
         {
             // The format string is looked up by key and rebuilt on every call. The resulting
             // function takes the whole record as its single argument.
-            FSharpFunc<InstalledDriver, string> format = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<InstalledDriver, string>>((PrintfFormat<FSharpFunc<InstalledDriver, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<InstalledDriver, string>, Unit, string, string, InstalledDriver>(ResourceDecoder.LookupString(-1293266506)));
+            FSharpFunc<InstalledDriver, string> format = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<InstalledDriver, string>>(new PrintfFormat<FSharpFunc<InstalledDriver, string>, Unit, string, string, InstalledDriver>(ResourceDecoder.LookupString(-1293266506)));
             return format.Invoke(this);
         }
 

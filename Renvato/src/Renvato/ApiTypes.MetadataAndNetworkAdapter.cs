@@ -204,7 +204,7 @@ namespace Renvato
                                                     // vdiDetails) are compared through their own
                                                     // structural CompareTo. The call is made on this
                                                     // side's value, so that value must not be null.
-                                                    systemResult = systemInfo.CompareTo((object)otherInfo, genericComparer);
+                                                    systemResult = systemInfo.CompareTo(otherInfo, genericComparer);
                                                     if (systemResult == 0)
                                                     {
                                                         genericComparer = LanguagePrimitives.GenericComparer;
@@ -223,7 +223,7 @@ namespace Renvato
                                                                     int tagResult;
                                                                     Tags tagSet = this.tagSet;
                                                                     Tags otherTags = obj.tagSet;
-                                                                    tagResult = tagSet.CompareTo((object)otherTags, genericComparer);
+                                                                    tagResult = tagSet.CompareTo(otherTags, genericComparer);
                                                                     if (tagResult == 0)
                                                                     {
                                                                         genericComparer = LanguagePrimitives.GenericComparer;
@@ -303,13 +303,13 @@ namespace Renvato
                                                                                         int partResult;
                                                                                         Parts partList = this.partList;
                                                                                         Parts otherParts = obj.partList;
-                                                                                        partResult = partList.CompareTo((object)otherParts, genericComparer);
+                                                                                        partResult = partList.CompareTo(otherParts, genericComparer);
                                                                                         if (partResult == 0)
                                                                                         {
                                                                                             genericComparer = LanguagePrimitives.GenericComparer;
                                                                                             VdiInfo vdiInfo = this.vdiDetails;
                                                                                             VdiInfo otherVdi = obj.vdiDetails;
-                                                                                            partResult = vdiInfo.CompareTo((object)otherVdi, genericComparer);
+                                                                                            partResult = vdiInfo.CompareTo(otherVdi, genericComparer);
                                                                                         }
                                                                                         // When the parts tie, this holds the vdi comparison.
                                                                                         // Otherwise it holds the non-zero parts result.
@@ -435,7 +435,7 @@ namespace Renvato
                                                     // The caller's comparer is handed on, so nested
                                                     // comparisons follow the same comparison rules as
                                                     // this record.
-                                                    systemResult = thisInfo.CompareTo((object)otherInfo, comp);
+                                                    systemResult = thisInfo.CompareTo(otherInfo, comp);
                                                     if (systemResult == 0)
                                                     {
                                                         systemResult = string.CompareOrdinal(this.domain, metadata.domain);
@@ -450,7 +450,7 @@ namespace Renvato
                                                                     int tagResult;
                                                                     Tags thisTags = this.tagSet;
                                                                     Tags otherTags = metadata.tagSet;
-                                                                    tagResult = thisTags.CompareTo((object)otherTags, comp);
+                                                                    tagResult = thisTags.CompareTo(otherTags, comp);
                                                                     if (tagResult == 0)
                                                                     {
                                                                         tagResult = string.CompareOrdinal(this.cpuTopologyText, metadata.cpuTopologyText);
@@ -525,12 +525,12 @@ namespace Renvato
                                                                                         int partResult;
                                                                                         Parts thisParts = this.partList;
                                                                                         Parts otherParts = metadata.partList;
-                                                                                        partResult = thisParts.CompareTo((object)otherParts, comp);
+                                                                                        partResult = thisParts.CompareTo(otherParts, comp);
                                                                                         if (partResult == 0)
                                                                                         {
                                                                                             VdiInfo thisVdi = this.vdiDetails;
                                                                                             VdiInfo otherVdi = metadata.vdiDetails;
-                                                                                            partResult = thisVdi.CompareTo((object)otherVdi, comp);
+                                                                                            partResult = thisVdi.CompareTo(otherVdi, comp);
                                                                                         }
                                                                                         return partResult;
                                                                                     }
@@ -651,14 +651,14 @@ namespace Renvato
                     return false;
                 }
                 // Two nulls are equal, and a null never equals a non-null record.
-                return (object)obj == null;
+                return obj == null;
             }
 
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
                 Metadata self = this;
                 // A null or non-Metadata argument gives false, never an exception.
-                return (object)(obj as Metadata) != null && self.Equals((Metadata)obj, comp);
+                return obj as Metadata != null && self.Equals((Metadata)obj, comp);
             }
 
             /// <summary>
@@ -669,9 +669,9 @@ namespace Renvato
             {
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }

@@ -14,8 +14,8 @@ namespace Renvato {
       {
         // Null handling for the receiver. A non-null record never equals null, and a null receiver
         // equals only a null argument.
-        if (((object)this) != null) {
-        if (((object)obj) != null) {
+        if (this != null) {
+        if (obj != null) {
         // String.Equals is ordinal, case-sensitive and null-safe: two null Hosts are equal, but
         // null and "" are not. Samples is compared element by element, so two distinct arrays with
         // the same contents are equal, while a null array differs from an empty one. Option fields
@@ -87,7 +87,7 @@ namespace Renvato {
         }
         // Reached only when the receiver is null; the result is true exactly when the argument is
         // null too.
-        return ((object)obj) == null;
+        return obj == null;
       }
       public sealed override bool Equals(object obj) {
         // The as-cast yields null both for a null argument and for an object of any other type,

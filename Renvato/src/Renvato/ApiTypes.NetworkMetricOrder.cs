@@ -155,7 +155,7 @@ public static partial class ApiTypes
                     genericComparer = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     // The Wi-Fi details compare themselves structurally and get the same comparer,
                     // so their fields follow the same rules as the fields here.
-                    int num14 = WifiInfo.CompareTo((object)obj.WifiInfo, genericComparer);
+                    int num14 = WifiInfo.CompareTo(obj.WifiInfo, genericComparer);
                     if (num14 < 0)
                     {
                         return num14;
@@ -634,7 +634,7 @@ public static partial class ApiTypes
                     genericComparer = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     // The source location compares itself structurally with the shared comparer,
                     // like the Wi-Fi details.
-                    int num59 = sourceIpGeo.CompareTo((object)obj.sourceIpGeo, genericComparer);
+                    int num59 = sourceIpGeo.CompareTo(obj.sourceIpGeo, genericComparer);
                     if (num59 < 0)
                     {
                         return num59;
@@ -680,7 +680,7 @@ public static partial class ApiTypes
                     genericComparer = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                     // The last field's result is returned as it is. Two records that tie on every
                     // field return 0 here, and only then do they count as equal in order.
-                    return destIpGeo.CompareTo((object)obj.destIpGeo, genericComparer);
+                    return destIpGeo.CompareTo(obj.destIpGeo, genericComparer);
                 }
                 // A present record sorts after a missing one.
                 return 1;

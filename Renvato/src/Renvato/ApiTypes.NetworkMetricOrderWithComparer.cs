@@ -57,7 +57,7 @@ namespace Renvato
                 if ((result = string.CompareOrdinal(Carrier, other.Carrier)) != 0) return result;
                 // Nested records get the same comparer passed down, which keeps one comparison
                 // mode through the whole tree.
-                if ((result = WifiInfo.CompareTo((object)other.WifiInfo, comp)) != 0) return result;
+                if ((result = WifiInfo.CompareTo(other.WifiInfo, comp)) != 0) return result;
                 if ((result = Number(DownloadMbps, other.DownloadMbps)) != 0) return result;
                 if ((result = Generic(UploadMbps, other.UploadMbps)) != 0) return result;
                 if ((result = Generic(PingMs, other.PingMs)) != 0) return result;
@@ -102,13 +102,13 @@ namespace Renvato
                 if ((result = Flag(isThirdParty, other.isThirdParty)) != 0) return result;
                 if ((result = Number(Confidence, other.Confidence)) != 0) return result;
                 if ((result = string.CompareOrdinal(sourceIp, other.sourceIp)) != 0) return result;
-                if ((result = sourceIpGeo.CompareTo((object)other.sourceIpGeo, comp)) != 0) return result;
+                if ((result = sourceIpGeo.CompareTo(other.sourceIpGeo, comp)) != 0) return result;
                 if ((result = string.CompareOrdinal(destHost, other.destHost)) != 0) return result;
                 if ((result = Number(destPort, other.destPort)) != 0) return result;
                 if ((result = string.CompareOrdinal(destIp, other.destIp)) != 0) return result;
                 // The last field's result is returned as is, because no field remains to break a
                 // tie.
-                return destIpGeo.CompareTo((object)other.destIpGeo, comp);
+                return destIpGeo.CompareTo(other.destIpGeo, comp);
             }
         }
     }

@@ -63,7 +63,7 @@ namespace Renvato
       {
         // A null receiver sorts before any non-null argument and ties with null. This mirrors the
         // obj == null branch below, which keeps the ordering antisymmetric.
-        if ((object)this == null)
+        if (this == null)
         {
           return obj != null ? -1 : 0;
         }
@@ -139,7 +139,7 @@ namespace Renvato
         // The comparer is used only by the helper. The id, date and version keys are always
         // compared ordinally, whatever comparer is passed.
         ApiTypes.PowerTransitionAnalysis tupledArg = (ApiTypes.PowerTransitionAnalysis)obj;
-        if ((object)this == null)
+        if (this == null)
         {
           return tupledArg != null ? -1 : 0;
         }
@@ -198,7 +198,7 @@ namespace Renvato
       
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
           return 0;
         }
@@ -218,13 +218,13 @@ namespace Renvato
       
       public bool Equals(ApiTypes.PowerTransitionAnalysis obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
-          return (object)obj == null;
+          return obj == null;
         }
         else
         {
-          if ((object)obj == null)
+          if (obj == null)
           {
             return false;
           }
@@ -272,13 +272,13 @@ namespace Renvato
       
       public bool Equals(ApiTypes.PowerTransitionAnalysis obj)
       {
-        if ((object)this == null)
+        if (this == null)
         {
-          return (object)obj == null;
+          return obj == null;
         }
         else
         {
-          if ((object)obj == null)
+          if (obj == null)
           {
             return false;
           }
@@ -398,7 +398,7 @@ namespace Renvato
       
       public int CompareTo(global::Renvato.ApiTypes.PowerTransitionCollectionStatus obj)
       {
-        if ((object)this == null)
+        if (this == null)
         {
           return obj != null ? -1 : 0;
         }
@@ -439,7 +439,7 @@ namespace Renvato
       public int CompareTo(object obj, global::System.Collections.IComparer comp)
       {
         ApiTypes.PowerTransitionCollectionStatus tupledArg = (ApiTypes.PowerTransitionCollectionStatus)obj;
-        if ((object)this == null)
+        if (this == null)
         {
           return tupledArg != null ? -1 : 0;
         }
@@ -470,7 +470,7 @@ namespace Renvato
       
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
           return 0;
         }
@@ -489,8 +489,8 @@ namespace Renvato
           hashed = (-1640531527 + (this.partialFlag ? 1 : 0) + ((hashed <<6) + (hashed >>2)));
           // A null string contributes 0, so null and a string whose hash is 0 collide. Equals
           // still tells them apart.
-          hashed = (-1640531527 + ((this.dateValue != null) ? ((object)this.dateValue).GetHashCode() : 0) + ((hashed <<6) + (hashed >>2)));
-          hashed = (-1640531527 + ((this.snapshotIdValue != null) ? ((object)this.snapshotIdValue).GetHashCode() : 0) + ((hashed <<6) + (hashed >>2)));
+          hashed = (-1640531527 + ((this.dateValue != null) ? dateValue.GetHashCode() : 0) + ((hashed <<6) + (hashed >>2)));
+          hashed = (-1640531527 + ((this.snapshotIdValue != null) ? snapshotIdValue.GetHashCode() : 0) + ((hashed <<6) + (hashed >>2)));
           return hashed;
         }
       }
@@ -502,13 +502,13 @@ namespace Renvato
       
       public bool Equals(ApiTypes.PowerTransitionCollectionStatus obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
-          return (object)obj == null;
+          return obj == null;
         }
         else
         {
-          if ((object)obj == null)
+          if (obj == null)
           {
             return false;
           }
@@ -571,13 +571,13 @@ namespace Renvato
       
       public bool Equals(ApiTypes.PowerTransitionCollectionStatus obj)
       {
-        if ((object)this == null)
+        if (this == null)
         {
-          return (object)obj == null;
+          return obj == null;
         }
         else
         {
-          if ((object)obj == null)
+          if (obj == null)
           {
             return false;
           }
@@ -761,7 +761,7 @@ namespace Renvato
       
       public int CompareTo(global::Renvato.ApiTypes.PowerTransitionContributor obj)
       {
-        if ((object)this == null)
+        if (this == null)
         {
           return obj != null ? -1 : 0;
         }
@@ -807,7 +807,7 @@ namespace Renvato
       public int CompareTo(object obj, global::System.Collections.IComparer comp)
       {
         ApiTypes.PowerTransitionContributor tupledArg = (ApiTypes.PowerTransitionContributor)obj;
-        if ((object)this == null)
+        if (this == null)
         {
           return tupledArg != null ? -1 : 0;
         }
@@ -845,7 +845,7 @@ namespace Renvato
       
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
           return 0;
         }
@@ -863,13 +863,13 @@ namespace Renvato
       
       public bool Equals(ApiTypes.PowerTransitionContributor obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this == null)
+        if (this == null)
         {
-          return (object)obj == null;
+          return obj == null;
         }
         else
         {
-          if ((object)obj == null)
+          if (obj == null)
           {
             return false;
           }

@@ -139,11 +139,11 @@ namespace Renvato
             /// </summary>
             public int CompareTo(CrashReport obj)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -162,11 +162,11 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 CrashReport obj2 = (CrashReport)obj;
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj2 == null)
+                if (obj2 == null)
                 {
                     return 1;
                 }
@@ -194,7 +194,7 @@ namespace Renvato
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return 0;
                 }
@@ -216,12 +216,12 @@ namespace Renvato
             /// </summary>
             public bool Equals(CrashReport obj, IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -251,12 +251,12 @@ namespace Renvato
 
             public bool Equals(CrashReport obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -352,11 +352,11 @@ namespace Renvato
             /// </summary>
             public int CompareTo(CreateScheduledTestRequest obj)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -401,11 +401,11 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 CreateScheduledTestRequest obj2 = (CreateScheduledTestRequest)obj;
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj2 == null)
+                if (obj2 == null)
                 {
                     return 1;
                 }
@@ -437,7 +437,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return 0;
                 }
@@ -460,12 +460,12 @@ namespace Renvato
 
             public bool Equals(CreateScheduledTestRequest obj, IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -494,12 +494,12 @@ namespace Renvato
 
             public bool Equals(CreateScheduledTestRequest obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -605,11 +605,11 @@ namespace Renvato
             /// </summary>
             public int CompareTo(DatasetCompletionReceipt obj)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -656,11 +656,11 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 DatasetCompletionReceipt obj2 = (DatasetCompletionReceipt)obj;
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)obj2 == null)
+                if (obj2 == null)
                 {
                     return 1;
                 }
@@ -703,7 +703,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return 0;
                 }
@@ -722,12 +722,12 @@ namespace Renvato
 
             public bool Equals(DatasetCompletionReceipt obj, IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -760,12 +760,12 @@ namespace Renvato
 
             public bool Equals(DatasetCompletionReceipt obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }

@@ -155,7 +155,7 @@ namespace Renvato
                 // The comparer argument is never consulted for the string fields;
                 // string.GetHashCode is used directly, so it stays consistent with the ordinal
                 // string.Equals used by Equals.
-                if ((object)this != null)
+                if (this != null)
                 {
                     // Fields are folded in reverse declaration order, refreshToken first and jwt
                     // last, so reordering these two lines changes every hash value even though
@@ -185,9 +185,9 @@ namespace Renvato
 
             public bool Equals(ApiTypes.LoginRequest obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         // Both fields must match exactly with ordinal, case-sensitive comparison;
                         // a null token equals only another null token.
@@ -207,7 +207,7 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 
@@ -400,7 +400,7 @@ namespace Renvato
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int num = 0;
                     // Option values are hashed through the generic comparer so that None and Some
@@ -421,9 +421,9 @@ namespace Renvato
 
             public bool Equals(ApiTypes.NotesRequest obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         // Equality on options is structural: two None values are equal and Some
                         // values are equal only when their strings are.
@@ -444,7 +444,7 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 
@@ -661,7 +661,7 @@ namespace Renvato
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int num = 0;
                     // The interval integer is used as its own hash contribution. As an example,
@@ -681,9 +681,9 @@ namespace Renvato
 
             public bool Equals(ApiTypes.ScheduleRequest obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         if (string.Equals(this.taskValue, obj.taskValue))
                         {
@@ -704,7 +704,7 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 
@@ -850,7 +850,7 @@ namespace Renvato
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int num = 0;
                     // With only one field, num stays 0 and the hash is -1640531527 plus the task's
@@ -868,9 +868,9 @@ namespace Renvato
 
             public bool Equals(ApiTypes.UnscheduleRequest obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         // An unschedule request matches another only when the task names are
                         // identical under ordinal, case-sensitive comparison.
@@ -883,7 +883,7 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
             }
 

@@ -20,7 +20,7 @@ namespace Renvato
             {
                 // The single & evaluates all four comparisons with no short circuit, but the
                 // result matches &&. A null argument is unequal to any instance.
-                return ((object)this != null) ? (((object)obj != null) ? ((((((((this.ChargeLevel == obj.ChargeLevel) & (this.DesignCapacity == obj.DesignCapacity)) & (this.FullChargeCapacity == obj.FullChargeCapacity)) & (this.CycleCount == obj.CycleCount)))))) : (false)) : (((object)obj == null));
+                return (this != null) ? ((obj != null) ? ((((((((this.ChargeLevel == obj.ChargeLevel) & (this.DesignCapacity == obj.DesignCapacity)) & (this.FullChargeCapacity == obj.FullChargeCapacity)) & (this.CycleCount == obj.CycleCount)))))) : (false)) : ((obj == null));
             }
 
             /// <summary>
@@ -174,7 +174,7 @@ namespace Renvato
             /// </summary>
             public int CompareTo(ApiTypes.SnapshotCardInventory obj)
             {
-                return ((object)this == null) ? ((((object)obj == null) ? (0) : (-1))) : ((((object)obj != null) ? (ApiTypes.CompareCardInventoryFlags(this, obj, null)) : (1)));
+                return (this == null) ? (((obj == null) ? (0) : (-1))) : (((obj != null) ? (ApiTypes.CompareCardInventoryFlags(this, obj, null)) : (1)));
             }
 
             /// <summary>
@@ -194,7 +194,7 @@ namespace Renvato
             public int CompareTo(object obj, System.Collections.IComparer comp)
             {
                 var a = (ApiTypes.SnapshotCardInventory)obj;
-                return (((object)this != null)) ? (ApiTypes.CompareCardInventoryToObject(comp, (ApiTypes.SnapshotCardInventory)this, obj, a, null)) : ((((object)(ApiTypes.SnapshotCardInventory)obj == null)) ? (0) : (-1));
+                return ((this != null)) ? (ApiTypes.CompareCardInventoryToObject(comp, this, obj, a, null)) : ((((ApiTypes.SnapshotCardInventory)obj == null)) ? (0) : (-1));
             }
 
             /// <summary>
@@ -203,7 +203,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                return ((object)this != null) ? (ApiTypes.HashCardInventory(comp, this, null)) : (0);
+                return (this != null) ? (ApiTypes.HashCardInventory(comp, this, null)) : (0);
             }
 
             /// <summary>
@@ -221,7 +221,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(ApiTypes.SnapshotCardInventory obj, System.Collections.IEqualityComparer comp)
             {
-                return (((object)this != null)) ? (((((object)obj != null) ? (ApiTypes.EqualsCardInventoryWithComparer(this, obj, comp, null)) : (false)))) : (((object)obj == null));
+                return ((this != null)) ? ((((obj != null) ? (ApiTypes.EqualsCardInventoryWithComparer(this, obj, comp, null)) : (false)))) : ((obj == null));
             }
 
             /// <summary>
@@ -239,7 +239,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(ApiTypes.SnapshotCardInventory obj)
             {
-                return ((object)this != null) ? (ApiTypes.EqualsCardInventory(this, obj, null)) : (((object)obj == null));
+                return (this != null) ? (ApiTypes.EqualsCardInventory(this, obj, null)) : ((obj == null));
             }
 
             /// <summary>
@@ -490,8 +490,8 @@ namespace Renvato
             /// </summary>
             public int CompareTo(ApiTypes.SnapshotDiagnostics obj)
             {
-                if ((object)this != null) {
-                    if ((object)obj != null) {
+                if (this != null) {
+                    if (obj != null) {
                         // F# generic comparison sorts None before Some. So a record with no
                         // performance plan comes before one with a value, whatever the later
                         // fields hold.
@@ -519,7 +519,7 @@ namespace Renvato
                     }
                 } else {
                     // A null receiver against an instance gives -1.
-                    if ((object)obj != null) {
+                    if (obj != null) {
                         return -1;
                     }
                 }

@@ -114,7 +114,7 @@ namespace Renvato {
       /// SnapshotSmartInfo.ToString uses the same entry.
       /// </summary>
       public override string ToString() {
-        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.SnapshotMemoryTimings, string>>((PrintfFormat<FSharpFunc<ApiTypes.SnapshotMemoryTimings, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<ApiTypes.SnapshotMemoryTimings, string>, Unit, string, string, ApiTypes.SnapshotMemoryTimings>(StringTable.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.SnapshotMemoryTimings, string>>(new PrintfFormat<FSharpFunc<ApiTypes.SnapshotMemoryTimings, string>, Unit, string, string, ApiTypes.SnapshotMemoryTimings>(StringTable.LookupString(-1293266506))).Invoke(this);
       }
       /// <summary>
       /// Orders by casLatency first, then tRCD, then tRP. Only when all three tie does
@@ -122,8 +122,8 @@ namespace Renvato {
       /// two nulls compare equal.
       /// </summary>
       public int CompareTo(ApiTypes.SnapshotMemoryTimings obj) {
-        if (this != (ApiTypes.SnapshotMemoryTimings)null) {
-          if (obj != (ApiTypes.SnapshotMemoryTimings)null) {
+        if (this != null) {
+          if (obj != null) {
             // Option ordering puts None before any Some, so a missing CAS latency sorts first. For
             // example, Some 16 against Some 18 returns a negative value, and tRCD is never read.
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, this.casLatencyValue, obj.casLatencyValue);
@@ -146,7 +146,7 @@ namespace Renvato {
           return 1;
         }
         else {
-          if (obj != (ApiTypes.SnapshotMemoryTimings)null)
+          if (obj != null)
             return -1;
           return 0;
         }
@@ -166,8 +166,8 @@ namespace Renvato {
         // The cast runs before the null checks, so an argument of another type throws instead of
         // comparing.
         ApiTypes.SnapshotMemoryTimings snapshotMemoryTimings = (ApiTypes.SnapshotMemoryTimings)obj;
-        if (this != (ApiTypes.SnapshotMemoryTimings)null) {
-          if ((ApiTypes.SnapshotMemoryTimings)obj != (ApiTypes.SnapshotMemoryTimings)null) {
+        if (this != null) {
+          if ((ApiTypes.SnapshotMemoryTimings)obj != null) {
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, this.casLatencyValue, snapshotMemoryTimings.casLatencyValue);
             if (num < 0)
               return num;
@@ -188,7 +188,7 @@ namespace Renvato {
           return 1;
         }
         else {
-          if ((ApiTypes.SnapshotMemoryTimings)obj != (ApiTypes.SnapshotMemoryTimings)null)
+          if ((ApiTypes.SnapshotMemoryTimings)obj != null)
             return -1;
           return 0;
         }
@@ -198,7 +198,7 @@ namespace Renvato {
       /// given comparer.
       /// </summary>
       public int GetHashCode(IEqualityComparer comp) {
-        if (this != (ApiTypes.SnapshotMemoryTimings)null)
+        if (this != null)
           return ApiTypes.HashSnapshotMemoryTimings(comp, this, null);
         return 0;
       }
@@ -214,13 +214,13 @@ namespace Renvato {
       /// the field comparison with the supplied comparer.
       /// </summary>
       public bool Equals(ApiTypes.SnapshotMemoryTimings obj, IEqualityComparer comp) {
-        if (this != (ApiTypes.SnapshotMemoryTimings)null) {
-          if (obj != (ApiTypes.SnapshotMemoryTimings)null)
+        if (this != null) {
+          if (obj != null)
             return ApiTypes.EqualSnapshotMemoryTimings(this, obj, comp, null);
           return false;
         }
         else
-          return obj == (ApiTypes.SnapshotMemoryTimings)null;
+          return obj == null;
       }
       /// <summary>
       /// Any argument that is not a SnapshotMemoryTimings, including null, yields false rather than
@@ -228,7 +228,7 @@ namespace Renvato {
       /// </summary>
       public bool Equals(object obj, IEqualityComparer comp) {
         ApiTypes.SnapshotMemoryTimings snapshotMemoryTimings;
-        if ((snapshotMemoryTimings = obj as ApiTypes.SnapshotMemoryTimings) != (ApiTypes.SnapshotMemoryTimings)null)
+        if ((snapshotMemoryTimings = obj as ApiTypes.SnapshotMemoryTimings) != null)
           return this.Equals(snapshotMemoryTimings, comp);
         return false;
       }
@@ -237,8 +237,8 @@ namespace Renvato {
       /// values match, and None never matches a Some.
       /// </summary>
       public bool Equals(ApiTypes.SnapshotMemoryTimings obj) {
-        if (this != (ApiTypes.SnapshotMemoryTimings)null) {
-          if (obj != (ApiTypes.SnapshotMemoryTimings)null) {
+        if (this != null) {
+          if (obj != null) {
             // ER equality treats NaN as equal to itself, so a record holding NaN still equals
             // itself and stays usable as a key.
             if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<double>>(this.casLatencyValue, obj.casLatencyValue)) {
@@ -274,14 +274,14 @@ namespace Renvato {
             return false;
         }
         else
-          return obj == (ApiTypes.SnapshotMemoryTimings)null;
+          return obj == null;
       }
       /// <summary>
       /// As with the comparer overload, a wrong type or null gives false instead of an exception.
       /// </summary>
       public sealed override bool Equals(object obj) {
         ApiTypes.SnapshotMemoryTimings snapshotMemoryTimings;
-        if ((snapshotMemoryTimings = obj as ApiTypes.SnapshotMemoryTimings) != (ApiTypes.SnapshotMemoryTimings)null)
+        if ((snapshotMemoryTimings = obj as ApiTypes.SnapshotMemoryTimings) != null)
           return this.Equals(snapshotMemoryTimings);
         return false;
       }
@@ -478,7 +478,7 @@ namespace Renvato {
       /// Uses the same StringTable format entry as SnapshotMemoryTimings.ToString.
       /// </summary>
       public override string ToString() {
-        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.SnapshotSmartInfo, string>>((PrintfFormat<FSharpFunc<ApiTypes.SnapshotSmartInfo, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<ApiTypes.SnapshotSmartInfo, string>, Unit, string, string, ApiTypes.SnapshotSmartInfo>(StringTable.LookupString(-1293266506))).Invoke(this);
+        return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<ApiTypes.SnapshotSmartInfo, string>>(new PrintfFormat<FSharpFunc<ApiTypes.SnapshotSmartInfo, string>, Unit, string, string, ApiTypes.SnapshotSmartInfo>(StringTable.LookupString(-1293266506))).Invoke(this);
       }
       /// <summary>
       /// Orders by powerOnHours, then powerOnCount. Only when both tie does CompareSmartInfoInitial
@@ -486,8 +486,8 @@ namespace Renvato {
       /// compare equal.
       /// </summary>
       public int CompareTo(ApiTypes.SnapshotSmartInfo obj) {
-        if (this != (ApiTypes.SnapshotSmartInfo)null) {
-          if (obj != (ApiTypes.SnapshotSmartInfo)null) {
+        if (this != null) {
+          if (obj != null) {
             // None sorts before any Some. For example, Some 1200 hours against Some 900 returns a
             // positive value, and powerOnCount is never read.
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(LanguagePrimitives.GenericComparer, this.FirstReading, obj.FirstReading);
@@ -505,7 +505,7 @@ namespace Renvato {
           return 1;
         }
         else {
-          if (obj != (ApiTypes.SnapshotSmartInfo)null)
+          if (obj != null)
             return -1;
           return 0;
         }
@@ -524,8 +524,8 @@ namespace Renvato {
         // The cast runs before the null checks, so an argument of another type throws instead of
         // comparing.
         ApiTypes.SnapshotSmartInfo snapshotSmartInfo = (ApiTypes.SnapshotSmartInfo)obj;
-        if (this != (ApiTypes.SnapshotSmartInfo)null) {
-          if ((ApiTypes.SnapshotSmartInfo)obj != (ApiTypes.SnapshotSmartInfo)null) {
+        if (this != null) {
+          if ((ApiTypes.SnapshotSmartInfo)obj != null) {
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<double>>(comp, this.FirstReading, snapshotSmartInfo.FirstReading);
             if (num < 0)
               return num;
@@ -541,7 +541,7 @@ namespace Renvato {
           return 1;
         }
         else {
-          if ((ApiTypes.SnapshotSmartInfo)obj != (ApiTypes.SnapshotSmartInfo)null)
+          if ((ApiTypes.SnapshotSmartInfo)obj != null)
             return -1;
           return 0;
         }
@@ -551,7 +551,7 @@ namespace Renvato {
       /// comparer.
       /// </summary>
       public int GetHashCode(IEqualityComparer comp) {
-        if (this != (ApiTypes.SnapshotSmartInfo)null)
+        if (this != null)
           return ApiTypes.GetSmartInfoHashCode(comp, this, null);
         return 0;
       }
@@ -567,13 +567,13 @@ namespace Renvato {
       /// comparison with the supplied comparer.
       /// </summary>
       public bool Equals(ApiTypes.SnapshotSmartInfo obj, IEqualityComparer comp) {
-        if (this != (ApiTypes.SnapshotSmartInfo)null) {
-          if (obj != (ApiTypes.SnapshotSmartInfo)null)
+        if (this != null) {
+          if (obj != null)
             return ApiTypes.EqualsSmartInfoHead(this, obj, comp, null);
           return false;
         }
         else
-          return obj == (ApiTypes.SnapshotSmartInfo)null;
+          return obj == null;
       }
     }
   }

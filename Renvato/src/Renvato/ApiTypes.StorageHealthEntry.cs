@@ -446,7 +446,7 @@ public sealed partial class SnapshotVirtualization : IEquatable<SnapshotVirtuali
       // A null Label hashes to 0, which agrees with string.Equals treating two null labels as
       // equal.
       if (label != null) {
-        num3 = ((object)label).GetHashCode();
+        num3 = label.GetHashCode();
       }
       else {
         num3 = 0;

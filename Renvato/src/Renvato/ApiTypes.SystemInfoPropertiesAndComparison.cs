@@ -813,17 +813,17 @@ namespace Renvato
             public int CompareTo(SystemInfo obj)
             {
                 // The same instance compares as 0 without reading any field.
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
-                if ((object)this == null)
+                if (this == null)
                 {
                     return -1;
                 }
                 // A null argument sorts before this record, so null records come first in an
                 // ascending sort.
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -871,15 +871,15 @@ namespace Renvato
                 // The cast throws InvalidCastException when obj is not a SystemInfo. A null obj
                 // casts to null and compares as 1 below.
                 SystemInfo systemInfo = (SystemInfo)obj;
-                if ((object)this == systemInfo)
+                if (this == systemInfo)
                 {
                     return 0;
                 }
-                if ((object)this == null)
+                if (this == null)
                 {
                     return -1;
                 }
-                if ((object)systemInfo == null)
+                if (systemInfo == null)
                 {
                     return 1;
                 }
@@ -889,7 +889,7 @@ namespace Renvato
             public int GetHashCode(global::System.Collections.IEqualityComparer comp)
             {
                 // A null record hashes to 0.
-                if ((object)this == null)
+                if (this == null)
                 {
                     return 0;
                 }
@@ -910,16 +910,16 @@ namespace Renvato
             public bool Equals(SystemInfo obj, global::System.Collections.IEqualityComparer comp)
             {
                 // The same instance is equal to itself without reading any field.
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return true;
                 }
-                if ((object)this == null)
+                if (this == null)
                 {
                     return false;
                 }
                 // A null argument is never equal to a non-null record.
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }

@@ -322,9 +322,9 @@ namespace Renvato
         :-1)
         :((obj == null)
         ?1
-        :(((((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList)) | ((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.ValueList, obj.ValueList)))!=((uint)0))
-        ?(((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList))!=((uint)0)
-        ?global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList)
+        :(((((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList)) | ((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.ValueList, obj.ValueList)))!= 0)
+        ?(((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList))!= 0
+        ? global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.KeyList, obj.KeyList)
         :global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.ValueList, obj.ValueList))
         :0));
       /// <summary>
@@ -343,9 +343,9 @@ namespace Renvato
         :-1)
         :((((Tags)obj) == null)
         ?1
-        :((((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList)) | ((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.ValueList, ((Tags)obj).ValueList)))!=((uint)0)
-        ?(((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList))!=((uint)0)
-        ?global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList)
+        :((((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList)) | ((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.ValueList, ((Tags)obj).ValueList)))!= 0
+        ? (((uint)global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList))!= 0
+        ? global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.KeyList, ((Tags)obj).KeyList)
         :global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<global::System.String[]>(comp, this.ValueList, ((Tags)obj).ValueList))
         :0));
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)

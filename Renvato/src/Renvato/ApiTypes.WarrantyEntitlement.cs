@@ -76,7 +76,7 @@ namespace Renvato
       [CompilationMapping(SourceConstructFlags.Field, 11)]
       public FSharpOption<string> raw_attrs => RawAttrs;
 
-      public int CompareTo(WarrantyEntitlement obj) => CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+      public int CompareTo(WarrantyEntitlement obj) => CompareTo(obj, LanguagePrimitives.GenericComparer);
 
       public int CompareTo(object obj) => CompareTo(obj, LanguagePrimitives.GenericComparer);
     }

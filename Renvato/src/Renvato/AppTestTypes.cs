@@ -766,7 +766,7 @@ namespace Renvato
       
       public override int GetHashCode()
       {
-        return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
       
       public bool Equals(AppTestCategory obj)
@@ -1229,7 +1229,7 @@ namespace Renvato
       
       public override int GetHashCode()
       {
-        return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
       
       public bool Equals(MetricResult obj)
@@ -1646,7 +1646,7 @@ namespace Renvato
       
       public override int GetHashCode()
       {
-        return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
       
       public bool Equals(TestResult obj)
@@ -1936,7 +1936,7 @@ namespace Renvato
               {
                 comp = LanguagePrimitives.GenericComparer;
                 // Category order is by tag, so categories with a lower tag sort first.
-                int c_2 = this.suiteCategory.CompareTo((object)obj.suiteCategory, comp);
+                int c_2 = this.suiteCategory.CompareTo(obj.suiteCategory, comp);
                 if (c_2 < 0)
                 {
                   return c_2;
@@ -2297,7 +2297,7 @@ namespace Renvato
       
       public override int GetHashCode()
       {
-        return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
       
       public bool Equals(SuiteResult obj)

@@ -77,7 +77,7 @@ namespace Renvato
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293190673), test.startLevel),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293190716), test.endLevel),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245587), test.submitted),
-                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245632), test.submissionErrorValue == null ? (object)DBNull.Value : test.submissionErrorValue.Value),
+                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245632), test.submissionErrorValue == null ? DBNull.Value : test.submissionErrorValue.Value),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245765), test.sourceValue),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245787), test.tagValues),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245807), test.appName),
@@ -90,7 +90,7 @@ namespace Renvato
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245834), test.sensorText),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject(test.systemInfo, Formatting.None, Extensions.SerializerSettings)),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293190841), test.stopReasonText),
-                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293190987), test.maxMinutes == null ? (object)DBNull.Value : test.maxMinutes.Value)
+                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293190987), test.maxMinutes == null ? DBNull.Value : test.maxMinutes.Value)
                 }));
                 // This is the same follow-up statement that runs after every write here. It is
                 // skipped if the insert throws, because control jumps to the catch.
@@ -122,7 +122,7 @@ namespace Renvato
                 {
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293246294), testId),
                     Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245587), submitted),
-                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245632), submissionError == null ? (object)DBNull.Value : submissionError.Value)
+                    Tuple.Create<string, object>(ResourceDecoder.LookupString(-1293245632), submissionError == null ? DBNull.Value : submissionError.Value)
                 }));
                 Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293191372) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
                 // F# represents Unit as null when called from C#, so null is the Ok value here.

@@ -82,7 +82,7 @@ namespace Renvato {
             var batteryDrop = startPercent - currentPercent;
             if (batteryDrop >= 2 && startPercent > 0) {
                 return Tuple.Create(
-                    elapsedMinutes * ((double) startPercent / (double) batteryDrop),
+                    elapsedMinutes * (startPercent / (double) batteryDrop),
                     GetConfidence(elapsedMinutes, batteryDrop, null));
             }
 

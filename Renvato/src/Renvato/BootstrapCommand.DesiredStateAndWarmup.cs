@@ -358,7 +358,7 @@ namespace Renvato
             FSharpList<Tuple<string, string>> otherOverrides = second.overrides;
             // F# lists compare element by element, and a shorter list that is a prefix of the
             // other sorts first.
-            return overrides.CompareTo((object)otherOverrides, comparer);
+            return overrides.CompareTo(otherOverrides, comparer);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Renvato
 
             FSharpList<Tuple<string, string>> overrides = first.overrides;
             FSharpList<Tuple<string, string>> otherOverrides = second.overrides; 
-            return overrides.CompareTo((object)otherOverrides, comparer);
+            return overrides.CompareTo(otherOverrides, comparer);
         }
         /// <summary>
         /// Same ordering as CompareDesiredStatesAfterPriority, with the caller's comparer passed

@@ -263,7 +263,7 @@ namespace Renvato
       /// hashing all tolerate null strings.
       /// </summary>
       [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
-      public static BootstrapCommand.MonitorReadinessResult CreateNotReady(string a, string b) => (BootstrapCommand.MonitorReadinessResult) new BootstrapCommand.MonitorReadinessResult.MonitorNotReady(a, b);
+      public static BootstrapCommand.MonitorReadinessResult CreateNotReady(string a, string b) => new BootstrapCommand.MonitorReadinessResult.MonitorNotReady(a, b);
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool IsNotReady

@@ -173,9 +173,9 @@ public static partial class BootstrapDesiredState
         {
             // The null-this branch cannot be reached through an ordinary instance call. A null
             // argument is handled inside CompareDesiredStatus, which returns 1.
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -198,9 +198,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.BootstrapDesiredStateStatus other = (BootstrapDesiredState.BootstrapDesiredStateStatus)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -209,7 +209,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -255,7 +255,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 return BootstrapDesiredState.HashDesiredStatus(comp, this, null);
             }
@@ -272,11 +272,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.BootstrapDesiredStateStatus obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -314,11 +314,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.BootstrapDesiredStateStatus obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -410,9 +410,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.BootstrapLocalResourceStatus obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -421,7 +421,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -448,7 +448,7 @@ public static partial class BootstrapDesiredState
                         }
                         else
                         {
-                            return resourceConfig.CompareTo((object)(obj.resourceConfig), LanguagePrimitives.GenericComparer);
+                            return resourceConfig.CompareTo(obj.resourceConfig, LanguagePrimitives.GenericComparer);
                         }
                     }
                 }
@@ -463,9 +463,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.BootstrapLocalResourceStatus other = (BootstrapDesiredState.BootstrapLocalResourceStatus)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -474,7 +474,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -501,7 +501,7 @@ public static partial class BootstrapDesiredState
                         }
                         else
                         {
-                            return resourceConfig.CompareTo((object)(other.resourceConfig), comp);
+                            return resourceConfig.CompareTo(other.resourceConfig, comp);
                         }
                     }
                 }
@@ -510,7 +510,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int num = 0;
                 // The hash folds fields last-to-first, starting from the config. -1640531527 is
@@ -535,11 +535,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.BootstrapLocalResourceStatus obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -573,11 +573,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.BootstrapLocalResourceStatus obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -689,9 +689,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.BootstrapStatus obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -700,7 +700,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -728,9 +728,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.BootstrapStatus other = (BootstrapDesiredState.BootstrapStatus)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -739,7 +739,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -759,7 +759,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int num = 0;
                 num = ((-1640531527 + HashCompare.GenericHashWithComparerIntrinsic<BootstrapDesiredState.BootstrapDesiredStateStatus[]>(comp, desiredState)) + ((num << 6) + (num >> 2)));
@@ -785,11 +785,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.BootstrapStatus obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -831,11 +831,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.BootstrapStatus obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -985,9 +985,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.CleanupBlocker obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1010,9 +1010,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.CleanupBlocker other = (BootstrapDesiredState.CleanupBlocker)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1029,7 +1029,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 return BootstrapDesiredState.HashCleanupBlocker(comp, this, null);
             }
@@ -1046,11 +1046,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.CleanupBlocker obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1072,9 +1072,9 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.CleanupBlocker obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
             else
             {
@@ -1148,9 +1148,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.LifecycleOutcome obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1159,7 +1159,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1173,7 +1173,7 @@ public static partial class BootstrapDesiredState
                 else
                 {
                     // The kind is compared by tag, so Succeeded sorts first and TimedOut last.
-                    res = kind.CompareTo((object)(obj.kind), LanguagePrimitives.GenericComparer);
+                    res = kind.CompareTo(obj.kind, LanguagePrimitives.GenericComparer);
                     if (res != 0)
                     {
                         return res;
@@ -1204,9 +1204,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.LifecycleOutcome other = (BootstrapDesiredState.LifecycleOutcome)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1215,7 +1215,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1228,7 +1228,7 @@ public static partial class BootstrapDesiredState
                 }
                 else
                 {
-                    res = kind.CompareTo((object)(other.kind), comp);
+                    res = kind.CompareTo(other.kind, comp);
                     if (res != 0)
                     {
                         return res;
@@ -1251,7 +1251,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int num = 0;
                 num = ((-1640531527 + HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, reason)) + ((num << 6) + (num >> 2)));
@@ -1273,11 +1273,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.LifecycleOutcome obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1311,11 +1311,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.LifecycleOutcome obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1472,9 +1472,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.LifecycleOutcomeKind obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1483,7 +1483,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1512,9 +1512,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.LifecycleOutcomeKind other = (BootstrapDesiredState.LifecycleOutcomeKind)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1523,7 +1523,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1544,7 +1544,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 // Hashing by tag is enough because every instance of a case shares the same tag.
                 return this._tag;
@@ -1562,11 +1562,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.LifecycleOutcomeKind obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1590,11 +1590,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.LifecycleOutcomeKind obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1645,9 +1645,9 @@ public static partial class BootstrapDesiredState
 
         public int CompareTo(BootstrapDesiredState.RedactedResourceConfig obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1656,7 +1656,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1676,9 +1676,9 @@ public static partial class BootstrapDesiredState
         public int CompareTo(object obj, IComparer comp)
         {
             BootstrapDesiredState.RedactedResourceConfig other = (BootstrapDesiredState.RedactedResourceConfig)obj;
-            if ((object)this == null)
+            if (this == null)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 0;
                 }
@@ -1687,7 +1687,7 @@ public static partial class BootstrapDesiredState
                     return -1;
                 }
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return 1;
             }
@@ -1699,7 +1699,7 @@ public static partial class BootstrapDesiredState
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int num = 0;
                 num = ((-1640531527 + (redacted ? 1 : 0)) + ((num << 6) + (num >> 2)));
@@ -1718,11 +1718,11 @@ public static partial class BootstrapDesiredState
 
         public bool EqualsWithComparer(BootstrapDesiredState.RedactedResourceConfig obj, IEqualityComparer comp)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1744,11 +1744,11 @@ public static partial class BootstrapDesiredState
 
         public bool Equals(BootstrapDesiredState.RedactedResourceConfig obj)
         {
-            if ((object)this == null)
+            if (this == null)
             {
-                return (object)obj == null;
+                return obj == null;
             }
-            else if ((object)obj == null)
+            else if (obj == null)
             {
                 return false;
             }
@@ -1791,7 +1791,7 @@ public static partial class BootstrapDesiredState
             BootstrapLocalResourceRecord[] resources = BootstrapDesiredState.GetResourcesForState(resourcesByStateId, state.name);
             FSharpOption<string> reason = BootstrapDesiredState.GetBlockerReason(state, resources);
             FSharpList<CleanupBlocker> stateBlockers;
-            if ((object)reason == null)
+            if (reason == null)
             {
                 stateBlockers = FSharpList<CleanupBlocker>.Empty;
             }
@@ -2164,7 +2164,7 @@ public static partial class BootstrapDesiredState
         {
             if (!BootstrapDesiredState.HasBlockingResources(model, resources))
             {
-                if ((object)resources == null)
+                if (resources == null)
                 {
                     throw new System.ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
                 }
@@ -2281,7 +2281,7 @@ public static partial class BootstrapDesiredState
               ? token.SelectToken(ResourceDecoder.LookupString(-1293213619))
               : null;
 
-            if ((object)setting != null)
+            if (setting != null)
             {
                 // Only a real JSON boolean counts. A number 0 or a string value is treated the
                 // same as an absent setting.
@@ -2330,7 +2330,7 @@ public static partial class BootstrapDesiredState
     /// </summary>
     public static bool AnyAutoUpdateDisabled(BootstrapDesiredStateRecord[] current)
     {
-        if ((object)current == null)
+        if (current == null)
         {
             throw new System.ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
         }
@@ -2446,7 +2446,7 @@ public static partial class BootstrapDesiredState
         FSharpResult<FSharpMap<string, BootstrapLocalResourceRecord[]>, string> result;
         try
         {
-            if ((object)current == null)
+            if (current == null)
             {
                 throw new System.ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
             }
@@ -2714,7 +2714,7 @@ public static partial class BootstrapDesiredState
 
     internal static int CompareCleanupBlockersWith(IComparer comp, CleanupBlocker x, object obj, CleanupBlocker y, Unit __unused)
     {
-        if (((object)obj) != null)
+        if (obj != null)
         {
             int num_ = string.CompareOrdinal(x.type, y.type);
 

@@ -153,15 +153,15 @@ namespace Renvato {
     public override string ToString() {
       // Formats the whole record through an F# format string, so the output lists every field and
       // follows F# value printing.
-      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BootstrapDesiredStateRecord, string>>((PrintfFormat<FSharpFunc<BootstrapDesiredStateRecord, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<BootstrapDesiredStateRecord, string>, Unit, string, string, BootstrapDesiredStateRecord>(StringTable.LookupString(-1293266506))).Invoke(this);
+      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BootstrapDesiredStateRecord, string>>(new PrintfFormat<FSharpFunc<BootstrapDesiredStateRecord, string>, Unit, string, string, BootstrapDesiredStateRecord>(StringTable.LookupString(-1293266506))).Invoke(this);
     }
     /// <summary>
     /// Orders by name, then version, then source, then the remaining fields. A null record sorts
     /// before any non-null record, and two nulls compare equal.
     /// </summary>
     public int CompareTo(BootstrapDesiredStateRecord other) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           // Names compare ordinally by UTF-16 code unit, not by culture, so "Zeta" sorts before
           // "alpha" because 'Z' (0x5A) is below 'a' (0x61). A null name sorts before any non-null
           // name.
@@ -188,7 +188,7 @@ namespace Renvato {
         else
           return 1;
       }
-      else if (other != (object)null)
+      else if (other != null)
         return -1;
       return 0;
     }
@@ -204,8 +204,8 @@ namespace Renvato {
     /// </summary>
     public int CompareTo(object obj, System.Collections.IComparer comparer) {
       BootstrapDesiredStateRecord other = (BootstrapDesiredStateRecord)obj;
-      if (this != (object)null) {
-        if ((BootstrapDesiredStateRecord)obj != (object)null) {
+      if (this != null) {
+        if ((BootstrapDesiredStateRecord)obj != null) {
           int nameOrder = string.CompareOrdinal(this.name, other.name);
           if (nameOrder < 0)
             return nameOrder;
@@ -226,7 +226,7 @@ namespace Renvato {
         else
           return 1;
       }
-      else if ((BootstrapDesiredStateRecord)obj != (object)null)
+      else if ((BootstrapDesiredStateRecord)obj != null)
         return -1;
       return 0;
     }
@@ -234,7 +234,7 @@ namespace Renvato {
     /// A null receiver hashes to 0, matching the null branch of the equality methods.
     /// </summary>
     public int GetHashCode(System.Collections.IEqualityComparer comparer) {
-      if (this != (object)null) {
+      if (this != null) {
         return RecordComparers.GetBootstrapDesiredStateHash(comparer, this, null);
       }
       return 0;
@@ -245,7 +245,7 @@ namespace Renvato {
     /// lookups will miss matches.
     /// </summary>
     public sealed override int GetHashCode() {
-      return this.GetHashCode((System.Collections.IEqualityComparer)LanguagePrimitives.GenericEqualityComparer);
+      return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
     }
     /// <summary>
     /// Fields are checked in declaration order and the first mismatch returns false. Option fields
@@ -253,8 +253,8 @@ namespace Renvato {
     /// matches another.
     /// </summary>
     public bool EqualsWithComparer(BootstrapDesiredStateRecord other, System.Collections.IEqualityComparer comparer) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           if (string.Equals(this.name, other.name)) {
             if (string.Equals(this.version, other.version)) {
               if (string.Equals(this.source, other.source)) {
@@ -300,8 +300,8 @@ namespace Renvato {
     /// same values compare equal.
     /// </summary>
     public bool Equals(BootstrapDesiredStateRecord other) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           if (string.Equals(this.name, other.name)) {
             if (string.Equals(this.version, other.version)) {
               if (string.Equals(this.source, other.source)) {
@@ -430,14 +430,14 @@ namespace Renvato {
       }
     }
     public override string ToString() {
-      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BootstrapLocalResourceRecord, string>>((PrintfFormat<FSharpFunc<BootstrapLocalResourceRecord, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<BootstrapLocalResourceRecord, string>, Unit, string, string, BootstrapLocalResourceRecord>(StringTable.LookupString(-1293266506))).Invoke(this);
+      return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<BootstrapLocalResourceRecord, string>>(new PrintfFormat<FSharpFunc<BootstrapLocalResourceRecord, string>, Unit, string, string, BootstrapLocalResourceRecord>(StringTable.LookupString(-1293266506))).Invoke(this);
     }
     /// <summary>
     /// A null record sorts before any non-null record, and two nulls compare equal.
     /// </summary>
     public int CompareTo(BootstrapLocalResourceRecord other) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           // Ordinal comparison: "App" sorts before "app", and null sorts before any non-null name.
           int nameOrder = string.CompareOrdinal(this.name, other.name);
           if (nameOrder < 0)
@@ -458,7 +458,7 @@ namespace Renvato {
         else
           return 1;
       }
-      else if (other != (object)null)
+      else if (other != null)
         return -1;
       return 0;
     }
@@ -469,8 +469,8 @@ namespace Renvato {
     }
     public int CompareTo(object obj, System.Collections.IComparer comparer) {
       BootstrapLocalResourceRecord other = (BootstrapLocalResourceRecord)obj;
-      if (this != (object)null) {
-        if ((BootstrapLocalResourceRecord)obj != (object)null) {
+      if (this != null) {
+        if ((BootstrapLocalResourceRecord)obj != null) {
           int nameOrder = string.CompareOrdinal(this.name, other.name);
           if (nameOrder < 0)
             return nameOrder;
@@ -488,7 +488,7 @@ namespace Renvato {
         else
           return 1;
       }
-      else if ((BootstrapLocalResourceRecord)obj != (object)null)
+      else if ((BootstrapLocalResourceRecord)obj != null)
         return -1;
       return 0;
     }
@@ -497,13 +497,13 @@ namespace Renvato {
     /// dictionary lookups to work.
     /// </summary>
     public int GetHashCode(System.Collections.IEqualityComparer comparer) {
-      if (this != (object)null) {
+      if (this != null) {
         return RecordComparers.GetBootstrapLocalResourceHash(comparer, this, null);
       }
       return 0;
     }
     public sealed override int GetHashCode() {
-      return this.GetHashCode((System.Collections.IEqualityComparer)LanguagePrimitives.GenericEqualityComparer);
+      return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
     }
     /// <summary>
     /// Both timestamps take part in equality, so the same name, version and path recorded at
@@ -511,8 +511,8 @@ namespace Renvato {
     /// a local value with equal ticks still count as equal.
     /// </summary>
     public bool EqualsWithComparer(BootstrapLocalResourceRecord other, System.Collections.IEqualityComparer comparer) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           if (string.Equals(this.name, other.name)) {
             if (string.Equals(this.version, other.version)) {
               if (string.Equals(this.source, other.source)) {
@@ -553,8 +553,8 @@ namespace Renvato {
     /// equal.
     /// </summary>
     public bool Equals(BootstrapLocalResourceRecord other) {
-      if (this != (object)null) {
-        if (other != (object)null) {
+      if (this != null) {
+        if (other != null) {
           if (string.Equals(this.name, other.name)) {
             if (string.Equals(this.version, other.version)) {
               if (string.Equals(this.source, other.source)) {

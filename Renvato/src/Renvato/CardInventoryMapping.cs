@@ -104,38 +104,38 @@ namespace Renvato
         internal static ApiTypes.SnapshotSmartInfo ToSnapshotSmartInfo(InfoTypes.SmartInfo smart) =>
             new ApiTypes.SnapshotSmartInfo(
                 smart.powerOnHours != null
-                    ? FSharpOption<double>.Some((double)smart.powerOnHours.Value)
+                    ? FSharpOption<double>.Some(smart.powerOnHours.Value)
                     : null,
                 smart.powerOnCount != null
-                    ? FSharpOption<double>.Some((double)smart.powerOnCount.Value)
+                    ? FSharpOption<double>.Some(smart.powerOnCount.Value)
                     : null,
                 smart.hostWrites != null
-                    ? FSharpOption<double>.Some((double)smart.hostWrites.Value)
+                    ? FSharpOption<double>.Some(smart.hostWrites.Value)
                     : null,
                 smart.hostReads != null
-                    ? FSharpOption<double>.Some((double)smart.hostReads.Value)
+                    ? FSharpOption<double>.Some(smart.hostReads.Value)
                     : null,
                 smart.gBytesErased != null
-                    ? FSharpOption<double>.Some((double)smart.gBytesErased.Value)
+                    ? FSharpOption<double>.Some(smart.gBytesErased.Value)
                     : null,
                 smart.nandWrites != null
-                    ? FSharpOption<double>.Some((double)smart.nandWrites.Value)
+                    ? FSharpOption<double>.Some(smart.nandWrites.Value)
                     : null,
                 smart.lifePercent,
                 smart.diskStatus != null
-                    ? FSharpOption<double>.Some((double)smart.diskStatus.Value)
+                    ? FSharpOption<double>.Some(smart.diskStatus.Value)
                     : null,
                 smart.firmwareRev,
                 smart.maxTransferMode,
                 smart.formFactor,
                 smart.rotationRate != null
-                    ? FSharpOption<double>.Some((double)smart.rotationRate.Value)
+                    ? FSharpOption<double>.Some(smart.rotationRate.Value)
                     : null,
                 smart.driveLetter,
                 smart.model,
                 smart.interfaceType,
                 smart.criticalWarning != null
-                    ? FSharpOption<double>.Some((double)smart.criticalWarning.Value)
+                    ? FSharpOption<double>.Some(smart.criticalWarning.Value)
                     : null);
 
         /// <summary>
@@ -165,11 +165,11 @@ namespace Renvato
                 part.partMediumType,
                 part.partTrimEnabled,
                 part.partCriticalWarning != null
-                    ? FSharpOption<double>.Some((double)part.partCriticalWarning.Value)
+                    ? FSharpOption<double>.Some(part.partCriticalWarning.Value)
                     : null,
                 ListModule.ToArray(part.partVolumeIds),
                 part.partPurgeableBytes != null
-                    ? FSharpOption<double>.Some((double)part.partPurgeableBytes.Value)
+                    ? FSharpOption<double>.Some(part.partPurgeableBytes.Value)
                     : null);
         }
 

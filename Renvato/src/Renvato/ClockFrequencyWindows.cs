@@ -187,7 +187,7 @@ public static class ClockFrequencyWindows
                 }
 
                 return currHits
-                    .Select(item => new[] { item.Hits.QuadPart, (long)item.PercentFrequency })
+                    .Select(item => new[] { item.Hits.QuadPart, item.PercentFrequency })
                     .ToList();
             }
 
@@ -218,7 +218,7 @@ public static class ClockFrequencyWindows
             // hits at 100 and 100 hits at 120 give 42000 / 400 = 105, so 3000 MHz becomes 3150
             // MHz. If no hits changed, total3 is zero and the division yields NaN or infinity, not
             // an exception.
-            return (double)total4 / (double)total3 / 100.0 * knownFrequency;
+            return total4 / (double)total3 / 100.0 * knownFrequency;
         }
         catch (Exception)
         {

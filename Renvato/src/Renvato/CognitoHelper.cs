@@ -249,7 +249,7 @@ public static partial class CognitoHelper
             CognitoHelper.License license = (CognitoHelper.License)obj;
             if (this != null)
             {
-                if ((object)(CognitoHelper.License)obj != null)
+                if ((CognitoHelper.License)obj != null)
                 {
                     int num = string.CompareOrdinal(LicenseTypeText, license.LicenseTypeText);
                     if (num < 0)
@@ -282,7 +282,7 @@ public static partial class CognitoHelper
                 }
                 return 1;
             }
-            if ((object)(CognitoHelper.License)obj != null)
+            if ((CognitoHelper.License)obj != null)
             {
                 return -1;
             }
@@ -510,7 +510,7 @@ public static partial class CognitoHelper
             CognitoHelper.PoolType poolType = (CognitoHelper.PoolType)obj;
             if (this != null)
             {
-                if ((object)(CognitoHelper.PoolType)obj != null)
+                if ((CognitoHelper.PoolType)obj != null)
                 {
                     int tag = _tag;
                     int tag2 = poolType._tag;
@@ -522,7 +522,7 @@ public static partial class CognitoHelper
                 }
                 return 1;
             }
-            if ((object)(CognitoHelper.PoolType)obj != null)
+            if ((CognitoHelper.PoolType)obj != null)
             {
                 return -1;
             }

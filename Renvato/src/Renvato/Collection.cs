@@ -130,7 +130,7 @@ public static partial class Collection
 				else
 				{
 					int tag = _tag;
-					int tag2 = ((CollectionReason)obj)._tag;
+					int tag2 = obj._tag;
 					if (tag == tag2)
 					{
 						return 0;
@@ -2786,7 +2786,7 @@ public static partial class Collection
 			System.Threading.Tasks.Task<CollectionTypes.PowerTransitionCollectPage> providerTask = Microsoft.FSharp.Control.FSharpAsync.StartAsTask(work, Microsoft.FSharp.Core.FSharpOption<System.Threading.Tasks.TaskCreationOptions>.Some(System.Threading.Tasks.TaskCreationOptions.RunContinuationsAsynchronously), Microsoft.FSharp.Core.FSharpOption<System.Threading.CancellationToken>.Some(cancellation.Token));
 			// Races the provider against a plain delay. Whichever task finishes first decides the
 			// branch in ProviderCompletion.
-			Microsoft.FSharp.Control.FSharpAsync<System.Threading.Tasks.Task> computation1 = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<System.Threading.Tasks.Task>(System.Threading.Tasks.Task.WhenAny((System.Threading.Tasks.Task)providerTask, System.Threading.Tasks.Task.Delay(timeout)));
+			Microsoft.FSharp.Control.FSharpAsync<System.Threading.Tasks.Task> computation1 = Microsoft.FSharp.Control.FSharpAsync.AwaitTask<System.Threading.Tasks.Task>(System.Threading.Tasks.Task.WhenAny(providerTask, System.Threading.Tasks.Task.Delay(timeout)));
 			Microsoft.FSharp.Core.FSharpFunc<System.Threading.Tasks.Task, Microsoft.FSharp.Control.FSharpAsync<Microsoft.FSharp.Core.FSharpOption<CollectionTypes.PowerTransitionCollectPage>>> binder = new Collection.ProviderCompletion(cancellation, providerTask);
 			return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new Collection.TaskBinding(computation1, binder));
 		}

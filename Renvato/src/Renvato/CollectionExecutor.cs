@@ -74,9 +74,9 @@ namespace Renvato {
       string topology = topologyOption != null ? topologyOption.Value : String.Empty;
       FSharpOption<int> primaryOption = info.cpuCoreCount;
       // The counts are sent as doubles, and a missing value becomes 0.
-      double primaryCount = primaryOption != null ? (double)primaryOption.Value : 0d;
+      double primaryCount = primaryOption != null ? primaryOption.Value : 0d;
       FSharpOption<int> secondaryOption = info.cpuThreadCount;
-      double secondaryCount = secondaryOption != null ? (double)secondaryOption.Value : 0d;
+      double secondaryCount = secondaryOption != null ? secondaryOption.Value : 0d;
       return new ApiTypes.Metadata(schemaVersion, source, baseSlug, variantSlug, gpuSlug, storageSlug, info.memorySize, apiSystemInfo, serial, uuid, hostname, tags, topology, primaryCount, secondaryCount, info.cpuProcessorCount, parts, new ApiTypes.VdiInfo(
         String.Empty, String.Empty, String.Empty
       ));

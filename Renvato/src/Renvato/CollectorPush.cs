@@ -40,7 +40,7 @@ namespace Renvato
     internal static ApiTypes.Tags BuildTags(FSharpMap<string, string> tags)
     {
       Tuple<string, string>[] pairs = MapModule.ToArray<string, string>(tags);
-      if ((object)pairs == null)
+      if (pairs == null)
       {
         throw new ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
       }
@@ -110,7 +110,7 @@ namespace Renvato
         return CollectSystemInfo(dependencies, force, null);
       }
       FSharpOption<InfoTypes.SystemInfo> cached = dependencies.TryGetCachedSystemInfo.Invoke(FreshnessDatasetPolicy.maxAge);
-      if ((object)cached != null)
+      if (cached != null)
       {
         return cached.Value;
       }
@@ -139,7 +139,7 @@ namespace Renvato
         hostName = null;
       }
       FSharpList<string> parts = ListModule.Choose<Tuple<string, FSharpOption<string>>, string>(appendParameter, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(hostNameLabel, hostName), FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(ResourceDecoder.LookupString(-1293169446), dependencies.TryGetDomainName.Invoke(null)), FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(ResourceDecoder.LookupString(-1293239530), dependencies.TryGetMachineId.Invoke(null)), FSharpList<Tuple<string, FSharpOption<string>>>.Empty))));
-      return StringModule.Concat(ResourceDecoder.LookupString(-1293169464), (IEnumerable<string>)parts);
+      return StringModule.Concat(ResourceDecoder.LookupString(-1293169464), parts);
     }
 
     /// <summary>
@@ -271,12 +271,12 @@ namespace Renvato
         return true;
       }
       FSharpOption<EventTimestamp> stored = dependencies.TryParseTimestamp.Invoke(string.Concat(ResourceDecoder.LookupString(-1293169616), key));
-      if ((object)stored == null)
+      if (stored == null)
       {
         return true;
       }
       FSharpOption<DateTime> lastSeen = stored.Value.lastSeen;
-      if ((object)lastSeen == null)
+      if (lastSeen == null)
       {
         return true;
       }
@@ -343,14 +343,14 @@ namespace Renvato
       request.MetadataOptions = FSharpValueOption<BraveBex.ProcessMetadataOptions>.NewValueSome(CreateProcessMetadataOptions(includePath, includeIcon));
       request.EventInclusion = BraveBex.EventInclusionMode.Exclude;
       request.IncludeProcessInstances = includeProcessInstances;
-      if ((object)processInstanceCursor != null)
+      if (processInstanceCursor != null)
       {
         ProcessInstanceCursorData.Cursor instanceCursor = processInstanceCursor.Value;
         request.ProcessInstanceStreamEpoch = instanceCursor.streamEpoch;
         request.ProcessInstanceAfterSequence = instanceCursor.sequence3;
       }
       request.IncludeOperations = true;
-      if ((object)operationCursor != null)
+      if (operationCursor != null)
       {
         OperationCursorData.Cursor cursor = operationCursor.Value;
         request.OperationStreamEpoch = cursor.streamEpoch;
@@ -367,7 +367,7 @@ namespace Renvato
     {
       BraveBex.EventLogRequest request = new BraveBex.EventLogRequest(null, new RepeatedField<BraveBex.EventLogPosition>(), 0, false, string.Empty);
       request.IncludeXml = includeXml;
-      if ((object)positions == null)
+      if (positions == null)
       {
         throw new ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
       }
@@ -417,14 +417,14 @@ namespace Renvato
       {
         // A successful live status wins and is reported as not stale, with flags (false, true).
         FSharpOption<BraveBex.MetricsManagerStatusReply> liveStatus = dependencies.GetMetricsManagerStatus2.Invoke(null);
-        if ((object)liveStatus != null && liveStatus.Value.Running)
+        if (liveStatus != null && liveStatus.Value.Running)
         {
           return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewOk(new Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>(false, true, FSharpOption<BraveBex.MetricsManagerStatusReply>.Some(liveStatus.Value)));
         }
         // Without a live success, the last stored status is used; it is returned with the first
         // flag true, and its error message is sanitized before being passed on.
         FSharpOption<BraveBex.MetricsManagerStatusReply> lastStatus = dependencies.GetLastMetricsManagerStatus2.Invoke(null);
-        if ((object)lastStatus == null)
+        if (lastStatus == null)
         {
           return FSharpResult<Tuple<bool, bool, FSharpOption<BraveBex.MetricsManagerStatusReply>>, string>.NewError(ResourceDecoder.LookupString(-1293194766));
         }
@@ -440,7 +440,7 @@ namespace Renvato
       CollectorConfig.EffectiveMonitoringConfig effective = CollectorConfig.ComputeEffectiveConfig(configs);
       FSharpOption<BraveBex.MetricsManagerStatusReply> observedStatus = dependencies.GetMetricsManagerStatus2.Invoke(null);
       bool alreadyApplied;
-      if ((object)observedStatus == null)
+      if (observedStatus == null)
       {
         alreadyApplied = false;
       }
@@ -454,7 +454,7 @@ namespace Renvato
         alreadyApplied = observed.Running && observed.CollectionIntervalSeconds == ClampCount(effective.sampleCount) && observed.RetentionSeconds == ClampCount(effective.intervalSeconds);
       }
       FSharpOption<BraveBex.MetricsManagerStatusReply> appliedStatus = dependencies.GetMetricsStatusForConfig.Invoke(effective);
-      if ((object)appliedStatus != null)
+      if (appliedStatus != null)
       {
         BraveBex.MetricsManagerStatusReply reply = appliedStatus.Value;
         if (reply.Running)
@@ -500,9 +500,9 @@ namespace Renvato
       // A null ProcessIds list yields an empty array instead of failing.
       RepeatedField<int> processIds = metrics.ProcessIds;
       int[] processIdArray;
-      if ((object)processIds != null)
+      if (processIds != null)
       {
-        processIdArray = SeqModule.ToArray<int>((IEnumerable<int>)metrics.ProcessIds);
+        processIdArray = SeqModule.ToArray<int>(metrics.ProcessIds);
       }
       else
       {
@@ -536,7 +536,7 @@ namespace Renvato
         commandLine = string.Empty;
       }
       string firstSeenText = firstSeen.ToString(ResourceDecoder.LookupString(-1293243366));
-      return new ApiTypes.ProcessMetric(metricId, collectedAt, processIdArray, metrics.ProcessName, imagePath, metrics.ProcessPublisher, metrics.ProcessVersion, commandLine, metrics.ProcessArchitecture, (int)metrics.ParentProcessId, metrics.ParentProcessName, metrics.GpuAdapter, metrics.GpuAdapterKind, metrics.HostedService, windowSeconds, metrics.WindowSeconds, metrics.CoverageSeconds, metrics.CpuMeasuredSeconds, metrics.CpuCoreSeconds, metrics.MemoryByteSeconds, metrics.MemoryPeakBytes, metrics.GpuPercentSeconds, metrics.GpuMemoryByteSeconds, metrics.HandleSeconds, metrics.ThreadSeconds, metrics.DiskReadBytes, metrics.DiskWriteBytes, metrics.NetworkSentBytes, metrics.NetworkReceivedBytes, metrics.HangCount, metrics.CrashCount, metrics.LimitCount, firstSeenText, metrics.IsForeground, metrics.ForegroundDurationSeconds, metrics.CpuSampleQuality, SeqModule.ToArray<string>((IEnumerable<string>)metrics.UncollectedMetrics), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricRSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricSSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricTSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricUSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricVSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricWSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricXSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricYSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricZSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOaSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricKSelector.Instance), metrics.UserInputDelayMs, share, GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricLSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricMSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricNSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricPSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricQSelector.Instance));
+      return new ApiTypes.ProcessMetric(metricId, collectedAt, processIdArray, metrics.ProcessName, imagePath, metrics.ProcessPublisher, metrics.ProcessVersion, commandLine, metrics.ProcessArchitecture, (int)metrics.ParentProcessId, metrics.ParentProcessName, metrics.GpuAdapter, metrics.GpuAdapterKind, metrics.HostedService, windowSeconds, metrics.WindowSeconds, metrics.CoverageSeconds, metrics.CpuMeasuredSeconds, metrics.CpuCoreSeconds, metrics.MemoryByteSeconds, metrics.MemoryPeakBytes, metrics.GpuPercentSeconds, metrics.GpuMemoryByteSeconds, metrics.HandleSeconds, metrics.ThreadSeconds, metrics.DiskReadBytes, metrics.DiskWriteBytes, metrics.NetworkSentBytes, metrics.NetworkReceivedBytes, metrics.HangCount, metrics.CrashCount, metrics.LimitCount, firstSeenText, metrics.IsForeground, metrics.ForegroundDurationSeconds, metrics.CpuSampleQuality, SeqModule.ToArray<string>(metrics.UncollectedMetrics), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricRSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricSSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricTSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricUSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricVSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricWSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricXSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricYSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricZSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOaSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricKSelector.Instance), metrics.UserInputDelayMs, share, GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricLSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricMSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricNSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricOSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricPSelector.Instance), GetPresentMetricOrZero(metrics, CollectorPush.PresentMetricQSelector.Instance));
     }
 
     /// <summary>

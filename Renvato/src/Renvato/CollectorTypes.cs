@@ -27,9 +27,9 @@ namespace Renvato
     public static FSharpOption<CollectorTypes.CollectorKind> ParseCollectorKind(string value)
     {
       if (string.IsNullOrWhiteSpace(value))
-        return (FSharpOption<CollectorTypes.CollectorKind>) null;
+        return null;
       string lower = value.Trim().ToLowerInvariant();
-      return string.Equals(lower, "process") ? FSharpOption<CollectorTypes.CollectorKind>.Some(CollectorTypes.CollectorKind.Standard) : (FSharpOption<CollectorTypes.CollectorKind>) null;
+      return string.Equals(lower, "process") ? FSharpOption<CollectorTypes.CollectorKind>.Some(CollectorTypes.CollectorKind.Standard) : null;
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ namespace Renvato
     public static FSharpOption<CollectorTypes.ProcessIconPolicy> ParseProcessIconPolicy(string value)
     {
       if (string.IsNullOrWhiteSpace(value))
-        return (FSharpOption<CollectorTypes.ProcessIconPolicy>) null;
+        return null;
       switch (value.Trim().ToLowerInvariant())
       {
         case "executable":
@@ -53,7 +53,7 @@ namespace Renvato
         case "none":
           return FSharpOption<CollectorTypes.ProcessIconPolicy>.Some(CollectorTypes.ProcessIconPolicy.Hidden);
         default:
-          return (FSharpOption<CollectorTypes.ProcessIconPolicy>) null;
+          return null;
       }
     }
 
@@ -791,7 +791,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = this.kind.CompareTo((object) obj.kind, genericComparer);
+            int num2 = this.kind.CompareTo(obj.kind, genericComparer);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -844,12 +844,12 @@ namespace Renvato
               return num11;
             if (num11 > 0)
               return num11;
-            int num12 = this.datasetOptions.CompareTo((object) obj.datasetOptions, genericComparer);
+            int num12 = this.datasetOptions.CompareTo(obj.datasetOptions, genericComparer);
             if (num12 < 0)
               return num12;
             if (num12 > 0)
               return num12;
-            int num13 = this.privacyOptions.CompareTo((object) obj.privacyOptions, genericComparer);
+            int num13 = this.privacyOptions.CompareTo(obj.privacyOptions, genericComparer);
             if (num13 < 0)
               return num13;
             if (num13 > 0)
@@ -894,7 +894,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = this.kind.CompareTo((object) collectorConfig.kind, comp);
+            int num2 = this.kind.CompareTo(collectorConfig.kind, comp);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -944,12 +944,12 @@ namespace Renvato
               return num11;
             if (num11 > 0)
               return num11;
-            int num12 = this.datasetOptions.CompareTo((object) collectorConfig.datasetOptions, comp);
+            int num12 = this.datasetOptions.CompareTo(collectorConfig.datasetOptions, comp);
             if (num12 < 0)
               return num12;
             if (num12 > 0)
               return num12;
-            int num13 = this.privacyOptions.CompareTo((object) collectorConfig.privacyOptions, comp);
+            int num13 = this.privacyOptions.CompareTo(collectorConfig.privacyOptions, comp);
             if (num13 < 0)
               return num13;
             if (num13 > 0)
@@ -1244,7 +1244,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = this.iconPolicy.CompareTo((object) obj.iconPolicy, genericComparer);
+            int num2 = this.iconPolicy.CompareTo(obj.iconPolicy, genericComparer);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -1282,7 +1282,7 @@ namespace Renvato
               return num1;
             if (num1 > 0)
               return num1;
-            int num2 = this.iconPolicy.CompareTo((object) collectorPrivacyFlags.iconPolicy, comp);
+            int num2 = this.iconPolicy.CompareTo(collectorPrivacyFlags.iconPolicy, comp);
             if (num2 < 0)
               return num2;
             if (num2 > 0)

@@ -262,7 +262,7 @@ public static partial class CommandTypes
     }
 
     public int CompareTo(AppTestArgs obj) {
-      return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+      return CompareTo(obj, LanguagePrimitives.GenericComparer);
     }
 
     public int CompareTo(object obj) {
@@ -298,7 +298,7 @@ public static partial class CommandTypes
         case 5:
           // Output formats are compared by OutputType's own structural comparison, with the same
           // comparer passed through.
-          return ((AppTestArgs.AppTestOutput)this)._format.CompareTo((object)((AppTestArgs.AppTestOutput)other)._format, comp);
+          return ((AppTestArgs.AppTestOutput)this)._format.CompareTo(((AppTestOutput)other)._format, comp);
         case 6:
           return string.CompareOrdinal(((AppTestArgs.Validate)this)._path, ((AppTestArgs.Validate)other)._path);
         case 8:

@@ -362,9 +362,9 @@ namespace Renvato
       {
         // This check on this only matters when the method is reached through a null receiver; a
         // normal instance call never takes the else branch.
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int tag = this._tag;
             int tag2 = obj._tag;
@@ -395,7 +395,7 @@ namespace Renvato
                   IComparer genericComparer = LanguagePrimitives.GenericComparer;
                   OutputType format = aiOutput._format;
                   OutputType format2 = aiOutput2._format;
-                  return format.CompareTo((object)format2, genericComparer);
+                  return format.CompareTo(format2, genericComparer);
                 case 5:
                   AiArgs.AiCustomName aiCustomName = (AiArgs.AiCustomName)(object)this;
                   AiArgs.AiCustomName aiCustomName2 = (AiArgs.AiCustomName)(object)obj;
@@ -438,7 +438,7 @@ namespace Renvato
           // A non-null value sorts after null. Null against null compares as equal below.
           return 1;
         }
-        if ((object)obj != null)
+        if (obj != null)
         {
           return -1;
         }
@@ -457,7 +457,7 @@ namespace Renvato
         // The cast happens before any null check. A null obj casts fine and is handled by the null
         // branches, but a foreign type throws here.
         AiArgs aiArgs = (AiArgs)obj;
-        if ((object)this != null)
+        if (this != null)
         {
           if ((AiArgs)obj != null)
           {
@@ -486,7 +486,7 @@ namespace Renvato
                   OutputType format2 = aiOutput2._format;
                   // The caller's comparer is handed on to the format comparison, so structural
                   // comparison stays consistent across nested values.
-                  return format.CompareTo((object)format2, comp);
+                  return format.CompareTo(format2, comp);
                 case 5:
                   AiArgs.AiCustomName aiCustomName = (AiArgs.AiCustomName)(object)this;
                   AiArgs.AiCustomName aiCustomName2 = (AiArgs.AiCustomName)(object)aiArgs;

@@ -435,9 +435,9 @@ namespace Renvato {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int CompareTo(CliArguments obj) {
                 if (this == null) {
-                    return ((object)obj == null) ? 0 : (-1);
+                    return (obj == null) ? 0 : (-1);
                 }
-                if ((object)obj == null) {
+                if (obj == null) {
                     return 1;
                 }
                 int a = this._tag;
@@ -457,9 +457,9 @@ namespace Renvato {
             public int CompareTo([global::System.Diagnostics.CodeAnalysis.NotNullAttribute()] object obj, System.Collections.IComparer comp) {
                 CliArguments x = (CliArguments)obj;
                 if (this == null) {
-                    return ((object)x == null) ? 0 : (-1);
+                    return (x == null) ? 0 : (-1);
                 }
-                if ((object)x == null) {
+                if (x == null) {
                     return 1;
                 }
                 int a = this._tag;
@@ -483,9 +483,9 @@ namespace Renvato {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Equals(CliArguments obj, System.Collections.IEqualityComparer comp) {
                 if (this == null) {
-                    return (object)obj == null;
+                    return obj == null;
                 }
-                if ((object)obj == null || (this._tag != obj._tag))
+                if (obj == null || (this._tag != obj._tag))
                     return false;
                 return CommandTypes.StructurallyEquals(this, obj, comp, null);
             }
@@ -493,7 +493,7 @@ namespace Renvato {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
                 CliArguments x = obj as CliArguments;
-                if ((object)x != null) {
+                if (x != null) {
                     return Equals(x, comp);
                 }
                 else {
@@ -504,9 +504,9 @@ namespace Renvato {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Equals(CliArguments obj) {
                 if (this == null) {
-                    return (object)obj == null;
+                    return obj == null;
                 }
-                if ((object)obj == null || (this._tag != obj._tag))
+                if (obj == null || (this._tag != obj._tag))
                     return false;
                 return CommandTypes.CliArgumentsEquals(this, obj, null);
             }
@@ -514,7 +514,7 @@ namespace Renvato {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public sealed override bool Equals(object obj) {
                 CliArguments x = obj as CliArguments;
-                if ((object)x != null) {
+                if (x != null) {
                     return Equals(x);
                 }
                 else {

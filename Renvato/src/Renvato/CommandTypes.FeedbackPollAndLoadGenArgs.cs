@@ -401,7 +401,7 @@ namespace Renvato
                     IComparer comparer = LanguagePrimitives.GenericComparer;
                     OutputType _format = _outputTagged._format;
                     OutputType _format_1 = _outputTagged_1._format;
-                    return _format.CompareTo((object)_format_1, comparer);
+                    return _format.CompareTo(_format_1, comparer);
                   }
               }
             }
@@ -482,7 +482,7 @@ namespace Renvato
                     CommandTypes.LoadGenArgs.Output _outputTagged_1 = (CommandTypes.LoadGenArgs.Output)(object)loadGenArgs;
                     OutputType _format = _outputTagged._format;
                     OutputType _format_1 = _outputTagged_1._format;
-                    return _format.CompareTo((object)_format_1, comp);
+                    return _format.CompareTo(_format_1, comp);
                   }
               }
             }

@@ -202,7 +202,7 @@ namespace Renvato
                 {
                     OutputType format = ((MonitorOutput)this)._format;
                     OutputType otherFormat = ((MonitorOutput)other)._format;
-                    return format.CompareTo((object)otherFormat, comp);
+                    return format.CompareTo(otherFormat, comp);
                 }
                 return 0;
             }

@@ -161,7 +161,7 @@ namespace Renvato
 
                 // When both sides are null they are equal; a null this with a non-null argument is
                 // not.
-                return ((object)obj == null);
+                return (obj == null);
             }
 
             /// <summary>
@@ -193,7 +193,7 @@ namespace Renvato
                     return false;
                 }
 
-                return ((object)obj == null);
+                return (obj == null);
             }
 
             public sealed override bool Equals(object obj)

@@ -155,10 +155,10 @@ public static partial class CommandTypes
     /// non-null receiver returns 1.
     /// </summary>
     public int CompareTo(global::Renvato.CommandTypes.OutputType obj) {
-      if ((object)this == null) {
-        return ((object)obj == null) ? 0 : -1;
+      if (this == null) {
+        return (obj == null) ? 0 : -1;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return 1;
       } else {
         int index1 = this.Tag;
@@ -185,20 +185,20 @@ public static partial class CommandTypes
     {
       // Casts before any null check, so a non-null argument of the wrong type throws here.
       global::Renvato.CommandTypes.OutputType tobj = (global::Renvato.CommandTypes.OutputType)obj;
-      if ((object)this == null)
+      if (this == null)
       {
-        return ((object)tobj == null) ? 0 : -1;
+        return (tobj == null) ? 0 : -1;
       }
       else
       {
-        if ((object)tobj == null)
+        if (tobj == null)
         {
           return 1;
         }
         else
         {
-          int tag1 = (int)(this.Tag);
-          int tag2 = (int)(tobj.Tag);
+          int tag1 = this.Tag;
+          int tag2 = tobj.Tag;
           if (tag1 == tag2)
           {
             return 0;
@@ -217,7 +217,7 @@ public static partial class CommandTypes
     /// </summary>
     public int GetHashCode(global::System.Collections.IEqualityComparer comp)
     {
-      if ((object)this == null) {
+      if (this == null) {
         return 0;
       } else {
         int tag1 = this.Tag;
@@ -230,10 +230,10 @@ public static partial class CommandTypes
     public sealed override int GetHashCode() => GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
 
     public bool Equals(global::Renvato.CommandTypes.OutputType obj, global::System.Collections.IEqualityComparer comp) {
-      if ((object)this == null) {
-        return (object)obj == null;
+      if (this == null) {
+        return obj == null;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return false;
       } else {
         int index1 = this.Tag;
@@ -251,10 +251,10 @@ public static partial class CommandTypes
     public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) => Equals(obj as global::Renvato.CommandTypes.OutputType, comp);
 
     public bool Equals(global::Renvato.CommandTypes.OutputType obj) {
-      if ((object)this == null) {
-        return (object)obj == null;
+      if (this == null) {
+        return obj == null;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return false;
       } else {
         int index1 = this.Tag;
@@ -314,7 +314,7 @@ public static partial class CommandTypes
     {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       get
-      { return (int)(0); }
+      { return 0; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -331,13 +331,13 @@ public static partial class CommandTypes
 
 
     public int CompareTo(global::Renvato.CommandTypes.SelfUpdateArgs obj) {
-      if ((object)this == null) {
-        return ((object)obj == null) ? 0 : -1;
+      if (this == null) {
+        return (obj == null) ? 0 : -1;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return 1;
       } else {
-        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = (global::Renvato.CommandTypes.SelfUpdateArgs)obj;
+        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = obj;
         // Ordinal comparison, so the order is by char code and ignores culture. A null URL sorts
         // before any non-null URL.
         return global::System.String.CompareOrdinal(this._url, objTyped._url);
@@ -352,13 +352,13 @@ public static partial class CommandTypes
       // Casts before the null checks, so an argument of another type throws. The comparer is
       // unused, and comparison is always ordinal.
       global::Renvato.CommandTypes.SelfUpdateArgs tobj = (global::Renvato.CommandTypes.SelfUpdateArgs)obj;
-      if ((object)this == null)
+      if (this == null)
       {
-        return ((object)tobj == null) ? 0 : -1;
+        return (tobj == null) ? 0 : -1;
       }
       else
       {
-        if ((object)tobj == null)
+        if (tobj == null)
         {
           return 1;
         }
@@ -371,13 +371,13 @@ public static partial class CommandTypes
 
     public int GetHashCode(global::System.Collections.IEqualityComparer comp)
     {
-      if ((object)this == null) {
+      if (this == null) {
         return 0;
       } else {
         // Starts at 0, so the shift terms add nothing. The result is the constant plus the URL
         // hash, and a null URL hashes as just the constant.
         int num = 0;
-        global::Renvato.CommandTypes.SelfUpdateArgs thisTyped = (global::Renvato.CommandTypes.SelfUpdateArgs)this;
+        global::Renvato.CommandTypes.SelfUpdateArgs thisTyped = this;
         // Unchecked lets the addition wrap around rather than throw on overflow.
         unchecked
         {
@@ -389,13 +389,13 @@ public static partial class CommandTypes
     public sealed override int GetHashCode() => GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
 
     public bool Equals(global::Renvato.CommandTypes.SelfUpdateArgs obj, global::System.Collections.IEqualityComparer comp) {
-      if ((object)this == null) {
-        return (object)obj == null;
+      if (this == null) {
+        return obj == null;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return false;
       } else {
-        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = (global::Renvato.CommandTypes.SelfUpdateArgs)obj;
+        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = obj;
         // The static String.Equals is ordinal and null-tolerant. Two null URLs are equal, and null
         // against non-null is not.
         return global::System.String.Equals(this._url, objTyped._url);
@@ -417,13 +417,13 @@ public static partial class CommandTypes
     }
 
     public bool Equals(global::Renvato.CommandTypes.SelfUpdateArgs obj) {
-      if ((object)this == null) {
-        return (object)obj == null;
+      if (this == null) {
+        return obj == null;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return false;
       } else {
-        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = (global::Renvato.CommandTypes.SelfUpdateArgs)obj;
+        global::Renvato.CommandTypes.SelfUpdateArgs objTyped = obj;
         return (global::System.String.Equals(this._url, objTyped._url));
       }
       }
@@ -479,7 +479,7 @@ public static partial class CommandTypes
     {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       get
-      { return (object)this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers; }
+      { return this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers; }
     }
 
     [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -488,7 +488,7 @@ public static partial class CommandTypes
     {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       get
-      { return (this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : ((int)(0)); }
+      { return (this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -505,10 +505,10 @@ public static partial class CommandTypes
 
 
     public int CompareTo(global::Renvato.CommandTypes.SensorArgs obj) {
-      if ((object)this == null) {
-        return ((object)obj == null) ? 0 : -1;
+      if (this == null) {
+        return (obj == null) ? 0 : -1;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return 1;
       } else {
         // Different cases are ordered by tag, so SensorOutput sorts before Sensor_No_Headers (0 -
@@ -521,7 +521,7 @@ public static partial class CommandTypes
             if (this is global::Renvato.CommandTypes.SensorArgs.SensorOutput) {
                 // This overload always uses the F# generic comparer for the inner format. The
                 // overload that takes a comparer passes that one through instead.
-                return ((global::Renvato.CommandTypes.SensorArgs.SensorOutput)this)._format.CompareTo((object)((global::Renvato.CommandTypes.SensorArgs.SensorOutput)obj)._format, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+                return ((global::Renvato.CommandTypes.SensorArgs.SensorOutput)this)._format.CompareTo(((SensorOutput)obj)._format, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
             }
             else {
                 // Two no-headers values are equal for ordering, since there is no data to compare.
@@ -541,20 +541,20 @@ public static partial class CommandTypes
       // Casts before the null checks, so a non-null argument of another type throws
       // InvalidCastException.
       global::Renvato.CommandTypes.SensorArgs tobj = (global::Renvato.CommandTypes.SensorArgs)obj;
-      if ((object)this == null)
+      if (this == null)
       {
-        return ((object)tobj == null) ? 0 : -1;
+        return (tobj == null) ? 0 : -1;
       }
       else
       {
-        if ((object)tobj == null)
+        if (tobj == null)
         {
           return 1;
         }
         else
         {
-          int tag1 = (int)((this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0);
-          int tag2 = (int)((tobj is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0);
+          int tag1 = (this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0;
+          int tag2 = (tobj is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0;
           if (tag1 == tag2)
           {
             if (this is global::Renvato.CommandTypes.SensorArgs.SensorOutput)
@@ -563,7 +563,7 @@ public static partial class CommandTypes
               global::Renvato.CommandTypes.SensorArgs.SensorOutput objCase = (global::Renvato.CommandTypes.SensorArgs.SensorOutput)tobj;
               // The caller's comparer is passed to the format comparison. OutputType ignores it
               // and orders by tag.
-              return thisCase._format.CompareTo((object)objCase._format, comp);
+              return thisCase._format.CompareTo(objCase._format, comp);
             }
             else
             {
@@ -584,11 +584,11 @@ public static partial class CommandTypes
     /// </summary>
     public int GetHashCode(global::System.Collections.IEqualityComparer comp)
     {
-      if ((object)this == null) {
+      if (this == null) {
         return 0;
       } else {
         int num = 0;
-        global::Renvato.CommandTypes.SensorArgs thisTyped = (global::Renvato.CommandTypes.SensorArgs)this;
+        global::Renvato.CommandTypes.SensorArgs thisTyped = this;
         if (this is global::Renvato.CommandTypes.SensorArgs.SensorOutput)
         {
           global::Renvato.CommandTypes.SensorArgs.SensorOutput outputCase = (global::Renvato.CommandTypes.SensorArgs.SensorOutput)thisTyped;
@@ -601,7 +601,7 @@ public static partial class CommandTypes
         }
         else
         {
-          global::Renvato.CommandTypes.SensorArgs thisTyped_1 = (global::Renvato.CommandTypes.SensorArgs)this;
+          global::Renvato.CommandTypes.SensorArgs thisTyped_1 = this;
           int index1 = (thisTyped_1 is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0;
           int index2 = index1;
           // This branch is reached only for non-SensorOutput values. Case 0 returns 0 for anything
@@ -621,10 +621,10 @@ public static partial class CommandTypes
     public sealed override int GetHashCode() => GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
 
     public bool Equals(global::Renvato.CommandTypes.SensorArgs obj, global::System.Collections.IEqualityComparer comp) {
-      if ((object)this == null) {
-        return (object)obj == null;
+      if (this == null) {
+        return obj == null;
       } else {
-      if ((object)obj == null) {
+      if (obj == null) {
           return false;
       } else {
         int index1 = (this is global::Renvato.CommandTypes.SensorArgs._Sensor_No_Headers) ? 1 : 0;

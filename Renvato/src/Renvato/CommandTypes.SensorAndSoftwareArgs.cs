@@ -25,7 +25,7 @@ namespace Renvato
           {
             int num;
             SensorArgs sensorArgs = this;
-            if ((object)sensorArgs is SensorArgs._Sensor_No_Headers)
+            if (sensorArgs is SensorArgs._Sensor_No_Headers)
             {
               num = 1;
             }
@@ -35,7 +35,7 @@ namespace Renvato
             }
             int num2;
             SensorArgs sensorArgs2 = obj;
-            if ((object)sensorArgs2 is SensorArgs._Sensor_No_Headers)
+            if (sensorArgs2 is SensorArgs._Sensor_No_Headers)
             {
               num2 = 1;
             }
@@ -307,11 +307,11 @@ namespace Renvato
           {
             int num;
             SoftwareArgs softwareArgs = this;
-            if ((object)softwareArgs is _Software_No_Headers)
+            if (softwareArgs is _Software_No_Headers)
             {
               num = 2;
             }
-            else if ((object)softwareArgs is _Force)
+            else if (softwareArgs is _Force)
             {
               num = 1;
             }
@@ -321,11 +321,11 @@ namespace Renvato
             }
             int num2;
             SoftwareArgs softwareArgs2 = obj;
-            if ((object)softwareArgs2 is _Software_No_Headers)
+            if (softwareArgs2 is _Software_No_Headers)
             {
               num2 = 2;
             }
-            else if ((object)softwareArgs2 is _Force)
+            else if (softwareArgs2 is _Force)
             {
               num2 = 1;
             }
@@ -343,7 +343,7 @@ namespace Renvato
                 IComparer @default = LanguagePrimitives.GenericComparer;
                 OutputType format = softwareOutput._format;
                 OutputType format2 = softwareOutput2._format;
-                return format.CompareTo((object)format2, @default);
+                return format.CompareTo(format2, @default);
               }
               return 0;
             }
@@ -383,11 +383,11 @@ namespace Renvato
           {
             int num;
             SoftwareArgs softwareArgs = this;
-            if ((object)softwareArgs is _Software_No_Headers)
+            if (softwareArgs is _Software_No_Headers)
             {
               num = 2;
             }
-            else if ((object)softwareArgs is _Force)
+            else if (softwareArgs is _Force)
             {
               num = 1;
             }
@@ -397,11 +397,11 @@ namespace Renvato
             }
             int num2;
             SoftwareArgs softwareArgs2 = other;
-            if ((object)softwareArgs2 is _Software_No_Headers)
+            if (softwareArgs2 is _Software_No_Headers)
             {
               num2 = 2;
             }
-            else if ((object)softwareArgs2 is _Force)
+            else if (softwareArgs2 is _Force)
             {
               num2 = 1;
             }
@@ -418,7 +418,7 @@ namespace Renvato
                 OutputType format = softwareOutput2._format;
                 OutputType format2 = softwareOutput3._format;
                 // The caller's comparer is passed on here, in place of the generic default.
-                return format.CompareTo((object)format2, comp);
+                return format.CompareTo(format2, comp);
               }
               return 0;
             }
@@ -455,11 +455,11 @@ namespace Renvato
           }
           SoftwareArgs softwareArgs = this;
           int result;
-          if ((object)softwareArgs is SoftwareArgs._Software_No_Headers)
+          if (softwareArgs is SoftwareArgs._Software_No_Headers)
           {
             result = 2;
           }
-          else if ((object)softwareArgs is SoftwareArgs._Force)
+          else if (softwareArgs is SoftwareArgs._Force)
           {
             result = 1;
           }
@@ -494,11 +494,11 @@ namespace Renvato
           {
             int num;
             SoftwareArgs softwareArgs = this;
-            if ((object)softwareArgs is _Software_No_Headers)
+            if (softwareArgs is _Software_No_Headers)
             {
               num = 2;
             }
-            else if ((object)softwareArgs is _Force)
+            else if (softwareArgs is _Force)
             {
               num = 1;
             }
@@ -508,11 +508,11 @@ namespace Renvato
             }
             int num2;
             SoftwareArgs softwareArgs2 = obj;
-            if ((object)softwareArgs2 is _Software_No_Headers)
+            if (softwareArgs2 is _Software_No_Headers)
             {
               num2 = 2;
             }
-            else if ((object)softwareArgs2 is _Force)
+            else if (softwareArgs2 is _Force)
             {
               num2 = 1;
             }
@@ -588,11 +588,11 @@ namespace Renvato
           {
             int num;
             SoftwareArgs softwareArgs = this;
-            if ((object)softwareArgs is _Software_No_Headers)
+            if (softwareArgs is _Software_No_Headers)
             {
               num = 2;
             }
-            else if ((object)softwareArgs is _Force)
+            else if (softwareArgs is _Force)
             {
               num = 1;
             }
@@ -602,11 +602,11 @@ namespace Renvato
             }
             int num2;
             SoftwareArgs softwareArgs2 = obj;
-            if ((object)softwareArgs2 is _Software_No_Headers)
+            if (softwareArgs2 is _Software_No_Headers)
             {
               num2 = 2;
             }
-            else if ((object)softwareArgs2 is _Force)
+            else if (softwareArgs2 is _Force)
             {
               num2 = 1;
             }

@@ -210,7 +210,7 @@ namespace Renvato
             public bool Equals(object obj, IEqualityComparer comp)
             {
                 StressArgs stressArgs;
-                if (((object)(stressArgs = obj as StressArgs)) != null)
+                if ((stressArgs = obj as StressArgs) != null)
                 {
                     return Equals(stressArgs, comp);
                 }
@@ -348,7 +348,7 @@ namespace Renvato
             public override sealed bool Equals(object obj)
             {
                 StressArgs stressArgs;
-                if (((object)(stressArgs = obj as StressArgs)) != null)
+                if ((stressArgs = obj as StressArgs) != null)
                 {
                     return Equals(stressArgs);
                 }

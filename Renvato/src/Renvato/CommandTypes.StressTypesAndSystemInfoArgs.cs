@@ -413,7 +413,7 @@ namespace Renvato
         OutputType outputType2 = other._format;
         // Ties between two Output values are broken by their format, using the generic F#
         // comparer.
-        return outputType1.CompareTo((object) outputType2, genericComparer);
+        return outputType1.CompareTo(outputType2, genericComparer);
       }
 
       public int CompareTo(object obj) => this.CompareTo((SystemInfoArgs) obj);
@@ -453,7 +453,7 @@ namespace Renvato
         OutputType outputType2 = output2._format;
         // Unlike the one-argument overload, this passes the caller's comparer through to the
         // format comparison.
-        return outputType1.CompareTo((object) outputType2, comp);
+        return outputType1.CompareTo(outputType2, comp);
       }
 
       public int GetHashCode(IEqualityComparer comp) {

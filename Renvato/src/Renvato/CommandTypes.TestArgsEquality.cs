@@ -50,7 +50,7 @@ public static partial class CommandTypes
                             // Every step has the shape -1640531527 + h + (i << 6) + (i >> 2), and
                             // arithmetic wraps on overflow. For example, Threads with 8: i = 5, so
                             // -1640531527 + 8 + 320 + 1 = -1640531198.
-                            i = ((-1640531527 + ((((object)pathValue != null) ? ((object)pathValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)pathValue != null) ? pathValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 4:
@@ -58,7 +58,7 @@ public static partial class CommandTypes
                             GpuId gpuId = (GpuId)this;
                             i = 4;
                             string gpuIdValue = gpuId._gpuId;
-                            i = ((-1640531527 + ((((object)gpuIdValue != null) ? ((object)gpuIdValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)gpuIdValue != null) ? gpuIdValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 5:
@@ -74,7 +74,7 @@ public static partial class CommandTypes
                             CustomName customName = (CustomName)this;
                             i = 6;
                             string customNameValue = customName._customName;
-                            i = ((-1640531527 + ((((object)customNameValue != null) ? ((object)customNameValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)customNameValue != null) ? customNameValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 7:
@@ -85,11 +85,11 @@ public static partial class CommandTypes
                             // first. Both orders only have to be self-consistent, but changing the
                             // mixing order changes every stored KeyValue hash.
                             string value = keyValue._value;
-                            i = ((-1640531527 + ((((object)value != null) ? ((object)value).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)value != null) ? value.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             string key = keyValue._key;
                             // i now carries the value's contribution, so swapping key and value
                             // gives a different hash.
-                            i = ((-1640531527 + ((((object)key != null) ? ((object)key).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)key != null) ? key.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 12:
@@ -97,7 +97,7 @@ public static partial class CommandTypes
                             HardwareTests hardwareTests = (HardwareTests)this;
                             i = 12;
                             string tests = hardwareTests._tests;
-                            i = ((-1640531527 + ((((object)tests != null) ? ((object)tests).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)tests != null) ? tests.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 13:
@@ -105,7 +105,7 @@ public static partial class CommandTypes
                             AppTests appTests = (AppTests)this;
                             i = 13;
                             string suites = appTests._suites;
-                            i = ((-1640531527 + ((((object)suites != null) ? ((object)suites).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)suites != null) ? suites.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 14:
@@ -120,7 +120,7 @@ public static partial class CommandTypes
                             AwaitStable awaitStable = (AwaitStable)this;
                             i = 17;
                             string cron = awaitStable._cron;
-                            i = ((-1640531527 + ((((object)cron != null) ? ((object)cron).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)cron != null) ? cron.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 18:
@@ -128,7 +128,7 @@ public static partial class CommandTypes
                             CpuUnits cpuUnits = (CpuUnits)this;
                             i = 18;
                             string units = cpuUnits._units;
-                            i = ((-1640531527 + ((((object)units != null) ? ((object)units).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)units != null) ? units.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 19:
@@ -136,7 +136,7 @@ public static partial class CommandTypes
                             LoadType loadType = (LoadType)this;
                             i = 19;
                             string loadTypeValue = loadType._loadType;
-                            i = ((-1640531527 + ((((object)loadTypeValue != null) ? ((object)loadTypeValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)loadTypeValue != null) ? loadTypeValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 20:
@@ -144,7 +144,7 @@ public static partial class CommandTypes
                             LoadIntensity loadIntensity = (LoadIntensity)this;
                             i = 20;
                             string loadIntensityValue = loadIntensity._loadIntensity;
-                            i = ((-1640531527 + ((((object)loadIntensityValue != null) ? ((object)loadIntensityValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)loadIntensityValue != null) ? loadIntensityValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 21:
@@ -152,7 +152,7 @@ public static partial class CommandTypes
                             ValidationTestId validationTestId = (ValidationTestId)this;
                             i = 21;
                             string validationTestIdValue = validationTestId._validationTestId;
-                            i = ((-1640531527 + ((((object)validationTestIdValue != null) ? ((object)validationTestIdValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)validationTestIdValue != null) ? validationTestIdValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 22:
@@ -160,7 +160,7 @@ public static partial class CommandTypes
                             ValidationRunId validationRunId = (ValidationRunId)this;
                             i = 22;
                             string validationRunIdValue = validationRunId._validationRunId;
-                            i = ((-1640531527 + ((((object)validationRunIdValue != null) ? ((object)validationRunIdValue).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)validationRunIdValue != null) ? validationRunIdValue.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     case 23:
@@ -168,7 +168,7 @@ public static partial class CommandTypes
                             TeamContext teamContext = (TeamContext)this;
                             i = 23;
                             string teamContextJson = teamContext._teamContextJson;
-                            i = ((-1640531527 + ((((object)teamContextJson != null) ? ((object)teamContextJson).GetHashCode() : 0))) + (i << 6)) + (i >> 2);
+                            i = ((-1640531527 + ((((object)teamContextJson != null) ? teamContextJson.GetHashCode() : 0))) + (i << 6)) + (i >> 2);
                             return i;
                         }
                     // Payload-less cases hash to their tag alone, which matches Equals treating

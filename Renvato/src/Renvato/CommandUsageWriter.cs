@@ -8,5 +8,5 @@ namespace Renvato;
 [CompilationMapping(SourceConstructFlags.Module)]
 internal static class CommandUsageWriter
 {
-    internal static string UsageText() => ((Argu.ArgumentParser)Program.CliParser).PrintUsage(null, null, null, null);
+    internal static string UsageText() => Program.CliParser.PrintUsage(null, null, null, null);
 }

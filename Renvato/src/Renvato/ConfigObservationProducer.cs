@@ -43,7 +43,7 @@ namespace Renvato {
       // The values come out in the map's key order, not in insertion order, so the text stays
       // stable across runs for equal properties.
       FSharpList<string> values = ListModule.Map<Tuple<string, string>, string>(ValueSelector.Instance, MapModule.ToList<string, string>(spec.Parameters));
-      return string.Concat(spec.target, "\t", StringModule.Concat("\t", (IEnumerable<string>)values));
+      return string.Concat(spec.target, "\t", StringModule.Concat("\t", values));
     }
 
     /// <summary>

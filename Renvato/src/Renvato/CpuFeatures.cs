@@ -69,7 +69,7 @@ namespace Renvato
     {
       // Null, empty or whitespace-only input gives None, and ResolveFeatureName never sees a null
       // string.
-      return string.IsNullOrWhiteSpace((string)feature) ? null : ResolveFeatureName((string)feature, (Unit)null);
+      return string.IsNullOrWhiteSpace(feature) ? null : ResolveFeatureName(feature, null);
     }
 
     public static FSharpList<string> NormalizeFeatureList(IEnumerable<string> features)
@@ -77,7 +77,7 @@ namespace Renvato
       // Unrecognised names are dropped first, then duplicates, and the sort makes the output order
       // independent of the input order. For example, two spellings of one feature come out as a
       // single entry.
-      return SeqModule.ToList<string>((IEnumerable<string>)SeqModule.Sort<string>((IEnumerable<string>)SeqModule.Distinct<string>((IEnumerable<string>)SeqModule.Choose<string, string>((FSharpFunc<string, FSharpOption<string>>)CpuFeatures.FeatureNameMapper.Instance, (IEnumerable<string>)features))));
+      return SeqModule.ToList<string>(SeqModule.Sort<string>(SeqModule.Distinct<string>(SeqModule.Choose<string, string>(FeatureNameMapper.Instance, features))));
     }
 
     /// <summary>
@@ -125,7 +125,7 @@ namespace Renvato
     {
       // Null, empty or whitespace input, or a remainder that is empty after a colon, ends as
       // UnknownVerdict.
-      while (!string.IsNullOrWhiteSpace((string)status))
+      while (!string.IsNullOrWhiteSpace(status))
       {
         string str = status.Trim();
         // Prefix tests ignore case and run in this order, so the first prefix that matches decides
@@ -204,22 +204,22 @@ namespace Renvato
     public static InfoTypes.CpuMitigationSummary SummarizeMitigations(FSharpList<InfoTypes.CpuMitigationEntry> entries)
     {
       // An empty list cannot be judged and is reported as unknown, not as protected.
-      if (ListModule.IsEmpty<InfoTypes.CpuMitigationEntry>((FSharpList<InfoTypes.CpuMitigationEntry>)entries))
+      if (ListModule.IsEmpty<InfoTypes.CpuMitigationEntry>(entries))
         return InfoTypes.CpuMitigationSummary.UnknownSummary;
-      FSharpList<InfoTypes.CpuMitigationVerdict> fSharpList = ListModule.Map<InfoTypes.CpuMitigationEntry, InfoTypes.CpuMitigationVerdict>((FSharpFunc<InfoTypes.CpuMitigationEntry, InfoTypes.CpuMitigationVerdict>)CpuFeatures.EntryVerdictSelector.Instance, (FSharpList<InfoTypes.CpuMitigationEntry>)entries);
+      FSharpList<InfoTypes.CpuMitigationVerdict> fSharpList = ListModule.Map<InfoTypes.CpuMitigationEntry, InfoTypes.CpuMitigationVerdict>(EntryVerdictSelector.Instance, entries);
       InfoTypes.CpuMitigationVerdict cpuMitigationVerdict = InfoTypes.CpuMitigationVerdict.UnknownVerdict;
-      if (ListModule.ForAll<InfoTypes.CpuMitigationVerdict>((FSharpFunc<InfoTypes.CpuMitigationVerdict, bool>)new CpuFeatures.AllUnknownPredicate(cpuMitigationVerdict), (FSharpList<InfoTypes.CpuMitigationVerdict>)fSharpList))
+      if (ListModule.ForAll<InfoTypes.CpuMitigationVerdict>(new CpuFeatures.AllUnknownPredicate(cpuMitigationVerdict), fSharpList))
         return InfoTypes.CpuMitigationSummary.UnknownSummary;
       cpuMitigationVerdict = InfoTypes.CpuMitigationVerdict.Vulnerable;
-      if (ListModule.Exists<InfoTypes.CpuMitigationVerdict>((FSharpFunc<InfoTypes.CpuMitigationVerdict, bool>)new CpuFeatures.AnyVulnerablePredicate(cpuMitigationVerdict), (FSharpList<InfoTypes.CpuMitigationVerdict>)fSharpList))
+      if (ListModule.Exists<InfoTypes.CpuMitigationVerdict>(new CpuFeatures.AnyVulnerablePredicate(cpuMitigationVerdict), fSharpList))
         return InfoTypes.CpuMitigationSummary.Disabled;
       // Mitigation, NotAffected and OsManaged all count as protected. See
       // ProtectedVerdictPredicate.
-      bool flag = ListModule.Exists<InfoTypes.CpuMitigationVerdict>((FSharpFunc<InfoTypes.CpuMitigationVerdict, bool>)CpuFeatures.ProtectedVerdictPredicate.Instance, (FSharpList<InfoTypes.CpuMitigationVerdict>)fSharpList);
+      bool flag = ListModule.Exists<InfoTypes.CpuMitigationVerdict>(ProtectedVerdictPredicate.Instance, fSharpList);
       cpuMitigationVerdict = InfoTypes.CpuMitigationVerdict.UnknownVerdict;
       // A list with no protected verdict and no vulnerable one, such as one holding only other
       // tags, also ends as UnknownSummary.
-      return ListModule.Exists<InfoTypes.CpuMitigationVerdict>((FSharpFunc<InfoTypes.CpuMitigationVerdict, bool>)new CpuFeatures.AnyUnknownPredicate(cpuMitigationVerdict), (FSharpList<InfoTypes.CpuMitigationVerdict>)fSharpList) & flag ? InfoTypes.CpuMitigationSummary.Mixed : flag ? InfoTypes.CpuMitigationSummary.Default : InfoTypes.CpuMitigationSummary.UnknownSummary;
+      return ListModule.Exists<InfoTypes.CpuMitigationVerdict>(new CpuFeatures.AnyUnknownPredicate(cpuMitigationVerdict), fSharpList) & flag ? InfoTypes.CpuMitigationSummary.Mixed : flag ? InfoTypes.CpuMitigationSummary.Default : InfoTypes.CpuMitigationSummary.UnknownSummary;
     }
 
     public static Tuple<FSharpOption<int>, FSharpOption<int>, FSharpOption<int>> GetCacheSizes(
@@ -247,7 +247,7 @@ namespace Renvato
       // This is a fallback for names with a known prefix. The first five characters are dropped
       // and the rest is upper-cased behind a fixed replacement prefix. The fixed length of 5 must
       // match the prefix string.
-      return !str.StartsWith(ResourceDecoder.LookupString(-1293182009)) ? (FSharpOption<string>) null : FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293182157) + str.Substring(5).ToUpperInvariant());
+      return !str.StartsWith(ResourceDecoder.LookupString(-1293182009)) ? null : FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293182157) + str.Substring(5).ToUpperInvariant());
     }
 
     /// <summary>
@@ -256,7 +256,7 @@ namespace Renvato
     /// </summary>
     internal static FSharpOption<int> SumCacheSize(FSharpList<InfoTypes.CacheLevel> cacheLevels, int level)
     {
-      FSharpList<InfoTypes.CacheLevel> fSharpList1 = ListModule.Filter<InfoTypes.CacheLevel>((FSharpFunc<InfoTypes.CacheLevel, bool>)new CpuFeatures.CacheLevelMatcher(level), cacheLevels);
+      FSharpList<InfoTypes.CacheLevel> fSharpList1 = ListModule.Filter<InfoTypes.CacheLevel>(new CpuFeatures.CacheLevelMatcher(level), cacheLevels);
       int num;
       if (ListModule.IsEmpty<InfoTypes.CacheLevel>(fSharpList1))
       {
@@ -281,7 +281,7 @@ namespace Renvato
       int x1 = num;
       // A total of zero or less is reported as None, so "no cache" and "zero-size cache" look the
       // same.
-      return x1 <= 0 ? (FSharpOption<int>) null : FSharpOption<int>.Some(x1);
+      return x1 <= 0 ? null : FSharpOption<int>.Some(x1);
     }
 
     [Serializable]

@@ -36,8 +36,8 @@ namespace Renvato
     {
       FSharpFunc<InfoTypes.CacheLevel, bool> predicate = new CpuPerfFields.CacheLevelPredicate(level);
       FSharpFunc<FSharpList<InfoTypes.CacheLevel>, FSharpOption<InfoTypes.CacheLevel>> finder = new CpuPerfFields.CacheLevelFinder(predicate);
-      FSharpOption<InfoTypes.CacheLevel> found = cacheLevels != null ? finder.Invoke(cacheLevels.Value) : (FSharpOption<InfoTypes.CacheLevel>) null;
-      FSharpOption<int> size = found != null ? FSharpOption<int>.Some(found.Value.sizeKb) : (FSharpOption<int>) null;
+      FSharpOption<InfoTypes.CacheLevel> found = cacheLevels != null ? finder.Invoke(cacheLevels.Value) : null;
+      FSharpOption<int> size = found != null ? FSharpOption<int>.Some(found.Value.sizeKb) : null;
       return size != null ? size.Value : 0;
     }
 
@@ -47,7 +47,7 @@ namespace Renvato
       // With no CPU details, every numeric field falls back to 0, the feature list to an empty
       // array, and the strings to empty.
       FSharpOption<InfoTypes.CpuFeatures> features = info.cpuFeatures;
-      InfoTypes.CpuFeatures cpu = features != null ? features.Value : (InfoTypes.CpuFeatures) null;
+      InfoTypes.CpuFeatures cpu = features != null ? features.Value : null;
       int baseClockMhz = cpu != null && cpu.baseClockMhz != null ? cpu.baseClockMhz.Value : 0;
       int maxRatedClockMhz = cpu != null && cpu.maxRatedClockMhz != null ? cpu.maxRatedClockMhz.Value : 0;
       int l1Size = GetCacheLevelSize(info.cpuCacheLevels, 1);
@@ -91,10 +91,10 @@ namespace Renvato
 
       public override FSharpOption<InfoTypes.CacheLevel> Invoke(FSharpList<InfoTypes.CacheLevel> cacheLevels)
       {
-        FSharpFunc<InfoTypes.CacheLevel, bool> fSharpFunc = (FSharpFunc<InfoTypes.CacheLevel, bool>) this.predicate ?? null;
-        FSharpList<InfoTypes.CacheLevel> fSharpList = cacheLevels ?? (FSharpList<InfoTypes.CacheLevel>) null;
+        FSharpFunc<InfoTypes.CacheLevel, bool> fSharpFunc = predicate ?? null;
+        FSharpList<InfoTypes.CacheLevel> fSharpList = cacheLevels ?? null;
         // An empty list short-circuits to None without calling the predicate.
-        return !ListModule.IsEmpty<InfoTypes.CacheLevel>(fSharpList) ? ListModule.TryFind<InfoTypes.CacheLevel>(fSharpFunc, fSharpList) : (FSharpOption<InfoTypes.CacheLevel>) null;
+        return !ListModule.IsEmpty<InfoTypes.CacheLevel>(fSharpList) ? ListModule.TryFind<InfoTypes.CacheLevel>(fSharpFunc, fSharpList) : null;
       }
     }
   }

@@ -360,7 +360,7 @@ public static partial class CpuTest {
     /// </summary>
     public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
       CpuTest.AffinityHandle _unionPairEquality = obj as CpuTest.AffinityHandle;
-      bool isPairedCorrectly = ((object)_unionPairEquality) != null;
+      bool isPairedCorrectly = _unionPairEquality != null;
       bool returnLocal;
       if (isPairedCorrectly) {
         returnLocal = EqualsWithComparer(_unionPairEquality, comp);
@@ -517,7 +517,7 @@ public static partial class CpuTest {
     }
     public sealed override bool Equals(object obj) {
       CpuTest.AffinityHandle _unionEqualityPS = obj as CpuTest.AffinityHandle;
-      bool psEqualityCorrect = ((object)_unionEqualityPS) != null;
+      bool psEqualityCorrect = _unionEqualityPS != null;
       bool retLocal;
       if (psEqualityCorrect) {
         retLocal = Equals(_unionEqualityPS);
@@ -831,7 +831,7 @@ public static partial class CpuTest {
       // The comparison is done in decimal so that a ulong thread count larger than any int is
       // still compared without overflow. For example, threads = 16 on an 8-processor machine gives
       // 8 workers, and threads = 0 gives 0 workers.
-      decimal workerCount = Math.Min((decimal)threads, (decimal)Environment.ProcessorCount);
+      decimal workerCount = Math.Min(threads, (decimal)Environment.ProcessorCount);
       FSharpFunc<int, double> transform = CpuTest.IntProbeFunction.Instance;
       // The value fits in int because it never exceeds Environment.ProcessorCount.
       int count = (int)workerCount;

@@ -112,7 +112,7 @@ namespace Renvato
                 var some = matchValue;
                 var x = some.Value;
                 // The sensor value is widened to double for the option's type.
-                return Microsoft.FSharp.Core.FSharpOption<double>.Some((double)x.SensorValue);
+                return Microsoft.FSharp.Core.FSharpOption<double>.Some(x.SensorValue);
             }
             else
             {

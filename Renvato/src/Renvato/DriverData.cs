@@ -84,7 +84,7 @@ public static partial class DriverData
       Microsoft.FSharp.Core.FSharpOption<bool> flag = driver.driverIsSigned;
       if (flag != null)
       {
-        flagValue = (object)(flag.Value ? 1 : 0);
+        flagValue = flag.Value ? 1 : 0;
       }
       else
       {
@@ -93,34 +93,34 @@ public static partial class DriverData
       string sql = ResourceDecoder.LookupString(-1293387483);
       string missingKey = ResourceDecoder.LookupString(-1293387105);
       // Booleans are written as 1/0 integers so they round-trip through the "!= 0L" read.
-      object missingValue = driver.isFileMissing ? (object)1 : (object)0;
+      object missingValue = driver.isFileMissing ? 1 : 0;
       // Parameter names come from the resource table and must match the placeholders in the
       // statement text from -1293387483. Renaming either side alone breaks the binding.
       Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.ListModule.OfArray(new System.Tuple<string, object>[]
       {
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.hash),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), (object)driver.name),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293243159), (object)driver.displayName),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), (object)driver.version),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386812), (object)driver.companyName),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386949), (object)driver.imagePath),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386968), (object)driver.startType),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386983), (object)driver.serviceType),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386996), (object)driver.group),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293183870), (object)driver.status),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386887), (object)driver.fileSize),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386903), (object)driver.memorySizeKB),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386915), (object)driver.modifiedTime),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387087), (object)driver.fileDescription),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387096), (object)driver.productName),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), driver.hash),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293167569), driver.name),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293243159), driver.displayName),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386795), driver.version),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386812), driver.companyName),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386949), driver.imagePath),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386968), driver.startType),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386983), driver.serviceType),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386996), driver.group),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293183870), driver.status),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386887), driver.fileSize),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386903), driver.memorySizeKB),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293386915), driver.modifiedTime),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387087), driver.fileDescription),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387096), driver.productName),
         new System.Tuple<string, object>(missingKey, missingValue),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387024), (object)driver.driverDate),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387034), (object)driver.driverInfFile),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387045), (object)driver.driverSigner),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387024), driver.driverDate),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387034), driver.driverInfFile),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387045), driver.driverSigner),
         new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387057), flagValue),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387231), (object)driver.driverHardwareId),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387239), (object)driver.driverDeviceInstanceId),
-        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387141), (object)driver.driverSignatureType)
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387231), driver.driverHardwareId),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387239), driver.driverDeviceInstanceId),
+        new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293387141), driver.driverSignatureType)
       });
       Database.ExecuteNonQuery(sql, parameters);
       result = Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(driver);
@@ -171,7 +171,7 @@ public static partial class DriverData
       InstalledDriver driver = found.ResultValue;
       // Reuses the same hash parameter name as TrySaveDriver, so both statements bind the hash
       // identically.
-      Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), (object)driver.hash), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
+      Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>> parameters = Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293168127), driver.hash), Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
       Database.Execute(ResourceDecoder.LookupString(-1293386320), parameters);
       return Microsoft.FSharp.Core.FSharpResult<InstalledDriver, string>.NewOk(driver);
     }
@@ -189,7 +189,7 @@ public static partial class DriverData
       string sql = ResourceDecoder.LookupString(-1293386294);
       Database.ExecuteNonQuery(sql, Microsoft.FSharp.Collections.FSharpList<System.Tuple<string, object>>.Empty);
       // FSharp Unit is represented as null, so this is the usual Ok () value.
-      result = Microsoft.FSharp.Core.FSharpResult<Microsoft.FSharp.Core.Unit, string>.NewOk((Microsoft.FSharp.Core.Unit)null);
+      result = Microsoft.FSharp.Core.FSharpResult<Microsoft.FSharp.Core.Unit, string>.NewOk(null);
     }
     catch (System.Exception e)
     {
@@ -242,7 +242,7 @@ public static partial class DriverData
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpOption<System.DateTime> Invoke(object[] row)
     {
-      object value = (object)row[0];
+      object value = row[0];
       if (value is System.DBNull)
       {
         return null;

@@ -171,20 +171,20 @@ namespace Renvato
     internal static void EnsureSchema(DuckDBConnection connection, DuckDBCommand command)
     {
       command.CommandText = ResourceDecoder.LookupString(-1293393561);
-      bool p = Convert.ToInt32(((DbCommand)command).ExecuteScalar()) > 0;
+      bool p = Convert.ToInt32(command.ExecuteScalar()) > 0;
       command.CommandText = ResourceDecoder.LookupString(-1293393858);
-      bool p0 = Convert.ToInt32(((DbCommand)command).ExecuteScalar()) > 0;
+      bool p0 = Convert.ToInt32(command.ExecuteScalar()) > 0;
       if (!p)
       {
         PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> printfFormat = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293392910));
-        PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, printfFormat);
+        PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, printfFormat);
         command.CommandText = ResourceDecoder.LookupString(-1293392949);
         command.ExecuteNonQuery();
       }
       if (!p0)
       {
         PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> printfFormat0 = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293393037));
-        PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, printfFormat0);
+        PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, printfFormat0);
         command.CommandText = ResourceDecoder.LookupString(-1293393083);
         command.ExecuteNonQuery();
       }
@@ -193,10 +193,10 @@ namespace Renvato
     internal static void EnsureIndex(DuckDBConnection connection, DuckDBCommand command)
     {
       command.CommandText = ResourceDecoder.LookupString(-1293393266);
-      if (!(Convert.ToInt32(((DbCommand)command).ExecuteScalar()) > 0))
+      if (!(Convert.ToInt32(command.ExecuteScalar()) > 0))
       {
         PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> printfFormat = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293393313));
-        PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, printfFormat);
+        PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, printfFormat);
         command.CommandText = ResourceDecoder.LookupString(-1293392494);
         command.ExecuteNonQuery();
       }
@@ -209,7 +209,7 @@ namespace Renvato
     internal static FSharpSet<string> GetColumnNames()
     {
       FSharpList<string> strs = ListModule.Map<object[], string>(DuckDatabase.FirstColumnToString.Instance, Database.Query<object[]>(ResourceDecoder.LookupString(-1293392432), FSharpList<Tuple<string, object>>.Empty));
-      return new FSharpSet<string>((IEnumerable<string>)strs);
+      return new FSharpSet<string>(strs);
     }
 
     [CompilationArgumentCounts(new int[] {1, 1, 1})]
@@ -224,7 +224,7 @@ namespace Renvato
       // Columns already in the table are emitted quoted as they stand. Missing ones are emitted as
       // their fallback expression aliased to the column name, so the result always has the same
       // columns in the same order whatever the table holds.
-      string str1 = Microsoft.FSharp.Core.StringModule.Concat(ResourceDecoder.LookupString(-1293189930), (IEnumerable<string>)ListModule.Map<Tuple<string, string>, string>(new DuckDatabase.ColumnDefinitionMapper(existingColumns), tuples));
+      string str1 = Microsoft.FSharp.Core.StringModule.Concat(ResourceDecoder.LookupString(-1293189930), ListModule.Map<Tuple<string, string>, string>(new DuckDatabase.ColumnDefinitionMapper(existingColumns), tuples));
       // The first listed column gets a second, separate choice for the outer format. If it exists,
       // its name is used; otherwise another looked-up expression takes its place.
       if (!existingColumns.Contains(ResourceDecoder.LookupString(-1293238560)))
@@ -246,13 +246,13 @@ namespace Renvato
     internal static void MigrateSchema(DuckDBCommand command)
     {
       command.CommandText = ResourceDecoder.LookupString(-1293392796);
-      if (Convert.ToInt32(((DbCommand)command).ExecuteScalar()) > 0)
+      if (Convert.ToInt32(command.ExecuteScalar()) > 0)
       {
         command.CommandText = ResourceDecoder.LookupString(-1293392070);
-        if (!(Convert.ToInt32(((DbCommand)command).ExecuteScalar()) > 0))
+        if (!(Convert.ToInt32(command.ExecuteScalar()) > 0))
         {
           PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> printfFormat = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293392141));
-          PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, printfFormat);
+          PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, printfFormat);
           // These two statements must run in this order on the same command. The second one runs
           // only if the first did not throw.
           command.CommandText = ResourceDecoder.LookupString(-1293392179);
@@ -283,36 +283,36 @@ namespace Renvato
     /// </summary>
     internal static string ReadStringOrEmpty(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        return ((DbDataReader)reader).GetString(ordinal);
+        return reader.GetString(ordinal);
       }
       return string.Empty;
     }
 
     internal static double ReadDoubleOrZero(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        return ((DbDataReader)reader).GetDouble(ordinal);
+        return reader.GetDouble(ordinal);
       }
       return 0;
     }
 
     internal static long ReadLongOrZero(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        return ((DbDataReader)reader).GetInt64(ordinal);
+        return reader.GetInt64(ordinal);
       }
       return 0L;
     }
 
     internal static int ReadIntOrZero(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        return ((DbDataReader)reader).GetInt32(ordinal);
+        return reader.GetInt32(ordinal);
       }
       return 0;
     }
@@ -323,9 +323,9 @@ namespace Renvato
     /// </summary>
     internal static DateTime ReadDateTimeOrNow(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        return ((DbDataReader)reader).GetDateTime(ordinal);
+        return reader.GetDateTime(ordinal);
       }
       return DateTime.UtcNow;
     }
@@ -336,14 +336,14 @@ namespace Renvato
     /// </summary>
     internal static FSharpSet<string> ReadStringSetOrEmpty(DuckDBDataReader reader, int ordinal)
     {
-      if (!((DbDataReader)reader).IsDBNull(ordinal))
+      if (!reader.IsDBNull(ordinal))
       {
-        object value = ((DbDataReader)reader).GetValue(ordinal);
+        object value = reader.GetValue(ordinal);
         List<string> strs = value as List<string>;
         if (strs != null)
         {
           List<string> strs0 = strs;
-          return new FSharpSet<string>((IEnumerable<string>)strs0);
+          return new FSharpSet<string>(strs0);
         }
         return SetModule.Empty<string>();
       }

@@ -96,7 +96,7 @@ namespace Renvato
         {
             return ExtraTopLevelOperators
               .PrintFormatToString<FSharpFunc<EventTimestamp, string>>(
-                (PrintfFormat<FSharpFunc<EventTimestamp, string>, Unit, string, string>)
+
                 new PrintfFormat<FSharpFunc<EventTimestamp, string>, Unit, string, string,
                   EventTimestamp>(ResourceDecoder.LookupString(-1293266506)))
               .Invoke(this);
@@ -282,14 +282,14 @@ namespace Renvato
                 // All three timestamps use the same format string, which must match what FromRow's
                 // DateTime.Parse can read back.
                 var valueTuple2 =
-                  new Tuple<string, object>(ResourceDecoder.LookupString(-1293411219), (object)a.time.ToString(ResourceDecoder.LookupString(-1293243366)));
+                  new Tuple<string, object>(ResourceDecoder.LookupString(-1293411219), a.time.ToString(ResourceDecoder.LookupString(-1293243366)));
                 var lw = ResourceDecoder.LookupString(-1293411264);
                 var lastSeen = a.lastSeen;
                 FSharpOption<object> fsharpOption1;
                 if (lastSeen != null)
                 {
                     var dateTime = lastSeen.Value;
-                    fsharpOption1 = FSharpOption<object>.Some((object)dateTime.ToString(ResourceDecoder.LookupString(-1293243366)));
+                    fsharpOption1 = FSharpOption<object>.Some(dateTime.ToString(ResourceDecoder.LookupString(-1293243366)));
                 }
                 else
                 {
@@ -302,17 +302,17 @@ namespace Renvato
                 var fsharpOption2 = fsharpOption;
                 // None is written as DBNull so FromRow reads it back as None rather than as a
                 // parse failure.
-                var value1 = fsharpOption2 != null ? (object)fsharpOption2.Value : object1;
+                var value1 = fsharpOption2 != null ? fsharpOption2.Value : object1;
                 var valueTuple3 = new Tuple<string, object>(lw, value1);
                 var valueTuple4 =
-                  new Tuple<string, object>(ResourceDecoder.LookupString(-1293410377), (object)a.hits);
+                  new Tuple<string, object>(ResourceDecoder.LookupString(-1293410377), a.hits);
                 var lw1 = ResourceDecoder.LookupString(-1293410389);
                 var blockedUntil = a.blockedUntil;
                 FSharpOption<object> fsharpOption3;
                 if (blockedUntil != null)
                 {
                     var dateTime = blockedUntil.Value;
-                    fsharpOption3 = FSharpOption<object>.Some((object)dateTime.ToString(ResourceDecoder.LookupString(-1293243366)));
+                    fsharpOption3 = FSharpOption<object>.Some(dateTime.ToString(ResourceDecoder.LookupString(-1293243366)));
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace Renvato
                 var object2 = DBNull.Value;
 
                 var second = openMode;
-                var value2 = second != null ? (object)second.Value : object2;
+                var value2 = second != null ? second.Value : object2;
                 Database.Execute(str, ListModule.OfArray(new[]
                 {
                     valueTuple1,

@@ -51,7 +51,7 @@ namespace Renvato
             JObject query = new JObject();
             foreach (var pair in ctx.Request.Query)
             {
-                query[pair.Key] = pair.Value.Count == 1 ? (JToken)new JValue(pair.Value[0]) : new JArray(pair.Value.ToArray());
+                query[pair.Key] = pair.Value.Count == 1 ? new JValue(pair.Value[0]) : new JArray(pair.Value.ToArray());
             }
             T model;
             try

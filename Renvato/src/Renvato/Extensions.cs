@@ -60,13 +60,13 @@ namespace Renvato
             {
                 // Null JSON text makes DeserializeObject throw; the literal "null" yields
                 // default(T).
-                return (T)global::Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json, SerializerSettings);
+                return global::Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json, SerializerSettings);
             }
 
             T global::Giraffe.Json.ISerializer.Deserialize<T>(byte[] bytes)
             {
                 // The bytes must be UTF-8; other encodings decode to wrong text before parsing.
-                return (T)global::Newtonsoft.Json.JsonConvert.DeserializeObject<T>(global::System.Text.Encoding.UTF8.GetString(bytes), SerializerSettings);
+                return global::Newtonsoft.Json.JsonConvert.DeserializeObject<T>(global::System.Text.Encoding.UTF8.GetString(bytes), SerializerSettings);
             }
         }
     }

@@ -156,7 +156,7 @@ public static partial class FreshnessPolicy
                 }
                 return false;
             }
-            return (object)obj == null;
+            return obj == null;
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -180,7 +180,7 @@ public static partial class FreshnessPolicy
                 }
                 return false;
             }
-            return (object)obj == null;
+            return obj == null;
         }
 
         [DebuggerNonUserCode]
@@ -328,7 +328,7 @@ public static partial class FreshnessPolicy
                 }
                 return false;
             }
-            return (object)obj == null;
+            return obj == null;
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -356,7 +356,7 @@ public static partial class FreshnessPolicy
                 }
                 return false;
             }
-            return (object)obj == null;
+            return obj == null;
         }
 
         [DebuggerNonUserCode]
@@ -480,7 +480,7 @@ public static partial class FreshnessPolicy
     {
         // NormalizeToken runs before formatting, so equal data gives the same text.
         // Formatting.None removes whitespace, so the hash does not depend on indentation.
-        return NormalizeToken(JToken.FromObject((object)x)).ToString(Newtonsoft.Json.Formatting.None);
+        return NormalizeToken(JToken.FromObject(x)).ToString(Newtonsoft.Json.Formatting.None);
     }
 
     /// <summary>

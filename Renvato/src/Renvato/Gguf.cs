@@ -85,7 +85,7 @@ namespace Renvato
             {
                 // Reads at most one buffer per pass; the cast to int is valid because the value
                 // never exceeds 65536.
-                int want = (int)Math.Min(remaining, (long)buf.Length);
+                int want = (int)Math.Min(remaining, buf.Length);
                 int read = reader.Read(buf, 0, want);
                 // A zero read means the stream ended before n bytes were skipped; without this
                 // check the loop would never end.
@@ -435,7 +435,7 @@ namespace Renvato
                 // A null other compares as 1, matching GgufInfo.CompareTo.
                 if (other == null) return 1;
                 // Compare the info first; the total size only breaks ties.
-                int c = info.CompareTo((object)other.info, comparer);
+                int c = info.CompareTo(other.info, comparer);
                 if (c != 0) return c;
                 return totalBytes2.CompareTo(other.totalBytes2);
             }

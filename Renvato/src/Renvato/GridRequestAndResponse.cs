@@ -171,7 +171,7 @@ public sealed class GridResponse<T> : IEquatable<GridResponse<T>>, IStructuralEq
         }
 
         // Rows decide the order first; the total count only breaks ties between equal row lists.
-        int result = rowsValue.CompareTo((object)other.rowsValue, comp);
+        int result = rowsValue.CompareTo(other.rowsValue, comp);
         if (result != 0)
         {
             return result;

@@ -323,7 +323,7 @@ namespace Renvato {
         public int GetHashCode(global::System.Collections.IEqualityComparer comp) {
             // The null check on this can only fail when the method is called non-virtually on a
             // null reference; a null row then hashes to 0.
-            if (((object)this) != null) {
+            if (this != null) {
                 return RowComparers.HashResultRow(comp, this, null);
             }
             else {
@@ -338,7 +338,7 @@ namespace Renvato {
             return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         public bool Equals(GridResultRow obj, global::System.Collections.IEqualityComparer comp) {
-            if (((object)this) != null) {
+            if (this != null) {
                 if (obj != null) {
                     // Fields are checked cheapest first and each mismatch returns false at once;
                     // only when id, insertedAt, score and cpuScore all match is the remaining
@@ -374,7 +374,7 @@ namespace Renvato {
             }
             else {
                 // Reached only on a null this; two nulls count as equal, a null and a row do not.
-                return ((object)obj) == null;
+                return obj == null;
             }
         }
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp) {
@@ -394,7 +394,7 @@ namespace Renvato {
         /// the fields the same way; change them together if either changes.
         /// </summary>
         public bool Equals(GridResultRow obj) {
-            if (((object)this) != null) {
+            if (this != null) {
                 if (obj != null) {
                     return RowComparers.EqualsResultRowLabels(this, obj, null);
                 }
@@ -403,7 +403,7 @@ namespace Renvato {
                 }
             }
             else {
-                return ((object)obj) == null;
+                return obj == null;
             }
         }
         /// <summary>

@@ -51,12 +51,12 @@ namespace Renvato
             {
                 if (obj != null)
                 {
-                    int result = targetList.CompareTo((object)obj.targetList, LanguagePrimitives.GenericComparer);
+                    int result = targetList.CompareTo(obj.targetList, LanguagePrimitives.GenericComparer);
                     if (result != 0)
                     {
                         return result;
                     }
-                    result = runConfig.CompareTo((object)obj.runConfig, LanguagePrimitives.GenericComparer);
+                    result = runConfig.CompareTo(obj.runConfig, LanguagePrimitives.GenericComparer);
                     if (result != 0)
                     {
                         return result;
@@ -76,12 +76,12 @@ namespace Renvato
                 HttpsBenchmarkResult other = (HttpsBenchmarkResult)obj;
                 if (other != null)
                 {
-                    int result = targetList.CompareTo((object)other.targetList, comp);
+                    int result = targetList.CompareTo(other.targetList, comp);
                     if (result != 0)
                     {
                         return result;
                     }
-                    result = runConfig.CompareTo((object)other.runConfig, comp);
+                    result = runConfig.CompareTo(other.runConfig, comp);
                     if (result != 0)
                     {
                         return result;
@@ -801,12 +801,12 @@ namespace Renvato
                 {
                     return result;
                 }
-                result = coldPhase.CompareTo((object)other.coldPhase, comp);
+                result = coldPhase.CompareTo(other.coldPhase, comp);
                 if (result != 0)
                 {
                     return result;
                 }
-                result = warmPhase.CompareTo((object)other.warmPhase, comp);
+                result = warmPhase.CompareTo(other.warmPhase, comp);
                 if (result != 0)
                 {
                     return result;
@@ -1500,7 +1500,7 @@ namespace Renvato
             if (num != 0) { return num; }
             num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<HttpsPhaseStats>>(LanguagePrimitives.GenericComparer, obj.ttfbValue, obj2.ttfbValue);
             if (num != 0) { return num; }
-            return obj.sampleTimingsValue.CompareTo((object)obj2.sampleTimingsValue, LanguagePrimitives.GenericComparer);
+            return obj.sampleTimingsValue.CompareTo(obj2.sampleTimingsValue, LanguagePrimitives.GenericComparer);
         }
 
         internal static int ComparePhaseSetsWith(IComparer comp, HttpsPhaseSet obj, HttpsPhaseSet obj2, Unit output1)
@@ -1513,7 +1513,7 @@ namespace Renvato
             if (num != 0) { return num; }
             num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<HttpsPhaseStats>>(comp, obj.ttfbValue, obj2.ttfbValue);
             if (num != 0) { return num; }
-            return obj.sampleTimingsValue.CompareTo((object)obj2.sampleTimingsValue, comp);
+            return obj.sampleTimingsValue.CompareTo(obj2.sampleTimingsValue, comp);
         }
 
         /// <summary>

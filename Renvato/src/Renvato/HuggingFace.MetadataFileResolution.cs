@@ -190,7 +190,7 @@ namespace Renvato
                 // path one after another, never in parallel. Every step shares the found list and
                 // the error cell, so the order of found follows the de-duplicated order of
                 // required.
-                global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.Unit> computation = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.For<string>(global::Microsoft.FSharp.Collections.ListModule.Distinct<string>(this.@required), (global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.Unit>>)new global::Renvato.HuggingFace.FileResolver(client, parsed, cts, revision, fileEntries, materialized, metadataRequests, metadataBytes, found, error));
+                global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.Unit> computation = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.For<string>(global::Microsoft.FSharp.Collections.ListModule.Distinct<string>(this.@required), new global::Renvato.HuggingFace.FileResolver(client, parsed, cts, revision, fileEntries, materialized, metadataRequests, metadataBytes, found, error));
                 // Delay keeps the final step from running until the loop has finished.
                 // CollectedFilesDelay gets the same found list and error cell that the loop fills.
                 global::Microsoft.FSharp.Control.FSharpAsync<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.HuggingFace.ResolvedFile>, global::Renvato.HuggingFace.ResolveError>> computation2 = global::Microsoft.FSharp.Core.ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.HuggingFace.ResolvedFile>, global::Renvato.HuggingFace.ResolveError>>(new global::Renvato.HuggingFace.CollectedFilesDelay(found, error));
@@ -256,7 +256,7 @@ namespace Renvato
                 // recorded yet. Once an error is set, every remaining path returns Zero at once,
                 // without a request or any size accounting. This is how the first failure stops
                 // the run.
-                if ((object)error.contents == null)
+                if (error.contents == null)
                 {
                     // The shared counters, materialized and the parsed model data all go to each
                     // per-file resolution, so limits and cached entries carry over from one file

@@ -346,7 +346,7 @@ public static partial class HuggingFace
     {
       // None (null) means no final result yet, so the loop continues; any stored Ok or Error ends
       // it.
-      return (object)finished.contents == null;
+      return finished.contents == null;
     }
   }
   [Serializable]

@@ -295,7 +295,7 @@ namespace Renvato
             {
                 return previous;
             }
-            int result = left.files.CompareTo((object)right.files, LanguagePrimitives.GenericComparer);
+            int result = left.files.CompareTo(right.files, LanguagePrimitives.GenericComparer);
             if (result != 0)
             {
                 return result;
@@ -360,7 +360,7 @@ namespace Renvato
             {
                 return result;
             }
-            result = left.files.CompareTo((object)right.files, comparer);
+            result = left.files.CompareTo(right.files, comparer);
             if (result != 0)
             {
                 return result;
@@ -491,12 +491,12 @@ namespace Renvato
             {
                 return result;
             }
-            result = left.Files.CompareTo((object)right.Files, LanguagePrimitives.GenericComparer);
+            result = left.Files.CompareTo(right.Files, LanguagePrimitives.GenericComparer);
             if (result != 0)
             {
                 return result;
             }
-            return left.ChoiceList.CompareTo((object)right.ChoiceList, LanguagePrimitives.GenericComparer);
+            return left.ChoiceList.CompareTo(right.ChoiceList, LanguagePrimitives.GenericComparer);
         }
 
         /// <summary>
@@ -520,12 +520,12 @@ namespace Renvato
             {
                 return result;
             }
-            result = left.Files.CompareTo((object)right.Files, comparer);
+            result = left.Files.CompareTo(right.Files, comparer);
             if (result != 0)
             {
                 return result;
             }
-            return left.ChoiceList.CompareTo((object)right.ChoiceList, comparer);
+            return left.ChoiceList.CompareTo(right.ChoiceList, comparer);
         }
     }
 }

@@ -184,7 +184,7 @@ namespace Renvato {
         }
         // The verdict's own structural comparison is used here, with the same comparer passed
         // through.
-        result = verdict.CompareTo((object)other.verdict, comp);
+        result = verdict.CompareTo(other.verdict, comp);
         if (result != 0) {
           return result;
         }

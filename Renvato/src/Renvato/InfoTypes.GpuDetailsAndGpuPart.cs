@@ -193,9 +193,9 @@ public static partial class InfoTypes
         // 0, the first step gives -1640531527 + h(RawName). The second step mixes that value with
         // (num << 6) + (num >> 2) before adding h(RawId). Swapping the two fields therefore
         // changes the result.
-        num = -1640531527 + (((str != null)? ((object) str).GetHashCode() : 0) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (((str != null)? str.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
         str = RawId;
-        num = -1640531527 + (((str != null)? ((object) str).GetHashCode() : 0) + ((num << 6) + (num >> 2)));
+        num = -1640531527 + (((str != null)? str.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
         return num;
       }
       else

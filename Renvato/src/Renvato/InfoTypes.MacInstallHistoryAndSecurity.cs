@@ -13,9 +13,9 @@ namespace Renvato {
             /// comparison runs even after an earlier one has failed; the result is the same as with
             /// &amp;&amp;, only no field is skipped.
             /// </summary>
-            public bool Equals(MacExtendedInfo obj, System.Collections.IEqualityComparer comp) => (((object)this == null) ? (obj == null) : ((obj != null) && (Labels.Equals((object)obj.Labels, comp) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Note, obj.Note) & Volumes.Equals((object)obj.Volumes, comp))));
+            public bool Equals(MacExtendedInfo obj, System.Collections.IEqualityComparer comp) => ((this == null) ? (obj == null) : ((obj != null) && (Labels.Equals((object)obj.Labels, comp) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, Note, obj.Note) & Volumes.Equals((object)obj.Volumes, comp))));
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) => obj is MacExtendedInfo info && Equals(info, comp);
-            public bool Equals(MacExtendedInfo obj) => (((object)this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(Labels, obj.Labels) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(Note, obj.Note) & HashCompare.GenericEqualityERIntrinsic<FSharpList<MacVolumePurgeable>>(Volumes, obj.Volumes))));
+            public bool Equals(MacExtendedInfo obj) => ((this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(Labels, obj.Labels) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(Note, obj.Note) & HashCompare.GenericEqualityERIntrinsic<FSharpList<MacVolumePurgeable>>(Volumes, obj.Volumes))));
             /// <summary>
             /// Equals(object) returns false for null and for any object that is not a
             /// MacExtendedInfo, because the 'as' cast gives null in both cases.
@@ -59,8 +59,8 @@ namespace Renvato {
             /// </summary>
             public override string ToString() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<MacOsInstallHistoryEntry, string>>(new PrintfFormat<FSharpFunc<MacOsInstallHistoryEntry, string>, Unit, string, string, MacOsInstallHistoryEntry>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
             public int CompareTo(MacOsInstallHistoryEntry obj) {
-                if ((object)this == null) return ((object)obj == null) ? 0 : -1;
-                if ((object)obj == null) return 1;
+                if (this == null) return (obj == null) ? 0 : -1;
+                if (obj == null) return 1;
                 // Ordering is by install date first, then name, then version, then source, so a
                 // sorted history reads oldest to newest and ties on the date are broken by name.
                 var byDate = DateTime.Compare(InstalledOn, obj.InstalledOn);
@@ -86,8 +86,8 @@ namespace Renvato {
                 // The caller's comparer is used only for the two option fields; the date and name
                 // are still compared by DateTime.Compare and ordinal string rules.
                 var other = (MacOsInstallHistoryEntry)obj;
-                if ((object)this == null) return ((object)other == null) ? 0 : -1;
-                if ((object)other == null) return 1;
+                if (this == null) return (other == null) ? 0 : -1;
+                if (other == null) return 1;
                 var byDate = DateTime.Compare(InstalledOn, other.InstalledOn);
                 if (byDate != 0) return byDate;
                 var byName = string.CompareOrdinal(ProductName, other.ProductName);
@@ -97,7 +97,7 @@ namespace Renvato {
                 return HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, SourceText, other.SourceText);
             }
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
-                if ((object)this == null) return 0;
+                if (this == null) return 0;
                 int hash = 0;
                 // Fields are folded in reverse declaration order (SourceText first, InstalledOn
                 // last), so reordering these steps changes every hash value. Each step adds
@@ -120,13 +120,13 @@ namespace Renvato {
             /// Date and name are compared directly, without the comparer; only the option fields
             /// honour it.
             /// </summary>
-            public bool Equals(MacOsInstallHistoryEntry obj, System.Collections.IEqualityComparer comp) => (((object)this == null) ? (obj == null) : ((obj != null) && (InstalledOn.Equals(obj.InstalledOn) & string.Equals(ProductName, obj.ProductName) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, VersionText, obj.VersionText) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, SourceText, obj.SourceText))));
+            public bool Equals(MacOsInstallHistoryEntry obj, System.Collections.IEqualityComparer comp) => ((this == null) ? (obj == null) : ((obj != null) && (InstalledOn.Equals(obj.InstalledOn) & string.Equals(ProductName, obj.ProductName) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, VersionText, obj.VersionText) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, SourceText, obj.SourceText))));
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) => obj is MacOsInstallHistoryEntry entry && Equals(entry, comp);
             /// <summary>
             /// The ER comparisons follow F# equality-relation semantics, so equal values, including
             /// any nested floating-point ones, compare as equal to themselves.
             /// </summary>
-            public bool Equals(MacOsInstallHistoryEntry obj) => (((object)this == null) ? (obj == null) : ((obj != null) && (InstalledOn.Equals(obj.InstalledOn) & string.Equals(ProductName, obj.ProductName) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(VersionText, obj.VersionText) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SourceText, obj.SourceText))));
+            public bool Equals(MacOsInstallHistoryEntry obj) => ((this == null) ? (obj == null) : ((obj != null) && (InstalledOn.Equals(obj.InstalledOn) & string.Equals(ProductName, obj.ProductName) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(VersionText, obj.VersionText) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SourceText, obj.SourceText))));
             public sealed override bool Equals(object obj) => Equals(obj as MacOsInstallHistoryEntry);
         }
 
@@ -161,15 +161,15 @@ namespace Renvato {
             /// The field-by-field ordering is delegated to CompareMacSecurity; only the null
             /// handling is done here, with null placed before any instance.
             /// </summary>
-            public int CompareTo(MacSecurity obj) => ((object)this == null) ? (((object)obj == null) ? 0 : -1) : (((object)obj != null) ? InfoTypes.CompareMacSecurity(this, obj, null) : 1);
+            public int CompareTo(MacSecurity obj) => (this == null) ? ((obj == null) ? 0 : -1) : ((obj != null) ? InfoTypes.CompareMacSecurity(this, obj, null) : 1);
             public int CompareTo(object obj) => CompareTo((MacSecurity)obj);
             /// <summary>
             /// Casting an argument that is not a MacSecurity throws InvalidCastException before any
             /// comparison is made.
             /// </summary>
-            public int CompareTo(object obj, System.Collections.IComparer comp) => ((object)this == null) ? (((MacSecurity)obj == null) ? 0 : -1) : (((MacSecurity)obj != null) ? InfoTypes.CompareMacSecurityWithComparer(comp, this, (MacSecurity)obj, null) : 1);
+            public int CompareTo(object obj, System.Collections.IComparer comp) => (this == null) ? (((MacSecurity)obj == null) ? 0 : -1) : (((MacSecurity)obj != null) ? InfoTypes.CompareMacSecurityWithComparer(comp, this, (MacSecurity)obj, null) : 1);
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
-                if ((object)this == null) return 0;
+                if (this == null) return 0;
                 int hash = 0;
                 // Same fold as the other records, taken from the last field back to the first, so
                 // FirewallStealthOn mixes in first and GatekeeperStatus last. Keep this order in
@@ -183,11 +183,11 @@ namespace Renvato {
             }
             public sealed override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
 
-            public bool Equals(MacSecurity obj, System.Collections.IEqualityComparer comp) => (((object)this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, GatekeeperStatus, obj.GatekeeperStatus) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, SipStatus, obj.SipStatus) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, XprotectBuild, obj.XprotectBuild) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, FirewallOn, obj.FirewallOn) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, FirewallStealthOn, obj.FirewallStealthOn))));
+            public bool Equals(MacSecurity obj, System.Collections.IEqualityComparer comp) => ((this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, GatekeeperStatus, obj.GatekeeperStatus) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, SipStatus, obj.SipStatus) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, XprotectBuild, obj.XprotectBuild) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, FirewallOn, obj.FirewallOn) & HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comp, FirewallStealthOn, obj.FirewallStealthOn))));
 
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) => obj is MacSecurity security && Equals(security, comp);
 
-            public bool Equals(MacSecurity obj) => (((object)this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(GatekeeperStatus, obj.GatekeeperStatus) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SipStatus, obj.SipStatus) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(XprotectBuild, obj.XprotectBuild) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(FirewallOn, obj.FirewallOn) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(FirewallStealthOn, obj.FirewallStealthOn))));
+            public bool Equals(MacSecurity obj) => ((this == null) ? (obj == null) : ((obj != null) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(GatekeeperStatus, obj.GatekeeperStatus) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SipStatus, obj.SipStatus) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(XprotectBuild, obj.XprotectBuild) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(FirewallOn, obj.FirewallOn) & HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(FirewallStealthOn, obj.FirewallStealthOn))));
             public sealed override bool Equals(object obj) => Equals(obj as MacSecurity);
 
         }

@@ -107,7 +107,7 @@ public static partial class InfoTypes
     {
      MemoryProfileType memoryProfileType = this.ProfileType;
      MemoryProfileType other = memoryProfile.ProfileType;
-     num = memoryProfileType.CompareTo((object)other, comp);
+     num = memoryProfileType.CompareTo(other, comp);
      if (num < 0)
      {
       return num;

@@ -203,9 +203,9 @@ namespace Renvato
       {
         // This is always true for an instance call. It is kept so that the null ordering rule
         // stays uniform: null sorts before any record, and two nulls are equal.
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             // A missing locale (None) is carried as null in FSharpOption, so the generic comparer
             // is used here and not a direct call on the value.
@@ -217,7 +217,7 @@ namespace Renvato
           }
           return 1;
         }
-        else if ((object)obj != null)
+        else if (obj != null)
         {
           return -1;
         }
@@ -239,9 +239,9 @@ namespace Renvato
         // The cast is made before the null checks, so a wrong type throws before anything else
         // runs.
         OsExtended osExtended = (OsExtended)obj;
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)osExtended != null)
+          if (osExtended != null)
           {
             int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.locale, osExtended.locale);
 
@@ -249,7 +249,7 @@ namespace Renvato
           }
           return 1;
         }
-        else if ((object)osExtended != null)
+        else if (osExtended != null)
         {
           return -1;
         }
@@ -261,7 +261,7 @@ namespace Renvato
 
       public int GetHashCode(IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           // The helper must fold in every field that the equality helpers compare, or equal
           // records could land in different hash buckets.
@@ -283,9 +283,9 @@ namespace Renvato
 
       public bool Equals(OsExtended obj, IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             // Unlike the non-comparer overload, this also checks daysSinceOsInstall inline before
             // the helper. Both overloads must still cover the same full set of fields so that the
@@ -299,7 +299,7 @@ namespace Renvato
         }
         else
         {
-          return (object)obj == null;
+          return obj == null;
         }
       }
 
@@ -316,9 +316,9 @@ namespace Renvato
 
       public bool Equals(OsExtended obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             // Only the first four fields are checked inline; the rest are left to the helper. Any
             // field added to the record must be handled there as well, or it will silently drop
@@ -332,7 +332,7 @@ namespace Renvato
         }
         else
         {
-          return (object)obj == null;
+          return obj == null;
         }
       }
 
@@ -533,9 +533,9 @@ namespace Renvato
 
       public int CompareTo(PatchCategory obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int tag = this._tag;
             int tag2 = obj._tag;
@@ -546,7 +546,7 @@ namespace Renvato
           }
           return 1;
         }
-        else if ((object)obj != null)
+        else if (obj != null)
         {
           return -1;
         }
@@ -566,9 +566,9 @@ namespace Renvato
       public int CompareTo(object obj, IComparer comp)
       {
         PatchCategory patchCategory = (PatchCategory)obj;
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)patchCategory != null)
+          if (patchCategory != null)
           {
             int tag = this._tag;
             int tag2 = patchCategory._tag;
@@ -577,7 +577,7 @@ namespace Renvato
           }
           return 1;
         }
-        else if ((object)patchCategory != null)
+        else if (patchCategory != null)
         {
           return -1;
         }
@@ -589,7 +589,7 @@ namespace Renvato
 
       public int GetHashCode(IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           // The tag doubles as the hash, so distinct cases never collide, and the comparer
           // argument is not needed.
@@ -608,9 +608,9 @@ namespace Renvato
 
       public bool Equals(PatchCategory obj, IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int tag = this._tag;
             int tag2 = obj._tag;
@@ -623,7 +623,7 @@ namespace Renvato
         }
         else
         {
-          return (object)obj == null;
+          return obj == null;
         }
       }
 
@@ -640,9 +640,9 @@ namespace Renvato
 
       public bool Equals(PatchCategory obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int tag = this._tag;
             int tag2 = obj._tag;
@@ -653,7 +653,7 @@ namespace Renvato
         }
         else
         {
-          return (object)obj == null;
+          return obj == null;
         }
       }
 

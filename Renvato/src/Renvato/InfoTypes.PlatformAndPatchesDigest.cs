@@ -225,7 +225,7 @@ namespace Renvato
             {
                 // Both typed and untyped comparisons route through the structural overload with
                 // the generic comparer, so all three CompareTo overloads order values identically.
-                return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -263,7 +263,7 @@ namespace Renvato
                 }
                 // updateSource is dereferenced without a null check, so a digest built with a null
                 // source throws here, in GetHashCode and in Equals.
-                return updateSource.CompareTo((object)other.updateSource, comp);
+                return updateSource.CompareTo(other.updateSource, comp);
             }
 
             public int GetHashCode(IEqualityComparer comp)

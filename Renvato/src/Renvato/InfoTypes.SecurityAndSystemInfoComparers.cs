@@ -290,7 +290,7 @@ public static partial class InfoTypes
         FSharpList<NetworkAdapter> otherAdapters = obj.networkAdapters;
         // Compares the F# lists element by element with the generic comparer. When one list is a
         // prefix of the other, the shorter list sorts first.
-        int num = adapters.CompareTo((object)otherAdapters, comp);
+        int num = adapters.CompareTo(otherAdapters, comp);
         if (num != 0)
         {
             return num;

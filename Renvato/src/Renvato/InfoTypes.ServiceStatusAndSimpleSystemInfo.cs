@@ -71,7 +71,7 @@ namespace Renvato
                     ServiceSensorState serviceSensorState2 = obj1;
                     // Passes the same comparer down, so a custom comparer also applies inside
                     // SensorState.
-                    int num10 = serviceSensorState1.CompareTo((object) serviceSensorState2, comp);
+                    int num10 = serviceSensorState1.CompareTo(serviceSensorState2, comp);
                     num9 = num10;
                     if (num9 < 0)
                     return num9;
@@ -557,7 +557,7 @@ namespace Renvato
       {
           // The format string is taken from StringTable at run time, and the record is passed as
           // its single argument.
-          return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<InfoTypes.SimpleSystemInfo, string>>((PrintfFormat<FSharpFunc<InfoTypes.SimpleSystemInfo, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<InfoTypes.SimpleSystemInfo, string>, Unit, string, string, InfoTypes.SimpleSystemInfo>(StringTable.LookupString(-1293266506))).Invoke(this);
+          return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<InfoTypes.SimpleSystemInfo, string>>(new PrintfFormat<FSharpFunc<InfoTypes.SimpleSystemInfo, string>, Unit, string, string, InfoTypes.SimpleSystemInfo>(StringTable.LookupString(-1293266506))).Invoke(this);
       }
 
       /// <summary>
@@ -573,12 +573,12 @@ namespace Renvato
               {
                   // This overload always uses the F# generic comparer. The IComparer overload
                   // below uses the caller's comparer for the same fields.
-                  IComparer genericComparer = (IComparer) LanguagePrimitives.GenericComparer;
+                  IComparer genericComparer = LanguagePrimitives.GenericComparer;
                   InfoTypes.Architecture architecture = this.architecture;
                   InfoTypes.Architecture obj1 = obj.architecture;
                   Architecture architecture1 = architecture;
                   Architecture architecture2 = obj1;
-                  int num1 = architecture1.CompareTo((object) architecture2, genericComparer);
+                  int num1 = architecture1.CompareTo(architecture2, genericComparer);
                   int num2 = num1;
                   if (num2 < 0)
                   return num2;
@@ -586,7 +586,7 @@ namespace Renvato
                   if (num2 > 0)
                   return num2;
                   // None sorts before Some. Some values are compared with the generic comparer.
-                  int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>((IComparer) LanguagePrimitives.GenericComparer, this.id, obj.id);
+                  int num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<InfoTypes.SystemId>>(LanguagePrimitives.GenericComparer, this.id, obj.id);
                   num3 = num4;
                   if (num3 < 0)
                   return num3;
@@ -648,7 +648,7 @@ namespace Renvato
                   InfoTypes.Architecture obj1 = simpleSystemInfo.architecture;
                   Architecture architecture1 = architecture;
                   Architecture architecture2 = obj1;
-                  int num2 = architecture1.CompareTo((object) architecture2, comp);
+                  int num2 = architecture1.CompareTo(architecture2, comp);
                   num1 = num2;
                   if (num1 < 0)
                   return num1;

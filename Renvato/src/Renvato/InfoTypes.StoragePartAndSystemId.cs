@@ -355,7 +355,7 @@ namespace Renvato
       /// </summary>
       public sealed override int GetHashCode()
       {
-        return GetHashCode((global::System.Collections.IEqualityComparer)global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       /// <summary>
@@ -659,7 +659,7 @@ namespace Renvato
       /// </summary>
       public sealed override int GetHashCode()
       {
-        return GetHashCode((global::System.Collections.IEqualityComparer)global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       /// <summary>

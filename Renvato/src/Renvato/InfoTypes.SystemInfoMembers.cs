@@ -55,19 +55,19 @@ namespace Renvato {
       {
         // A null argument always sorts before this instance, so a non-null record compares greater
         // than null.
-        if ((object)obj == null)
+        if (obj == null)
         {
           return 1;
         }
         // Uses F# generic comparison, so optional and list fields compare structurally. None sorts
         // before Some.
         IComparer genericComparer = LanguagePrimitives.GenericComparer;
-        int result = Architecture2.CompareTo((object)obj.Architecture2, genericComparer);
+        int result = Architecture2.CompareTo(obj.Architecture2, genericComparer);
         if (result != 0)
         {
           return result;
         }
-        result = platform.CompareTo((object)obj.platform, genericComparer);
+        result = platform.CompareTo(obj.platform, genericComparer);
         if (result != 0)
         {
           return result;
@@ -99,7 +99,7 @@ namespace Renvato {
         {
           return result;
         }
-        result = partStrings.CompareTo((object)obj.partStrings, genericComparer);
+        result = partStrings.CompareTo(obj.partStrings, genericComparer);
         if (result != 0)
         {
           return result;
@@ -139,16 +139,16 @@ namespace Renvato {
         // Mirrors CompareTo(SystemInfo) field for field, but passes the caller's comparer to every
         // nested comparison.
         SystemInfo that = (SystemInfo)obj;
-        if ((object)that == null)
+        if (that == null)
         {
           return 1;
         }
-        int result = Architecture2.CompareTo((object)that.Architecture2, comp);
+        int result = Architecture2.CompareTo(that.Architecture2, comp);
         if (result != 0)
         {
           return result;
         }
-        result = platform.CompareTo((object)that.platform, comp);
+        result = platform.CompareTo(that.platform, comp);
         if (result != 0)
         {
           return result;
@@ -178,7 +178,7 @@ namespace Renvato {
         {
           return result;
         }
-        result = partStrings.CompareTo((object)that.partStrings, comp);
+        result = partStrings.CompareTo(that.partStrings, comp);
         if (result != 0)
         {
           return result;
@@ -272,7 +272,7 @@ namespace Renvato {
       {
         // The checks run in the same order as the comparison and stop at the first field that
         // differs. A null argument is never equal.
-        if ((object)obj != null)
+        if (obj != null)
         {
           if (Architecture2.Equals(obj.Architecture2, comp))
           {
@@ -332,7 +332,7 @@ namespace Renvato {
       {
         // The header line has to match the column count of ToCsv, and both depend on whether
         // SystemIdentifier is set. A change to either method must be made in both.
-        if ((object)SystemIdentifier != null)
+        if (SystemIdentifier != null)
         {
           return StringTable.LookupString(-1293362823);
         }
@@ -345,22 +345,22 @@ namespace Renvato {
       public string ToCsv()
       {
         // A missing speed text becomes an empty cell instead of breaking the row.
-        string cpuSpeedText = (object)partStrings.Npu != null ? partStrings.Npu.Value : string.Empty;
+        string cpuSpeedText = partStrings.Npu != null ? partStrings.Npu.Value : string.Empty;
 
         // Takes the first GPU accepted by GpuPartFilter. When there is no GPU list or no match,
         // the memory column is written as 0.
-        FSharpOption<GpuPart> gpuPart = (object)gpuParts != null
-          ? ListModule.TryFind<GpuPart>((FSharpFunc<GpuPart, bool>)new GpuPartFilter(this), gpuParts.Value)
+        FSharpOption<GpuPart> gpuPart = gpuParts != null
+          ? ListModule.TryFind<GpuPart>(new GpuPartFilter(this), gpuParts.Value)
           : null;
-        int gpuMemoryMib = (object)gpuPart != null ? gpuPart.Value.MemorySize : 0;
+        int gpuMemoryMib = gpuPart != null ? gpuPart.Value.MemorySize : 0;
 
         // When the physical or logical core count is unknown, the code falls back to cpuProcessorCount, so
         // the column is never empty.
-        int physicalCoreCount = (object)cpuCoreCount != null ? cpuCoreCount.Value : cpuProcessorCount;
-        int logicalCoreCount = (object)cpuThreadCount != null ? cpuThreadCount.Value : cpuProcessorCount;
+        int physicalCoreCount = cpuCoreCount != null ? cpuCoreCount.Value : cpuProcessorCount;
+        int logicalCoreCount = cpuThreadCount != null ? cpuThreadCount.Value : cpuProcessorCount;
 
         string virtualText;
-        if ((object)virtualization != null)
+        if (virtualization != null)
         {
           // The yes and no strings used here are the same ones used for the VDI column.
           virtualText = virtualization.Value.VirtualMachineFlag ? StringTable.LookupString(-1293203729) : StringTable.LookupString(-1293270031);
@@ -373,11 +373,11 @@ namespace Renvato {
         string vmVendorText;
         // A known vendor is written by name. A machine that is flagged as virtual but has no
         // vendor gets a fixed fallback text. Without virtualization data the cell is left empty.
-        if ((object)virtualization != null && (object)virtualization.Value.Vendor != null)
+        if (virtualization != null && virtualization.Value.Vendor != null)
         {
           vmVendorText = VirtualizationTypes.vmVendorToString(virtualization.Value.Vendor.Value);
         }
-        else if ((object)virtualization != null && virtualization.Value.VirtualMachineFlag)
+        else if (virtualization != null && virtualization.Value.VirtualMachineFlag)
         {
           vmVendorText = StringTable.LookupString(-1293239290);
         }
@@ -387,7 +387,7 @@ namespace Renvato {
         }
 
         string vdiText;
-        if ((object)vdiSession != null)
+        if (vdiSession != null)
         {
           vdiText = vdiSession.Value.IsRemoteSession ? StringTable.LookupString(-1293203729) : StringTable.LookupString(-1293270031);
         }
@@ -399,11 +399,11 @@ namespace Renvato {
         string vdiVendorText;
         // This follows the same three cases as the VM vendor column, but uses the VDI session
         // data.
-        if ((object)vdiSession != null && (object)vdiSession.Value.Vendor != null)
+        if (vdiSession != null && vdiSession.Value.Vendor != null)
         {
           vdiVendorText = VirtualizationTypes.vdiVendorToString(vdiSession.Value.Vendor.Value);
         }
-        else if ((object)vdiSession != null && vdiSession.Value.IsRemoteSession)
+        else if (vdiSession != null && vdiSession.Value.IsRemoteSession)
         {
           vdiVendorText = StringTable.LookupString(-1293239290);
         }
@@ -414,20 +414,20 @@ namespace Renvato {
 
         // The argument array must match the format string's placeholders in count and order. There
         // are fourteen values, in the same order as the headers without identifiers.
-        string result = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<Architecture, string, string, int, int, string, string, Tuple<int, string, string, string, string, string, string>>>(StringTable.LookupString(-1293362256), new object[] { Architecture2, os, partStrings.Cpu, physicalCoreCount, logicalCoreCount, cpuSpeedText, partStrings.Gpu, gpuMemoryMib, partStrings.Memory, partStrings.Storage, virtualText, vmVendorText, vdiText, vdiVendorText }, (Type[])null));
+        string result = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<Architecture, string, string, int, int, string, string, Tuple<int, string, string, string, string, string, string>>>(StringTable.LookupString(-1293362256), new object[] { Architecture2, os, partStrings.Cpu, physicalCoreCount, logicalCoreCount, cpuSpeedText, partStrings.Gpu, gpuMemoryMib, partStrings.Memory, partStrings.Storage, virtualText, vmVendorText, vdiText, vdiVendorText }, null));
 
-        if ((object)SystemIdentifier != null)
+        if (SystemIdentifier != null)
         {
           SystemId systemId = SystemIdentifier.Value;
           // Each missing identifier part becomes an empty string, so the row keeps a fixed column
           // count.
-          string serial = (object)systemId.systemSerial != null ? systemId.systemSerial.Value : string.Empty;
-          string smbiosUuid = (object)systemId.systemSmbiosUuid != null ? systemId.systemSmbiosUuid.Value : string.Empty;
-          string hostname = (object)systemId.systemHostname != null ? systemId.systemHostname.Value : string.Empty;
-          string user = (object)systemId.systemUser != null ? systemId.systemUser.Value : string.Empty;
+          string serial = systemId.systemSerial != null ? systemId.systemSerial.Value : string.Empty;
+          string smbiosUuid = systemId.systemSmbiosUuid != null ? systemId.systemSmbiosUuid.Value : string.Empty;
+          string hostname = systemId.systemHostname != null ? systemId.systemHostname.Value : string.Empty;
+          string user = systemId.systemUser != null ? systemId.systemUser.Value : string.Empty;
           // The identifier columns are appended after the base row, which matches the longer
           // header line.
-          return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, string, string, string>>(StringTable.LookupString(-1293362288), new object[] { result, serial, smbiosUuid, hostname, user }, (Type[])null));
+          return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string, string, string, string>>(StringTable.LookupString(-1293362288), new object[] { result, serial, smbiosUuid, hostname, user }, null));
         }
         return result;
       }

@@ -43,7 +43,7 @@ namespace Renvato
             /// </summary>
             public int CompareTo(UpdateSource obj)
             {
-                if ((UpdateSource)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -83,7 +83,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 UpdateSource uS = (UpdateSource)obj;
-                if ((UpdateSource)this != null)
+                if (this != null)
                 {
                     if ((UpdateSource)obj != null)
                     {
@@ -110,7 +110,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((UpdateSource)this != null)
+                if (this != null)
                 {
                     return _tag;
                 }
@@ -124,7 +124,7 @@ namespace Renvato
 
             public bool Equals(UpdateSource obj, IEqualityComparer comp)
             {
-                if ((UpdateSource)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -134,7 +134,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (UpdateSource)obj == null;
+                return obj == null;
             }
 
             /// <summary>
@@ -154,7 +154,7 @@ namespace Renvato
 
             public bool Equals(UpdateSource obj)
             {
-                if ((UpdateSource)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -164,7 +164,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (UpdateSource)obj == null;
+                return obj == null;
             }
 
             public sealed override bool Equals(object obj)
@@ -290,7 +290,7 @@ namespace Renvato
             /// </summary>
             public int CompareTo(VkGpuInfo obj)
             {
-                if ((VkGpuInfo)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -317,7 +317,7 @@ namespace Renvato
                         }
                         // Passing a null comparer is what makes this path different from the
                         // IComparer overload, which calls CompareVkGpuInfo instead.
-                        return CompareVkGpuInfoGeneric((VkGpuInfo)this, obj, null);
+                        return CompareVkGpuInfoGeneric(this, obj, null);
                     }
                     return 1;
                 }
@@ -340,7 +340,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 VkGpuInfo vk = (VkGpuInfo)obj;
-                if ((VkGpuInfo)this != null)
+                if (this != null)
                 {
                     if ((VkGpuInfo)obj != null)
                     {
@@ -362,7 +362,7 @@ namespace Renvato
                         {
                             return ix;
                         }
-                        return CompareVkGpuInfo((VkGpuInfo)this, vk, null);
+                        return CompareVkGpuInfo(this, vk, null);
                     }
                     return 1;
                 }
@@ -381,7 +381,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((VkGpuInfo)this != null)
+                if (this != null)
                 {
                     int i = 0;
                     i = -1640531527 + (vendorIdentifier + ((i << 6) + (i >> 2)));
@@ -404,7 +404,7 @@ namespace Renvato
                     }
                     else
                     {
-                        int hashCode = ((object)text).GetHashCode();
+                        int hashCode = text.GetHashCode();
                         f = hashCode;
                     }
                     i = i2 + (f + ((i << 6) + (i >> 2)));
@@ -424,7 +424,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(VkGpuInfo obj, IEqualityComparer comp)
             {
-                if ((VkGpuInfo)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -452,7 +452,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (VkGpuInfo)obj == null;
+                return obj == null;
             }
 
             public bool Equals(object obj, IEqualityComparer comp)
@@ -472,7 +472,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(VkGpuInfo obj)
             {
-                if ((VkGpuInfo)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -500,7 +500,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (VkGpuInfo)obj == null;
+                return obj == null;
             }
 
             public sealed override bool Equals(object obj)
@@ -595,7 +595,7 @@ namespace Renvato
             /// </summary>
             public int CompareTo(WindowsUpdateSnapshot obj)
             {
-                if ((WindowsUpdateSnapshot)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -655,7 +655,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 WindowsUpdateSnapshot windowsUpdateSnapshot = (WindowsUpdateSnapshot)obj;
-                if ((WindowsUpdateSnapshot)this != null)
+                if (this != null)
                 {
                     if ((WindowsUpdateSnapshot)obj != null)
                     {
@@ -708,7 +708,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((WindowsUpdateSnapshot)this != null)
+                if (this != null)
                 {
                     int i = 0;
                     i = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, collectionTime) + ((i << 6) + (i >> 2)));
@@ -727,7 +727,7 @@ namespace Renvato
 
             public bool Equals(WindowsUpdateSnapshot obj, IEqualityComparer comp)
             {
-                if ((WindowsUpdateSnapshot)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -753,7 +753,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (WindowsUpdateSnapshot)obj == null;
+                return obj == null;
             }
 
             public bool Equals(object obj, IEqualityComparer comp)
@@ -769,7 +769,7 @@ namespace Renvato
 
             public bool Equals(WindowsUpdateSnapshot obj)
             {
-                if ((WindowsUpdateSnapshot)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -789,7 +789,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return (WindowsUpdateSnapshot)obj == null;
+                return obj == null;
             }
 
             public sealed override bool Equals(object obj)
@@ -841,7 +841,7 @@ namespace Renvato
             {
                 // Tests only that the shared-memory flag is known. In FSharpOption, None is
                 // represented as null, so Some(false) still passes.
-                return (object)g.SharedMemoryFlag != null;
+                return g.SharedMemoryFlag != null;
             }
         }
 

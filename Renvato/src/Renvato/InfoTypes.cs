@@ -430,7 +430,7 @@ namespace Renvato
         // The limiter reasons list is compared last and element by element, using the list's own
         // structural CompareTo with the generic comparer.
         FSharpList<Tuple<string, double>> reasons = @this.LimiterReasons;
-        return reasons.CompareTo((object)obj.LimiterReasons, LanguagePrimitives.GenericComparer);
+        return reasons.CompareTo(obj.LimiterReasons, LanguagePrimitives.GenericComparer);
     }
 
     /// <summary>
@@ -476,7 +476,7 @@ namespace Renvato
             return result;
         }
         FSharpList<Tuple<string, double>> reasons = @this.LimiterReasons;
-        return reasons.CompareTo((object)objTemp.LimiterReasons, comp);
+        return reasons.CompareTo(objTemp.LimiterReasons, comp);
     }
 
     /// <summary>

@@ -39,9 +39,9 @@ namespace Renvato {
                 log.processPath,
                 log.sourceName,
                 log.providerName,
-                ((int) log.eventKind).ToString((string) null, CultureInfo.InvariantCulture),
-                log.eventLevel.ToString((string) null, CultureInfo.InvariantCulture),
-                log.eventId.ToString((string) null, CultureInfo.InvariantCulture)
+                ((int) log.eventKind).ToString( null, CultureInfo.InvariantCulture),
+                log.eventLevel.ToString( null, CultureInfo.InvariantCulture),
+                log.eventId.ToString( null, CultureInfo.InvariantCulture)
             });
         }
 

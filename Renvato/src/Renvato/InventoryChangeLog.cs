@@ -165,11 +165,11 @@ namespace Renvato
 
       [SpecialName]
       [DebuggerNonUserCode]
-      internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string>)(new PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284)))).Invoke(this); }
+      internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293242284))).Invoke(this); }
       /// <summary>
       /// The text comes from a format looked up at run time and applied to the whole value.
       /// </summary>
-      public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string>)(new PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string, VersionEvent>(ResourceDecoder.LookupString(-1293266506)))).Invoke(this); }
+      public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<VersionEvent, string>, Unit, string, string, VersionEvent>(ResourceDecoder.LookupString(-1293266506))).Invoke(this); }
 
       /// <summary>
       /// Orders by case first (Install &lt; Uninstall &lt; VersionChange), then by ordinal string

@@ -86,7 +86,7 @@ public static partial class LoadGenCommand
 
         // An empty F# list has a null tail, so this checks that no configuration named a core at
         // or above the processor count.
-        if ((object)invalidCores.TailOrNull == null)
+        if (invalidCores.TailOrNull == null)
         {
             return FSharpResult<Unit, string>.NewOk(null);
         }
@@ -103,7 +103,7 @@ public static partial class LoadGenCommand
     {
         // Same emptiness test as above. The result is Ok only when no configuration has a load
         // outside 0 to 1.
-        if ((object)ListModule.Filter(LoadOutOfRangeFilter.Instance, configs).TailOrNull == null)
+        if (ListModule.Filter(LoadOutOfRangeFilter.Instance, configs).TailOrNull == null)
         {
             return FSharpResult<Unit, string>.NewOk(null);
         }
@@ -199,11 +199,11 @@ public static partial class LoadGenCommand
     {
         // The core binding warning is shown only when explicit core arguments were given, meaning
         // the list has a non-null tail.
-        if ((object)coreArgs.TailOrNull != null)
+        if (coreArgs.TailOrNull != null)
         {
             FSharpOption<string> warning = Core.Services.LoadGen.Affinity.GetOsxWarning();
 
-            if ((object)warning != null)
+            if (warning != null)
             {
                 var statusFormat = new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("\n  Core binding status: \n    %s\n");
 
@@ -460,7 +460,7 @@ public static partial class LoadGenCommand
         {
             // Invariant formatting keeps the core numbers in error messages free of
             // locale-specific digits or signs.
-            return value.ToString((string)null, CultureInfo.InvariantCulture);
+            return value.ToString(null, CultureInfo.InvariantCulture);
         }
     }
 

@@ -109,7 +109,7 @@ public static partial class MacPowerTransitions {
         if (c < 0) return c;
         if (c > 0) return c;
         genericComparer = LanguagePrimitives.GenericComparer;
-        return thisV._checkpoint.CompareTo((object)objV._checkpoint, genericComparer);
+        return thisV._checkpoint.CompareTo(objV._checkpoint, genericComparer);
       }
       return 0;
     }
@@ -137,7 +137,7 @@ public static partial class MacPowerTransitions {
         int c = string.CompareOrdinal(thisV._encoded, objV._encoded);
         if (c < 0) return c;
         if (c > 0) return c;
-        return thisV._checkpoint.CompareTo((object)objV._checkpoint, comp);
+        return thisV._checkpoint.CompareTo(objV._checkpoint, comp);
       }
       return 0;
     }

@@ -288,7 +288,7 @@ public static partial class MacPowerTransitions
           // first to finish decides the next step.
           var waitTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask(System.Threading.Tasks.Task.WhenAny(new System.Threading.Tasks.Task[] { drainsTask, exitTask, timeoutTask, overflow.Task, cancelled.Task }));
           Microsoft.FSharp.Core.FSharpFunc<System.Threading.Tasks.Task, Microsoft.FSharp.Control.FSharpAsync<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>> binder = new ProcessExitContinuation(cancellationToken, proc, overflow, cancelled, drainsTask, exitTask, timeoutTask);
-          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Control.AsyncActivation<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>, Microsoft.FSharp.Control.AsyncReturn>)new AsyncBindActivation(waitTask, binder));
+          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new AsyncBindActivation(waitTask, binder));
       }
   }
 
@@ -343,7 +343,7 @@ public static partial class MacPowerTransitions
 
           var stopTask = section;
           Microsoft.FSharp.Core.FSharpFunc<System.Threading.Tasks.Task, Microsoft.FSharp.Control.FSharpAsync<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>> binder = new ProcessTimeoutContinuation(cancellationToken, proc, overflow, cancelled, drainsTask, timeoutTask);
-          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Control.AsyncActivation<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>, Microsoft.FSharp.Control.AsyncReturn>)new BindAsyncComputation(stopTask, binder));
+          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new BindAsyncComputation(stopTask, binder));
       }
   }
 
@@ -444,7 +444,7 @@ public static partial class MacPowerTransitions
           // go on to the exit check.
           var outputTask = Microsoft.FSharp.Control.FSharpAsync.AwaitTask(drainsTask);
           Microsoft.FSharp.Core.FSharpFunc<string[], Microsoft.FSharp.Control.FSharpAsync<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>> binder = new WaitForExitContinuation(proc, overflow);
-          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Control.AsyncActivation<Microsoft.FSharp.Core.FSharpResult<MacPowerTransitions.MacPowerCommandResponse, MacPowerTransitions.MacPowerCommandFailure>>, Microsoft.FSharp.Control.AsyncReturn>)new ArgumentsBindContinuation(outputTask, binder));
+          return Microsoft.FSharp.Control.AsyncPrimitives.MakeAsync(new ArgumentsBindContinuation(outputTask, binder));
       }
   }
 

@@ -28,7 +28,7 @@ public static partial class MacPowerTransitions {
                 if (text == null) {
                     num3 = 0;
                 } else {
-                    num3 = ((object)text).GetHashCode();
+                    num3 = text.GetHashCode();
                 }
                 num = num2 + (num3 + ((num << 6) + (num >> 2)));
                 int num4 = -1640531527;
@@ -37,7 +37,7 @@ public static partial class MacPowerTransitions {
                 if (text == null) {
                     num5 = 0;
                 } else {
-                    num5 = ((object)text).GetHashCode();
+                    num5 = text.GetHashCode();
                 }
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                 // The optional event kind is hashed with the supplied comparer, so None and Some
@@ -49,7 +49,7 @@ public static partial class MacPowerTransitions {
                 if (text == null) {
                     num7 = 0;
                 } else {
-                    num7 = ((object)text).GetHashCode();
+                    num7 = text.GetHashCode();
                 }
                 num = num6 + (num7 + (num << 6) + (num >> 2));
                 return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTimeOffset>(comp, timestamp) + (num << 6) + (num >> 2));
@@ -259,7 +259,7 @@ public static partial class MacPowerTransitions {
                 if (text == null) {
                     num3 = 0;
                 } else {
-                    num3 = ((object)text).GetHashCode();
+                    num3 = text.GetHashCode();
                 }
                 num = num2 + (num3 + ((num << 6) + (num >> 2)));
                 int num4 = -1640531527;
@@ -268,7 +268,7 @@ public static partial class MacPowerTransitions {
                 if (text == null) {
                     num5 = 0;
                 } else {
-                    num5 = ((object)text).GetHashCode();
+                    num5 = text.GetHashCode();
                 }
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                 return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DateTimeOffset>(comp, timestamp) + (num << 6) + (num >> 2));
@@ -480,8 +480,8 @@ public static partial class MacPowerTransitions {
             // Reading Exception on a faulted task marks the fault as observed, so it is not raised
             // later as an unobserved task exception. A task that succeeded or is still running is
             // left untouched.
-            if (((Task)task).IsFaulted) {
-                _ = ((Task)task).Exception;
+            if (task.IsFaulted) {
+                _ = task.Exception;
             }
         }
     }

@@ -438,9 +438,9 @@ public static partial class MacPowerTransitions
         {
             if (cursor is global::Renvato.MacPowerTransitions.CursorInput._Invalid)
             {
-                return new Tuple<bool, FSharpOption<int>>(true, (FSharpOption<int>)null);
+                return new Tuple<bool, FSharpOption<int>>(true, null);
             }
-            return new Tuple<bool, FSharpOption<int>>(false, (FSharpOption<int>)null);
+            return new Tuple<bool, FSharpOption<int>>(false, null);
         }
         global::Renvato.MacPowerTransitions.CursorCheckpoint checkpoint = valid._checkpoint;
         global::Renvato.MacPowerTransitions.CursorKind kind = checkpoint.RawKind;
@@ -448,7 +448,7 @@ public static partial class MacPowerTransitions
         // Only First2 cursors can be resumed here; any other kind counts as invalid.
         if (!kind.EqualsStructural(expected, LanguagePrimitives.GenericEqualityComparer))
         {
-            return new Tuple<bool, FSharpOption<int>>(true, (FSharpOption<int>)null);
+            return new Tuple<bool, FSharpOption<int>>(true, null);
         }
         checkpoint = valid._checkpoint;
         FSharpOption<int> index = ArrayModule.TryFindIndex(new global::Renvato.MacPowerTransitions.CheckpointMatcher<T>(checkpoint), records);

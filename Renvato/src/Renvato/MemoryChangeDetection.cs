@@ -84,9 +84,9 @@ namespace Renvato
 
         internal static bool IsValidSample(MemoryChangeDetection.TimingSample sample)
         {
-            if ((object)sample != null)
+            if (sample != null)
             {
-                if ((object)sample.timing != null)
+                if (sample.timing != null)
                 {
                     // Passing the clock as both arguments gives zero difference, so this is true
                     // exactly when the clock is finite and above zero.
@@ -124,7 +124,7 @@ namespace Renvato
             FSharpFunc<int, string> formatRate = new FormatFunctionWrapper(PrintfModule.PrintFormatToStringThen<FSharpFunc<int, string>>(new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(ResourceDecoder.LookupString(-1293383499))));
             // A missing command rate prints as an empty string.
             FSharpOption<string> rateText =
-                (object)commandRate != null ? FSharpOption<string>.Some(formatRate.Invoke(commandRate.Value)) : ((FSharpOption<string>)null);
+                commandRate != null ? FSharpOption<string>.Some(formatRate.Invoke(commandRate.Value)) : null;
             string text = rateText != null ? rateText.Value : string.Empty;
             return string.Format("{0} CAS {1} tRCD-tRP-tRAS {2}-{3}-{4} rate {5} clockMHz {6}", summary, str, sample.timing.tRcd, sample.timing.tRp, sample.timing.tRas, text, str2);
         }
@@ -198,7 +198,7 @@ namespace Renvato
         /// </summary>
         public static string SerializeState(MemoryChangeDetection.State state)
         {
-            return JsonConvert.SerializeObject((object)state);
+            return JsonConvert.SerializeObject(state);
         }
 
         /// <summary>
@@ -233,13 +233,13 @@ namespace Renvato
             {
                 MemoryChangeDetection.State state = JsonConvert.DeserializeObject<MemoryChangeDetection.State>(json);
                 bool valid = false;
-                if ((object)state != null)
+                if (state != null)
                 {
                     if (state.version == 2)
                     {
-                        if ((object)state.fields3 != null)
+                        if (state.fields3 != null)
                         {
-                            if ((object)state.candidates != null)
+                            if (state.candidates != null)
                             {
                                 if (state.candidates.Length <= 8)
                                 {
@@ -1212,7 +1212,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.Candidate obj)
             {
-                return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -1223,14 +1223,14 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 MemoryChangeDetection.Candidate other = (MemoryChangeDetection.Candidate)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
 
                 // Candidates order by sample, then count, then last time, then conflicted, with
                 // false before true.
-                int order = sample2.CompareTo((object)other.sample2, comp);
+                int order = sample2.CompareTo(other.sample2, comp);
                 if (order != 0)
                 {
                     return order;
@@ -1268,7 +1268,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.Candidate obj, IEqualityComparer comp)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -1300,7 +1300,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.Candidate obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -1364,7 +1364,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.Decision other)
             {
-                return CompareTo((object)other, LanguagePrimitives.GenericComparer);
+                return CompareTo(other, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object other)
@@ -1375,12 +1375,12 @@ namespace Renvato
             public int CompareTo(object other, IComparer comparer)
             {
                 MemoryChangeDetection.Decision decision = (MemoryChangeDetection.Decision)other;
-                if ((object)decision == null)
+                if (decision == null)
                 {
                     return 1;
                 }
 
-                int order = state.CompareTo((object)decision.state, comparer);
+                int order = state.CompareTo(decision.state, comparer);
                 if (order != 0)
                 {
                     return order;
@@ -1404,7 +1404,7 @@ namespace Renvato
 
             public bool EqualsWithComparer(MemoryChangeDetection.Decision other, IEqualityComparer comparer)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }
@@ -1430,7 +1430,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.Decision other)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }
@@ -1512,7 +1512,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.Observation other)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -1534,7 +1534,7 @@ namespace Renvato
             public int CompareTo(object other, IComparer comparer)
             {
                 MemoryChangeDetection.Observation observation = (MemoryChangeDetection.Observation)other;
-                if ((object)observation == null)
+                if (observation == null)
                 {
                     return 1;
                 }
@@ -1567,7 +1567,7 @@ namespace Renvato
 
             public bool EqualsWithComparer(MemoryChangeDetection.Observation other, IEqualityComparer comparer)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }
@@ -1605,7 +1605,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.Observation other)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }
@@ -1738,7 +1738,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.State obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -1768,7 +1768,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 MemoryChangeDetection.State other = (MemoryChangeDetection.State)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -1800,7 +1800,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.State obj, IEqualityComparer comp)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -1832,7 +1832,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.State obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -1886,7 +1886,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.TimingSample obj)
             {
-                return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -1897,7 +1897,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 MemoryChangeDetection.TimingSample other = (MemoryChangeDetection.TimingSample)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -1927,7 +1927,7 @@ namespace Renvato
                     return order;
                 }
 
-                return timing.CompareTo((object)other.timing, comp);
+                return timing.CompareTo(other.timing, comp);
             }
 
             public int GetHashCode(IEqualityComparer comp)
@@ -1945,7 +1945,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.TimingSample obj, IEqualityComparer comp)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -1971,7 +1971,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.TimingSample obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -2064,7 +2064,7 @@ namespace Renvato
 
             public int CompareTo(MemoryChangeDetection.TimingTuple obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -2105,7 +2105,7 @@ namespace Renvato
             public int CompareTo(object obj, IComparer comp)
             {
                 MemoryChangeDetection.TimingTuple other = (MemoryChangeDetection.TimingTuple)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -2156,7 +2156,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.TimingTuple obj, IEqualityComparer comp)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -2191,7 +2191,7 @@ namespace Renvato
 
             public bool Equals(MemoryChangeDetection.TimingTuple obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -2448,7 +2448,7 @@ namespace Renvato
             /// </summary>
             public override bool Invoke(MemoryChangeDetection.Candidate candidate)
             {
-                if ((object)candidate == null || !IsValidSample(candidate.sample2) || candidate.count < 1 || candidate.count > 2)
+                if (candidate == null || !IsValidSample(candidate.sample2) || candidate.count < 1 || candidate.count > 2)
                 {
                     return true;
                 }

@@ -75,7 +75,7 @@ namespace Renvato
 
                     // The count uses sum, the running total of reps across batches. With reps
                     // doubling as 1, 2, 4, ..., sum after k batches is 2^k - 1.
-                    double result = (double)GetBufferSize() * (double)sum;
+                    double result = GetBufferSize() * (double)sum;
                     // Bytes per second divided by 1e6 gives MB/s. For example, 67108864 bytes × 63
                     // copies in 0.5 s is about 8456 MB/s.
                     double bandwidth = result / stopWatch.Elapsed.TotalSeconds / 1e+06;

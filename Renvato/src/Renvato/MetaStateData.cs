@@ -36,8 +36,8 @@ namespace Renvato
         internal static System.Tuple<string, FSharpList<System.Tuple<string, object>>> BuildProcedureCall(MetaState state)
         {
             string sql = ResourceDecoder.LookupString(-1293383080);
-            System.Tuple<string, object> userIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382962), (object)state.Key);
-            System.Tuple<string, object> myCpusIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382202), (object)state.Value);
+            System.Tuple<string, object> userIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382962), state.Key);
+            System.Tuple<string, object> myCpusIdParameter = new System.Tuple<string, object>(ResourceDecoder.LookupString(-1293382202), state.Value);
             string uploadKeyName = ResourceDecoder.LookupString(-1293382349);
             FSharpOption<string> uploadKey = state.Note;
             object uploadKeyValue;
@@ -57,7 +57,7 @@ namespace Renvato
             System.DateTime now = DateTime.UtcNow;
             // Parameter order is user id, processor id, upload key, save time; the time is passed
             // as formatted text, not as a DateTime.
-            var parameters = FSharpList<System.Tuple<string, object>>.Cons(userIdParameter, FSharpList<System.Tuple<string, object>>.Cons(myCpusIdParameter, FSharpList<System.Tuple<string, object>>.Cons(uploadKeyParameter, FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(uploadedAtName, (object)now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<System.Tuple<string, object>>.Empty))));
+            var parameters = FSharpList<System.Tuple<string, object>>.Cons(userIdParameter, FSharpList<System.Tuple<string, object>>.Cons(myCpusIdParameter, FSharpList<System.Tuple<string, object>>.Cons(uploadKeyParameter, FSharpList<System.Tuple<string, object>>.Cons(new System.Tuple<string, object>(uploadedAtName, now.ToString(ResourceDecoder.LookupString(-1293243366))), FSharpList<System.Tuple<string, object>>.Empty))));
             return new System.Tuple<string, FSharpList<System.Tuple<string, object>>>(sql, parameters);
         }
 

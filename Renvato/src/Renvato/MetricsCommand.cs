@@ -68,7 +68,7 @@ namespace Renvato
                     // product, so "2y" gives 63072000. Counts above 68 exceed int range and wrap
                     // in the default unchecked context, while the TimeSpan half is computed in
                     // double and does not wrap.
-                    return FSharpOption<Tuple<int, TimeSpan>>.Some(new Tuple<int, TimeSpan>(count * 31536000, TimeSpan.FromDays(365.0 * (double)count)));
+                    return FSharpOption<Tuple<int, TimeSpan>>.Some(new Tuple<int, TimeSpan>(count * 31536000, TimeSpan.FromDays(365.0 * count)));
                 }
                 // A matched number with a unit none of the branches recognise gives None, the same
                 // as text that does not match the pattern at all.
@@ -1303,7 +1303,7 @@ namespace Renvato
                     MetricsCommand.FormatOptionalLong(inv, metrics.diskWriteBytesPerSField),
                     MetricsCommand.FormatOptionalLong(inv, metrics.networkSentBitsPerSField),
                     MetricsCommand.FormatOptionalLong(inv, metrics.networkReceivedBitsPerSField),
-                    MetricsCommand.FormatOptionalLong(inv, (metrics.framerateField != null) ? FSharpOption<long>.Some((long)metrics.framerateField.Value) : null),
+                    MetricsCommand.FormatOptionalLong(inv, (metrics.framerateField != null) ? FSharpOption<long>.Some(metrics.framerateField.Value) : null),
                     metrics.startTimeField.ToString(ResourceDecoder.LookupString(-1293243366)),
                     metrics.isForegroundField,
                     metrics.foregroundDurationSecondsField.ToString(inv),

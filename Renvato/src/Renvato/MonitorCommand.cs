@@ -48,7 +48,7 @@ namespace Renvato {
         (a == MonitorAction.Stop) ? ResourceDecoder.LookupString (-1293366799) : ResourceDecoder.LookupString (-1293248032);
 
       if (o.Tag == 2)
-        return SerializeObject(new OutputPayload<string, string, bool?> (prefix, reason, (isSuccess != null) ? isSuccess.Value : (bool?) null), Newtonsoft.Json.Formatting.Indented); // as JSON
+        return SerializeObject(new OutputPayload<string, string, bool?> (prefix, reason, (isSuccess != null) ? isSuccess.Value : null), Newtonsoft.Json.Formatting.Indented); // as JSON
 
       // otherwise, human readable format
       if (isSuccess == null)

@@ -189,7 +189,7 @@ namespace Renvato
 
             public int CompareTo(WSAPROTOCOL_INFOW other)
             {
-                return this.CompareTo((object)other, LanguagePrimitives.GenericComparer);
+                return this.CompareTo(other, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -214,7 +214,7 @@ namespace Renvato
                 if (c != 0) { return c; }
                 c = this.dwCatalogEntryId.CompareTo(other.dwCatalogEntryId);
                 if (c != 0) { return c; }
-                c = this.ProtocolChain.CompareTo((object)other.ProtocolChain, comp);
+                c = this.ProtocolChain.CompareTo(other.ProtocolChain, comp);
                 if (c != 0) { return c; }
                 c = this.iVersion.CompareTo(other.iVersion);
                 if (c != 0) { return c; }
@@ -741,7 +741,7 @@ namespace Renvato
                         if (c < 0) { return c; } else if (c > 0) { return c; }
                         c = string.CompareOrdinal(this.kindText, obj.kindText);
                         if (c < 0) { return c; } else if (c > 0) { return c; }
-                        return this.tagsList.CompareTo((object)obj.tagsList, LanguagePrimitives.GenericComparer);
+                        return this.tagsList.CompareTo(obj.tagsList, LanguagePrimitives.GenericComparer);
                     }
                     else
                     {
@@ -772,7 +772,7 @@ namespace Renvato
                         if (c < 0) { return c; } else if (c > 0) { return c; }
                         c = string.CompareOrdinal(this.kindText, other.kindText);
                         if (c < 0) { return c; } else if (c > 0) { return c; }
-                        return this.tagsList.CompareTo((object)other.tagsList, comp);
+                        return this.tagsList.CompareTo(other.tagsList, comp);
                     }
                     else
                     {
@@ -1082,7 +1082,7 @@ namespace Renvato
             try {
                 // Any failure to read the addresses makes the detail None for that interface only.
                 UnicastIPAddressInformationCollection uniCollection = intf.GetIPProperties().UnicastAddresses;
-                IEnumerable<IPAddress> ips = SeqModule.Map<UnicastIPAddressInformation, IPAddress>(NetFilters.AddressSelector.Instance, (IEnumerable<UnicastIPAddressInformation>)uniCollection);
+                IEnumerable<IPAddress> ips = SeqModule.Map<UnicastIPAddressInformation, IPAddress>(NetFilters.AddressSelector.Instance, uniCollection);
                 result = NetFilters.SelectAddressText(ips);
             }
             catch (Exception) {
@@ -1198,7 +1198,7 @@ namespace Renvato
             if (NetFilters.CFStringGetCString(s, buffer, size, 134217984u)) {
                 // The copy is cut at the first zero byte. If there is none, the whole buffer is
                 // used rather than an index of -1.
-                int terminator = Array.IndexOf<byte>(buffer, (byte)0);
+                int terminator = Array.IndexOf<byte>(buffer, 0);
                 int count = terminator >= 0 ? terminator : buffer.Length;
                 return FSharpOption<string>.Some(Encoding.UTF8.GetString(buffer, 0, count));
             }
@@ -1213,7 +1213,7 @@ namespace Renvato
             // The same numeric type constant as ProtocolConstant is used here. The value is read
             // into a 32-bit int, so the type passed must match that width.
             if (NetFilters.CFNumberGetValue(n, (nint)9L, ref value)) {
-                return FSharpOption<string>.Some(value.ToString((string)null, CultureInfo.InvariantCulture));
+                return FSharpOption<string>.Some(value.ToString(null, CultureInfo.InvariantCulture));
             }
             return null;
         }
@@ -1438,7 +1438,7 @@ namespace Renvato
             // Option values are written compactly. Together with NullValueHandling.Ignore, a None
             // detail is omitted from the JSON.
             converters.Add(new CompactUnionJsonConverter(FSharpOption<bool>.Some(true), FSharpOption<bool>.Some(true)));
-            string jsonStr = JsonConvert.SerializeObject((object)result, jsonOptions);
+            string jsonStr = JsonConvert.SerializeObject(result, jsonOptions);
             // The result is serialized to a string and parsed again so that callers get a detached
             // JObject.
             return JObject.Parse(jsonStr);
@@ -1453,10 +1453,10 @@ namespace Renvato
             try {
                 // Local collection runs before the helper is called, so local warnings are in
                 // place before the helper's result is checked.
-                Tuple<FSharpList<NetFilters.NetFilterEntry>, FSharpList<string>> collected = storageCollect.Invoke((Unit)null);
+                Tuple<FSharpList<NetFilters.NetFilterEntry>, FSharpList<string>> collected = storageCollect.Invoke(null);
                 warnings = collected.Item2;
                 FSharpList<NetFilters.NetFilterEntry> storageEntries = collected.Item1;
-                FSharpOption<BraveBex.NetworkFiltersReply> l2Opt = l2Invoke.Invoke((Unit)null);
+                FSharpOption<BraveBex.NetworkFiltersReply> l2Opt = l2Invoke.Invoke(null);
                 if (l2Opt != null) {
                     BraveBex.NetworkFiltersReply l2Reply = l2Opt.Value;
                     string error = l2Reply.Error;
@@ -1472,7 +1472,7 @@ namespace Renvato
 
                     if (noError) {
                         Google.Protobuf.Collections.RepeatedField<BraveBex.NetworkFilterEntry> rfEntries = l2Reply.Entries;
-                        extEntries = SeqModule.ToList<NetFilters.NetFilterEntry>(SeqModule.Choose<BraveBex.NetworkFilterEntry, NetFilters.NetFilterEntry>(NetFilters.ProtoEntryConverter.Instance, (IEnumerable<BraveBex.NetworkFilterEntry>)rfEntries));
+                        extEntries = SeqModule.ToList<NetFilters.NetFilterEntry>(SeqModule.Choose<BraveBex.NetworkFilterEntry, NetFilters.NetFilterEntry>(NetFilters.ProtoEntryConverter.Instance, rfEntries));
                         extDiscovered = true;
                     }
                     else {
@@ -1551,10 +1551,10 @@ namespace Renvato
             c = string.CompareOrdinal(first.collectedAtText, second.collectedAtText);
             if (c < 0) { return c; }
             if (c > 0) { return c; }
-            c = first.entriesList.CompareTo((object)second.entriesList, comparer);
+            c = first.entriesList.CompareTo(second.entriesList, comparer);
             if (c < 0) { return c; }
             if (c > 0) { return c; }
-            return first.warningsList.CompareTo((object)second.warningsList, comparer);
+            return first.warningsList.CompareTo(second.warningsList, comparer);
         }
 
         internal static int CompareResultsWith(IComparer comp, NetFilters.NetFiltersResult first, NetFilters.NetFiltersResult second, Unit unused) {
@@ -1567,10 +1567,10 @@ namespace Renvato
             c = string.CompareOrdinal(first.collectedAtText, second.collectedAtText);
             if (c < 0) { return c; }
             if (c > 0) { return c; }
-            c = first.entriesList.CompareTo((object)second.entriesList, comp);
+            c = first.entriesList.CompareTo(second.entriesList, comp);
             if (c < 0) { return c; }
             if (c > 0) { return c; }
-            return first.warningsList.CompareTo((object)second.warningsList, comp);
+            return first.warningsList.CompareTo(second.warningsList, comp);
         }
 
         internal static FSharpOption<IPAddress> FindGlobalAddress(FSharpList<IPAddress> ips, Unit unused) {
@@ -2233,7 +2233,7 @@ namespace Renvato
                 FSharpFunc<Unit, FSharpList<NetFilterEntry>> collect = source.Item2;
                 FSharpList<NetFilterEntry> result;
                 try {
-                    result = collect.Invoke((Unit)null);
+                    result = collect.Invoke(null);
                 } catch (Exception) {
                     // Only the label of the failed source is recorded. The exception is discarded,
                     // and that source adds no entries.

@@ -32,7 +32,7 @@ namespace Renvato
       /// Keeps every field and property through trimming. ToString and other reflection-based code
       /// read them at run time, and without this they could be removed from a trimmed build.
       /// </summary>
-      [global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties), typeof(global::Renvato.NetTest.DnsExternalConfig))]
+      [global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties), typeof(global::Renvato.NetTest.DnsExternalConfig))]
       public DnsExternalConfig(
         global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.Net.DnsTest.DnsServerInfo> systemServers,
         global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.Net.DnsTest.DnsServerInfo> customServers,
@@ -130,13 +130,13 @@ namespace Renvato
       /// </summary>
       public int CompareTo(global::Renvato.NetTest.DnsExternalConfig obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           if (obj != null)
           {
             // GenericComparer compares the lists element by element, so [a] sorts before [a; b].
             global::System.Collections.IComparer comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-            int num = systemServerList.CompareTo((object)obj.systemServerList, comp);
+            int num = systemServerList.CompareTo(obj.systemServerList, comp);
             if (num < 0)
             {
               return num;
@@ -146,7 +146,7 @@ namespace Renvato
               return num;
             }
             comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-            int num2 = customServerList.CompareTo((object)obj.customServerList, comp);
+            int num2 = customServerList.CompareTo(obj.customServerList, comp);
             if (num2 < 0)
             {
               return num2;
@@ -196,11 +196,11 @@ namespace Renvato
         // The cast throws for any type other than DnsExternalConfig. A null argument passes
         // through as null.
         global::Renvato.NetTest.DnsExternalConfig dnsExternalConfig = (global::Renvato.NetTest.DnsExternalConfig)obj;
-        if ((object)this != null)
+        if (this != null)
         {
           if ((global::Renvato.NetTest.DnsExternalConfig)obj != null)
           {
-            int num = systemServerList.CompareTo((object)dnsExternalConfig.systemServerList, comp);
+            int num = systemServerList.CompareTo(dnsExternalConfig.systemServerList, comp);
             if (num < 0)
             {
               return num;
@@ -209,7 +209,7 @@ namespace Renvato
             {
               return num;
             }
-            int num2 = customServerList.CompareTo((object)dnsExternalConfig.customServerList, comp);
+            int num2 = customServerList.CompareTo(dnsExternalConfig.customServerList, comp);
             if (num2 < 0)
             {
               return num2;
@@ -244,7 +244,7 @@ namespace Renvato
       /// </summary>
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           int num = 0;
           // Worked number: with num = 0 and interQueryDelay = 50, num becomes -1640531527 + 50 + 0
@@ -274,7 +274,7 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.NetTest.DnsExternalConfig obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           return global::Renvato.NetTest.IsDnsConfigEqual(this, obj, comp, null);
         }
@@ -299,7 +299,7 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.NetTest.DnsExternalConfig obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -365,7 +365,7 @@ namespace Renvato
       /// Keeps fields and properties through trimming for the same reflection-based printing as
       /// DnsExternalConfig.
       /// </summary>
-      [global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes)(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties), typeof(global::Renvato.NetTest.NetTestResultData))]
+      [global::System.Diagnostics.CodeAnalysis.DynamicDependency((global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties), typeof(global::Renvato.NetTest.NetTestResultData))]
       public NetTestResultData(string description, string category, global::Renvato.TestTypes.SubResult[] sub_results, string testType, global::Microsoft.FSharp.Core.FSharpOption<string> vendor, global::Microsoft.FSharp.Core.FSharpOption<double> download_speed, global::Microsoft.FSharp.Core.FSharpOption<double> upload_speed, global::Microsoft.FSharp.Core.FSharpOption<double> average_speed, global::Microsoft.FSharp.Core.FSharpOption<double> sd, global::Microsoft.FSharp.Core.FSharpOption<double> avg_latency, global::Microsoft.FSharp.Core.FSharpOption<double> median, global::Microsoft.FSharp.Core.FSharpOption<double> score, global::Microsoft.FSharp.Core.FSharpOption<int> isp_id, global::Microsoft.FSharp.Core.FSharpOption<int> city_actual_id, global::Microsoft.FSharp.Core.FSharpOption<double> variability, global::Microsoft.FSharp.Core.FSharpOption<string> variability_reason, global::Microsoft.FSharp.Core.FSharpOption<int> dns_discard_count, global::Microsoft.FSharp.Core.FSharpOption<bool> loss_unknown)
       {
         title = description;
@@ -563,7 +563,7 @@ namespace Renvato
       /// </summary>
       public int CompareTo(global::Renvato.NetTest.NetTestResultData a)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           return global::Renvato.NetTest.CompareNetTestResults(this, a, null);
         }
@@ -583,7 +583,7 @@ namespace Renvato
         // The cast runs before the null check on the receiver, so a wrong type throws at this
         // point.
         global::Renvato.NetTest.NetTestResultData netTestResultData = (global::Renvato.NetTest.NetTestResultData)a;
-        if ((object)this != null)
+        if (this != null)
         {
           // Passes both the raw object and the cast result, along with the caller's comparer.
           return global::Renvato.NetTest.CompareNetTestResults(b, this, a, netTestResultData, null);
@@ -596,7 +596,7 @@ namespace Renvato
       }
       public int GetHashCode(global::System.Collections.IEqualityComparer a)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           return global::Renvato.NetTest.ComputeResultHash(a, this, null);
         }
@@ -616,7 +616,7 @@ namespace Renvato
       /// </summary>
       public bool EqualsWithComparer(global::Renvato.NetTest.NetTestResultData a, global::System.Collections.IEqualityComparer b)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           if (a != null)
           {
@@ -646,7 +646,7 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.NetTest.NetTestResultData a)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           if (a != null)
           {

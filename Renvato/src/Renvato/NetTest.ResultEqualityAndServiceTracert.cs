@@ -293,7 +293,7 @@ namespace Renvato
             switch (rawOptions.Length)
             {
                 case 0:
-                    return new Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(defaultTarget, Net.TraceTest.Protocol.ICMP, (byte)64, null);
+                    return new Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(defaultTarget, Net.TraceTest.Protocol.ICMP, 64, null);
                 case 1:
                     {
                         // Only "icmp" and "udp" (case-insensitive) pick those protocols; any other
@@ -306,7 +306,7 @@ namespace Renvato
                             protocol1 = Net.TraceTest.Protocol.TCP;
                         // With only a protocol given, the TTL defaults to 64 and there is no
                         // source.
-                        return new Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(defaultTarget, protocol1, (byte)64, null);
+                        return new Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(defaultTarget, protocol1, 64, null);
                     }
                 default:
                     {
@@ -324,7 +324,7 @@ namespace Renvato
                         if (int.TryParse(rawOptions[1], out num1))
                             ttl = (byte)Math.Max(1, Math.Min(128, num1));
                         else
-                            ttl = (byte)64;
+                            ttl = 64;
                         return new Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(defaultTarget, protocol, ttl, rawSource);
                     }
             }
@@ -344,7 +344,7 @@ namespace Renvato
 
         internal static ServiceTracertResult BuildTracertServiceResult(string target, int byteCount, List<SubResult> subResults, List<TracertResultInternal> data, FSharpList<string> hosts, Unit unitVar9)
         {
-            FSharpList<TracertResultInternal> list = SeqModule.ToList<TracertResultInternal>((IEnumerable<TracertResultInternal>)data);
+            FSharpList<TracertResultInternal> list = SeqModule.ToList<TracertResultInternal>(data);
             return ServiceTracertResult.CreateServiceResult(BuildResultData(list, subResults.ToArray(), target, byteCount, hosts));
         }
 

@@ -181,7 +181,7 @@ namespace Renvato
             {
                 // Same-reference check comes first, so comparing an instance with itself never
                 // reaches the payload comparison.
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return 0;
                 }
@@ -242,7 +242,7 @@ namespace Renvato
                             {
                                 ServiceTracertResult serviceTracertResult2 = this;
                                 ServiceTracertResult serviceTracertResult3 = serviceTracertResult;
-                                return ((ServiceTracertResult.ServiceResult)serviceTracertResult2).item.CompareTo((object)((ServiceTracertResult.ServiceResult)serviceTracertResult3).item, comp);
+                                return ((ServiceTracertResult.ServiceResult)serviceTracertResult2).item.CompareTo(((ServiceResult)serviceTracertResult3).item, comp);
                             }
                         default:
                             return 0;
@@ -258,7 +258,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int num = 0;
                     switch (_tag)
@@ -292,7 +292,7 @@ namespace Renvato
             /// </summary>
             internal bool EqualsCore(ServiceTracertResult obj, IEqualityComparer comp)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return true;
                 }
@@ -338,7 +338,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(ServiceTracertResult obj)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return true;
                 }
@@ -475,7 +475,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int num = 0;
                     switch (_tag)
@@ -488,7 +488,7 @@ namespace Renvato
                                 string item = ((UseFailedResult)serviceTracertDecision).item;
                                 // The explicit null test keeps a null detail from throwing. It
                                 // hashes the same as a detail whose hash is 0.
-                                int num3 = ((item != null) ? ((object)item).GetHashCode() : 0);
+                                int num3 = ((item != null) ? item.GetHashCode() : 0);
                                 num = num2 + (num3 + ((num << 6) + (num >> 2)));
                                 return num;
                             }
@@ -498,7 +498,7 @@ namespace Renvato
                                 num = 3;
                                 int num4 = -1640531527;
                                 string item = ((IsTimedOut)serviceTracertDecision2).item;
-                                int num5 = ((item != null) ? ((object)item).GetHashCode() : 0);
+                                int num5 = ((item != null) ? item.GetHashCode() : 0);
                                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                                 return num;
                             }
@@ -569,7 +569,7 @@ namespace Renvato
             /// </summary>
             public bool Equals(ServiceTracertDecision obj)
             {
-                if ((object)this == obj)
+                if (this == obj)
                 {
                     return true;
                 }

@@ -91,21 +91,21 @@ namespace Renvato
         int i;
         // Fields are compared in declaration order and the first nonzero result wins. Idle latency
         // therefore outranks download throughput when sorting.
-        i = this.idleLatencyBacking.CompareTo((object)obj.idleLatencyBacking, LanguagePrimitives.GenericComparer);
+        i = this.idleLatencyBacking.CompareTo(obj.idleLatencyBacking, LanguagePrimitives.GenericComparer);
         if (i < 0) {
           return i;
         }
         if (0 < i) {
           return i;
         }
-        i = this.downloadBacking.CompareTo((object)obj.downloadBacking, LanguagePrimitives.GenericComparer);
+        i = this.downloadBacking.CompareTo(obj.downloadBacking, LanguagePrimitives.GenericComparer);
         if (i < 0) {
           return i;
         }
         if (0 < i) {
           return i;
         }
-        i = this.downloadLatencyBacking.CompareTo((object)obj.downloadLatencyBacking, LanguagePrimitives.GenericComparer);
+        i = this.downloadLatencyBacking.CompareTo(obj.downloadLatencyBacking, LanguagePrimitives.GenericComparer);
         if (i < 0) {
           return i;
         }
@@ -132,21 +132,21 @@ namespace Renvato
         if (obj == null)
           return 1;
         int i;
-        i = this.idleLatencyBacking.CompareTo((object)cloudflareResult.idleLatencyBacking, comp);
+        i = this.idleLatencyBacking.CompareTo(cloudflareResult.idleLatencyBacking, comp);
         if (i < 0) {
           return i;
         }
         if (0 < i) {
           return i;
         }
-        i = this.downloadBacking.CompareTo((object)cloudflareResult.downloadBacking, comp);
+        i = this.downloadBacking.CompareTo(cloudflareResult.downloadBacking, comp);
         if (i < 0) {
           return i;
         }
         if (0 < i) {
           return i;
         }
-        i = this.downloadLatencyBacking.CompareTo((object)cloudflareResult.downloadLatencyBacking, comp);
+        i = this.downloadLatencyBacking.CompareTo(cloudflareResult.downloadLatencyBacking, comp);
         if (i < 0) {
           return i;
         }
@@ -171,7 +171,7 @@ namespace Renvato
       public bool Equals(SpeedExternalCloudflareResult obj, IEqualityComparer comp) {
         // Null equals only null, matching the ordering rule where two nulls compare as 0.
         if (this == null)
-          return (object) obj == null;
+          return obj == null;
         if (obj == null)
           return false;
         else
@@ -180,7 +180,7 @@ namespace Renvato
       public bool Equals(object obj, IEqualityComparer comp) {
         // Objects of another type are never equal rather than throwing, unlike CompareTo(object).
         SpeedExternalCloudflareResult cloudflareResult = obj as SpeedExternalCloudflareResult;
-        return (object) cloudflareResult == null ? false : this.Equals(cloudflareResult, comp);
+        return cloudflareResult == null ? false : this.Equals(cloudflareResult, comp);
       }
       /// <summary>
       /// This path uses ER equality (GenericEqualityERIntrinsic) for the option fields. Under it,
@@ -216,11 +216,11 @@ namespace Renvato
             return HashCompare.GenericEqualityERIntrinsic<FSharpOption<Renvato.Net.SpeedCFTest.CfMeta>>(this.metaBacking, obj.metaBacking);
         }
         else
-          return (object) obj == null;
+          return obj == null;
       }
       public sealed override bool Equals(object obj) {
         SpeedExternalCloudflareResult cloudflareResult = obj as SpeedExternalCloudflareResult;
-        return (object) cloudflareResult == null ? false : this.Equals(cloudflareResult);
+        return cloudflareResult == null ? false : this.Equals(cloudflareResult);
       }
     }
 
@@ -278,7 +278,7 @@ namespace Renvato
       }
       public bool Equals(SpeedExternalConfig obj, IEqualityComparer comp) {
         if (this == null)
-          return (object) obj == null;
+          return obj == null;
         if (obj != null)
           return HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.speedRegionBacking, obj.speedRegionBacking);
         else
@@ -286,7 +286,7 @@ namespace Renvato
       }
       public bool Equals(object obj, IEqualityComparer comp) {
         SpeedExternalConfig config = obj as SpeedExternalConfig;
-        return (object) config == null ? false : this.Equals(config, comp);
+        return config == null ? false : this.Equals(config, comp);
       }
       public bool Equals(SpeedExternalConfig obj) {
         if (this != null) {
@@ -296,11 +296,11 @@ namespace Renvato
             return false;
         }
         else
-          return (object) obj == null;
+          return obj == null;
       }
       public sealed override bool Equals(object obj) {
         SpeedExternalConfig config = obj as SpeedExternalConfig;
-        return (object) config == null ? false : this.Equals(config);
+        return config == null ? false : this.Equals(config);
       }
     }
 
@@ -379,7 +379,7 @@ namespace Renvato
       }
       public bool Equals(SpeedExternalResult obj, IEqualityComparer comp) {
         if (this == null)
-          return (object) obj == null;
+          return obj == null;
         if (obj != null) {
           if (!HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<SpeedExternalCloudflareResult>>(comp, this.cloudflareBacking, obj.cloudflareBacking)) return false;
           return HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<Renvato.Net.SpeedTest.TestResult[]>>(comp, this.regionsBacking, obj.regionsBacking);
@@ -389,7 +389,7 @@ namespace Renvato
       }
       public bool Equals(object obj, IEqualityComparer comp) {
         SpeedExternalResult speedExternalResult = obj as SpeedExternalResult;
-        return (object) speedExternalResult == null ? false : this.Equals(speedExternalResult, comp);
+        return speedExternalResult == null ? false : this.Equals(speedExternalResult, comp);
       }
       public bool Equals(SpeedExternalResult obj) {
         if (this != null) {
@@ -403,11 +403,11 @@ namespace Renvato
             return false;
         }
         else
-          return (object) obj == null;
+          return obj == null;
       }
       public sealed override bool Equals(object obj) {
         SpeedExternalResult speedExternalResult = obj as SpeedExternalResult;
-        return (object) speedExternalResult == null ? false : this.Equals(speedExternalResult);
+        return speedExternalResult == null ? false : this.Equals(speedExternalResult);
       }
     }
 

@@ -125,14 +125,14 @@ namespace Renvato
           // Fields are compared in declaration order: targets, then host names, then input
           // targets, then rounds. The first non-zero result decides, so the earlier fields
           // dominate the sort.
-          var compare = targetList.CompareTo((object)obj.targetList, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+          var compare = targetList.CompareTo(obj.targetList, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
           if (compare != 0) return compare;
           // An absent option (None) sorts before any present value.
           compare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Microsoft.FSharp.Collections.FSharpList<string>>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, targetHostnameList, obj.targetHostnameList);
           if (compare != 0) return compare;
           compare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Microsoft.FSharp.Collections.FSharpList<string>>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, inputTargetList, obj.inputTargetList);
           if (compare != 0) return compare;
-          return roundList.CompareTo((object)obj.roundList, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+          return roundList.CompareTo(obj.roundList, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
         }
       }
       /// <summary>
@@ -152,13 +152,13 @@ namespace Renvato
         {
           // Identical to the generic CompareTo except that the caller's comparer is used for every
           // field.
-          var compare = targetList.CompareTo((object)num2.targetList, comp);
+          var compare = targetList.CompareTo(num2.targetList, comp);
           if (compare != 0) return compare;
           compare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Microsoft.FSharp.Collections.FSharpList<string>>>(comp, targetHostnameList, num2.targetHostnameList);
           if (compare != 0) return compare;
           compare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<Microsoft.FSharp.Collections.FSharpList<string>>>(comp, inputTargetList, num2.inputTargetList);
           if (compare != 0) return compare;
-          return roundList.CompareTo((object)num2.roundList, comp);
+          return roundList.CompareTo(num2.roundList, comp);
         }
       }
       public int GetHashCode(System.Collections.IEqualityComparer comp)

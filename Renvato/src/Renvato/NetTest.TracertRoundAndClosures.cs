@@ -133,7 +133,7 @@ namespace Renvato
           }
           else
           {
-            hostHash = ((object) host).GetHashCode();
+            hostHash = host.GetHashCode();
           }
           hash = (offset + ((hostHash + ((hash << 6) + (hash >> 2)))));
           return hash;
@@ -266,7 +266,7 @@ namespace Renvato
         {
             // TailOrNull is null only on the empty F# list, so a non-null tail means the sample
             // list holds at least one entry.
-            return !((object) result.coldPhase.sampleTimingsValue.TailOrNull == null);
+            return !(result.coldPhase.sampleTimingsValue.TailOrNull == null);
         }
         return false;
       }

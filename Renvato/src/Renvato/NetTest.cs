@@ -33,7 +33,7 @@ namespace Renvato
                 icmp6Rule.Protocol = WindowsFirewallHelper.FirewallProtocol.ICMPv6;
                 icmp6Rule.Description = "Allow inbound ICMPv6 for RenvaTo TraceRoute";
                 WindowsFirewallHelper.FirewallWAS.Instance.Rules.Add(icmp6Rule);
-                result = FSharpResult<Unit, string>.NewOk((Unit)null);
+                result = FSharpResult<Unit, string>.NewOk(null);
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace Renvato
                     WindowsFirewallHelper.FirewallWAS.Instance.Rules.Remove(rule);
                     rules2 = rules_2;
                 }
-                result = FSharpResult<Unit, string>.NewOk((Unit)null);
+                result = FSharpResult<Unit, string>.NewOk(null);
             }
             catch (Exception ex)
             {
@@ -273,7 +273,7 @@ namespace Renvato
             int v6start = colonPos;
             if (v6start == -1)
             {
-                return new System.Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(addr, Net.TraceTest.Protocol.ICMP, (byte)64, null);
+                return new System.Tuple<string, Net.TraceTest.Protocol, byte, FSharpOption<string>>(addr, Net.TraceTest.Protocol.ICMP, 64, null);
             }
             else
             {

@@ -96,7 +96,7 @@ namespace Renvato
         // default target when Target is absent.
         default:
           FSharpOption<string> targetOption = results.TryGetResult<string>(ArgField<string>("Target"), null);
-          if ((object)targetOption != null)
+          if (targetOption != null)
             testArgument = FSharpOption<string>.Some(targetOption.Value);
           else if (netType.Tag == CommandTypes.NetTestTypes.Tags.Tracert)
             testArgument = FSharpOption<string>.Some(StringTable.LookupString(-1293374070));
@@ -105,9 +105,9 @@ namespace Renvato
           break;
       }
       FSharpOption<string> protocolOption = results.TryGetResult<string>(ArgField<string>("Protocol"), null);
-      FSharpOption<string> protocol = (object)protocolOption != null ? FSharpOption<string>.Some(protocolOption.Value.ToLowerInvariant()) : null;
+      FSharpOption<string> protocol = protocolOption != null ? FSharpOption<string>.Some(protocolOption.Value.ToLowerInvariant()) : null;
       FSharpOption<int> maxHopsOption = results.TryGetResult<int>(ArgField<int>("MaxHops"), null);
-      FSharpOption<int> parsedMaxHops = (object)maxHopsOption != null ? FSharpOption<int>.Some(maxHopsOption.Value) : null;
+      FSharpOption<int> parsedMaxHops = maxHopsOption != null ? FSharpOption<int>.Some(maxHopsOption.Value) : null;
       FSharpOption<string> region = null;
       FSharpOption<string> target = null;
       FSharpOption<int> hops = null;
@@ -175,7 +175,7 @@ namespace Renvato
     public static string DescribeTestSources(FSharpOption<State.TestSources> testSource)
     {
       FSharpOption<State.TestSources> fSharpOption = testSource;
-      if ((object)fSharpOption != null)
+      if (fSharpOption != null)
       {
         // A Validation source, or any tag not listed, falls through to the shared default text
         // below, as does None.
@@ -215,14 +215,14 @@ namespace Renvato
     {
       FSharpOption<string> fSharpOption1 = results.TryGetResult<string>(ArgField<string>("Dns_Servers"), null);
       FSharpList<string> fSharpList;
-      if ((object)fSharpOption1 != null)
+      if (fSharpOption1 != null)
       {
         string source = fSharpOption1.Value;
         // Empty entries are kept by the split and dropped after trimming, so "a, ,b," yields [a;
         // b]. An option given as only commas yields an empty server list, the same as leaving it
         // out.
         string[] strArray = source.Split(',', StringSplitOptions.None);
-        if ((object)strArray == null)
+        if (strArray == null)
           throw new ArgumentNullException(StringTable.LookupString(-1293248135));
         string[] array = new string[strArray.Length];
         FSharpFunc<string, bool> func = FuncConvert.FromFunc<string, bool>(e => e.Length > 0);
@@ -236,11 +236,11 @@ namespace Renvato
       bool isPublic = results.TryGetResult(ArgFlag("Dns_Public"), null) != null;
       fSharpOption1 = results.TryGetResult<string>(ArgField<string>("Dns_Protocols"), null);
       FSharpList<string> protocols;
-      if ((object)fSharpOption1 != null)
+      if (fSharpOption1 != null)
       {
         string source = fSharpOption1.Value;
         string[] strArray = source.Split(',', StringSplitOptions.None);
-        if ((object)strArray == null)
+        if (strArray == null)
           throw new ArgumentNullException(StringTable.LookupString(-1293248135));
         string[] array = new string[strArray.Length];
         FSharpFunc<string, bool> func = FuncConvert.FromFunc<string, bool>(e => e.Length > 0);

@@ -59,7 +59,7 @@ namespace Renvato
                 {
                     Tuple.Create<string, object>("@id", id),
                     Tuple.Create<string, object>("@submitted", submitted),
-                    Tuple.Create<string, object>("@submissionError", submissionError == null ? (object)DBNull.Value : submissionError.Value)
+                    Tuple.Create<string, object>("@submissionError", submissionError == null ? DBNull.Value : submissionError.Value)
                 }));
                 return FSharpResult<Unit, string>.NewOk(null);
             }

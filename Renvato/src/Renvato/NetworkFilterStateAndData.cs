@@ -211,7 +211,7 @@ public static class NetworkFilterStateData {
         // The list keeps the order hash, kind, name, detail, elevated. Elevated is sent as
         // invariant-culture text, for example 1 becomes "1", so the locale cannot change the
         // digits.
-        return new Tuple<string, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>>(query, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(hashParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(kindParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(nameParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(detailParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(elevatedKey, elevated.ToString((string)null, global::System.Globalization.CultureInfo.InvariantCulture)), global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty))))));
+        return new Tuple<string, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>>(query, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(hashParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(kindParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(nameParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(detailParameter, global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(elevatedKey, elevated.ToString(null, global::System.Globalization.CultureInfo.InvariantCulture)), global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>>.Empty))))));
     }
     /// <summary>
     /// Only the hash is bound. It uses the same parameter name as the hash in ToDbParameters.
@@ -250,7 +250,7 @@ public static class NetworkFilterStateData {
             string item = tuple.Item1;
             global::Microsoft.FSharp.Collections.FSharpList<Tuple<string, object>> item2 = tuple.Item2;
             Database.ExecuteNonQuery(item, item2);
-            fSharpResult = global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>.NewOk((global::Microsoft.FSharp.Core.Unit)null);
+            fSharpResult = global::Microsoft.FSharp.Core.FSharpResult<global::Microsoft.FSharp.Core.Unit, string>.NewOk(null);
         } catch (Exception ex) {
             Exception ex2 = ((!(ex is global::System.Runtime.CompilerServices.RuntimeWrappedException wrappedException)) ? ex : ((Exception)wrappedException.WrappedException));
             Exception ex3 = ex2;

@@ -80,7 +80,7 @@ public static partial class NpuTest
             FSharpOption<string> fSharpOption;
             // Only an NPU whose reported name contains the marker needs the extra runtime files.
             // For every other NPU, an empty path is passed on to RunNpuTool.
-            if ((object)npuName != null && npuName.Value.Contains(ResourceDecoder.LookupString(-1293244839), StringComparison.OrdinalIgnoreCase))
+            if (npuName != null && npuName.Value.Contains(ResourceDecoder.LookupString(-1293244839), StringComparison.OrdinalIgnoreCase))
             {
                 string s = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResourceDecoder.LookupString(-1293200895), ResourceDecoder.LookupString(-1293334764), ResourceDecoder.LookupString(-1293334778));
                 // A known file inside the expected folder is taken as proof that the runtime is
@@ -94,7 +94,7 @@ public static partial class NpuTest
             }
             // None here means the download did not produce a folder, so the default results are
             // returned instead of running the tool without its runtime.
-            if ((object)fSharpOption == null)
+            if (fSharpOption == null)
             {
                 return DefaultResults;
             }
@@ -111,7 +111,7 @@ public static partial class NpuTest
     {
         InfoTypes.SystemInfo systemInfo = WindowsSystemInfo.GetSystemInfo(new SystemInfoCache.GetOptions(false, false, SystemInfoCache.ClockProbe.Precise));
         // With no NPU reported, the default results are returned, whatever the step key is.
-        if ((object)systemInfo.NpuInfo.Name != null)
+        if (systemInfo.NpuInfo.Name != null)
         {
             string a = f.key;
             // Only one step key is recognised, and it always runs 13 iterations. Any other key
@@ -456,7 +456,7 @@ public static partial class NpuTest
             }
             if (a.Length == 0)
             {
-                ArgumentException ex = new ArgumentException(ErrorStrings.InputArrayEmptyString, (string)(ResourceDecoder.LookupString(-1293248135)));
+                ArgumentException ex = new ArgumentException(ErrorStrings.InputArrayEmptyString, ResourceDecoder.LookupString(-1293248135));
                 throw ex;
             }
             double num = 0;
@@ -469,7 +469,7 @@ public static partial class NpuTest
             while (num2 < a.Length);
             double num3 = num;
             num2 = a.Length;
-            return Math.Round(num3 / (double)num2, 2);
+            return Math.Round(num3 / num2, 2);
         }
         return -1;
     }
@@ -481,7 +481,7 @@ public static partial class NpuTest
     {
         if (a.Length > 0)
         {
-            return FSharpOption<double[]>.Some((double[])RoundSamples((double[])a));
+            return FSharpOption<double[]>.Some(RoundSamples(a));
         }
         return null;
     }
@@ -492,12 +492,12 @@ public static partial class NpuTest
     /// </summary>
     internal static FSharpOption<string> SerializeOptions<T1, T2, T3>(FSharpOption<T1> fSharpOption, FSharpOption<T2> fSharpOption2, FSharpOption<T3> fSharpOption3)
     {
-        if ((object)fSharpOption == null && (object)fSharpOption2 == null && (object)fSharpOption3 == null)
+        if (fSharpOption == null && fSharpOption2 == null && fSharpOption3 == null)
         {
             return null;
         }
         var json = new OptionTuple<FSharpOption<T3>, FSharpOption<T1>, FSharpOption<T2>>(fSharpOption3, fSharpOption, fSharpOption2);
-        return FSharpOption<string>.Some((string)(JsonConvert.SerializeObject((object)json, (JsonSerializerSettings)Extensions.SerializerSettings)));
+        return FSharpOption<string>.Some(JsonConvert.SerializeObject(json, Extensions.SerializerSettings));
     }
 
     /// <summary>
@@ -505,12 +505,12 @@ public static partial class NpuTest
     /// </summary>
     internal static FSharpOption<string> SerializeAverage(FSharpOption<double[]> a)
     {
-        if ((object)a != null)
+        if (a != null)
         {
             double[] array = a.Value;
             if (array.Length > 0)
             {
-                return FSharpOption<string>.Some((string)(JsonConvert.SerializeObject((object)RoundSamples((double[])array))));
+                return FSharpOption<string>.Some(JsonConvert.SerializeObject(RoundSamples(array)));
             }
         }
         return null;
@@ -536,7 +536,7 @@ public static partial class NpuTest
         try
         {
             FSharpOption<string> fSharpOption = RunnerExternal.TryRunCommand(RunnerExternal.PrimaryText, (fSharpList), (TimeoutPolicy.ExtendedTimeout), (ExternalRunnerFunc.Instance), (cancellationToken));
-            if ((object)fSharpOption == null)
+            if (fSharpOption == null)
             {
                 str = ResourceDecoder.LookupString(-1293182191);
             }
@@ -557,7 +557,7 @@ public static partial class NpuTest
         NpuTestResult npuTestResult2;
         try
         {
-            npuTestResult2 = JsonConvert.DeserializeObject<NpuTestResult>((string)(str), (JsonSerializerSettings)Extensions.SerializerSettings);
+            npuTestResult2 = JsonConvert.DeserializeObject<NpuTestResult>(str, Extensions.SerializerSettings);
         }
         catch (Exception)
         {
@@ -785,8 +785,8 @@ public static partial class NpuTest
 
         public override string ToString()
         {
-            FSharpFunc<NpuTestResult, string> fSharpFunc = PrintFormatToString((PrintfFormat<FSharpFunc<NpuTestResult, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<NpuTestResult, string>, Unit, string, string, NpuTestResult>(ResourceDecoder.LookupString(-1293266506)));
-            return fSharpFunc.Invoke((NpuTestResult)this);
+            FSharpFunc<NpuTestResult, string> fSharpFunc = PrintFormatToString(new PrintfFormat<FSharpFunc<NpuTestResult, string>, Unit, string, string, NpuTestResult>(ResourceDecoder.LookupString(-1293266506)));
+            return fSharpFunc.Invoke(this);
         }
 
         /// <summary>
@@ -844,7 +844,7 @@ public static partial class NpuTest
 
         public sealed override int GetHashCode()
         {
-            return GetHashCode((IEqualityComparer)GenericEqualityComparer);
+            return GetHashCode(GenericEqualityComparer);
         }
 
         public bool Equals(NpuTestResult obj, IEqualityComparer comp)
@@ -866,7 +866,7 @@ public static partial class NpuTest
             {
                 return false;
             }
-            return Equals((NpuTestResult)npu, (IEqualityComparer)comp);
+            return Equals(npu, comp);
         }
 
         /// <summary>
@@ -942,7 +942,7 @@ public static partial class NpuTest
             {
                 return false;
             }
-            return Equals((NpuTestResult)npu);
+            return Equals(npu);
         }
     }
 
@@ -984,7 +984,7 @@ public static partial class NpuTest
 
         public override string Invoke(string p)
         {
-            return RunnerExternal.FilterOutput((string)p);
+            return RunnerExternal.FilterOutput(p);
         }
     }
 

@@ -90,7 +90,7 @@ public static partial class PartService
 
     // Divides by 1000 and keeps two decimal places. For example, 1234 gives 1.23. ToString uses
     // the current culture, so the decimal separator varies with the machine's locale.
-    public static string ToKiloString(int a) { return Convert.ToDouble(System.Math.Round(((double)a / (double)1000), 2)).ToString(); }
+    public static string ToKiloString(int a) { return Convert.ToDouble(System.Math.Round((a / (double)1000), 2)).ToString(); }
 
     // Checks are made in order and the first match wins, so a name that contains several keywords
     // falls into the lowest-numbered kind. Any name that matches none of them gets 4. A null

@@ -194,7 +194,7 @@ public static class PatchInventory
                 }
                 else
                 {
-                    num3 = ((object)text).GetHashCode();
+                    num3 = text.GetHashCode();
                 }
                 num = num2 + (num3 + ((num << 6) + (num >> 2)));
                 var num4 = -1640531527;
@@ -206,7 +206,7 @@ public static class PatchInventory
                 }
                 else
                 {
-                    num5 = ((object)text).GetHashCode();
+                    num5 = text.GetHashCode();
                 }
                 num = num4 + (num5 + ((num << 6) + (num >> 2)));
                 // Note, CapturedAt and Entries go through the supplied comparer, so the hash
@@ -446,7 +446,7 @@ public static class PatchInventory
     internal static int CompareSnapshots(PatchInventory.PatchInventorySnapshot left, PatchInventory.PatchInventorySnapshot right, Unit unit)
     {
         IComparer genericComparer = LanguagePrimitives.GenericComparer;
-        var num = left.Digest.CompareTo((object)right.Digest, genericComparer);
+        var num = left.Digest.CompareTo(right.Digest, genericComparer);
         int result;
         if (num < 0)
         {
@@ -505,7 +505,7 @@ public static class PatchInventory
     /// </summary>
     internal static int CompareSnapshotsWith(IComparer comparer, PatchInventory.PatchInventorySnapshot left, PatchInventory.PatchInventorySnapshot right, Unit unit)
     {
-        var num = left.Digest.CompareTo((object)right.Digest, comparer);
+        var num = left.Digest.CompareTo(right.Digest, comparer);
         int result;
         if (num < 0)
         {

@@ -117,19 +117,19 @@ namespace Renvato
             /// Orders by tag, so AcPower &lt; Battery &lt; Unknown. A null argument sorts before
             /// any case.
             /// </summary>
-            public int CompareTo(PowerSource obj) { if ((object)obj == null) return 1; return _tag - obj._tag; }
+            public int CompareTo(PowerSource obj) { if (obj == null) return 1; return _tag - obj._tag; }
             public int CompareTo(object obj) => CompareTo((PowerSource)obj);
-            public int CompareTo(object obj, IComparer comp) { PowerSource other = (PowerSource)obj; if ((object)other == null) return 1; return _tag - other._tag; }
+            public int CompareTo(object obj, IComparer comp) { PowerSource other = (PowerSource)obj; if (other == null) return 1; return _tag - other._tag; }
 
             /// <summary>
             /// The hash is the tag itself, which keeps it consistent with Equals for any comparer.
             /// </summary>
             public int GetHashCode(IEqualityComparer comp) { return _tag; }
             public sealed override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
-            public bool Equals(object obj, IEqualityComparer comp) { PowerSource objTyped = obj as PowerSource; if ((object)objTyped == null) return false; return EqualsCore(objTyped, comp); }
-            public bool EqualsCore(PowerSource obj, IEqualityComparer comp) { if ((object)obj == null) return false; return _tag == obj._tag; }
-            public bool Equals(PowerSource obj) { if ((object)obj == null) return false; return _tag == obj._tag; }
-            public sealed override bool Equals(object obj) { PowerSource objTyped = obj as PowerSource; if ((object)objTyped == null) return false; return Equals(objTyped); }
+            public bool Equals(object obj, IEqualityComparer comp) { PowerSource objTyped = obj as PowerSource; if (objTyped == null) return false; return EqualsCore(objTyped, comp); }
+            public bool EqualsCore(PowerSource obj, IEqualityComparer comp) { if (obj == null) return false; return _tag == obj._tag; }
+            public bool Equals(PowerSource obj) { if (obj == null) return false; return _tag == obj._tag; }
+            public sealed override bool Equals(object obj) { PowerSource objTyped = obj as PowerSource; if (objTyped == null) return false; return Equals(objTyped); }
         }
 
         // ── macOS CoreFoundation / IOKit bindings ────────────────────────────
@@ -315,7 +315,7 @@ namespace Renvato
         /// Values above 100 become null, which covers the Win32 "unknown" value 255. For example,
         /// 87 becomes 87.0.
         /// </summary>
-        internal static FSharpOption<double>? BatteryPercentFromByte(byte percent) { if (percent > 100) return null; else return FSharpOption<double>.Some((double)percent); }
+        internal static FSharpOption<double>? BatteryPercentFromByte(byte percent) { if (percent > 100) return null; else return FSharpOption<double>.Some(percent); }
         /// <summary>
         /// Trims first and parses with the invariant culture, so "87.5\n" gives 87.5 on any locale.
         /// Unparsable text and values outside 0..100 give null.
@@ -339,7 +339,7 @@ namespace Renvato
         /// Needs both values, max &gt; 0 and current &gt;= 0, otherwise null. The max check keeps a
         /// zero divisor out. For example, 45/90 gives 50.0, while 110/100 is capped at 100.0.
         /// </summary>
-        internal static FSharpOption<double>? ComputePercent(FSharpOption<long>? current, FSharpOption<long>? max) { if (current != null) { if (max != null) { if (max.Value > 0L) if (current.Value >= 0L) return FSharpOption<double>.Some(System.Math.Min(100.0, ((double)current.Value / (double)max.Value) * 100.0)); } } return null; }
+        internal static FSharpOption<double>? ComputePercent(FSharpOption<long>? current, FSharpOption<long>? max) { if (current != null) { if (max != null) { if (max.Value > 0L) if (current.Value >= 0L) return FSharpOption<double>.Some(System.Math.Min(100.0, (current.Value / (double)max.Value) * 100.0)); } } return null; }
 
         internal static FSharpOption<SYSTEM_POWER_STATUS>? ReadSystemPowerStatus()
         {

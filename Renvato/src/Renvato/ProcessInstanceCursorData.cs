@@ -20,7 +20,7 @@ public static partial class ProcessInstanceCursorData
     /// </summary>
     internal static string FormatValue<T>(T value)
     {
-        return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, T>(ResourceDecoder.LookupString(-1293345171), (object[])[value], null));
+        return PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, T>(ResourceDecoder.LookupString(-1293345171), [value], null));
     }
 
     [CompilationArgumentCounts([1, 1])]
@@ -56,7 +56,7 @@ public static partial class ProcessInstanceCursorData
             return FSharpResult<Unit, string>.NewError(fsharpResult.ErrorValue);
         }
         // Success carries no value. The caller only learns that the write was accepted.
-        return FSharpResult<Unit, string>.NewOk((Unit)null);
+        return FSharpResult<Unit, string>.NewOk(null);
     }
 
     [Serializable]

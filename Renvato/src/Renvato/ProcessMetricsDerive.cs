@@ -1683,8 +1683,8 @@ public static class ProcessMetricsDerive
     /// </summary>
     public int CompareTo(Derived obj)
     {
-      if ((object)this == obj) return 0;
-      else if ((object)obj == null) return 1;
+      if (this == obj) return 0;
+      else if (obj == null) return 1;
       else
       {
         // Comparison stops at the first field that differs, so fields later in the list act only
@@ -1719,8 +1719,8 @@ public static class ProcessMetricsDerive
     {
       var other = (ProcessMetricsDerive.Derived)obj;
       // The identity test runs on obj before the cast result is checked for null.
-      if ((object)this == obj) return 0;
-      else if ((object)other == null) return 1;
+      if (this == obj) return 0;
+      else if (other == null) return 1;
       else
       {
         var first = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, cpuPctWhileRunningRaw, other.cpuPctWhileRunningRaw);
@@ -1751,7 +1751,7 @@ public static class ProcessMetricsDerive
     /// option may compare unequal to itself.
     /// </summary>
     public bool Equals(Derived obj, System.Collections.IEqualityComparer comp) =>
-      (object)this == obj || ((object)obj != null &&
+      this == obj || (obj != null &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, cpuPctWhileRunningRaw, obj.cpuPctWhileRunningRaw) &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, cpuPctWhileRunning, obj.cpuPctWhileRunning) &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, cpuPctShareOfTime, obj.cpuPctShareOfTime) &&
@@ -1765,7 +1765,7 @@ public static class ProcessMetricsDerive
     /// This keeps Equals consistent with GetHashCode for NaN values.
     /// </summary>
     public bool Equals(Derived obj) =>
-      (object)this == obj || ((object)obj != null &&
+      this == obj || (obj != null &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(cpuPctWhileRunningRaw, obj.cpuPctWhileRunningRaw) &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(cpuPctWhileRunning, obj.cpuPctWhileRunning) &&
       Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(cpuPctShareOfTime, obj.cpuPctShareOfTime) &&
@@ -1928,8 +1928,8 @@ public static class ProcessMetricsDerive
     /// </summary>
     public int CompareTo(Integrals obj)
     {
-      if ((object)this == obj) return 0;
-      else if ((object)obj == null) return 1;
+      if (this == obj) return 0;
+      else if (obj == null) return 1;
       else
       {
         System.Collections.IComparer comparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
@@ -1959,8 +1959,8 @@ public static class ProcessMetricsDerive
     public int CompareTo(object obj, System.Collections.IComparer comp)
     {
       var other = (ProcessMetricsDerive.Integrals)obj;
-      if ((object)this == obj) return 0;
-      else if ((object)other == null) return 1;
+      if (this == obj) return 0;
+      else if (other == null) return 1;
       else
       {
         var mine = windowSeconds;
@@ -1987,7 +1987,7 @@ public static class ProcessMetricsDerive
     /// identical instances unequal.
     /// </summary>
     public bool Equals(Integrals obj, System.Collections.IEqualityComparer comp) =>
-      (object)this == (object)obj || ((object)obj != null &&
+      this == obj || (obj != null &&
       windowSeconds == obj.windowSeconds &&
       coverageSeconds == obj.coverageSeconds &&
       cpuMeasuredSeconds == obj.cpuMeasuredSeconds &&
@@ -2003,7 +2003,7 @@ public static class ProcessMetricsDerive
     /// NaN). This keeps it consistent with GetHashCode, which hashes NaN the same way each time.
     /// </summary>
     public bool Equals(Integrals obj) =>
-      (object)this == (object)obj || ((object)obj != null &&
+      this == obj || (obj != null &&
       (windowSeconds == obj.windowSeconds || (windowSeconds != windowSeconds && obj.windowSeconds != obj.windowSeconds)) &&
       (coverageSeconds == obj.coverageSeconds || (coverageSeconds != coverageSeconds && obj.coverageSeconds != obj.coverageSeconds)) &&
       ProcessMetricsDerive.EqualsCoverageGroup(this, obj, null));

@@ -49,7 +49,7 @@ public static partial class Program
         /// </summary>
         public int GetHashCode(global::System.Collections.IEqualityComparer a)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int b = 0;
                 // With b starting at 0, the shift terms add nothing and the hash is just this
@@ -64,7 +64,7 @@ public static partial class Program
                 }
                 else
                 {
-                    f = ((object)c).GetHashCode();
+                    f = c.GetHashCode();
                 }
                 // The addition can overflow. In the default unchecked context it wraps instead of
                 // throwing.
@@ -85,9 +85,9 @@ public static partial class Program
         /// </summary>
         public bool MatchesException(global::System.Exception a, global::System.Collections.IEqualityComparer b)
         {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)a != null)
+                if (a != null)
                 {
                     if (a is CommandException other)
                     {
@@ -97,7 +97,7 @@ public static partial class Program
                 }
                 return false;
             }
-            return !((object)a != null);
+            return !(a != null);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ public static partial class Program
         {
             CommandException c = this;
             global::System.Exception d = a as global::System.Exception;
-            if ((object)d != null)
+            if (d != null)
             {
                 return c.MatchesException(d, b);
             }
@@ -116,9 +116,9 @@ public static partial class Program
 
         public bool MatchesException(global::System.Exception a)
         {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)a != null)
+                if (a != null)
                 {
                     if (a is CommandException other)
                     {
@@ -128,14 +128,14 @@ public static partial class Program
                 }
                 return false;
             }
-            return !((object)a != null);
+            return !(a != null);
         }
 
         public override bool Equals(object a)
         {
             CommandException c = this;
             global::System.Exception b = a as global::System.Exception;
-            if ((object)b != null)
+            if (b != null)
             {
                 return c.MatchesException(b);
             }
@@ -231,7 +231,7 @@ public static partial class Program
     /// </summary>
     internal static bool ContainsHelpFlag(FSharpOption<FSharpList<string>> a)
     {
-        if ((object)a == null)
+        if (a == null)
         {
         }
         else
@@ -311,17 +311,17 @@ public static partial class Program
         switch (a.Head)
         {
             case CommandTypes.CliArguments.Test test:
-                return test.Item.Contains(UnionCaseExpr<CommandTypes.TestArgs>("AgentAccount"), (FSharpOption<ParseSource>)null);
+                return test.Item.Contains(UnionCaseExpr<CommandTypes.TestArgs>("AgentAccount"), null);
             case CommandTypes.CliArguments.Net net:
-                return net.Item.Contains(UnionCaseExpr<CommandTypes.NetArgs>("AgentAccount"), (FSharpOption<ParseSource>)null);
+                return net.Item.Contains(UnionCaseExpr<CommandTypes.NetArgs>("AgentAccount"), null);
             case CommandTypes.CliArguments.Stress stress:
-                return stress.Item.Contains(UnionCaseExpr<CommandTypes.StressArgs>("AgentAccount"), (FSharpOption<ParseSource>)null);
+                return stress.Item.Contains(UnionCaseExpr<CommandTypes.StressArgs>("AgentAccount"), null);
             case CommandTypes.CliArguments.Battery battery:
-                return battery.Item.Contains(UnionCaseExpr<CommandTypes.BatteryArgs>("AgentAccount"), (FSharpOption<ParseSource>)null);
+                return battery.Item.Contains(UnionCaseExpr<CommandTypes.BatteryArgs>("AgentAccount"), null);
             case CommandTypes.CliArguments.Ai ai:
-                return ai.Item.Contains(UnionCaseExpr<CommandTypes.AiArgs>("AiAgentAccount"), (FSharpOption<ParseSource>)null);
+                return ai.Item.Contains(UnionCaseExpr<CommandTypes.AiArgs>("AiAgentAccount"), null);
             case CommandTypes.CliArguments.VdiTest vdi:
-                return vdi.Item.Contains(UnionCaseExpr<CommandTypes.VdiArgs>("VdiAgentAccount"), (FSharpOption<ParseSource>)null);
+                return vdi.Item.Contains(UnionCaseExpr<CommandTypes.VdiArgs>("VdiAgentAccount"), null);
             default:
                 return false;
         }
@@ -342,7 +342,7 @@ public static partial class Program
             case CommandTypes.CliArguments.Test test:
                 // Test counts as known only when it carries AwaitStable. A plain Test is treated
                 // as unknown.
-                return !test.Item.Contains(UnionCaseConstructor<string, CommandTypes.TestArgs>("AwaitStable", "cron"), (FSharpOption<ParseSource>)null);
+                return !test.Item.Contains(UnionCaseConstructor<string, CommandTypes.TestArgs>("AwaitStable", "cron"), null);
             case CommandTypes.CliArguments.Stress _:
             case CommandTypes.CliArguments.Ai _:
             case CommandTypes.CliArguments.Validate _:
@@ -757,11 +757,11 @@ public static partial class Program
     {
         // Two modes. With a config id, a scheduled validation runs. Otherwise the test-id mode
         // runs, where Argu's GetResult throws if the test id or fingerprint is missing.
-        var c = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidateConfigId", "configId"), (FSharpOption<ParseSource>)null);
+        var c = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidateConfigId", "configId"), null);
         if (null != c)
         {
             var d = c.Value;
-            var e = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidateActionId", "actionId"), (FSharpOption<ParseSource>)null);
+            var e = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidateActionId", "actionId"), null);
             string f;
             if (null == e)
             {
@@ -774,7 +774,7 @@ public static partial class Program
             var g = f;
             // A missing revision defaults to 0. A missing action id becomes empty, and empty is
             // rejected just below.
-            var h = a.TryGetResult(UnionCaseConstructor<int, CommandTypes.ValidateArgs>("ValidateRevision", "revision"), (FSharpOption<ParseSource>)null);
+            var h = a.TryGetResult(UnionCaseConstructor<int, CommandTypes.ValidateArgs>("ValidateRevision", "revision"), null);
             int j;
             if (null == h)
             {
@@ -796,13 +796,13 @@ public static partial class Program
             }
             return scheduled.ResultValue;
         }
-        var l = a.GetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidationTestId", "testId"), (FSharpOption<string>)null, (FSharpOption<ParseSource>)null);
-        var k = a.GetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("MachineFingerprint", "fingerprint"), (FSharpOption<string>)null, (FSharpOption<ParseSource>)null);
-        var m = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ConfigJson", "json"), (FSharpOption<ParseSource>)null);
+        var l = a.GetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ValidationTestId", "testId"), null, null);
+        var k = a.GetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("MachineFingerprint", "fingerprint"), null, null);
+        var m = a.TryGetResult(UnionCaseConstructor<string, CommandTypes.ValidateArgs>("ConfigJson", "json"), null);
         // The agent-account switch replaces the ninth field while the other parsed fields are
         // copied through unchanged. Keep the argument order in step with the ValidationConfig
         // constructor.
-        var p = a.Contains(UnionCaseExpr<CommandTypes.ValidateArgs>("ValidateAgentAccount"), (FSharpOption<ParseSource>)null);
+        var p = a.Contains(UnionCaseExpr<CommandTypes.ValidateArgs>("ValidateAgentAccount"), null);
         var parsed = ValidateCommand.ParseValidationConfig(l, k, m);
         if (1 == parsed.Tag)
         {
@@ -920,7 +920,7 @@ public static partial class Program
         // Unhandled tags end up here, as does an empty or multi-command list.
         if (!handled)
         {
-            e = ((global::Argu.ArgumentParser)CliParser).PrintUsage(null, null, null, null);
+            e = CliParser.PrintUsage(null, null, null, null);
         }
         // An empty string prints nothing, so a command can finish silently. A null result still
         // prints an empty line.

@@ -170,7 +170,7 @@ namespace Renvato
       {
         // The raw index is widened to double without scaling. A stored 100 comes back as Some
         // 100.0.
-        return FSharpOption<double>.Some((double)value);
+        return FSharpOption<double>.Some(value);
       }
       else
       {
@@ -192,7 +192,7 @@ namespace Renvato
         uint status = PowerGetActiveScheme(IntPtr.Zero, ref activeSchemePtr);
         // A success status with a null pointer is treated as a failure, because there would be
         // nothing to copy or free.
-        if (status != 0U || (IntPtr)activeSchemePtr == IntPtr.Zero)
+        if (status != 0U || activeSchemePtr == IntPtr.Zero)
         {
           return DefaultReading;
         }

@@ -25,7 +25,7 @@ namespace Renvato {
             // The text is hashed as UTF-8, so a verifier must hash the same bytes. The hasher is
             // one shared instance, and HashAlgorithm instances are not safe for concurrent
             // ComputeHash calls, so calls from several threads must not overlap.
-            byte[] hash = ((HashAlgorithm)HmacSha256Hasher).ComputeHash(Encoding.UTF8.GetBytes(text));
+            byte[] hash = HmacSha256Hasher.ComputeHash(Encoding.UTF8.GetBytes(text));
             // HMAC-SHA256 always yields 32 bytes, so Convert.ToHexString appends 64 uppercase hex
             // characters after the separator. For example, "abc" becomes "abc", then the
             // separator, then 64 hex digits.
@@ -45,7 +45,7 @@ namespace Renvato {
             FSharpAsync<int> workflow = builder.Delay<int>(new StressThenSleep(durationMs, stressTask));
             // Blocks the calling thread until the workflow ends. Both branches call
             // Environment.Exit, so a normal return is not expected.
-            return FSharpAsync.RunSynchronously<int>(workflow, (FSharpOption<int>)null, (FSharpOption<CancellationToken>)null);
+            return FSharpAsync.RunSynchronously<int>(workflow, null, null);
         }
         /// <summary>
         /// Writes three things to standard error: the exception type and message, then the stack
@@ -56,7 +56,7 @@ namespace Renvato {
             // The format must take exactly three string arguments to match the curried function
             // type, or the format check throws when this runs.
             PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>, TextWriter, Unit, Unit, Tuple<string, string, string>> errorFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>, TextWriter, Unit, Unit, Tuple<string, string, string>>(ResourceDecoder.LookupString(-1293338334));
-            FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> printError = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>((TextWriter)Console.Error, errorFormat);
+            FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> printError = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>(Console.Error, errorFormat);
             // The printf function is curried. The wrapper passes context, type name and message
             // one at a time, in the order the format expects.
             FSharpFunc<string, string>.InvokeFast<string, Unit>(new ErrorReportFirstArg(printError), context, ex.GetType().FullName, ex.Message);
@@ -75,7 +75,7 @@ namespace Renvato {
                 else {
                     // This format takes exactly two strings: the context and the stack trace.
                     PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<string, string>> traceFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<string, string>>(ResourceDecoder.LookupString(-1293338362));
-                    FSharpFunc<string, FSharpFunc<string, Unit>> printTrace = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, Unit>>>((TextWriter)Console.Error, traceFormat);
+                    FSharpFunc<string, FSharpFunc<string, Unit>> printTrace = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, Unit>>>(Console.Error, traceFormat);
                     FSharpFunc<string, string>.InvokeFast<Unit>(new StackTraceReportFirstArg(printTrace), context, ex.StackTrace);
                 }
             }
@@ -87,7 +87,7 @@ namespace Renvato {
                     // Like the first line, this format takes three strings: the context, the inner
                     // type name and the inner message.
                     PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>, TextWriter, Unit, Unit, Tuple<string, string, string>> innerFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>, TextWriter, Unit, Unit, Tuple<string, string, string>>(ResourceDecoder.LookupString(-1293338264));
-                    FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> printInner = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>((TextWriter)Console.Error, innerFormat);
+                    FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> printInner = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>(Console.Error, innerFormat);
                     FSharpFunc<string, string>.InvokeFast<string, Unit>(new InnerErrorReportFirstArg(printInner), context, inner.GetType().FullName, inner.Message);
                 }
             }
@@ -299,7 +299,7 @@ namespace Renvato {
                 // The child is started with no timeout, so the native call can run as long as it
                 // needs. The sleep begins right after the child starts, so the timer and the
                 // benchmark run at the same time.
-                FSharpAsync<FSharpAsync<Unit>> startChild = FSharpAsync.StartChild<Unit>(stressTask, (FSharpOption<int>)null);
+                FSharpAsync<FSharpAsync<Unit>> startChild = FSharpAsync.StartChild<Unit>(stressTask, null);
                 FSharpFunc<FSharpAsync<Unit>, FSharpAsync<int>> continuation = new SleepBinder(durationMs);
                 return AsyncPrimitives.MakeAsync<int>(new StartedChildBindContinuation(startChild, continuation));
             }
@@ -312,7 +312,7 @@ namespace Renvato {
             internal static readonly ExitSuccessAsync Instance = new ExitSuccessAsync();
             public override FSharpAsync<int> Invoke(Unit unit) {
                 PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> format = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293338116));
-                PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, format);
+                PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, format);
                 // Environment.Exit does not return, so the async value built below is only there
                 // to satisfy the return type.
                 Environment.Exit(0);
@@ -371,7 +371,7 @@ namespace Renvato {
                 // failure, whatever it reports.
                 RunExternalCommand.RunNativeBenchmark();
                 PrintfFormat<Unit, TextWriter, Unit, Unit, Unit> format = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(ResourceDecoder.LookupString(-1293338171));
-                PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, format);
+                PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, format);
                 // Exit code 1 is reached only when the benchmark returns before the timer fires.
                 Environment.Exit(1);
                 // Never reached after Environment.Exit. It satisfies the FSharpAsync<Unit> return

@@ -92,8 +92,8 @@ namespace Renvato
                     // and is reported through the catch below.
                     seqLength = int.Parse(jproperty.Name);
                     jobject2 = (JObject)jproperty.Value;
-                    num = ((JToken)jobject2).Value<double>(ResourceDecoder.LookupString(-1293337148));
-                    double num3 = ((JToken)jobject2).Value<double>(ResourceDecoder.LookupString(-1293337312));
+                    num = jobject2.Value<double>(ResourceDecoder.LookupString(-1293337148));
+                    double num3 = jobject2.Value<double>(ResourceDecoder.LookupString(-1293337312));
                     num3 *= 1000.0;
                     // Prompt speed is tokens per second. Multiplying by 1000 and then dividing by
                     // 1000 cancels out, so the value read is effectively seconds. For example, 512

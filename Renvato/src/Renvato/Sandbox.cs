@@ -19,7 +19,7 @@ public static class Sandbox
     /// </summary>
     public static string[] FilterStrings(string[] a)
     {
-        string[] b = ArrayModule.Filter((FSharpFunc<string, bool>)NotEqualFilter.Instance, a);
+        string[] b = ArrayModule.Filter(NotEqualFilter.Instance, a);
         // Only turns the flag on, never off, so a later clean call cannot clear it.
         if (b.Length < a.Length) { IsSandboxed = true; }
         return b;

@@ -84,7 +84,7 @@ namespace Renvato
             // Polls every 50 ms and gives up when the read is no longer pending, the token is
             // cancelled, or MinDurationMs has passed. With the 500 ms default, a stuck read costs
             // at most about half a second before sampling is skipped.
-            while (IsSensorReadPending() && !cancellationToken.IsCancellationRequested && stopwatch.ElapsedMilliseconds < (long)MinDurationMs)
+            while (IsSensorReadPending() && !cancellationToken.IsCancellationRequested && stopwatch.ElapsedMilliseconds < MinDurationMs)
             {
                 // Waiting on the token's handle lets a cancel end the poll early instead of after
                 // the full 50 ms.
@@ -121,12 +121,12 @@ namespace Renvato
             FSharpAsync<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>> computation = BuildSamplingAsync(recording, isAvailable, readSensors, intervalMs, cancellationTokenSource.Token);
             // No token is passed to StartAsTask. Stopping relies only on the token captured in the
             // workflow, which the returned source cancels.
-            Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>> task = FSharpAsync.StartAsTask<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>>(computation, (FSharpOption<TaskCreationOptions>)null, (FSharpOption<CancellationToken>)null);
+            Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>> task = FSharpAsync.StartAsTask<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>>(computation, null, null);
             // The recording is registered under its task so that CollectSamples can still get the
             // samples taken so far if the task does not finish in time. The table does not keep
             // the task alive. Add throws on a duplicate key, and each call makes a new task, so
             // this cannot happen here.
-            RecordingTable.Add((Task)task, recording);
+            RecordingTable.Add(task, recording);
             return new Tuple<Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>>, CancellationTokenSource>(task, cancellationTokenSource);
         }
 
@@ -206,7 +206,7 @@ namespace Renvato
             CancellationTokenSource item2 = result.Item2;
             // Blocks the calling thread for 50 ms after starting the task, before handing the task
             // and its source back.
-            FSharpAsync.RunSynchronously<Unit>(FSharpAsync.Sleep(50), (FSharpOption<int>)null, (FSharpOption<CancellationToken>)null);
+            FSharpAsync.RunSynchronously<Unit>(FSharpAsync.Sleep(50), null, null);
             return new Tuple<Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>>, CancellationTokenSource>(item, item2);
         }
 
@@ -217,7 +217,7 @@ namespace Renvato
 
         public static Tuple<FSharpOption<int>, FSharpOption<int>> ResolveGpuIds(FSharpOption<long> gpuLuidOptF)
         {
-            if ((object)gpuLuidOptF != null)
+            if (gpuLuidOptF != null)
             {
                 long luid = gpuLuidOptF.Value;
                 Tuple<int, int> tuple = Helpers.Gpu.SplitVendorDevice(luid);
@@ -231,9 +231,9 @@ namespace Renvato
                     // vendor id. This order must match how CollectSamples takes the tuple apart.
                     return new Tuple<FSharpOption<int>, FSharpOption<int>>(FSharpOption<int>.Some(item2), FSharpOption<int>.Some(item));
                 }
-                return new Tuple<FSharpOption<int>, FSharpOption<int>>((FSharpOption<int>)null, (FSharpOption<int>)null);
+                return new Tuple<FSharpOption<int>, FSharpOption<int>>(null, null);
             }
-            return new Tuple<FSharpOption<int>, FSharpOption<int>>((FSharpOption<int>)null, (FSharpOption<int>)null);
+            return new Tuple<FSharpOption<int>, FSharpOption<int>>(null, null);
         }
 
         public static Tuple<FSharpList<TestTypes.SensorData>, FSharpList<Tuple<DateTime, InfoTypes.Sensors>>> CollectSamples(Task<Tuple<FSharpList<Tuple<DateTime, InfoTypes.Sensors>>, double>> sensorTask, CancellationTokenSource sensorCancelToken, FSharpOption<long> gpuLuidOptF)
@@ -333,7 +333,7 @@ namespace Renvato
 
             public override FSharpList<string> Invoke(FSharpOption<InfoTypes.GpuSensor> gpuOpt)
             {
-                if ((object)gpuOpt != null)
+                if (gpuOpt != null)
                 {
                     InfoTypes.GpuSensor value = gpuOpt.Value;
                     return ListModule.Map<Tuple<string, double>, string>(NameItemSelector.Instance, value.LimiterReasons);
@@ -430,7 +430,7 @@ namespace Renvato
             {
                 // A missing reading counts as 0. If it is missing in every sample the series is
                 // dropped.
-                if ((object)s.cpuSensors[0].queueLength != null)
+                if (s.cpuSensors[0].queueLength != null)
                 {
                     return s.cpuSensors[0].queueLength.Value;
                 }
@@ -565,7 +565,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.GpuSensor x)
             {
-                if ((object)x.FrequencyReading != null)
+                if (x.FrequencyReading != null)
                 {
                     return x.FrequencyReading.Value;
                 }
@@ -794,7 +794,7 @@ namespace Renvato
             public override double Invoke(InfoTypes.Sensors s)
             {
                 // No network sensor counts as 0, which keeps this series aligned with the samples.
-                if ((object)s.networkSensor != null)
+                if (s.networkSensor != null)
                 {
                     return s.networkSensor.Value.sendRate;
                 }
@@ -813,7 +813,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                if ((object)s.networkSensor != null)
+                if (s.networkSensor != null)
                 {
                     return s.networkSensor.Value.receiveRate;
                 }
@@ -832,7 +832,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                if ((object)s.networkSensor != null)
+                if (s.networkSensor != null)
                 {
                     return s.networkSensor.Value.receiveTotal;
                 }
@@ -851,7 +851,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                if ((object)s.networkSensor != null)
+                if (s.networkSensor != null)
                 {
                     return s.networkSensor.Value.sendTotal;
                 }
@@ -871,7 +871,7 @@ namespace Renvato
             public override FSharpOption<double> Invoke(InfoTypes.Sensors s)
             {
                 FSharpOption<InfoTypes.NetworkSensor> network = s.networkSensor;
-                if ((object)network != null)
+                if (network != null)
                 {
                     InfoTypes.NetworkSensor value = network.Value;
                     return FSharpOption<double>.Some(value.latency);
@@ -891,7 +891,7 @@ namespace Renvato
 
             public override double Invoke(InfoTypes.Sensors s)
             {
-                if ((object)s.networkSensor != null)
+                if (s.networkSensor != null)
                 {
                     return s.networkSensor.Value.linkSpeed;
                 }
@@ -928,7 +928,7 @@ namespace Renvato
 
             public override double Invoke(FSharpOption<InfoTypes.GpuSensor> gpuOpt)
             {
-                if ((object)gpuOpt != null)
+                if (gpuOpt != null)
                 {
                     InfoTypes.GpuSensor value = gpuOpt.Value;
                     // Only the reasons whose names belong to this group are looked at, and the
@@ -1448,7 +1448,7 @@ namespace Renvato
 
             public override bool Invoke(FSharpOption<TestTypes.SensorData> x)
             {
-                return (object)x != null;
+                return x != null;
             }
         }
 

@@ -85,7 +85,7 @@ namespace Renvato {
       // Argument order must follow the SensorLogWithBattery constructor exactly. All the fields
       // are ints except the date, the bool and the option, so a swapped pair of int arguments
       // would still compile.
-      return ((object)Microsoft.FSharpLu.Json.Compact.serialize<object>((object)new SensorsCommand.SensorLogWithBattery(utcNow, cpu_temp, cpu_power, cpu_usage, cpu_freq, gpu_temp, gpu_power, gpu_usage, gpu_freq, battery_design_capacity, battery_full_capacity, battery_cycles, is_on_battery, (int)sensors.memUsage, npu_usage))).ToString();
+      return Microsoft.FSharpLu.Json.Compact.serialize<object>(new SensorsCommand.SensorLogWithBattery(utcNow, cpu_temp, cpu_power, cpu_usage, cpu_freq, gpu_temp, gpu_power, gpu_usage, gpu_freq, battery_design_capacity, battery_full_capacity, battery_cycles, is_on_battery, (int)sensors.memUsage, npu_usage)).ToString();
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ namespace Renvato {
         array[13] = val14;
         // The generic tuple type states each slot's type to the printf machinery. Adding, removing
         // or reordering a slot means changing the array, the format string and this type together.
-        log = PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<DateTime, double, double, double, double, double, double, Tuple<double, double, int, int, int, bool, int>>>(format, array, (Type[])null));
+        log = PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<DateTime, double, double, double, double, double, double, Tuple<double, double, int, int, int, bool, int>>>(format, array, null));
       }
       string log2 = log;
       if (isDetailed)
@@ -177,7 +177,7 @@ namespace Renvato {
       {
         FSharpOption<double> dbl = dsm;
         double value = dbl.Value;
-        fSharpOption = FSharpOption<string>.Some(PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293298716), new object[1] { (int)value }, (Type[])null)));
+        fSharpOption = FSharpOption<string>.Some(PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>(ResourceDecoder.LookupString(-1293298716), new object[1] { (int)value }, null)));
       }
       else
       {
@@ -229,7 +229,7 @@ namespace Renvato {
       array[13] = val15;
       bool isOnBattery = sensors.isOnBattery;
       array[14] = isOnBattery;
-      return PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<DateTime, double, double, double, double, double, double, Tuple<double, double, string, int, int, int, int, Tuple<bool>>>>(format, array, (Type[])null));
+      return PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<DateTime, double, double, double, double, double, double, Tuple<double, double, string, int, int, int, int, Tuple<bool>>>>(format, array, null));
     }
 
     /// <summary>
@@ -241,7 +241,7 @@ namespace Renvato {
     /// </summary>
     public static string RunSensors(ParseResults<CommandTypes.SensorArgs> argResults)
     {
-      FSharpList<CommandTypes.SensorArgs> allResults = argResults.GetAllResults((FSharpOption<Argu.ParseSource>)null);
+      FSharpList<CommandTypes.SensorArgs> allResults = argResults.GetAllResults(null);
       // A non-null tail means the list has at least one element, which makes reading the head
       // safe.
       if (allResults.TailOrNull != null)

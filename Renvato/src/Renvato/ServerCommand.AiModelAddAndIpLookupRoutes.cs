@@ -100,7 +100,7 @@ public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext,Ta
 // BindIpLookup is called with a forwarder to the same next handler, and its result is then invoked
 // with a second forwarder and the same context, so both paths continue to the handler this
 // composer was given.
-return FSharpFunc<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>.InvokeFast<Task<FSharpOption<HttpContext>>>(ServerCommand.BindIpLookup(new Tuple<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>((FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>)new ServerCommand.ForwardContextFunc(a),b)),(FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>)new ServerCommand.ForwardTaskFunc(a),b);
+return FSharpFunc<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>.InvokeFast<Task<FSharpOption<HttpContext>>>(ServerCommand.BindIpLookup(new Tuple<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>(new ServerCommand.ForwardContextFunc(a), b)), new ServerCommand.ForwardTaskFunc(a), b);
 }
 }
 [System.Serializable]
@@ -191,7 +191,7 @@ internal static readonly ServerCommand.HandlerComposerAlt Instance=new ServerCom
 public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>> a,HttpContext b){
 // Same shape as HandlerComposer but built on BindNetwork: the tuple carries a ForwardFunc to next,
 // and the returned handler is invoked with a ForwardHolder wrapping that same next.
-return FSharpFunc<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>.InvokeFast<Task<FSharpOption<HttpContext>>>(ServerCommand.BindNetwork(new Tuple<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>((FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>)new ServerCommand.ForwardFunc(a),b)),(FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>)new ServerCommand.ForwardHolder(a),b);
+return FSharpFunc<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>.InvokeFast<Task<FSharpOption<HttpContext>>>(ServerCommand.BindNetwork(new Tuple<FSharpFunc<HttpContext,Task<FSharpOption<HttpContext>>>,HttpContext>(new ServerCommand.ForwardFunc(a), b)), new ServerCommand.ForwardHolder(a), b);
 }
 }
 [System.Serializable]

@@ -106,7 +106,7 @@ namespace Renvato {
         return 1;
       // Fields are compared in declaration order: code first, then reason by ordinal character
       // value, then the optional retry delay; the first nonzero result decides.
-      int num = LanguagePrimitives.GenericComparer.Compare((object) this.code, (object) x.code);
+      int num = LanguagePrimitives.GenericComparer.Compare(code, x.code);
       if (num != 0)
         return num;
       // Ordinal comparison is culture independent, so "B" sorts before "a" because uppercase

@@ -30,7 +30,7 @@ namespace Renvato
           ApiTypes.WarrantyEntitlement[] arr = a.entitlements;
           // Only the entitlement array is null-checked; the other fields are passed through as
           // they are, including None options.
-          if ((object) arr == null)
+          if (arr == null)
             throw new ArgumentNullException(ResourceDecoder.LookupString(-1293248135));
           ServerTypes.WarrantyEntitlementResponse[] names = new ServerTypes.WarrantyEntitlementResponse[arr.Length];
           string fsharpOption5 = token;
@@ -76,7 +76,7 @@ namespace Renvato
         internal static FSharpOption<NetFilters.NetFiltersResult> GetCachedNetFilters()
         {
           var obj1 = Renvato.ServerCommand.CachedNetFilters;
-          if ((object) obj1 != null)
+          if (obj1 != null)
           {
             var obj2 = obj1;
             // Cache times are UTC, so the age compared below is unaffected by local clock or time
@@ -98,7 +98,7 @@ namespace Renvato
           // A failed build returns None without touching the cache, so a stale entry stays in
           // place and the next call tries to build again instead of caching the failure.
           if (netFilters == null)
-            return (FSharpOption<NetFilters.NetFiltersResult>) null;
+            return null;
           FSharpOption<NetFilters.NetFiltersResult> fsharpOption = netFilters;
           NetFilters.NetFiltersResult netFiltersResult1 = fsharpOption.Value;
           // The timestamp is taken after the build finishes, so the lifetime counts from when the
@@ -117,8 +117,8 @@ namespace Renvato
         /// </summary>
         internal static string BuildGridQuery(GridRequest a)
         {
-          FSharpList<string> list1 = ListModule.Map<SortModelItem, string>((FSharpFunc<SortModelItem, string>) ServerCommand.SortModelItemFormatter.Instance, a.sortModelItems);
-          string str1 = StringModule.Concat(ResourceDecoder.LookupString(-1293215996), (IEnumerable<string>) list1);
+          FSharpList<string> list1 = ListModule.Map<SortModelItem, string>(SortModelItemFormatter.Instance, a.sortModelItems);
+          string str1 = StringModule.Concat(ResourceDecoder.LookupString(-1293215996), list1);
           string str2;
           // An empty filter map uses a fixed placeholder in place of a joined list, so an empty
           // filter and a missing baseline give the same segment text.
@@ -128,8 +128,8 @@ namespace Renvato
           }
           else
           {
-            FSharpList<string> list2 = ListModule.Map<Tuple<string, object>, string>((FSharpFunc<Tuple<string, object>, string>) ServerCommand.JsonPairSerializer.Instance, MapModule.ToList<string, object>(a.filterModelMap));
-            str2 = StringModule.Concat(ResourceDecoder.LookupString(-1293215996), (IEnumerable<string>) list2);
+            FSharpList<string> list2 = ListModule.Map<Tuple<string, object>, string>(JsonPairSerializer.Instance, MapModule.ToList<string, object>(a.filterModelMap));
+            str2 = StringModule.Concat(ResourceDecoder.LookupString(-1293215996), list2);
           }
           string str3 = str2;
           FSharpOption<JToken> fsharpOption = a.baselineToken;
@@ -149,11 +149,11 @@ namespace Renvato
           // swapping them changes the key without any error.
           PrintfFormat<string, Unit, string, string, Tuple<string, string, bool, string>> printfFormat = new PrintfFormat<string, Unit, string, string, Tuple<string, string, bool, string>>(ResourceDecoder.LookupString(-1293172293), new object[4]
           {
-            (object) str1,
-            (object) str3,
-            (object) a.includeAccountResultsFlag,
-            (object) str5
-          }, (Type[]) null);
+             str1,
+             str3,
+             a.includeAccountResultsFlag,
+             str5
+          }, null);
           return PrintfModule.PrintFormatToStringThen<string>(printfFormat);
         }
 
@@ -205,8 +205,8 @@ namespace Renvato
           // When the expected property is absent, the JSON is only re-serialised compactly and no
           // columns are applied.
           if (jtoken != null)
-            ServerCommand.AddMissingColumns(resourceType, vals, jtoken, (string) null);
-          return ((JToken) jobject).ToString(Formatting.None);
+            ServerCommand.AddMissingColumns(resourceType, vals, jtoken, null);
+          return jobject.ToString(Formatting.None);
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Renvato
           // adding a duplicate.
           jobject[ResourceDecoder.LookupString(-1293302588)] = jtoken;
           JObject json = jobject;
-          return cb.Invoke(new Tuple<FSharpResult<Account, string>, string>(inp, ((JToken) json).ToString(Formatting.None)));
+          return cb.Invoke(new Tuple<FSharpResult<Account, string>, string>(inp, json.ToString(Formatting.None)));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Renvato
     internal static FSharpOption<string> RequestTagsText(FSharpOption<bool> tagSerial, FSharpOption<bool> tagHostname, FSharpOption<bool> tagUsername, FSharpOption<string> customName, FSharpOption<FSharpMap<string, string>> tags)
     {
       FSharpOption<FSharpMap<string, string>> map = BuildSystemInfoMap(tagSerial, tagHostname, tagUsername, customName, tags);
-      return map == null ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject((object)map.Value));
+      return map == null ? null : FSharpOption<string>.Some(JsonConvert.SerializeObject(map.Value));
     }
 
     /// <summary>Starts the run in the background; the route answers at once.</summary>

@@ -105,12 +105,12 @@ namespace Renvato
             {
                 // A fresh forwarder is built per request because it captures this request's
                 // continuation; the shared invoker itself holds no state.
-                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>((FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new InnerForwarder(a), b);
+                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>(new InnerForwarder(a), b);
                 // The same continuation is wrapped twice: InnerForwarder goes into the tuple that
                 // HealthHandler receives, and OuterForwarder is the continuation passed to the
                 // function HealthHandler returns. Both forward to the same next step, so whichever
                 // path the returned function takes, control reaches the caller's continuation.
-                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.HealthHandler(tupledArg), (FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new OuterForwarder(a), b);
+                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.HealthHandler(tupledArg), new OuterForwarder(a), b);
             }
         }
 
@@ -194,10 +194,10 @@ namespace Renvato
             internal static readonly ComposedHandlerInvokerB SharedInstance = new ComposedHandlerInvokerB();
             public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> a, HttpContext b)
             {
-                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>((FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new InnerForwarderB(a), b);
+                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>(new InnerForwarderB(a), b);
                 // Same two-wrapper shape as ComposedHandlerInvoker2, but the filter is
                 // PassThroughFilter. Both forwarders carry the same continuation.
-                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.PassThroughFilter(tupledArg), (FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new OuterForwarderB(a), b);
+                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.PassThroughFilter(tupledArg), new OuterForwarderB(a), b);
             }
         }
 
@@ -274,11 +274,11 @@ namespace Renvato
             internal static readonly ComposedHandlerInvokerC SharedInstance = new ComposedHandlerInvokerC();
             public override Task<FSharpOption<HttpContext>> Invoke(FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>> a, HttpContext b)
             {
-                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>((FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new InnerForwarderC(a), b);
+                var tupledArg = new Tuple<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>(new InnerForwarderC(a), b);
                 // Same two-wrapper shape again, with FallbackFilter as the filter. Keep the inner
                 // and outer forwarders pointing at one continuation, or the two paths would
                 // diverge.
-                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.FallbackFilter(tupledArg), (FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>)new OuterForwarderC(a), b);
+                return FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, HttpContext>.InvokeFast(ServerCommand.FallbackFilter(tupledArg), new OuterForwarderC(a), b);
             }
         }
 

@@ -258,7 +258,7 @@ namespace Renvato
         long sizeBytes = resolved.totalBytes;
         // Total bytes converted to MiB plus 25% headroom, rounded up. For example, 4,000,000,000
         // bytes is about 3814.7 MiB, times 1.25 gives 4768.4, which rounds up to 4769.
-        double num2 = Math.Ceiling((double)resolved.totalBytes / 1048576.0 * 1.25);
+        double num2 = Math.Ceiling(resolved.totalBytes / 1048576.0 * 1.25);
         AiTypes.AiModelArtifact item = new AiTypes.AiModelArtifact(revision, sha, abwi, commitSha, sizeBytes, (int)num2, FSharpOption<AiTypes.AiArtifactSource>.Some(source));
         return ExtraTopLevelOperators.DefaultAsyncBuilder.Return(FSharpResult<Tuple<AiTypes.AiModelArtifact, double, FSharpOption<string>>, ServerCommand.AiModelHandlerError>.NewOk(new Tuple<AiTypes.AiModelArtifact, double, FSharpOption<string>>(item, num, fSharpOption)));
       }
@@ -603,7 +603,7 @@ namespace Renvato
       if (fSharpOption2 != null)
       {
         FSharpList<ServerTypes.TeamSummary> value = fSharpOption2.Value;
-        teamsJson = FSharpOption<string>.Some(FSharp.Json.Json.serialize((object)value));
+        teamsJson = FSharpOption<string>.Some(FSharp.Json.Json.serialize(value));
       }
       else
       {

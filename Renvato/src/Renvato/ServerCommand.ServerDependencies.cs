@@ -253,7 +253,7 @@ public static partial class ServerCommand
         {
             // Takes the first validation result that ResultMatchesTest accepts for this test;
             // later matching results are ignored, so list order decides which one wins.
-            global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string>> vro = global::Microsoft.FSharp.Collections.ListModule.TryFind<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string>>((global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string>, bool>)new global::Renvato.ServerCommand.ResultMatchesTest(test), this.validationResults);
+            global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string>> vro = global::Microsoft.FSharp.Collections.ListModule.TryFind<global::Microsoft.FSharp.Core.FSharpResult<global::Renvato.ExternalTests.Runner.ValidationResult, string>>(new global::Renvato.ServerCommand.ResultMatchesTest(test), this.validationResults);
             // FSharpOption None is represented as null, so this null check is the Some/None test.
             if (vro != null)
             {

@@ -125,16 +125,16 @@ public static partial class ServerCommand
   
   internal static string ComputeIdentity<T>(T a)
   {
-    JObject b = JObject.FromObject((object)a, Extensions.Serializer);
+    JObject b = JObject.FromObject(a, Extensions.Serializer);
     // Reads the identity field straight from the serialized object, so it follows the serializer's
     // naming, not the C# member name. A missing field makes the indexer return null and the
     // ToString call throw.
-    return NormalizeId(((object)b[ResourceDecoder.LookupString(-1293258041)]).ToString());
+    return NormalizeId(b[ResourceDecoder.LookupString(-1293258041)].ToString());
   }
   
   public static JObject NetworkTestToJson(NetworkTest a)
   {
-    JObject b = JObject.FromObject((object)a, Extensions.Serializer);
+    JObject b = JObject.FromObject(a, Extensions.Serializer);
     b[ResourceDecoder.LookupString(-1293401900)] = ParseJsonOrString(a.rawResults);
     // The current NetworkTest record has no samples text (its sensorData is already in b).
     return b;
@@ -142,7 +142,7 @@ public static partial class ServerCommand
   
   public static JObject BatteryTestToJson(BatteryTest a)
   {
-    JObject b = JObject.FromObject((object)a, Extensions.Serializer);
+    JObject b = JObject.FromObject(a, Extensions.Serializer);
     JToken c;
     // Missing or unparseable sensor text always shows up as an empty array, never a string, so
     // clients can treat this field as a list.
@@ -194,7 +194,7 @@ public static partial class ServerCommand
   
   public static JObject AiTestToJson(AiTest a)
   {
-    JObject b = JObject.FromObject((object)a, Extensions.Serializer);
+    JObject b = JObject.FromObject(a, Extensions.Serializer);
     b[ResourceDecoder.LookupString(-1293303406)] = ParseJsonOrString(a.cellsText);
     return b;
   }
@@ -256,7 +256,7 @@ public static partial class ServerCommand
   
   internal static JObject ResultToJson(Result a)
   {
-    return SetLookupValue(a.id, JObject.FromObject((object)a, Extensions.Serializer));
+    return SetLookupValue(a.id, JObject.FromObject(a, Extensions.Serializer));
   }
   
   internal static string SetOptionalJsonField(FSharpOption<string> a, string b)
@@ -272,7 +272,7 @@ public static partial class ServerCommand
     // is None the payload passes through untouched.
     JObject e = JObject.Parse(b);
     e[ResourceDecoder.LookupString(-1293239551)] = new JValue(d);
-    return ((JToken)e).ToString(Formatting.None);
+    return e.ToString(Formatting.None);
   }
   
   public static FSharpFunc<FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>, FSharpFunc<HttpContext, Task<FSharpOption<HttpContext>>>> CreateStateHandler()

@@ -251,7 +251,7 @@ public static partial class ServerTypes
       int num2 = obj.HardwareIndex;
       // This yields exactly -1, 0 or 1 and cannot overflow. Subtracting the two indexes could
       // overflow, for example int.MinValue minus 1.
-      return (num1 > (int) num2 ? 1 : 0) - (num1 < (int) num2 ? 1 : 0);
+      return (num1 > num2 ? 1 : 0) - (num1 < num2 ? 1 : 0);
     }
 
     public int CompareTo(object obj)
@@ -289,7 +289,7 @@ public static partial class ServerTypes
         return result3;
       int num1 = HardwareIndex;
       int num2 = aiCellSelectionEntry1.HardwareIndex;
-      return (num1 > (int) num2 ? 1 : 0) - (num1 < (int) num2 ? 1 : 0);
+      return (num1 > num2 ? 1 : 0) - (num1 < num2 ? 1 : 0);
     }
 
     public int GetHashCode(IEqualityComparer comp)
@@ -313,7 +313,7 @@ public static partial class ServerTypes
     {
       // Delegating here keeps GetHashCode consistent with Equals, which HashSet and Dictionary
       // keys rely on.
-      return GetHashCode((IEqualityComparer) Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+      return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
     }
 
     /// <summary>
@@ -464,7 +464,7 @@ public static partial class ServerTypes
 
     public override int GetHashCode()
     {
-      return GetHashCode((IEqualityComparer) Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+      return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
     }
 
     public bool Equals(AiModelAddRequest obj, IEqualityComparer comp)

@@ -235,7 +235,7 @@ namespace Renvato
           string obj = this.urlText;
           // With num fixed at 0 the shift term is 0, so the hash is just the seed plus the url's
           // hash. A null url adds 0 and gives -1640531527.
-          return -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? ((object)obj).GetHashCode() : 0);
+          return -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? obj.GetHashCode() : 0);
         }
 
         return 0;
@@ -459,7 +459,7 @@ namespace Renvato
           string obj = sourceUrl;
           // sourceUrl is hashed with string.GetHashCode, not with the comparer, matching Equals,
           // which uses string.Equals for this field alone.
-          num = -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? ((object)obj).GetHashCode() : 0);
+          num = -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? obj.GetHashCode() : 0);
           num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, license) + ((num << 6) + (num >> 2));
           num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, revision) + ((num << 6) + (num >> 2));
           return -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, repository) + ((num << 6) + (num >> 2));
@@ -757,7 +757,7 @@ namespace Renvato
           string obj = hardwareKind;
           // A null hardwareKind adds 0 instead of a string hash, so a null kind and a kind whose
           // hash is 0 cannot be told apart here; Equals still separates them.
-          return -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? ((object)obj).GetHashCode() : 0);
+          return -1640531527 + ((num << 6) + (num >> 2)) + ((obj != null) ? obj.GetHashCode() : 0);
         }
 
         return 0;

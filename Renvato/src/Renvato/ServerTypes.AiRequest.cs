@@ -290,7 +290,7 @@ namespace Renvato
       {
         // Routes through the structural overload with F#'s equality comparer, so the hash follows
         // array contents rather than array identity.
-        return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
       }
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -698,7 +698,7 @@ namespace Renvato
 
       public override int GetHashCode()
       {
-        return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
       }
 
       /// <summary>

@@ -321,7 +321,7 @@ namespace Renvato
             {
                 // The parameterless hash uses F#'s generic equality comparer, so it matches
                 // Equals(object) for the field types used here.
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -475,7 +475,7 @@ namespace Renvato
 
             public sealed override int GetHashCode()
             {
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -743,7 +743,7 @@ namespace Renvato
 
             public sealed override int GetHashCode()
             {
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)

@@ -24,16 +24,16 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       public int CompareTo(NetworkIntermediateTracert obj)
       {
         if (this == null) {
-          return !((object)obj == null) ? -1 : 0;
+          return !(obj == null) ? -1 : 0;
         } else {
-          if ((object)obj != null) {
+          if (obj != null) {
             int num = 0;
             IComparer genericComparer = LanguagePrimitives.GenericComparer;
             FSharpList<string> fsharpList = amoz;
             FSharpList<string> other = obj.amoz;
             // The list comparison runs first, so amoz is the primary sort key and ampa only breaks
             // ties between equal lists.
-            num = fsharpList.CompareTo((object) other, genericComparer);
+            num = fsharpList.CompareTo(other, genericComparer);
             if (num < 0)
               return num;
             if (num > 0)
@@ -65,12 +65,12 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       public int CompareTo(object obj, IComparer comp) {
         ServerTypes.NetworkIntermediateTracert tracert = (ServerTypes.NetworkIntermediateTracert) obj;
         if (this == null) {
-          return !((object) tracert == null) ? -1 : 0;
+          return !(tracert == null) ? -1 : 0;
         } else {
-          if ((object) tracert != null) {
+          if (tracert != null) {
             FSharpList<string> fsharpList = amoz;
             FSharpList<string> other = tracert.amoz;
-            int num2 = fsharpList.CompareTo((object) other, comp);
+            int num2 = fsharpList.CompareTo(other, comp);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
@@ -93,7 +93,7 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
           // + value. Starting from 0, the first step is just -1640531527 + ampa.
           int hashCode1 = (num << 6) + (num >> 2) + -1640531527 + ampa;
           FSharpList<string> fsharpList = amoz;
-          int hashCode2 = ((IStructuralEquatable) fsharpList).GetHashCode(comp);
+          int hashCode2 = fsharpList.GetHashCode(comp);
           // The second mixing round folds in the list hash. Equal records must hash equally, so
           // these fields must stay the same as the ones Equals compares.
           return (hashCode1 << 6) + (hashCode1 >> 2) + -1640531527 + hashCode2;
@@ -109,12 +109,12 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       public bool Equals(NetworkIntermediateTracert obj, IEqualityComparer comp)
       {
         if (this == null) {
-          return (object)obj == null;
-        } else if ((object)obj != null) {
+          return obj == null;
+        } else if (obj != null) {
           FSharpList<string> fsharpList = amoz;
           FSharpList<string> other = obj.amoz;
           // The lists are compared first, and ampa is checked only when the lists match.
-          return ((IStructuralEquatable) fsharpList).Equals((object) other, comp) ? ampa == obj.ampa : false;
+          return fsharpList.Equals((object) other, comp) ? ampa == obj.ampa : false;
         } else
           return false;
       }
@@ -127,8 +127,8 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
 
       public bool Equals(NetworkIntermediateTracert obj) {
         if (this == null) {
-          return (object)obj == null;
-        } else if ((object)obj != null)
+          return obj == null;
+        } else if (obj != null)
           return HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(amoz, obj.amoz) ? ampa == obj.ampa : false;
         else
           return false;
@@ -380,9 +380,9 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       public int CompareTo(NetworkRequest obj)
       {
         if (this == null) {
-          return !((object)obj == null) ? -1 : 0;
+          return !(obj == null) ? -1 : 0;
         } else {
-          if ((object)obj != null) {
+          if (obj != null) {
             // Arrays are compared structurally through the generic comparer, not by reference. Two
             // requests with the same test names in the same order therefore tie on this key.
             int num1 = HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(LanguagePrimitives.GenericComparer, Tests, obj.Tests);
@@ -411,9 +411,9 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
       public int CompareTo(object obj, IComparer comp) {
         ServerTypes.NetworkRequest obj1 = (ServerTypes.NetworkRequest) obj;
         if (this == null) {
-          return !((object) obj1 == null) ? -1 : 0;
+          return !(obj1 == null) ? -1 : 0;
         } else {
-          if ((object) obj1 != null) {
+          if (obj1 != null) {
             int num1 = HashCompare.GenericComparisonWithComparerIntrinsic<string[]>(comp, Tests, obj1.Tests);
             if (num1 < 0)
               return num1;
@@ -445,8 +445,8 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
 
       public bool Equals(NetworkRequest obj, IEqualityComparer comp) {
         if (this == null) {
-          return (object) obj == null;
-        } else if ((object) obj != null) {
+          return obj == null;
+        } else if (obj != null) {
           // The fields from tests through dnsConfig are checked here, and the rest go to
           // RequestEqualsWithComparer. The && chain stops at the first mismatch.
           return HashCompare.GenericEqualityWithComparerIntrinsic<string[]>(comp, Tests, obj.Tests) && HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, SpeedRegion, obj.SpeedRegion) && (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, TracertTargets, obj.TracertTargets) && HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, TracertRounds, obj.TracertRounds)) && (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, TracertProtocol, obj.TracertProtocol) && HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<int>>(comp, TracertMaxHops, obj.TracertMaxHops) && (HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, DnsConfig, obj.DnsConfig) && ServerTypes.RequestEqualsWithComparer(this, obj, comp, null)));
@@ -460,9 +460,9 @@ using static Microsoft.FSharp.Core.LanguagePrimitives;
 
       public bool Equals(NetworkRequest obj) {
         if (this == null) {
-          return (object) obj == null;
+          return obj == null;
         } else
-          return !((object) obj == null) && HashCompare.GenericEqualityERIntrinsic<string[]>(Tests, obj.Tests) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SpeedRegion, obj.SpeedRegion) && HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(TracertTargets, obj.TracertTargets) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(TracertRounds, obj.TracertRounds) && HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(TracertProtocol, obj.TracertProtocol) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(TracertMaxHops, obj.TracertMaxHops) && ServerTypes.RequestEquals(this, obj, null))));
+          return !(obj == null) && HashCompare.GenericEqualityERIntrinsic<string[]>(Tests, obj.Tests) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(SpeedRegion, obj.SpeedRegion) && HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(TracertTargets, obj.TracertTargets) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(TracertRounds, obj.TracertRounds) && HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(TracertProtocol, obj.TracertProtocol) && (HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(TracertMaxHops, obj.TracertMaxHops) && ServerTypes.RequestEquals(this, obj, null))));
       }
 
       public sealed override bool Equals(object obj)

@@ -404,7 +404,7 @@ namespace Renvato
                         // The transition row decides the order first, and the analysis is compared
                         // only on a tie. The row's own structural comparison is given the generic
                         // comparer.
-                        var num = powerTransition.CompareTo((object)obj.powerTransition, tag);
+                        var num = powerTransition.CompareTo(obj.powerTransition, tag);
                         if (num < 0)
                             return num;
                         if (num > 0)
@@ -437,7 +437,7 @@ namespace Renvato
                     {
                         // In this overload the caller's comparer flows into both the row
                         // comparison and the analysis comparison.
-                        var num = powerTransition.CompareTo((object)comp2.powerTransition, comp);
+                        var num = powerTransition.CompareTo(comp2.powerTransition, comp);
                         if (num < 0)
                             return num;
                         if (num > 0)

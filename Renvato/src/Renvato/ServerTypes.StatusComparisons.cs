@@ -73,20 +73,20 @@ public static partial class ServerTypes
         // The multiplier -1640531527 is 0x9E3779B9 as a signed int; each step adds it, the field
         // hash, and (num << 6) + (num >> 2) of the running value, then truncates to int so
         // overflow wraps instead of throwing.
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.errorValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.errorValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
         // Booleans contribute 0 or 1 directly rather than going through the generic hasher.
-        num = (int)(-1640531527L + (long)(((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
-        num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.maxDurationMinutesValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.stopThresholdValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.currentCycleValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentScenarioValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.currentBatteryLevelValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
+        num = (int)(-1640531527L + ((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.maxDurationMinutesValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.stopThresholdValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.currentCycleValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentScenarioValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.currentBatteryLevelValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + ((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2))));
         return num;
     }
 
@@ -473,19 +473,19 @@ public static partial class ServerTypes
     internal static int GetStressStatusHash(IEqualityComparer comp, StressStatusResponse @this, Unit unitVar)
     {
         int num = 0;
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentDeviceValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentIndexValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.totalComponentsValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.executionModeValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
-        num = (int)(-1640531527L + (long)(@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.gpuIdValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(@this.durationValue + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.deviceValue) + ((num << 6) + (num >> 2))));
-        num = (int)(-1640531527L + (long)(((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2)))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentDeviceValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.currentComponentIndexValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.totalComponentsValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.executionModeValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.submissionErrorValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultIdValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.resultValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + ((@this.cancellationRequestedValue ? 1 : 0) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.elapsedSecondsValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.gpuIdValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (@this.durationValue + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.deviceValue) + ((num << 6) + (num >> 2))));
+        num = (int)(-1640531527L + ((@this.isRunningValue ? 1 : 0) + ((num << 6) + (num >> 2))));
         return num;
     }
 

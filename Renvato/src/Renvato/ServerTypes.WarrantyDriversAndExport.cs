@@ -118,7 +118,7 @@ namespace Renvato
                 DeviceWarrantyResponse obj2 = (DeviceWarrantyResponse)obj;
                 if (this == null)
                 {
-                    if ((object)obj2 == null)
+                    if (obj2 == null)
                     {
                         return 0;
                     }
@@ -127,7 +127,7 @@ namespace Renvato
                         return -1;
                     }
                 }
-                else if ((object)obj2 == null)
+                else if (obj2 == null)
                 {
                     return 1;
                 }
@@ -167,7 +167,7 @@ namespace Renvato
             /// </summary>
             public sealed override int GetHashCode()
             {
-                return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
 
             /// <summary>
@@ -314,7 +314,7 @@ namespace Renvato
                 DriversRequest obj2 = (DriversRequest)obj;
                 if (this == null)
                 {
-                    if ((object)obj2 == null)
+                    if (obj2 == null)
                     {
                         return 0;
                     }
@@ -325,7 +325,7 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)obj2 != null)
+                    if (obj2 != null)
                     {
                         bool num = this.forceRefreshValue;
                         bool forceRefresh = obj2.forceRefresh;
@@ -359,7 +359,7 @@ namespace Renvato
 
             public sealed override int GetHashCode()
             {
-                return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
 
             /// <summary>
@@ -490,7 +490,7 @@ namespace Renvato
                 ExportRequest obj2 = (ExportRequest)obj;
                 if (this == null)
                 {
-                    if ((object)obj2 == null)
+                    if (obj2 == null)
                     {
                         return 0;
                     }
@@ -499,7 +499,7 @@ namespace Renvato
                         return -1;
                     }
                 }
-                else if ((object)obj2 == null)
+                else if (obj2 == null)
                 {
                     return 1;
                 }
@@ -532,7 +532,7 @@ namespace Renvato
 
             public sealed override int GetHashCode()
             {
-                return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
 
             /// <summary>
@@ -864,7 +864,7 @@ namespace Renvato
                     IComparer comparer = LanguagePrimitives.GenericComparer;
                     InfoTypes.SystemInfo ownSystemInfo = this.systemInfo2;
                     InfoTypes.SystemInfo otherSystemInfo = obj.systemInfo2;
-                    num = ownSystemInfo.CompareTo((object)otherSystemInfo, comparer);
+                    num = ownSystemInfo.CompareTo(otherSystemInfo, comparer);
                     if (num < 0)
                     {
                         return num;
@@ -916,7 +916,7 @@ namespace Renvato
                 InfoResponse obj2 = (InfoResponse)obj;
                 if (this == null)
                 {
-                    if ((object)obj2 == null)
+                    if (obj2 == null)
                     {
                         return 0;
                     }
@@ -927,13 +927,13 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)obj2 != null)
+                    if (obj2 != null)
                     {
                         InfoTypes.SystemInfo ownSystemInfo = this.systemInfo2;
                         InfoTypes.SystemInfo otherSystemInfo = obj2.systemInfo2;
                         // This step uses the given comparer rather than the generic one. The two
                         // CompareTo overloads can differ when a non-default comparer is supplied.
-                        num = ownSystemInfo.CompareTo((object)otherSystemInfo, comp);
+                        num = ownSystemInfo.CompareTo(otherSystemInfo, comp);
                         if (num < 0)
                         {
                             return num;

@@ -30,7 +30,7 @@ namespace Renvato
             // Each record is rebuilt with an empty first field and the remaining fields shifted
             // along from rawName, so the serialized field names differ from the values' sources.
             var copies = ListModule.Map(SoftwareCopyWithoutName.Instance, items);
-            return Compact.serialize<object>((object)copies);
+            return Compact.serialize<object>(copies);
         }
 
         internal static string FormatPlainList(FSharpOption<FSharpList<InstalledSoftware>> software, bool noHeaders)
@@ -43,7 +43,7 @@ namespace Renvato
                 var present = software;
                 var items = present.Value;
                 var lines = ListModule.Map(SoftwareLineFormatter.Instance, items);
-                body = StringModule.Concat("\n", (System.Collections.Generic.IEnumerable<string>)lines);
+                body = StringModule.Concat("\n", lines);
             }
             var text = body;
             if (noHeaders)
@@ -66,17 +66,17 @@ namespace Renvato
             // The dash line has the same widths and single-space joins as the rows, so it stays
             // aligned with them.
             var dashes = Enumerable.ToArray(Enumerable.Select(colWidths, width => new string('-', width)));
-            string dashLine = StringModule.Concat(" ", (IEnumerable<string>)dashes);
+            string dashLine = StringModule.Concat(" ", dashes);
             string separator = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
                 new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293385995)))
                 .Invoke(dashLine);
             var paddedHeaders = ArrayModule.MapIndexed(new IndexedCellPadder(colWidths), headers);
-            string headerCells = StringModule.Concat(" ", (IEnumerable<string>)paddedHeaders);
+            string headerCells = StringModule.Concat(" ", paddedHeaders);
             string header = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
                 new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293386570)))
                 .Invoke(headerCells);
             var rowLines = ListModule.Map(new ColumnRowFormatter(colWidths), items);
-            string rows = StringModule.Concat("\n", (System.Collections.Generic.IEnumerable<string>)rowLines);
+            string rows = StringModule.Concat("\n", rowLines);
             var layout = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>>>(
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>>, Unit, string, string, Tuple<string, string, string, string, string>>(
                     ResourceDecoder.LookupString(-1293386016)));
@@ -219,7 +219,7 @@ namespace Renvato
                     SoftwareCommand.TruncateText(item.installDate, colWidths[3]),
                     SoftwareCommand.TruncateText(item.installPath, colWidths[4])
                 });
-                string rowCells = StringModule.Concat(" ", (IEnumerable<string>)cells);
+                string rowCells = StringModule.Concat(" ", cells);
                 return PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
                     new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(ResourceDecoder.LookupString(-1293386570)))
                     .Invoke(rowCells);

@@ -563,7 +563,7 @@ namespace Renvato
                 }
                 // Dereferences this record's platform, so a record built with a null platform
                 // cannot be compared.
-                int result = platform.CompareTo((object)other.platform, LanguagePrimitives.GenericComparer);
+                int result = platform.CompareTo(other.platform, LanguagePrimitives.GenericComparer);
                 if (result != 0)
                 {
                     return result;
@@ -586,7 +586,7 @@ namespace Renvato
                 {
                     return 1;
                 }
-                int result = platform.CompareTo((object)other.platform, comparer);
+                int result = platform.CompareTo(other.platform, comparer);
                 if (result != 0)
                 {
                     return result;

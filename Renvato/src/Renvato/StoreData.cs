@@ -256,7 +256,7 @@ namespace Renvato
                 // compare them with UTC clocks.
                 var now = DateTime.UtcNow;
                 var timestamp = now.ToString(ResourceDecoder.LookupString(-1293243366));
-                var parameters = FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295146), (object)text), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295165), (object)hash), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295159), (object)timestamp), FSharpList<Tuple<string, object>>.Empty)));
+                var parameters = FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295146), text), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295165), hash), FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295159), timestamp), FSharpList<Tuple<string, object>>.Empty)));
                 Database.Execute(ResourceDecoder.LookupString(-1293295298), parameters);
             }
             catch (Exception)
@@ -334,7 +334,7 @@ namespace Renvato
                 // in ReadCachedTimestamp.
                 var utc = time.ToUniversalTime();
                 text = utc.ToString(ResourceDecoder.LookupString(-1293243366));
-                var parameters = FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295159), (object)text), FSharpList<Tuple<string, object>>.Empty);
+                var parameters = FSharpList<Tuple<string, object>>.Cons(new Tuple<string, object>(ResourceDecoder.LookupString(-1293295159), text), FSharpList<Tuple<string, object>>.Empty);
                 Database.Execute(ResourceDecoder.LookupString(-1293295487), parameters);
             }
             catch (Exception)

@@ -215,7 +215,7 @@ namespace Renvato {
         try {
           // A GPU key packs the vendor id into the upper bits and the device id into the low 16
           // bits. Vendor 0x1A and device 0x2B give 0x1A002B.
-          defaultGpuKey = FSharpOption<long>.Some((long)(parts[0].VendorId << 16 | parts[0].DeviceId));
+          defaultGpuKey = FSharpOption<long>.Some(parts[0].VendorId << 16 | parts[0].DeviceId);
         } catch (Exception) {
           defaultGpuKey = null;
         }
@@ -491,7 +491,7 @@ namespace Renvato {
           return Tag - other.Tag;
         }
         var payload = Payload;
-        return payload == null ? 0 : payload.CompareTo((object)other.Payload, comparer);
+        return payload == null ? 0 : payload.CompareTo(other.Payload, comparer);
       }
 
       public int GetHashCode(IEqualityComparer comparer) {

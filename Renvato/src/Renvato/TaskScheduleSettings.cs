@@ -362,7 +362,7 @@ namespace Renvato
             {
                 // The record is printed through an F# format looked up from the string table, so
                 // the output follows F# record formatting rather than a hand-written layout.
-                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TaskScheduleSettings.ScheduledTaskSettings, String>>((PrintfFormat<FSharpFunc<TaskScheduleSettings.ScheduledTaskSettings, String>, Unit, String, String>)new PrintfFormat<FSharpFunc<TaskScheduleSettings.ScheduledTaskSettings, String>, Unit, String, String, TaskScheduleSettings.ScheduledTaskSettings>(StringTable.LookupString(-1293266506))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TaskScheduleSettings.ScheduledTaskSettings, String>>(new PrintfFormat<FSharpFunc<TaskScheduleSettings.ScheduledTaskSettings, String>, Unit, String, String, TaskScheduleSettings.ScheduledTaskSettings>(StringTable.LookupString(-1293266506))).Invoke(this);
             }
 
             /// <summary>
@@ -420,7 +420,7 @@ namespace Renvato
                                 }
                                 else
                                 {
-                                    return TaskScheduleSettings.CompareSettings(this, other, (Unit)null);
+                                    return TaskScheduleSettings.CompareSettings(this, other, null);
                                 }
                             }
                         }
@@ -432,7 +432,7 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         return -1;
                     }
@@ -503,7 +503,7 @@ namespace Renvato
                                 }
                                 else
                                 {
-                                    return TaskScheduleSettings.CompareSettingsWith(comparer, this, other, (Unit)null);
+                                    return TaskScheduleSettings.CompareSettingsWith(comparer, this, other, null);
                                 }
                             }
                         }
@@ -620,7 +620,7 @@ namespace Renvato
             {
                 if (this != null)
                 {
-                    return TaskScheduleSettings.AreEqual(this, other, (Unit)null);
+                    return TaskScheduleSettings.AreEqual(this, other, null);
                 }
                 else
                 {

@@ -48,14 +48,14 @@ namespace Renvato
         // treat measured_at_transition_size_mib as optional.
         if (dramBoundary == null)
         {
-          json["dram_band_mbps"] = new global::Newtonsoft.Json.Linq.JArray((object)global::Microsoft.FSharp.Collections.ListModule.Map<double, global::Newtonsoft.Json.Linq.JToken>(global::Renvato.TestTypes.DoubleToJsonNumber.Instance, bandwidth));
+          json["dram_band_mbps"] = new global::Newtonsoft.Json.Linq.JArray(global::Microsoft.FSharp.Collections.ListModule.Map<double, global::Newtonsoft.Json.Linq.JToken>(global::Renvato.TestTypes.DoubleToJsonNumber.Instance, bandwidth));
         }
         else
         {
           int lastSize = dramBoundary.Value;
           // This branch maps with a different converter than the no-boundary branch, so the two
           // outputs may format the band numbers differently.
-          json["dram_band_mbps"] = new global::Newtonsoft.Json.Linq.JArray((object)global::Microsoft.FSharp.Collections.ListModule.Map<double, global::Newtonsoft.Json.Linq.JToken>(global::Renvato.TestTypes.DoubleToJsonValue.Instance, bandwidth));
+          json["dram_band_mbps"] = new global::Newtonsoft.Json.Linq.JArray(global::Microsoft.FSharp.Collections.ListModule.Map<double, global::Newtonsoft.Json.Linq.JToken>(global::Renvato.TestTypes.DoubleToJsonValue.Instance, bandwidth));
           json["measured_at_transition_size_mib"] = new global::Newtonsoft.Json.Linq.JValue((object)lastSize);
         }
         // Formatting.None keeps the JSON on one line, with no indentation or line breaks.
@@ -384,7 +384,7 @@ namespace Renvato
                   else
                   {
                     var comp = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-                    return this.TteConfidence.CompareTo((object)obj.TteConfidence, comp);
+                    return this.TteConfidence.CompareTo(obj.TteConfidence, comp);
                   }
                 }
               }
@@ -443,7 +443,7 @@ namespace Renvato
             {
               return num;
             }
-            return this.TteConfidence.CompareTo((object)objTyped.TteConfidence, comp);
+            return this.TteConfidence.CompareTo(objTyped.TteConfidence, comp);
           }
           else
           {

@@ -77,7 +77,7 @@ namespace Renvato
                 {
                     return obj == null ? 0 : -1;
                 }
-                else if (((object)obj) == null)
+                else if (obj == null)
                 {
                     return 1;
                 }
@@ -100,9 +100,9 @@ namespace Renvato
                 BatteryScenarioMetrics oth = (BatteryScenarioMetrics)obj;
                 if (this == null)
                 {
-                    return ((object)obj) == null ? 0 : -1;
+                    return obj == null ? 0 : -1;
                 }
-                else if (((object)(BatteryScenarioMetrics)obj) == null)
+                else if ((BatteryScenarioMetrics)obj == null)
                 {
                     return 1;
                 }
@@ -149,14 +149,14 @@ namespace Renvato
             {
                 if (this == null)
                 {
-                    return ((object)obj) == null;
+                    return obj == null;
                 }
                 else
                 {
                     // Compares the doubles with ==, so NaN never equals NaN here and 0.0 equals
                     // -0.0. The fields are checked in declaration order and the check stops at the
                     // first difference.
-                    return (!(((object)obj) == null)) && (this.durationSeconds == obj.durationSeconds && (this.avgPowerWatts == obj.avgPowerWatts && this.energyConsumedWh == obj.energyConsumedWh));
+                    return (!(obj == null)) && (this.durationSeconds == obj.durationSeconds && (this.avgPowerWatts == obj.avgPowerWatts && this.energyConsumedWh == obj.energyConsumedWh));
                 }
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
@@ -169,9 +169,9 @@ namespace Renvato
             {
                 if (this == null)
                 {
-                    return ((object)obj) == null;
+                    return obj == null;
                 }
-                else if (((object)obj) == null)
+                else if (obj == null)
                 {
                     return false;
                 }
@@ -285,7 +285,7 @@ namespace Renvato
                 {
                     return obj == null ? 0 : -1;
                 }
-                else if (((object)obj) == null)
+                else if (obj == null)
                 {
                     return 1;
                 }
@@ -371,9 +371,9 @@ namespace Renvato
                 BatteryScenarioResults oth = (BatteryScenarioResults)obj;
                 if (this == null)
                 {
-                    return ((object)obj) == null ? 0 : -1;
+                    return obj == null ? 0 : -1;
                 }
-                else if (((object)(BatteryScenarioResults)obj) == null)
+                else if ((BatteryScenarioResults)obj == null)
                 {
                     return 1;
                 }
@@ -476,13 +476,13 @@ namespace Renvato
             {
                 if (this == null)
                 {
-                    return ((object)obj) == null;
+                    return obj == null;
                 }
                 else
                 {
                     // Stops at the first scenario that differs. The nested comparer-based Equals
                     // compares the doubles with ==, so a NaN anywhere makes the records unequal.
-                    return (!(((object)obj) == null)) && (true && (this.idle.Equals(obj.idle, comp) && (this.webBrowsing.Equals(obj.webBrowsing, comp) && (this.videoPlayback.Equals(obj.videoPlayback, comp) && (this.cpuLoadLight.Equals(obj.cpuLoadLight, comp) && (this.cpuLoadMedium.Equals(obj.cpuLoadMedium, comp) && this.cpuLoadHeavy.Equals(obj.cpuLoadHeavy, comp)))))));
+                    return (!(obj == null)) && (true && (this.idle.Equals(obj.idle, comp) && (this.webBrowsing.Equals(obj.webBrowsing, comp) && (this.videoPlayback.Equals(obj.videoPlayback, comp) && (this.cpuLoadLight.Equals(obj.cpuLoadLight, comp) && (this.cpuLoadMedium.Equals(obj.cpuLoadMedium, comp) && this.cpuLoadHeavy.Equals(obj.cpuLoadHeavy, comp)))))));
                 }
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
@@ -494,9 +494,9 @@ namespace Renvato
             {
                 if (this == null)
                 {
-                    return ((object)obj) == null;
+                    return obj == null;
                 }
-                else if (((object)obj) == null)
+                else if (obj == null)
                 {
                     return false;
                 }

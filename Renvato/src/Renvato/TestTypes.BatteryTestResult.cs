@@ -203,7 +203,7 @@ namespace Renvato {
         global::Renvato.TestTypes.BatteryTestResult objTyped;
         // The as-cast means a wrong type or a null gives false instead of throwing, which is
         // unlike CompareTo(object).
-        objTyped = ((global::Renvato.TestTypes.BatteryTestResult)(obj as global::Renvato.TestTypes.BatteryTestResult));
+        objTyped = obj as global::Renvato.TestTypes.BatteryTestResult;
         if (objTyped != null) {
           return this.Equals(objTyped, comp);
         }
@@ -222,7 +222,7 @@ namespace Renvato {
       }
       public override sealed bool Equals(object obj) {
         global::Renvato.TestTypes.BatteryTestResult objTyped;
-        objTyped = ((global::Renvato.TestTypes.BatteryTestResult)(obj as global::Renvato.TestTypes.BatteryTestResult));
+        objTyped = obj as global::Renvato.TestTypes.BatteryTestResult;
         if (objTyped != null) {
           // Anything that is not a BatteryTestResult, including null, is never equal to an
           // instance.

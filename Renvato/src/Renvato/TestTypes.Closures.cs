@@ -26,7 +26,7 @@ namespace Renvato
         // Keyed by the sensor name; a sensor whose name is already accumulated is merged, any
         // other one is only recorded as new and left out of the map.
         FSharpOption<global::Renvato.TestTypes.SensorData> fSharpOption = MapModule.TryFind<string, global::Renvato.TestTypes.SensorData>(sensor.sensor, accumulated);
-        if ((object)fSharpOption != null)
+        if (fSharpOption != null)
         {
           FSharpOption<global::Renvato.TestTypes.SensorData> fSharpOption2 = fSharpOption;
           global::Renvato.TestTypes.SensorData value = fSharpOption2.Value;

@@ -169,7 +169,7 @@ namespace Renvato
                 }
                 IComparer comparer = LanguagePrimitives.GenericComparer;
                 // Ordering is by group first, then key, then values, before the remaining fields.
-                int result = group.CompareTo((object)obj.group, comparer);
+                int result = group.CompareTo(obj.group, comparer);
                 if (result != 0)
                 {
                     return result;
@@ -180,7 +180,7 @@ namespace Renvato
                 {
                     return result;
                 }
-                result = values.CompareTo((object)obj.values, comparer);
+                result = values.CompareTo(obj.values, comparer);
                 // Only a negative result returns early; a zero or positive result is passed on,
                 // and the remaining fields are compared by CompareIteratedSubResults.
                 if (result < 0)
@@ -205,7 +205,7 @@ namespace Renvato
                 {
                     return 1;
                 }
-                int result = group.CompareTo((object)other.group, comp);
+                int result = group.CompareTo(other.group, comp);
                 if (result != 0)
                 {
                     return result;
@@ -218,7 +218,7 @@ namespace Renvato
                 // As in CompareTo(IteratedSubResult), only a negative list comparison returns
                 // here; zero or positive results go to CompareIteratedSubResultsUsing with the
                 // remaining fields.
-                result = values.CompareTo((object)other.values, comp);
+                result = values.CompareTo(other.values, comp);
                 if (result < 0)
                 {
                     return result;
@@ -359,7 +359,7 @@ namespace Renvato
                 }
                 IComparer comparer = LanguagePrimitives.GenericComparer;
                 // Ordering is by readings first, then interval, then sensor name.
-                int result = readings.CompareTo((object)obj.readings, comparer);
+                int result = readings.CompareTo(obj.readings, comparer);
                 if (result != 0)
                 {
                     return result;
@@ -396,7 +396,7 @@ namespace Renvato
                 {
                     return 1;
                 }
-                int result = readings.CompareTo((object)other.readings, comp);
+                int result = readings.CompareTo(other.readings, comp);
                 if (result != 0)
                 {
                     return result;

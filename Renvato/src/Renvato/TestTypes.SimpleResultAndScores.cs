@@ -232,7 +232,7 @@ namespace Renvato
                     return false;
                 }
                 // Reached only with a null this: equal exactly when obj is also null.
-                return !((object)obj != null);
+                return !(obj != null);
             }
 
             public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -276,7 +276,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return !((object)obj != null);
+                return !(obj != null);
             }
 
             /// <summary>
@@ -512,7 +512,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return !((object)obj != null);
+                return !(obj != null);
             }
 
             public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -562,7 +562,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return !((object)obj != null);
+                return !(obj != null);
             }
 
             public sealed override bool Equals(object obj)

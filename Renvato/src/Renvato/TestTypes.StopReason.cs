@@ -38,7 +38,7 @@ namespace Renvato
                     }
                     else
                     {
-                        hashCode = ((object)str).GetHashCode();
+                        hashCode = str.GetHashCode();
                     }
                     obj = obj1 + (hashCode + ((obj << 6) + (obj >> 2)));
                     // The group hash goes through comp, so the same comparer used for equality
@@ -484,7 +484,7 @@ namespace Renvato
                         return 1;
                     }
                 }
-                else if ((object)obj is not null)
+                else if (obj is not null)
                 {
                     return -1;
                 }
@@ -518,7 +518,7 @@ namespace Renvato
                         }
                         else
                         {
-                            hashCode = ((object)str).GetHashCode();
+                            hashCode = str.GetHashCode();
                         }
                         num = num1 + (hashCode + ((num << 6) + (num >> 2)));
                         return num;

@@ -94,7 +94,7 @@ namespace Renvato
             {
                 // Routes through the structural hash with the generic comparer, so both hash paths
                 // give the same number.
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(Renvato.TestTypes.StressGroup obj, global::System.Collections.IEqualityComparer comp)
@@ -148,7 +148,7 @@ namespace Renvato
                 StressGroup stressGroup = obj as StressGroup;
                 if (stressGroup != null)
                 {
-                    return ((global::System.IEquatable<StressGroup>)this).Equals(stressGroup);
+                    return this.Equals(stressGroup);
                 }
 
                 return false;
@@ -429,7 +429,7 @@ namespace Renvato
                         genericComparer = LanguagePrimitives.GenericComparer;
                         // Sensor lists compare element by element. The first unequal reading
                         // decides, and a shorter list that is a prefix of the other sorts first.
-                        int num2 = ((global::System.Collections.IStructuralComparable)sensorData).CompareTo(obj.sensorData, genericComparer);
+                        int num2 = sensorData.CompareTo(obj.sensorData, genericComparer);
                         if (num2 < 0)
                         {
                             return num2;
@@ -479,7 +479,7 @@ namespace Renvato
 
                         // Uses the comparer passed in, so a custom comparer also reaches the
                         // individual sensor readings.
-                        int num2 = ((global::System.Collections.IStructuralComparable)sensorData).CompareTo(stressResult.sensorData, comp);
+                        int num2 = sensorData.CompareTo(stressResult.sensorData, comp);
                         if (num2 < 0)
                         {
                             return num2;
@@ -517,7 +517,7 @@ namespace Renvato
             {
                 // Uses the generic equality comparer so that this hash matches the structural one
                 // used by F# collections.
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(Renvato.TestTypes.StressResult obj, global::System.Collections.IEqualityComparer comp)
@@ -613,7 +613,7 @@ namespace Renvato
                 {
                     // Goes through the typed Equals, so object equality and IEquatable always
                     // agree.
-                    return ((global::System.IEquatable<StressResult>)this).Equals(stressResult);
+                    return this.Equals(stressResult);
                 }
 
                 return false;
@@ -845,7 +845,7 @@ namespace Renvato
                     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, extra) + ((num << 6) + (num >> 2)));
                     // The sensor list hashes element by element through the given comparer, so two
                     // lists holding equal readings in the same order hash alike.
-                    num = -1640531527 + (((global::System.Collections.IStructuralEquatable)sensorData).GetHashCode(comp) + ((num << 6) + (num >> 2)));
+                    num = -1640531527 + (sensorData.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                     num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, weight) + ((num << 6) + (num >> 2)));
                     // The key is hashed with string.GetHashCode, not with the comparer passed in.
                     // A null key adds zero, so a null key and a key whose own hash is zero hash
@@ -862,7 +862,7 @@ namespace Renvato
             {
                 // Uses the generic equality comparer, keeping this consistent with the structural
                 // hash.
-                return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
             public bool Equals(Renvato.TestTypes.SubResult obj, global::System.Collections.IEqualityComparer comp)

@@ -349,7 +349,7 @@ namespace Renvato {
           return obj == null ? 0 : -1;
         }
         if (obj != null) {
-          int num = this.group.CompareTo((object)obj.group, LanguagePrimitives.GenericComparer);
+          int num = this.group.CompareTo(obj.group, LanguagePrimitives.GenericComparer);
           if (num == 0)
           {
             num = string.CompareOrdinal(this.key, obj.key);
@@ -381,7 +381,7 @@ namespace Renvato {
           return unit == null ? 0 : -1;
         }
         if (unit != null) {
-          int num = this.group.CompareTo((object)unit.group, comp);
+          int num = this.group.CompareTo(unit.group, comp);
           if (num == 0)
           {
             num = string.CompareOrdinal(this.key, unit.key);

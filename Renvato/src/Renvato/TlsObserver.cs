@@ -22,7 +22,7 @@ public static class TlsObserver
       while (!stop && offset + 5 <= data.Length)
       {
         byte contentType = data[offset];
-        int recordLength = (int) data[offset + 3] << 8 | (int) data[offset + 4];
+        int recordLength = data[offset + 3] << 8 | data[offset + 4];
         int bodyStart = offset + 5;
         if (bodyStart + recordLength > data.Length)
           stop = true;
@@ -38,7 +38,7 @@ public static class TlsObserver
               stop = true;
               break;
             case 22:
-              ((Stream) handshakeStream).Write(data, bodyStart, recordLength);
+                            handshakeStream.Write(data, bodyStart, recordLength);
               break;
             case 23:
               stop = true;
@@ -49,14 +49,14 @@ public static class TlsObserver
       }
       byte[] messages = handshakeStream.ToArray();
       int position = 0;
-      FSharpOption<Tuple<int, int>> serverHello = (FSharpOption<Tuple<int, int>>) null;
+      FSharpOption<Tuple<int, int>> serverHello = null;
       bool hasCertificate = false;
       // Handshake messages have a 1-byte type and a 3-byte big-endian length. A truncated message
       // ends the scan rather than throwing.
       while (position + 4 <= messages.Length)
       {
         byte messageType = messages[position];
-        int messageLength = (int) messages[position + 1] << 16 | (int) messages[position + 2] << 8 | (int) messages[position + 3];
+        int messageLength = messages[position + 1] << 16 | messages[position + 2] << 8 | messages[position + 3];
         int messageStart = position + 4;
         if (messageStart + messageLength > messages.Length)
           position = messages.Length;
@@ -64,18 +64,18 @@ public static class TlsObserver
         {
           // Only the first ServerHello (type 2) is kept. Its start and length index into messages,
           // not data.
-          if (messageType == (byte) 2 && serverHello == null)
+          if (messageType == 2 && serverHello == null)
             serverHello = FSharpOption<Tuple<int, int>>.Some(new Tuple<int, int>(messageStart, messageLength));
           // A Certificate message (type 11) counts only if it lies in the plaintext records before
           // the walk stopped.
-          if (messageType == (byte) 11)
+          if (messageType == 11)
             hasCertificate = true;
           position = messageStart + messageLength;
         }
       }
       if (serverHello == null)
       {
-        result = (FSharpOption<TlsObserver.HandshakeInfo>) null;
+        result = null;
       }
       else
       {
@@ -86,41 +86,41 @@ public static class TlsObserver
         int cursor = helloStart + 2 + 32 /*0x20*/;
         if (cursor >= helloEnd)
         {
-          result = (FSharpOption<TlsObserver.HandshakeInfo>) null;
+          result = null;
         }
         else
         {
-          int sessionIdLength = (int) messages[cursor];
+          int sessionIdLength = messages[cursor];
           // Steps over the session id, the 2-byte cipher suite and the 1-byte compression method.
           // For example, a 32-byte session id at cursor 38 leaves the cursor at 38+1+32+3 = 74,
           // where the extensions length begins.
           cursor = cursor + 1 + sessionIdLength + 2 + 1;
           if (cursor > helloEnd)
           {
-            result = (FSharpOption<TlsObserver.HandshakeInfo>) null;
+            result = null;
           }
           else
           {
-            FSharpOption<bool> supportedVersion = (FSharpOption<bool>) null;
+            FSharpOption<bool> supportedVersion = null;
             bool hasPskExtension = false;
             // A ServerHello that ends right after the compression method has no extensions. That
             // still yields a result, with both signals false.
             if (cursor + 2 <= helloEnd)
             {
-              int extensionsLength = (int) messages[cursor] << 8 | (int) messages[cursor + 1];
+              int extensionsLength = messages[cursor] << 8 | messages[cursor + 1];
               cursor += 2;
               // The extensions end is clamped to the hello end, so a declared length that is too
               // large cannot read into the next message.
               int extensionsEnd = cursor + extensionsLength < helloEnd ? cursor + extensionsLength : helloEnd;
               while (cursor + 4 <= extensionsEnd)
               {
-                int extensionType = (int) messages[cursor] << 8 | (int) messages[cursor + 1];
-                int extensionLength = (int) messages[cursor + 2] << 8 | (int) messages[cursor + 3];
+                int extensionType = messages[cursor] << 8 | messages[cursor + 1];
+                int extensionLength = messages[cursor + 2] << 8 | messages[cursor + 3];
                 // supported_versions (43) holds the chosen version in its first two bytes. Only
                 // 0x0304 counts as TLS 1.3. The bound check makes sure both bytes lie within the
                 // extensions.
                 if (extensionType == 43 && extensionLength >= 2 && cursor + 4 + 2 <= extensionsEnd)
-                  supportedVersion = FSharpOption<bool>.Some((int) messages[cursor + 4] == 3 && (int) messages[cursor + 5] == 4);
+                  supportedVersion = FSharpOption<bool>.Some(messages[cursor + 4] == 3 && messages[cursor + 5] == 4);
                 // Type 41 is pre_shared_key; its presence in the ServerHello is the resumption
                 // signal.
                 if (extensionType == 41)
@@ -140,7 +140,7 @@ public static class TlsObserver
     }
     catch (Exception)
     {
-      result = (FSharpOption<TlsObserver.HandshakeInfo>) null;
+      result = null;
     }
     return result;
   }
@@ -152,7 +152,7 @@ public static class TlsObserver
   public static FSharpOption<bool> EvaluateHandshake(FSharpOption<TlsObserver.HandshakeInfo> handshake)
   {
     if (handshake == null)
-      return (FSharpOption<bool>) null;
+      return null;
     TlsObserver.HandshakeInfo handshakeInfo = handshake.Value;
     FSharpOption<bool> tls13Supported = handshakeInfo.tls13Supported;
     // Under TLS 1.3 the certificate is encrypted and never seen here, so the PSK extension alone
@@ -279,7 +279,7 @@ public static class TlsObserver
     public bool EqualsWithComparer(TlsObserver.HandshakeInfo other, System.Collections.IEqualityComparer comparer)
     {
       if (this == null)
-        return (object) other == null;
+        return other == null;
       if (other == null || !LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<bool>>(comparer, this.tls13Supported, other.tls13Supported) || this.hasPskExtension != other.hasPskExtension)
         return false;
       return this.hasCertificate == other.hasCertificate;
@@ -294,7 +294,7 @@ public static class TlsObserver
     public bool Equals(TlsObserver.HandshakeInfo other)
     {
       if (this == null)
-        return (object) other == null;
+        return other == null;
       if (other == null || !LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<bool>>(this.tls13Supported, other.tls13Supported) || this.hasPskExtension != other.hasPskExtension)
         return false;
       return this.hasCertificate == other.hasCertificate;

@@ -345,10 +345,10 @@ namespace Renvato
                 int num = 0;
                 int num2 = -1640531527;
                 string text = verdictText;
-                int num3 = num2 + (((text == null) ? 0 : ((object)text).GetHashCode()) + ((num << 6) + (num >> 2)));
+                int num3 = num2 + (((text == null) ? 0 : text.GetHashCode()) + ((num << 6) + (num >> 2)));
                 int num4 = -1640531527;
                 text = vulnerabilityName;
-                num = num4 + (((text == null) ? 0 : ((object)text).GetHashCode()) + ((num3 << 6) + (num3 >> 2)));
+                num = num4 + (((text == null) ? 0 : text.GetHashCode()) + ((num3 << 6) + (num3 >> 2)));
                 return num;
             }
 

@@ -17,9 +17,9 @@ namespace Renvato
         // The cast throws InvalidCastException when obj is some other type. A null obj casts to
         // null and is handled by the null branches below.
         global::Renvato.TransientReportTypes.SystemOverviewPayloadV1 other = (global::Renvato.TransientReportTypes.SystemOverviewPayloadV1)obj;
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)other != null)
+          if (other != null)
           {
             int thisVersion = this.Version;
             int otherVersion = other.Version;
@@ -59,7 +59,7 @@ namespace Renvato
             global::Renvato.TransientReportTypes.CpuSection otherCpu = other.Cpu;
             // Cpu is dereferenced directly, so this.Cpu must be non-null here or the call throws.
             // A null other.Cpu is handed to CpuSection's own comparison.
-            int cpuOrder = thisCpu.CompareTo((object)otherCpu, comp);
+            int cpuOrder = thisCpu.CompareTo(otherCpu, comp);
             if (cpuOrder != 0)
             {
               return cpuOrder;
@@ -77,7 +77,7 @@ namespace Renvato
           // A non-null payload sorts after null.
           return 1;
         }
-        if ((object)other != null)
+        if (other != null)
         {
           // Null sorts before any non-null payload, and two nulls compare equal below.
           return -1;
@@ -92,7 +92,7 @@ namespace Renvato
       /// </summary>
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           int hash = 0;
           // Each step adds the constant, the field hash, and a shifted copy of the running value.
@@ -124,7 +124,7 @@ namespace Renvato
           {
             // String hash codes are randomized per process in .NET, so this value must not be
             // persisted or sent between processes.
-            nonceHash = ((object)text).GetHashCode();
+            nonceHash = text.GetHashCode();
           }
           hash = -1640531527 + (nonceHash + ((hash << 6) + (hash >> 2)));
           text = this.Timestamp;
@@ -135,7 +135,7 @@ namespace Renvato
           }
           else
           {
-            timestampHash = ((object)text).GetHashCode();
+            timestampHash = text.GetHashCode();
           }
           hash = -1640531527 + (timestampHash + ((hash << 6) + (hash >> 2)));
           // Version is an int and is used as its own hash.
@@ -161,9 +161,9 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewPayloadV1 obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (this.Version == obj.Version)
             {
@@ -208,7 +208,7 @@ namespace Renvato
           return false;
         }
         // Two nulls are equal, and null never equals a non-null payload.
-        return (object)obj == null;
+        return obj == null;
       }
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -229,9 +229,9 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewPayloadV1 obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (this.Version == obj.Version)
             {
@@ -262,7 +262,7 @@ namespace Renvato
           }
           return false;
         }
-        return (object)obj == null;
+        return obj == null;
       }
 
       public sealed override bool Equals(object obj)
@@ -353,9 +353,9 @@ namespace Renvato
       /// </summary>
       public int CompareTo(global::Renvato.TransientReportTypes.SystemOverviewReportRequest obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int sessionOrder = global::System.String.CompareOrdinal(this.sessionToken, obj.sessionToken);
             if (sessionOrder != 0)
@@ -371,7 +371,7 @@ namespace Renvato
           }
           return 1;
         }
-        if ((object)obj != null)
+        if (obj != null)
         {
           return -1;
         }
@@ -392,9 +392,9 @@ namespace Renvato
       public int CompareTo(object obj, global::System.Collections.IComparer comp)
       {
         global::Renvato.TransientReportTypes.SystemOverviewReportRequest other = (global::Renvato.TransientReportTypes.SystemOverviewReportRequest)obj;
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)other != null)
+          if (other != null)
           {
             int sessionOrder = global::System.String.CompareOrdinal(this.sessionToken, other.sessionToken);
             if (sessionOrder != 0)
@@ -410,7 +410,7 @@ namespace Renvato
           }
           return 1;
         }
-        if ((object)other != null)
+        if (other != null)
         {
           return -1;
         }
@@ -423,7 +423,7 @@ namespace Renvato
       /// </summary>
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           int hash = 0;
           string text = this.tierLimit;
@@ -434,7 +434,7 @@ namespace Renvato
           }
           else
           {
-            tierHash = ((object)text).GetHashCode();
+            tierHash = text.GetHashCode();
           }
           // Worked example: with hash = 0 and a null tierLimit, the sum is just the constant plus
           // 0 plus 0, so the first step equals the constant.
@@ -447,7 +447,7 @@ namespace Renvato
           }
           else
           {
-            challengeHash = ((object)text).GetHashCode();
+            challengeHash = text.GetHashCode();
           }
           hash = -1640531527 + (challengeHash + ((hash << 6) + (hash >> 2)));
           text = this.sessionToken;
@@ -458,7 +458,7 @@ namespace Renvato
           }
           else
           {
-            sessionHash = ((object)text).GetHashCode();
+            sessionHash = text.GetHashCode();
           }
           hash = -1640531527 + (sessionHash + ((hash << 6) + (hash >> 2)));
           return hash;
@@ -477,9 +477,9 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewReportRequest obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (global::System.String.Equals(this.sessionToken, obj.sessionToken))
             {
@@ -494,7 +494,7 @@ namespace Renvato
           return false;
         }
         // A null request equals only another null.
-        return (object)obj == null;
+        return obj == null;
       }
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -509,9 +509,9 @@ namespace Renvato
 
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewReportRequest obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (global::System.String.Equals(this.sessionToken, obj.sessionToken))
             {
@@ -525,7 +525,7 @@ namespace Renvato
           }
           return false;
         }
-        return (object)obj == null;
+        return obj == null;
       }
 
       public sealed override bool Equals(object obj)
@@ -599,9 +599,9 @@ namespace Renvato
       /// </summary>
       public int CompareTo(global::Renvato.TransientReportTypes.SystemOverviewReportResponse obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             int payloadOrder = global::System.String.CompareOrdinal(this.payloadText, obj.payloadText);
             if (payloadOrder != 0)
@@ -612,7 +612,7 @@ namespace Renvato
           }
           return 1;
         }
-        if ((object)obj != null)
+        if (obj != null)
         {
           return -1;
         }
@@ -627,9 +627,9 @@ namespace Renvato
       public int CompareTo(object obj, global::System.Collections.IComparer comp)
       {
         global::Renvato.TransientReportTypes.SystemOverviewReportResponse other = (global::Renvato.TransientReportTypes.SystemOverviewReportResponse)obj;
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)other != null)
+          if (other != null)
           {
             int payloadOrder = global::System.String.CompareOrdinal(this.payloadText, other.payloadText);
             if (payloadOrder != 0)
@@ -640,7 +640,7 @@ namespace Renvato
           }
           return 1;
         }
-        if ((object)other != null)
+        if (other != null)
         {
           return -1;
         }
@@ -653,7 +653,7 @@ namespace Renvato
       /// </summary>
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
           int hash = 0;
           string text = this.signatureValue;
@@ -664,7 +664,7 @@ namespace Renvato
           }
           else
           {
-            signatureHash = ((object)text).GetHashCode();
+            signatureHash = text.GetHashCode();
           }
           hash = -1640531527 + (signatureHash + ((hash << 6) + (hash >> 2)));
           text = this.payloadText;
@@ -675,7 +675,7 @@ namespace Renvato
           }
           else
           {
-            payloadHash = ((object)text).GetHashCode();
+            payloadHash = text.GetHashCode();
           }
           hash = -1640531527 + (payloadHash + ((hash << 6) + (hash >> 2)));
           return hash;
@@ -693,9 +693,9 @@ namespace Renvato
       /// </summary>
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewReportResponse obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (global::System.String.Equals(this.payloadText, obj.payloadText))
             {
@@ -705,7 +705,7 @@ namespace Renvato
           }
           return false;
         }
-        return (object)obj == null;
+        return obj == null;
       }
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -720,9 +720,9 @@ namespace Renvato
 
       public bool Equals(global::Renvato.TransientReportTypes.SystemOverviewReportResponse obj)
       {
-        if ((object)this != null)
+        if (this != null)
         {
-          if ((object)obj != null)
+          if (obj != null)
           {
             if (global::System.String.Equals(this.payloadText, obj.payloadText))
             {
@@ -732,7 +732,7 @@ namespace Renvato
           }
           return false;
         }
-        return (object)obj == null;
+        return obj == null;
       }
 
       public sealed override bool Equals(object obj)

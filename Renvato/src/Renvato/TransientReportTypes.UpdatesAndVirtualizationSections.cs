@@ -7,9 +7,9 @@ namespace Renvato
 		public bool Equals(UpdatesSection obj, System.Collections.IEqualityComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (!(((object) obj) != null))
+		if (!(obj != null))
 		{
 		  return false;
 		}
@@ -46,7 +46,7 @@ namespace Renvato
 	    else
 	    {
 	      // A null this equals only a null obj.
-	      return !(((object) obj) != null);
+	      return !(obj != null);
 	    }
 		 
 			
@@ -69,9 +69,9 @@ namespace Renvato
 		public bool Equals(UpdatesSection obj)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (!(((object) obj) != null))
+		if (!(obj != null))
 		{
 		  return false;
 		}
@@ -105,7 +105,7 @@ namespace Renvato
 	    }
 	    else
 	    {
-	      return !(((object) obj) != null);
+	      return !(obj != null);
 	    }
 		 
 			
@@ -248,9 +248,9 @@ namespace Renvato
 		public int CompareTo(VirtualizationSection obj)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (((object) obj) != null)
+		if (obj != null)
 		{
 		  // vmVendor is compared first with the generic F# comparer; a None option sorts before
 		  // Some, and ties fall through to CompareVirtualizationSections for the remaining fields.
@@ -276,7 +276,7 @@ namespace Renvato
 		  return 1;
 		}
 	    }
-	    else if (((object) obj) != null)
+	    else if (obj != null)
 	    {
 	      return -1;
 	    }
@@ -298,13 +298,13 @@ namespace Renvato
 		public int CompareTo(object obj, System.Collections.IComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
 		  // The cast throws InvalidCastException for a foreign type; null gives 1 below, matching
 		  // the typed CompareTo.
 		  VirtualizationSection other = (VirtualizationSection) obj;
 		  
-		if (((object) ((VirtualizationSection) obj)) != null)
+		if ((VirtualizationSection)obj != null)
 		{
 		  // Same key order as the typed CompareTo, with the caller's comparer used for vmVendor
 		  // and passed on to the helper.
@@ -330,7 +330,7 @@ namespace Renvato
 		  return 1;
 		}
 	    }
-	    else if (((object) ((VirtualizationSection) obj)) != null)
+	    else if ((VirtualizationSection)obj != null)
 	    {
 	      return -1;
 	    }
@@ -346,7 +346,7 @@ namespace Renvato
 		public int GetHashCode(System.Collections.IEqualityComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
 	      
 	      // Fields are folded last to first, from sessionName back to vmVendor; changing that
@@ -382,9 +382,9 @@ namespace Renvato
 		public bool Equals(VirtualizationSection obj, System.Collections.IEqualityComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (!(((object) obj) != null))
+		if (!(obj != null))
 		{
 		  return false;
 		}
@@ -435,7 +435,7 @@ namespace Renvato
 	    {
 	      // A null this only equals a null obj; this branch exists because the method can be
 	      // reached through a null receiver in non-virtual calls.
-	      return !(((object) obj) != null);
+	      return !(obj != null);
 	    }
 		 
 			
@@ -459,9 +459,9 @@ namespace Renvato
 		public bool Equals(VirtualizationSection obj)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (!(((object) obj) != null))
+		if (!(obj != null))
 		{
 		  return false;
 		}
@@ -510,7 +510,7 @@ namespace Renvato
 	    }
 	    else
 	    {
-	      return !(((object) obj) != null);
+	      return !(obj != null);
 	    }
 		 
 			
@@ -689,9 +689,9 @@ namespace Renvato
 		public int CompareTo(WarrantyEntitlement obj)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (((object) obj) != null)
+		if (obj != null)
 		{
 		  // Ordinal comparison on id decides first, so two entries with the same id are ordered by
 		  // name next, then provider (held in StartDate), before the remaining fields are compared
@@ -751,7 +751,7 @@ namespace Renvato
 		  return 1;
 		}
 	    }
-	    else if (((object) obj) != null)
+	    else if (obj != null)
 	    {
 	      return -1;
 	    }
@@ -773,13 +773,13 @@ namespace Renvato
 		public int CompareTo(object obj, System.Collections.IComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
 		  // The cast throws InvalidCastException when obj is a different type; a null obj casts to
 		  // null and sorts this instance after it.
 		  WarrantyEntitlement other = (WarrantyEntitlement) obj;
 		  
-		if (((object) ((WarrantyEntitlement) obj)) != null)
+		if ((WarrantyEntitlement)obj != null)
 		{
 		  // Same key order as the parameterless CompareTo, but name and provider go through the
 		  // supplied comparer here while id is always compared ordinally.
@@ -836,7 +836,7 @@ namespace Renvato
 		  return 1;
 		}
 	    }
-	    else if (((object) ((WarrantyEntitlement) obj)) != null)
+	    else if ((WarrantyEntitlement)obj != null)
 	    {
 	      return -1;
 	    }
@@ -851,7 +851,7 @@ namespace Renvato
 		public int GetHashCode(System.Collections.IEqualityComparer comp)
 		{
 			
-		if (((object) this) != null)
+		if (this != null)
 		{
 		  // Hashing is delegated to HashWarrantyEntitlement with the caller's comparer; a null
 		  // this hashes to 0.
@@ -875,9 +875,9 @@ namespace Renvato
 		public bool Equals(WarrantyEntitlement obj, System.Collections.IEqualityComparer comp)
 		{
 			
-	    if (((object) this) != null)
+	    if (this != null)
 	    {
-		if (!(((object) obj) != null))
+		if (!(obj != null))
 		{
 		  return false;
 		}
@@ -891,7 +891,7 @@ namespace Renvato
 	    else
 	    {
 	      // A null this equals only a null obj.
-	      return !(((object) obj) != null);
+	      return !(obj != null);
 	    }
 		 
 			

@@ -271,7 +271,7 @@ namespace Renvato
                     // source still hash.
                     if (obj != null)
                     {
-                        num2 = ((object)obj).GetHashCode();
+                        num2 = obj.GetHashCode();
                     }
                     // Integer overflow here wraps silently because the code is unchecked. The
                     // result can be any int, including negative values.

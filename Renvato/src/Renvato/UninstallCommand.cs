@@ -17,9 +17,9 @@ namespace Renvato
             /// </summary>
             public bool Equals(global::Renvato.TransientReportTypes.WindowsSecuritySection obj)
             {
-                if (((object)this) != null)
+                if (this != null)
                 {
-                    if (((object)obj) != null)
+                    if (obj != null)
                     {
                         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<global::Renvato.TransientReportTypes.SecurityCenterProduct>>(PrimaryProduct, obj.PrimaryProduct))
                         {
@@ -33,7 +33,7 @@ namespace Renvato
                     }
                     return false;
                 }
-                return !(((object)obj) != null);
+                return !(obj != null);
             }
 
             /// <summary>
@@ -110,7 +110,7 @@ namespace Renvato
         /// </summary>
         internal static global::Microsoft.FSharp.Collections.FSharpList<string> GetLeftoverPaths(string tempDirectory)
         {
-            global::Microsoft.FSharp.Collections.FSharpList<string> includedPaths = global::Microsoft.FSharp.Collections.ListModule.Choose<global::Renvato.ExternalTests.Included.IncludedTest, string>(new global::Renvato.UninstallCommand.TempPathResolver(tempDirectory), (global::Microsoft.FSharp.Collections.FSharpList<global::Renvato.ExternalTests.Included.IncludedTest>)global::Renvato.ExternalTests.Included.LoadIncludedTests());
+            global::Microsoft.FSharp.Collections.FSharpList<string> includedPaths = global::Microsoft.FSharp.Collections.ListModule.Choose<global::Renvato.ExternalTests.Included.IncludedTest, string>(new global::Renvato.UninstallCommand.TempPathResolver(tempDirectory), global::Renvato.ExternalTests.Included.LoadIncludedTests());
             Microsoft.FSharp.Core.CompilerServices.ListCollector<string> listCollector = default(global::Microsoft.FSharp.Core.CompilerServices.ListCollector<string>);
             ref global::Microsoft.FSharp.Core.CompilerServices.ListCollector<string> valre = ref listCollector;
             string item = global::System.IO.Path.Combine(tempDirectory, StringTable.LookupString(-1293248247));
@@ -118,7 +118,7 @@ namespace Renvato
             ref global::Microsoft.FSharp.Core.CompilerServices.ListCollector<string> valre2 = ref listCollector;
             string item2 = global::System.IO.Path.Combine(tempDirectory, StringTable.LookupString(-1293298186), StringTable.LookupString(-1293298179));
             valre2.Add(item2);
-            return listCollector.AddManyAndClose((global::System.Collections.Generic.IEnumerable<string>)includedPaths);
+            return listCollector.AddManyAndClose(includedPaths);
         }
 
         internal static void CleanTempDirectories()
@@ -169,7 +169,7 @@ namespace Renvato
                 bool isWindows = System.OperatingSystem.IsWindows();
                 string systemDirectory = System.Environment.SystemDirectory;
                 global::Microsoft.FSharp.Collections.FSharpList<string> paths = GetInstallerPaths(isWindows, systemDirectory);
-                DeleteExistingDirectories((global::System.Collections.Generic.IEnumerable<string>)paths);
+                DeleteExistingDirectories(paths);
             }
             catch (global::System.Exception)
             {
@@ -235,7 +235,7 @@ namespace Renvato
             {
                 // The uninstall event is recorded only when a data file already exists, so
                 // uninstalling never creates a new database.
-                if ((object)Database.FindExistingDataFile(Database.DatabaseFileName) != null)
+                if (Database.FindExistingDataFile(Database.DatabaseFileName) != null)
                 {
                     // The database is initialized before the client id is read and the event is
                     // stored, since both depend on it.
@@ -243,7 +243,7 @@ namespace Renvato
                     string id = StoreData.GetClientId();
                     string event_2 = StringTable.LookupString(-1293312641);
                     string source = StringTable.LookupString(-1293312657);
-                    FSharpOption<object> data_2 = FSharpOption<object>.Some((object)new Payload<string>(reason));
+                    FSharpOption<object> data_2 = FSharpOption<object>.Some(new Payload<string>(reason));
                     var addEventAction = State.Actions.NewAddEvent(new State.EventAction(new State.Event(id, event_2, source, data_2)));
                     // The event is dispatched before the queued events are posted, so this
                     // uninstall event is part of the batch that is sent.

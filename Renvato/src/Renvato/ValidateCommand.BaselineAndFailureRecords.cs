@@ -268,7 +268,7 @@ namespace Renvato
                 FSharpList<ValidationBaselineCell> fSharpList = CellsValue;
                 FSharpList<ValidationBaselineCell> that = obj.CellsValue;
                 int num = 0;
-                num = fSharpList.CompareTo((object)that, genericComparer);
+                num = fSharpList.CompareTo(that, genericComparer);
                 if (num < 0)
                 {
                     return num;
@@ -327,7 +327,7 @@ namespace Renvato
                 FSharpList<ValidationBaselineCell> fSharpList = CellsValue;
                 FSharpList<ValidationBaselineCell> that = baselineMatrix.CellsValue;
                 int num = 0;
-                num = fSharpList.CompareTo((object)that, comp);
+                num = fSharpList.CompareTo(that, comp);
                 if (num < 0)
                 {
                     return num;
@@ -553,7 +553,7 @@ namespace Renvato
                 // Failures are compared only when the message arrays are equal. The exit code is
                 // compared last, so it decides ordering only between outcomes with identical
                 // messages and failures.
-                num2 = fSharpList.CompareTo((object)that, genericComparer);
+                num2 = fSharpList.CompareTo(that, genericComparer);
                 if (num2 < 0)
                 {
                     return num2;
@@ -599,7 +599,7 @@ namespace Renvato
                 FSharpList<ValidationApi.FailedCell> fSharpList = FailuresValue;
                 FSharpList<ValidationApi.FailedCell> that = executionOutcome.FailuresValue;
                 int num2 = 0;
-                num2 = fSharpList.CompareTo((object)that, comp);
+                num2 = fSharpList.CompareTo(that, comp);
                 if (num2 < 0)
                 {
                     return num2;
@@ -767,7 +767,7 @@ namespace Renvato
                 int num = 0;
                 // Reason is compared through its own structural CompareTo, so the ordering among
                 // reasons is whatever that type defines. The message breaks ties ordinally.
-                num = invocationFailureReason.CompareTo((object)that, genericComparer);
+                num = invocationFailureReason.CompareTo(that, genericComparer);
                 if (num < 0)
                 {
                     return num;
@@ -806,7 +806,7 @@ namespace Renvato
                 InvocationFailureReason invocationFailureReason = ReasonValue;
                 InvocationFailureReason that = invocationFailure.ReasonValue;
                 int num = 0;
-                num = invocationFailureReason.CompareTo((object)that, comp);
+                num = invocationFailureReason.CompareTo(that, comp);
                 if (num < 0)
                 {
                     return num;

@@ -331,7 +331,7 @@ namespace Renvato
             if (this is global::Renvato.ValidateCommand.InvocationOutcome.InvocationFailed invocationFailed1)
             {
               global::Renvato.ValidateCommand.InvocationOutcome.InvocationFailed invocationFailed2 = (global::Renvato.ValidateCommand.InvocationOutcome.InvocationFailed) obj;
-              return invocationFailed1.item.CompareTo((object) invocationFailed2.item, LanguagePrimitives.GenericComparer);
+              return invocationFailed1.item.CompareTo(invocationFailed2.item, LanguagePrimitives.GenericComparer);
             }
             global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted resultSubmitted1 = (global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted) this;
             global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted resultSubmitted2 = (global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted) obj;
@@ -382,7 +382,7 @@ namespace Renvato
                 global::Renvato.ValidateCommand.InvocationOutcome.InvocationFailed invocationFailed2 = (global::Renvato.ValidateCommand.InvocationOutcome.InvocationFailed) invocationOutcome;
                 // Unlike the one-argument overload, the caller's comparer is passed on to the
                 // nested failure. Custom structural comparers therefore reach that payload.
-                return invocationFailed1.item.CompareTo((object) invocationFailed2.item, comp);
+                return invocationFailed1.item.CompareTo(invocationFailed2.item, comp);
               }
               global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted resultSubmitted1 = (global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted) this;
               global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted resultSubmitted2 = (global::Renvato.ValidateCommand.InvocationOutcome.ResultSubmitted) invocationOutcome;

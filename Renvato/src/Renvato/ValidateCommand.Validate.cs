@@ -189,7 +189,7 @@ namespace Renvato
             if (result.WarningMessage != null) json["scores"] = new JValue(result.WarningMessage.Value);
             if (!result.NoteLines.IsEmpty)
                 { var missing = new JArray(); var rem = result.NoteLines; while (rem.TailOrNull != null) { missing.Add(new JValue(rem.HeadOrDefault)); rem = rem.TailOrNull; } json["missing_tests"] = missing; }
-            return result.DetailsText + ResourceDecoder.LookupString(-1293250727) + ResourceDecoder.LookupString(-1293195223) + ((JToken)json).ToString(Formatting.None);
+            return result.DetailsText + ResourceDecoder.LookupString(-1293250727) + ResourceDecoder.LookupString(-1293195223) + json.ToString(Formatting.None);
         }
 
         public static string ValidateOrThrow(ValidationConfig config)

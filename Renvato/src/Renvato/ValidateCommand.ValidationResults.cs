@@ -92,9 +92,9 @@ public static partial class ValidateCommand
             }
       public int CompareTo(ValidationExecutionResult obj)
             {
-        if ((object) this == null)
-        return ((object) obj == null ? 0 : -1);
-        if ((object) obj == null)
+        if (this == null)
+        return (obj == null ? 0 : -1);
+        if (obj == null)
         return 1;
         // The comparer fetched here is never used by the string comparison below, which is always
         // ordinal.
@@ -124,7 +124,7 @@ public static partial class ValidateCommand
         FSharpList<string> otherNotes = obj.NoteLines;
         // Lists compare element by element, and a shorter list that is a prefix of the longer one
         // sorts first.
-        return notes.CompareTo((object) otherNotes, c);
+        return notes.CompareTo(otherNotes, c);
       }
       public int CompareTo(object objTemp)
             {
@@ -136,9 +136,9 @@ public static partial class ValidateCommand
       public int CompareTo(object objTemp, IComparer comp)
             {
         ValidationExecutionResult obj = (ValidationExecutionResult)objTemp;
-        if ((object) this == null)
-        return ((object) obj == null ? 0 : -1);
-        if ((object) obj == null)
+        if (this == null)
+        return (obj == null ? 0 : -1);
+        if (obj == null)
         return 1;
         int i = string.CompareOrdinal(this.OutcomeCode, obj.OutcomeCode);
         if (i < 0)
@@ -160,11 +160,11 @@ public static partial class ValidateCommand
         return i3;
         FSharpList<string> notes = this.NoteLines;
         FSharpList<string> otherNotes = obj.NoteLines;
-        return notes.CompareTo((object) otherNotes, comp);
+        return notes.CompareTo(otherNotes, comp);
       }
       public int GetHashCode(IEqualityComparer comp)
             {
-        if ((object) this == null)
+        if (this == null)
         return 0;
         int hashCode = 0;
         // NoteLines is dereferenced without a null check, so a record built with a null list
@@ -196,7 +196,7 @@ public static partial class ValidateCommand
             {
         // The comparer reaches only Warning and Notes; Outcome and Details always use ordinal
         // string equality.
-        return (object) this == null ? (object) obj == null : !((object) obj == null) && string.Equals(this.OutcomeCode, obj.OutcomeCode) && string.Equals(this.DetailsText, obj.DetailsText) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.WarningMessage, obj.WarningMessage) && this.NoteLines.Equals((object) obj.NoteLines, comp);
+        return this == null ? obj == null : !(obj == null) && string.Equals(this.OutcomeCode, obj.OutcomeCode) && string.Equals(this.DetailsText, obj.DetailsText) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.WarningMessage, obj.WarningMessage) && this.NoteLines.Equals((object) obj.NoteLines, comp);
       }
       public bool Equals(object obj, IEqualityComparer comp)
             {
@@ -208,7 +208,7 @@ public static partial class ValidateCommand
             {
         // Equals uses ER semantics, under which NaN equals NaN. That cannot matter for string
         // contents, so this agrees with EqualsWithComparer for the generic equality comparer.
-        return (object) this == null ? (object) obj == null : !((object) obj == null) && string.Equals(this.OutcomeCode, obj.OutcomeCode) && string.Equals(this.DetailsText, obj.DetailsText) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.WarningMessage, obj.WarningMessage) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(this.NoteLines, obj.NoteLines);
+        return this == null ? obj == null : !(obj == null) && string.Equals(this.OutcomeCode, obj.OutcomeCode) && string.Equals(this.DetailsText, obj.DetailsText) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.WarningMessage, obj.WarningMessage) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(this.NoteLines, obj.NoteLines);
       }
       public sealed override bool Equals(object obj)
             {
@@ -254,9 +254,9 @@ public static partial class ValidateCommand
             }
       public int CompareTo(ValidationLoadCondition obj)
             {
-        if ((object) this == null)
-        return ((object) obj == null ? 0 : -1);
-        if ((object) obj == null)
+        if (this == null)
+        return (obj == null ? 0 : -1);
+        if (obj == null)
         return 1;
         _ = LanguagePrimitives.GenericComparer;
         int i = string.CompareOrdinal(this.LoadName, obj.LoadName);
@@ -279,9 +279,9 @@ public static partial class ValidateCommand
         // A non-null argument of another type throws InvalidCastException here. The comparer
         // argument is never consulted, because both fields are strings.
         ValidationLoadCondition obj = (ValidationLoadCondition)objTemp;
-        if ((object) this == null)
-        return ((object) obj == null ? 0 : -1);
-        if ((object) obj == null)
+        if (this == null)
+        return (obj == null ? 0 : -1);
+        if (obj == null)
         return 1;
         int i = string.CompareOrdinal(this.LoadName, obj.LoadName);
         if (i < 0)
@@ -292,7 +292,7 @@ public static partial class ValidateCommand
       }
       public int GetHashCode(IEqualityComparer comp)
             {
-        if ((object) this == null)
+        if (this == null)
         return 0;
         // Value is hashed before Name, with the same mixing step as ValidationExecutionResult.
         // Null strings contribute 0.
@@ -313,7 +313,7 @@ public static partial class ValidateCommand
       public bool EqualsWithComparer(ValidationLoadCondition obj, IEqualityComparer comp)
             {
         // The comparer is ignored, so this always agrees with Equals(ValidationLoadCondition).
-        return (object) this == null ? (object) obj == null : !((object) obj == null) && string.Equals(this.LoadName, obj.LoadName) && string.Equals(this.LoadValue, obj.LoadValue);
+        return this == null ? obj == null : !(obj == null) && string.Equals(this.LoadName, obj.LoadName) && string.Equals(this.LoadValue, obj.LoadValue);
       }
       public bool Equals(object obj, IEqualityComparer comp)
             {
@@ -321,7 +321,7 @@ public static partial class ValidateCommand
       }
       public bool Equals(ValidationLoadCondition obj)
             {
-        return (object) this == null ? (object) obj == null : !((object) obj == null) && string.Equals(this.LoadName, obj.LoadName) && string.Equals(this.LoadValue, obj.LoadValue);
+        return this == null ? obj == null : !(obj == null) && string.Equals(this.LoadName, obj.LoadName) && string.Equals(this.LoadValue, obj.LoadValue);
       }
       public sealed override bool Equals(object obj)
             {

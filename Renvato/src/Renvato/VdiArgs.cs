@@ -46,7 +46,7 @@ public partial class VdiArgs :
     if (object.ReferenceEquals(this, obj))
       return true;
 
-    if ((object)this == null || (object)obj == null)
+    if (this == null || obj == null)
       // At least one of them is null, and they aren't the same reference.
       return false;
 

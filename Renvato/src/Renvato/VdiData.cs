@@ -19,7 +19,7 @@ namespace Renvato
         /// unwraps to its value.
         /// </summary>
         internal static object OptionToObject<a>(FSharpOption<a> x) => 
-          x != null ? (object)x.Value : DBNull.Value;
+          x != null ? x.Value : DBNull.Value;
 
         internal static string GetTableName() => "4fb725ed-2e92-4ffe-9f49-c6b979fe8585";
 
@@ -54,9 +54,9 @@ namespace Renvato
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308545), r.avgLatencyMsValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308589), r.p95LatencyMsValue),
               new Tuple<string, object>(ResourceDecoder.LookupString(-1293308601), r.latencySampleCountValue),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293308739), JsonConvert.SerializeObject((object)r.fullResultValue, Formatting.None, Extensions.SerializerSettings)),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245834), JsonConvert.SerializeObject((object)r.sensorDataValue, Formatting.None, Extensions.SerializerSettings)),
-              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject((object)r.systemValue, Formatting.None, Extensions.SerializerSettings))
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293308739), JsonConvert.SerializeObject(r.fullResultValue, Formatting.None, Extensions.SerializerSettings)),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245834), JsonConvert.SerializeObject(r.sensorDataValue, Formatting.None, Extensions.SerializerSettings)),
+              new Tuple<string, object>(ResourceDecoder.LookupString(-1293245852), JsonConvert.SerializeObject(r.systemValue, Formatting.None, Extensions.SerializerSettings))
             });
             Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293309150), p);
             // The refresh runs only after execute has returned without throwing. If the refresh
@@ -89,7 +89,7 @@ namespace Renvato
             Database.ExecuteNonQuery(ResourceDecoder.LookupString(-1293308685), p);
             Database.Execute(ResourceDecoder.LookupString(-1293245880) + ResourceDecoder.LookupString(-1293407276) + ResourceDecoder.LookupString(-1293245038), FSharpList<Tuple<string, object>>.Empty);
             // F# unit is represented as null, so this is a plain Ok with no payload.
-            success = FSharpResult<Unit, string>.NewOk((Unit)null);
+            success = FSharpResult<Unit, string>.NewOk(null);
           }
           catch (Exception ex0)
           {

@@ -27,9 +27,9 @@ namespace Renvato
                 // The cast runs before any null check, so an argument of the wrong type throws
                 // here. A null argument still reaches the null branches below.
                 global::Renvato.VdiTest.DetectOnlyResult other = (global::Renvato.VdiTest.DetectOnlyResult)obj;
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)(global::Renvato.VdiTest.DetectOnlyResult)obj != null)
+                    if ((global::Renvato.VdiTest.DetectOnlyResult)obj != null)
                     {
                         int comparison;
                         int thisCount = this.CountValue;
@@ -55,7 +55,7 @@ namespace Renvato
                                 // Marker breaks ties only when the counts are equal. The supplied
                                 // comparer is passed on so the marker is compared under the same
                                 // rules as the caller's.
-                                return thisMarker.CompareTo((object)otherMarker, comparer);
+                                return thisMarker.CompareTo(otherMarker, comparer);
                             }
                         }
                     }
@@ -68,7 +68,7 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)(global::Renvato.VdiTest.DetectOnlyResult)obj != null)
+                    if ((global::Renvato.VdiTest.DetectOnlyResult)obj != null)
                     {
                         return -1;
                     }
@@ -86,7 +86,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int hash = 0;
                     // Each step adds the next field plus a shifted mix of the running hash, offset
@@ -113,9 +113,9 @@ namespace Renvato
             /// </summary>
             public bool MatchesWith(global::Renvato.VdiTest.DetectOnlyResult other, global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         // The cheap integer test comes first, so Marker is only compared when the
                         // counts already agree.
@@ -139,7 +139,7 @@ namespace Renvato
                 {
                     // Reached only for a null receiver. Two nulls match and null never matches a
                     // value.
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
@@ -149,7 +149,7 @@ namespace Renvato
                 // Anything that is not a DetectOnlyResult, including null, gives false rather than
                 // throwing.
                 global::Renvato.VdiTest.DetectOnlyResult other = obj as global::Renvato.VdiTest.DetectOnlyResult;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return self.MatchesWith(other, comparer);
                 }
@@ -165,9 +165,9 @@ namespace Renvato
             /// </summary>
             public bool Equals(global::Renvato.VdiTest.DetectOnlyResult other)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         if (this.CountValue == other.CountValue)
                         {
@@ -185,14 +185,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public sealed override bool Equals(global::System.Object obj)
             {
                 global::Renvato.VdiTest.DetectOnlyResult other = obj as global::Renvato.VdiTest.DetectOnlyResult;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.Equals(other);
                 }
@@ -327,7 +327,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int hash = 0;
                     hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<global::Renvato.Tests.Vdi.QrDecoder.QrPayload>>(comparer, this.Payload) + ((hash << 6) + (hash >> 2)));
@@ -355,9 +355,9 @@ namespace Renvato
             /// </summary>
             internal bool MatchesWith(global::Renvato.VdiTest.DetectionResult other, global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         if (this.index == other.index)
                         {
@@ -406,14 +406,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public bool Equals(global::System.Object obj, global::System.Collections.IEqualityComparer comparer)
             {
                 global::Renvato.VdiTest.DetectionResult other = obj as global::Renvato.VdiTest.DetectionResult;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.MatchesWith(other, comparer);
                 }
@@ -430,9 +430,9 @@ namespace Renvato
             /// </summary>
             public bool Equals(global::Renvato.VdiTest.DetectionResult other)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         if (this.index == other.index)
                         {
@@ -478,14 +478,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public sealed override bool Equals(global::System.Object obj)
             {
                 global::Renvato.VdiTest.DetectionResult other = obj as global::Renvato.VdiTest.DetectionResult;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.Equals(other);
                 }
@@ -576,9 +576,9 @@ namespace Renvato
             /// </summary>
             public int CompareTo(global::Renvato.VdiTest.QualityStats other)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         // The null passed as the comparer means ordering here never depends on the
                         // caller's comparer.
@@ -591,7 +591,7 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         return -1;
                     }
@@ -616,9 +616,9 @@ namespace Renvato
                 // The cast runs before the null checks, so a non-null object of another type
                 // throws InvalidCastException.
                 global::Renvato.VdiTest.QualityStats other = (global::Renvato.VdiTest.QualityStats)obj;
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)(global::Renvato.VdiTest.QualityStats)obj != null)
+                    if ((global::Renvato.VdiTest.QualityStats)obj != null)
                     {
                         return global::Renvato.VdiTest.CompareQualityStatsCore(this, other, null);
                     }
@@ -629,7 +629,7 @@ namespace Renvato
                 }
                 else
                 {
-                    if ((object)(global::Renvato.VdiTest.QualityStats)obj != null)
+                    if ((global::Renvato.VdiTest.QualityStats)obj != null)
                     {
                         return -1;
                     }
@@ -647,7 +647,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int hash = 0;
                     hash = -1640531527 + (this.noise + ((hash << 6) + (hash >> 2)));
@@ -673,9 +673,9 @@ namespace Renvato
             /// </summary>
             internal bool MatchesWith(global::Renvato.VdiTest.QualityStats other, global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         if (this.sharpness == other.sharpness)
                         {
@@ -707,7 +707,7 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
@@ -715,7 +715,7 @@ namespace Renvato
             {
                 global::Renvato.VdiTest.QualityStats self = this;
                 global::Renvato.VdiTest.QualityStats other = obj as global::Renvato.VdiTest.QualityStats;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return self.MatchesWith(other, comparer);
                 }
@@ -727,9 +727,9 @@ namespace Renvato
 
             public bool Equals(global::Renvato.VdiTest.QualityStats other)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         if (this.sharpness == other.sharpness)
                         {
@@ -761,14 +761,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public sealed override bool Equals(global::System.Object obj)
             {
                 global::Renvato.VdiTest.QualityStats other = obj as global::Renvato.VdiTest.QualityStats;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.Equals(other);
                 }
@@ -844,7 +844,7 @@ namespace Renvato
             /// </summary>
             public int GetHashCode(global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int hash = 0;
                     hash = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::System.Drawing.Rectangle>(comparer, this.region) + ((hash << 6) + (hash >> 2)));
@@ -865,9 +865,9 @@ namespace Renvato
 
             internal bool MatchesWith(global::Renvato.VdiTest.ScoredFrameInput other, global::System.Collections.IEqualityComparer comparer)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         global::Renvato.VdiTypes.CapturedFrame thisFrame = this.frame;
                         global::Renvato.VdiTypes.CapturedFrame otherFrame = other.frame;
@@ -896,14 +896,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public bool Equals(global::System.Object obj, global::System.Collections.IEqualityComparer comparer)
             {
                 global::Renvato.VdiTest.ScoredFrameInput other = obj as global::Renvato.VdiTest.ScoredFrameInput;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.MatchesWith(other, comparer);
                 }
@@ -915,9 +915,9 @@ namespace Renvato
 
             public bool Equals(global::Renvato.VdiTest.ScoredFrameInput other)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)other != null)
+                    if (other != null)
                     {
                         // Uses CapturedFrame's own Equals. This path can therefore differ from
                         // MatchesWith only if that type's two equality paths differ.
@@ -944,14 +944,14 @@ namespace Renvato
                 }
                 else
                 {
-                    return (object)other == null;
+                    return other == null;
                 }
             }
 
             public sealed override bool Equals(global::System.Object obj)
             {
                 global::Renvato.VdiTest.ScoredFrameInput other = obj as global::Renvato.VdiTest.ScoredFrameInput;
-                if ((object)other != null)
+                if (other != null)
                 {
                     return this.Equals(other);
                 }

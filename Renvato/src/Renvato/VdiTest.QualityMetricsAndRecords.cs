@@ -672,7 +672,7 @@ public static partial class VdiTest {
                             comp = LanguagePrimitives.GenericComparer;
                             ProgressSink.MarkerBox leftMarker = Marker;
                             ProgressSink.MarkerBox rightMarker = obj.Marker;
-                            return leftMarker.CompareTo((object)rightMarker, comp);
+                            return leftMarker.CompareTo(rightMarker, comp);
                         }
                     }
                 }

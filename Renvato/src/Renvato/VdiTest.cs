@@ -132,7 +132,7 @@ namespace Renvato
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
     internal static Tuple<int, PointF[]>[] ScalePointSets(Point origin, int cellSize, Tuple<int, PointF[]>[] pointSets)
     {
-      float scale = (float)cellSize;
+      float scale = cellSize;
       float halfOffset = (scale - 1f) / 2f;
       float halfCell = scale / 2f;
       if (pointSets == null)
@@ -168,13 +168,13 @@ namespace Renvato
         {
           sumX = sumX + scaled[i].X;
         }
-        float centerX = sumX / (float)scaled.Length;
+        float centerX = sumX / scaled.Length;
         float sumY = 0f;
         for (int i = 0; i < scaled.Length; i++)
         {
           sumY = sumY + scaled[i].Y;
         }
-        float centerY = sumY / (float)scaled.Length;
+        float centerY = sumY / scaled.Length;
         PointF[] expanded = new PointF[scaled.Length];
         for (int i = 0; i < expanded.Length; i++)
         {
@@ -355,7 +355,7 @@ namespace Renvato
     internal static float OffsetBySign(float offset, float value, float center)
     {
       float difference = value - center;
-      return value + offset * (float)Math.Sign((double)difference);
+      return value + offset * Math.Sign((double)difference);
     }
 
     internal static int CompareDeliveryStatsTiming(DeliveryStats left, DeliveryStats right, Unit unit)
@@ -457,7 +457,7 @@ namespace Renvato
     {
       // Marker size scales with frame width against an 800-pixel reference. Example: an 1600-wide
       // frame gives 68*1600/800 = 136, so the padding is 136 + 32 = 168 pixels on every side.
-      float markerSize = 68f * (float)frameBounds.Width / 800f;
+      float markerSize = 68f * frameBounds.Width / 800f;
       int padding = (int)Math.Ceiling((double)markerSize) + 32;
       Rectangle padded = InflateByMargin(markerBounds, padding);
       FSharpOption<Rectangle> extended = global::Renvato.Tests.Vdi.ArucoDetector.ComputeSearchRegion(markerBounds, frameBounds.Width, frameBounds.Height);

@@ -369,7 +369,7 @@ public static class VdiTypes
         {
             return res;
         }
-        return @this.FpsSeriesValue.CompareTo((object)objTemp.FpsSeriesValue, comp);
+        return @this.FpsSeriesValue.CompareTo(objTemp.FpsSeriesValue, comp);
     }
 
     /// <summary>
@@ -566,7 +566,7 @@ public static class VdiTypes
         {
             return res;
         }
-        res = @this.PerFrameScoresValue.CompareTo((object)objTemp.PerFrameScoresValue, comp);
+        res = @this.PerFrameScoresValue.CompareTo(objTemp.PerFrameScoresValue, comp);
         if (res < 0)
         {
             return res;
@@ -808,7 +808,7 @@ public static class VdiTypes
         {
             return res;
         }
-        return @this.PerSampleMsValue.CompareTo((object)objTemp.PerSampleMsValue, comp);
+        return @this.PerSampleMsValue.CompareTo(objTemp.PerSampleMsValue, comp);
     }
 
     /// <summary>
@@ -872,7 +872,7 @@ public static class VdiTypes
         {
             return res;
         }
-        return @this.SensorDataValue.CompareTo((object)objTemp.SensorDataValue, comp);
+        return @this.SensorDataValue.CompareTo(objTemp.SensorDataValue, comp);
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ public static partial class WarrantyData
   /// <summary>
   /// None maps to null, which the database layer is expected to store as NULL.
   /// </summary>
-  internal static object OptionToObject<T>(FSharpOption<T> b) => b == null ? null : (object)b.Value;
+  internal static object OptionToObject<T>(FSharpOption<T> b) => b == null ? null : b.Value;
 
   // ── Mapping helpers ───────────────────────────────────────────
 
@@ -228,7 +228,7 @@ public static partial class WarrantyData
         new Tuple<string, object>("warrantyStatus", OptionToObject(a.start_date)),
         new Tuple<string, object>("coverageDescription", OptionToObject(a.end_date)),
         new Tuple<string, object>("remainingCoverageDays", OptionToObject(a.duration_days)),
-        new Tuple<string, object>("usedPercent", a.price == null ? null : (object)Convert.ToDouble(a.price.Value)),
+        new Tuple<string, object>("usedPercent", a.price == null ? null : Convert.ToDouble(a.price.Value)),
         new Tuple<string, object>("brandName", OptionToObject(a.currency)),
         new Tuple<string, object>("fhbType", OptionToObject(a.raw_attrs))
       }));

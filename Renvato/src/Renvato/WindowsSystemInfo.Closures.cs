@@ -154,7 +154,7 @@ namespace Renvato
                 // Rounds to two decimals after converting MHz to GHz, e.g. a cpuClock of 3593
                 // gives 3.593 rounded to 3.59; integer division would drop the fraction, hence the
                 // double cast.
-                double clockGhz = global::System.Math.Round((double)cpuClock / 1000.0, 2);
+                double clockGhz = global::System.Math.Round(cpuClock / 1000.0, 2);
                 return new InfoTypes.SystemInfoReadable(normalizedCpuName, clockGhz.ToString(), npuString, gpuString, Renvato.PartService.FormatMegabytes(memorySize, false), diskName);
             }
         }
@@ -223,13 +223,13 @@ namespace Renvato
                 // A single-element F# list has an empty list, not null, as its tail, so a null
                 // tail here means the mapped list itself is empty and the max over it is
                 // undefined.
-                if (!object.ReferenceEquals((object)sizes.TailOrNull, (object)null))
+                if (!object.ReferenceEquals(sizes.TailOrNull, null))
                 {
                     int maxSize = sizes.HeadOrDefault;
                     FSharpList<int> rest = sizes.TailOrNull;
                     // Walks until the current node is the empty terminator, whose tail is null;
                     // each step reads the head first so the last real element is still compared.
-                    while (!object.ReferenceEquals((object)rest.TailOrNull, (object)null))
+                    while (!object.ReferenceEquals(rest.TailOrNull, null))
                     {
                         int size = rest.HeadOrDefault;
                         if (size > maxSize)

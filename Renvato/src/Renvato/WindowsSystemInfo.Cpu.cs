@@ -128,7 +128,7 @@ namespace Renvato
           ResourceDecoder.LookupString(-1293021057)));
         // A missing key gives an empty list rather than an error.
         if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(
-          microcodeRoot, (Microsoft.Win32.RegistryKey)null))
+          microcodeRoot, null))
         {
           return (FSharpList<InfoTypes.CpuMicrocodeEntry>.Empty);
         }

@@ -33,7 +33,7 @@ public static partial class WindowsSystemInfo
         ref bufferSize);
       if (bufferSize == 0U)
       {
-        asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+        asRenvatoRingDuffGods = null;
       }
       else
       {
@@ -83,19 +83,19 @@ public static partial class WindowsSystemInfo
             // An empty F# list has a null tail, so this branch means no record qualified and the
             // result is None rather than an empty list.
             if (fsharpList.TailOrNull == null)
-              asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+              asRenvatoRingDuffGods = null;
             else
               asRenvatoRingDuffGods =
                   FSharpOption<FSharpList<InfoTypes.CacheLevel>>.Some(ListModule.SortBy(
-                    (FSharpFunc<InfoTypes.CacheLevel, int>)WindowsSystemInfo.CacheLevelSelector.Instance,
+                    CacheLevelSelector.Instance,
                     ListModule.Map(
-                      (FSharpFunc<Tuple<int, FSharpList<Tuple<int, int>>>, InfoTypes.CacheLevel>)
-                      WindowsSystemInfo.CacheLevelBuilder.Instance,
-                      ListModule.GroupBy((FSharpFunc<Tuple<int, int>, int>)WindowsSystemInfo.FirstItemSelector.Instance,
+
+                      CacheLevelBuilder.Instance,
+                      ListModule.GroupBy(FirstItemSelector.Instance,
                         fsharpList))));
           }
           else
-            asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+            asRenvatoRingDuffGods = null;
         }
         finally
         {
@@ -105,7 +105,7 @@ public static partial class WindowsSystemInfo
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<FSharpList<InfoTypes.CacheLevel>>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     return asRenvatoRingDuffGods;
@@ -126,13 +126,13 @@ public static partial class WindowsSystemInfo
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
         asRenvatoRingDuffGods =
-            FSharpOption<int>.Some((int)((double)lpBuffer.aste / 1024.0 / 1024.0));
+            FSharpOption<int>.Some((int)(lpBuffer.aste / 1024.0 / 1024.0));
       else
-        asRenvatoRingDuffGods = (FSharpOption<int>)null;
+        asRenvatoRingDuffGods = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<int>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     return asRenvatoRingDuffGods;
@@ -163,7 +163,7 @@ public static partial class WindowsSystemInfo
       case 7:
         return FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293369492));
       default:
-        return (FSharpOption<string>)null;
+        return null;
     }
   }
 
@@ -175,11 +175,11 @@ public static partial class WindowsSystemInfo
     {
       FSharpOption<CimInstance> fsharpOption =
         SeqModule.TryHead<CimInstance>(
-          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
+          SeqModule.Cast<CimInstance>(CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
             ResourceDecoder.LookupString(-1292998411))));
       if (fsharpOption == null)
       {
-        chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+        chassisType = null;
       }
       else
       {
@@ -198,19 +198,19 @@ public static partial class WindowsSystemInfo
               chassisType = MotherboardInfo.ChassisFromCode(((int[])asRenvatoRingDuffGods)[0]);
               break;
             default:
-              chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+              chassisType = null;
               break;
           }
         }
         catch (Exception ex)
         {
-          chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+          chassisType = null;
         }
       }
     }
     catch (Exception ex)
     {
-      chassisType = (FSharpOption<InfoTypes.ChassisType>)null;
+      chassisType = null;
     }
 
     return chassisType;
@@ -226,16 +226,16 @@ public static partial class WindowsSystemInfo
     try
     {
       RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292998595));
-      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, null))
       {
-        asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+        asRenvatoRingDuffGods = null;
       }
       else
       {
         object value = registryKey.GetValue(ResourceDecoder.LookupString(-1292998652));
         if (value == null)
         {
-          asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+          asRenvatoRingDuffGods = null;
         }
         else
         {
@@ -259,13 +259,13 @@ public static partial class WindowsSystemInfo
             }
           }
           else
-            asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+            asRenvatoRingDuffGods = null;
         }
       }
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     FSharpOption<InfoTypes.BootMode> fsharpOption1 = asRenvatoRingDuffGods;
@@ -292,16 +292,16 @@ public static partial class WindowsSystemInfo
             asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
             break;
           default:
-            asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+            asRenvatoRingDuffGods = null;
             break;
         }
       }
       else
-        asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+        asRenvatoRingDuffGods = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<InfoTypes.BootMode>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     return asRenvatoRingDuffGods;
@@ -317,21 +317,21 @@ public static partial class WindowsSystemInfo
     try
     {
       RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292998535));
-      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, null))
       {
         if (bootMode != null && bootMode.Value.Tag == 1)
           secureBootState =
               FSharpOption<InfoTypes.SecureBootState>.Some(
                 InfoTypes.SecureBootState.SecureBootUnsupportedLegacyBios);
         else
-          secureBootState = (FSharpOption<InfoTypes.SecureBootState>)null;
+          secureBootState = null;
       }
       else
-        secureBootState = WindowsSystemInfo.GetSecureBootState(bootMode, registryKey, (Unit)null);
+        secureBootState = WindowsSystemInfo.GetSecureBootState(bootMode, registryKey, null);
     }
     catch (Exception ex)
     {
-      secureBootState = (FSharpOption<InfoTypes.SecureBootState>)null;
+      secureBootState = null;
     }
 
     return secureBootState;
@@ -360,7 +360,7 @@ public static partial class WindowsSystemInfo
         }
       }
 
-      return (FSharpOption<InfoTypes.BootMode>)null;
+      return null;
     }
 
     return bootMode;
@@ -394,16 +394,16 @@ public static partial class WindowsSystemInfo
     {
       RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997711));
       FSharpOption<bool> registryEnabled;
-      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, (RegistryKey)null))
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, null))
       {
-        registryEnabled = (FSharpOption<bool>)null;
+        registryEnabled = null;
       }
       else
       {
         object value = registryKey.GetValue(ResourceDecoder.LookupString(-1292997646));
         if (value == null)
         {
-          registryEnabled = (FSharpOption<bool>)null;
+          registryEnabled = null;
         }
         else
         {
@@ -412,7 +412,7 @@ public static partial class WindowsSystemInfo
           if (int.TryParse(value.ToString(), out result))
             registryEnabled = FSharpOption<bool>.Some(result != 0);
           else
-            registryEnabled = (FSharpOption<bool>)null;
+            registryEnabled = null;
         }
       }
 
@@ -424,7 +424,7 @@ public static partial class WindowsSystemInfo
         string str1 = Environment.GetEnvironmentVariable(ResourceDecoder.LookupString(-1292997659));
         FSharpOption<string> fsharpOption;
         if (str1 == null)
-          fsharpOption = (FSharpOption<string>)null;
+          fsharpOption = null;
         else
           fsharpOption = FSharpOption<string>.Some(str1);
 
@@ -454,7 +454,7 @@ public static partial class WindowsSystemInfo
         if (systemDriveRestoreFileExists)
           systemRestoreEnabled = FSharpOption<bool>.Some(true);
         else
-          systemRestoreEnabled = (FSharpOption<bool>)null;
+          systemRestoreEnabled = null;
       }
       else
       {
@@ -472,7 +472,7 @@ public static partial class WindowsSystemInfo
     }
     catch (Exception ex)
     {
-      systemRestoreEnabled = (FSharpOption<bool>)null;
+      systemRestoreEnabled = null;
     }
 
     return systemRestoreEnabled;
@@ -490,13 +490,13 @@ public static partial class WindowsSystemInfo
     {
       FSharpOption<CimInstance> fsharpOption =
         SeqModule.TryHead<CimInstance>(
-          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1292997833), ResourceDecoder.LookupString(-1293189317),
+          SeqModule.Cast<CimInstance>(CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1292997833), ResourceDecoder.LookupString(-1293189317),
             ResourceDecoder.LookupString(-1292997860))));
       FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
         fsharpOption1;
       if (fsharpOption == null)
       {
-        fsharpOption1 = (FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>)null;
+        fsharpOption1 = null;
       }
       else
       {
@@ -513,19 +513,19 @@ public static partial class WindowsSystemInfo
       FSharpOption<Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>>
         fsharpOption3 = fsharpOption1;
       if (fsharpOption3 == null)
-        result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>((FSharpOption<int>)null,
-            (FSharpOption<bool>)null,
-            (FSharpOption<bool>)null,
-            (FSharpOption<bool>)null);
+        result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>(null,
+            null,
+            null,
+            null);
       else
         result = fsharpOption3.Value;
     }
     catch (Exception ex)
     {
-      result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>((FSharpOption<int>)null,
-          (FSharpOption<bool>)null,
-          (FSharpOption<bool>)null,
-          (FSharpOption<bool>)null);
+      result = new Tuple<FSharpOption<int>, FSharpOption<bool>, FSharpOption<bool>, FSharpOption<bool>>(null,
+          null,
+          null,
+          null);
     }
 
     return result;
@@ -542,41 +542,41 @@ public static partial class WindowsSystemInfo
     {
       RegistryKey registryKey1 = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997330));
       FSharpOption<string> fsharpOption1;
-      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, (RegistryKey)null))
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, null))
       {
-        fsharpOption1 = (FSharpOption<string>)null;
+        fsharpOption1 = null;
       }
       else
       {
         object obj = registryKey1.GetValue(ResourceDecoder.LookupString(-1292997251));
         if (obj == null)
         {
-          fsharpOption1 = (FSharpOption<string>)null;
+          fsharpOption1 = null;
         }
         else
         {
           string str = obj.ToString();
-          fsharpOption1 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : (FSharpOption<string>)null;
+          fsharpOption1 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : null;
         }
       }
 
       FSharpOption<string> fsharpOption2;
       // The same key is reused for a second value, so a missing key makes both values None.
-      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, (RegistryKey)null))
+      if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey1, null))
       {
-        fsharpOption2 = (FSharpOption<string>)null;
+        fsharpOption2 = null;
       }
       else
       {
         object obj = registryKey1.GetValue(ResourceDecoder.LookupString(-1292997267));
         if (obj == null)
         {
-          fsharpOption2 = (FSharpOption<string>)null;
+          fsharpOption2 = null;
         }
         else
         {
           string str = obj.ToString();
-          fsharpOption2 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : (FSharpOption<string>)null;
+          fsharpOption2 = !string.IsNullOrWhiteSpace(str) ? FSharpOption<string>.Some(str) : null;
         }
       }
 
@@ -587,27 +587,27 @@ public static partial class WindowsSystemInfo
       {
         RegistryKey registryKey2 =
             Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292997306));
-        if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey2, (RegistryKey)null))
+        if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey2, null))
         {
-          fsharpOption3 = (FSharpOption<string>)null;
+          fsharpOption3 = null;
         }
         else
         {
           object obj = registryKey2.GetValue(ResourceDecoder.LookupString(-1292997479));
           if (obj == null)
           {
-            fsharpOption3 = (FSharpOption<string>)null;
+            fsharpOption3 = null;
           }
           else
           {
             string str1 = obj.ToString();
-            fsharpOption3 = !string.IsNullOrWhiteSpace(str1) ? FSharpOption<string>.Some(str1) : (FSharpOption<string>)null;
+            fsharpOption3 = !string.IsNullOrWhiteSpace(str1) ? FSharpOption<string>.Some(str1) : null;
           }
         }
       }
       catch (Exception ex)
       {
-        fsharpOption3 = (FSharpOption<string>)null;
+        fsharpOption3 = null;
       }
 
       bool flag;
@@ -637,7 +637,7 @@ public static partial class WindowsSystemInfo
     }
     catch (Exception ex)
     {
-      return (FSharpOption<string>)null;
+      return null;
     }
   }
 
@@ -652,11 +652,11 @@ public static partial class WindowsSystemInfo
     {
       FSharpOption<CimInstance> fsharpOption2 =
         SeqModule.TryHead<CimInstance>(
-          SeqModule.Cast<CimInstance>((IEnumerable)CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
+          SeqModule.Cast<CimInstance>(CimHelpers.CimQuery.QueryInstances(ResourceDecoder.LookupString(-1293248631), ResourceDecoder.LookupString(-1293189317),
             ResourceDecoder.LookupString(-1292997432))));
       if (fsharpOption2 == null)
       {
-        fsharpOption1 = (FSharpOption<DateTime>)null;
+        fsharpOption1 = null;
       }
       else
       {
@@ -669,7 +669,7 @@ public static partial class WindowsSystemInfo
           }
           else if (obj == null)
           {
-            fsharpOption1 = (FSharpOption<DateTime>)null;
+            fsharpOption1 = null;
           }
           else
           {
@@ -678,18 +678,18 @@ public static partial class WindowsSystemInfo
             if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
               fsharpOption1 = FSharpOption<DateTime>.Some(result);
             else
-              fsharpOption1 = (FSharpOption<DateTime>)null;
+              fsharpOption1 = null;
           }
         }
         catch (Exception ex)
         {
-          fsharpOption1 = (FSharpOption<DateTime>)null;
+          fsharpOption1 = null;
         }
       }
     }
     catch (Exception ex)
     {
-      fsharpOption1 = (FSharpOption<DateTime>)null;
+      fsharpOption1 = null;
     }
 
     return fsharpOption1;

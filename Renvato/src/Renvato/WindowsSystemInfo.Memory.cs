@@ -47,13 +47,13 @@ public static partial class WindowsSystemInfo
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
         asRenvatoRingDuffGods =
-            FSharpOption<double>.Some((double)lpBuffer.astd);
+            FSharpOption<double>.Some(lpBuffer.astd);
       else
-        asRenvatoRingDuffGods = (FSharpOption<double>)null;
+        asRenvatoRingDuffGods = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<double>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     return asRenvatoRingDuffGods;
@@ -73,15 +73,15 @@ public static partial class WindowsSystemInfo
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
         asRenvatoRingDuffGods =
             FSharpOption<Tuple<double, double, double, double>>.Some(
-              new Tuple<double, double, double, double>((double)lpBuffer.aste,
-                (double)lpBuffer.astf,
-                (double)lpBuffer.astg, (double)lpBuffer.asth));
+              new Tuple<double, double, double, double>(lpBuffer.aste,
+                lpBuffer.astf,
+                lpBuffer.astg, lpBuffer.asth));
       else
-        asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
+        asRenvatoRingDuffGods = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = (FSharpOption<Tuple<double, double, double, double>>)null;
+      asRenvatoRingDuffGods = null;
     }
 
     return asRenvatoRingDuffGods;

@@ -261,7 +261,7 @@ public static partial class WindowsSystemInfo
 
     public partial struct MEMORYSTATUSEX
     {
-        public int CompareTo(MEMORYSTATUSEX obj) => CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+        public int CompareTo(MEMORYSTATUSEX obj) => CompareTo(obj, LanguagePrimitives.GenericComparer);
 
         public int CompareTo(object obj) => CompareTo(obj, LanguagePrimitives.GenericComparer);
     }

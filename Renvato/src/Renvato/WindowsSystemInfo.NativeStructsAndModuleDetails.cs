@@ -694,7 +694,7 @@ namespace Renvato
         public int CompareTo(Renvato.WindowsSystemInfo.ServiceMemoryModuleDetails serviceMemoryModuleDetails)
         {
           Renvato.WindowsSystemInfo.ServiceMemoryModuleDetails y = serviceMemoryModuleDetails;
-          if (((object)y) != null)
+          if (y != null)
           {
             IComparer genericComparer = LanguagePrimitives.GenericComparer;
             var slot = this.slot;
@@ -724,7 +724,7 @@ namespace Renvato
         {
           var y = ((Renvato.WindowsSystemInfo.ServiceMemoryModuleDetails)obj);
           int num1;
-          if (((object)y) != null)
+          if (y != null)
           {
             var slot = this.slot;
             var other = y.slot;
@@ -761,7 +761,7 @@ namespace Renvato
             var num6 = -1640531527;
             num = num6 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.partNumber) + ((num << 6) + (num >> 2)));
             var num7 = -1640531527;
-            num = num7 + (((int)this.slot) + ((num << 6) + (num >> 2)));
+            num = num7 + (slot + ((num << 6) + (num >> 2)));
             num1 = num;
           }
           else
@@ -783,7 +783,7 @@ namespace Renvato
                            global::System.Collections.IEqualityComparer comp)
         {
           bool flag;
-          if (this != ((object)obj))
+          if (this != obj)
           {
             if (obj != null)
             {
@@ -828,7 +828,7 @@ namespace Renvato
                            Renvato.WindowsSystemInfo.ServiceMemoryModuleDetails obj)
         {
           bool flag;
-          if (this != ((object)obj))
+          if (this != obj)
           {
             if (obj != null)
             {

@@ -253,7 +253,7 @@ public static partial class WindowsSystemInfo
     {
         var rate = ToDataRateInt(p.Frequency);
         FSharpOption<double> dataRate = rate != null
-            ? FSharpOption<double>.Some((double)rate.Value)
+            ? FSharpOption<double>.Some(rate.Value)
             : null;
 
         int speedMatch;
@@ -277,7 +277,7 @@ public static partial class WindowsSystemInfo
         }
 
         var configured =
-            module.configuredSpeed != null && dataRate != null && AreClose((double)module.configuredSpeed.Value, dataRate.Value)
+            module.configuredSpeed != null && dataRate != null && AreClose(module.configuredSpeed.Value, dataRate.Value)
                 ? 50
                 : 0;
 

@@ -311,7 +311,7 @@ public static partial class Runner
                     ApplicationDetection b = obj.applicationDetection;
                     int num2;
 
-                    num2 = a.CompareTo((object)b, comparer);
+                    num2 = a.CompareTo(b, comparer);
                     if (num2 < 0)
                     
                         return num2;
@@ -371,7 +371,7 @@ public static partial class Runner
 
                     // The caller's comparer is passed into the nested detection record. Nested
                     // ordering can therefore differ from CompareTo(Application).
-                    num2 = detection.CompareTo((object)b, comp);
+                    num2 = detection.CompareTo(b, comp);
                     if (num2 < 0)
                     
                         return num2;
@@ -432,7 +432,7 @@ public static partial class Runner
                 }
                 else
                 {
-                    nameHash = ((object)text).GetHashCode();
+                    nameHash = text.GetHashCode();
                 }
 
                 // This is the last fold, so the name has the smallest share of early bits.
@@ -994,7 +994,7 @@ public static partial class Runner
                 }
                 else
                 {
-                    dateHash = ((object)text).GetHashCode();
+                    dateHash = text.GetHashCode();
                 }
 
                 num = dateSeed + (dateHash + ((num << 6) + (num >> 2)));
@@ -1010,7 +1010,7 @@ public static partial class Runner
                 }
                 else
                 {
-                    versionHash = ((object)text).GetHashCode();
+                    versionHash = text.GetHashCode();
                 }
 
                 num = versionSeed + (versionHash + ((num << 6) + (num >> 2)));

@@ -120,7 +120,7 @@ public static partial class Runner
                     return false;
             }
             else
-                return (PlatformDetection)obj == null;
+                return obj == null;
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ public static partial class Runner
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
             PlatformDetection platformDetection = obj as PlatformDetection;
-            return (object)platformDetection != null && this.Equals(platformDetection, comp);
+            return platformDetection != null && this.Equals(platformDetection, comp);
         }
 
         public bool Equals(Runner.PlatformDetection obj)
@@ -147,13 +147,13 @@ public static partial class Runner
                     return false;
             }
             else
-                return (PlatformDetection)obj == null;
+                return obj == null;
         }
 
         public sealed override bool Equals(object obj)
         {
             PlatformDetection platformDetection = obj as PlatformDetection;
-            return (object)platformDetection != null && this.Equals(platformDetection);
+            return platformDetection != null && this.Equals(platformDetection);
         }
     }
 
@@ -307,7 +307,7 @@ public static partial class Runner
                 }
                 return false;
             }
-            return (RegistryKey)obj == null;
+            return obj == null;
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ public static partial class Runner
         {
             RegistryKey registryKey = this;
             RegistryKey obj1 = obj as RegistryKey;
-            return (object)obj1 != null && registryKey.Equals(obj1, comp);
+            return obj1 != null && registryKey.Equals(obj1, comp);
         }
 
         public bool Equals(Runner.RegistryKey obj)
@@ -331,13 +331,13 @@ public static partial class Runner
                 }
                 return false;
             }
-            return (RegistryKey)obj == null;
+            return obj == null;
         }
 
         public sealed override bool Equals(object obj)
         {
             RegistryKey registryKey = obj as RegistryKey;
-            return (object)registryKey != null && this.Equals(registryKey);
+            return registryKey != null && this.Equals(registryKey);
         }
     }
 
@@ -487,7 +487,7 @@ public static partial class Runner
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
             RegistryPattern registryPattern = obj as RegistryPattern;
-            return (object)registryPattern != null && this.Equals(registryPattern, comp);
+            return registryPattern != null && this.Equals(registryPattern, comp);
         }
 
         public bool Equals(Runner.RegistryPattern obj)
@@ -501,7 +501,7 @@ public static partial class Runner
         public sealed override bool Equals(object obj)
         {
             RegistryPattern registryPattern = obj as RegistryPattern;
-            return (object)registryPattern != null && this.Equals(registryPattern);
+            return registryPattern != null && this.Equals(registryPattern);
         }
     }
 

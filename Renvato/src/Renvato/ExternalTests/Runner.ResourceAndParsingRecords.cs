@@ -253,13 +253,13 @@ namespace Renvato.ExternalTests {
         int hash = 0;
         // A null string adds 0 here. String hashes are randomized per process in .NET, so this
         // value must never be stored or compared across runs.
-        int shaHash = (this.fileSha256 == null) ? 0 : ((object)this.fileSha256).GetHashCode();
+        int shaHash = (this.fileSha256 == null) ? 0 : fileSha256.GetHashCode();
         // Fields are mixed in reverse declaration order: sha256 first, then path. Each step is
         // hash = -1640531527 + (fieldHash + (hash << 6) + (hash >> 2)), and the arithmetic wraps
         // on overflow. Starting from 0, this step gives hash = -1640531527 + shaHash. The next
         // step shifts that value, so swapping the two fields gives a different result.
         hash = -1640531527 + (shaHash + ((hash << 6) + (hash >> 2)));
-        int pathHash = (this.filePath == null) ? 0 : ((object)this.filePath).GetHashCode();
+        int pathHash = (this.filePath == null) ? 0 : filePath.GetHashCode();
         // Equals compares only path and sha256, so equal records always hash alike. Any field
         // added to Equals must also be mixed in here.
         hash = -1640531527 + (pathHash + ((hash << 6) + (hash >> 2)));
@@ -695,7 +695,7 @@ namespace Renvato.ExternalTests {
         // field is readonly. Changing an element after the record is used as a dictionary or set
         // key changes its hash and loses the entry.
         hash = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.resultItems) + ((hash << 6) + (hash >> 2)));
-        int methodHash = (this.methodName == null) ? 0 : ((object)this.methodName).GetHashCode();
+        int methodHash = (this.methodName == null) ? 0 : methodName.GetHashCode();
         hash = -1640531527 + (methodHash + ((hash << 6) + (hash >> 2)));
         return hash;
       }

@@ -68,15 +68,15 @@ namespace Renvato.ExternalTests
                 // Elapsed time is rounded to whole seconds using Math.Round's default
                 // round-half-to-even. For example, 2.5 s gives 2 and 3.5 s gives 4.
                 result = new ScenarioExecutionResult(scenario.scenarioId2, startedAt, DateTime.UtcNow, (int)Math.Round((DateTime.UtcNow - startedAt).TotalSeconds), null, false, false, FSharpOption<string>.Some("Executable not found: " + notFound.FileName), null);
-                return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>((FSharpFunc<AsyncActivation<ScenarioExecutionResult>, AsyncReturn>)new FileNotFoundResultAsync(result));
+                return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>(new FileNotFoundResultAsync(result));
             }
             if (ex is Win32Exception startFailure)
             {
                 result = new ScenarioExecutionResult(scenario.scenarioId2, startedAt, DateTime.UtcNow, (int)Math.Round((DateTime.UtcNow - startedAt).TotalSeconds), null, false, false, FSharpOption<string>.Some("Failed to start process: " + startFailure.Message), null);
-                return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>((FSharpFunc<AsyncActivation<ScenarioExecutionResult>, AsyncReturn>)new SucceedWithFinalResult(result));
+                return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>(new SucceedWithFinalResult(result));
             }
             result = new ScenarioExecutionResult(scenario.scenarioId2, startedAt, DateTime.UtcNow, (int)Math.Round((DateTime.UtcNow - startedAt).TotalSeconds), null, false, false, FSharpOption<string>.Some("Exception: " + ex.Message), null);
-            return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>((FSharpFunc<AsyncActivation<ScenarioExecutionResult>, AsyncReturn>)new ExceptionResultAsync(result));
+            return AsyncPrimitives.MakeAsync<ScenarioExecutionResult>(new ExceptionResultAsync(result));
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Renvato.ExternalTests
             if (setupError != null)
             {
                 FSharpResult<ScenarioExecutionResult, string> result = FSharpResult<ScenarioExecutionResult, string>.NewError(setupError.Value);
-                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(result));
+                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>(new ScenarioCompletionActivation(result));
             }
             string architecture = GetRuntimeIdentifier();
             // Suite-wide resources come first, then the scenario's own. Each download task is
@@ -164,7 +164,7 @@ namespace Renvato.ExternalTests
             // list gives an empty results array.
             FSharpAsync<FSharpResult<string, string>[]> parallel = FSharpAsync.Parallel<FSharpResult<string, string>>(downloadTasks, null);
             FSharpFunc<FSharpResult<string, string>[], FSharpAsync<FSharpResult<ScenarioExecutionResult, string>>> continuation = new DownloadResultContinuation(localCancellationToken, platformResult, config, scenario, durationSec, workingDir, resourcesDir);
-            return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new BindScenarioResults(parallel, continuation));
+            return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>(new BindScenarioResults(parallel, continuation));
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Renvato.ExternalTests
             if (result.Tag != 0)
             {
                 scenarioResult = FSharpResult<ScenarioExecutionResult, string>.NewError(result.ErrorValue);
-                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
+                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>(new ScenarioCompletionActivation(scenarioResult));
             }
             AppTestScenario appTestScenario = result.ResultValue;
             // An override replaces the scenario's own duration. The positive check below applies
@@ -195,8 +195,8 @@ namespace Renvato.ExternalTests
                 scenarioResult = FSharpResult<ScenarioExecutionResult, string>.NewError(PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, int>("Invalid duration: %d (must be positive)", new object[]
                 {
                     durationSec
-                }, (Type[])null)));
-                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
+                }, null)));
+                return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>(new ScenarioCompletionActivation(scenarioResult));
             }
             FSharpOption<int> maxDuration = appTestScenario.scenarioExecution.TimeoutValue;
             // The maximum is enforced only for an override, and only when the maximum is positive.
@@ -213,8 +213,8 @@ namespace Renvato.ExternalTests
                         requestedSec,
                         maxDurationSec,
                         appTestScenario.scenarioId2
-                    }, (Type[])null)));
-                    return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>((FSharpFunc<AsyncActivation<FSharpResult<ScenarioExecutionResult, string>>, AsyncReturn>)new ScenarioCompletionActivation(scenarioResult));
+                    }, null)));
+                    return AsyncPrimitives.MakeAsync<FSharpResult<ScenarioExecutionResult, string>>(new ScenarioCompletionActivation(scenarioResult));
                 }
             }
             return DownloadResourcesAsync(globalCancellationToken, platformResult, configValue, appTestScenario, durationSec, null);

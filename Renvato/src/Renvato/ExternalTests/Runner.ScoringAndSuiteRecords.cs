@@ -18,7 +18,7 @@ namespace Renvato.ExternalTests
 
                     ScenarioRef.ById byId;
                     string item;
-                    if ((object)this is ScenarioRef.ById)
+                    if (this is ScenarioRef.ById)
                     {
                         byId = (ScenarioRef.ById)(object)this;
                         num = 0;
@@ -27,7 +27,7 @@ namespace Renvato.ExternalTests
                         // is -1640531527 plus the Id's hash. A null Id hashes as 0, giving exactly
                         // -1640531527. The addition wraps on overflow in unchecked int arithmetic
                         // rather than throwing.
-                        num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)item == null ? 0 : ((object)item).GetHashCode()));
+                        num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)item == null ? 0 : item.GetHashCode()));
                         return num;
                     }
 
@@ -72,16 +72,16 @@ namespace Renvato.ExternalTests
 
                         // The case tag is 1 for ByIndex and 0 otherwise. Tags are compared before
                         // any cast so the casts below never see mismatched cases.
-                        num = ((object)other is ScenarioRef.ByIndex) ? 1 : 0;
+                        num = (other is ScenarioRef.ByIndex) ? 1 : 0;
                         int num2;
                         ScenarioRef other2 = obj;
-                        num2 = ((object)other2 is ScenarioRef.ByIndex) ? 1 : 0;
+                        num2 = (other2 is ScenarioRef.ByIndex) ? 1 : 0;
                         if (num == num2)
                         {
 
                             ScenarioRef.ById byId;
                             ScenarioRef.ById byId2;
-                            if ((object)this is ScenarioRef.ById)
+                            if (this is ScenarioRef.ById)
                             {
                                 byId = (ScenarioRef.ById)(object)this;
                                 byId2 = (ScenarioRef.ById)(object)obj;
@@ -131,16 +131,16 @@ namespace Renvato.ExternalTests
                         int num;
                         ScenarioRef other = this;
 
-                        num = ((object)other is ScenarioRef.ByIndex) ? 1 : 0;
+                        num = (other is ScenarioRef.ByIndex) ? 1 : 0;
                         int num2;
                         ScenarioRef other2 = obj;
-                        num2 = ((object)other2 is ScenarioRef.ByIndex) ? 1 : 0;
+                        num2 = (other2 is ScenarioRef.ByIndex) ? 1 : 0;
                         if (num == num2)
                         {
 
                             ScenarioRef.ById byId;
                             ScenarioRef.ById byId2;
-                            if ((object)this is ScenarioRef.ById)
+                            if (this is ScenarioRef.ById)
                             {
                                 byId = (ScenarioRef.ById)(object)this;
                                 byId2 = (ScenarioRef.ById)(object)obj;
@@ -442,7 +442,7 @@ namespace Renvato.ExternalTests
                     num = -1640531527 + (((num << 6) + (num >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, baselineScore));
                     string text = scoringType;
                     // The type string uses its own GetHashCode; a null type contributes 0.
-                    num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : ((object)text).GetHashCode()));
+                    num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : text.GetHashCode()));
                     return num;
                 }
 
@@ -684,13 +684,13 @@ namespace Renvato.ExternalTests
                     // first step again reduces to the constant plus the output hash.
                     int num2 = -1640531527;
                     string text = output2;
-                    num = num2 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : ((object)text).GetHashCode()));
+                    num = num2 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : text.GetHashCode()));
                     // passed contributes 1 for true and 0 for false.
                     num = -1640531527 + (((num << 6) + (num >> 2)) + (passed ? 1 : 0));
                     num = -1640531527 + (((num << 6) + (num >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, duration));
                     num = -1640531527 + (((num << 6) + (num >> 2)) + Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, testResults));
                     text = name;
-                    num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : ((object)text).GetHashCode()));
+                    num = -1640531527 + (((num << 6) + (num >> 2)) + ((object)text == null ? 0 : text.GetHashCode()));
                     return num;
                 }
 

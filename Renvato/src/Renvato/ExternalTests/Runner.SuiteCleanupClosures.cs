@@ -45,7 +45,7 @@ namespace Renvato.ExternalTests
                 {
                     // A null max-degree means no cap. All delayed tests may run concurrently, so
                     // tests sharing cacheDir or testResourcesDir must tolerate each other.
-                    testsComputation = FSharpAsync.Parallel<TestExecutionResult>(testTasks, (FSharpOption<int>)null);
+                    testsComputation = FSharpAsync.Parallel<TestExecutionResult>(testTasks, null);
                 }
                 // The handler receives the results array in the same order as tests, whatever
                 // order the tests finished in.

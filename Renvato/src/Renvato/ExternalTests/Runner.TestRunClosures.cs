@@ -88,7 +88,7 @@ namespace Renvato.ExternalTests {
           if (commandObject is global::Newtonsoft.Json.Linq.JObject jo) {
             Newtonsoft.Json.Linq.JToken jt = jo[runtimeId];
             // Any other command type, including null, also ends with no command.
-            command = (object) jt == null ? null : global::Microsoft.FSharp.Core.FSharpOption<string>.Some(global::Newtonsoft.Json.Linq.Extensions.Value<string>(jt));
+            command = jt == null ? null : global::Microsoft.FSharp.Core.FSharpOption<string>.Some(global::Newtonsoft.Json.Linq.Extensions.Value<string>(jt));
           }
           else { command = null; }
         }
@@ -252,9 +252,9 @@ namespace Renvato.ExternalTests {
         global::System.Text.StringBuilder errorBuilder = new global::System.Text.StringBuilder();
         // The stdout handler is attached before reading starts, so early lines are not lost. Each
         // received line goes to outputBuilder.
-        global::Microsoft.FSharp.Control.CommonExtensions.AddToObservable<global::System.Diagnostics.DataReceivedEventArgs>((global::System.IObservable<global::System.Diagnostics.DataReceivedEventArgs>) global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.Diagnostics.DataReceivedEventHandler, global::System.Diagnostics.DataReceivedEventArgs>((FSharpFunc<global::System.Diagnostics.DataReceivedEventHandler, Unit>) new global::Renvato.ExternalTests.Runner.OutputSubscriber(proc), (FSharpFunc<global::System.Diagnostics.DataReceivedEventHandler, Unit>) new global::Renvato.ExternalTests.Runner.OutputUnsubscriber(proc), (FSharpFunc<FSharpFunc<object, FSharpFunc<global::System.Diagnostics.DataReceivedEventArgs, Unit>>, global::System.Diagnostics.DataReceivedEventHandler>) global::Renvato.ExternalTests.Runner.OutputHandlerFactory2.Instance), (FSharpFunc<global::System.Diagnostics.DataReceivedEventArgs, Unit>) new global::Renvato.ExternalTests.Runner.OutputLineAppender(outputBuilder));
+        global::Microsoft.FSharp.Control.CommonExtensions.AddToObservable<global::System.Diagnostics.DataReceivedEventArgs>(global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.Diagnostics.DataReceivedEventHandler, global::System.Diagnostics.DataReceivedEventArgs>(new global::Renvato.ExternalTests.Runner.OutputSubscriber(proc), new global::Renvato.ExternalTests.Runner.OutputUnsubscriber(proc), OutputHandlerFactory2.Instance), new global::Renvato.ExternalTests.Runner.OutputLineAppender(outputBuilder));
         // Same wiring for stderr, into its own builder, so the two streams are never interleaved.
-        global::Microsoft.FSharp.Control.CommonExtensions.AddToObservable<global::System.Diagnostics.DataReceivedEventArgs>((global::System.IObservable<global::System.Diagnostics.DataReceivedEventArgs>) global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.Diagnostics.DataReceivedEventHandler, global::System.Diagnostics.DataReceivedEventArgs>((FSharpFunc<global::System.Diagnostics.DataReceivedEventHandler, Unit>) new global::Renvato.ExternalTests.Runner.ErrorSubscriber(proc), (FSharpFunc<global::System.Diagnostics.DataReceivedEventHandler, Unit>) new global::Renvato.ExternalTests.Runner.ErrorUnsubscriber(proc), (FSharpFunc<FSharpFunc<object, FSharpFunc<global::System.Diagnostics.DataReceivedEventArgs, Unit>>, global::System.Diagnostics.DataReceivedEventHandler>) global::Renvato.ExternalTests.Runner.ErrorHandlerFactory.Instance), (FSharpFunc<global::System.Diagnostics.DataReceivedEventArgs, Unit>) new global::Renvato.ExternalTests.Runner.ErrorLineAppender2(errorBuilder));
+        global::Microsoft.FSharp.Control.CommonExtensions.AddToObservable<global::System.Diagnostics.DataReceivedEventArgs>(global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.Diagnostics.DataReceivedEventHandler, global::System.Diagnostics.DataReceivedEventArgs>(new global::Renvato.ExternalTests.Runner.ErrorSubscriber(proc), new global::Renvato.ExternalTests.Runner.ErrorUnsubscriber(proc), ErrorHandlerFactory.Instance), new global::Renvato.ExternalTests.Runner.ErrorLineAppender2(errorBuilder));
         // Asynchronous reading begins only after both handlers are attached. It needs the start
         // info to redirect the matching stream, or Process throws InvalidOperationException.
         proc.BeginOutputReadLine();
@@ -268,12 +268,12 @@ namespace Renvato.ExternalTests {
         bool exited;
         // With a token, the wait is split into short polls so cancellation can be noticed. Without
         // one, a single blocking wait is enough.
-        if((FSharpOption<global::System.Threading.CancellationToken>) null != cancellationToken)
+        if(null != cancellationToken)
         {
           global::System.Threading.CancellationToken token = cancellationToken.Value;
           // The deadline is fixed once, from the current time. For example, a 60 second timeout
           // started at 12:00:00 stops polling at 12:01:00 at the latest.
-          global::System.DateTime deadline = global::System.DateTime.UtcNow.AddSeconds((double) timeout);
+          global::System.DateTime deadline = global::System.DateTime.UtcNow.AddSeconds(timeout);
           exited = false;
           // The loop ends on exit, on cancellation, or when the deadline passes. Cancellation is
           // therefore seen within about 500 ms.
@@ -298,13 +298,13 @@ namespace Renvato.ExternalTests {
           string reason;
           // The token is checked again here. When it is cancelled the cancellation reason wins,
           // even if the deadline has also passed.
-          if((FSharpOption<global::System.Threading.CancellationToken>) null != cancellationToken && cancellationToken.Value.IsCancellationRequested)
+          if(null != cancellationToken && cancellationToken.Value.IsCancellationRequested)
             reason = "Test was cancelled";
           else
             reason = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new global::Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, int>("Test timed out after %d seconds", new object[1]
             {
-              (object) timeout
-            }, (global::System.Type[])null));
+               timeout
+            }, null));
           // A failed result with empty metric maps. Its duration comes from startTime, not from
           // the stopwatch.
           TestExecutionResult timeoutResult = new TestExecutionResult(test.testId, test.testName, global::Microsoft.FSharp.Collections.MapModule.Empty<string, double>(), global::Microsoft.FSharp.Collections.MapModule.Empty<string, double>(), false, global::Microsoft.FSharp.Core.FSharpOption<string>.Some("Test was cancelled: " + reason), global::System.DateTime.UtcNow - startTime, null);

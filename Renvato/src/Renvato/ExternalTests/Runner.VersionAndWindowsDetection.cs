@@ -39,7 +39,7 @@ namespace Renvato.ExternalTests
             {
                 // Null sorts before any instance, so a non-null value compared against null always
                 // returns 1.
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -71,7 +71,7 @@ namespace Renvato.ExternalTests
                 // Same ordering as CompareTo(VersionDetection), but every field is compared with
                 // the supplied comparer rather than the generic one.
                 VersionDetection other = (VersionDetection)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -109,7 +109,7 @@ namespace Renvato.ExternalTests
             {
                 // Null never equals an instance. All three per-system options must match for two
                 // values to be equal.
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -132,7 +132,7 @@ namespace Renvato.ExternalTests
 
             public bool Equals(VersionDetection obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -204,7 +204,7 @@ namespace Renvato.ExternalTests
             {
                 // A null FSharpOption is None, so it is written as JSON null. This matches
                 // ReadJson, which turns a non-object token back into None.
-                if ((object)value == null)
+                if (value == null)
                 {
                     writer.WriteNull();
                     return;
@@ -212,7 +212,7 @@ namespace Renvato.ExternalTests
                 // Only the inner VersionDetection is serialized. The output is the per-system form
                 // or whatever the serializer emits for the record, never the single "method"
                 // shorthand, so a shorthand rule does not round-trip to the same JSON text.
-                serializer.Serialize(writer, (object)value.Value);
+                serializer.Serialize(writer, value.Value);
             }
         }
 
@@ -320,7 +320,7 @@ namespace Renvato.ExternalTests
 
             public int CompareTo(VersionDetectionMethod obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -351,7 +351,7 @@ namespace Renvato.ExternalTests
             public int CompareTo(object obj, IComparer comp)
             {
                 VersionDetectionMethod other = (VersionDetectionMethod)obj;
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -383,7 +383,7 @@ namespace Renvato.ExternalTests
 
             public bool Equals(VersionDetectionMethod obj, IEqualityComparer comp)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -408,7 +408,7 @@ namespace Renvato.ExternalTests
 
             public bool Equals(VersionDetectionMethod obj)
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }

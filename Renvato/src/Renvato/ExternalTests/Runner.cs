@@ -159,7 +159,7 @@ public static partial class Runner
         {
             Directory.CreateDirectory(b);
             ZipFile.ExtractToDirectory(a, b, true);
-            c = FSharpResult<Unit, string>.NewOk((Unit)null);
+            c = FSharpResult<Unit, string>.NewOk(null);
         }
         catch (Exception d)
         {

@@ -81,7 +81,7 @@ public static partial class OpenCL {
         IsCompiled = InitializeDevice(requiredMemory);
         if (IsCompiled) {
             OpenCLKernel.compute_sp_v1 kernel = new OpenCLKernel.compute_sp_v1(Context);
-            CLExtensions.Compile(kernel, (string)null);
+            CLExtensions.Compile(kernel, null);
             CompiledKernel = FSharpOption<OpenCLKernel.compute_sp_v1>.Some(kernel);
         }
         return IsCompiled;

@@ -456,7 +456,7 @@ public static partial class CpuTopology
                 return false;
             }
             // Reached only when this is null, so the result is true just when both sides are null.
-            return (object)that == null;
+            return that == null;
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -495,7 +495,7 @@ public static partial class CpuTopology
                 }
                 return false;
             }
-            return (object)that == null;
+            return that == null;
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ public static class Gpu
         }
         // The ids are passed in ref cells and read when each sensor is tested, not copied when the
         // matcher is built.
-        FSharpOption<int> fSharpOption2 = ListModule.TryFindIndex((FSharpFunc<InfoTypes.GpuSensor, bool>)new FirstGpuMatcher(firstGpuDeviceId, firstGpuVendorId), sensors);
+        FSharpOption<int> fSharpOption2 = ListModule.TryFindIndex(new FirstGpuMatcher(firstGpuDeviceId, firstGpuVendorId), sensors);
         if (fSharpOption2 != null)
         {
             return fSharpOption2.Value;
@@ -87,7 +87,7 @@ public static class Gpu
         {
             // The constructor takes the vendor first, so the option values are passed in reverse
             // of this method's parameter order.
-            return ListModule.TryFindIndex((FSharpFunc<InfoTypes.GpuSensor, bool>)new GpuIdMatcher(fSharpOption2.Value, fSharpOption.Value), gpus);
+            return ListModule.TryFindIndex(new GpuIdMatcher(fSharpOption2.Value, fSharpOption.Value), gpus);
         }
         return FSharpOption<int>.Some(FindFirstGpuIndex(StoreData.GetSystemInfo().GpuParts, gpus));
     }

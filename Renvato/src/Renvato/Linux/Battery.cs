@@ -383,7 +383,7 @@ namespace Renvato.Linux
             }
             else if (full > 0)
             {
-                percent = (double)now / (double)full * 100d;
+                percent = now / (double)full * 100d;
             }
             else
             {

@@ -344,7 +344,7 @@ public static partial class InventoryFiles
         }
 
         public override string ToString() {
-            return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<ScanResult, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<ScanResult, string>, Unit, string, string, ScanResult>("%A")).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<ScanResult, string>, Unit, string, string, ScanResult>("%A")).Invoke(this);
         }
 
         public sealed override int GetHashCode() {

@@ -280,7 +280,7 @@ public static partial class ProfilerTypes
       spDisplaysDataType val = (spDisplaysDataType) obj;
       if (this is object)
           {
-        if ((object) (spDisplaysDataType) obj is object)
+        if ((spDisplaysDataType)obj is object)
           {
           int num1 = HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.sppciModel, val.sppciModel);
                     if (num1 < 0)
@@ -309,7 +309,7 @@ public static partial class ProfilerTypes
         return 1;
         }
 
-      return (object) (spDisplaysDataType) obj is object ? -1 : 0;
+      return (spDisplaysDataType)obj is object ? -1 : 0;
     }
 
     public int GetHashCode(global::System.Collections.IEqualityComparer comp)

@@ -114,7 +114,7 @@ namespace Renvato.Mac
       {
         // Formats the record with an F# printf pattern whose text comes from ResourceDecoder; the
         // same key is used for all three record types.
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<ObjectRecord, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<ObjectRecord, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<ObjectRecord, string>, global::Microsoft.FSharp.Core.Unit, string, string, ObjectRecord>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<ObjectRecord, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<ObjectRecord, string>, global::Microsoft.FSharp.Core.Unit, string, string, ObjectRecord>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
 
       public int CompareTo(ObjectRecord obj)
@@ -374,7 +374,7 @@ namespace Renvato.Mac
 
       public override string ToString()
       {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<memoryModule, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<memoryModule, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<memoryModule, string>, global::Microsoft.FSharp.Core.Unit, string, string, memoryModule>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<memoryModule, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<memoryModule, string>, global::Microsoft.FSharp.Core.Unit, string, string, memoryModule>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
 
       public int CompareTo(memoryModule obj)
@@ -627,7 +627,7 @@ namespace Renvato.Mac
 
       public override string ToString()
       {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<physicalDrive, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<physicalDrive, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<physicalDrive, string>, global::Microsoft.FSharp.Core.Unit, string, string, physicalDrive>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<physicalDrive, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<physicalDrive, string>, global::Microsoft.FSharp.Core.Unit, string, string, physicalDrive>(ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
 
       public int CompareTo(physicalDrive obj)

@@ -62,7 +62,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -239,7 +239,7 @@ namespace Renvato.Mac
                 else
                 {
                     // Only a null argument is equal to a null receiver.
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -269,7 +269,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -555,7 +555,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -620,7 +620,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -760,7 +760,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }
@@ -790,7 +790,7 @@ namespace Renvato.Mac
                 }
                 else
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 #pragma warning restore 1244
             }

@@ -322,7 +322,7 @@ public static class Software
         {
             // RoundtripKind keeps the offset or UTC marker from the input. A value ending in "Z"
             // therefore stays UTC and is not shifted to local time before formatting.
-            return DateTime.Parse(value, (IFormatProvider?)null, DateTimeStyles.RoundtripKind).ToString("O");
+            return DateTime.Parse(value, null, DateTimeStyles.RoundtripKind).ToString("O");
         }
         catch (Exception)
         {
@@ -428,7 +428,7 @@ public static class Software
     {
         if (Sandbox.GetSandboxed())
         {
-            PrintfModule.PrintFormatLineToTextWriter<Unit>((TextWriter)Console.Out, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>("programs: Sandbox simulation mode. Returning simulated application inventory.\r\n"));
+            PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>("programs: Sandbox simulation mode. Returning simulated application inventory.\r\n"));
             var repeated = new RepeatedField<BraveBex.SoftwareInfo>();
             return new Tuple<FSharpOption<BraveBex.InstalledSoftwareReply>, string[], bool>(FSharpOption<BraveBex.InstalledSoftwareReply>.Some(new BraveBex.InstalledSoftwareReply(null, repeated)), new string[1] { "Sandbox simulation mode. Returning simulated application inventory." }, false);
         }
@@ -530,10 +530,10 @@ public static class Software
             var list = ArrayModule.ToList(array);
             var scanResult = UserHomes.DiscoverUserHomes();
             var homes = scanResult.homes;
-            var browserScan = InventoryFiles.MergeScanResults(ListModule.Map((FSharpFunc<UserHomes.UserHome, InventoryFiles.ScanResult>)BrowserScanMapper.Instance, homes));
+            var browserScan = InventoryFiles.MergeScanResults(ListModule.Map(BrowserScanMapper.Instance, homes));
             // Browser results are merged per home first, then combined with the merged Office
             // results. The Office list is also merged per home before being combined.
-            var inventoryScan = InventoryFiles.MergeScanResults(FSharpList<InventoryFiles.ScanResult>.Cons(browserScan, FSharpList<InventoryFiles.ScanResult>.Cons(InventoryFiles.MergeScanResults(ListModule.Map((FSharpFunc<UserHomes.UserHome, InventoryFiles.ScanResult>)OfficeScanMapper.Instance, homes)), FSharpList<InventoryFiles.ScanResult>.Empty)));
+            var inventoryScan = InventoryFiles.MergeScanResults(FSharpList<InventoryFiles.ScanResult>.Cons(browserScan, FSharpList<InventoryFiles.ScanResult>.Cons(InventoryFiles.MergeScanResults(ListModule.Map(OfficeScanMapper.Instance, homes)), FSharpList<InventoryFiles.ScanResult>.Empty)));
             var reply2 = new BraveBex.InstalledSoftwareReply(null, new RepeatedField<BraveBex.SoftwareInfo>());
             reply2.software.AddRange(list);
             reply2.software.AddRange(inventoryScan.softwareInfos);

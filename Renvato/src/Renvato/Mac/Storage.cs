@@ -63,7 +63,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, spStorageDataType>> Invoke(spStorageDataType a) {
         FSharpOption<string> b;
-        if ((object)(b = a.bsdName) != null) {
+        if ((b = a.bsdName) != null) {
           FSharpOption<string> fSharpOption = b;
           string value = fSharpOption.Value;
           return FSharpOption<Tuple<string, spStorageDataType>>.Some(Tuple.Create(StripPartitionSuffix(value), a));
@@ -108,7 +108,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, spStorageDataType>> Invoke(spStorageDataType a) {
         FSharpOption<string> b;
-        if ((object)(b = a.bsdName) != null) {
+        if ((b = a.bsdName) != null) {
           FSharpOption<string> fSharpOption = b;
           string value = fSharpOption.Value;
           return FSharpOption<Tuple<string, spStorageDataType>>.Some(Tuple.Create(StripPartitionSuffix(value), a));
@@ -216,7 +216,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, string>> Invoke(spStorageDataType a) {
         FSharpOption<string> b;
-        if ((object)(b = a.bsdName) != null) {
+        if ((b = a.bsdName) != null) {
           FSharpOption<string> fSharpOption = b;
           string value = fSharpOption.Value;
           string item = StripPartitionSuffix(value);
@@ -249,7 +249,7 @@ namespace Renvato.Mac {
 
       public override bool Invoke(spStorageDataType a) {
         FSharpOption<physicalDrive> drive = a.physicalDriveValue;
-        if ((object)drive != null) {
+        if (drive != null) {
           return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(drive.Value.isInternalDisk, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293388746)));
         }
         return false;
@@ -266,7 +266,7 @@ namespace Renvato.Mac {
 
       public override bool Invoke(spStorageDataType a) {
         FSharpOption<physicalDrive> drive = a.physicalDriveValue;
-        if ((object)drive != null) {
+        if (drive != null) {
           return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(drive.Value.isInternalDisk, FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293388746)));
         }
         return false;
@@ -333,7 +333,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, spStorageDataType>> Invoke(spStorageDataType a) {
         FSharpOption<string> b;
-        if ((object)(b = a.mountPoint) != null) {
+        if ((b = a.mountPoint) != null) {
           FSharpOption<string> fSharpOption = b;
           string value = fSharpOption.Value;
           return FSharpOption<Tuple<string, spStorageDataType>>.Some(Tuple.Create(value, a));
@@ -372,7 +372,7 @@ namespace Renvato.Mac {
 
       public override spNVMeItem[] Invoke(spNVMeDataType a) {
         FSharpOption<spNVMeItem[]> sPNVMeItem;
-        if ((object)(sPNVMeItem = a.ItemsValue) != null) {
+        if ((sPNVMeItem = a.ItemsValue) != null) {
           return sPNVMeItem.Value;
         }
         return Array.Empty<spNVMeItem>();
@@ -389,7 +389,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, NvmePcieInfo>> Invoke(spNVMeItem a) {
         FSharpOption<string> sPController;
-        if ((object)(sPController = a.BsdNameValue) != null) {
+        if ((sPController = a.BsdNameValue) != null) {
           FSharpOption<string> fSharpOption = sPController;
           string value = fSharpOption.Value;
           FSharpOption<string> linkWidth;
@@ -463,7 +463,7 @@ namespace Renvato.Mac {
 
       public override spSerialATAItem[] Invoke(spSerialATADataType a) {
         FSharpOption<spSerialATAItem[]> items;
-        if ((object)(items = a.ItemsValue) != null) {
+        if ((items = a.ItemsValue) != null) {
           return items.Value;
         }
         return Array.Empty<spSerialATAItem>();
@@ -480,7 +480,7 @@ namespace Renvato.Mac {
 
       public override FSharpOption<Tuple<string, NvmePcieInfo>> Invoke(spSerialATAItem a) {
         FSharpOption<string> modelName;
-        if ((object)(modelName = a.BsdNameValue) != null) {
+        if ((modelName = a.BsdNameValue) != null) {
           FSharpOption<string> fSharpOption = modelName;
           string value = fSharpOption.Value;
           FSharpOption<string> capacity = TrimToNullIfBlank(a.DeviceRevisionValue);
@@ -489,7 +489,7 @@ namespace Renvato.Mac {
           // unknown types pass through in lower case.
           FSharpOption<string> obj = ((mediumType = a.MediumTypeValue) != null) ? FSharpOption<string>.Some(mediumType.Value.ToLowerInvariant()) : null;
           FSharpOption<string> driver;
-          if ((object)obj != null) {
+          if (obj != null) {
             if (string.Equals(obj.Value, ResourceDecoder.LookupString(-1293359412))) {
               driver = FSharpOption<string>.Some(ResourceDecoder.LookupString(-1293369136));
             }
@@ -1317,7 +1317,7 @@ namespace Renvato.Mac {
     internal static FSharpOption<long> ReadLittleEndianLong(byte[] a, int b, int c) {
       // Rejects a null buffer, a negative offset, a zero or negative width, or a range running
       // past the end. For example, offset 500 with width 16 on a 512-byte buffer returns None.
-      if ((object)a == null || b < 0 || c <= 0 || b + c > a.Length) {
+      if (a == null || b < 0 || c <= 0 || b + c > a.Length) {
         return null;
       }
 
@@ -1369,7 +1369,7 @@ namespace Renvato.Mac {
     /// and 128. A null or empty buffer yields the all-None default record.
     /// </summary>
     internal static NvmeIokitStats DecodeNvmeLog(byte[] a) {
-      if ((object)a == null || a.Length == 0) {
+      if (a == null || a.Length == 0) {
         return DefaultIokitStats;
       }
       FSharpOption<int> criticalWarning = ReadByteAt(a, 0);
@@ -1944,7 +1944,7 @@ namespace Renvato.Mac {
       int partSizeMB = (int)(k / 1024L / 1024L);
       FSharpOption<string> a2 = a.name;
       string item3;
-      if ((object)a2 == null) {
+      if (a2 == null) {
         item3 = string.Empty;
       }
       else {

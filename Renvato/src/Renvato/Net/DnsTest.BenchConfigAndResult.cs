@@ -457,7 +457,7 @@ namespace Renvato.Net
                     {
                         // The config comparison goes through the structural overload with the
                         // generic comparer, so a null _config here would throw.
-                        int num2 = this._config.CompareTo((object)obj._config, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+                        int num2 = this._config.CompareTo(obj._config, global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
                         if (num2 != 0)
                         {
                             return num2;
@@ -497,7 +497,7 @@ namespace Renvato.Net
                     }
                     else
                     {
-                        int num2 = this._config.CompareTo((object)tobj._config, comp);
+                        int num2 = this._config.CompareTo(tobj._config, comp);
                         if (num2 != 0)
                         {
                             return num2;

@@ -233,14 +233,14 @@ public static partial class DnsTest {
             if (c == 0) c = InterQueryDelayMs.CompareTo(other.InterQueryDelayMs);
             // Byte flags are widened before comparing. Any nonzero value counts as distinct from
             // 1.
-            if (c == 0) c = ((uint)DnssecEnabled).CompareTo((uint)other.DnssecEnabled);
+            if (c == 0) c = ((uint)DnssecEnabled).CompareTo(other.DnssecEnabled);
             if (c == 0) c = TimeoutMs.CompareTo(other.TimeoutMs);
             if (c == 0) c = ServerNames.CompareTo(other.ServerNames);
             if (c == 0) c = ServerOwners.CompareTo(other.ServerOwners);
             if (c == 0) c = ServerIsSystem.CompareTo(other.ServerIsSystem);
             if (c == 0) c = PopularDomains.CompareTo(other.PopularDomains);
             if (c == 0) c = PopularDomainCount.CompareTo(other.PopularDomainCount);
-            if (c == 0) c = ((uint)DebugEnabled).CompareTo((uint)other.DebugEnabled);
+            if (c == 0) c = ((uint)DebugEnabled).CompareTo(other.DebugEnabled);
             return c;
         }
 

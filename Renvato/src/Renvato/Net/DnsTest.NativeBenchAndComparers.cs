@@ -371,12 +371,12 @@ public static partial class DnsTest
       {
         DnsQueryResultNative[] array1 = ArrayModule.Filter<DnsQueryResultNative>(new DnsTest.ProtocolMatcher(protocol), this.serverResults);
         if (array1.Length == 0)
-          return new DnsProtocolResult(protocol, false, (FSharpOption<DnsTimingStats>) null, (FSharpOption<DnsPopularResult>) null);
+          return new DnsProtocolResult(protocol, false, null, null);
         bool flag = false;
         for (int index = 0; index < array1.Length && !flag; ++index)
           flag = string.Equals(array1[index].GetOwnerText(), ResourceDecoder.LookupString(-1293372388));
         if (flag && array1.Length == 1)
-          return new DnsProtocolResult(protocol, false, (FSharpOption<DnsTimingStats>) null, (FSharpOption<DnsPopularResult>) null);
+          return new DnsProtocolResult(protocol, false, null, null);
         // The raw results are split in two by status. The first set feeds the plain timing stats,
         // and the second feeds the grouped "popular" stats. Either side is None when its set is
         // empty, so a tested result can still lack both.
@@ -387,7 +387,7 @@ public static partial class DnsTest
         if (source.Length > 0)
           dns = FSharpOption<DnsTimingStats>.Some(StatsOf(source));
         else
-          dns = (FSharpOption<DnsTimingStats>) null;
+          dns = null;
 
         FSharpOption<DnsPopularResult> popularResult;
         if (source1.Length > 0)
@@ -404,7 +404,7 @@ public static partial class DnsTest
           popularResult = FSharpOption<DnsPopularResult>.Some(new DnsPopularResult(overallStats, popularServerStats, FSharpOption<DnsLookupDetail[]>.Some(details)));
         }
         else
-          popularResult = (FSharpOption<DnsPopularResult>) null;
+          popularResult = null;
 
         return new DnsProtocolResult(protocol, true, dns, popularResult);
       }
@@ -436,7 +436,7 @@ public static partial class DnsTest
     /// </summary>
     internal static double GetPercentile(double[] sorted, int count, double fraction)
     {
-      int num1 = (int) (((double) (count - 1)) *
+      int num1 = (int) ((count - 1) *
       fraction);
       double[] numArray = sorted;
       int index = count - 1;

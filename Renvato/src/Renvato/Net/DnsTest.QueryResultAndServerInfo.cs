@@ -56,7 +56,7 @@ namespace Renvato.Net
                         otherByte = other.Protocol;
                         // Bytes are widened to uint before comparing, so the order is by unsigned
                         // value: 200 sorts after 10.
-                        var protocolOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                        var protocolOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                         if (protocolOrder < 0)
                         {
                             return protocolOrder;
@@ -121,7 +121,7 @@ namespace Renvato.Net
                                         {
                                             ownByte = RawPriority;
                                             otherByte = other.RawPriority;
-                                            var statusOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                                            var statusOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                                             if (statusOrder < 0)
                                             {
                                                 return statusOrder;
@@ -134,7 +134,7 @@ namespace Renvato.Net
                                             {
                                                 ownByte = Category;
                                                 otherByte = other.Category;
-                                                var categoryOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                                                var categoryOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                                                 if (categoryOrder < 0)
                                                 {
                                                     return categoryOrder;
@@ -229,7 +229,7 @@ namespace Renvato.Net
                     {
                         ownByte = Protocol;
                         otherByte = other.Protocol;
-                        protocolOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                        protocolOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                         if (protocolOrder < 0)
                         {
                             return protocolOrder;
@@ -288,7 +288,7 @@ namespace Renvato.Net
                                         {
                                             ownByte = RawPriority;
                                             otherByte = other.RawPriority;
-                                            statusOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                                            statusOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                                             if (statusOrder < 0)
                                             {
                                                 return statusOrder;
@@ -301,7 +301,7 @@ namespace Renvato.Net
                                             {
                                                 ownByte = Category;
                                                 otherByte = other.Category;
-                                                categoryOrder = ((uint)ownByte > (uint)otherByte ? 1 : 0) - ((uint)ownByte < (uint)otherByte ? 1 : 0);
+                                                categoryOrder = (ownByte > (uint)otherByte ? 1 : 0) - (ownByte < (uint)otherByte ? 1 : 0);
                                                 if (categoryOrder < 0)
                                                 {
                                                     return categoryOrder;
@@ -542,7 +542,7 @@ namespace Renvato.Net
             /// </summary>
             public double GetResponseSeconds()
             {
-                return (double)RawTimestamp / 1000.0;
+                return RawTimestamp / 1000.0;
             }
 
             /// <summary>

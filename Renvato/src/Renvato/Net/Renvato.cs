@@ -63,23 +63,23 @@ namespace Renvato.Net{public static partial class SpeedCFTest
 {return num;}else
 {if (num > 0)
 {return num;}else
-{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.FirstLatencyValue.CompareTo((object)obj.FirstLatencyValue, comp);if (num < 0)
+{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.FirstLatencyValue.CompareTo(obj.FirstLatencyValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.FirstThroughputValue.CompareTo((object)obj.FirstThroughputValue, comp);if (num < 0)
+{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.FirstThroughputValue.CompareTo(obj.FirstThroughputValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.SecondLatencyValue.CompareTo((object)obj.SecondLatencyValue, comp);if (num < 0)
+{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.SecondLatencyValue.CompareTo(obj.SecondLatencyValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.SecondThroughputValue.CompareTo((object)obj.SecondThroughputValue, comp);if (num < 0)
+{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;num = this.SecondThroughputValue.CompareTo(obj.SecondThroughputValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;return this.ThirdLatencyValue.CompareTo((object)obj.ThirdLatencyValue, comp);}}}}}}}}}}}else
+{comp = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;return this.ThirdLatencyValue.CompareTo(obj.ThirdLatencyValue, comp);}}}}}}}}}}}else
 {return 1;}}else
 {if (obj is null)
 {return 0;}else
@@ -92,23 +92,23 @@ namespace Renvato.Net{public static partial class SpeedCFTest
 {return num;}else
 {if (num > 0)
 {return num;}else
-{num = this.FirstLatencyValue.CompareTo((object)obj2.FirstLatencyValue, comp);if (num < 0)
+{num = this.FirstLatencyValue.CompareTo(obj2.FirstLatencyValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{num = this.FirstThroughputValue.CompareTo((object)obj2.FirstThroughputValue, comp);if (num < 0)
+{num = this.FirstThroughputValue.CompareTo(obj2.FirstThroughputValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{num = this.SecondLatencyValue.CompareTo((object)obj2.SecondLatencyValue, comp);if (num < 0)
+{num = this.SecondLatencyValue.CompareTo(obj2.SecondLatencyValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{num = this.SecondThroughputValue.CompareTo((object)obj2.SecondThroughputValue, comp);if (num < 0)
+{num = this.SecondThroughputValue.CompareTo(obj2.SecondThroughputValue, comp);if (num < 0)
 {return num;}else
 {if (num > 0)
 {return num;}else
-{return this.ThirdLatencyValue.CompareTo((object)obj2.ThirdLatencyValue, comp);}}}}}}}}}}}else
+{return this.ThirdLatencyValue.CompareTo(obj2.ThirdLatencyValue, comp);}}}}}}}}}}}else
 {return 1;}}else
 {if (obj2 is null)
 {return 0;}else

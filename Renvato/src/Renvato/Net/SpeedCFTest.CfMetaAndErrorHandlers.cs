@@ -109,16 +109,16 @@ namespace Renvato.Net
             /// </summary>
             public int CompareTo(CfMeta obj)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         int tuple = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, this.clientIp, obj.clientIp);
                         if (tuple < 0) return tuple; else if (tuple > 0) return tuple; else return SpeedCFTest.CompareCfMeta(this, obj, null);
                     }
                     else return 1;
                 }
-                else if ((object)obj != null) return -1;
+                else if (obj != null) return -1;
                 else return 0;
             }
 
@@ -134,9 +134,9 @@ namespace Renvato.Net
             public int CompareTo(object obj, IComparer comp)
             {
                 CfMeta obj1 = (CfMeta)obj;
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)(CfMeta)obj != null)
+                    if ((CfMeta)obj != null)
                     {
                         int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.clientIp, obj1.clientIp);
                         if (num < 0) return num;
@@ -145,7 +145,7 @@ namespace Renvato.Net
                     }
                     else return 1;
                 }
-                else if ((object)(CfMeta)obj != null) return -1;
+                else if ((CfMeta)obj != null) return -1;
                 else return 0;
             }
 
@@ -157,7 +157,7 @@ namespace Renvato.Net
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     int j = 0;
                     j = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.regionName) + ((j << 6) + (j >> 2)));
@@ -186,9 +186,9 @@ namespace Renvato.Net
             /// </summary>
             public bool Equals(CfMeta obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.clientIp, obj.clientIp))
                         {
@@ -234,7 +234,7 @@ namespace Renvato.Net
                 }
                 else
                 {
-                    return !((object)obj != null);
+                    return !(obj != null);
                 }
             }
 
@@ -260,9 +260,9 @@ namespace Renvato.Net
             /// </summary>
             public bool Equals(CfMeta obj)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
-                    if ((object)obj != null)
+                    if (obj != null)
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.clientIp, obj.clientIp))
                         {
@@ -308,7 +308,7 @@ namespace Renvato.Net
                 }
                 else
                 {
-                    return !((object)obj != null);
+                    return !(obj != null);
                 }
             }
 
@@ -514,7 +514,7 @@ namespace Renvato.Net
         /// </summary>
         internal static FSharpAsync<Unit> SuppressNetworkErrorAsync(Exception error)
         {
-            if ((object)error != null)
+            if (error != null)
             {
                 if (error is OperationCanceledException)
                 {
@@ -553,7 +553,7 @@ namespace Renvato.Net
         /// </summary>
         internal static FSharpAsync<Unit> SuppressNetworkErrorAndFlagAsync(FSharpRef<bool> failed, Exception error)
         {
-            if ((object)error != null)
+            if (error != null)
             {
                 if (error is OperationCanceledException)
                 {
@@ -576,7 +576,7 @@ namespace Renvato.Net
         /// </summary>
         internal static FSharpAsync<Unit> RethrowUnlessNetworkErrorAsync(Exception error)
         {
-            if ((object)error != null)
+            if (error != null)
             {
                 if (error is OperationCanceledException)
                 {

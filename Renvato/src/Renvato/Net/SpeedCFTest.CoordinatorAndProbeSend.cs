@@ -56,10 +56,10 @@ namespace Renvato.Net
                 // Passing a null max degree of parallelism places no limit on how many worker
                 // awaits run at once. The per-worker unit results are discarded because only
                 // completion matters here.
-                FSharpAsync<Unit> all = FSharpAsync.Ignore<Unit[]>(FSharpAsync.Parallel<Unit>(awaits, (FSharpOption<int>)null));
+                FSharpAsync<Unit> all = FSharpAsync.Ignore<Unit[]>(FSharpAsync.Parallel<Unit>(awaits, null));
                 // Workers get at most five seconds to wind down.
                 FSharpAsync<Unit> timed = FSharpAsync.AwaitTask<Unit>(
-                    FSharpAsync.StartAsTask<Unit>(all, (FSharpOption<TaskCreationOptions>)null, (FSharpOption<CancellationToken>)null)
+                    FSharpAsync.StartAsTask<Unit>(all, null, null)
                         .WaitAsync(TimeSpan.FromSeconds(5.0)));
                 // Binding to a completed unit computation makes this step finish with unit once
                 // the timed wait succeeds.
@@ -366,7 +366,7 @@ namespace Renvato.Net
                 // This reference cell is shared by the loop condition and the loop body. The body
                 // stores a matching reply in it, and the condition stops the loop once it is set
                 // or the token is cancelled.
-                FSharpRef<FSharpOption<byte[]>> matched = new FSharpRef<FSharpOption<byte[]>>((FSharpOption<byte[]>)null);
+                FSharpRef<FSharpOption<byte[]>> matched = new FSharpRef<FSharpOption<byte[]>>(null);
                 FSharpAsync<Unit> loop = ExtraTopLevelOperators.DefaultAsyncBuilder.While(
                     FuncConvert.FromFunc<Unit, bool>(_ => MatchPendingCheck(cts, matched)),
                     ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(FuncConvert.FromFunc<Unit, FSharpAsync<Unit>>(_ => ReceiveResponseLoop(udpClient, txId, cts, matched))));

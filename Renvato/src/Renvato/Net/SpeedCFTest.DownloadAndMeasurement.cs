@@ -185,7 +185,7 @@ namespace Renvato.Net
                 {
                     // Several downloads can add to the same total at once, so the addition must
                     // stay atomic. A plain += could lose bytes when two reads finish together.
-                    Interlocked.Add(ref state.totalBytes, (long)bytesRead);
+                    Interlocked.Add(ref state.totalBytes, bytesRead);
                     return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero();
                 }
                 // A read of zero bytes marks the end of the stream. Clearing this ref stops the

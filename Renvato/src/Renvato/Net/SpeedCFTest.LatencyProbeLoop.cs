@@ -426,7 +426,7 @@ namespace Renvato.Net
             {
                 // Unit is represented as null here; this is the normal unit value, not a missing
                 // result.
-                return AsyncActivation<Unit>.Success(a, (Unit)null);
+                return AsyncActivation<Unit>.Success(a, null);
             }
         }
 

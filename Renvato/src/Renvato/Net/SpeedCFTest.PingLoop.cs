@@ -357,7 +357,7 @@ namespace Renvato.Net {
         if (buf.Length >= 20 && HasMagicCookie(buf)) {
           ushort kind = ReadBigEndianUInt16(buf);
           if (kind == PacketKindEight) {
-            FSharpOption<byte[]> matchValue = MapModule.TryFind<ushort, byte[]>((ushort)19, ParseAttributeMap(buf));
+            FSharpOption<byte[]> matchValue = MapModule.TryFind<ushort, byte[]>(19, ParseAttributeMap(buf));
             if (matchValue != null) {
               byte[] t = matchValue.Value;
               if (t.Length >= 4) {

@@ -60,7 +60,7 @@ namespace Renvato.Net
                         return 1;
                     }
                 }
-                else if ((ThroughputSummary)obj != null)
+                else if (obj != null)
                 {
                     return -1;
                 }
@@ -382,7 +382,7 @@ namespace Renvato.Net
                         var jitterStats = latencySummary2;
                         var jitterStats2 = obj.latencySummary2;
                         // Latency decides the order; packet loss only breaks ties.
-                        num = jitterStats.CompareTo((object)jitterStats2, comparer);
+                        num = jitterStats.CompareTo(jitterStats2, comparer);
                         if (num < 0)
                         {
                             return num;
@@ -396,7 +396,7 @@ namespace Renvato.Net
                             var comparer2 = LanguagePrimitives.GenericComparer;
                             var packetLoss = packetLossResult;
                             var packetLoss2 = obj.packetLossResult;
-                            return packetLoss.CompareTo((object)packetLoss2, comparer2);
+                            return packetLoss.CompareTo(packetLoss2, comparer2);
                         }
                     }
                     else
@@ -429,7 +429,7 @@ namespace Renvato.Net
                         int num;
                         var jitterStats = latencySummary2;
                         var jitterStats2 = udpTestResult.latencySummary2;
-                        num = jitterStats.CompareTo((object)jitterStats2, comp);
+                        num = jitterStats.CompareTo(jitterStats2, comp);
                         if (num < 0)
                         {
                             return num;
@@ -442,7 +442,7 @@ namespace Renvato.Net
                         {
                             var packetLoss = packetLossResult;
                             var packetLoss2 = udpTestResult.packetLossResult;
-                            return packetLoss.CompareTo((object)packetLoss2, comp);
+                            return packetLoss.CompareTo(packetLoss2, comp);
                         }
                     }
                     else

@@ -305,7 +305,7 @@ namespace Renvato.Net
 
             public int CompareTo(TraceHop obj)
             {
-                return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
             }
 
             public int CompareTo(object obj)
@@ -420,7 +420,7 @@ namespace Renvato.Net
                     // For example 10 sent and 7 received gives (10 − 7) / 10 × 100 = 30 percent.
                     // If Received ever exceeded Sent the unsigned subtraction would wrap and give
                     // a huge value.
-                    return ((double)(SentValue - ReceivedValue)) / ((double)SentValue) * 100.0;
+                    return (SentValue - ReceivedValue) / ((double)SentValue) * 100.0;
                 }
             }
 
@@ -1008,7 +1008,7 @@ namespace Renvato.Net
                 }
                 // Hop lists are compared element by element in order, then by length, using the
                 // given comparer.
-                result = HopsValue.CompareTo((object)other.HopsValue, comparer);
+                result = HopsValue.CompareTo(other.HopsValue, comparer);
                 if (result != 0)
                 {
                     return result;
@@ -1372,8 +1372,8 @@ namespace Renvato.Net
                 ffiCfg.PacketSize = cfg.PacketSizeValue;
                 // A missing port option becomes 0 in the native config, the same value
                 // CreateDefault sets.
-                ffiCfg.SrcPort = Operators.DefaultArg<ushort>(cfg.SrcPortValue, (ushort)0);
-                ffiCfg.DestPort = Operators.DefaultArg<ushort>(cfg.DestPortValue, (ushort)0);
+                ffiCfg.SrcPort = Operators.DefaultArg<ushort>(cfg.SrcPortValue, 0);
+                ffiCfg.DestPort = Operators.DefaultArg<ushort>(cfg.DestPortValue, 0);
                 // The caller owns the returned string pointers and block and must keep them alive
                 // while the native trace uses the config, then pass them to FreeNativeAddresses.
                 return new Tuple<TraceConfig, nint[], nint>(ffiCfg, addrsArray, structPtr);
@@ -1508,7 +1508,7 @@ namespace Renvato.Net
                     // Records the highest round number seen per target; a late or repeated lower
                     // round never lowers the stored count, so IsRunning can treat a target as
                     // finished once its count reaches expectedRounds.
-                    completedRoundsByTarget.AddOrUpdate((int)info.TargetIndexValue, info.RoundNumberValue, (key, previous) => previous < info.RoundNumberValue ? info.RoundNumberValue : previous);
+                    completedRoundsByTarget.AddOrUpdate(info.TargetIndexValue, info.RoundNumberValue, (key, previous) => previous < info.RoundNumberValue ? info.RoundNumberValue : previous);
                     // Handlers run synchronously on the calling thread before the round is
                     // returned, and an exception from a handler propagates out of TryReadRound
                     // after the native result is freed.

@@ -89,7 +89,7 @@ namespace Renvato.Npu
                     int factor = manyIterationsTime.Item1;
                     // The executed count divided by the elapsed time gives inferences per time
                     // unit of measureMany. For example, 1000 inferences in 2.0 units gives 500.
-                    double flopsPerInference = (double)factor
+                    double flopsPerInference = factor
                         / manyIterationsTime.Item2;
                     // Operations per inference times inferences per unit, scaled by 1e12. For
                     // example, nflops = 2e9 at 500 per unit gives 1e12, which is 1.0 TOPS.
@@ -197,7 +197,7 @@ namespace Renvato.Npu
                     int factor = manyIterationsTime.Item1;
                     // The same ratio as the half-precision path: inferences per time unit of
                     // measureMany.
-                    double flopsPerInference = (double)factor
+                    double flopsPerInference = factor
                         / manyIterationsTime.Item2;
                     // For example, nflops = 4e9 at 250 inferences per unit gives 1.0 TOPS.
                     double tops = ((double)qnn.flopsPerInference * flopsPerInference) / 1_000_000_000_000.0;

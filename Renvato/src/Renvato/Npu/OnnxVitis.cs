@@ -208,7 +208,7 @@ namespace Renvato.Npu
                     num = tuple.Item1;
                     double item = tuple.Item2;
                     // Inferences per second. For example, 5000 runs in 10.0 s gives 500/s.
-                    double num2 = (double)num / item;
+                    double num2 = num / item;
                     // TOPS equals flops per inference times inferences per second, divided by
                     // 1e12. For example, 8e9 flops at 500/s gives 4e12, which is 4.00 TOPS after
                     // rounding to two places.
@@ -366,7 +366,7 @@ namespace Renvato.Npu
             /// </summary>
             public int CompareTo(RunMode other)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return 1;
                 }
@@ -443,7 +443,7 @@ namespace Renvato.Npu
             /// </summary>
             public bool Equals(RunMode other)
             {
-                if ((object)other == null)
+                if (other == null)
                 {
                     return false;
                 }

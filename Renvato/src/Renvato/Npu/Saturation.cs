@@ -347,7 +347,7 @@ namespace Renvato.Npu
                     return result;
                 }
 
-                result = this.samples.CompareTo((object)other.samples, comparer);
+                result = this.samples.CompareTo(other.samples, comparer);
                 if (result != 0)
                 {
                     return result;
@@ -759,7 +759,7 @@ namespace Renvato.Npu
                 // completed.
                 while (stopwatch.ElapsedMilliseconds < endMs)
                 {
-                    thunk.Invoke((Unit)null);
+                    thunk.Invoke(null);
                     // The count is bumped only after the thunk returns; if it throws, the task
                     // faults and this slot keeps the calls completed before it.
                     this.counts[this.i] += 1;

@@ -181,7 +181,7 @@ public static class VitisDevice
                 {
                     // A null name hashes as 0, which keeps the hash consistent with equality,
                     // where two null names are equal.
-                    nameHash = ((object)text).GetHashCode();
+                    nameHash = text.GetHashCode();
                 }
                 else
                 {

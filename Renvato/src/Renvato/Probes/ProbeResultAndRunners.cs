@@ -102,7 +102,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                 int specOrder, outcomeOrder, contextOrder;
                 var ownSpec = spec;
                 var otherSpec = other.spec;
-                specOrder = ownSpec.CompareTo((object) (otherSpec), comparer);
+                specOrder = ownSpec.CompareTo(otherSpec, comparer);
                 if(specOrder < 0)
                 {
                     return specOrder;
@@ -118,7 +118,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                         comparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                         var ownOutcome = outcome;
                         var otherOutcome = other.outcome;
-                        outcomeOrder = ownOutcome.CompareTo((object) (otherOutcome), comparer);
+                        outcomeOrder = ownOutcome.CompareTo(otherOutcome, comparer);
                         if(outcomeOrder < 0)
                         {
                             return outcomeOrder;
@@ -134,7 +134,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                                 comparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                                 var ownContext = context;
                                 var otherContext = other.context;
-                                contextOrder = ownContext.CompareTo((object) (otherContext), comparer);
+                                contextOrder = ownContext.CompareTo(otherContext, comparer);
                                 if(contextOrder < 0)
                                 {
                                     return contextOrder;
@@ -196,7 +196,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                 int specOrder, outcomeOrder, contextOrder;
                 var ownSpec = spec;
                 var otherSpec = other.spec;
-                specOrder = ownSpec.CompareTo((object) (otherSpec), comparer);
+                specOrder = ownSpec.CompareTo(otherSpec, comparer);
                 if(specOrder < 0)
                 {
                     return specOrder;
@@ -211,7 +211,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                     {
                         var ownOutcome = outcome;
                         var otherOutcome = other.outcome;
-                        outcomeOrder = ownOutcome.CompareTo((object) (otherOutcome), comparer);
+                        outcomeOrder = ownOutcome.CompareTo(otherOutcome, comparer);
                         if(outcomeOrder < 0)
                         {
                             return outcomeOrder;
@@ -226,7 +226,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
                             {
                                 var ownContext = context;
                                 var otherContext = other.context;
-                                contextOrder = ownContext.CompareTo((object) (otherContext), comparer);
+                                contextOrder = ownContext.CompareTo(otherContext, comparer);
                                 if(contextOrder < 0)
                                 {
                                     return contextOrder;
@@ -288,7 +288,7 @@ public sealed class ProbeResult : System.IEquatable<ProbeResult>, System.Collect
             }
             else
             {
-                textHash = ((object) text).GetHashCode();
+                textHash = text.GetHashCode();
             }
             hash = seed + (textHash + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (context.GetHashCode(comparer) + ((hash << 6) + (hash >> 2)));

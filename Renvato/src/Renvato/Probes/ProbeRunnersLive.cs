@@ -457,10 +457,10 @@ public sealed class ProbeSpec : System.IEquatable<ProbeSpec>,
       // A null target or category hashes as 0, which matches string.Equals treating two nulls as
       // equal.
       num = -1640531527 + (
-        (target != null ? ((object)target).GetHashCode() : 0) +
+        (target != null ? target.GetHashCode() : 0) +
         ((num << 6) + (num >> 2)));
       num = -1640531527 + (
-        (category != null ? ((object)category).GetHashCode() : 0) +
+        (category != null ? category.GetHashCode() : 0) +
         ((num << 6) + (num >> 2)));
       return num;
     }

@@ -498,7 +498,7 @@ namespace Renvato.Protocol {
       public override global::BraveBex.CrashReportRequest Invoke(Unit unit) {
         // A new RepeatedField is created on every call, so two requests made here never share one
         // list of positions.
-        return new global::BraveBex.CrashReportRequest((global::Google.Protobuf.UnknownFieldSet)null, new RepeatedField<global::BraveBex.EventLogPosition>(), 0, 0, 0L, false);
+        return new global::BraveBex.CrashReportRequest(null, new RepeatedField<global::BraveBex.EventLogPosition>(), 0, 0, 0L, false);
       }
     }
 
@@ -611,7 +611,7 @@ namespace Renvato.Protocol {
 
       public override global::BraveBex.CrashReportReply Invoke(Unit unit) {
         // Both lists are created fresh on each call, so adding to one reply never touches another.
-        return new global::BraveBex.CrashReportReply((global::Google.Protobuf.UnknownFieldSet)null, new RepeatedField<global::BraveBex.CrashReport>(), new RepeatedField<global::BraveBex.EventLogChannelStatus>(), false);
+        return new global::BraveBex.CrashReportReply(null, new RepeatedField<global::BraveBex.CrashReport>(), new RepeatedField<global::BraveBex.EventLogChannelStatus>(), false);
       }
     }
 
@@ -714,7 +714,7 @@ namespace Renvato.Protocol {
       public override global::BraveBex.ProcessMetadataOptions Invoke(Unit unit) {
         // Builds options with a null string and every flag false, so nothing is turned on by
         // default.
-        return new global::BraveBex.ProcessMetadataOptions((global::Google.Protobuf.UnknownFieldSet)null, false, false, false, false, false);
+        return new global::BraveBex.ProcessMetadataOptions(null, false, false, false, false, false);
       }
     }
 
@@ -727,7 +727,7 @@ namespace Renvato.Protocol {
 
       public override global::BraveBex.CrashCaptureStatusRequest Invoke(Unit unit) {
         // Builds a status request whose only field is a null string.
-        return new global::BraveBex.CrashCaptureStatusRequest((global::Google.Protobuf.UnknownFieldSet)null);
+        return new global::BraveBex.CrashCaptureStatusRequest(null);
       }
     }
 

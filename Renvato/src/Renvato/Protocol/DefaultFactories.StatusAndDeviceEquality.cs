@@ -216,7 +216,7 @@ namespace Renvato.Protocol {
                 // The cast to object calls the string's virtual GetHashCode. In .NET that value is
                 // randomized per process, so these hashes must not be stored or compared across
                 // runs.
-                num4 = ((object)s).GetHashCode();
+                num4 = s.GetHashCode();
             }
             num = num3 + (num4 + ((num << 6) + (num >> 2)));
             num = -1640531527 + (((value.RunningFlag ? 1 : 0) + ((num << 6) + (num >> 2))));
@@ -346,7 +346,7 @@ namespace Renvato.Protocol {
                 num3 = 0;
             }
             else {
-                num3 = ((object)s).GetHashCode();
+                num3 = s.GetHashCode();
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
@@ -356,7 +356,7 @@ namespace Renvato.Protocol {
                 num5 = 0;
             }
             else {
-                num5 = ((object)s_1).GetHashCode();
+                num5 = s_1.GetHashCode();
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
             int num6 = -1640531527;
@@ -366,7 +366,7 @@ namespace Renvato.Protocol {
                 num7 = 0;
             }
             else {
-                num7 = ((object)s_2).GetHashCode();
+                num7 = s_2.GetHashCode();
             }
             num = num6 + (num7 + ((num << 6) + (num >> 2)));
             int num8 = -1640531527;
@@ -376,7 +376,7 @@ namespace Renvato.Protocol {
                 num9 = 0;
             }
             else {
-                num9 = ((object)s_3).GetHashCode();
+                num9 = s_3.GetHashCode();
             }
             num = num8 + (num9 + ((num << 6) + (num >> 2)));
             int num10 = -1640531527;
@@ -386,7 +386,7 @@ namespace Renvato.Protocol {
                 num11 = 0;
             }
             else {
-                num11 = ((object)s_4).GetHashCode();
+                num11 = s_4.GetHashCode();
             }
             num = num10 + (num11 + ((num << 6) + (num >> 2)));
             int num12 = -1640531527;
@@ -396,7 +396,7 @@ namespace Renvato.Protocol {
                 num13 = 0;
             }
             else {
-                num13 = ((object)s_5).GetHashCode();
+                num13 = s_5.GetHashCode();
             }
             num = num12 + (num13 + ((num << 6) + (num >> 2)));
             int num14 = -1640531527;
@@ -406,7 +406,7 @@ namespace Renvato.Protocol {
                 num15 = 0;
             }
             else {
-                num15 = ((object)s_6).GetHashCode();
+                num15 = s_6.GetHashCode();
             }
             num = num14 + (num15 + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((value.MemorySize + ((num << 6) + (num >> 2))));
@@ -464,7 +464,7 @@ namespace Renvato.Protocol {
                 num4 = 0;
             }
             else {
-                num4 = ((object)s).GetHashCode();
+                num4 = s.GetHashCode();
             }
             num = num3 + (num4 + ((num << 6) + (num >> 2)));
             int num5 = -1640531527;
@@ -474,7 +474,7 @@ namespace Renvato.Protocol {
                 num6 = 0;
             }
             else {
-                num6 = ((object)s_1).GetHashCode();
+                num6 = s_1.GetHashCode();
             }
             num = num5 + (num6 + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value.unknownFieldSet) + ((num << 6) + (num >> 2)));
@@ -534,7 +534,7 @@ namespace Renvato.Protocol {
                 num3 = 0;
             }
             else {
-                num3 = ((object)s).GetHashCode();
+                num3 = s.GetHashCode();
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
@@ -544,7 +544,7 @@ namespace Renvato.Protocol {
                 num5 = 0;
             }
             else {
-                num5 = ((object)s_1).GetHashCode();
+                num5 = s_1.GetHashCode();
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
             num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Google.Protobuf.UnknownFieldSet>(comp, value._unknownFields) + ((num << 6) + (num >> 2)));
@@ -688,7 +688,7 @@ namespace Renvato.Protocol {
                 num3 = 0;
             }
             else {
-                num3 = ((object)s).GetHashCode();
+                num3 = s.GetHashCode();
             }
             num = num2 + (num3 + ((num << 6) + (num >> 2)));
             int num4 = -1640531527;
@@ -698,7 +698,7 @@ namespace Renvato.Protocol {
                 num5 = 0;
             }
             else {
-                num5 = ((object)s_1).GetHashCode();
+                num5 = s_1.GetHashCode();
             }
             num = num4 + (num5 + ((num << 6) + (num >> 2)));
             int num6 = -1640531527;
@@ -708,7 +708,7 @@ namespace Renvato.Protocol {
                 num7 = 0;
             }
             else {
-                num7 = ((object)s_2).GetHashCode();
+                num7 = s_2.GetHashCode();
             }
             num = num6 + (num7 + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((value.ModuleIndex + ((num << 6) + (num >> 2))));

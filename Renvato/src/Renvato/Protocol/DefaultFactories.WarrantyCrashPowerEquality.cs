@@ -25,16 +25,16 @@ internal static partial class DefaultFactories {
     // A null string contributes 0 rather than throwing, so a null field and a field whose hash is
     // 0 mix in the same way. Additions wrap on overflow in the default unchecked context, and >>
     // is an arithmetic shift that keeps the sign of a negative accumulator.
-    num = -1640531527 + (((object)x.UnavailableReason == null)? 0 : ((object)x.UnavailableReason).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.UnavailableReason == null)? 0 : x.UnavailableReason.GetHashCode()) + ((num << 6) + (num >> 2));
     // The repeated field is hashed through the F# structural hash with comparer c, so its elements
     // take part in the hash, not the list reference.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.WarrantyEntitlement>>(c, x.Entitlements) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.CollectedAtStorage == null)? 0 : ((object)x.CollectedAtStorage).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.VendorLastRefreshed == null)? 0 : ((object)x.VendorLastRefreshed).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProductFamily == null)? 0 : ((object)x.ProductFamily).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DeviceIdentifier == null)? 0 : ((object)x.DeviceIdentifier).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.SourceVersionStorage == null)? 0 : ((object)x.SourceVersionStorage).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.Source == null)? 0 : ((object)x.Source).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.CollectedAtStorage == null)? 0 : x.CollectedAtStorage.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.VendorLastRefreshed == null)? 0 : x.VendorLastRefreshed.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProductFamily == null)? 0 : x.ProductFamily.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DeviceIdentifier == null)? 0 : x.DeviceIdentifier.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.SourceVersionStorage == null)? 0 : x.SourceVersionStorage.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Source == null)? 0 : x.Source.GetHashCode()) + ((num << 6) + (num >> 2));
     // Unknown fields are hashed structurally too, so two replies that differ only in unrecognised
     // wire data get different hashes.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.UnknownFieldsStorage) + ((num << 6) + (num >> 2));
@@ -56,19 +56,19 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int WarrantyEntitlementHash(global::System.Collections.IEqualityComparer c, global::BraveBex.WarrantyEntitlement x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.RawAttrsValue == null)? 0 : ((object)x.RawAttrsValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.CurrencyValue == null)? 0 : ((object)x.CurrencyValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.Cost == null)? 0 : ((object)x.Cost).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawAttrsValue == null)? 0 : x.RawAttrsValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.CurrencyValue == null)? 0 : x.CurrencyValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Cost == null)? 0 : x.Cost.GetHashCode()) + ((num << 6) + (num >> 2));
     // An int field is added as its own value with no null check, so a duration of 0 contributes
     // nothing beyond the constant and the shift term.
     num = -1640531527 + x.DurationDaysValue + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.EndDate == null)? 0 : ((object)x.EndDate).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.StartDateValue == null)? 0 : ((object)x.StartDateValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ServiceLevelValue == null)? 0 : ((object)x.ServiceLevelValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.SkuValue == null)? 0 : ((object)x.SkuValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProviderValue == null)? 0 : ((object)x.ProviderValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.NameValue == null)? 0 : ((object)x.NameValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.Kind == null)? 0 : ((object)x.Kind).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.EndDate == null)? 0 : x.EndDate.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.StartDateValue == null)? 0 : x.StartDateValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ServiceLevelValue == null)? 0 : x.ServiceLevelValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.SkuValue == null)? 0 : x.SkuValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProviderValue == null)? 0 : x.ProviderValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.NameValue == null)? 0 : x.NameValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Kind == null)? 0 : x.Kind.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x._UnknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
@@ -88,12 +88,12 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int ProcessInstanceHash(global::System.Collections.IEqualityComparer c, global::BraveBex.ProcessInstance x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.ParentProcessName == null)? 0 : ((object)x.ParentProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ParentCreationTimeFileTime == null)? 0 : ((object)x.ParentCreationTimeFileTime).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ParentProcessName == null)? 0 : x.ParentProcessName.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ParentCreationTimeFileTime == null)? 0 : x.ParentCreationTimeFileTime.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.ParentProcessId + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : ((object)x.ProcessPath).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProcessName == null)? 0 : ((object)x.ProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.CreationTimeFileTime == null)? 0 : ((object)x.CreationTimeFileTime).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : x.ProcessPath.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessName == null)? 0 : x.ProcessName.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.CreationTimeFileTime == null)? 0 : x.CreationTimeFileTime.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.ProcessId + ((num << 6) + (num >> 2));
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x._UnknownFields) + ((num << 6) + (num >> 2));
     return num;
@@ -113,11 +113,11 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int CrashFrameHash(global::System.Collections.IEqualityComparer c, global::BraveBex.CrashFrame x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.TrustValue == null)? 0 : ((object)x.TrustValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DebugIdValue == null)? 0 : ((object)x.DebugIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.SymbolValue == null)? 0 : ((object)x.SymbolValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.OffsetValue == null)? 0 : ((object)x.OffsetValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ModuleValue == null)? 0 : ((object)x.ModuleValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.TrustValue == null)? 0 : x.TrustValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DebugIdValue == null)? 0 : x.DebugIdValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.SymbolValue == null)? 0 : x.SymbolValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.OffsetValue == null)? 0 : x.OffsetValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ModuleValue == null)? 0 : x.ModuleValue.GetHashCode()) + ((num << 6) + (num >> 2));
     // The frame index is folded in as a raw int, so identical frames at different positions hash
     // differently.
     num = -1640531527 + x.IndexValue + ((num << 6) + (num >> 2));
@@ -131,49 +131,49 @@ internal static partial class DefaultFactories {
   /// </summary>
   internal static int CrashReportHash(global::System.Collections.IEqualityComparer c, global::BraveBex.CrashReport x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
-    num = -1640531527 + (((object)x.PackageRelativeAppIdValue == null)? 0 : ((object)x.PackageRelativeAppIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.PackageFullNameValue == null)? 0 : ((object)x.PackageFullNameValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.HostedServiceDisplayNameValue == null)? 0 : ((object)x.HostedServiceDisplayNameValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.HostedServiceValue == null)? 0 : ((object)x.HostedServiceValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.PackageRelativeAppIdValue == null)? 0 : x.PackageRelativeAppIdValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.PackageFullNameValue == null)? 0 : x.PackageFullNameValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.HostedServiceDisplayNameValue == null)? 0 : x.HostedServiceDisplayNameValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.HostedServiceValue == null)? 0 : x.HostedServiceValue.GetHashCode()) + ((num << 6) + (num >> 2));
     // The timestamp and uptime values call GetHashCode directly with no null check, which relies
     // on them being value types.
     num = -1640531527 + x.BlamedModuleTimestampValue.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DumpTypeValue == null)? 0 : ((object)x.DumpTypeValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DumpTypeValue == null)? 0 : x.DumpTypeValue.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.UptimeSecondsValue.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.XmlValue == null)? 0 : ((object)x.XmlValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.OsBuildValue == null)? 0 : ((object)x.OsBuildValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.XmlValue == null)? 0 : x.XmlValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.OsBuildValue == null)? 0 : x.OsBuildValue.GetHashCode()) + ((num << 6) + (num >> 2));
     // A bool contributes 1 or 0, so true and false differ by exactly 1 before mixing.
     num = -1640531527 + (x.ManagedValue? 1 : 0) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DecodeStatusValue == null)? 0 : ((object)x.DecodeStatusValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DecodeStatusValue == null)? 0 : x.DecodeStatusValue.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.DumpSize.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DumpPathValue == null)? 0 : ((object)x.DumpPathValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DumpPathValue == null)? 0 : x.DumpPathValue.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + (x.HasDumpValue? 1 : 0) + ((num << 6) + (num >> 2));
     // The frame list hashes each CrashFrame structurally through comparer c, so both the order of
     // the frames and their contents affect the result.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<global::BraveBex.CrashFrame>>(c, x.FramesValue) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RootCauseValue == null)? 0 : ((object)x.RootCauseValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RootCauseTypeValue == null)? 0 : ((object)x.RootCauseTypeValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlameClass == null)? 0 : ((object)x.BlameClass).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlameKindValue == null)? 0 : ((object)x.BlameKindValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlamedModuleDebugIdValue == null)? 0 : ((object)x.BlamedModuleDebugIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlamedModuleVersionValue == null)? 0 : ((object)x.BlamedModuleVersionValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlamedModulePathValue == null)? 0 : ((object)x.BlamedModulePathValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BlamedModuleName == null)? 0 : ((object)x.BlamedModuleName).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.WerReportId == null)? 0 : ((object)x.WerReportId).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RootCauseValue == null)? 0 : x.RootCauseValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RootCauseTypeValue == null)? 0 : x.RootCauseTypeValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlameClass == null)? 0 : x.BlameClass.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlameKindValue == null)? 0 : x.BlameKindValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlamedModuleDebugIdValue == null)? 0 : x.BlamedModuleDebugIdValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlamedModuleVersionValue == null)? 0 : x.BlamedModuleVersionValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlamedModulePathValue == null)? 0 : x.BlamedModulePathValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BlamedModuleName == null)? 0 : x.BlamedModuleName.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.WerReportId == null)? 0 : x.WerReportId.GetHashCode()) + ((num << 6) + (num >> 2));
     // The repeated string field is hashed element by element, so a different order of equal
     // strings produces a different hash.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.Collections.RepeatedField<System.String>>(c, x.BugcheckParams) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.BugcheckCodeValue == null)? 0 : ((object)x.BugcheckCodeValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.FaultOffset == null)? 0 : ((object)x.FaultOffset).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ExceptionCode == null)? 0 : ((object)x.ExceptionCode).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProcessVersion == null)? 0 : ((object)x.ProcessVersion).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : ((object)x.ProcessPath).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ProcessName == null)? 0 : ((object)x.ProcessName).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.BugcheckCodeValue == null)? 0 : x.BugcheckCodeValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.FaultOffset == null)? 0 : x.FaultOffset.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ExceptionCode == null)? 0 : x.ExceptionCode.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessVersion == null)? 0 : x.ProcessVersion.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessPath == null)? 0 : x.ProcessPath.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ProcessName == null)? 0 : x.ProcessName.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.RecordId.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ChannelValue == null)? 0 : ((object)x.ChannelValue).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.SourceEventIdValue == null)? 0 : ((object)x.SourceEventIdValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ChannelValue == null)? 0 : x.ChannelValue.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.SourceEventIdValue == null)? 0 : x.SourceEventIdValue.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.EventTimestamp.GetHashCode() + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.Kind == null)? 0 : ((object)x.Kind).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.Kind == null)? 0 : x.Kind.GetHashCode()) + ((num << 6) + (num >> 2));
     // Unknown wire fields take part in the report hash as well.
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.UnknownFieldsValue) + ((num << 6) + (num >> 2));
     return num;
@@ -223,10 +223,10 @@ internal static partial class DefaultFactories {
   internal static int CrashCaptureStatusReplyHash(global::System.Collections.IEqualityComparer c, global::BraveBex.CrashCaptureStatusReply x, global::Microsoft.FSharp.Core.Unit unit) {
     int num = 0;
     num = -1640531527 + (x.FleetOwnedFlag? 1 : 0) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.ErrorMessage == null)? 0 : ((object)x.ErrorMessage).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.ErrorMessage == null)? 0 : x.ErrorMessage.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.DumpCountValue + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.DumpFolderPath == null)? 0 : ((object)x.DumpFolderPath).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.StateValue == null)? 0 : ((object)x.StateValue).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.DumpFolderPath == null)? 0 : x.DumpFolderPath.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.StateValue == null)? 0 : x.StateValue.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.UnknownFieldsStore) + ((num << 6) + (num >> 2));
     return num;
   }
@@ -240,10 +240,10 @@ internal static partial class DefaultFactories {
     num = -1640531527 + x.endedOffsetMs.GetHashCode(c) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.startedOffsetMs.GetHashCode(c) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.durationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.evidenceId == null)? 0 : ((object)x.evidenceId).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.quality == null)? 0 : ((object)x.quality).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.labelKey == null)? 0 : ((object)x.labelKey).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.key == null)? 0 : ((object)x.key).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.evidenceId == null)? 0 : x.evidenceId.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.quality == null)? 0 : x.quality.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.labelKey == null)? 0 : x.labelKey.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.key == null)? 0 : x.key.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.unknownFields) + ((num << 6) + (num >> 2));
     return num;
   }
@@ -265,16 +265,16 @@ internal static partial class DefaultFactories {
     int num = 0;
     num = -1640531527 + x.RawDegradationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
     num = -1640531527 + x.RawDurationMs.GetHashCode(c) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawQuality == null)? 0 : ((object)x.RawQuality).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawEvidenceId == null)? 0 : ((object)x.RawEvidenceId).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawPhaseKey == null)? 0 : ((object)x.RawPhaseKey).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawLocalPath == null)? 0 : ((object)x.RawLocalPath).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawPublisher == null)? 0 : ((object)x.RawPublisher).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawVersion == null)? 0 : ((object)x.RawVersion).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawDisplayName == null)? 0 : ((object)x.RawDisplayName).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawCanonicalId == null)? 0 : ((object)x.RawCanonicalId).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawCategory == null)? 0 : ((object)x.RawCategory).GetHashCode()) + ((num << 6) + (num >> 2));
-    num = -1640531527 + (((object)x.RawId == null)? 0 : ((object)x.RawId).GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawQuality == null)? 0 : x.RawQuality.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawEvidenceId == null)? 0 : x.RawEvidenceId.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawPhaseKey == null)? 0 : x.RawPhaseKey.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawLocalPath == null)? 0 : x.RawLocalPath.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawPublisher == null)? 0 : x.RawPublisher.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawVersion == null)? 0 : x.RawVersion.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawDisplayName == null)? 0 : x.RawDisplayName.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawCanonicalId == null)? 0 : x.RawCanonicalId.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawCategory == null)? 0 : x.RawCategory.GetHashCode()) + ((num << 6) + (num >> 2));
+    num = -1640531527 + (((object)x.RawId == null)? 0 : x.RawId.GetHashCode()) + ((num << 6) + (num >> 2));
     num = -1640531527 + global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Google.Protobuf.UnknownFieldSet>(c, x.RawUnknownFields) + ((num << 6) + (num >> 2));
     return num;
   }

@@ -28,7 +28,7 @@ namespace Renvato.Readiness
         /// </summary>
         internal static Tuple<Policy.Observation, FSharpOption<CpuTimes>> Observe(Gate.Dependencies dependencies, FSharpOption<CpuTimes> previousTimes)
         {
-            FSharpOption<CpuTimes> currentTimes = dependencies.reader.cpuTimes.Invoke((Microsoft.FSharp.Core.Unit)null);
+            FSharpOption<CpuTimes> currentTimes = dependencies.reader.cpuTimes.Invoke(null);
             FSharpOption<double> cpuLoad;
             if (previousTimes != null && currentTimes != null)
             {
@@ -41,7 +41,7 @@ namespace Renvato.Readiness
                 cpuLoad = null;
             }
 
-            return new Tuple<Policy.Observation, FSharpOption<CpuTimes>>(new Policy.Observation(dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.powerSource.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.batteryLevel.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.reader.activity.Invoke((Microsoft.FSharp.Core.Unit)null), cpuLoad), currentTimes);
+            return new Tuple<Policy.Observation, FSharpOption<CpuTimes>>(new Policy.Observation(dependencies.now.Invoke(null), dependencies.reader.powerSource.Invoke(null), dependencies.reader.batteryLevel.Invoke(null), dependencies.reader.activity.Invoke(null), cpuLoad), currentTimes);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Renvato.Readiness
         /// </summary>
         public static GateResult Evaluate(Gate.Dependencies dependencies, Policy.Window window)
         {
-            return RunLoop(dependencies, window, dependencies.reader.cpuTimes.Invoke((Microsoft.FSharp.Core.Unit)null), dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null), FSharpList<Policy.Observation>.Empty);
+            return RunLoop(dependencies, window, dependencies.reader.cpuTimes.Invoke(null), dependencies.now.Invoke(null), FSharpList<Policy.Observation>.Empty);
         }
 
         internal static string PowerSourceLabel(PowerSource source)
@@ -92,7 +92,7 @@ namespace Renvato.Readiness
                     var idle = (UserActivity.Idle)activity;
                     // Idle time is truncated to whole minutes: 5 min 54 s reports as 5.
                     int idleMinutes = (int)idle.item.TotalMinutes;
-                    activityText = idleMinutes.ToString((string)null, (IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                    activityText = idleMinutes.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
                     break;
             }
 
@@ -103,7 +103,7 @@ namespace Renvato.Readiness
                 double loadValue = load.Value;
                 // Math.Round uses banker's rounding by default: 42.5 gives 42 and 43.5 gives 44.
                 int roundedLoad = (int)Math.Round(loadValue);
-                loadOption = FSharpOption<string>.Some(roundedLoad.ToString((string)null, (IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+                loadOption = FSharpOption<string>.Some(roundedLoad.ToString(null, System.Globalization.CultureInfo.InvariantCulture));
             }
             else
             {
@@ -129,7 +129,7 @@ namespace Renvato.Readiness
             string elapsedKey = ResourceDecoder.LookupString(-1293350362);
             // Truncated, like idle time: 89 s of waiting reports as 1.
             int elapsedMinutes = (int)outcome.elapsed.TotalMinutes;
-            return new FSharpMap<string, string>(FSharpList<Tuple<string, string>>.Cons(stepEntry, FSharpList<Tuple<string, string>>.Cons(powerEntry, FSharpList<Tuple<string, string>>.Cons(activityEntry, FSharpList<Tuple<string, string>>.Cons(loadEntry, FSharpList<Tuple<string, string>>.Cons(new Tuple<string, string>(elapsedKey, elapsedMinutes.ToString((string)null, (IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)), FSharpList<Tuple<string, string>>.Empty))))));
+            return new FSharpMap<string, string>(FSharpList<Tuple<string, string>>.Cons(stepEntry, FSharpList<Tuple<string, string>>.Cons(powerEntry, FSharpList<Tuple<string, string>>.Cons(activityEntry, FSharpList<Tuple<string, string>>.Cons(loadEntry, FSharpList<Tuple<string, string>>.Cons(new Tuple<string, string>(elapsedKey, elapsedMinutes.ToString(null, System.Globalization.CultureInfo.InvariantCulture)), FSharpList<Tuple<string, string>>.Empty))))));
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace Renvato.Readiness
         /// </summary>
         public static FSharpResult<FSharpMap<string, string>, string> RunGate(Gate.Dependencies dependencies, FSharpOption<string> schedule)
         {
-            var currentWindow = Policy.CreateWindow(schedule, dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null));
+            var currentWindow = Policy.CreateWindow(schedule, dependencies.now.Invoke(null));
             string text = currentWindow.end.ToString(ResourceDecoder.LookupString(-1293378454));
             dependencies.log.Invoke(string.Concat(ResourceDecoder.LookupString(-1293350373), text));
 
@@ -308,7 +308,7 @@ namespace Renvato.Readiness
                 // The sleep is the time left in the window, capped at MaxSleep and never negative.
                 // If MaxSleep were 60 s and 25 s remain, it sleeps 25 s; once the window end has
                 // passed, it sleeps zero and observes at once.
-                var timeSpan = window.end - dependencies.now.Invoke((Microsoft.FSharp.Core.Unit)null);
+                var timeSpan = window.end - dependencies.now.Invoke(null);
                 TimeSpan result;
                 if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericGreaterOrEqualIntrinsic(timeSpan, MaxSleep))
                 {
@@ -765,7 +765,7 @@ namespace Renvato.Readiness
                 }
                 else
                 {
-                    num4 = ((object)reason).GetHashCode();
+                    num4 = reason.GetHashCode();
                 }
 
                 num2 = num3 + (num4 + ((num2 << 6) + (num2 >> 2)));
@@ -1139,12 +1139,12 @@ namespace Renvato.Readiness
                 num2 = -1640531527 +
                        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer,
                            loadPercent) + ((num2 << 6) + (num2 >> 2)));
-                num2 = -1640531527 + ((int)activity.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
+                num2 = -1640531527 + (activity.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
                 num2 = -1640531527 +
                        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comparer,
                            cpuLoad) + ((num2 << 6) + (num2 >> 2)));
-                num2 = -1640531527 + ((int)power.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
-                num2 = -1640531527 + ((int)step.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
+                num2 = -1640531527 + (power.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
+                num2 = -1640531527 + (step.GetHashCode(comparer) + ((num2 << 6) + (num2 >> 2)));
                 return num2;
             }
 

@@ -376,7 +376,7 @@ namespace Renvato.Readiness
             genericComparer = LanguagePrimitives.GenericComparer;
             global::Renvato.Power.PowerSource source = a.source;
             global::Renvato.Power.PowerSource source2 = b.source;
-            int num2 = source.CompareTo((object)source2, genericComparer);
+            int num2 = source.CompareTo(source2, genericComparer);
             if (num2 < 0)
             {
                 return num2;
@@ -399,7 +399,7 @@ namespace Renvato.Readiness
             genericComparer = LanguagePrimitives.GenericComparer;
             global::Renvato.Readiness.Signals.UserActivity activity = a.userActivity;
             global::Renvato.Readiness.Signals.UserActivity activity2 = b.userActivity;
-            int num4 = activity.CompareTo((object)activity2, genericComparer);
+            int num4 = activity.CompareTo(activity2, genericComparer);
             if (num4 < 0)
             {
                 return num4;
@@ -431,7 +431,7 @@ namespace Renvato.Readiness
             }
             global::Renvato.Power.PowerSource source = a.source;
             global::Renvato.Power.PowerSource source2 = b.source;
-            int num2 = source.CompareTo((object)source2, comparer);
+            int num2 = source.CompareTo(source2, comparer);
             if (num2 < 0)
             {
                 return num2;
@@ -451,7 +451,7 @@ namespace Renvato.Readiness
             }
             global::Renvato.Readiness.Signals.UserActivity activity = a.userActivity;
             global::Renvato.Readiness.Signals.UserActivity activity2 = b.userActivity;
-            int num4 = activity.CompareTo((object)activity2, comparer);
+            int num4 = activity.CompareTo(activity2, comparer);
             if (num4 < 0)
             {
                 return num4;
@@ -661,7 +661,7 @@ namespace Renvato.Readiness
                                 IComparer genericComparer = LanguagePrimitives.GenericComparer;
                                 global::Renvato.Readiness.Policy.Step item = start.item;
                                 global::Renvato.Readiness.Policy.Step item2 = start2.item;
-                                return item.CompareTo((object)item2, genericComparer);
+                                return item.CompareTo(item2, genericComparer);
                             }
                             return 0;
                         }
@@ -734,7 +734,7 @@ namespace Renvato.Readiness
                                 global::Renvato.Readiness.Policy.Decision.Start start2 = (global::Renvato.Readiness.Policy.Decision.Start)decision;
                                 global::Renvato.Readiness.Policy.Step item = start.item;
                                 global::Renvato.Readiness.Policy.Step item2 = start2.item;
-                                return item.CompareTo((object)item2, comp);
+                                return item.CompareTo(item2, comp);
                             }
                             return 0;
                         }

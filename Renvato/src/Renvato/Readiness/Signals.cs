@@ -398,7 +398,7 @@ namespace Renvato.Readiness {
         // Booleans are mapped to 0 and 1, so inactive sorts before active.
         cmp = (this.isActive ? 1 : 0) - (that.isActive ? 1 : 0);
         if (cmp != 0) return cmp;
-        cmp = this.lockState.CompareTo((object)that.lockState, genericComparer);
+        cmp = this.lockState.CompareTo(that.lockState, genericComparer);
         if (cmp != 0) return cmp;
         cmp = this.lastInputTime.CompareTo(that.lastInputTime);
         if (cmp != 0) return cmp;
@@ -414,7 +414,7 @@ namespace Renvato.Readiness {
         if (cmp != 0) return cmp;
         cmp = (this.isActive ? 1 : 0) - (that.isActive ? 1 : 0);
         if (cmp != 0) return cmp;
-        cmp = this.lockState.CompareTo((object)that.lockState, comparer);
+        cmp = this.lockState.CompareTo(that.lockState, comparer);
         if (cmp != 0) return cmp;
         cmp = this.lastInputTime.CompareTo(that.lastInputTime);
         if (cmp != 0) return cmp;
@@ -621,14 +621,14 @@ namespace Renvato.Readiness {
         public int CompareTo(WTSINFOEX that) {
           int cmp = this.Level.CompareTo(that.Level);
           if (cmp != 0) return cmp;
-          return this.Data.CompareTo((object)that.Data, LanguagePrimitives.GenericComparer);
+          return this.Data.CompareTo(that.Data, LanguagePrimitives.GenericComparer);
         }
         public int CompareTo(object other) => CompareTo((WTSINFOEX)other);
         public int CompareTo(object other, IComparer comparer) {
           var that = (WTSINFOEX)other;
           int cmp = this.Level.CompareTo(that.Level);
           if (cmp != 0) return cmp;
-          return this.Data.CompareTo((object)that.Data, comparer);
+          return this.Data.CompareTo(that.Data, comparer);
         }
         public int GetHashCode(IEqualityComparer comparer) {
           int hash = 0;
@@ -919,7 +919,7 @@ namespace Renvato.Readiness {
       // Each part is widened to ulong before adding, so four large uint counters cannot wrap. Only
       // idle is taken out of busy, so nice time counts as busy. For example, user 30, system 10,
       // idle 50 and nice 10 give total 100 and busy 50.
-      ulong total = (ulong)user + (ulong)system + idle + nice;
+      ulong total = user + (ulong)system + idle + nice;
       // A zero total gives none, so a later ratio never divides by zero.
       if (total == 0uL) return null;
       return FSharpOption<CpuTimes>.Some(new CpuTimes(total - idle, total));

@@ -1510,7 +1510,7 @@ public static partial class Cache
           IComparer genericComparer = LanguagePrimitives.GenericComparer;
           // The ordering goes by the readings first, then the timestamp, then the source. The
           // timestamp only decides between entries with equal readings.
-          int num2 = sensors.CompareTo((object)obj.sensors, genericComparer);
+          int num2 = sensors.CompareTo(obj.sensors, genericComparer);
           if (num2 < 0)
           {
             return num2;
@@ -1567,7 +1567,7 @@ public static partial class Cache
         {
           InfoTypes.Sensors sensors = this.sensors;
           InfoTypes.Sensors obj2 = entry.sensors;
-          num = sensors.CompareTo((object)obj2, comp);
+          num = sensors.CompareTo(obj2, comp);
           if (num < 0)
           {
             return num;

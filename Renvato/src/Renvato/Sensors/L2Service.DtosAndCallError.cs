@@ -15,7 +15,7 @@ namespace Renvato.Sensors {
       public override bool Equals(object a) {
         L2Service.ProbeException c = this;
         global::System.Exception b = a as global::System.Exception;
-        if ((object)b != null) {
+        if (b != null) {
           return c.IsEqualTo(b);
         }
         return false;
@@ -64,7 +64,7 @@ namespace Renvato.Sensors {
       /// formatting of the whole record.
       /// </summary>
       public override string ToString() {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacExtendedInfoDto, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacExtendedInfoDto, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacExtendedInfoDto, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MacExtendedInfoDto>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacExtendedInfoDto, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacExtendedInfoDto, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MacExtendedInfoDto>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       /// <summary>
       /// Fields are compared in declaration order: families, then version, then volumes. The lists
@@ -76,7 +76,7 @@ namespace Renvato.Sensors {
             int a; int b;    IComparer c = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             global::Microsoft.FSharp.Collections.FSharpList<string> e = metalFamilies;
             global::Microsoft.FSharp.Collections.FSharpList<string> f = obj.metalFamilies;
-            a = e.CompareTo((object)f, c);
+            a = e.CompareTo(f, c);
             if (a < 0) {
               return a;
             }
@@ -96,7 +96,7 @@ namespace Renvato.Sensors {
               c = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
               global::Microsoft.FSharp.Collections.FSharpList<L2Service.MacVolumePurgeableDto> g = volumePurgeable;
               global::Microsoft.FSharp.Collections.FSharpList<L2Service.MacVolumePurgeableDto> i = obj.volumePurgeable;
-              return g.CompareTo((object)i, c);
+              return g.CompareTo(i, c);
             }
           }
           else {
@@ -123,7 +123,7 @@ namespace Renvato.Sensors {
           if ((L2Service.MacExtendedInfoDto)obj != null) {
             global::Microsoft.FSharp.Collections.FSharpList<string> e = metalFamilies;
             global::Microsoft.FSharp.Collections.FSharpList<string> f = c.metalFamilies;
-            a = e.CompareTo((object)f, comp);
+            a = e.CompareTo(f, comp);
             if (a < 0) {
               return a;
             }
@@ -140,7 +140,7 @@ namespace Renvato.Sensors {
             else {
               global::Microsoft.FSharp.Collections.FSharpList<L2Service.MacVolumePurgeableDto> g = volumePurgeable;
               global::Microsoft.FSharp.Collections.FSharpList<L2Service.MacVolumePurgeableDto> i = c.volumePurgeable;
-              return g.CompareTo((object)i, comp);
+              return g.CompareTo(i, comp);
             }
           }
           else {
@@ -166,9 +166,9 @@ namespace Renvato.Sensors {
           // -1640531527 is 0x9E3779B9 read as a signed int. Each step adds the field hash plus the
           // running value shifted left by 6 and right by 2, so earlier fields spread into later
           // ones.
-          a = -1640531527 + (volumePurgeable.GetHashCode(comp) + (((int)(a << 6)) + ((int)(a >> 2))));
-          a = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<string>>(comp, metalVersion) + (((int)(a << 6)) + ((int)(a >> 2))));
-          a = -1640531527 + (metalFamilies.GetHashCode(comp) + (((int)(a << 6)) + ((int)(a >> 2))));
+          a = -1640531527 + (volumePurgeable.GetHashCode(comp) + ((a << 6) + (a >> 2)));
+          a = -1640531527 + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<global::Microsoft.FSharp.Core.FSharpOption<string>>(comp, metalVersion) + ((a << 6) + (a >> 2)));
+          a = -1640531527 + (metalFamilies.GetHashCode(comp) + ((a << 6) + (a >> 2)));
           return a;
         }
         else {
@@ -254,7 +254,7 @@ namespace Renvato.Sensors {
       public sealed override bool Equals(object obj) {
         L2Service.MacExtendedInfoDto a = obj as L2Service.MacExtendedInfoDto;
         if (a != null) {
-          L2Service.MacExtendedInfoDto a_2 = (L2Service.MacExtendedInfoDto)a;
+          L2Service.MacExtendedInfoDto a_2 = a;
           return Equals(a_2);
         }
         else {
@@ -291,7 +291,7 @@ namespace Renvato.Sensors {
         }
       }
       public override string ToString() {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacVolumePurgeableDto, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacVolumePurgeableDto, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacVolumePurgeableDto, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MacVolumePurgeableDto>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacVolumePurgeableDto, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MacVolumePurgeableDto, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MacVolumePurgeableDto>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       public int CompareTo(L2Service.MacVolumePurgeableDto obj) {
         if (this != null) {
@@ -381,7 +381,7 @@ namespace Renvato.Sensors {
           long b = purgeableBytes;
           // The 64-bit count is folded to 32 bits by XORing its high and low halves before mixing.
           // Example: 2^32 + 1 gives 1 ^ 1 = 0, the same hash as a value of 0 bytes.
-          a = e + ((((int)(b >> 32)) ^ ((int)b)) + ((int)(a << 6)) + ((int)(a >> 2)));
+          a = e + ((((int)(b >> 32)) ^ ((int)b)) + (a << 6) + (a >> 2));
           int f = -1640531527;
           string c = bsdName;
           int g;
@@ -389,11 +389,11 @@ namespace Renvato.Sensors {
             g = 0;
           }
           else {
-            g = ((object)c).GetHashCode();
+            g = c.GetHashCode();
           }
           // The name is mixed in last, so swapping the order of the steps changes every hash. A
           // null name contributes 0.
-          a = f + (g + (((int)(a << 6)) + ((int)(a >> 2))));
+          a = f + (g + ((a << 6) + (a >> 2)));
           return a;
         }
         else {
@@ -455,7 +455,7 @@ namespace Renvato.Sensors {
       public sealed override bool Equals(object obj) {
         L2Service.MacVolumePurgeableDto a = obj as L2Service.MacVolumePurgeableDto;
         if (a != null) {
-          L2Service.MacVolumePurgeableDto a_2 = (L2Service.MacVolumePurgeableDto)a;
+          L2Service.MacVolumePurgeableDto a_2 = a;
           return Equals(a_2);
         }
         else {
@@ -472,7 +472,7 @@ namespace Renvato.Sensors {
       /// values through the factories never needs to test it by reference.
       /// </summary>
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      internal static readonly L2Service.MonitoringCallError timedOut = (L2Service.MonitoringCallError)new L2Service.MonitoringCallError._MonitoringTimedOut();
+      internal static readonly L2Service.MonitoringCallError timedOut = new L2Service.MonitoringCallError._MonitoringTimedOut();
       [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(L2Service.MonitoringCallError))]
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       internal MonitoringCallError() {
@@ -496,7 +496,7 @@ namespace Renvato.Sensors {
       }
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       public static L2Service.MonitoringCallError Cancelled(string a) {
-        return (L2Service.MonitoringCallError)new L2Service.MonitoringCallError.MonitoringCancelled(a);
+        return new L2Service.MonitoringCallError.MonitoringCancelled(a);
       }
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -512,7 +512,7 @@ namespace Renvato.Sensors {
       /// </summary>
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       public static L2Service.MonitoringCallError Failed3(string a) {
-        return (L2Service.MonitoringCallError)new L2Service.MonitoringCallError.MonitoringFailed(a);
+        return new L2Service.MonitoringCallError.MonitoringFailed(a);
       }
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -548,10 +548,10 @@ namespace Renvato.Sensors {
       }
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Runtime.CompilerServices.SpecialName]
       internal object __DebugDisplay() {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::ResourceDecoder.LookupString(-1293242284))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::ResourceDecoder.LookupString(-1293242284))).Invoke(this);
       }
       public override string ToString() {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>>((global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MonitoringCallError>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<L2Service.MonitoringCallError, string>, global::Microsoft.FSharp.Core.Unit, string, string, L2Service.MonitoringCallError>(global::ResourceDecoder.LookupString(-1293266506))).Invoke(this);
       }
       /// <summary>
       /// Orders first by case, timed out (0) before cancelled (1) before failed (2), and only then
@@ -713,11 +713,11 @@ namespace Renvato.Sensors {
               l = 0;
             }
             else {
-              l = ((object)c).GetHashCode();
+              l = c.GetHashCode();
             }
             // Combined as golden-ratio constant + item hash + (seed << 6) + (seed >> 2). For
             // cancelled the seed is 1, so the shifts add 64 + 0. A null message hashes as 0.
-            b = k + (l + (((int)(b << 6)) + ((int)(b >> 2))));
+            b = k + (l + ((b << 6) + (b >> 2)));
             return b;
           }
           else if (e is L2Service.MonitoringCallError.MonitoringFailed) {
@@ -730,11 +730,11 @@ namespace Renvato.Sensors {
               n = 0;
             }
             else {
-              n = ((object)c).GetHashCode();
+              n = c.GetHashCode();
             }
             // The same mix with seed 2, so the shifts add 128 + 0. A change here must stay
             // consistent with the Equals defined for these cases.
-            b = m + (n + (((int)(b << 6)) + ((int)(b >> 2))));
+            b = m + (n + ((b << 6) + (b >> 2)));
             return b;
           }
           else {

@@ -338,7 +338,7 @@ namespace Renvato.Sensors
             {
                 try
                 {
-                    DateTime? deadline = timeout == null ? (DateTime?)null : DateTime.UtcNow.Add(timeout.Value);
+                    DateTime? deadline = timeout == null ? null : DateTime.UtcNow.Add(timeout.Value);
                     BraveBex.PowerTransitionReply reply = GetClient().GetPowerTransitions(request, new CallOptions(null, deadline, ct));
                     return ExtraTopLevelOperators.DefaultAsyncBuilder.Return(FSharpOption<BraveBex.PowerTransitionReply>.Some(reply));
                 }

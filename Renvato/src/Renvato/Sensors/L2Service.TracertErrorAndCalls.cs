@@ -70,11 +70,11 @@ namespace Renvato.Sensors
                 // every instance and two nulls compare equal.
                 if (this == null)
                 {
-                    return ((object)obj == null) ? 0 : -1;
+                    return (obj == null) ? 0 : -1;
                 }
 
                 // Any instance sorts after null.
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return 1;
                 }
@@ -133,10 +133,10 @@ namespace Renvato.Sensors
                 TracertError obj2 = (TracertError)obj;
                 if (this == null)
                 {
-                    return ((object)obj2 == null) ? 0 : (-1);
+                    return (obj2 == null) ? 0 : (-1);
                 }
 
-                if ((object)obj2 == null)
+                if (obj2 == null)
                 {
                     return 1;
                 }
@@ -189,7 +189,7 @@ namespace Renvato.Sensors
                                 }
                                 else
                                 {
-                                    num3 = ((object)text).GetHashCode();
+                                    num3 = text.GetHashCode();
                                 }
 
                                 // Mixes the tag seed with the string hash, for example tag 5 gives
@@ -212,7 +212,7 @@ namespace Renvato.Sensors
                                 }
                                 else
                                 {
-                                    num5 = ((object)text).GetHashCode();
+                                    num5 = text.GetHashCode();
                                 }
 
                                 // Same mix as the Timeout case, seeded with tag 6: (6 << 6) + (6
@@ -242,10 +242,10 @@ namespace Renvato.Sensors
             {
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }
@@ -300,10 +300,10 @@ namespace Renvato.Sensors
                 // being filtered out earlier.
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
 
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     return false;
                 }

@@ -25,8 +25,8 @@ public static partial class L2Service {
             int millivolts = voltage.Value;
             // The product is computed in long so that capacity times millivolts cannot overflow
             // int before the division. For example, 5000 * 11400 / 1000 gives 57000.
-            mAhCapacity = (int) ((long) flattened.batteryDesignCapacity * (long) millivolts / 1000L);
-            mAhAtFullCharge = (int) ((long) flattened.batteryFullCapacity * (long) millivolts / 1000L);
+            mAhCapacity = (int) (flattened.batteryDesignCapacity * (long) millivolts / 1000L);
+            mAhAtFullCharge = (int) (flattened.batteryFullCapacity * (long) millivolts / 1000L);
         } else {
             // A missing voltage and a voltage of zero or below are handled the same way: the raw
             // capacities are kept and the unit is flagged as unknown.

@@ -394,9 +394,9 @@ namespace Renvato.Sensors
         {
             Renvato.Mac.WiFiSignal.WiFiInfo info = wifi.Value;
 
-            double rssi = info.rssi != null ? (double)info.rssi.Value : 0d;
-            double noise = info.noise != null ? (double)info.noise.Value : 0d;
-            double channel = info.snr != null ? (double)info.snr.Value : 0d;
+            double rssi = info.rssi != null ? info.rssi.Value : 0d;
+            double noise = info.noise != null ? info.noise.Value : 0d;
+            double channel = info.snr != null ? info.snr.Value : 0d;
             double quality = info.quality;
             double rate = info.rate != null ? info.rate.Value : 0d;
 

@@ -23,7 +23,7 @@ namespace Renvato.Sensors
             // reading; an empty list or a second sensor makes this false.
             return sensors.cpuSensors.Equals(emptyCpu, LanguagePrimitives.GenericEqualityComparer)
                 && sensors.gpuSensors.Equals(emptyGpu, LanguagePrimitives.GenericEqualityComparer)
-                && (object)sensors.networkSensor == null
+                && sensors.networkSensor == null
                 && sensors.batteryDesignCapacity == 0
                 && sensors.batteryFullCapacity == 0
                 && sensors.batteryCycles == 0

@@ -119,13 +119,13 @@ public static class OemFingerprints
 
         public int CompareTo(global::Renvato.Warranty.OemFingerprints.WarrantyOem obj)
         {
-            if ((object)this == obj)
+            if (this == obj)
             {
                 return 0;
             }
             else
             {
-                if ((object)obj == null)
+                if (obj == null)
                 {
                     // A null argument sorts before any instance.
                     return 1;
@@ -156,7 +156,7 @@ public static class OemFingerprints
             // The same cast rule applies here, and the IComparer is never used because cases carry
             // no fields.
             global::Renvato.Warranty.OemFingerprints.WarrantyOem other = (global::Renvato.Warranty.OemFingerprints.WarrantyOem)obj;
-            if ((object)this == other)
+            if (this == other)
             {
                 return 0;
             }

@@ -132,7 +132,7 @@ namespace Renvato.Windows
             // Example: 30000 of 50000 gives 60.0 percent. Any other power state, or a rate that is
             // zero or of the wrong sign, leaves remainingMinutes as None.
             FSharpOption<double> rawPercent = capacityKnown
-                ? FSharpOption<double>.Some((double)status.Capacity / (double)information.FullChargedCapacity * 100d)
+                ? FSharpOption<double>.Some(status.Capacity / (double)information.FullChargedCapacity * 100d)
                 : null;
 
             FSharpOption<double> chargePercent = null;
@@ -1028,7 +1028,7 @@ namespace Renvato.Windows
                 if (result < 0) return result;
                 if (result > 0) return result;
 
-                result = ((uint)this.Technology > (uint)other.Technology ? 1 : 0) - ((uint)this.Technology < (uint)other.Technology ? 1 : 0);
+                result = (Technology > (uint)other.Technology ? 1 : 0) - (Technology < (uint)other.Technology ? 1 : 0);
                 if (result < 0) return result;
                 if (result > 0) return result;
 

@@ -112,14 +112,14 @@ namespace Renvato.Windows {
       /// comparer passed in instead of the default one.
       /// </summary>
       public int CompareTo(ProcPerfHits that) {
-        int cmp = DurationValue.CompareTo((object)that.DurationValue, LanguagePrimitives.GenericComparer);
+        int cmp = DurationValue.CompareTo(that.DurationValue, LanguagePrimitives.GenericComparer);
         if (cmp != 0) return cmp;
         return CountValue.CompareTo(that.CountValue);
       }
       public int CompareTo(object obj) => this.CompareTo((ProcPerfHits)obj);
       public int CompareTo(object obj, IComparer comp) {
         var that = (ProcPerfHits)obj;
-        int cmp = DurationValue.CompareTo((object)that.DurationValue, comp);
+        int cmp = DurationValue.CompareTo(that.DurationValue, comp);
         if (cmp != 0) return cmp;
         return CountValue.CompareTo(that.CountValue);
       }
@@ -227,7 +227,7 @@ namespace Renvato.Windows {
             this.Tag == that.Tag ?
               this is Tree<t>.Leaf l ?
                 LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, l.item, ((Tree<t>.Leaf)that).item)
-              : ((Node)this).item.CompareTo((object)((Node)that).item, LanguagePrimitives.GenericComparer)
+              : ((Node)this).item.CompareTo(((Node)that).item, LanguagePrimitives.GenericComparer)
             : this.Tag - that.Tag
           : 1
         : that is not null ? -1
@@ -242,7 +242,7 @@ namespace Renvato.Windows {
               this.Tag == that.Tag ?
                 this is Tree<t>.Leaf l ?
                   LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, l.item, ((Tree<t>.Leaf)that).item)
-                : ((Node)this).item.CompareTo((object)((Node)that).item, comp)
+                : ((Node)this).item.CompareTo(((Node)that).item, comp)
               : this.Tag - that.Tag
             : 1
           : that is not null ? -1
@@ -372,7 +372,7 @@ namespace Renvato.Windows {
     /// </summary>
     public static double ScaleByRatio(bool fail, ulong diff, ulong diff200, double p) =>
       fail || diff200 == 0 ? p :
-      (double)diff / (double)diff200 / 100 * p
+      diff / (double)diff200 / 100 * p
     ;
 
     [Serializable]

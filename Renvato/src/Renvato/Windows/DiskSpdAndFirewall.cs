@@ -388,7 +388,7 @@ public static partial class DiskSpd
   /// </summary>
   public static long ReadXmlInt64(string input)
   {
-    FSharp.Data.Runtime.BaseTypes.XmlElement anyElement = (FSharp.Data.Runtime.BaseTypes.XmlElement)
+    FSharp.Data.Runtime.BaseTypes.XmlElement anyElement =
       FSharp.Data.Runtime.BaseTypes.XmlElement.Create(new StringReader(input));
     FSharpOption<string> element = 
     
@@ -665,7 +665,7 @@ public static class Firewall
         if (flag2)
         {
           byte b = (byte) value;
-          result = FSharpOption<bool>.Some(((int) b != 0));
+          result = FSharpOption<bool>.Some((b != 0));
         }
         else
         {

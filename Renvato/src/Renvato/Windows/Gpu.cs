@@ -688,7 +688,7 @@ public static partial class Gpu {
             }
             // SourceRank must be present on a. Two None ranks never count as a rank match, so they
             // fall through to the weaker name-only match.
-            if (!flag && (object)a.SourceRank != null && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<int>>(a.SourceRank, b.SourceRank))
+            if (!flag && a.SourceRank != null && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<int>>(a.SourceRank, b.SourceRank))
             {
                 return FSharpOption<int>.Some(1);
             }

@@ -831,7 +831,7 @@ namespace Renvato.Windows
 
                         InfoTypes.SmartInfo smartInfo2 = obj.smartInfo;
 
-                        num = (smartInfo.CompareTo((object)smartInfo2, genericComparer));
+                        num = (smartInfo.CompareTo(smartInfo2, genericComparer));
 
                         if (num < 0)
                         {
@@ -848,7 +848,7 @@ namespace Renvato.Windows
 
                         FSharpList<string> rhs = obj.driveLetters;
 
-                        int result = fsharpList.CompareTo((object)rhs, genericComparer);
+                        int result = fsharpList.CompareTo(rhs, genericComparer);
 
                         if (result < 0)
                         {
@@ -909,7 +909,7 @@ namespace Renvato.Windows
 
                         InfoTypes.SmartInfo smartInfo2 = smartMatchCandidate.smartInfo;
 
-                        num = (smartInfo.CompareTo((object)smartInfo2, comp));
+                        num = (smartInfo.CompareTo(smartInfo2, comp));
 
                         if (num < 0)
                         {
@@ -925,7 +925,7 @@ namespace Renvato.Windows
 
                         FSharpList<string> rhs = smartMatchCandidate.driveLetters;
 
-                        num2 = (fsharpList.CompareTo((object)rhs, comp));
+                        num2 = (fsharpList.CompareTo(rhs, comp));
 
                         if (num2 < 0)
                         {

@@ -235,7 +235,7 @@ public static partial class VdiDetector
         var registeredSession = VdiDetector.ReadRegistryDword(Registry.LocalMachine, ResourceDecoder.LookupString(-1292993332), ResourceDecoder.LookupString(-1292993529));
         // True only when both ids are known and differ. A missing registry value or an unreadable
         // current session id counts as no mismatch, never as a signal.
-        return currentSession != null && registeredSession != null && ((FSharpOption<int>)registeredSession).Value != currentSession.Value;
+        return currentSession != null && registeredSession != null && registeredSession.Value != currentSession.Value;
     }
 
     internal static bool ProcessNameContains(string? processName, string? fragment)

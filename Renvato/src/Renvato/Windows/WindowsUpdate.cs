@@ -1242,7 +1242,7 @@ namespace Renvato.Windows
                         FSharpList<WindowsUpdate.DiskPatch> y = obj.entriesValue;
                         // The entry lists are compared element by element first. Only equal lists
                         // reach the timestamp and source fields.
-                        int num = x.CompareTo((object)y, genericComparer);
+                        int num = x.CompareTo(y, genericComparer);
                         if (num < 0)
                         {
                             return num;
@@ -1294,7 +1294,7 @@ namespace Renvato.Windows
                     {
                         FSharpList<WindowsUpdate.DiskPatch> x = entriesValue;
                         FSharpList<WindowsUpdate.DiskPatch> y = b.entriesValue;
-                        int num = x.CompareTo((object)y, comp);
+                        int num = x.CompareTo(y, comp);
                         if (num < 0)
                         {
                             return num;

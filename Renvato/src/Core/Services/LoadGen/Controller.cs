@@ -548,7 +548,7 @@ public static class Controller
         {
             // Plain == on Weight here, so a NaN weight never equals itself. The IEquatable Equals
             // treats NaN as equal.
-            return (this != null) ? ((other != null) ? (Slot == other.Slot && Weight == other.Weight) : false) : (null == (object)other);
+            return (this != null) ? ((other != null) ? (Slot == other.Slot && Weight == other.Weight) : false) : (null == other);
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -567,7 +567,7 @@ public static class Controller
             {
                 return (other != null) ? (Slot == other.Slot && (Weight == other.Weight || (double.IsNaN(Weight) && double.IsNaN(other.Weight)))) : false;
             }
-            return (null == (object)other);
+            return (null == other);
         }
 
         public sealed override bool Equals(object obj)
@@ -689,7 +689,7 @@ public static class Controller
                 // This overload compares with ==, so a NaN utilization makes two stats unequal.
                 return (obj != null) ? (CoreNumber == obj.CoreNumber ? (TargetUtilization == obj.TargetUtilization ? (MeasuredUtilization == obj.MeasuredUtilization ? Samples == obj.Samples : false) : false) : false) : false;
             }
-            return (null == (object)obj);
+            return (null == obj);
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -730,7 +730,7 @@ public static class Controller
                 }
                 return false;
             }
-            return (null == (object)obj);
+            return (null == obj);
         }
 
         public sealed override bool Equals(object obj)
@@ -786,7 +786,7 @@ public static class Controller
                     }
                     // F# list comparison goes element by element with the given comparer, and a
                     // shorter list that is a prefix sorts first.
-                    result = CoreResults.CompareTo((object)obj.CoreResults, comp);
+                    result = CoreResults.CompareTo(obj.CoreResults, comp);
                     if (result != 0)
                     {
                         return result;
@@ -820,7 +820,7 @@ public static class Controller
                     {
                         return result;
                     }
-                    result = CoreResults.CompareTo((object)other.CoreResults, comp);
+                    result = CoreResults.CompareTo(other.CoreResults, comp);
                     if (result != 0)
                     {
                         return result;
@@ -859,7 +859,7 @@ public static class Controller
         {
             // The list equality here uses the passed comparer, while the duration is compared with
             // plain ==.
-            return (this != null) ? ((obj != null) ? ((DurationSeconds == obj.DurationSeconds) ? (CoreResults.Equals((object)obj.CoreResults, comp) ? WasInterrupted == obj.WasInterrupted : false) : false) : false) : (null == (object)obj);
+            return (this != null) ? ((obj != null) ? ((DurationSeconds == obj.DurationSeconds) ? (CoreResults.Equals((object)obj.CoreResults, comp) ? WasInterrupted == obj.WasInterrupted : false) : false) : false) : (null == obj);
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -894,7 +894,7 @@ public static class Controller
                 }
                 return false;
             }
-            return (null == (object)obj);
+            return (null == obj);
         }
 
         public sealed override bool Equals(object obj)

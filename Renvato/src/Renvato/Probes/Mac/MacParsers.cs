@@ -49,7 +49,7 @@ namespace Renvato.Probes.Mac
                 match => new Tuple<string, string>(match.Groups[1].Value, match.Groups[2].Value));
             // MapModule.OfSeq keeps the last pair for a repeated key, so a later match overwrites
             // an earlier one with the same name.
-            return MapModule.OfSeq<string, string>(SeqModule.Map<Match, Tuple<string, string>>(toPair, (IEnumerable<Match>)matches));
+            return MapModule.OfSeq<string, string>(SeqModule.Map<Match, Tuple<string, string>>(toPair, matches));
         }
 
         public static string LookupOrEmpty(FSharpMap<string, string> map, string key)

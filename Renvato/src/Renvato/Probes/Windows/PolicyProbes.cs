@@ -26,7 +26,7 @@ namespace Renvato.Probes.Windows
       string result;
       try{
         SecurityIdentifier securityIdentifier = new SecurityIdentifier(sid);
-        result = ((IdentityReference)securityIdentifier).Translate(typeof(NTAccount)).Value;
+        result = securityIdentifier.Translate(typeof(NTAccount)).Value;
       }
       catch(Exception){
         result = string.Empty;

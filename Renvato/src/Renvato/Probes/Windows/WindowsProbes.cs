@@ -47,8 +47,8 @@ namespace Renvato.Probes.Windows {
         /// instance sorts before any non-null one, and two nulls compare equal.
         /// </summary>
         public int CompareTo(global::Renvato.Probes.Windows.SeceditExport obj) {
-               if ((((object)this) != null)) {
-                   if ((((object)obj) != null)) {
+               if ((this != null)) {
+                   if ((obj != null)) {
                        int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Microsoft.FSharp.Collections.FSharpMap<string, string>>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this.ScalarValues, obj.ScalarValues);
                        if ((num < 0)) {
                            return num;
@@ -65,7 +65,7 @@ namespace Renvato.Probes.Windows {
                    return 1;
                    
                }
-               if ((((object)obj) != null)) {
+               if ((obj != null)) {
                    return -1;
                    
                }
@@ -115,7 +115,7 @@ namespace Renvato.Probes.Windows {
         /// added at each step, and num is shifted left by 6 and right by 2.
         /// </summary>
         public int GetHashCode(System.Collections.IEqualityComparer comp) {
-               if ((((object)this) != null)) {
+               if ((this != null)) {
                    int num = 0;
                    // On this first step num is still 0, so the shift term is 0 and the result is
                    // -1640531527 plus the list-map hash.
@@ -135,8 +135,8 @@ namespace Renvato.Probes.Windows {
         /// checked first, so the list maps are compared only when the scalars match.
         /// </summary>
         public bool EqualsWithComparer(global::Renvato.Probes.Windows.SeceditExport obj, System.Collections.IEqualityComparer comp) {
-               if ((((object)this) != null)) {
-                   if ((((object)obj) != null)) {
+               if ((this != null)) {
+                   if ((obj != null)) {
                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Microsoft.FSharp.Collections.FSharpMap<string, string>>(comp, this.ScalarValues, obj.ScalarValues)) {
                            return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Microsoft.FSharp.Collections.FSharpMap<string, Microsoft.FSharp.Collections.FSharpList<string>>>(comp, this.ListValues, obj.ListValues);
                            
@@ -149,7 +149,7 @@ namespace Renvato.Probes.Windows {
                }
                // A null receiver equals only null. Reaching this line requires an explicit call on
                // a null reference.
-               return !(((object)obj) != null);
+               return !(obj != null);
                
         }
         /// <summary>
@@ -167,8 +167,8 @@ namespace Renvato.Probes.Windows {
         /// which uses GenericEqualityComparer.
         /// </summary>
         public bool Equals(global::Renvato.Probes.Windows.SeceditExport obj) {
-               if ((((object)this) != null)) {
-                   if ((((object)obj) != null)) {
+               if ((this != null)) {
+                   if ((obj != null)) {
                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpMap<string, string>>(this.ScalarValues, obj.ScalarValues)) {
                            return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpMap<string, Microsoft.FSharp.Collections.FSharpList<string>>>(this.ListValues, obj.ListValues);
                            
@@ -179,7 +179,7 @@ namespace Renvato.Probes.Windows {
                    return false;
                    
                }
-               return !(((object)obj) != null);
+               return !(obj != null);
                
         }
         public sealed override bool Equals(object obj) {
@@ -325,7 +325,7 @@ namespace Renvato.Probes.Windows {
                Microsoft.FSharp.Collections.FSharpList<Microsoft.Management.Infrastructure.CimInstance> results = Microsoft.FSharp.Collections.SeqModule.ToList<Microsoft.Management.Infrastructure.CimInstance>(Microsoft.FSharp.Collections.SeqModule.Truncate<Microsoft.Management.Infrastructure.CimInstance>(501, global::CimHelpers.CimQuery.QueryInstances(LookupOrEmpty(spec, "scope"), "WQL", qry)));
                // A list whose TailOrNull is null is the empty F# list, which means the query
                // matched no instances.
-               if (((object)results.TailOrNull) == null) {
+               if (results.TailOrNull == null) {
                    return global::Renvato.Probes.ProbeOutcome.Empty;
                    
                }
@@ -339,7 +339,7 @@ namespace Renvato.Probes.Windows {
         /// </summary>
         internal static string LookupOrEmpty(ProbeSpec spec, string key) {
                Microsoft.FSharp.Core.FSharpOption<string> _arg4 = Microsoft.FSharp.Collections.MapModule.TryFind<string, string>(key, spec.Parameters);
-               if ((((object)_arg4) != null)) {
+               if ((_arg4 != null)) {
                    return _arg4.Value;
                    
                }
@@ -508,8 +508,8 @@ namespace Renvato {
             /// ordinal. String.CompareOrdinal orders null before any string.
             /// </summary>
             public int CompareTo(global::Renvato.ProcessHelper.CapturedProcessResult obj) {
-                   if ((((object)this) != null)) {
-                       if ((((object)obj) != null)) {
+                   if ((this != null)) {
+                       if ((obj != null)) {
                            int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonIntrinsic<int>(this.ExitCodeValue, obj.ExitCodeValue);
                            if ((num < 0)) {
                                return num;
@@ -535,7 +535,7 @@ namespace Renvato {
                        return 1;
                        
                    }
-                   if ((((object)obj) != null)) {
+                   if ((obj != null)) {
                        return -1;
                        
                    }
@@ -590,7 +590,7 @@ namespace Renvato {
             /// 0. The comp argument is not consulted, so the hash matches ordinal string equality.
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
-                   if ((((object)this) != null)) {
+                   if ((this != null)) {
                        int num = 0;
                        num = ((-1640531527 + (this.stdErr == null ? 0 : this.stdErr.GetHashCode())) + (((num << 6) + (num >> 2))));
                        num = ((-1640531527 + (this.stdOut == null ? 0 : this.stdOut.GetHashCode())) + (((num << 6) + (num >> 2))));
@@ -611,8 +611,8 @@ namespace Renvato {
             /// outputs count as equal.
             /// </summary>
             public bool EqualsWithComparer(global::Renvato.ProcessHelper.CapturedProcessResult obj, System.Collections.IEqualityComparer comp) {
-                   if ((((object)this) != null)) {
-                       if ((((object)obj) != null)) {
+                   if ((this != null)) {
+                       if ((obj != null)) {
                            if ((this.ExitCodeValue == obj.ExitCodeValue)) {
                                if (global::System.String.Equals(this.stdOut, obj.stdOut)) {
                                    return global::System.String.Equals(this.stdErr, obj.stdErr);
@@ -627,7 +627,7 @@ namespace Renvato {
                        return false;
                        
                    }
-                   return !(((object)obj) != null);
+                   return !(obj != null);
                    
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
@@ -638,8 +638,8 @@ namespace Renvato {
                 return false;
             }
             public bool Equals(global::Renvato.ProcessHelper.CapturedProcessResult obj) {
-                   if ((((object)this) != null)) {
-                       if ((((object)obj) != null)) {
+                   if ((this != null)) {
+                       if ((obj != null)) {
                            if ((this.ExitCodeValue == obj.ExitCodeValue)) {
                                if (global::System.String.Equals(this.stdOut, obj.stdOut)) {
                                    return global::System.String.Equals(this.stdErr, obj.stdErr);
@@ -654,7 +654,7 @@ namespace Renvato {
                        return false;
                        
                    }
-                   return !(((object)obj) != null);
+                   return !(obj != null);
                    
             }
             public sealed override bool Equals(object obj) {

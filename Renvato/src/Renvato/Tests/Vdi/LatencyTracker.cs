@@ -196,7 +196,7 @@ namespace Renvato.Tests.Vdi
           cOMP = LanguagePrimitives.GenericComparer;
           FSharpList<double> f = a.samples;
           FSharpList<double> g = b.samples;
-          return f.CompareTo((object) g, cOMP);
+          return f.CompareTo(g, cOMP);
         }
     
         /// <summary>
@@ -316,7 +316,7 @@ namespace Renvato.Tests.Vdi
             return num9;
           FSharpList<double> r = b.samples;
           FSharpList<double> s = c.samples;
-          return r.CompareTo((object) s, a);
+          return r.CompareTo(s, a);
         }
     
         /// <summary>

@@ -1065,7 +1065,7 @@ public static partial class QualityAnalyzer
 
         internal static readonly IdentityElementFunc Instance = new IdentityElementFunc();
 
-        public override double Invoke(int r, int c) => (double)((r != c) ? 0 : 1);
+        public override double Invoke(int r, int c) => (r != c) ? 0 : 1;
     }
 
     [Serializable]

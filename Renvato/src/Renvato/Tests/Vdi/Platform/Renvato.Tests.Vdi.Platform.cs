@@ -85,7 +85,7 @@ namespace Renvato.Tests.Vdi.Platform
             ushort leftVk = this.wVk;
             ushort rightVk = obj.wVk;
             // The ushort values are widened to uint before comparing and still give -1, 0 or 1.
-            int vkOrder = ((uint)leftVk > (uint)rightVk ? 1 : 0) - ((uint)leftVk < (uint)rightVk ? 1 : 0);
+            int vkOrder = (leftVk > (uint)rightVk ? 1 : 0) - (leftVk < (uint)rightVk ? 1 : 0);
             if (vkOrder < 0)
             {
               return vkOrder;
@@ -101,7 +101,7 @@ namespace Renvato.Tests.Vdi.Platform
                 _ = global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
                 ushort leftScan = this.wScan;
                 ushort rightScan = obj.wScan;
-                int scanOrder = ((uint)leftScan > (uint)rightScan ? 1 : 0) - ((uint)leftScan < (uint)rightScan ? 1 : 0);
+                int scanOrder = (leftScan > (uint)rightScan ? 1 : 0) - (leftScan < (uint)rightScan ? 1 : 0);
                 if (scanOrder < 0)
                 {
                   return scanOrder;
@@ -194,7 +194,7 @@ namespace Renvato.Tests.Vdi.Platform
           {
             ushort leftVk = this.wVk;
             ushort rightVk = other.wVk;
-            int vkOrder = ((uint)leftVk > (uint)rightVk ? 1 : 0) - ((uint)leftVk < (uint)rightVk ? 1 : 0);
+            int vkOrder = (leftVk > (uint)rightVk ? 1 : 0) - (leftVk < (uint)rightVk ? 1 : 0);
             if (vkOrder < 0)
             {
               return vkOrder;
@@ -209,7 +209,7 @@ namespace Renvato.Tests.Vdi.Platform
               {
                 ushort leftScan = this.wScan;
                 ushort rightScan = other.wScan;
-                int scanOrder = ((uint)leftScan > (uint)rightScan ? 1 : 0) - ((uint)leftScan < (uint)rightScan ? 1 : 0);
+                int scanOrder = (leftScan > (uint)rightScan ? 1 : 0) - (leftScan < (uint)rightScan ? 1 : 0);
                 if (scanOrder < 0)
                 {
                   return scanOrder;

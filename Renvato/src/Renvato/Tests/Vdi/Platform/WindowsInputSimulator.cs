@@ -20,11 +20,11 @@ public sealed class WindowsInputSimulator : InputSimulator
   {
     ushort vk_code = (ushort)key;
     // Only VK_F13 carries a nonzero scan code; every other key sends 0.
-    byte scan_code = (byte)((key == VirtualKey.VK_F13) switch
+    byte scan_code = (key == VirtualKey.VK_F13) switch
     {
-      true => 100,
-      false => 0,
-    });
+        true => 100,
+        false => 0,
+    };
     InputNative.INPUT input;
     InputNative.INPUT key_down = default(InputNative.INPUT);
     input = key_down;
