@@ -23,7 +23,7 @@ public static partial class WindowsSystemInfo
   internal static FSharpOption<FSharpList<InfoTypes.CacheLevel>> GetCacheLevels()
   {
     const int RelationCache = 2;
-    FSharpOption<FSharpList<InfoTypes.CacheLevel>> asRenvatoRingDuffGods;
+    FSharpOption<FSharpList<InfoTypes.CacheLevel>> result;
     try
     {
       uint bufferSize = 0;
@@ -33,7 +33,7 @@ public static partial class WindowsSystemInfo
         ref bufferSize);
       if (bufferSize == 0U)
       {
-        asRenvatoRingDuffGods = null;
+        result = null;
       }
       else
       {
@@ -83,9 +83,9 @@ public static partial class WindowsSystemInfo
             // An empty F# list has a null tail, so this branch means no record qualified and the
             // result is None rather than an empty list.
             if (fsharpList.TailOrNull == null)
-              asRenvatoRingDuffGods = null;
+              result = null;
             else
-              asRenvatoRingDuffGods =
+              result =
                   FSharpOption<FSharpList<InfoTypes.CacheLevel>>.Some(ListModule.SortBy(
                     CacheLevelSelector.Instance,
                     ListModule.Map(
@@ -95,7 +95,7 @@ public static partial class WindowsSystemInfo
                         fsharpList))));
           }
           else
-            asRenvatoRingDuffGods = null;
+            result = null;
         }
         finally
         {
@@ -105,37 +105,37 @@ public static partial class WindowsSystemInfo
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      result = null;
     }
 
-    return asRenvatoRingDuffGods;
+    return result;
   }
 
   /// <summary>
-  /// Returns the figure in aste scaled down by 1024 twice; with aste in bytes, 17179869184 gives
+  /// Returns the figure in ullTotalPhys scaled down by 1024 twice; with ullTotalPhys in bytes, 17179869184 gives
   /// 16384. The int cast truncates any fraction.
   /// </summary>
   internal static unsafe FSharpOption<int> GetTotalMemoryMb()
   {
     WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
-    FSharpOption<int> asRenvatoRingDuffGods;
+    FSharpOption<int> result;
     try
     {
       // dwLength must hold the struct size before the call, which is why the method is unsafe (it
       // needs sizeof).
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
-        asRenvatoRingDuffGods =
-            FSharpOption<int>.Some((int)(lpBuffer.aste / 1024.0 / 1024.0));
+        result =
+            FSharpOption<int>.Some((int)(lpBuffer.ullTotalPhys / 1024.0 / 1024.0));
       else
-        asRenvatoRingDuffGods = null;
+        result = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      result = null;
     }
 
-    return asRenvatoRingDuffGods;
+    return result;
   }
 
   public static InfoTypes.Architecture Architecture => SystemEnvironment.ProcessArchitecture;
@@ -169,7 +169,7 @@ public static partial class WindowsSystemInfo
 
   internal static FSharpOption<InfoTypes.ChassisType> GetChassisType()
   {
-    object asRenvatoRingDuffGods;
+    object result;
     FSharpOption<InfoTypes.ChassisType> chassisType;
     try
     {
@@ -186,16 +186,16 @@ public static partial class WindowsSystemInfo
         // The inner catch covers a missing property, keeping a failed lookup at None.
         try
         {
-          asRenvatoRingDuffGods = fsharpOption.Value.CimInstanceProperties[ResourceDecoder.LookupString(-1292998450)].Value;
-          switch (asRenvatoRingDuffGods)
+          result = fsharpOption.Value.CimInstanceProperties[ResourceDecoder.LookupString(-1292998450)].Value;
+          switch (result)
           {
             // The property may arrive as either ushort[] or int[]. Only the first element is used,
             // and an empty array or any other type gives None.
-            case ushort[] _ when ((ushort[])asRenvatoRingDuffGods).Length > 0:
-              chassisType = MotherboardInfo.ChassisFromCode(((ushort[])asRenvatoRingDuffGods)[0]);
+            case ushort[] _ when ((ushort[])result).Length > 0:
+              chassisType = MotherboardInfo.ChassisFromCode(((ushort[])result)[0]);
               break;
-            case int[] _ when ((int[])asRenvatoRingDuffGods).Length > 0:
-              chassisType = MotherboardInfo.ChassisFromCode(((int[])asRenvatoRingDuffGods)[0]);
+            case int[] _ when ((int[])result).Length > 0:
+              chassisType = MotherboardInfo.ChassisFromCode(((int[])result)[0]);
               break;
             default:
               chassisType = null;
@@ -222,20 +222,20 @@ public static partial class WindowsSystemInfo
   /// </summary>
   internal static FSharpOption<InfoTypes.BootMode> GetBootMode()
   {
-    FSharpOption<InfoTypes.BootMode> asRenvatoRingDuffGods;
+    FSharpOption<InfoTypes.BootMode> bootMode;
     try
     {
       RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(ResourceDecoder.LookupString(-1292998595));
       if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<RegistryKey>(registryKey, null))
       {
-        asRenvatoRingDuffGods = null;
+        bootMode = null;
       }
       else
       {
         object value = registryKey.GetValue(ResourceDecoder.LookupString(-1292998652));
         if (value == null)
         {
-          asRenvatoRingDuffGods = null;
+          bootMode = null;
         }
         else
         {
@@ -245,30 +245,30 @@ public static partial class WindowsSystemInfo
             switch (result)
             {
               case 1:
-                asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
+                bootMode = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
                 break;
               case 2:
-                asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
+                bootMode = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
                 break;
               // A parsed registry number other than 1 or 2 still counts as an answer
               // (UnknownBootMode), so the firmware fallback is skipped.
               default:
-                asRenvatoRingDuffGods =
+                bootMode =
                     FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.UnknownBootMode);
                 break;
             }
           }
           else
-            asRenvatoRingDuffGods = null;
+            bootMode = null;
         }
       }
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      bootMode = null;
     }
 
-    FSharpOption<InfoTypes.BootMode> fsharpOption1 = asRenvatoRingDuffGods;
+    FSharpOption<InfoTypes.BootMode> fsharpOption1 = bootMode;
     // Any Some from the registry path returns here. A None from a missing key, a missing value, an
     // unparsable value or an exception moves on to the fallback.
     if (fsharpOption1 != null)
@@ -283,28 +283,28 @@ public static partial class WindowsSystemInfo
           // Firmware values 0 and 3 map to UnknownBootMode, while values above 3 give None.
           case 0:
           case 3:
-            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.UnknownBootMode);
+            bootMode = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.UnknownBootMode);
             break;
           case 1:
-            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
+            bootMode = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Legacy);
             break;
           case 2:
-            asRenvatoRingDuffGods = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
+            bootMode = FSharpOption<InfoTypes.BootMode>.Some(InfoTypes.BootMode.Uefi);
             break;
           default:
-            asRenvatoRingDuffGods = null;
+            bootMode = null;
             break;
         }
       }
       else
-        asRenvatoRingDuffGods = null;
+        bootMode = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      bootMode = null;
     }
 
-    return asRenvatoRingDuffGods;
+    return bootMode;
   }
 
   /// <summary>

@@ -7,8 +7,8 @@ namespace Renvato;
 // The memory-status members of WindowsSystemInfo that the sensor snapshot and MemoryPressure read,
 // kept in a file of their own so they build while the rest of the Windows reader does not yet
 // (GlobalMemoryStatusEx moved here from WindowsSystemInfo.cs, the two readers from
-// WindowsSystemInfo.FirmwareAndOs.cs; the struct's fields, lost, follow the Win32 MEMORYSTATUSEX layout under
-// the names WindowsSystemInfo.NativeStructsAndModuleDetails.cs compares them by).
+// WindowsSystemInfo.FirmwareAndOs.cs; the struct's fields, lost, follow the Win32 MEMORYSTATUSEX layout
+// and names).
 public static partial class WindowsSystemInfo
 {
   [DllImport("kernel32.dll", SetLastError = true)]
@@ -18,72 +18,72 @@ public static partial class WindowsSystemInfo
   {
     public uint dwLength;
     /// <summary>dwMemoryLoad: percent of physical memory in use.</summary>
-    public uint astd;
+    public uint dwMemoryLoad;
     /// <summary>ullTotalPhys, in bytes.</summary>
-    public ulong aste;
+    public ulong ullTotalPhys;
     /// <summary>ullAvailPhys.</summary>
-    public ulong astf;
+    public ulong ullAvailPhys;
     /// <summary>ullTotalPageFile: the commit limit.</summary>
-    public ulong astg;
+    public ulong ullTotalPageFile;
     /// <summary>ullAvailPageFile: commit still available.</summary>
-    public ulong asth;
+    public ulong ullAvailPageFile;
     /// <summary>ullTotalVirtual.</summary>
-    public ulong asti;
+    public ulong ullTotalVirtual;
     /// <summary>ullAvailVirtual.</summary>
-    public ulong astj;
+    public ulong ullAvailVirtual;
     /// <summary>ullAvailExtendedVirtual.</summary>
-    public ulong astk;
+    public ulong ullAvailExtendedVirtual;
   }
 
   /// <summary>
-  /// Returns astd as reported, with no scaling; None if the call fails.
+  /// Returns dwMemoryLoad as reported, with no scaling; None if the call fails.
   /// </summary>
   public static unsafe FSharpOption<double> GetMemoryLoad()
   {
     WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
-    FSharpOption<double> asRenvatoRingDuffGods;
+    FSharpOption<double> result;
     try
     {
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
-        asRenvatoRingDuffGods =
-            FSharpOption<double>.Some(lpBuffer.astd);
+        result =
+            FSharpOption<double>.Some(lpBuffer.dwMemoryLoad);
       else
-        asRenvatoRingDuffGods = null;
+        result = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      result = null;
     }
 
-    return asRenvatoRingDuffGods;
+    return result;
   }
 
   /// <summary>
-  /// Returns aste, astf, astg and asth unscaled and in that order, so callers must keep to this
+  /// Returns ullTotalPhys, ullAvailPhys, ullTotalPageFile and ullAvailPageFile unscaled and in that order, so callers must keep to this
   /// tuple order.
   /// </summary>
   public static unsafe FSharpOption<Tuple<double, double, double, double>> GetMemoryDetails()
   {
     WindowsSystemInfo.MEMORYSTATUSEX lpBuffer = new();
-    FSharpOption<Tuple<double, double, double, double>> asRenvatoRingDuffGods;
+    FSharpOption<Tuple<double, double, double, double>> result;
     try
     {
       lpBuffer.dwLength = (uint)sizeof(WindowsSystemInfo.MEMORYSTATUSEX);
       if (WindowsSystemInfo.GlobalMemoryStatusEx(ref lpBuffer))
-        asRenvatoRingDuffGods =
+        result =
             FSharpOption<Tuple<double, double, double, double>>.Some(
-              new Tuple<double, double, double, double>(lpBuffer.aste,
-                lpBuffer.astf,
-                lpBuffer.astg, lpBuffer.asth));
+              new Tuple<double, double, double, double>(lpBuffer.ullTotalPhys,
+                lpBuffer.ullAvailPhys,
+                lpBuffer.ullTotalPageFile, lpBuffer.ullAvailPageFile));
       else
-        asRenvatoRingDuffGods = null;
+        result = null;
     }
     catch (Exception ex)
     {
-      asRenvatoRingDuffGods = null;
+      result = null;
     }
 
-    return asRenvatoRingDuffGods;
+    return result;
   }
 }

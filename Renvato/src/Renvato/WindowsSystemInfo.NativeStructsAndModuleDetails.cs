@@ -20,7 +20,7 @@ namespace Renvato
       {
 
         /// <summary>
-        /// Compares field by field in declaration order: dwLength, astd, then aste through astk.
+        /// Compares field by field in declaration order: dwLength, dwMemoryLoad, then ullTotalPhys through ullAvailExtendedVirtual.
         /// The first unequal field decides. Each step yields exactly -1, 0 or 1, and the comp
         /// argument is never consulted.
         /// </summary>
@@ -60,8 +60,8 @@ namespace Renvato
             }
             else
             {
-              num3 = this.astd;
-              num5 = other.astd;
+              num3 = this.dwMemoryLoad;
+              num5 = other.dwMemoryLoad;
               num7 = ((num3 > num5) ? 1 : 0) - ((num3 < num5) ? 1 : 0);
               if (num7 < 0)
               {
@@ -75,8 +75,8 @@ namespace Renvato
                 }
                 else
                 {
-                  num2 = this.aste;
-                  var num4 = other.aste;
+                  num2 = this.ullTotalPhys;
+                  var num4 = other.ullTotalPhys;
                   num8 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                   if (num8 < 0)
                   {
@@ -90,8 +90,8 @@ namespace Renvato
                     }
                     else
                     {
-                      num2 = this.astf;
-                      num4 = other.astf;
+                      num2 = this.ullAvailPhys;
+                      num4 = other.ullAvailPhys;
                       num9 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                       if (num9 < 0)
                       {
@@ -105,8 +105,8 @@ namespace Renvato
                         }
                         else
                         {
-                          num2 = this.astg;
-                          num4 = other.astg;
+                          num2 = this.ullTotalPageFile;
+                          num4 = other.ullTotalPageFile;
                           num10 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                           if (num10 < 0)
                           {
@@ -120,8 +120,8 @@ namespace Renvato
                             }
                             else
                             {
-                              num2 = this.asth;
-                              num4 = other.asth;
+                              num2 = this.ullAvailPageFile;
+                              num4 = other.ullAvailPageFile;
                               num11 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                               if (num11 < 0)
                               {
@@ -135,8 +135,8 @@ namespace Renvato
                                 }
                                 else
                                 {
-                                  num2 = this.asti;
-                                  num4 = other.asti;
+                                  num2 = this.ullTotalVirtual;
+                                  num4 = other.ullTotalVirtual;
                                   num12 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                                   if (num12 < 0)
                                   {
@@ -150,8 +150,8 @@ namespace Renvato
                                     }
                                     else
                                     {
-                                      num2 = this.astj;
-                                      num4 = other.astj;
+                                      num2 = this.ullAvailVirtual;
+                                      num4 = other.ullAvailVirtual;
                                       num13 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                                       if (num13 < 0)
                                       {
@@ -165,8 +165,8 @@ namespace Renvato
                                         }
                                         else
                                         {
-                                          num2 = this.astk;
-                                          num4 = other.astk;
+                                          num2 = this.ullAvailExtendedVirtual;
+                                          num4 = other.ullAvailExtendedVirtual;
                                           num1 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
                                         }
                                       }
@@ -187,7 +187,7 @@ namespace Renvato
           return num1;
         }
         /// <summary>
-        /// Folds the fields in reverse declaration order (astk first, dwLength last) into a running
+        /// Folds the fields in reverse declaration order (ullAvailExtendedVirtual first, dwLength last) into a running
         /// hash. At each step the new value is 0x9E3779B9-style constant -1640531527 + field +
         /// (num&lt;&lt;6) + (num&gt;&gt;2). The comp argument is unused.
         /// </summary>
@@ -196,32 +196,32 @@ namespace Renvato
         {
           var num = 0;
           var num1 = -1640531527;
-          var x = this.astk;
+          var x = this.ullAvailExtendedVirtual;
           // 64-bit fields are folded to 32 bits by XOR of the low and high halves. For example,
           // 0x0000000100000002 becomes 1 ^ 2 = 3, so values differing only in the high word still
           // hash apart.
           num = num1 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num2 = -1640531527;
-          x = this.astj;
+          x = this.ullAvailVirtual;
           num = num2 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num3 = -1640531527;
-          x = this.asti;
+          x = this.ullTotalVirtual;
           num = num3 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num4 = -1640531527;
-          x = this.asth;
+          x = this.ullAvailPageFile;
           num = num4 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num5 = -1640531527;
-          x = this.astg;
+          x = this.ullTotalPageFile;
           num = num5 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num6 = -1640531527;
-          x = this.astf;
+          x = this.ullAvailPhys;
           num = num6 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
           var num7 = -1640531527;
-          x = this.aste;
+          x = this.ullTotalPhys;
           num = num7 + (((int)x ^ (int)(x >> 32)) + ((num << 6) + (num >> 2)));
-          // astd and dwLength are 32-bit, so they are cast directly with no folding. Uint values
+          // dwMemoryLoad and dwLength are 32-bit, so they are cast directly with no folding. Uint values
           // above int.MaxValue wrap to negative, which is fine for hashing.
-          num = -1640531527 + ((int) this.astd + ((num << 6) + (num >> 2)));
+          num = -1640531527 + ((int) this.dwMemoryLoad + ((num << 6) + (num >> 2)));
           num = -1640531527 + ((int) this.dwLength + ((num << 6) + (num >> 2)));
           return num;
         }
@@ -243,43 +243,43 @@ namespace Renvato
           bool flag1;
           if (flag)
           {
-            num = this.astd;
-            num1 = obj.astd;
+            num = this.dwMemoryLoad;
+            num1 = obj.dwMemoryLoad;
             flag = num == num1;
             if (flag)
             {
-              var num2 = this.aste;
-              var num3 = obj.aste;
+              var num2 = this.ullTotalPhys;
+              var num3 = obj.ullTotalPhys;
               flag = num2 == num3;
               if (flag)
               {
-                num2 = this.astf;
-                num3 = obj.astf;
+                num2 = this.ullAvailPhys;
+                num3 = obj.ullAvailPhys;
                 flag = num2 == num3;
                 if (flag)
                 {
-                  num2 = this.astg;
-                  num3 = obj.astg;
+                  num2 = this.ullTotalPageFile;
+                  num3 = obj.ullTotalPageFile;
                   flag = num2 == num3;
                   if (flag)
                   {
-                    num2 = this.asth;
-                    num3 = obj.asth;
+                    num2 = this.ullAvailPageFile;
+                    num3 = obj.ullAvailPageFile;
                     flag = num2 == num3;
                     if (flag)
                     {
-                      num2 = this.asti;
-                      num3 = obj.asti;
+                      num2 = this.ullTotalVirtual;
+                      num3 = obj.ullTotalVirtual;
                       flag = num2 == num3;
                       if (flag)
                       {
-                        num2 = this.astj;
-                        num3 = obj.astj;
+                        num2 = this.ullAvailVirtual;
+                        num3 = obj.ullAvailVirtual;
                         flag = num2 == num3;
                         if (flag)
                         {
-                          num2 = this.astk;
-                          num3 = obj.astk;
+                          num2 = this.ullAvailExtendedVirtual;
+                          num3 = obj.ullAvailExtendedVirtual;
                           flag = num2 == num3;
                           flag1 = flag;
                         }
@@ -357,43 +357,43 @@ namespace Renvato
           bool flag1;
           if (flag)
           {
-            num = this.astd;
-            num1 = obj.astd;
+            num = this.dwMemoryLoad;
+            num1 = obj.dwMemoryLoad;
             flag = num == num1;
             if (flag)
             {
-              var num2 = this.aste;
-              var num3 = obj.aste;
+              var num2 = this.ullTotalPhys;
+              var num3 = obj.ullTotalPhys;
               flag = num2 == num3;
               if (flag)
               {
-                num2 = this.astf;
-                num3 = obj.astf;
+                num2 = this.ullAvailPhys;
+                num3 = obj.ullAvailPhys;
                 flag = num2 == num3;
                 if (flag)
                 {
-                  num2 = this.astg;
-                  num3 = obj.astg;
+                  num2 = this.ullTotalPageFile;
+                  num3 = obj.ullTotalPageFile;
                   flag = num2 == num3;
                   if (flag)
                   {
-                    num2 = this.asth;
-                    num3 = obj.asth;
+                    num2 = this.ullAvailPageFile;
+                    num3 = obj.ullAvailPageFile;
                     flag = num2 == num3;
                     if (flag)
                     {
-                      num2 = this.asti;
-                      num3 = obj.asti;
+                      num2 = this.ullTotalVirtual;
+                      num3 = obj.ullTotalVirtual;
                       flag = num2 == num3;
                       if (flag)
                       {
-                        num2 = this.astj;
-                        num3 = obj.astj;
+                        num2 = this.ullAvailVirtual;
+                        num3 = obj.ullAvailVirtual;
                         flag = num2 == num3;
                         if (flag)
                         {
-                          num2 = this.astk;
-                          num3 = obj.astk;
+                          num2 = this.ullAvailExtendedVirtual;
+                          num3 = obj.ullAvailExtendedVirtual;
                           flag = num2 == num3;
                           flag1 = flag;
                         }
