@@ -5,6 +5,7 @@ using Xunit;
 
 // The --bootstrap action kinds besides validation, each through BootstrapCommand.Execute as the
 // command reads them from standard input. No metrics service runs here.
+[Collection("BraveBex client")]
 public class BootstrapChainTests
 {
     static string Key(int key) => ResourceDecoder.LookupString(key);

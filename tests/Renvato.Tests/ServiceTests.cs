@@ -46,6 +46,13 @@ public sealed class BraveBexServiceFixture : IAsyncLifetime
     }
 }
 
+// Classes whose outcome depends on which service answers run alone: the client test points the
+// process-wide socket variable at this service, and a call that finds no service drops the shared
+// channel, ending every other call in flight on it.
+[CollectionDefinition("BraveBex client", DisableParallelization = true)]
+public sealed class BraveBexClientCollection { }
+
+[Collection("BraveBex client")]
 public sealed class ServiceTests : IClassFixture<BraveBexServiceFixture>
 {
     private static readonly bool IsRoot = Environment.UserName == "root";
@@ -70,6 +77,7 @@ public sealed class ServiceTests : IClassFixture<BraveBexServiceFixture>
         // The client reads the socket path from the variable whose name is hidden (its token).
         Environment.SetEnvironmentVariable("#-1293340927", socketPath);
         var result = Renvato.Sensors.L2Service.GetMetricsManagerStatusWithTimeout(TimeSpan.FromSeconds(5));
+        Environment.SetEnvironmentVariable("#-1293340927", null);
         // The client's method names are hidden too, so the service answers with its Unimplemented status.
         var failed = Assert.IsType<Renvato.Sensors.L2Service.MonitoringCallError.MonitoringFailed>(result.ErrorValue);
         Assert.Contains("unimplemented", failed.Detail, StringComparison.OrdinalIgnoreCase);
