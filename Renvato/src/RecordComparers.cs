@@ -111,8 +111,6 @@ internal static partial class RecordComparers
   {
     if (b != null)
     {
-      IComparer genericComparer;
-      genericComparer = LanguagePrimitives.GenericComparer;
       // string.CompareOrdinal orders by UTF-16 code unit with no culture rules. "Z" sorts before
       // "a", and null sorts before any non-null string. The genericComparer locals are assigned
       // but never read by the ordinal calls.
@@ -125,7 +123,6 @@ internal static partial class RecordComparers
       {
         return e;
       }
-      genericComparer = LanguagePrimitives.GenericComparer;
       int f = string.CompareOrdinal(a.lastName, b.lastName);
       if (f < 0)
       {
@@ -135,7 +132,6 @@ internal static partial class RecordComparers
       {
         return f;
       }
-      genericComparer = LanguagePrimitives.GenericComparer;
       int g = string.CompareOrdinal(a.email, b.email);
       if (g < 0)
       {
@@ -377,8 +373,6 @@ internal static partial class RecordComparers
   /// </summary>
   internal static int CompareStores(Store a, Store b, Unit c)
   {
-    IComparer genericComparer;
-    genericComparer = LanguagePrimitives.GenericComparer;
     int e = string.CompareOrdinal(a.Key, b.Key);
     if (e < 0)
     {
@@ -644,8 +638,6 @@ internal static partial class RecordComparers
     int i;
     int k;
     {
-      IComparer genericComparer;
-      genericComparer = LanguagePrimitives.GenericComparer;
       bool l = a.SubmittedFlag;
       bool m = b.SubmittedFlag;
       // Booleans become 0 or 1 and are subtracted, so false sorts before true. The result is
@@ -668,7 +660,6 @@ internal static partial class RecordComparers
       {
         return g;
       }
-      genericComparer = LanguagePrimitives.GenericComparer;
       i = string.CompareOrdinal(a.SourceText, b.SourceText);
       if (i < 0)
       {
@@ -859,8 +850,6 @@ internal static partial class RecordComparers
     int k;
     int l;
     {
-      IComparer genericComparer;
-      genericComparer = LanguagePrimitives.GenericComparer;
       bool m = b.SubmittedFlag;
       bool n = c.SubmittedFlag;
       g = (m ? 1 : 0) - (n ? 1 : 0);
@@ -881,7 +870,6 @@ internal static partial class RecordComparers
       {
         return i;
       }
-      genericComparer = LanguagePrimitives.GenericComparer;
       k = string.CompareOrdinal(b.SourceText, c.SourceText);
       if (k < 0)
       {

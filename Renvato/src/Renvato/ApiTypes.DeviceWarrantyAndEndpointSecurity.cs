@@ -100,7 +100,6 @@ public static partial class ApiTypes
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Readings sort first by CapturedAtValue, using ordinal (character code)
                     // comparison rather than culture rules, so the order is the same on every
                     // machine. Any nonzero result decides.
@@ -113,7 +112,6 @@ public static partial class ApiTypes
                     {
                         return num;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     // A tie on the capture value falls to DeviceClassValue, again ordinal. Only a
                     // negative result returns here. Zero or positive is passed to
                     // CompareSensorReadings as its fourth argument.
@@ -426,7 +424,6 @@ public static partial class ApiTypes
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Warranties sort by id first, ordinal. A negative result returns at once.
                     // Zero or positive goes to CompareWarrantiesChained together with that result.
                     int num = string.CompareOrdinal(warrantyId, obj.warrantyId);
@@ -622,7 +619,6 @@ public static partial class ApiTypes
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Entries sort by id, then key, then value, then category, each ordinal. The
                     // first nonzero result decides, so the order does not depend on culture.
                     int num = string.CompareOrdinal(entryId, obj.entryId);
@@ -634,7 +630,6 @@ public static partial class ApiTypes
                     {
                         return num;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     int num2 = string.CompareOrdinal(entryKey, obj.entryKey);
                     if (num2 < 0)
                     {
@@ -644,7 +639,6 @@ public static partial class ApiTypes
                     {
                         return num2;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     int num3 = string.CompareOrdinal(entryValue, obj.entryValue);
                     if (num3 < 0)
                     {
@@ -654,7 +648,6 @@ public static partial class ApiTypes
                     {
                         return num3;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     // When all four fields match this returns 0, which agrees with Equals.
                     return string.CompareOrdinal(entryCategory, obj.entryCategory);
                 }

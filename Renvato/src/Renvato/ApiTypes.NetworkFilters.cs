@@ -159,7 +159,6 @@ public static partial class ApiTypes {
             if (this == null)
                 return obj == null ? 0 : -1;
             if (obj != null) {
-                _ = LanguagePrimitives.GenericComparer;
                 // Ordering is lexicographic over kind, name, detail, then source, and the first
                 // nonzero result decides. CompareOrdinal compares UTF-16 code units, ignores
                 // culture, ranks null below any string, and may return any magnitude, so callers
@@ -168,7 +167,6 @@ public static partial class ApiTypes {
                 if (num != 0)
                     return num;
 
-                _ = LanguagePrimitives.GenericComparer;
                 int num2 = string.CompareOrdinal(nameValue, obj.nameValue);
                 if (num2 != 0)
                     return num2;
@@ -178,7 +176,6 @@ public static partial class ApiTypes {
                 if (num3 != 0)
                     return num3;
 
-                _ = LanguagePrimitives.GenericComparer;
                 return string.CompareOrdinal(sourceValue, obj.sourceValue);
             }
             // A null argument sorts before any instance.
@@ -346,7 +343,6 @@ public static partial class ApiTypes {
             if (this == null)
                 return obj == null ? 0 : -1;
             if (obj != null) {
-                _ = LanguagePrimitives.GenericComparer;
                 // snapshotId decides first, and only ties fall through to CompareNetworkFilters
                 // for the other fields.
                 int num = string.CompareOrdinal(snapshotIdValue, obj.snapshotIdValue);

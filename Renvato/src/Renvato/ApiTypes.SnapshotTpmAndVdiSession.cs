@@ -80,7 +80,6 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        _ = LanguagePrimitives.GenericComparer;
                         // The ordinal comparison does not depend on the current culture, and a
                         // null drive reference sorts before any non-null one. The result is a
                         // signed difference, not just -1, 0 or 1, so callers should test only its
@@ -310,7 +309,6 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        _ = LanguagePrimitives.GenericComparer;
                         int num;
                         bool flag = presentFlag;
                         bool flag2 = obj.presentFlag;
@@ -565,7 +563,6 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        _ = LanguagePrimitives.GenericComparer;
                         int num;
                         bool flag = remoteSessionFlag;
                         bool flag2 = obj.remoteSessionFlag;
@@ -587,7 +584,6 @@ namespace Renvato
                         {
                             return num2;
                         }
-                        _ = LanguagePrimitives.GenericComparer;
                         // The ordinal comparison is case-sensitive, so confidence values differing
                         // only in case are distinct and ordered by UTF-16 code unit.
                         return string.CompareOrdinal(confidenceValue, obj.confidenceValue);
@@ -824,7 +820,6 @@ namespace Renvato
                 {
                     if (obj != null)
                     {
-                        _ = LanguagePrimitives.GenericComparer;
                         int num;
                         bool flag = IsEnabled;
                         bool flag2 = obj.IsEnabled;
@@ -846,7 +841,6 @@ namespace Renvato
                         {
                             return num2;
                         }
-                        _ = LanguagePrimitives.GenericComparer;
                         return string.CompareOrdinal(Label, obj.Label);
                     }
                     return 1;

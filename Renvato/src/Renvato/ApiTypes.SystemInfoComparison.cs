@@ -105,7 +105,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareStringsAndOptionalsA(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       // CompareOrdinal compares UTF-16 code units with no case or culture folding, so "Z" sorts
       // before "a". A null string sorts before any non-null one, the empty string included, and
       // two nulls are equal. The result can be any negative or positive number, so only its sign
@@ -117,7 +116,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.xprotectVersionValue, obj.xprotectVersionValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -125,7 +123,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.updateSourceValue, obj.updateSourceValue);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -160,7 +157,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.uacLevelValue, obj.uacLevelValue);
       if (tempResult < 0) {
         return tempResult;
@@ -168,7 +164,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.smartscreenModeValue, obj.smartscreenModeValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -176,7 +171,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.asrSummaryValue, obj.asrSummaryValue);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -184,7 +178,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.gatekeeperValue, obj.gatekeeperValue);
       if (tempResult2 < 0) {
         return tempResult2;
@@ -203,7 +196,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareStringsC(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.securityAvNameValue, obj.securityAvNameValue);
       if (tempResult < 0) {
         return tempResult;
@@ -211,7 +203,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.securityAvStateValue, obj.securityAvStateValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -219,7 +210,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.firewallDomainValue, obj.firewallDomainValue);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -227,7 +217,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.firewallPrivateValue, obj.firewallPrivateValue);
       if (tempResult2 < 0) {
         return tempResult2;
@@ -235,7 +224,6 @@ namespace Renvato
       if (tempResult2 > 0) {
         return tempResult2;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult3 = string.CompareOrdinal(@this.firewallPublicValue, obj.firewallPublicValue);
       if (tempResult3 < 0) {
         return tempResult3;
@@ -251,7 +239,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareIntAndStringsD(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.servicingChannelValue, obj.servicingChannelValue);
       if (tempResult < 0) {
         return tempResult;
@@ -259,7 +246,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = @this.uptimeSecondsValue;
       int tempResult1 = obj.uptimeSecondsValue;
       // (a > b) - (a < b) gives exactly -1, 0 or 1. A plain a - b could overflow: int.MinValue - 1
@@ -271,7 +257,6 @@ namespace Renvato
       if (tempResult2 > 0) {
         return tempResult2;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult3 = string.CompareOrdinal(@this.bootReasonValue, obj.bootReasonValue);
       if (tempResult3 < 0) {
         return tempResult3;
@@ -279,7 +264,6 @@ namespace Renvato
       if (tempResult3 > 0) {
         return tempResult3;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult4 = string.CompareOrdinal(@this.rsrStateValue, obj.rsrStateValue);
       if (tempResult4 < 0) {
         return tempResult4;
@@ -301,7 +285,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // Version-like text compares by characters, not numerically: "10.1" sorts before "9.2"
       // because '1' < '9'.
       int tempResult = string.CompareOrdinal(@this.ibridgeGenerationValue, obj.ibridgeGenerationValue);
@@ -311,7 +294,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.bootRomVersionValue, obj.bootRomVersionValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -319,7 +301,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.localeValue, obj.localeValue);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -327,7 +308,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.timezoneValue, obj.timezoneValue);
       if (tempResult2 < 0) {
         return tempResult2;
@@ -349,7 +329,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.chassisTypeValue, obj.chassisTypeValue);
       if (tempResult < 0) {
         return tempResult;
@@ -357,7 +336,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult0 = @this.secureEnclavePresentValue;
       bool tempResult1 = obj.secureEnclavePresentValue;
       // false counts as 0 and true as 1, so a profile without the feature sorts first.
@@ -368,7 +346,6 @@ namespace Renvato
       if (tempResult2 > 0) {
         return tempResult2;
       }
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult3 = @this.t2PresentValue;
       bool tempResult4 = obj.t2PresentValue;
       int tempResult5 = (tempResult3 ? 1 : 0) - (tempResult4 ? 1 : 0);
@@ -378,7 +355,6 @@ namespace Renvato
       if (tempResult5 > 0) {
         return tempResult5;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // smcVersion is compared as text, with the same character-by-character order as the other
       // version strings.
       int tempResult6 = string.CompareOrdinal(@this.smcVersionValue, obj.smcVersionValue);
@@ -396,7 +372,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareStringBoolStringsA(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.bootModeValue, obj.bootModeValue);
       if (tempResult < 0) {
         return tempResult;
@@ -404,7 +379,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult0 = @this.tpmPresentValue;
       bool tempResult1 = obj.tpmPresentValue;
       int tempResult2 = (tempResult0 ? 1 : 0) - (tempResult1 ? 1 : 0);
@@ -414,7 +388,6 @@ namespace Renvato
       if (tempResult2 > 0) {
         return tempResult2;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // tpmSpecVersion is text, so "10" sorts before "2".
       int tempResult3 = string.CompareOrdinal(@this.tpmSpecVersionValue, obj.tpmSpecVersionValue);
       if (tempResult3 < 0) {
@@ -423,7 +396,6 @@ namespace Renvato
       if (tempResult3 > 0) {
         return tempResult3;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult4 = string.CompareOrdinal(@this.tpmManufacturerValue, obj.tpmManufacturerValue);
       if (tempResult4 < 0) {
         return tempResult4;
@@ -431,7 +403,6 @@ namespace Renvato
       if (tempResult4 > 0) {
         return tempResult4;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult5 = string.CompareOrdinal(@this.secureBootStateValue, obj.secureBootStateValue);
       if (tempResult5 < 0) {
         return tempResult5;
@@ -447,7 +418,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareBoolsAndIntsA(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult = @this.isUnifiedMemoryValue;
       bool tempResult0 = obj.isUnifiedMemoryValue;
       int tempResult1 = (tempResult ? 1 : 0) - (tempResult0 ? 1 : 0);
@@ -457,7 +427,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = @this.pagefileConfiguredMbValue;
       int tempResult3 = obj.pagefileConfiguredMbValue;
       // Sizes in MB are compared by sign only, so 512 vs 513 and 512 vs 65536 give the same -1.
@@ -468,7 +437,6 @@ namespace Renvato
       if (tempResult4 > 0) {
         return tempResult4;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult5 = @this.pagefileUsedPeakMbValue;
       int tempResult6 = obj.pagefileUsedPeakMbValue;
       int tempResult7 = (tempResult5 > tempResult6 ? 1 : 0) - (tempResult5 < tempResult6 ? 1 : 0);
@@ -478,7 +446,6 @@ namespace Renvato
       if (tempResult7 > 0) {
         return tempResult7;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult8 = @this.swapTotalMbValue;
       int tempResult9 = obj.swapTotalMbValue;
       int tempResult10 = (tempResult8 > tempResult9 ? 1 : 0) - (tempResult8 < tempResult9 ? 1 : 0);
@@ -499,7 +466,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareIntsAndStringsA(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = @this.cpuPCoreCountValue;
       int tempResult0 = obj.cpuPCoreCountValue;
       int tempResult1 = (tempResult > tempResult0 ? 1 : 0) - (tempResult < tempResult0 ? 1 : 0);
@@ -509,7 +475,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = @this.cpuECoreCountValue;
       int tempResult3 = obj.cpuECoreCountValue;
       int tempResult4 = (tempResult2 > tempResult3 ? 1 : 0) - (tempResult2 < tempResult3 ? 1 : 0);
@@ -519,7 +484,6 @@ namespace Renvato
       if (tempResult4 > 0) {
         return tempResult4;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // Microcode revisions compared as text keep their exact characters, so "0xA" and "0xa"
       // differ.
       int tempResult5 = string.CompareOrdinal(@this.cpuMicrocodeRevisionValue, obj.cpuMicrocodeRevisionValue);
@@ -529,7 +493,6 @@ namespace Renvato
       if (tempResult5 > 0) {
         return tempResult5;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult6 = string.CompareOrdinal(@this.cpuMitigationSummaryValue, obj.cpuMitigationSummaryValue);
       if (tempResult6 < 0) {
         return tempResult6;
@@ -547,7 +510,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareIntsAndStringArray(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = @this.cpuCacheL1KbValue;
       int tempResult0 = obj.cpuCacheL1KbValue;
       int tempResult1 = (tempResult > tempResult0 ? 1 : 0) - (tempResult < tempResult0 ? 1 : 0);
@@ -557,7 +519,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = @this.cpuCacheL2KbValue;
       int tempResult3 = obj.cpuCacheL2KbValue;
       int tempResult4 = (tempResult2 > tempResult3 ? 1 : 0) - (tempResult2 < tempResult3 ? 1 : 0);
@@ -567,7 +528,6 @@ namespace Renvato
       if (tempResult4 > 0) {
         return tempResult4;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult5 = @this.cpuCacheL3KbValue;
       int tempResult6 = obj.cpuCacheL3KbValue;
       int tempResult7 = (tempResult5 > tempResult6 ? 1 : 0) - (tempResult5 < tempResult6 ? 1 : 0);
@@ -597,7 +557,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareStringsAndIntsB(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.vdiVendorValue, obj.vdiVendorValue);
       if (tempResult < 0) {
         return tempResult;
@@ -605,7 +564,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.vdiConfidenceValue, obj.vdiConfidenceValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -613,7 +571,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = @this.cpuBaseClockMhzValue;
       int tempResult2 = obj.cpuBaseClockMhzValue;
       int tempResult3 = (tempResult1 > tempResult2 ? 1 : 0) - (tempResult1 < tempResult2 ? 1 : 0);
@@ -623,7 +580,6 @@ namespace Renvato
       if (tempResult3 > 0) {
         return tempResult3;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult4 = @this.cpuMaxRatedClockMhzValue;
       int tempResult5 = obj.cpuMaxRatedClockMhzValue;
       int tempResult6 = (tempResult4 > tempResult5 ? 1 : 0) - (tempResult4 < tempResult5 ? 1 : 0);
@@ -646,7 +602,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.npuDriverValue, obj.npuDriverValue);
       if (tempResult < 0) {
         return tempResult;
@@ -662,7 +617,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.vmVendorValue, obj.vmVendorValue);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -670,7 +624,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.vmConfidenceValue, obj.vmConfidenceValue);
       if (tempResult2 < 0) {
         return tempResult2;
@@ -688,7 +641,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareBoolsAndStringsB(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult = @this.isOnDomainValue;
       bool tempResult0 = obj.isOnDomainValue;
       int tempResult1 = (tempResult ? 1 : 0) - (tempResult0 ? 1 : 0);
@@ -698,7 +650,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       bool tempResult2 = @this.isInstalledValue;
       bool tempResult3 = obj.isInstalledValue;
       int tempResult4 = (tempResult2 ? 1 : 0) - (tempResult3 ? 1 : 0);
@@ -708,7 +659,6 @@ namespace Renvato
       if (tempResult4 > 0) {
         return tempResult4;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult5 = string.CompareOrdinal(@this.familyValue, obj.familyValue);
       if (tempResult5 < 0) {
         return tempResult5;
@@ -716,7 +666,6 @@ namespace Renvato
       if (tempResult5 > 0) {
         return tempResult5;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult6 = string.CompareOrdinal(@this.productValue, obj.productValue);
       if (tempResult6 < 0) {
         return tempResult6;
@@ -724,7 +673,6 @@ namespace Renvato
       if (tempResult6 > 0) {
         return tempResult6;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult7 = string.CompareOrdinal(@this.skuValue, obj.skuValue);
       if (tempResult7 < 0) {
         return tempResult7;
@@ -742,7 +690,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.performancePlanValue, obj.performancePlanValue);
       if (tempResult < 0) {
         return tempResult;
@@ -750,7 +697,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.memoryTypeValue, obj.memoryTypeValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -758,7 +704,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // The single networkAdapter string is compared before the networkAdapters array, so the
       // array only breaks ties.
       int tempResult1 = string.CompareOrdinal(@this.networkAdapterValue, obj.networkAdapterValue);
@@ -787,7 +732,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareStringsOptionalStringsC(SystemInfo @this, SystemInfo obj, Unit unitVar)
     {
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult = string.CompareOrdinal(@this.DisplayText, obj.DisplayText);
       if (tempResult < 0) {
         return tempResult;
@@ -795,7 +739,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.biosValue, obj.biosValue);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -811,7 +754,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.fileSystemValue, obj.fileSystemValue);
       if (tempResult2 < 0) {
         return tempResult2;
@@ -819,7 +761,6 @@ namespace Renvato
       if (tempResult2 > 0) {
         return tempResult2;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult3 = string.CompareOrdinal(@this.typeValue, obj.typeValue);
       if (tempResult3 < 0) {
         return tempResult3;
@@ -838,7 +779,6 @@ namespace Renvato
       if (n > 0) {
         return n;
       }
-      _ = LanguagePrimitives.GenericComparer;
       // Processor name is the first tie-breaker, compared ordinally, so two names that differ only
       // in case order by the uppercase-before-lowercase code-unit rule.
       int tempResult = string.CompareOrdinal(@this.ProcessorName, obj.ProcessorName);
@@ -848,7 +788,6 @@ namespace Renvato
       if (tempResult > 0) {
         return tempResult;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult0 = string.CompareOrdinal(@this.GraphicsName, obj.GraphicsName);
       if (tempResult0 < 0) {
         return tempResult0;
@@ -856,7 +795,6 @@ namespace Renvato
       if (tempResult0 > 0) {
         return tempResult0;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult1 = string.CompareOrdinal(@this.MemoryText, obj.MemoryText);
       if (tempResult1 < 0) {
         return tempResult1;
@@ -864,7 +802,6 @@ namespace Renvato
       if (tempResult1 > 0) {
         return tempResult1;
       }
-      _ = LanguagePrimitives.GenericComparer;
       int tempResult2 = string.CompareOrdinal(@this.StorageText, obj.StorageText);
       if (tempResult2 < 0) {
         return tempResult2;

@@ -1028,7 +1028,6 @@ namespace Renvato
         {
           if (obj != null)
           {
-            IComparer comp = LanguagePrimitives.GenericComparer;
             // Ordinal comparison of ids. A null id sorts before any string, including the empty
             // string.
             int c = String.CompareOrdinal(this.metricId, obj.metricId);

@@ -139,13 +139,11 @@ public sealed class ChangeLog : IEquatable<ChangeLog>, IStructuralEquatable, ICo
         {
             if (obj != null)
             {
-                IComparer genericComparer = LanguagePrimitives.GenericComparer;
                 int num = DateTime.Compare(StampedAt, obj.StampedAt);
                 if (num != 0)
                 {
                     return num;
                 }
-                IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
                 int num2 = string.CompareOrdinal(VersionName, obj.VersionName);
                 if (num2 != 0)
                 {

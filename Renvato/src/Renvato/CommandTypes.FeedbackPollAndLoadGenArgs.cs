@@ -355,7 +355,6 @@ namespace Renvato
                   {
                     CommandTypes.LoadGenArgs.CoreLoad _coreLoadTagged = (CommandTypes.LoadGenArgs.CoreLoad)(object)this;
                     CommandTypes.LoadGenArgs.CoreLoad _coreLoadTagged_1 = (CommandTypes.LoadGenArgs.CoreLoad)(object)obj;
-                    IComparer comparer = LanguagePrimitives.GenericComparer;
                     // Ordinal comparison orders by UTF-16 code units, independent of the current
                     // culture, so sort order is the same on every machine.
                     return string.CompareOrdinal(_coreLoadTagged._coreLoad, _coreLoadTagged_1._coreLoad);
@@ -387,7 +386,6 @@ namespace Renvato
                   {
                     CommandTypes.LoadGenArgs.Duration _durationTagged = (CommandTypes.LoadGenArgs.Duration)(object)this;
                     CommandTypes.LoadGenArgs.Duration _durationTagged_1 = (CommandTypes.LoadGenArgs.Duration)(object)obj;
-                    IComparer comparer = LanguagePrimitives.GenericComparer;
                     int _duration = _durationTagged._duration;
                     int _duration_1 = _durationTagged_1._duration;
                     // Yields -1, 0 or 1 without subtracting, so extreme durations such as

@@ -206,7 +206,6 @@ namespace Renvato
             }
             if (!(obj is null))
             {
-                _ = LanguagePrimitives.GenericComparer;
                 // Ordinal comparison gives the same order on every machine regardless of culture.
                 int num = string.CompareOrdinal(source, obj.source);
                 if (num < 0)
@@ -217,7 +216,6 @@ namespace Renvato
                 {
                     return num;
                 }
-                _ = LanguagePrimitives.GenericComparer;
                 int num2 = string.CompareOrdinal(machineName, obj.machineName);
                 if (num2 < 0)
                 {
@@ -448,7 +446,6 @@ namespace Renvato
             }
             if (!(obj is null))
             {
-                _ = LanguagePrimitives.GenericComparer;
                 int num = string.CompareOrdinal(channel, obj.channel);
                 if (num < 0)
                 {
@@ -458,7 +455,6 @@ namespace Renvato
                 {
                     return num;
                 }
-                _ = LanguagePrimitives.GenericComparer;
                 int num2 = string.CompareOrdinal(marker, obj.marker);
                 if (num2 < 0)
                 {
@@ -468,7 +464,6 @@ namespace Renvato
                 {
                     return num2;
                 }
-                _ = LanguagePrimitives.GenericComparer;
                 int num3 = Comparer<ulong>.Default.Compare(recordId, obj.recordId);
                 if (num3 < 0)
                 {
@@ -478,7 +473,6 @@ namespace Renvato
                 {
                     return num3;
                 }
-                _ = LanguagePrimitives.GenericComparer;
                 // DateTime comparison uses ticks only, so equal instants with a different Kind
                 // compare equal.
                 return DateTime.Compare(timestamp, obj.timestamp);

@@ -124,7 +124,6 @@ public static partial class InfoTypes
         if (obj != null) {
           // The comparer is fetched and discarded, so ordering does not depend on it. Only ordinal
           // string comparison decides the result.
-          _ = LanguagePrimitives.GenericComparer;
           // Ordering compares Id first and falls back to Name only on a tie. string.CompareOrdinal
           // compares by code units with no culture, so "a" sorts after "Z". A null string sorts
           // before any non-null one.
@@ -134,7 +133,6 @@ public static partial class InfoTypes
           else if (i > 0)
             return i;
           else {
-            _ = LanguagePrimitives.GenericComparer;
             // Name is the tiebreaker, so two records with equal Id and equal Name compare as 0.
             // This agrees with Equals, which checks the same two fields with ordinal string
             // equality.
@@ -342,7 +340,6 @@ public static partial class InfoTypes
     public int CompareTo(GpuPart obj) {
       if (this != null) {
         if (obj != null) {
-          _ = LanguagePrimitives.GenericComparer;
           int i = string.CompareOrdinal(PartName, obj.PartName);
           if (i < 0)
             return i;

@@ -15,7 +15,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareBaseFields(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, Unit unitVar)
     {
-      IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num = @this.memorySize;
       int num1 = obj.memorySize;
       // Builds the sign as (a > b) - (a < b) instead of a - b, so the result is always -1, 0 or 1
@@ -50,7 +49,6 @@ namespace Renvato
             }
             else
             {
-              IComparer genericComparer1 = LanguagePrimitives.GenericComparer;
               // Both flags become 0 or 1, so this difference stays in -1..1 and false sorts before
               // true.
               int num4 = (@this.memoryTypeInferred ? 1 : 0);
@@ -103,7 +101,6 @@ namespace Renvato
     /// </summary>
     internal static int CompareCacheFields(InfoTypes.SystemInfo @this, InfoTypes.SystemInfo obj, Unit unitVar)
     {
-      IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num;
       int num1 = @this.cpuProcessorCount;
       int num2 = obj.cpuProcessorCount;
@@ -201,7 +198,6 @@ namespace Renvato
         }
         else
         {
-          IComparer genericComparer = LanguagePrimitives.GenericComparer;
           int num2;
           int num3 = @this.cpuClock;
           int num4 = obj.cpuClock;

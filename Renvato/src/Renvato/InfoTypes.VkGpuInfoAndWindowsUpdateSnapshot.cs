@@ -296,7 +296,6 @@ namespace Renvato
                     {
                         // The result is discarded. Only the two helpers below decide the remaining
                         // order.
-                        _ = LanguagePrimitives.GenericComparer;
                         int i = string.CompareOrdinal(deviceName, obj.deviceName);
                         if (i < 0)
                         {

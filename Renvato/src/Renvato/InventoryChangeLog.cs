@@ -206,7 +206,6 @@ namespace Renvato
                   {
                     var versionChange = (VersionChange)this;
                     var otherVersionChange = (VersionChange)obj;
-                    _ = LanguagePrimitives.GenericComparer;
                     // The old version decides first. The new version breaks ties only when the old
                     // versions are equal, so "1.0"→"3.0" sorts before "2.0"→"1.0".
                     int num3 = string.CompareOrdinal(versionChange._oldVersion, otherVersionChange._oldVersion);
@@ -220,7 +219,6 @@ namespace Renvato
                     }
                     else
                     {
-                      _ = LanguagePrimitives.GenericComparer;
                       return string.CompareOrdinal(versionChange._newVersion, otherVersionChange._newVersion);
                     }
                   }
@@ -229,7 +227,6 @@ namespace Renvato
                 {
                   var uninstall = (Uninstall)this;
                   var otherUninstall = (Uninstall)obj;
-                  _ = LanguagePrimitives.GenericComparer;
                   return string.CompareOrdinal(uninstall._version, otherUninstall._version);
                 }
               }
@@ -237,7 +234,6 @@ namespace Renvato
               {
                 var install = (Install)this;
                 var otherInstall = (Install)obj;
-                _ = LanguagePrimitives.GenericComparer;
                 return string.CompareOrdinal(install._version, otherInstall._version);
               }
             }

@@ -205,7 +205,6 @@ public static partial class PowerTransitionCache
             {
                 if (other != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Records sort by Key first using ordinal comparison, so ordering follows
                     // UTF-16 code units and does not change with the current culture; "B" sorts
                     // before "a".
@@ -218,7 +217,6 @@ public static partial class PowerTransitionCache
                     {
                         return keyOrder;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     int groupOrder = string.CompareOrdinal(BackingGroup, other.BackingGroup);
                     if (groupOrder < 0)
                     {
@@ -228,7 +226,6 @@ public static partial class PowerTransitionCache
                     {
                         return groupOrder;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     int labelOrder = string.CompareOrdinal(BackingLabel, other.BackingLabel);
                     if (labelOrder < 0)
                     {
@@ -535,7 +532,6 @@ public static partial class PowerTransitionCache
             {
                 if (other != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Phases sort by Title and then Description using ordinal order. Ties are
                     // broken by the helper over the tick fields, Kind and Note, so phases with the
                     // same title stay in a stable, total order.
@@ -548,7 +544,6 @@ public static partial class PowerTransitionCache
                     {
                         return titleOrder;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     int descriptionOrder = string.CompareOrdinal(BackingDescription, other.BackingDescription);
                     if (descriptionOrder < 0)
                     {

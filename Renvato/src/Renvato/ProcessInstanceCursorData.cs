@@ -93,7 +93,6 @@ public static partial class ProcessInstanceCursorData
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Ordering is by epoch first, compared ordinally so it is culture-independent,
                     // and by sequence only within the same epoch. For example ("a", 9) sorts
                     // before ("b", 1).
@@ -106,7 +105,6 @@ public static partial class ProcessInstanceCursorData
                     {
                         return comparison;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     ulong left = sequenceNumber;
                     ulong right = obj.sequenceNumber;
                     // The sequence values are unsigned 64-bit, so they are compared directly and
@@ -277,7 +275,6 @@ public static partial class ProcessInstanceCursorData
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     // Same ordering rule as StoredCursor, epoch first and then sequence, so
                     // sorting either type gives the same order.
                     int comparison = string.CompareOrdinal(streamEpoch, obj.streamEpoch);
@@ -289,7 +286,6 @@ public static partial class ProcessInstanceCursorData
                     {
                         return comparison;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     ulong left = sequence3;
                     ulong right = obj.sequence3;
                     return (left > right) ? 1 : ((left < right) ? (-1) : 0);

@@ -302,7 +302,6 @@ namespace Renvato {
       {
         return tail;
       }
-      IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num = x.batteryCycles;
       int num2 = y.batteryCycles;
       // This subtraction of two bools gives a three-way result of -1, 0 or 1 with no risk of
@@ -317,7 +316,6 @@ namespace Renvato {
       {
         return num3;
       }
-      IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
       int num4;
       int num5;
       bool isOnBattery = x.isOnBattery;
@@ -332,7 +330,6 @@ namespace Renvato {
       {
         return num;
       }
-      IComparer genericComparer3 = LanguagePrimitives.GenericComparer;
       num4 = x.memUsage;
       num5 = y.memUsage;
       num2 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);
@@ -355,7 +352,6 @@ namespace Renvato {
     /// </summary>
     internal static int CompareGpuAndBattery(SensorLogWithBattery x, SensorLogWithBattery y, Unit unitVar)
     {
-      IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num;
       int num2;
       int gpuUsage = x.gpuUsage;
@@ -369,7 +365,6 @@ namespace Renvato {
       {
         return num3;
       }
-      IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
       num = x.gpuFreq;
       num2 = y.gpuFreq;
       gpuUsage = ((num > num2) ? 1 : 0) - ((num < num2) ? 1 : 0);
@@ -381,7 +376,6 @@ namespace Renvato {
       {
         return gpuUsage;
       }
-      IComparer genericComparer3 = LanguagePrimitives.GenericComparer;
       num2 = x.batteryDesignCapacity;
       int num4 = y.batteryDesignCapacity;
       num = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
@@ -393,7 +387,6 @@ namespace Renvato {
       {
         return num;
       }
-      IComparer genericComparer4 = LanguagePrimitives.GenericComparer;
       num4 = x.batteryFullCapacity;
       int num5 = y.batteryFullCapacity;
       num2 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);
@@ -411,7 +404,6 @@ namespace Renvato {
     /// </summary>
     internal static int CompareCpuAndGpu(SensorLogWithBattery x, SensorLogWithBattery y, Unit unitVar)
     {
-      IComparer genericComparer = LanguagePrimitives.GenericComparer;
       int num;
       int num2;
       int cpuUsage = x.cpuUsage;
@@ -425,7 +417,6 @@ namespace Renvato {
       {
         return num3;
       }
-      IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
       num = x.cpuFreq;
       num2 = y.cpuFreq;
       cpuUsage = ((num > num2) ? 1 : 0) - ((num < num2) ? 1 : 0);
@@ -437,7 +428,6 @@ namespace Renvato {
       {
         return cpuUsage;
       }
-      IComparer genericComparer3 = LanguagePrimitives.GenericComparer;
       num2 = x.gpuTemp;
       int num4 = y.gpuTemp;
       num = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
@@ -449,7 +439,6 @@ namespace Renvato {
       {
         return num;
       }
-      IComparer genericComparer4 = LanguagePrimitives.GenericComparer;
       num4 = x.gpuPower;
       int num5 = y.gpuPower;
       num2 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);
@@ -988,7 +977,6 @@ namespace Renvato {
         {
           if (obj != null)
           {
-            IComparer genericComparer = LanguagePrimitives.GenericComparer;
             int num2 = date.CompareTo(obj.date);
             if (num2 < 0)
             {
@@ -998,7 +986,6 @@ namespace Renvato {
             {
               return num2;
             }
-            IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
             int num3;
             int num4;
             int cpuTemp = this.cpuTemp;
@@ -1012,7 +999,6 @@ namespace Renvato {
             {
               return num3;
             }
-            IComparer genericComparer3 = LanguagePrimitives.GenericComparer;
             num4 = cpuPower;
             int num5 = obj.cpuPower;
             cpuTemp = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);

@@ -405,7 +405,6 @@ namespace Renvato
                     {
                         // This local is never read. The comparison depends only on the single bool
                         // field.
-                        IComparer genericComparer = LanguagePrimitives.GenericComparer;
                         bool thisRefresh = this.refreshRequested;
                         bool otherRefresh = obj.refreshRequested;
                         // The result is in {-1, 0, 1}: a request with forceRefresh true sorts

@@ -230,7 +230,6 @@ public static partial class ServerTypes
     /// </summary>
     internal static int CompareStressStatusMiddle(StressStatusResponse @this, StressStatusResponse obj, Unit unitVar)
     {
-        _ = LanguagePrimitives.GenericComparer;
         int elapsed = @this.elapsedSecondsValue;
         int elapsed2 = obj.elapsedSecondsValue;
         int num = ((elapsed > elapsed2) ? 1 : 0) - ((elapsed < elapsed2) ? 1 : 0);
@@ -242,7 +241,6 @@ public static partial class ServerTypes
         {
             return num;
         }
-        _ = LanguagePrimitives.GenericComparer;
         bool cancelled = @this.cancellationRequestedValue;
         bool cancelled2 = obj.cancellationRequestedValue;
         int num2 = (cancelled ? 1 : 0) - (cancelled2 ? 1 : 0);
@@ -282,7 +280,6 @@ public static partial class ServerTypes
     /// </summary>
     internal static int CompareStressStatusOuter(StressStatusResponse @this, StressStatusResponse obj, Unit unitVar)
     {
-        _ = LanguagePrimitives.GenericComparer;
         bool running = @this.isRunningValue;
         bool running2 = obj.isRunningValue;
         int num = (running ? 1 : 0) - (running2 ? 1 : 0);
@@ -303,7 +300,6 @@ public static partial class ServerTypes
         {
             return num2;
         }
-        _ = LanguagePrimitives.GenericComparer;
         int duration = @this.durationValue;
         int duration2 = obj.durationValue;
         int num3 = ((duration > duration2) ? 1 : 0) - ((duration < duration2) ? 1 : 0);
@@ -639,7 +635,6 @@ public static partial class ServerTypes
         {
             return num;
         }
-        _ = LanguagePrimitives.GenericComparer;
         bool shouldSubmit = @this.ShouldSubmit;
         bool shouldSubmit2 = obj.ShouldSubmit;
         int num2 = (shouldSubmit ? 1 : 0) - (shouldSubmit2 ? 1 : 0);

@@ -86,7 +86,6 @@ namespace Renvato
                 }
                 else
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     int num = string.CompareOrdinal(idValue, obj.id);
                     if (num < 0)
                     {
@@ -293,7 +292,6 @@ namespace Renvato
                 else
                 {
                     // The comparer fetched here is not used; a bool has a fixed order.
-                    IComparer comparer = LanguagePrimitives.GenericComparer;
                     bool num = this.forceRefreshValue;
                     bool forceRefresh = obj.forceRefresh;
                     return (num ? 1 : 0) - (forceRefresh ? 1 : 0);
@@ -472,7 +470,6 @@ namespace Renvato
                 }
                 else
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     return string.CompareOrdinal(pathValue, obj.pathValue);
                 }
             }

@@ -375,7 +375,6 @@ namespace Renvato
                 {
                     if (other != null)
                     {
-                        IComparer x = LanguagePrimitives.GenericComparer;
                         Boolean u = EnabledFlag;
                         Boolean v = other.EnabledFlag;
                         int num = (u ? 1 : 0) - (v ? 1 : 0);
@@ -390,7 +389,6 @@ namespace Renvato
                         }
                         else
                         {
-                            x = LanguagePrimitives.GenericComparer;
                             u = LoggedFlag;
                             v = other.LoggedFlag;
                             int num2 = (u ? 1 : 0) - (v ? 1 : 0);
@@ -405,7 +403,6 @@ namespace Renvato
                             }
                             else
                             {
-                                x = LanguagePrimitives.GenericComparer;
                                 u = NotifiedFlag;
                                 v = other.NotifiedFlag;
                                 int num4 = (u ? 1 : 0) - (v ? 1 : 0);

@@ -353,7 +353,6 @@ public static partial class TransientReportTypes
                 {
                     // This discard reads the generic comparer and drops the value. It has no
                     // effect on the result.
-                    _ = LanguagePrimitives.GenericComparer;
                     // Names are compared ordinally, so the order depends only on character codes
                     // and never on the current culture. Two names that differ only in case are
                     // different and sort by code value.
@@ -368,7 +367,6 @@ public static partial class TransientReportTypes
                         return num;
                     }
 
-                    _ = LanguagePrimitives.GenericComparer;
                     // Capacity is compared with two boolean subtractions, so the result is always
                     // -1, 0 or 1 and can never overflow the way TotalCapacity - obj.TotalCapacity
                     // could with large or negative values.

@@ -165,7 +165,6 @@ namespace Renvato
                     {
                         // The comparer is read and then discarded. Only the fields after source go
                         // through it.
-                        _ = LanguagePrimitives.GenericComparer;
                         // Ordinal comparison keeps sorting independent of culture. It must agree
                         // with the ordinal string.Equals used by Equals, so that CompareTo returns
                         // 0 exactly when the sources are equal.

@@ -98,7 +98,6 @@ public static partial class ValidateCommand
         return 1;
         // The comparer fetched here is never used by the string comparison below, which is always
         // ordinal.
-        IComparer genericComparer = LanguagePrimitives.GenericComparer;
         // Ordering is lexicographic over the fields: Outcome first, then Details, Warning and
         // Notes. A later field is consulted only when every earlier one compares equal. Strings
         // compare ordinally, so "B" sorts before "a".
@@ -107,7 +106,6 @@ public static partial class ValidateCommand
         return i;
         if (i > 0)
         return i;
-        IComparer c2 = LanguagePrimitives.GenericComparer;
         int i2 = string.CompareOrdinal(this.DetailsText, obj.DetailsText);
         if (i2 < 0)
         return i2;
@@ -258,13 +256,11 @@ public static partial class ValidateCommand
         return (obj == null ? 0 : -1);
         if (obj == null)
         return 1;
-        _ = LanguagePrimitives.GenericComparer;
         int i = string.CompareOrdinal(this.LoadName, obj.LoadName);
         if (i < 0)
         return i;
         if (i > 0)
         return i;
-        _ = LanguagePrimitives.GenericComparer;
         // Value is compared only when the names are equal. A null string sorts before any non-null
         // string under CompareOrdinal.
         return string.CompareOrdinal(this.LoadValue, obj.LoadValue);

@@ -3068,7 +3068,6 @@ public static class VdiTypes
             {
                 if (obj != null)
                 {
-                    _ = LanguagePrimitives.GenericComparer;
                     int num = DurationSecondsValue;
                     int num2 = obj.DurationSecondsValue;
                     int num3 = ((num > num2) ? 1 : 0) - ((num < num2) ? 1 : 0);
@@ -3081,7 +3080,6 @@ public static class VdiTypes
                     {
                         return res;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     num2 = TargetFpsValue;
                     int num4 = obj.TargetFpsValue;
                     num3 = ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);
@@ -3094,7 +3092,6 @@ public static class VdiTypes
                     {
                         return res;
                     }
-                    _ = LanguagePrimitives.GenericComparer;
                     num2 = FrameBufferCapacityValue;
                     num4 = obj.FrameBufferCapacityValue;
                     return ((num2 > num4) ? 1 : 0) - ((num2 < num4) ? 1 : 0);

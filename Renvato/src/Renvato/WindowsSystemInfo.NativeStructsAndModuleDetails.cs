@@ -456,7 +456,6 @@ namespace Renvato
         {
           // The fetched generic comparers are unused. Ordering is Flags1 first, then Flags2, as
           // unsigned values.
-          IComparer genericComparer = LanguagePrimitives.GenericComparer;
           var flags1 = this.Flags1;
           var other = obj.Flags1;
           var num2 = ((flags1 > other) ? 1 : 0) - ((flags1 < other) ? 1 : 0);
@@ -696,7 +695,6 @@ namespace Renvato
           Renvato.WindowsSystemInfo.ServiceMemoryModuleDetails y = serviceMemoryModuleDetails;
           if (y != null)
           {
-            IComparer genericComparer = LanguagePrimitives.GenericComparer;
             var slot = this.slot;
             var other = y.slot;
             var num = ((slot > other) ? 1 : 0) - ((slot < other) ? 1 : 0);

@@ -194,7 +194,6 @@ namespace Renvato.ExternalTests {
             if (Object.ReferenceEquals(this, obj)) {
               return 0;
             }
-            IComparer comparer = LanguagePrimitives.GenericComparer;
             // CompareOrdinal may return any signed value, not just -1 or 1. Callers must test only
             // the sign.
             int comparison = String.CompareOrdinal(this.filePath, obj.filePath);
@@ -204,7 +203,6 @@ namespace Renvato.ExternalTests {
             if (comparison > 0) {
               return comparison;
             }
-            IComparer comparer2 = LanguagePrimitives.GenericComparer;
             return String.CompareOrdinal(this.fileSha256, obj.fileSha256);
           }
           default: {
@@ -391,7 +389,6 @@ namespace Renvato.ExternalTests {
             if (Object.ReferenceEquals(this, obj)) {
               return 0;
             }
-            IComparer comparer = LanguagePrimitives.GenericComparer;
             // false sorts before true. The difference is always -1, 0 or 1.
             int num = (this.isComplete ? 1 : 0) - (obj.isComplete ? 1 : 0);
             int comparison = num;
@@ -403,7 +400,6 @@ namespace Renvato.ExternalTests {
                 num = comparison;
               }
               else {
-                IComparer comparer2 = LanguagePrimitives.GenericComparer;
                 // The two tests yield -1, 0 or 1 instead of subtracting. A subtraction of long
                 // values could overflow, and a long result would not fit the int return.
                 num = ((this.bytes > obj.bytes) ? 1 : 0) - ((this.bytes < obj.bytes) ? 1 : 0);
@@ -639,7 +635,6 @@ namespace Renvato.ExternalTests {
             if (Object.ReferenceEquals(this, obj)) {
               return 0;
             }
-            IComparer comparer = LanguagePrimitives.GenericComparer;
             int comparison = String.CompareOrdinal(this.methodName, obj.methodName);
             if (comparison < 0) {
               return comparison;
@@ -819,7 +814,6 @@ namespace Renvato.ExternalTests {
             if (Object.ReferenceEquals(this, obj)) {
               return 0;
             }
-            IComparer comparer = LanguagePrimitives.GenericComparer;
             // The field named Pattern holds the result_id argument. regexPattern holds the pattern
             // argument, and ordering follows that field order.
             int comparison = String.CompareOrdinal(this.Pattern, obj.Pattern);
@@ -829,7 +823,6 @@ namespace Renvato.ExternalTests {
             if (comparison > 0) {
               return comparison;
             }
-            IComparer comparer2 = LanguagePrimitives.GenericComparer;
             comparison = String.CompareOrdinal(this.regexPattern, obj.regexPattern);
             if (comparison < 0) {
               return comparison;

@@ -126,7 +126,6 @@ namespace Renvato.Net
                 {
                     if (obj != null)
                     {
-                        IComparer genericComparer = LanguagePrimitives.GenericComparer;
                         long num = sentCount;
                         long num2 = obj.sentCount;
                         // Gives -1, 0 or 1 without subtracting the longs, so large counts cannot
@@ -140,7 +139,6 @@ namespace Renvato.Net
                         {
                             return num3;
                         }
-                        IComparer genericComparer2 = LanguagePrimitives.GenericComparer;
                         long num4 = receivedCount;
                         long num5 = obj.receivedCount;
                         int num6 = ((num4 > num5) ? 1 : 0) - ((num4 < num5) ? 1 : 0);

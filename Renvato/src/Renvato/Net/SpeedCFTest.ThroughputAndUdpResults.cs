@@ -33,7 +33,6 @@ namespace Renvato.Net
                 {
                     if (obj != null)
                     {
-                        IComparer genericComparer = LanguagePrimitives.GenericComparer;
                         int num;
                         var obj2 = BytesValue;
                         var obj3 = obj.BytesValue;

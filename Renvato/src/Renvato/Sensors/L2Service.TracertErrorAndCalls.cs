@@ -92,7 +92,6 @@ namespace Renvato.Sensors
                                 Timeout obj3 = (Timeout)(object)obj;
                                 // This comparer is fetched but never used; the comparison below is
                                 // ordinal regardless.
-                                IComparer genericComparer = LanguagePrimitives.GenericComparer;
                                 // Ordinal comparison orders by char code, not culture, so the
                                 // order is stable across machines; it matches the ordinal
                                 // string.Equals used for equality. A null item sorts before any
@@ -103,7 +102,6 @@ namespace Renvato.Sensors
                             {
                                 Failed obj4 = (Failed)this;
                                 Failed obj5 = (Failed)(object)obj;
-                                IComparer genericComparer = LanguagePrimitives.GenericComparer;
                                 return string.CompareOrdinal(obj4.item, obj5.item);
                             }
                         // Tags with no payload carry nothing to compare, so equal tags mean equal

@@ -280,7 +280,6 @@ public static partial class Affinity
                                 {
                                     WindowsThreadAffinity windowsThreadAffinity = (WindowsThreadAffinity)this;
                                     WindowsThreadAffinity windowsThreadAffinity2 = (WindowsThreadAffinity)other;
-                                    _ = LanguagePrimitives.GenericComparer;
                                     nint originalMask = windowsThreadAffinity._originalMask;
                                     nint originalMask2 = windowsThreadAffinity2._originalMask;
                                     // Yields -1, 0 or 1 without subtraction, so two masks far
@@ -299,7 +298,6 @@ public static partial class Affinity
                                 {
                                     MacOSAffinity macOSAffinity = (MacOSAffinity)this;
                                     MacOSAffinity macOSAffinity2 = (MacOSAffinity)other;
-                                    _ = LanguagePrimitives.GenericComparer;
                                     int originalTag = macOSAffinity._originalTag;
                                     int originalTag2 = macOSAffinity2._originalTag;
                                     return ((originalTag > originalTag2) ? 1 : 0) - ((originalTag < originalTag2) ? 1 : 0);
@@ -963,7 +961,6 @@ public static partial class Affinity
 
         public int CompareTo(thread_affinity_policy_data_t other)
         {
-            _ = LanguagePrimitives.GenericComparer;
             int value = affinity_tag;
             int value2 = other.affinity_tag;
             // Ordering follows the affinity tag alone, yielding -1, 0 or 1.
