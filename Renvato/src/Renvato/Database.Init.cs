@@ -143,7 +143,7 @@ public static partial class SystemInfo
     {
         if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
         {
-            // mac.cs (Mac.isInstalled) stays out of the build: the same test, a copy run from /Applications/.
+            // Mac.cs (Mac.isInstalled) stays out of the build: the same test, a copy run from /Applications/.
             return AppDomain.CurrentDomain.BaseDirectory.StartsWith("/Applications/");
         }
         string programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
